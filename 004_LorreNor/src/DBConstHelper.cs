@@ -1,0 +1,6 @@
+/// <summary>
+/// Вспомогательный тип констант базы данных.
+/// </summary>
+internal class DBConstHelper
+{
+}

@@ -1,0 +1,9 @@
+namespace LorreNor
+{
+    /// <summary>
+    /// Исключение из общих правил.
+    /// </summary>
+    public class Exclusion
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Zenmeza.Configurator;
+
+namespace LorreNor.GenericHost
+{
+    /// <summary>
+    /// Published service that runs the application host.
+    /// </summary>
+    public interface IApplicationHostRunService : IPublishedService
+    {
+        void Run();
+    }
+
+}

@@ -1,0 +1,13 @@
+namespace LorreNor.GenericPlatform
+	{
+	public abstract partial class GenericUserTaskPolicy
+		{
+		internal class PolicyFilter< TPolicy > : PolicyFilter where TPolicy : GenericUserTaskPolicy
+			{
+			/// <summary>
+			/// Null when the last match is not a TPolicy.
+			/// </summary>
+			public TPolicy Policy => base.Policy as TPolicy;
+			}
+		}
+	}

@@ -1,0 +1,14 @@
+namespace LorreNor.GenericPlatform
+{
+	/// <summary>
+	/// Thread option in which is unit task started.
+	/// </summary>
+	
+	enum TaskUiUnitThreadOption
+	{
+		/// <summary>
+		/// Start unit task in background thread.
+		/// </summary>
+		Background = 0
+	}
+}

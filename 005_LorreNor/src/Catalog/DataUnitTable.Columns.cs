@@ -1,0 +1,62 @@
+using LorreNor.PygmyDatabase;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace LorreNor.Catalog
+{
+	public sealed partial class DataUnitTable : TableBase
+	{
+		/// <summary>
+		/// Метаданные столбцов.
+		/// </summary>
+		public class Columns
+		{
+			#region DataUnitId
+
+			/// <summary>
+			/// Описатель столбца DataUnitId.
+			/// </summary>
+			public static readonly ColumnInfo DataUnitIdColumn = new ColumnInfo(0, "DataUnitId", typeof(Int32), "RowId", "", "");
+
+			#endregion
+			#region CatalogId
+
+			/// <summary>
+			/// Описатель столбца CatalogId.
+			/// </summary>
+			public static readonly ColumnInfo CatalogIdColumn = new ColumnInfo(1, "CatalogId", typeof(Int32), "RowRef, Clustered", "", "CatalogTable.CatalogId");
+
+			#endregion
+			#region DomainId
+
+			/// <summary>
+			/// Описатель столбца DomainId.
+			/// </summary>
+			public static readonly ColumnInfo DomainIdColumn = new ColumnInfo(2, "DomainId", typeof(Int32), "RowRef, Clustered", "", "DomainTable.DomainId");
+
+			#endregion
+			#region Name
+
+			/// <summary>
+			/// Описатель столбца Name.
+			/// </summary>
+			public static readonly ColumnInfo NameColumn = new ColumnInfo(3, "Name", typeof(String), "InternString", "DataUnitNameMap:CombinedMap", "");
+
+			#endregion
+			#region TypeId
+
+			/// <summary>
+			/// Описатель столбца TypeId.
+			/// </summary>
+			public static readonly ColumnInfo TypeIdColumn = new ColumnInfo(4, "TypeId", typeof(Int32), "RowRef, Clustered", "", "TypeTable.TypeId");
+
+			#endregion
+
+			/// <summary>
+			/// Описатели столбцов.
+			/// </summary>
+			public static readonly IList<ColumnInfo> Definitions = new ReadOnlyCollection<ColumnInfo>(new ColumnInfo[] { DataUnitIdColumn, CatalogIdColumn, DomainIdColumn, NameColumn, TypeIdColumn });
+		}
+	}
+}

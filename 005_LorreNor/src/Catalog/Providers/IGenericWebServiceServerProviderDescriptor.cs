@@ -1,0 +1,62 @@
+using System;
+using LorreNor.GenericPlatform.GenericServiceModel;
+
+namespace LorreNor.Catalog.Providers
+{
+	/// <summary>
+	/// Describes a web service server provider registered in a catalog; CreateCorrespondingType
+	/// builds the contract type once and hands back that same type on every later call, so callers
+	/// may compare or cache it by reference. ProviderUsageScope tells where the provider is used.
+	/// </summary>
+	internal interface IGenericWebServiceServerProviderDescriptor
+	{
+		/// <summary>
+		/// Gets a type full name.
+		/// </summary>
+		string FullTypeName { get; }
+
+		/// <summary>
+		/// Gets assembly-qualified type name needed for System.Type construction.
+		/// </summary>
+		string AssemblyQualifiedTypeName { get; }
+
+		/// <summary>
+		/// Gets the name of provider.
+		/// </summary>
+		string Name { get; }
+
+		/// <summary>
+		/// Gets the description of provider.
+		/// </summary>
+		string Description { get; }
+
+		/// <summary>
+		/// Gets the current scope the provider is used.
+		/// </summary>
+		WebServiceServerProviderUsageScope ProviderUsageScope { get; }
+
+		/// <summary>
+		/// Gets the proposed name of a catalog a provider is planned to register into.
+		/// </summary>
+		/// <param name="catalogName">A proposed catalog name.</param>
+		/// <param name="domainName">A proposed domain name.</param>
+		void GetCatalogDomainName(out string catalogName, out string domainName);
+
+		/// <summary>
+		/// Tries to create instance of current provider.
+		/// </summary>
+		/// <typeparam name="TInstance">The type of instance to create.</typeparam>
+		/// <param name="environment">A service provider as an environment for initialization.</param>
+		/// <param name="instance">A new instance to be returned .</param>
+		/// <param name="exception">An exception, if any, occured during instance construction.</param>
+		/// <returns>True if any instance has been successsfully created.</returns>
+		bool TryCreateInstance<TInstance>(IServiceProvider environment, out TInstance instance, out Exception exception);
+
+		/// <summary>
+		/// Return the corresponding type created for web service provider.
+		/// </summary>
+		/// <remarks>The method creates contract type for a service remote call at first use and returns it on each subsequential call.</remarks>
+		/// <returns>The type object from user assemblies (cache or user defined). Never returns null.</returns>
+		Type CreateCorrespondingType();
+	}
+}

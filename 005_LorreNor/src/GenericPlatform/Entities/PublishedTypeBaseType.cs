@@ -1,0 +1,11 @@
+namespace LorreNor.GenericPlatform.Entities
+{
+	/// <summary>
+	/// Base kind of a published type.
+	/// </summary>
+	public enum PublishedTypeBaseType
+	{
+		AbstractValueType,
+		Content,
+	}
+}

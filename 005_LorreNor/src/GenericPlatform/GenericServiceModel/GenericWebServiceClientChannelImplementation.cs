@@ -1,0 +1,6 @@
+namespace LorreNor.GenericPlatform.GenericServiceModel
+{
+	sealed partial class GenericWebServiceClientChannelImplementation : IGenericWebServiceChannelContract
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using System.ServiceModel;
+
+using LorreNor.GenericPlatform.Catalog;
+using LorreNor.Catalog.Providers;
+using LorreNor.Catalog;
+using System.ServiceModel.Web;
+
+namespace LorreNor.GenericPlatform.GenericServiceModel
+{
+  /// <summary>
+  /// Internal contract that lets a sandboxed plugin create web proxies from proxy descriptors.
+  /// </summary>
+  internal interface IGenericWebServiceSandboxPluginService
+  {
+    IGenericWebProxyContract CreateWebProxy( IGenericWebProxyDescriptor descriptor );
+  }
+}

@@ -1,0 +1,14 @@
+using LorreNor.Shared.Json;
+
+namespace LorreNor.Instrumentation
+{
+	/// <summary>
+	/// Display name together with the definitions of each counter.
+	/// </summary>
+	internal sealed class StatisticsMetadata
+	{
+		public string DisplayName { get; set; }
+
+		public CounterMetadata[] Counters { get; set; }
+	}
+}

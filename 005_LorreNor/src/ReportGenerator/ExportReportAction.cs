@@ -1,0 +1,7 @@
+using LorreNor.Shared;
+using GalveBex.CacheInfrastructure;
+using GalveBex.CacheInfrastructure.Panels;
+
+namespace LorreNor.ReportGenerator
+{
+}

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Concurrent;
+
+using LorreNor.Instrumentation;
+
+namespace LorreNor.SecurityAudit
+{
+    /// <summary>
+    /// Per-key throttling state for audit sources, event types and events; the concurrent
+    /// dictionaries let several threads look up and add entries.
+    /// </summary>
+    internal sealed class SecurityAuditConfigurationTik
+    {
+        public ConcurrentDictionary<string, SourceTik> Sources;
+        public ConcurrentDictionary<string, EventTypeTik> EventsTypes;
+        public ConcurrentDictionary<string, EventTik> Events;
+
+        public SecurityAuditConfigurationTik()
+        {
+            Sources = new ConcurrentDictionary<string, SourceTik>();
+            EventsTypes = new ConcurrentDictionary<string, EventTypeTik>();
+            Events = new ConcurrentDictionary<string, EventTik>();
+        }
+    }
+
+    internal sealed class SourceTik
+    {
+        public string SourceType;
+
+        /// <summary>
+        /// volatile lets other threads see each new value without locking, though it does not make
+        /// a read followed by a write atomic.
+        /// </summary>
+        public volatile int LastOccurence;
+
+        public volatile int LastSend;
+
+        public AuditMetadata ToAuditMetadata()
+        {
+            var metadata = new AuditMetadata(SourceType);
+            // Local time converted to Unix milliseconds; the offset does not change the instant,
+            // so the value is the same in any time zone.
+            string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
+            // A fresh id is made on every call, so two metadata objects built from the same source
+            // never share an id.
+            metadata.Add("id", Guid.NewGuid().ToString("D"));
+            metadata.Add("et", unixTime);
+            return metadata;
+        }
+    }
+
+    internal sealed class EventTypeTik
+    {
+        public string SourceType;
+        public string EventType;
+
+        public volatile int LastOccurence;
+
+        public volatile int LastSend;
+
+        public AuditMetadata ToAuditMetadata()
+        {
+            var metadata = new AuditMetadata(SourceType);
+            string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
+            metadata.Add("id", Guid.NewGuid().ToString("D"));
+            // "ot" holds the event type; EventTik adds "en" for the event name.
+            metadata.Add("ot", EventType);
+            metadata.Add("et", unixTime);
+            return metadata;
+        }
+    }
+
+    internal sealed class EventTik
+    {
+        public string SourceType;
+        public string EventName;
+        public string EventType;
+
+        public volatile int LastOccurence;
+
+        public volatile int LastSend;
+
+        public AuditMetadata ToAuditMetadata()
+        {
+            var metadata = new AuditMetadata(SourceType);
+            string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
+            metadata.Add("id", Guid.NewGuid().ToString("D"));
+            metadata.Add("ot", EventType);
+            metadata.Add("en", EventName);
+            metadata.Add("et", unixTime);
+            return metadata;
+        }
+    }
+}

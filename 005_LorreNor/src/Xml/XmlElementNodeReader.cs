@@ -1,0 +1,12 @@
+namespace LorreNor.Xml
+{
+   using System.Xml;
+
+   public class XmlElementNodeReader : XmlReader<ElementNode>
+   {
+      public XmlElementNodeReader(XmlTextReader reader)
+         : base(reader, new ElementNode.ElementNodeFactory())
+      {
+      }
+   }
+}

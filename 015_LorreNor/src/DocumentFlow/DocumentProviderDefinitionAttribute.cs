@@ -1,0 +1,52 @@
+using System;
+
+
+
+namespace LorreNor.DocumentFlow
+{
+	/// <summary>
+	/// Атрибут метаданных фабрик провайдеров документов - позволяет ассоцировать фабрику с определенным провайдером при помощи экстернализированных метамодульных определений.
+	/// </summary>
+	/// <remarks>
+	/// Для использования атрибута необходимо задать значения атрибутов, определенных в <see cref="IDocumentFlowPartDocumentProviderMetadata"/>.
+	/// </remarks>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+	public sealed class DocumentProviderDefinitionAttribute : Attribute
+	{
+		/// <summary>
+		/// Set only in the constructor, so the name is fixed once the attribute is built.
+		/// </summary>
+		private readonly string providerName;
+
+
+
+		/// <summary>
+		/// Инициализирует новый экземпляр DocumentProviderDefinitionAttribute — атрибут метаданных фабрик провайдеров документов со свойствами по умолчанию
+		/// </summary>
+		/// <param name="providerName">Имя провайдера, его должен экспортировать класс, к которому привязывается данный атрибут</param>
+		public DocumentProviderDefinitionAttribute(string providerName)
+		{
+			// The name is stored as given; null or empty is not rejected here.
+			this.providerName = providerName;
+		}
+
+
+
+		/// <summary>
+		/// Имя провайдера для поиска типа этого провайдера
+		/// </summary>
+		public string ProviderName
+		{
+			get 
+			{ 
+				// Returns exactly the constructor argument, which may be null.
+				return this.providerName; 
+			}
+		}
+
+		/// <summary>
+		/// Тип документов, поддерживаемый данным провайдером
+		/// </summary>
+		public string DocumentKind { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+namespace Ixrivo.Lorrara.Csr.CsrObjects
+{
+    /// <summary>
+    /// Holds no state and has no members beyond an empty constructor.
+    /// </summary>
+    internal class SaveToOldDb
+    {
+        public SaveToOldDb()
+        {            
+        }
+    }
+}  

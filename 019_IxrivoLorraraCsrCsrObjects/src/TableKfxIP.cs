@@ -1,0 +1,16 @@
+using Ixrivo.Lorrara.Csr.FrameworkCut;
+namespace Ixrivo.Lorrara.Csr.CsrObjects
+{
+    public class TableKfxIP : TableHist<RecordKfxIP>
+    {
+        public TableKfxIP(DescTable table) : base(table) { }
+
+        /// <summary>
+        /// Each call builds a fresh record bound to this table's description and root object.
+        /// </summary>
+        public override RecordKfxIP GetNewRec()
+        {
+            return new RecordKfxIP(Description, RootCSRObject);
+        }
+    }
+}

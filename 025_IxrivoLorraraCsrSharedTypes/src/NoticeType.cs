@@ -1,0 +1,21 @@
+using System;
+
+namespace Ixrivo.Lorrara.Csr.SharedTypes
+{
+    /// <summary>
+    /// Тип пришедшего уведомления
+    /// </summary>
+    [Serializable]
+    public enum NoticeType
+    {
+        /// <summary>
+        /// 1 - отсутсвуют элементы в запросе
+        /// </summary>
+        Missing = 1,
+
+        /// <summary>
+        /// 2 - неверные значения в запросе
+        /// </summary>
+        Correct = 2
+    }
+}

@@ -1,0 +1,26 @@
+using LorreNor.DocumentFlow;
+using LorreNor.DocumentFlow.Extensions;
+using LorreNor.DocumentFlow.TechInspector.Errors;
+using LorreNor.DocumentFlow.TechInspector;
+using LorreNor.Metadata.AccessorService.Entities;
+using LorreNor.Metadata.Services;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+
+namespace Ixrivo.Lorrara.Csr.Fenvalin
+{
+    /// <summary>
+    /// Базовый контент пакета.
+    /// </summary>
+    public sealed class CsrBaseContent : DocumentContent
+    {
+        /// <summary>
+        /// Reads the record number held by the base content.
+        /// </summary>
+        private DocumentRecordNumber GetRecordNumber()
+        {
+            return RecordNumber;
+        }
+    }
+
+}

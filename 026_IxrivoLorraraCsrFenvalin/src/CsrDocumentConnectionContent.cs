@@ -1,0 +1,73 @@
+using System;
+using LorreNor.DocumentFlow;
+using LorreNor.GenericPlatform.Entities;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+
+namespace Ixrivo.Lorrara.Csr.Fenvalin
+{
+    /// <summary>
+    /// Связывающий контент типа Документ.
+    /// </summary>
+    [Serializable]
+    [PublishedType(_typeName, _typeVersion)]
+    public class CsrDocumentConnectionContent : ConnectionContent
+    {
+        #region Types
+
+        /// <summary>
+        /// The name and version are passed to PublishedType and identify this type to the platform,
+        /// so renaming either changes how stored links of this kind are matched.
+        /// </summary>
+        private const string _typeName = "CsrDocumentConnectionContent";
+        private const string _typeVersion = "1.0";
+
+        #endregion Types
+
+        #region Const
+
+        #endregion Const
+
+        #region Fields
+
+        #endregion Fields
+
+        #region Constructors
+
+        /// <summary>
+        /// Создает новый экземпляр.
+        /// </summary>
+        public CsrDocumentConnectionContent() : base(DocumentRecordNumber.Undefined, DocumentRecordNumber.Undefined, 0)
+        {
+        }
+
+        /// <summary>
+        /// Создает новый экземпляр.
+        /// </summary>
+        /// <param name="selectedDocumentRecordNumber"> Номер записи в хранилище отобранного пакета. </param>
+        /// <param name="boundDocumentRecordNumber"> Номер записи в хранилище пакета, вложенного в отобранный. </param>
+        /// <param name="rank"> Порядок присоединенного пакета в коллекции связанных пакетов. </param>
+        public CsrDocumentConnectionContent(DocumentRecordNumber selectedDocumentRecordNumber, DocumentRecordNumber boundDocumentRecordNumber, int rank) :
+            base(selectedDocumentRecordNumber, boundDocumentRecordNumber, rank)
+        {
+        }
+
+        #endregion Constructors
+
+        #region Properties
+
+        #endregion Properties
+
+        #region Methods
+
+        /// <summary>Возвращает отображаемое имя типа контента.</summary>
+        protected override string GetDisplayNameInternal()
+        {
+            // Text shown to users for links of this kind; it does not depend on the linked
+            // records.
+            return "Документ";
+        }
+
+        #endregion Methods
+    }
+}

@@ -1,0 +1,21 @@
+namespace Export14001 {
+    using System.Xml.Serialization;
+    using Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class ФайлДокументДержРстрАО {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public СвЮЛТип СвРегистр;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ФайлДокументДержРстрАОПрДержРстрАО ПрДержРстрАО;
+    }
+}

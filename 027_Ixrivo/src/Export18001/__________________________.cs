@@ -1,0 +1,36 @@
+namespace Export18001
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class ФайлДокументСвЮЛУчрРФСубМО {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ДоляУстКапТип ДоляУстКап;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("СвОргОсущПр", Order=1)]
+        public Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвЮЛНТип[] СвОргОсущПр;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("СвФЛОсущПр", Order=2)]
+        public Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвФЛТип[] СвФЛОсущПр;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ФайлДокументСвЮЛУчрРФСубМОКодВидУчр КодВидУчр;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string КодРегион;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string НаимМО;
+    }
+}

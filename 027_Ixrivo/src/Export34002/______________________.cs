@@ -1,0 +1,22 @@
+namespace Export34002
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ФайлДокументЗаявНеСвед {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ФайлДокументЗаявНеСведПризнАдрЮЛ ПризнАдрЮЛ;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ФайлДокументЗаявНеСведПризнУчрЮЛ ПризнУчрЮЛ;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ФайлДокументЗаявНеСведПризнЛицБезДов ПризнЛицБезДов;
+    }
+}

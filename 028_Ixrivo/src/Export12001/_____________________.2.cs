@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml;
+using System.CodeDom.Compiler;
+
+namespace Export12001
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[Serializable]
+	[DesignerCategory("code")]
+	[XmlType(AnonymousType=true)]
+    public class ФайлДокументСвЮЛСвПИФ
+    {
+        [XmlElement(Order=0)]
+        public ФайлДокументСвЮЛСвПИФСвРегДДУ СвРегДДУ;
+
+        [XmlElement(Order=1)]
+        public ФайлДокументСвЮЛСвПИФСвУпрКомп СвУпрКомп;
+
+        [XmlElement(Order=2)]
+        public ДоляУстКапТип ДоляУстКап;
+
+        [XmlElement(Order=3)]
+        public ОбъемПравТип ОбъемПрав;
+
+        [XmlAttribute()]
+        public string НаимПИФ;
+    }
+}

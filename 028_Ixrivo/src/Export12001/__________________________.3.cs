@@ -1,0 +1,29 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml;
+using System.CodeDom.Compiler;
+
+namespace Export12001
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[Serializable]
+	[DesignerCategory("code")]
+	[XmlType(AnonymousType=true)]
+	public class ФайлДокументСвЮЛСвФЛБезДов
+	{
+
+		[XmlElement(Order=0)]
+		public СвФЛТип СвФЛ;
+
+		[XmlElement("ДейстСовм", Order=1)]
+		public ДейстСовмТип[] ДейстСовм;
+
+		[XmlAttribute()]
+		public string Должн;
+
+		[XmlAttribute()]
+		public string НомТел;
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml;
+using System.CodeDom.Compiler;
+
+namespace Export12001
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[Serializable]
+	[DesignerCategory("code")]
+	[XmlType(AnonymousType=true)]
+    public class ФайлДокументСвЮЛСвИнТовДолУК
+    {
+        [XmlElement(Order=0)]
+        public ФайлДокументСвЮЛСвИнТовДолУКПрДогИнвТов ПрДогИнвТов;
+
+        [XmlElement(Order=1)]
+        public СвЮЛТип СвУпУпрТов;
+
+        [XmlElement(Order=2)]
+        public ДоляУстКапТип ДоляУстКап;
+
+        [XmlElement(Order=3)]
+        public ОбъемПравТип ОбъемПрав;
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml;
+using System.CodeDom.Compiler;
+
+namespace Export12001
+{
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+	[Serializable]
+	[DesignerCategory("code")]
+	[XmlType(AnonymousType=true)]
+	public class ФайлДокументСвЮЛСвПИФСвРегДДУ
+	{
+
+		[XmlAttribute()]
+		public string ЗаконРегДДУ;
+
+		[XmlAttribute()]
+		public string ДатаРег;
+
+		[XmlAttribute()]
+		public string РегНомер;
+	}
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+
+using Ixrivo.Lorrara.Csr.CsrObjects;
+
+namespace Export13014
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class Файл : object, Ixrivo.Lorrara.Csr.VxConvXMLFormat16.IxmlF
+    {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
+        public ФайлДокумент Документ;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ИдФайл;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ВерсПрог;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ФайлВерсФорм ВерсФорм;
+
+        public void Fill(
+          string filename
+        , string versprog
+        , ref CSRObjectGVxod csrObj
+        , ref string errMes
+        )
+        {
+          // Документ
+          if (csrObj.UL.Count > 0)
+          {
+            Документ = new ФайлДокумент();
+            Документ.Fill(ref csrObj, ref errMes);
+          }
+          else
+          {
+            errMes += "Программная ошибка. Выгрузка невозможна." + Environment.NewLine;
+          }
+          // Файл
+          ИдФайл = filename;
+          ВерсПрог = versprog;      
+        }
+
+    }
+
+}

@@ -1,0 +1,168 @@
+using Ixrivo.Lorrara.Csr.CsrObjects;
+using Ixrivo.Lorrara.Csr.Directories;
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export21001;
+using System;
+using System.Text;
+
+#nullable enable
+
+namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
+{
+    ///<summary>
+    ///Десериализация в соотв. с форматом 5.16 (заявление о реги-ции ИП)
+    ///Информационное письмо Федеральной налоговой службы от 28 января 2011 г. N АС-4-2/[email protected] <Об утверждении формата представления в регистрирующие органы заявления о государственной регистрации ИП>
+    ///</summary>
+    public static class Des_21001
+    {
+        /// <summary>
+        /// Десериализатор по формату 5.16 (заявление о реги-ции ИП)
+        /// </summary>
+        /// <param name="str">сериализованный XML-вх-док (м.б. путь к файлу)</param>
+        /// <param name="csrObj">Выходной объект</param>
+        /// <returns>Результат выполнения десериализации</returns>
+        public static bool Deserialize_21001(string str, ref CSRObjectGVxod csrObj, ref string errMes)
+        {
+            // Any exception thrown below, including a null section in the parsed document, is
+            // caught and reported through errMes, and the method returns false. Fields already
+            // written to csrObj before the failure stay in place.
+            try
+            {
+                Файл doc = new();
+
+                // The input is read as Windows-1251. The object created on the line above is
+                // replaced here and never used.
+                doc = FrameworkCut.Serialization.Serializer.Deserialize<Файл>(str, Encoding.GetEncoding(1251));
+
+                // A registration kind set by the caller is kept. Only a zero value gets the
+                // default for this application type.
+                if (csrObj.IdVidReg.Value == 0)
+                {
+                    csrObj.IdVidReg.Value = 2100111;
+                }
+                CSRObjectIP IP;
+                //IP заявителя
+                if (csrObj.IP.Count == 0)
+                {
+                    IP = csrObj.IP.AppendTyped();
+                }
+                else
+                {
+                    IP = csrObj.IP[0];
+                }
+
+                // The name from the document is read only when the person record is new. An
+                // existing IPFL entry keeps its name, and the new name is never applied to it.
+                if (IP.IPFL.Count == 0)
+                {
+                    IP.IPFL.AppendTyped();
+                    Des_ФИОПрТип.Des(doc.Документ.СвИП.ФИО, IP.IPFL[0], ref errMes, true);
+                }
+
+                // These copies are taken before the INN from the document is written below. IP.INN
+                // therefore holds the person record's earlier INN, not the one in this document.
+                IP.FamFL.Value = IP.IPFL[0].FamFL.Value;
+                IP.NameFL.Value = IP.IPFL[0].NameFL.Value;
+                IP.OtchFL.Value = IP.IPFL[0].OtchFL.Value;
+                IP.INN.Value = IP.IPFL[0].INN.Value;
+
+                if (doc.Документ.СвИП.ИННФЛ != null) IP.IPFL[0].INN.Value = doc.Документ.СвИП.ИННФЛ;
+
+                // Any Пол value other than Item1 is stored as 2, so there is no "unknown" sex.
+                IP.IPFL[0].IdSex.Value = doc.Документ.СвИП.Пол == ФайлДокументСвИППол.Item1 ? 1 : 2;
+
+
+                if (doc.Документ.СвИП.ФИОИн != null)
+                {
+                    // The false flag tells the shared name reader that this is the Latin-script
+                    // name, as opposed to the main name read with true.
+                    Des_ФИОПрТип.Des(doc.Документ.СвИП.ФИОИн, IP.IPFL[0], ref errMes, false);
+                }
+
+                Des_СвРожд.Des(doc.Документ.СвИП.СвРожд, "", IP.IPFL[0], ref errMes);
+
+                if (IP.Citizen.Count == 0) IP.Citizen.AppendTyped();
+                Des_ГражданТип.Des(doc.Документ.СвИП.СвГражд, IP.Citizen[0], ref errMes);
+
+                if (IP.DUL.Count == 0) IP.DUL.AppendTyped();
+                Des_УдЛичн.Des(doc.Документ.СвИП.УдЛичнФЛ, "", IP.DUL[0], ref errMes);
+
+                // Both branches fill only the first address and then copy its two office codes
+                // onto the whole application. When the applicant has several addresses, the codes
+                // come from the first one.
+                if (IP.Adr.Count == 0)
+                {
+                    RecordIPAdr adrIP = IP.Adr.AppendTyped();
+
+                    //Адрес ИП
+                    CNO SOUNIP = Des_FIAS.Des(doc.Документ.СвИП.АдрМЖРФ, ref adrIP.Adr, ref errMes);
+
+                    adrIP.SOUN.Value = SOUNIP.CodeFL;
+                    adrIP.UNO.Value = SOUNIP.CodeFL_T;
+                    csrObj.IdSOUN.AsString = SOUNIP.CodeFL;
+                    csrObj.IdSOUNUNO.AsString = SOUNIP.CodeFL_T;
+                }
+                else
+                {
+                    CNO SOUNIP = Des_FIAS.Des(doc.Документ.СвИП.АдрМЖРФ, ref IP.Adr[0].Adr, ref errMes);
+                    IP.Adr[0].SOUN.Value = SOUNIP.CodeFL;
+                    IP.Adr[0].UNO.Value = SOUNIP.CodeFL_T;
+                    csrObj.IdSOUN.AsString = SOUNIP.CodeFL;
+                    csrObj.IdSOUNUNO.AsString = SOUNIP.CodeFL_T;
+                }
+
+                if (doc.Документ.СвИП.ПравЖитРФ != null)
+                {
+                    if (IP.DRez.Count == 0) IP.DRez.AppendTyped();
+                    Des_ПравЖитРФ.Des(doc.Документ.СвИП.ПравЖитРФ, "", IP.DRez[0], ref errMes);
+                }
+
+                if (doc.Документ.СвИП.Email != null)
+                {
+                    if (IP.Contact.Count == 0) IP.Contact.AppendTyped();
+                    IP.Contact[0].Contact.EMail.Value = doc.Документ.СвИП.Email;
+                }
+
+                //Види деят-ти
+                Des_ОКВЭД.Des(doc.Документ.КодОКВЭД, ref IP);
+
+                // Contacts given at document level are written to the application, separate from
+                // the applicant's own email kept in IP.Contact.
+                if (doc.Документ.Email != null) csrObj.EMail.Value = doc.Документ.Email;
+                if (doc.Документ.Тлф != null) csrObj.OtprTel.Value = doc.Документ.Тлф;
+
+                if (doc.Документ.ВидВыдачSpecified)
+                {
+                    // Only issue method _1 is mapped. Any other value leaves IdVidIssue as it was
+                    // and adds no message.
+                    switch (doc.Документ.ВидВыдач)
+                    {
+                        case Common_RO_R.ФайлДокументВидВыдач._1: csrObj.IdVidIssue.Value = 1; break;
+                    }
+                }
+
+                if (doc.Документ.Подпис != null)
+                {
+                    RecordNotary notary;
+                    if (csrObj.Notary.Count == 0)
+                    {
+                        notary = csrObj.Notary.AppendTyped();
+                    }
+                    else
+                    {
+                        notary = csrObj.Notary[0];
+                    }
+                    // The signer always goes into the first notary record, overwriting an existing
+                    // one.
+                    Des_Подпис.Des(doc.Документ.Подпис, notary, ref errMes);
+                }
+            }
+            catch (Exception e)
+            {
+                errMes = errMes + " " + e.Message;
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+
+using Infragistics.Win;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+
+using Ixrivo.Lorrara.Csr.VxEditControls;
+using Ixrivo.Lorrara.Xml.Serializers;
+using Ixrivo.Lorrara.Data.Serializers;
+using Ixrivo.Lorrara.Security.Signature;
+using Ixrivo.Lorrara.Csr.Family;
+using Ixrivo.Lorrara.Csr.Comm.Dictionaries;
+using Ixrivo.Lorrara.Csr.Comm.Common;
+using Ixrivo.Lorrara.Csr.Comm.Records;
+using Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls;
+
+namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
+{
+    public partial class vxEditListRDA11001: VxEditList
+    {
+
+
+        #region Конструкторы
+
+
+        /// <summary>
+        /// Binds to the RDA record of type CSRObjectUL filtered on IdVidObj 202, and shows OGRN,
+        /// INN and full name, none of which may be empty.
+        /// </summary>
+        public vxEditListRDA11001()
+            : base()
+        {
+            InitializeComponent();
+        }
+
+        #endregion Конструкторы
+
+
+    
+    
+    }
+}

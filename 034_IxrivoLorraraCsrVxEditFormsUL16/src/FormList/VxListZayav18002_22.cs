@@ -1,0 +1,310 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Ixrivo.Lorrara.Csr.CSRObjects;
+using Ixrivo.Lorrara.Csr.CsrValidate;
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+using Ixrivo.Lorrara.Csr.VxEditControls16.Dialog;
+
+
+namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
+{
+    public class VxListZayav18002_22 : VxEditControls16.VxEditListTable
+    {
+        private IContainer components;
+        private Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditFL16Short vxEditFL1;
+        private Ixrivo.Lorrara.Csr.VxEditControls16.vxEditNotary vxEditNotary1;
+        private VxEditControls16.VxEditRecord vxEditRecord1;
+        private VxEditControls16.VxEditString vxEditString1;
+        private VxEditControls16.VxEditCase vxEditCase1;
+
+
+        #region
+        private bool _ShowNotary = true;
+
+        public VxListZayav18002_22()
+        {
+            InitializeComponent();
+        }
+
+        public bool ShowNotary
+        {
+            set
+            {
+                _ShowNotary = value;
+                this.vxEditNotary1.Visible = value;
+            }
+            get
+            {
+                // This returns the stored flag rather than vxEditNotary1.Visible, which reads
+                // false whenever the page itself is hidden.
+                return _ShowNotary;
+            }
+        }
+
+
+        #endregion
+
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Controls docked to the top stack in reverse of their Add order, so the role list sits
+        /// first and the notary block last. Reordering the Add calls reorders the page.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            Infragistics.Win.ValueListItem valueListItem1 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem2 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem3 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem4 = new Infragistics.Win.ValueListItem();
+            Infragistics.Win.ValueListItem valueListItem5 = new Infragistics.Win.ValueListItem();
+            this.vxEditFL1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditFL16Short();
+            this.vxEditNotary1 = new Ixrivo.Lorrara.Csr.VxEditControls16.vxEditNotary();
+            this.vxEditRecord1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditString1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditString();
+            this.vxEditCase1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase();
+            this.pCaption.SuspendLayout();
+            this.Panel.ClientArea.SuspendLayout();
+            this.pBlock.SuspendLayout();
+            this.vxEditRecord1.SuspendLayout();
+            this.SuspendLayout();
+
+            this.listBox.Size = new System.Drawing.Size(584, 84);
+            this.bAddList.Location = new System.Drawing.Point(596, 36);
+            this.bDeleteList.Location = new System.Drawing.Point(596, 73);
+            this.pCaption.Size = new System.Drawing.Size(720, 129);
+            this.lCaption.Location = new System.Drawing.Point(309, 0);
+            this.lCaption.Size = new System.Drawing.Size(129, 16);
+            this.lCaption.Text = "Сведения о заявителе";
+            this.Panel.ClientArea.Controls.Add(this.vxEditNotary1);
+            this.Panel.ClientArea.Controls.Add(this.vxEditRecord1);
+            this.Panel.ClientArea.Controls.Add(this.vxEditFL1);
+            this.Panel.ClientArea.Controls.Add(this.vxEditCase1);
+            this.pBlock.Size = new System.Drawing.Size(720, 834);
+            this.lVxList.Location = new System.Drawing.Point(528, 15);
+            this.lVxList.Text = "Лист Ж";
+            this.lVxForm.Location = new System.Drawing.Point(633, 0);
+            this.lVxForm.Size = new System.Drawing.Size(87, 14);
+            this.lVxForm.Text = " Форма Р18002";
+            this.splitter1.Size = new System.Drawing.Size(720, 3);
+
+            //
+            // vxEditFL1
+            //
+            this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFL1.BoldChild = true;
+            this.vxEditFL1.CanBeEmpty = false;
+            this.vxEditFL1.Colapsable = false;
+            this.vxEditFL1.Colapsed = false;
+            this.vxEditFL1.CSRAutoIncrementField = null;
+            this.vxEditFL1.CSRCaption = " ";
+            this.vxEditFL1.CSRCaptionInvisible = true;
+            this.vxEditFL1.CSRCaptionPoint = "";
+            this.vxEditFL1.CSRCaptionPointSkip = false;
+            this.vxEditFL1.CSRCaptionPointStart = 0;
+            this.vxEditFL1.CSRReadOnly = false;
+            this.vxEditFL1.CSRRecordFilterByParent = false;
+            this.vxEditFL1.CSRRecordFilterByParent2 = false;
+            this.vxEditFL1.CSRRecordFilterField = "";
+            this.vxEditFL1.CSRRecordFilterField2 = "";
+            this.vxEditFL1.CSRRecordFilterValue1 = 0;
+            this.vxEditFL1.CSRRecordFilterValue2 = "";
+            this.vxEditFL1.CSRRecordName = "FLObj";
+            this.vxEditFL1.CSRRecordType = "";
+            this.vxEditFL1.CSRScipGVxod = false;
+            this.vxEditFL1.CSRSkipValidate = false;
+            this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.InnCaption = "ИНН (при наличии)";
+            this.vxEditFL1.Location = new System.Drawing.Point(0, 143);
+            this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);
+            this.vxEditFL1.Name = "vxEditFL1";
+            this.vxEditFL1.NeedBirthday = false;
+            this.vxEditFL1.NeedDUL = true;
+            this.vxEditFL1.NeedFIO = true;
+            this.vxEditFL1.NeedINN = false;
+            this.vxEditFL1.ShowINN = true;
+            this.vxEditFL1.Size = new System.Drawing.Size(703, 418);
+            this.vxEditFL1.TabIndex = 58;
+
+            //
+            // vxEditNotary1
+            //
+            this.vxEditNotary1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditNotary1.BoldChild = false;
+            this.vxEditNotary1.CanBeEmpty = true;
+            this.vxEditNotary1.Colapsable = false;
+            this.vxEditNotary1.Colapsed = false;
+            this.vxEditNotary1.CSRAutoIncrementField = "";
+            this.vxEditNotary1.CSRCaption = "Сведения о лице, засвидетельствовавшем подлинность подписи заявителя в нотариаль" +
+    "ном порядке";
+            this.vxEditNotary1.CSRCaptionInvisible = false;
+            this.vxEditNotary1.CSRCaptionPoint = "4";
+            this.vxEditNotary1.CSRCaptionPointSkip = true;
+            this.vxEditNotary1.CSRCaptionPointStart = 0;
+            this.vxEditNotary1.CSRReadOnly = false;
+            this.vxEditNotary1.CSRRecordFilterByParent = true;
+            this.vxEditNotary1.CSRRecordFilterByParent2 = false;
+            this.vxEditNotary1.CSRRecordFilterField = "Num";
+            this.vxEditNotary1.CSRRecordFilterField2 = "";
+            this.vxEditNotary1.CSRRecordFilterValue1 = 0;
+            this.vxEditNotary1.CSRRecordFilterValue2 = "";
+            this.vxEditNotary1.CSRRecordName = "Notary";
+            this.vxEditNotary1.CSRRecordType = "CSRObjectGVxod";
+            this.vxEditNotary1.CSRScipGVxod = false;
+            this.vxEditNotary1.CSRSkipValidate = false;
+            this.vxEditNotary1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNotary1.Location = new System.Drawing.Point(0, 613);
+            this.vxEditNotary1.Margin = new System.Windows.Forms.Padding(4);
+            this.vxEditNotary1.Name = "vxEditNotary1";
+            this.vxEditNotary1.Size = new System.Drawing.Size(703, 649);
+            this.vxEditNotary1.TabIndex = 61;
+
+            //
+            // vxEditRecord1
+            //
+            this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BoldChild = false;
+            this.vxEditRecord1.CanBeEmpty = true;
+            this.vxEditRecord1.Colapsable = false;
+            this.vxEditRecord1.Colapsed = false;
+            this.vxEditRecord1.Controls.Add(this.vxEditString1);
+            this.vxEditRecord1.CSRAutoIncrementField = null;
+            this.vxEditRecord1.CSRCaption = "Номер контактного телефона заявителя";
+            this.vxEditRecord1.CSRCaptionInvisible = false;
+            this.vxEditRecord1.CSRCaptionPoint = "3";
+            this.vxEditRecord1.CSRCaptionPointSkip = true;
+            this.vxEditRecord1.CSRCaptionPointStart = 0;
+            this.vxEditRecord1.CSRReadOnly = false;
+            this.vxEditRecord1.CSRRecordFilterByParent = false;
+            this.vxEditRecord1.CSRRecordFilterByParent2 = false;
+            this.vxEditRecord1.CSRRecordFilterField = "";
+            this.vxEditRecord1.CSRRecordFilterField2 = "";
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
+            this.vxEditRecord1.CSRRecordFilterValue2 = null;
+            this.vxEditRecord1.CSRRecordName = "";
+            this.vxEditRecord1.CSRRecordType = "";
+            this.vxEditRecord1.CSRScipGVxod = false;
+            this.vxEditRecord1.CSRSkipValidate = false;
+            this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Location = new System.Drawing.Point(0, 561);
+            this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
+            this.vxEditRecord1.Name = "vxEditRecord1";
+            this.vxEditRecord1.Size = new System.Drawing.Size(703, 52);
+            this.vxEditRecord1.TabIndex = 62;
+ 
+            //
+            // vxEditString1
+            //
+            this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.CanBeEmpty = true;
+            this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.vxEditString1.CSRCaption = "";
+            this.vxEditString1.CSRCaptionInvisible = false;
+            this.vxEditString1.CSRCaptionPoint = "";
+            this.vxEditString1.CSRReadOnly = false;
+            this.vxEditString1.CSRRecordFieldName = "Telefon";
+            this.vxEditString1.CSRRecordFilterByParent = false;
+            this.vxEditString1.CSRRecordFilterByParent2 = false;
+            this.vxEditString1.CSRRecordFilterField = "";
+            this.vxEditString1.CSRRecordFilterField2 = "";
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
+            this.vxEditString1.CSRRecordFilterValue2 = null;
+            this.vxEditString1.CSRRecordName = "ContactObj.Contact";
+            this.vxEditString1.CSRRecordType = null;
+            this.vxEditString1.CSRScipGVxod = false;
+            this.vxEditString1.CSRSkipValidate = false;
+            this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Location = new System.Drawing.Point(14, 23);
+            this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
+            this.vxEditString1.MaxLen = 20;
+            this.vxEditString1.Name = "vxEditString1";
+            this.vxEditString1.Size = new System.Drawing.Size(689, 26);
+            this.vxEditString1.TabIndex = 63;
+
+            //
+            // vxEditCase1
+            //
+            this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.CanBeEmpty = false;
+            this.vxEditCase1.CheckedIndex = -1;
+            this.vxEditCase1.CheckedNumHide = false;
+            this.vxEditCase1.CSRCaption = "Заявителем является";
+            this.vxEditCase1.CSRCaptionInvisible = false;
+            this.vxEditCase1.CSRCaptionPoint = "1";
+            this.vxEditCase1.CSRReadOnly = false;
+            this.vxEditCase1.CSRRecordFieldName = "IdVidOtpr";
+            this.vxEditCase1.CSRRecordFilterByParent = false;
+            this.vxEditCase1.CSRRecordFilterByParent2 = false;
+            this.vxEditCase1.CSRRecordFilterField = "";
+            this.vxEditCase1.CSRRecordFilterField2 = "";
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
+            this.vxEditCase1.CSRRecordFilterValue2 = "";
+            this.vxEditCase1.CSRRecordName = "";
+            this.vxEditCase1.CSRRecordType = null;
+            this.vxEditCase1.CSRScipGVxod = false;
+            this.vxEditCase1.CSRSkipValidate = false;
+            this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            valueListItem1.DataValue = "3";
+            valueListItem1.DisplayText = "1 – учредитель юридического лица - физическое лицо";
+            valueListItem2.DataValue = "4";
+            valueListItem2.DisplayText = "2 – руководитель юридического лица - учредителя";
+            valueListItem3.DataValue = "6";
+            valueListItem3.DisplayText = "3 – лицо, действующее от имени юридического лица без доверенности";
+            valueListItem4.DataValue = "22";
+            valueListItem4.DisplayText = "4 – лицо, действующее на основании полномочия, предусмотренного федеральным зако" +
+    "ном, актом специально уполномоченного на то государственного органа или актом " +
+    "органа местного самоуправления";
+            valueListItem5.DataValue = "32";
+            valueListItem5.DisplayText = "5 – нотариус";
+            this.vxEditCase1.Items.AddRange(new Infragistics.Win.ValueListItem[] {
+            valueListItem1,
+            valueListItem2,
+            valueListItem3,
+            valueListItem4,
+            valueListItem5});
+            this.vxEditCase1.Location = new System.Drawing.Point(0, 0);
+            this.vxEditCase1.Margin = new System.Windows.Forms.Padding(4);
+            this.vxEditCase1.MaskDetermination = "";
+            this.vxEditCase1.Name = "vxEditCase1";
+            this.vxEditCase1.Size = new System.Drawing.Size(703, 143);
+            this.vxEditCase1.TabIndex = 63;
+            
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CSRAutoIncrementField = "Num";
+            this.CSRCaption = "Сведения о заявителе";
+            this.CSRRecordName = "GOtpr";
+            this.CSRRecordType = "CSRObjectUL";
+            this.Name = "VxListZayav18002_22";
+            this.Size = new System.Drawing.Size(720, 966);
+            this.VxForm = " Форма Р18002";
+            this.VxList = "Лист Ж";
+            this.pCaption.ResumeLayout(false);
+            this.pCaption.PerformLayout();
+            this.Panel.ClientArea.ResumeLayout(false);
+            this.pBlock.ResumeLayout(false);
+            this.vxEditRecord1.ResumeLayout(false);
+            this.vxEditRecord1.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}
