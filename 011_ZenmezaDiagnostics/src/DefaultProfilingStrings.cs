@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Zenmeza.Diagnostics.Xml;
 
 namespace Zenmeza.Diagnostics
 {

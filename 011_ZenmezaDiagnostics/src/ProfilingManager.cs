@@ -6,7 +6,6 @@ using System.Security;
 using System.Xml.XPath;
 using Zenmeza.Diagnostics.Runtime;
 using Zenmeza.Diagnostics.Simple;
-using Zenmeza.Diagnostics.Xml;
 
 namespace Zenmeza.Diagnostics
 {

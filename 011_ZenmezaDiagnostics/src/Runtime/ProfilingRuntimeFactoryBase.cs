@@ -1,4 +1,3 @@
-using Zenmeza.Diagnostics.Xml;
 
 namespace Zenmeza.Diagnostics.Runtime
 {

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using Zenmeza.Diagnostics.Reflection;
 
 namespace Zenmeza.Diagnostics.Simple
 {
@@ -210,7 +209,7 @@ namespace Zenmeza.Diagnostics.Simple
                 // index 2.
                 result = new ProfilingModuleMetadata(
                     profilingModules.Count,
-                    key.CreateIndexedString(this, ProfilingStringCode.ModuleIdentifier),
+                    key.CreateIndexedString(this, ProfilingStringCode.ProfilingModuleName),
                     assemblyName, module);
                 profilingModules.Add(key, result);
 

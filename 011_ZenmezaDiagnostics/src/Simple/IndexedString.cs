@@ -1,4 +1,3 @@
-using Zenmeza.Diagnostics.Simple.Runtime;
 
 namespace Zenmeza.Diagnostics.Simple
 {

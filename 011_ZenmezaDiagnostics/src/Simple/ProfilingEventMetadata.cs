@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.Threading;
 using System.Xml;
-using Zenmeza.Diagnostics.Simple.Runtime;
 
 namespace Zenmeza.Diagnostics.Simple
 {

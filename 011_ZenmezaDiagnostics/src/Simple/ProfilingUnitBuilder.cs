@@ -344,13 +344,13 @@ namespace Zenmeza.Diagnostics.Simple
                     return false;
                 }
 
-                var methodIndexName = methodInfo.Name.CreateIndexedString(container.Runtime, ProfilingStringCode.MethodName);
+                var methodIndexName = methodInfo.Name.CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingEventName);
                 var eventType = ProfilingEventAttribute.GetEventType(profilingEvent);
                 var eventCategory = ProfilingEventAttribute.GetEventCategory(profilingEvent);
                 // The full event name has the form "group/unit/method", for example
                 // "Net/Socket/OnSend".
-                IndexedString fullName = ((string)groupName + "/" + (string)unitName + "/" + (string)methodIndexName).CreateIndexedString(container.Runtime, ProfilingStringCode.EventName);
-                IndexedString specDescription = ProfilingEventAttribute.GetDescription(profilingEvent).CreateIndexedString(container.Runtime, ProfilingStringCode.EventDescription);
+                IndexedString fullName = ((string)groupName + "/" + (string)unitName + "/" + (string)methodIndexName).CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingEventPath);
+                IndexedString specDescription = ProfilingEventAttribute.GetDescription(profilingEvent).CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingDescriptionAttribute);
 
                 // Заполняем метаданные метода. Параметры.
                 ParameterInfo[] parameters = methodInfo.GetParameters();
@@ -380,7 +380,7 @@ namespace Zenmeza.Diagnostics.Simple
                     // Выполняем проверку параметра.
                     extParamInfo.Validate(container, actionName, ref profilingEventTypeCount, ref profilingEventSettingsCount);
 
-                    var paramMethodName = parameterInfo.Name.CreateIndexedString(container.Runtime, ProfilingStringCode.EventParameterName);
+                    var paramMethodName = parameterInfo.Name.CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingEventParameterName);
 
                     eventParamsMetadata[paramIndex] = new ProfilingEventParameterMetadata(paramIndex, groupName, unitName, methodIndexName, paramMethodName, parameterInfo.ParameterType);
                 }                
@@ -394,9 +394,9 @@ namespace Zenmeza.Diagnostics.Simple
 
                 ProfilingMetadataAttribute[] methodAttributes = new[]
                 {
-                    new ProfilingMetadataAttribute("EventCategory".CreateIndexedString(container.Runtime, ProfilingStringCode.AttributeName), eventCategory.ToString().CreateIndexedString(container.Runtime, ProfilingStringCode.AttributeCategory)), 
-                    new ProfilingMetadataAttribute("EventType".CreateIndexedString(container.Runtime, ProfilingStringCode.AttributeName), eventType.ToString().CreateIndexedString(container.Runtime, ProfilingStringCode.AttributeEventType)), 
-                    new ProfilingMetadataAttribute("Description".CreateIndexedString(container.Runtime, ProfilingStringCode.AttributeName), specDescription)
+                    new ProfilingMetadataAttribute("EventCategory".CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingAttributeName), eventCategory.ToString().CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingEventCategoryAttribute)), 
+                    new ProfilingMetadataAttribute("EventType".CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingAttributeName), eventType.ToString().CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingEventTypeAttribute)), 
+                    new ProfilingMetadataAttribute("Description".CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingAttributeName), specDescription)
                 };
                 // The metadata index is the method's position among the methods accepted so far,
                 // not its position among all reflected methods.
@@ -594,9 +594,9 @@ namespace Zenmeza.Diagnostics.Simple
                 }
 
                 var profilingModule = (ProfilingModuleMetadata)container.Runtime.GetOrRegisterModule(container.UnitType.Assembly.GetName(), container.UnitType.Module);
-                var groupName = typeAttributes.GroupName.CreateIndexedString(container.Runtime, ProfilingStringCode.GroupName);
-                var unitName = typeAttributes.UnitName.CreateIndexedString(container.Runtime, ProfilingStringCode.UnitName);
-                var specDescription = typeAttributes.Description.CreateIndexedString(container.Runtime, ProfilingStringCode.EventDescription);
+                var groupName = typeAttributes.GroupName.CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingGroupName);
+                var unitName = typeAttributes.UnitName.CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingUnitName);
+                var specDescription = typeAttributes.Description.CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingDescriptionAttribute);
 
                 // A short counter, so at most 32767 events per unit. It increases only for methods
                 // that were accepted.
@@ -625,7 +625,7 @@ namespace Zenmeza.Diagnostics.Simple
                     return;
                 }
 
-                var methodAttributes = new[] { new ProfilingMetadataAttribute("Description".CreateIndexedString(container.Runtime, ProfilingStringCode.AttributeName), specDescription) };
+                var methodAttributes = new[] { new ProfilingMetadataAttribute("Description".CreateIndexedString(container.Runtime, ProfilingStringCode.ProfilingAttributeName), specDescription) };
 
                 // After the error check above, methodIndex equals extMethods.Count, so the events
                 // array lines up one to one with Methods.
