@@ -434,16 +434,16 @@ namespace Nabivalka.Import.KLADR
             switch (parenttype)
             {
                 case TAddrObjectType.Region:
-                    // Region example: "77" is padded to "770000000" and returned as "770000000". A
-                    // leading region digit of 0 is dropped by StrToCode.
-                    return StrToCode(childcode.Substring(0, 2).PadRight(9, '0'));
+                    // Parents are padded to the 11-digit short code, the id GetCode gives the parent
+                    // itself: "77" becomes "77000000000". A leading 0 is dropped by StrToCode.
+                    return StrToCode(childcode.Substring(0, 2).PadRight(11, '0'));
                 case TAddrObjectType.Raion:
                     if (childcode.Substring(2, 3) != "000")
-                    { return StrToCode(childcode.Substring(0, 5).PadRight(6, '0')); }
+                    { return StrToCode(childcode.Substring(0, 5).PadRight(11, '0')); }
                     break;
                 case TAddrObjectType.City:
                     if (childcode.Substring(5, 3) != "000")
-                    { return StrToCode(childcode.Substring(0, 8).PadRight(3,'0')); }
+                    { return StrToCode(childcode.Substring(0, 8).PadRight(11,'0')); }
                     break;
                 case TAddrObjectType.NasPunkt:
                     if (childcode.Substring(8, 3) != "000")

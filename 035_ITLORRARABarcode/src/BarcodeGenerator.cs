@@ -171,15 +171,16 @@ namespace IT.LORRARA.Barcode
         /// <returns></returns>
         private Bitmap AddLabel(Bitmap barcode, string guidDoc)
         {
-            // The top caption needs at least 8 characters. With the "N" format it is the first 8
+            // Fonts are sized in pixels at DPI (13 pt), since libgdiplus measures point fonts at 96 DPI
+            // whatever the bitmap resolution. The top caption needs at least 8 characters. With the "N" format it is the first 8
             // hex digits.
-            Bitmap labelText = DrawText(guidDoc.Substring(0, 8), new Font("Verdana", 13), Color.Black, Color.White);
+            Bitmap labelText = DrawText(guidDoc.Substring(0, 8), new Font("Verdana", 13 * DPI / 72f, GraphicsUnit.Pixel), Color.Black, Color.White);
             labelText = RemoveBorder(labelText, CentimeterToPixel(0.1));
             labelText = ResizeBitmap(labelText, CentimeterToPixel(topLabelWidthCM), CentimeterToPixel(topLabelHeightCM));
 
             // A 32-character identifier becomes eight 4-character groups joined by single spaces,
             // 39 characters in total.
-            Bitmap labelText2 = DrawText(SplitStringByCharCount(guidDoc, 4).ToString(), new Font("Verdana", 13), Color.Black, Color.White);
+            Bitmap labelText2 = DrawText(SplitStringByCharCount(guidDoc, 4).ToString(), new Font("Verdana", 13 * DPI / 72f, GraphicsUnit.Pixel), Color.Black, Color.White);
             labelText2 = RemoveBorder(labelText2, CentimeterToPixel(0.08));
             labelText2 = ResizeBitmap(labelText2, CentimeterToPixel(bottomLabelWidthCM), CentimeterToPixel(0.30));
 

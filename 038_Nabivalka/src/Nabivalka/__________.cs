@@ -85,8 +85,8 @@ namespace Nabivalka
     public class ДокИнФЛТип : rprXMLElement
     {
 
-        public УдЛичнИнТипР УЛДокИн = new УдЛичнИнТипР("СрокРазр", true, "");
-        public ПравЖитРФДок ПравЖитРФ = new ПравЖитРФДок("ДатаДейств", true, "");
+        public УдЛичнИнТипР УЛДокИн = new УдЛичнИнТипР("УЛДокИн", true, "");
+        public ПравЖитРФДок ПравЖитРФ = new ПравЖитРФДок("ПравЖитРФ", true, "");
         public ДокИнФЛТип(string myName, bool inRequired, string InPattern)
           : base(myName, inRequired, InPattern)
         {
@@ -140,13 +140,13 @@ namespace Nabivalka
         public override string CheckExt()
         {
             string result = "";
-            if (string.IsNullOrWhiteSpace(УдЛичнФЛ.Value) && string.IsNullOrWhiteSpace(УдЛичнФЛ.Value))
+            if (string.IsNullOrWhiteSpace(УдЛичнФЛ.Value) && string.IsNullOrWhiteSpace(ДокИнФЛ.Value))
             {
-                result = "Должен быть указан либо СрокРазр, либо ДатаДейств";
+                result = "Должен быть указан либо УдЛичнФЛ, либо ДокИнФЛ";
             }
-            if (!string.IsNullOrWhiteSpace(ДокИнФЛ.Value) && !string.IsNullOrWhiteSpace(ДокИнФЛ.Value))
+            if (!string.IsNullOrWhiteSpace(УдЛичнФЛ.Value) && !string.IsNullOrWhiteSpace(ДокИнФЛ.Value))
             {
-                result = "Должен быть указан либо СрокРазр, либо ДатаДейств";
+                result = "Должен быть указан либо УдЛичнФЛ, либо ДокИнФЛ";
             }
             return result;
         }
