@@ -28,7 +28,7 @@ namespace LorreNor.PygmyDatabase
         /// unique count, dropping items past length. Example: {3,1,3,2,1} with length 5 becomes
         /// {1,2,3}.
         /// </summary>
-        public static void SortAndDistinct(ref int[] primaryArray, int length)
+        public static void SortAndDistinct<T>(ref T[] primaryArray, int length)
         {
             // Сортируем массив.
             Array.Sort(primaryArray, 0, length);
@@ -49,7 +49,7 @@ namespace LorreNor.PygmyDatabase
             while (index < length && indexLocal < length)
             {
                 // Проверку: (indexLocal + offset < length) - нужно проводить при каждой провеке условия, поэтому, это условие делаем первым
-                while (indexLocal + offset < length && primaryArray[index] == primaryArray[indexLocal + offset])
+                while (indexLocal + offset < length && System.Collections.Generic.EqualityComparer<T>.Default.Equals(primaryArray[index], primaryArray[indexLocal + offset]))
                 {
                     offset++;
                 }

@@ -161,6 +161,11 @@ namespace LorreNor.PygmyDatabase
             return dynamicPartData[intervalIndex];
         }
 
+        protected override int CompareInternal(int inPartIndex1, int inPartIndex2)
+        {
+            return Processor.Comparer.Compare(GetValue(inPartIndex1), GetValue(inPartIndex2));
+        }
+
         protected override TType SetItemInternal(int index, TType value)
         {
             // Run-length storage cannot change one row in place, so values can only be appended.

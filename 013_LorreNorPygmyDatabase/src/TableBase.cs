@@ -293,7 +293,7 @@ namespace LorreNor.PygmyDatabase
         /// ignored without registering the name. The duplicate name check comes only after all
         /// columns are validated.
         /// </summary>
-        protected void AddKey(String name, String options, KeyColumnInfo[] keyColumns)
+        protected void AddKey(String name, String options, params KeyColumnInfo[] keyColumns)
         {
             if (keyColumns == null) throw new ArgumentNullException("keyColumns");
             if (keyColumns.Length == 0) return;
@@ -334,6 +334,8 @@ namespace LorreNor.PygmyDatabase
         /// and so on. A non-null value is converted from string with Convert.ChangeType; null
         /// leaves the type's default.
         /// </summary>
+        protected void AddProperty(Int32 pos, String name, String value, String options) => AddProperty<String>(pos, name, value, options);
+
         protected void AddProperty<TType>(Int32 pos, String name, String value, String options)
         {
             if (pos != this.properties.Count)
