@@ -10,7 +10,9 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.Framework.Cryptography;
 using Ixrivo.Lorrara.Csr.ClientRegistration.REG_TRANS_DOC_DESC_02;
+#if CSROBJECTS // 019 CsrObjects does not build yet (see the project file)
 using Ixrivo.Lorrara.Csr.CsrObjects;
+#endif
 using Ixrivo.Lorrara.Csr.RegTransportContainer;
 using InventoryUl = Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryUl;
 
@@ -296,6 +298,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
             doc.Signatures.Add(signDoc);
         }
 
+#if CSROBJECTS
         /// <summary>
         /// Загружает список соло ИОГВ из справочника
         /// </summary>
@@ -331,6 +334,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
 
             return res;
         }
+#endif
 
         /// <summary>
         /// Загружает список сертификатов МСЗ из хранилища ОС
@@ -439,7 +443,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
             // directly.
             if (sign.Role.Name == RoleSignature.нотариус.Name || sign.Role.Name == RoleSignature.ИОнотариус.Name)
             {
-                if (sign.SignType != SignType.ФЛ)
+                if (sign.SignType != SignType.Фл)
                 {
                     throw new Exception("Сертификат подписи не является подписью ФЛ");
                 }
@@ -467,7 +471,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
                     throw new Exception("Сертификат подписи не соответствует требованиям статьи 17.2 Федерального закона от 06.04.2011 63-ФЗ \"Об электронной подписи\"");
                 }
 
-                if (sign.SignType != SignType.ЮЛРФ)
+                if (sign.SignType != SignType.ЮлРус)
                 {
                     throw new Exception("Сертификат подписи не является подписью российского ЮЛ");
                 }
@@ -487,14 +491,14 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
 
             // The service-code checks below stack with this rule. For an ИП application, only a ФЛ
             // signature gets this far.
-            if (application.ДокумОборот == ДокумОборотТип.ИП && sign.SignType != SignType.ФЛ)
+            if (application.ДокумОборот == ДокумОборотТип.ИП && sign.SignType != SignType.Фл)
             {
                 throw new Exception("Сертификат подписи не является подписью ФЛ");
             }
 
             if (application.Код == "Р12003" || application.Код == "Р15016" || application.Код == "Р16002" || application.Код == "Р12016")
             {
-                if (sign.SignType != SignType.ЮЛРФ)
+                if (sign.SignType != SignType.ЮлРус)
                 {
                     throw new Exception("Сертификат подписи не является подписью российского ЮЛ");
                 }
@@ -502,7 +506,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
 
             if (application.Код == "Р13014" || application.Код == "Р18002")
             {
-                if (sign.SignType != SignType.ЮЛРФ && sign.SignType != SignType.ФЛ)
+                if (sign.SignType != SignType.ЮлРус && sign.SignType != SignType.Фл)
                 {
                     throw new Exception("Сертификат подписи не является ни подписью российского ЮЛ, ни подписью ФЛ");
                 }
@@ -512,7 +516,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
             {
                 // Here a foreign individual's signature is also accepted, even though the message
                 // names only ЮЛ and ФЛ.
-                if (sign.SignType != SignType.ЮЛРФ && sign.SignType != SignType.ФЛ && sign.SignType != SignType.ИнФЛ)
+                if (sign.SignType != SignType.ЮлРус && sign.SignType != SignType.Фл && sign.SignType != SignType.ИнФл)
                 {
                     throw new Exception("Сертификат подписи не является ни подписью ЮЛ, ни подписью ФЛ");
                 }
@@ -520,7 +524,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
 
             if (application.Код == "Р34001")
             {
-                if (sign.SignType != SignType.ФЛ)
+                if (sign.SignType != SignType.Фл)
                 {
                     throw new Exception("Сертификат подписи не является подписью ФЛ");
                 }
@@ -567,7 +571,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
                     }
 
                     //ИНН для контейнера с ИП должен совпадать с ИНН подписи
-                    if (package.Inventory.КодСФРД != "Р14024" && signature.Sign.SignType == SignType.ФЛ)
+                    if (package.Inventory.КодСФРД != "Р14024" && signature.Sign.SignType == SignType.Фл)
                     {
                         // A ФЛ applicant's ИНН must equal the ИНН of the ИП being filed for. A
                         // missing СвИП is compared as an empty string. Р14024 is exempt.
@@ -644,7 +648,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
 
                 // For Р12016, a lone applicant signature of a Russian legal entity must carry the
                 // ОГРН of the entity being filed for.
-                if (doc.Signatures.Count == 1 && package.Inventory.КодСФРД == "Р12016" && doc.Signatures[0].Sign.Role.Name == RoleSignature.заявитель.Name && doc.Signatures[0].Sign.SignType == SignType.ЮЛРФ)
+                if (doc.Signatures.Count == 1 && package.Inventory.КодСФРД == "Р12016" && doc.Signatures[0].Sign.Role.Name == RoleSignature.заявитель.Name && doc.Signatures[0].Sign.SignType == SignType.ЮлРус)
                 {
                     if (doc.Signatures[0].Sign.SubjectFields["ОГРН"] != (package.Inventory.СвЮЛ?.ОГРН ?? string.Empty))
                     {
@@ -670,7 +674,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
                     //Для заявлений о внесении ГРЮЛ, о СП, ПФ, ФПУ, КФХ и КФХ ЮЛ берём ОГРН подписи и сравниваем с ОГРН заявителя (соп подписчиков хозяйственных обществ)
                     if (package.Inventory.КодСФРД == "Р12003" || package.Inventory.КодСФРД == "Р15016" || package.Inventory.КодСФРД == "Р18002" || package.Inventory.КодСФРД == "Р16002")
                     {
-                        if (sign.Sign.SignType == SignType.ЮЛРФ)
+                        if (sign.Sign.SignType == SignType.ЮлРус)
                         {
                             // Indexing SubjectFields with "ОГРН" assumes the key is present in a
                             // ЮЛРФ certificate.
@@ -683,7 +687,7 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
 
                     //Для удостоверенного нотариусом заявления ИНН и ОГРН опускаем
                     //Для заявления о СП, ПФ, ФПУ, КФХ и КФХ ЮЛ для ФЛ берём ИНН подписи и сравниваем с ИНН заявителя
-                    if ((package.Inventory.КодСФРД == "Р18002" || package.Inventory.КодСФРД == "Р11001" || package.Inventory.КодСФРД == "Р38002" || package.Inventory.КодСФРД == "Р34002") && sign.Sign.SignType == SignType.ФЛ && package.Inventory.СвЗаявит != null && package.Inventory.СвЗаявит.All(r => r.ИННФЛ != sign.Sign.SubjectFields["ИНН"]))
+                    if ((package.Inventory.КодСФРД == "Р18002" || package.Inventory.КодСФРД == "Р11001" || package.Inventory.КодСФРД == "Р38002" || package.Inventory.КодСФРД == "Р34002") && sign.Sign.SignType == SignType.Фл && package.Inventory.СвЗаявит != null && package.Inventory.СвЗаявит.All(r => r.ИННФЛ != sign.Sign.SubjectFields["ИНН"]))
                     {
                         throw new Exception("ИНН подписи не совпадает с ИНН заявителя");
                     }

@@ -7,6 +7,7 @@ using Ixrivo.Lorrara.Csr.RegTransportContainer.Exceptions;
 using Ixrivo.Framework;
 using Ixrivo.Framework.Compression;
 using Ixrivo.Framework.XML;
+using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 
 namespace Ixrivo.Lorrara.Csr.RegTransportContainer
 {

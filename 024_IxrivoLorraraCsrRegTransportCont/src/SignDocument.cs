@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
-using Ixrivo.Framework.Security.Cryptography;
 
 namespace Ixrivo.Lorrara.Csr.RegTransportContainer
 {

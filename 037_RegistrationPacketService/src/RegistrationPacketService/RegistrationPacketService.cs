@@ -151,7 +151,7 @@ namespace RegistrationPacketService
 			get { return PStrToPath(PacketPath) + PacketName; }
 		}
 		public string CrossName = "CROSS_DUC.p7b";
-		public string CrossUrl = "https://www.ixrivo.ru/uc/CROSS_DUC.p7b";
+		public string CrossUrl = System.Configuration.ConfigurationManager.AppSettings["CrossUrl"] ?? "https://www.ixrivo.ru/uc/CROSS_DUC.p7b"; // appSettings CrossUrl points the trusted-CA list elsewhere (e.g. this machine)
 		public string CrossPath { get { return PStrToPath(TempFolder) + CrossName; } }
 		private bool checkCertificate;
 		/// <summary>

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
-namespace Ixrivo.Lorrara.Csr.Framework.Serialization
+namespace Ixrivo.Lorrara.Csr.FrameworkCut.Serialization
 {
     public static class BinarySerializer
     {

@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace Ixrivo.Lorrara.Csr.Framework.Serialization
+namespace Ixrivo.Lorrara.Csr.FrameworkCut.Serialization
 {
     public static class Serializer
     {
