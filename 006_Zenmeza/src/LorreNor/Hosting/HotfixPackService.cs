@@ -1091,7 +1091,7 @@ namespace LorreNor.Hosting
 									// prevent zip from exploit in which an archive unpack files outside of the ‘destinationDirectory’
 									var destinationFileName = Path.GetFullPath(Path.Combine(distribPath, entry.FullName));
 									// ignore entries that point outside of the ‘destinationDirectory’
-									if (!destinationFileName.StartsWith(distribPath, StringComparison.OrdinalIgnoreCase))
+									if (!destinationFileName.StartsWith(Path.GetFullPath(distribPath) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
 										continue;
 
 									var directoryName = Path.GetDirectoryName(destinationFileName);

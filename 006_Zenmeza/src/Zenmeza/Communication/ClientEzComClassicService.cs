@@ -51,7 +51,9 @@ namespace Zenmeza.Communication
         {
             // The transport must also implement IClassicServiceInvoker, or this cast throws when
             // the first proxy for a key is built.
-            return new ClassicServiceProxy(serviceProxyKey.ContractInfo, (IClassicServiceInvoker)transport);
+            return serviceProxyKey.ServiceName == null
+                ? new ClassicServiceProxy(serviceProxyKey.ContractInfo, (IClassicServiceInvoker)transport)
+                : new ClassicServiceProxy(serviceProxyKey.ContractInfo, serviceProxyKey.ServiceName, (IClassicServiceInvoker)transport);
         }
 
         private readonly IClientClassicTransportProvider transport;

@@ -52,7 +52,9 @@ namespace Zenmeza.Communication
         {
             // The transport must also implement IPushServiceInvoker, or this cast throws when the
             // first proxy for a key is built.
-            return new PushServiceProxy(serviceProxyKey.ContractInfo, (IPushServiceInvoker)transport);
+            return serviceProxyKey.ServiceName == null
+                ? new PushServiceProxy(serviceProxyKey.ContractInfo, (IPushServiceInvoker)transport)
+                : new PushServiceProxy(serviceProxyKey.ContractInfo, serviceProxyKey.ServiceName, (IPushServiceInvoker)transport);
         }
 
         private readonly IServerPushTransportProvider transport;

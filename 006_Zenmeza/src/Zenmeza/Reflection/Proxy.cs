@@ -1,5 +1,4 @@
 using Zenmeza.Collections;
-using Zenmeza.DynamicProxy;
 using System;
 using System.Reflection;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-namespace Zenmeza.Communication.EzCom
+namespace Zenmeza.Communication
 {
     /// <summary>
     /// Атрибут контракта общение с которым осуществляется при помощи облегченного коммуникационного взаимодействия (<see cref="EzCom"/>).

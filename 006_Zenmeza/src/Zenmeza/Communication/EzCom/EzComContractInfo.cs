@@ -3,7 +3,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.ObjectModel;
 
-namespace Zenmeza.Communication.EzCom
+namespace Zenmeza.Communication
 {
     /// <summary>
     /// Контракт облегченного коммуникационного взаимодействия (<see cref="EzCom"/>) - контракт общение с которым осуществляется при помощи облегченного коммуникационного взаимодействия (<see cref="EzCom"/>).
