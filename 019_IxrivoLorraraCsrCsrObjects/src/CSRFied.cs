@@ -463,7 +463,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                     throw new ApplicationException("Не задан справочник для поля " + ObjName);
 
                 // With the false flag a missing key gives null here, which the code below handles.
-                CSRDictRecordDateSpr s = this.Description.Spr.GetRecordByKey(this.Value, date, false);
+                CSRDictRecordSpr s = this.Description.Spr.GetRecordByKey(this.Value, date, false);
                 if (s != null)
                     return s.ValueField.AsString;
                 else

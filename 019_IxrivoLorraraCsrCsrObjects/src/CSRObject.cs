@@ -22,7 +22,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// </summary>
         /// <param name="table"></param>
         /// <param name="rootCSRObject"></param>
-        protected CSRObject(DescTable table, CSRObject rootCSRObject) : base(table)
+        protected CSRObject(DescTable table, CSRObject rootCSRObject = null) : base(table)
         {
             RootCSRObject = rootCSRObject ?? this;
         }
@@ -48,7 +48,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 {
                     if (pair.Value.GetRecord(i) is CSRObject ob)
                         ob.MarckLinckedTables(true, lev + 1);
-                    if ((pair.Value.GetRecord(i) is RecordRegObj recreg) & marckFirstLevel)
+                    if ((pair.Value.GetRecord(i) is RecordRegObj recreg) && marckFirstLevel)
                         recreg.Used = true;
                 }
         }

@@ -489,7 +489,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             // look-ahead, or set to 0 if none remains.
             if (r0 != null && r0.IdStatus.Value == 0 && r0.CharterNum.Value == 0)
             {
-                Charter.GrnOff(r0.IdZap.Value);
+                Charter.GrnOff(r0.IdZap.Value, -1);
                 Charter.RemoveAll(r => r.IdKorr.Value == -1);
                 RecordCharter r1 = Charter.GetActual(DateTime.Now.AddDays(35)).LastOrDefault();
                 if (r1 == null)

@@ -7,7 +7,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     public class DescINNFLField : DescStringField
     {
         public DescINNFLField(string name, string oldname, string roroname, string annotation,
-            Int32 minlenth, Int32 maxlenth, String defaultvalue, DescrFlags flags = DescrFlags.None)
+            Int32 minlenth, Int32 maxlenth, String defaultvalue = "", DescrFlags flags = DescrFlags.None)
             : base(name, oldname, roroname, annotation, minlenth, maxlenth, defaultvalue, flags)
         {
         }

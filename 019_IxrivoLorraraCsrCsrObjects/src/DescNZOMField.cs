@@ -13,7 +13,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 							 string annotation,
 							 int minlenth,
 							 int maxlenth,
-							string defaultvalue,
+							string defaultvalue = "",
 
 							DescrFlags flags = DescrFlags.None)
 			: base(name, oldname,roroname,annotation, minlenth, maxlenth, defaultvalue, flags)

@@ -12,22 +12,22 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public Int32 MinLen { get; private set; }
         public Int32 MaxLen { get; private set; }
 
-        public DescStringField(string name, string oldname, string roroname
-            , string annotation, Int32 minlenth, Int32 maxlenth, String defaultvalue)
-            : base(name, oldname, roroname, annotation)
+        public DescStringField(string name, string alias, string userAlias
+            , string comment, Int32 minLength, Int32 maxLength, String defValue = "")
+            : base(name, alias, userAlias, comment)
         {
-            MinLen = minlenth;
-            MaxLen = maxlenth;
-            DefaultValue = defaultvalue;
+            MinLen = minLength;
+            MaxLen = maxLength;
+            DefaultValue = defValue;
         }
 
-        public DescStringField(string name, string oldname, string roroname
-            , string annotation, Int32 minlenth, Int32 maxlenth, String defaultvalue, DescrFlags flags)
-            : base(name, oldname, roroname, annotation, flags)
+        public DescStringField(string name, string alias, string userAlias
+            , string comment, Int32 minLength, Int32 maxLength, String defValue, DescrFlags flags)
+            : base(name, alias, userAlias, comment, flags)
         {
-            MinLen = minlenth;
-            MaxLen = maxlenth;
-            DefaultValue = defaultvalue;
+            MinLen = minLength;
+            MaxLen = maxLength;
+            DefaultValue = defValue;
         }
         public override bool ValidateNull(Object value, List<ValidateError> errors, string path, Boolean oldNames)
         {

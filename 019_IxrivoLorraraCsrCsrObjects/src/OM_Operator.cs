@@ -465,7 +465,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
 	public class DescNZMNField : DescStringField
 	{
-		public DescNZMNField(string name, string oldname, string roroname, string annotation, int minlenth, int maxlenth, string defaultvalue, DescrFlags flags = DescrFlags.None)
+		public DescNZMNField(string name, string oldname, string roroname, string annotation, int minlenth, int maxlenth, string defaultvalue = "", DescrFlags flags = DescrFlags.None)
 			: base(name, oldname, roroname, annotation, minlenth, maxlenth, defaultvalue, flags)
 		{
 		}

@@ -12,7 +12,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
   /// registered fields take part in whatever the base class does with its field list.
   /// </summary>
   [Serializable]
-  public class RecordLogReg : CSRObject
+  public abstract class RecordLogReg : CSRObject
   {
     #region Поля
 

@@ -204,25 +204,25 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// Leaves null for any value that is not passed, which replaces the "" initializers;
         /// ToString and ToShortString then concatenate nulls as empty text.
         /// </summary>
-        public ValidateError(string position, int kode, string value = null, string value2 = null, string value3 = null, string dictName = null)
+        public ValidateError(string position, int kode, string sLocalValue = null, string sServerValue = null, string value3 = null, string dictName = null)
         {
             Kode = kode;
-            Value = value;
-            Value2 = value2;
+            Value = sLocalValue;
+            Value2 = sServerValue;
             Value3 = value3;
             Position = position;
             DictName = dictName;
         }
         /// <summary> Создание модифицированного объекта ошибки </summary>
-        public ValidateError(DescrFlags flags, string position, int kode, string value = null, string value2 = null, string value3 = null, string dictName = null)
+        public ValidateError(DescrFlags flags, string position, int kode, string sLocalValue = null, string sServerValue = null, string value3 = null, string dictName = null)
         {
             Kode = kode;
             // For RealEgr, codes below 600 are moved up by 1000, for example 105 becomes 1105. The
             // result then counts as a warning in ValidateResult and prints generic text.
             if ((((int)flags) & ((int)DescrFlags.RealEgr)) > 0 && kode < 600)
                 Kode = kode + 1000;
-            Value = value;
-            Value2 = value2;
+            Value = sLocalValue;
+            Value2 = sServerValue;
             Value3 = value3;
             Position = position;
             DictName = dictName;
