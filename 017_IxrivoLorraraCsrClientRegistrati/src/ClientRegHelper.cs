@@ -10,9 +10,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.Framework.Cryptography;
 using Ixrivo.Lorrara.Csr.ClientRegistration.REG_TRANS_DOC_DESC_02;
-#if CSROBJECTS // 019 CsrObjects does not build yet (see the project file)
 using Ixrivo.Lorrara.Csr.CsrObjects;
-#endif
 using Ixrivo.Lorrara.Csr.RegTransportContainer;
 using InventoryUl = Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryUl;
 
@@ -298,7 +296,6 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
             doc.Signatures.Add(signDoc);
         }
 
-#if CSROBJECTS
         /// <summary>
         /// Загружает список соло ИОГВ из справочника
         /// </summary>
@@ -334,7 +331,6 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
 
             return res;
         }
-#endif
 
         /// <summary>
         /// Загружает список сертификатов МСЗ из хранилища ОС
