@@ -17,8 +17,9 @@ namespace Ixrivo.Lorrara.Csr.CheckVx
         {
             bool res = false;
             // A null request records no error and leaves errMes untouched; callers get only the
-            // NotValidated result.
-            if (csrObj == null) return ValidateRes.NotValidated;
+            // Error result.
+            if (csrObj == null) return ValidateRes.Error;
+            if (csrObj.ValidateErrorList == null) csrObj.ValidateErrorList = new ValidateErrorList();
 
             switch (csrObj.IdVidReg.Value)
             {
@@ -32,16 +33,16 @@ namespace Ixrivo.Lorrara.Csr.CheckVx
                     // An unknown registration type is recorded on the request and returned at
                     // once, without running any check.
                     csrObj.ValidateErrorList.Add(new ValidateError("", 0, $"Вид регистрации не распознан", null, null, null));
-                    return ValidateRes.NotValidated;
+                    return ValidateRes.Error;
              }
             
             // A check that completes hands the decision to CollectErrors over everything recorded
             // in ValidateErrorList, including errors a check added itself.
             if (res) return csrObj.CollectErrors(csrObj.ValidateErrorList);
             // Reached whenever a check returns false, including Check16001 finding no legal
-            // entity, so that case also ends as NotValidated with this message added.
+            // entity, so that case also ends as Error with this message added.
             csrObj.ValidateErrorList.Add(new ValidateError("", 0, $"Проверка не завешена из-за внутренней ошибки", null, null, null));
-            return ValidateRes.NotValidated; 
+            return ValidateRes.Error; 
         }
 
         /// <summary> Проверка Юридического лица </summary>
@@ -55,7 +56,7 @@ namespace Ixrivo.Lorrara.Csr.CheckVx
                     errMes += "Отсутствует Полное наименование на русском языке" + Environment.NewLine;
                     // Marks only this legal entity invalid; the returned text is separate from the
                     // request's error list.
-                    ul.ValRez = ValidateRes.Invalid;
+                    ul.ValRez = ValidateRes.Error;
                 }
 
 

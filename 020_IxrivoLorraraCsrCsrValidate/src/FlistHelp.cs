@@ -11,7 +11,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 		{
 			if (l == FList.all)
 				return "";
-			else if (l == FList.title)
+			else if (l == FList.Форма)
 				return "1";
 			else if (l == FList.А)
 				return "А";

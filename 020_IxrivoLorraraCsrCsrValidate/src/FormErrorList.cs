@@ -16,13 +16,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 		}
 
 		/// <summary>
-		/// Worst severity by enum order; an empty list gives NONE.
+		/// Worst severity by enum order; an empty list gives Ok.
 		/// </summary>
 		public ValidateRes ValidateResult
 		{
 			get
 			{
-				ValidateRes result = ValidateRes.NONE;
+				ValidateRes result = ValidateRes.Ok;
 				foreach (FormValidateError e in this)
 				{
 					if (e.Result > result)

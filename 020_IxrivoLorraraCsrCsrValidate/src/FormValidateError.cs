@@ -43,7 +43,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 		{
 			get
 			{
-				if (List == FList.title)
+				if (List == FList.Форма)
 					return "Форма";
 				// Unlike ToString, this uses the enum name rather than FlistHelp.ListLetter.
 				return "Лист " + List;
@@ -55,17 +55,15 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 		{
 			string puncttext = "";
 			string istr = "";
-			if (Result == ValidateRes.INCORRECT)
+			if (Result == ValidateRes.Error)
 				istr = "Ошибка: ";
-			if (Result == ValidateRes.DENIDED)
-				istr = "Недопустимая ошибка: ";
-			if (Result == ValidateRes.CORRECT)
+			if (Result == ValidateRes.Warning)
 				istr = "Предупреждение: ";
 			istr += Text + "." + Environment.NewLine;
 			istr += "Расположение: ";
 			// Listnum of zero or below adds no "(n)." suffix, so the first or only copy of a sheet
 			// shows no number.
-			istr += (List == FList.title ? "Титульный лист." : "Лист " + FlistHelp.ListLetter(List)) + (Listnum > 0 ? "(" + Listnum + ")." : "");
+			istr += (List == FList.Форма ? "Титульный лист." : "Лист " + FlistHelp.ListLetter(List)) + (Listnum > 0 ? "(" + Listnum + ")." : "");
 			// A null PunctName also passes this check, and the point text then holds empty parts.
 			if (PunctName != "")
 			{
@@ -78,7 +76,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 		public string PositionString()
 		{
 			string istr = "";
-			istr += (List == FList.title ? "Титульный лист." : "Лист " + FlistHelp.ListLetter(List)) + (Listnum > 0 ? "(" + Listnum + ")." : "");
+			istr += (List == FList.Форма ? "Титульный лист." : "Лист " + FlistHelp.ListLetter(List)) + (Listnum > 0 ? "(" + Listnum + ")." : "");
 			if (PunctName != "")
 			{
 				istr += " Пункт " + Punct + ". " + PunctName;
@@ -95,7 +93,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 			if (!String.IsNullOrEmpty(Position))
 				return Position + ":" + Text;
 			string istr = "";
-			istr += (List == FList.title ? "Титульный лист." : "Лист " + FlistHelp.ListLetter(List));
+			istr += (List == FList.Форма ? "Титульный лист." : "Лист " + FlistHelp.ListLetter(List));
 			istr += (Listnum > 0 ? "(" + Listnum + ")." : "");
 			if (PunctName != "")
 			{

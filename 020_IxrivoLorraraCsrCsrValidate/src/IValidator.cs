@@ -216,7 +216,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 
         bool UpdateControl();
 
-        IValidator FindControl(string name, bool mastPresent);
+        IValidator FindControl(string name, bool mastPresent = true);
         int ListCount();
 
         string GetListName(int index);

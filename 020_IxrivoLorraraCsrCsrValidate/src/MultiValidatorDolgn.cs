@@ -142,8 +142,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 			v.ControlLinkEnabled = false;
 			// The caption is the entry's position counted from one; with two entries already
 			// present the new one gets "(3)".
-			if (v.HaveProperty("VxList"))
-			v.SetProperty("VxList", "(" + (Controls.Count + 1).ToString() + ")" );
+			if (ValidatorHelper.HaveProperty(v, "VxList"))
+			ValidatorHelper.SetProperty(v, "VxList", "(" + (Controls.Count + 1).ToString() + ")" );
 			else v.CSRCaption ="(" + (Controls.Count + 1).ToString() + ")" ;
 
 			v.CSRCaptionPoint = "";

@@ -423,7 +423,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 
                     // An empty, visible, enabled element that may not be empty gets Empty. The
                     // message depends on whether the composed name contains "Форма".
-                    SetValidateRes(ValidateRes.Empty, CSRControlName.IndexOf("Форма") >= 0 ? "Форма не заполнена" : "Не заполнен");
+                    SetValidateRes(ValidateRes.Error, CSRControlName.IndexOf("Форма") >= 0 ? "Форма не заполнена" : "Не заполнен");
                     if (Control != null && Parent == null)
                         Control.OnValidateFinish();
 
@@ -433,7 +433,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
                     if (CSRControlName  != "")
                     {
                         SetChildValidateResOk();
-                        return ValidateRes.Empty;
+                        return ValidateRes.Error;
                     }
                 }
                 else 

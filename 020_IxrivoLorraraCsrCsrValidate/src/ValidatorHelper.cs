@@ -454,7 +454,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 
             ValidateRes vres = v.ValidateResult;
             Control c = v._Control as Control;
-            if (vres != ValidateRes.Success && !string.IsNullOrEmpty(v.ValidateMessage))
+            if (vres != ValidateRes.Ok && !string.IsNullOrEmpty(v.ValidateMessage))
             {
                // Messages from controls with hidden captions are added only when the caption text
                // is not empty.

@@ -6,43 +6,43 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     // ------------------------------------------------
     // Параграф  - M70001Operator
     // Параграф - Оператор
-    public class M70001Operator_ : Ixrivo.Lorrara.Csr.CsrValidate.VxEditListTable_
+    public class M70001Operator_ : Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditListTable_
     {
         // Поля
         // ------------------------------------------------
         // _ShowIzm
         //  ДинамКомпонент - Адреса расположения технических средств
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecordTable_ vxEditRecordTable1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecordTable_ vxEditRecordTable1;
         // ДинамическийКомпонент - ФИАС+РМО+изм
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditFIASRmoWithChange_ vxEditFIASRmoWithChange1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditFIASRmoWithChange_ vxEditFIASRmoWithChange1;
         // ДинамическийКомпонент - Сведения о юридическом лице
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditRecord6;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditRecord6;
         // Произвольный - Адрес электронной почты
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_ vxEditString8;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_ vxEditString8;
         // Фамилия Имя отчество - Фамилия, Имя, Отчество физического лица
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditFIO_ vxEditFIO2;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditFIO_ vxEditFIO2;
         // Регулярное выражение - ИНН
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_ vxEditStringMask9;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_ vxEditStringMask9;
         // Регулярное выражение - ОГРНИП
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_ vxEditStringMask8;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_ vxEditStringMask8;
         //  ДинамическийКомпонент - Сведения об юридическом лице
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditRecord5;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditRecord5;
         // Регулярное выражение - Адрес электронной почты ЮЛ
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_ vxEditString5;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_ vxEditString5;
         // Произвольный - Наименованию ЮЛ сокр
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_ vxEditString6;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_ vxEditString6;
         // Произвольный - Наименованию ЮЛ
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_ vxEditString7;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_ vxEditString7;
         // Регулярное выражение - ИНН
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_ vxEditStringMask7;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_ vxEditStringMask7;
         // Регулярное выражение - ОГРН
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_ vxEditStringMask6;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_ vxEditStringMask6;
         //  ДинамКомпонент - Оператор информация об объекте и причина внесения информации
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditRecord8;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditRecord8;
         // Произвольный - Информация об имеющемся  объекте
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_ vxEditString1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_ vxEditString1;
         // ДинСписок - Причина внесения  сведений
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_ vxEditCase8;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_ vxEditCase8;
         private bool _ShowIzm;
 
         // Конструктор
@@ -52,7 +52,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // Each child is looked up in the bound control by name, and the lookup is searched
             // recursively. With a null control every child receives null from the conditional
             // access.
-            vxEditRecordTable1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecordTable_(control?.FindControl("vxEditRecordTable1", true), this)
+            vxEditRecordTable1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecordTable_(control?.FindControl("vxEditRecordTable1", true), this)
             {
                 CSRControlName = "3 Адрес фактического расположения технических и программно-аппаратных средств, используемых для целей майнинга",
                 CSRCaptionPoint = "3",
@@ -65,7 +65,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // The address editor is nested under the table's control and is registered with the
             // table, not with this section. It is therefore validated once for each row of the
             // AdrObj record.
-            vxEditFIASRmoWithChange1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditFIASRmoWithChange_(control?.FindControl("vxEditRecordTable1", true).FindControl("vxEditFIASRmoWithChange1", true), vxEditRecordTable1)
+            vxEditFIASRmoWithChange1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditFIASRmoWithChange_(control?.FindControl("vxEditRecordTable1", true).FindControl("vxEditFIASRmoWithChange1", true), vxEditRecordTable1)
             {
                 CSRControlName = "Сведения о юридическом лице",
                 CSRCaptionPoint = @"",
@@ -76,7 +76,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecordTable1.Controls.Add(@"vxEditFIASRmoWithChange1", vxEditFIASRmoWithChange1);
             // The sole-trader record is bound to IPObj. Its ФИО, ИНН and ОГРНИП are required only
             // within this record; the email may be left empty.
-            vxEditRecord6 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_(control?.FindControl("vxEditRecord6", true), this)
+            vxEditRecord6 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_(control?.FindControl("vxEditRecord6", true), this)
             {
                 CSRControlName = "2 Сведения об операторе -  индивидуальном предпринимателе",
                 CSRCaptionPoint = "2",
@@ -85,7 +85,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = @"", CSRRecordFilterField2 = @"", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = @"", CSRRecordName = "IPObj", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = @"vxEditRecord6", Colapsable = true, Colapsed = false, CSRCaptionPointSkip = true, CSRCaptionPointStart = 0, CSRCaptionInvisible = false
             };
             Controls.Add(@"vxEditRecord6", vxEditRecord6);
-            vxEditString8 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditString8", true), vxEditRecord6)
+            vxEditString8 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditString8", true), vxEditRecord6)
             {
                 CSRControlName = " Адрес электронной почты",
                 CSRCaptionPoint = @"",
@@ -94,7 +94,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = @"", CSRRecordFilterField2 = @"", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = @"", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = @"vxEditString8", CSRRecordFieldName = "Email", CSRCaptionInvisible = false
             };
             vxEditRecord6.Controls.Add(@"vxEditString8", vxEditString8);
-            vxEditFIO2 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditFIO_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditFIO2", true), vxEditRecord6)
+            vxEditFIO2 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditFIO_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditFIO2", true), vxEditRecord6)
             {
                 CSRControlName = "Фамилия, Имя, Отчество физического лица",
                 CSRCaptionPoint = @"",
@@ -105,7 +105,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord6.Controls.Add(@"vxEditFIO2", vxEditFIO2);
             // The sole-trader ИНН mask allows twelve digits, while the company ИНН mask further
             // down allows ten.
-            vxEditStringMask9 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditStringMask9", true), vxEditRecord6)
+            vxEditStringMask9 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditStringMask9", true), vxEditRecord6)
             {
                 CSRControlName = " ИНН",
                 CSRCaptionPoint = @"",
@@ -116,7 +116,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord6.Controls.Add(@"vxEditStringMask9", vxEditStringMask9);
             // The ОГРНИП mask allows fifteen digits, while the company ОГРН mask further down
             // allows thirteen.
-            vxEditStringMask8 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditStringMask8", true), vxEditRecord6)
+            vxEditStringMask8 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_(control?.FindControl("vxEditRecord6", true).FindControl("vxEditStringMask8", true), vxEditRecord6)
             {
                 CSRControlName = " ОГРНИП",
                 CSRCaptionPoint = @"",
@@ -127,7 +127,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord6.Controls.Add(@"vxEditStringMask8", vxEditStringMask8);
             // Both operator records may be empty individually. The rule that exactly one of them
             // is given is enforced in this_ValidateCSR.
-            vxEditRecord5 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_(control?.FindControl("vxEditRecord5", true), this)
+            vxEditRecord5 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_(control?.FindControl("vxEditRecord5", true), this)
             {
                 CSRControlName = "1 Сведения об операторе - юридическом лице",
                 CSRCaptionPoint = "1",
@@ -137,7 +137,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 , CSRAutoIncrementField = "", CSRCaptionInvisible = false
             };
             Controls.Add(@"vxEditRecord5", vxEditRecord5);
-            vxEditString5 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditString5", true), vxEditRecord5)
+            vxEditString5 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditString5", true), vxEditRecord5)
             {
                 CSRControlName = " Адрес электронной почты ЮЛ",
                 CSRCaptionPoint = @"",
@@ -146,7 +146,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = @"", CSRRecordFilterField2 = @"", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = @"", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = @"vxEditString5", CSRRecordFieldName = "Email", CSRCaptionInvisible = false
             };
             vxEditRecord5.Controls.Add(@"vxEditString5", vxEditString5);
-            vxEditString6 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditString6", true), vxEditRecord5)
+            vxEditString6 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditString6", true), vxEditRecord5)
             {
                 CSRControlName = " Наименованию ЮЛ сокр",
                 CSRCaptionPoint = @"",
@@ -155,7 +155,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = @"", CSRRecordFilterField2 = @"", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = @"", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = @"vxEditString6", CSRRecordFieldName = "NameC", CSRCaptionInvisible = false
             };
             vxEditRecord5.Controls.Add(@"vxEditString6", vxEditString6);
-            vxEditString7 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditString7", true), vxEditRecord5)
+            vxEditString7 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditString7", true), vxEditRecord5)
             {
                 CSRControlName = " Наименованию ЮЛ",
                 CSRCaptionPoint = @"",
@@ -164,7 +164,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = @"", CSRRecordFilterField2 = @"", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = @"", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = @"vxEditString7", CSRRecordFieldName = "NameP", CSRCaptionInvisible = false
             };
             vxEditRecord5.Controls.Add(@"vxEditString7", vxEditString7);
-            vxEditStringMask7 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditStringMask7", true), vxEditRecord5)
+            vxEditStringMask7 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditStringMask7", true), vxEditRecord5)
             {
                 CSRControlName = " ИНН",
                 CSRCaptionPoint = @"",
@@ -173,7 +173,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = @"", CSRRecordFilterField2 = @"", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = @"", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = @"vxEditStringMask7", Mask = @"nnnnnnnnnn", CSRRecordFieldName = "INN", CSRCaptionInvisible = false
             };
             vxEditRecord5.Controls.Add(@"vxEditStringMask7", vxEditStringMask7);
-            vxEditStringMask6 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditStringMask6", true), vxEditRecord5)
+            vxEditStringMask6 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_(control?.FindControl("vxEditRecord5", true).FindControl("vxEditStringMask6", true), vxEditRecord5)
             {
                 CSRControlName = " ОГРН",
                 CSRCaptionPoint = @"",
@@ -184,7 +184,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord5.Controls.Add(@"vxEditStringMask6", vxEditStringMask6);
             // The reason block starts hidden. Only the ShowIzm setter shows it, which happens when
             // ShowIzm is true.
-            vxEditRecord8 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_(control?.FindControl("vxEditRecord8", true), this)
+            vxEditRecord8 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_(control?.FindControl("vxEditRecord8", true), this)
             {
                 CSRControlName = @"",
                 CSRCaptionPoint = @"",
@@ -195,7 +195,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             Controls.Add(@"vxEditRecord8", vxEditRecord8);
             // The existing-object text is bound to DescObjBef. The reason handler shows it only
             // for reason codes 2 and 3.
-            vxEditString1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_(control?.FindControl("vxEditRecord8", true).FindControl("vxEditString1", true), vxEditRecord8)
+            vxEditString1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_(control?.FindControl("vxEditRecord8", true).FindControl("vxEditString1", true), vxEditRecord8)
             {
                 CSRControlName = " Информация об имеющемся  объекте ",
                 CSRCaptionPoint = @"",
@@ -206,7 +206,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord8.Controls.Add(@"vxEditString1", vxEditString1);
             // The reason code is stored in IdStatus and cannot be empty. The handler and the
             // section-level check compare it with 1, 2 and 3.
-            vxEditCase8 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_(control?.FindControl("vxEditRecord8", true).FindControl("vxEditCase8", true), vxEditRecord8)
+            vxEditCase8 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_(control?.FindControl("vxEditRecord8", true).FindControl("vxEditCase8", true), vxEditRecord8)
             {
                 CSRControlName = " Причина внесения  сведений",
                 CSRCaptionPoint = @"",

@@ -3,7 +3,6 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 	using System;
 	using System.Linq;
 	using Ixrivo.Lorrara.Csr.CommunicationContract;
-	using Ixrivo.Lorrara.Csr.CommunicationContract.DataMember;
 	using Ixrivo.Lorrara.Csr.CsrObjects;
 	using Ixrivo.Lorrara.Csr.CsrValidate;
 	using Ixrivo.Lorrara.Csr.SharedTypes;
@@ -651,7 +650,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if ((!vxEditRecord1.IsEmpty()) && (!vxEditULFullRmo1.IsEmpty()))
             {
                 mes = "Одновременное заполнение на Титульном Листе сведений об ИП и ЮЛ не допускается;";
-                result = ValidateRes.Err;
+                result = ValidateRes.Error;
             }
 
             // This check cannot fire together with the previous one, so at most one of the two
@@ -659,7 +658,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if ((vxEditRecord1.IsEmpty()) && (vxEditULFullRmo1.IsEmpty()))
             {
                 mes = "Необходимо заполнить сведения на Титульном листе - ИП/ЮЛ;";
-                result = ValidateRes.Err;
+                result = ValidateRes.Error;
             }
 
             // An entrepreneur form must have no beneficiaries. The message is only set when none
@@ -676,7 +675,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     
                 // Err is set even when the message was not replaced, so the result reflects every
                 // failing rule while the text shows only the first.
-                result = ValidateRes.Err;
+                result = ValidateRes.Error;
             }
 
             return result;

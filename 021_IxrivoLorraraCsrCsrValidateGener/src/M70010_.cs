@@ -487,14 +487,14 @@ CsrCaptionAutoSet=false;
 			if(!vxEditRecord1.IsEmpty() && !vxEditULFullRmo1.IsEmpty())
 			{
 				mes = "Одновременное заполнение на Титульном Листе сведений об ИП и ЮЛ не допускается;";
-				return ValidateRes.vrMessage;
+				return ValidateRes.Error;
 			}
 			// Neither block filled is rejected as well. An empty title sheet therefore never
 			// reaches the beneficiary check.
 			if(vxEditRecord1.IsEmpty() && vxEditULFullRmo1.IsEmpty())
 			{
 				mes = "Необходимо заполнить сведения на Титульном листе - ИП/ЮЛ;";
-				return ValidateRes.vrMessage;
+				return ValidateRes.Error;
 			}
 			// A sole trader may not list beneficiaries. Emptiness is asked of the list validator
 			// M70001Benefic1M, not of the row template M70001Benefic1, so the rule looks at
@@ -507,9 +507,9 @@ CsrCaptionAutoSet=false;
 				{
 					mes = "В случае, если на Титульном листе введены данные по ИП, лист бенефициаров не заполняется;";
 				}
-				return ValidateRes.vrMessage;
+				return ValidateRes.Error;
 			}
-			return ValidateRes.vrNone;
+			return ValidateRes.Ok;
 		}
 	}
 }

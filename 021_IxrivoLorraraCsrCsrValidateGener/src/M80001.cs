@@ -191,19 +191,19 @@ public class M80001_ : VxEditForm_
                 mes = "";
                         // Valid is returned only when none of the three rules below fires. There
                         // is no path that returns another non-valid result.
-                        Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Valid;
+                        Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Ok;
                         // Fixed order: a set that is both empty and full is impossible, so at most
                         // one of these two rules fires, and its message is never overwritten by
                         // the other.
                         if (!vxEditRecord1.IsEmpty() && !vxEditULFullRmo1.IsEmpty())
                         {
                             mes = "Одновременное заполнение на Титульном Листе сведений об ИП и ЮЛ не допускается;";
-                            result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.StopValidate;
+                            result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                         }
                         if (vxEditRecord1.IsEmpty() && vxEditULFullRmo1.IsEmpty())
                         {
                             mes = "Необходимо заполнить сведения на Титульном листе - ИП/ЮЛ;";
-                            result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.StopValidate;
+                            result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                         }
                         // Only sole trader data plus a non-empty qualification list stops here. A
                         // company with an empty list passes this rule, because the list's wrapper
@@ -216,7 +216,7 @@ public class M80001_ : VxEditForm_
                             // still StopValidate.
                             if (mes=="")
                                 mes = "В случае, если на Титульном листе введены данные по ИП, лист Квалификаций не заполняется;";
-                            result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.StopValidate;
+                            result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                         }
                         return result;
                 }

@@ -475,14 +475,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes res = ValidateRes.rOk;
+			ValidateRes res = ValidateRes.Ok;
 
 			// The rule allows either block or neither: it fails only when both the sole-trader and
 			// company blocks hold data. Validation is not stopped, so other checks still run.
 			if (!vxEditRecord1.IsEmpty() && !vxEditULFullRmo1.IsEmpty())
 			{
 				mes = "Одновременное заполнение на Титульном Листе сведений об ИП и ЮЛ не допускается;";
-				res = ValidateRes.rErr;
+				res = ValidateRes.Error;
 			}
 			return res;
 		}

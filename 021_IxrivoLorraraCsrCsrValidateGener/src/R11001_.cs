@@ -6,48 +6,48 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
-    public class R11001_ : Ixrivo.Lorrara.Csr.CsrValidate.VxEditForm_
+    public class R11001_ : Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditForm_
     {
         public VxEditRecord_ vxEditRecord4;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_ eOGRNIP;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditCorpDog_ vxEditCorpDog1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditRecord1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_ vxEditCase2;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditTypedCharter_ vxEditRecord5;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditSvedULEGRUL161;
-        public Ixrivo.Lorrara.Csr.CsrValidate.vxEditClosedSved11_ vxEditClosedSvedRDA;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringDouble_ vxEditStringDouble1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditRecord2;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditCapitalSize_ vxEditCapitalSize1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_ vxEditCase1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_ vxEditString2;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditAdrFias2_ vxEditAdrFias1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditAdrFias2MN_ vxEditAdrFiasMN1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditRecord7;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_ vxEditRecord6;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditText_ vEsSortName;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditText_ EditNameUL;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditOKINList_ vxEditLeng1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditNameULRus_ vxEditNameULRus1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_ eOGRNIP;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCorpDog_ vxEditCorpDog1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditRecord1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_ vxEditCase2;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditTypedCharter_ vxEditRecord5;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditSvedULEGRUL161;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxEditClosedSved11_ vxEditClosedSvedRDA;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringDouble_ vxEditStringDouble1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditRecord2;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCapitalSize_ vxEditCapitalSize1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_ vxEditCase1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_ vxEditString2;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditAdrFias2_ vxEditAdrFias1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditAdrFias2MN_ vxEditAdrFiasMN1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditRecord7;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_ vxEditRecord6;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditText_ vEsSortName;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditText_ EditNameUL;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditOKINList_ vxEditLeng1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditNameULRus_ vxEditNameULRus1;
         public Ixrivo.Lorrara.Csr.CsrValidate.TableListValidator vxListUchrUL110011M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxListUchrUL11001_ vxListUchrUL110011;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxListUchrUL11001_ vxListUchrUL110011;
         public Ixrivo.Lorrara.Csr.CsrValidate.TableListValidator vxListUchrFL110011M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxListUchrFL11001_ vxListUchrFL110011;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxListUchrFL11001_ vxListUchrFL110011;
         public Ixrivo.Lorrara.Csr.CsrValidate.TableListValidator vxListUchrRF110011M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.vxListUchrRF11001_ vxListUchrRF110011;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListUchrRF11001_ vxListUchrRF110011;
         public Ixrivo.Lorrara.Csr.CsrValidate.TableListValidator vxEditMultiListPIF110011M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.vxListPIF11001_ vxEditMultiListPIF110011;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListPIF11001_ vxEditMultiListPIF110011;
         public Ixrivo.Lorrara.Csr.CsrValidate.TableListValidator vxEditMultiListInvestTov110011M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.vxListInvestTov11001_ vxEditMultiListInvestTov110011;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListInvestTov11001_ vxEditMultiListInvestTov110011;
         public Ixrivo.Lorrara.Csr.CsrValidate.MultiValidatorDolgn vxEditMultiListDolgnFL110011M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.vxListDolgn11001_ vxEditMultiListDolgnFL110011;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditListOKVED_ vxEditListOKVED1;
-        public Ixrivo.Lorrara.Csr.CsrValidate.vxListObjection_ vxListObjection1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListDolgn11001_ vxEditMultiListDolgnFL110011;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditListOKVED_ vxEditListOKVED1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListObjection_ vxListObjection1;
         public Ixrivo.Lorrara.Csr.CsrValidate.TableListValidator vxListZayav110011M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxListZayav11001_ vxListZayav110011;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxListZayav11001_ vxListZayav110011;
         public Ixrivo.Lorrara.Csr.CsrValidate.TableListValidator vxEditListDoc2M;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxEditListDoc_ vxEditListDoc2;
-        public Ixrivo.Lorrara.Csr.CsrValidate.VxComment_ vxComment1;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditListDoc_ vxEditListDoc2;
+        public Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxComment_ vxComment1;
 
         public R11001_(IValidator control, Validator parent) : base(control, parent)
         {
@@ -101,7 +101,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditRecord4", vxEditRecord4);
 
-            eOGRNIP = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_((control != null ? control.FindControl("vxEditRecord4", true).FindControl("eOGRNIP", true) : null), vxEditRecord4);
+            eOGRNIP = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_((control != null ? control.FindControl("vxEditRecord4", true).FindControl("eOGRNIP", true) : null), vxEditRecord4);
             eOGRNIP.CSRControlName = @" ОГРНИП";
             eOGRNIP.CSRCaptionPoint = @"";
             eOGRNIP.CSRCaption = @"ОГРНИП";
@@ -126,7 +126,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord4.Controls.Add("eOGRNIP", eOGRNIP);
 
-            vxEditCorpDog1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditCorpDog_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditCorpDog1", true) : null), vxEditMainList);
+            vxEditCorpDog1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCorpDog_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditCorpDog1", true) : null), vxEditMainList);
             vxEditCorpDog1.CSRControlName = @"10 Сведения о наличии корпоративного договора";
             vxEditCorpDog1.CSRCaptionPoint = @"10";
             vxEditCorpDog1.CSRCaption = @"Сведения о наличии корпоративного договора";
@@ -153,7 +153,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditCorpDog1", vxEditCorpDog1);
 
-            vxEditRecord1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord1", true) : null), vxEditMainList);
+            vxEditRecord1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord1", true) : null), vxEditMainList);
             vxEditRecord1.CSRControlName = "9 Если учредительным документом юридического лица предусмотрено, что полномочия выступать от имени юридического лица \r\nпредоставлены нескольким лицам, действующим совместно или независимо друг от друга, \r\nуказать нужное ";
             vxEditRecord1.CSRCaptionPoint = @"9";
             vxEditRecord1.CSRCaption = "Если учредительным документом юридического лица предусмотрено, что полномочия выступать от имени юридического лица \r\nпредоставлены нескольким лицам, действующим совместно или независимо друг от друга, \r\nуказать нужное ";
@@ -180,7 +180,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditRecord1", vxEditRecord1);
 
-            vxEditCase2 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_((control != null ? control.FindControl("vxEditRecord1", true).FindControl("vxEditCase2", true) : null), vxEditRecord1);
+            vxEditCase2 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_((control != null ? control.FindControl("vxEditRecord1", true).FindControl("vxEditCase2", true) : null), vxEditRecord1);
             vxEditCase2.CSRControlName = @" ";
             vxEditCase2.CSRCaptionPoint = @"";
             vxEditCase2.CSRCaption = @"";
@@ -204,7 +204,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord1.Controls.Add("vxEditCase2", vxEditCase2);
 
-            vxEditRecord5 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditTypedCharter_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord5", true) : null), vxEditMainList);
+            vxEditRecord5 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditTypedCharter_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord5", true) : null), vxEditMainList);
             vxEditRecord5.CSRControlName = @"8 Если общество с ограниченной ответственностью будет действовать на основании типового устава, указать";
             vxEditRecord5.CSRCaptionPoint = @"8";
             vxEditRecord5.CSRCaption = @"Если общество с ограниченной ответственностью будет действовать на основании типового устава, указать";
@@ -228,7 +228,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditRecord5", vxEditRecord5);
 
-            vxEditSvedULEGRUL161 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditSvedULEGRUL161", true) : null), vxEditMainList);
+            vxEditSvedULEGRUL161 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditSvedULEGRUL161", true) : null), vxEditMainList);
             vxEditSvedULEGRUL161.CSRControlName = @"7 Сведения о держателе реестра акционеров акционерного общества";
             vxEditSvedULEGRUL161.CSRCaptionPoint = @"7";
             vxEditSvedULEGRUL161.CSRCaption = @"Сведения о держателе реестра акционеров акционерного общества";
@@ -255,7 +255,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditSvedULEGRUL161", vxEditSvedULEGRUL161);
 
-            vxEditClosedSvedRDA = new Ixrivo.Lorrara.Csr.CsrValidate.vxEditClosedSved11_((control != null ? control.FindControl("vxEditSvedULEGRUL161", true).FindControl("vxEditClosedSvedRDA", true) : null), vxEditSvedULEGRUL161);
+            vxEditClosedSvedRDA = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxEditClosedSved11_((control != null ? control.FindControl("vxEditSvedULEGRUL161", true).FindControl("vxEditClosedSvedRDA", true) : null), vxEditSvedULEGRUL161);
             vxEditClosedSvedRDA.CSRControlName = @" Ограничение доступа к сведениям ";
             vxEditClosedSvedRDA.CSRCaptionPoint = @"";
             vxEditClosedSvedRDA.CSRCaption = "Ограничение доступа к сведениям\r\n";
@@ -280,7 +280,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditSvedULEGRUL161.Controls.Add("vxEditClosedSvedRDA", vxEditClosedSvedRDA);
 
-            vxEditStringDouble1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringDouble_((control != null ? control.FindControl("vxEditSvedULEGRUL161", true).FindControl("vxEditStringDouble1", true) : null), vxEditSvedULEGRUL161);
+            vxEditStringDouble1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringDouble_((control != null ? control.FindControl("vxEditSvedULEGRUL161", true).FindControl("vxEditStringDouble1", true) : null), vxEditSvedULEGRUL161);
             vxEditStringDouble1.CSRControlName = @" ОГРН";
             vxEditStringDouble1.CSRCaptionPoint = @"";
             vxEditStringDouble1.CSRCaption = @"ОГРН";
@@ -310,7 +310,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditSvedULEGRUL161.Controls.Add("vxEditStringDouble1", vxEditStringDouble1);
 
-            vxEditRecord2 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord2", true) : null), vxEditMainList);
+            vxEditRecord2 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord2", true) : null), vxEditMainList);
             vxEditRecord2.CSRControlName = @"6 Размер (уставного капитала / складочного капитала / уставного фонда  / паевого фонда)  коммерческой организации ";
             vxEditRecord2.CSRCaptionPoint = @"6";
             vxEditRecord2.CSRCaption = @"Размер (уставного капитала / складочного капитала / уставного фонда  / паевого фонда)  коммерческой организации ";
@@ -337,7 +337,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditRecord2", vxEditRecord2);
 
-            vxEditCapitalSize1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditCapitalSize_((control != null ? control.FindControl("vxEditRecord2", true).FindControl("vxEditCapitalSize1", true) : null), vxEditRecord2);
+            vxEditCapitalSize1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCapitalSize_((control != null ? control.FindControl("vxEditRecord2", true).FindControl("vxEditCapitalSize1", true) : null), vxEditRecord2);
             vxEditCapitalSize1.CSRControlName = @" Размер (рублей)";
             vxEditCapitalSize1.CSRCaptionPoint = @"";
             vxEditCapitalSize1.CSRCaption = @"Размер (рублей)";
@@ -362,7 +362,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord2.Controls.Add("vxEditCapitalSize1", vxEditCapitalSize1);
 
-            vxEditCase1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_((control != null ? control.FindControl("vxEditRecord2", true).FindControl("vxEditCase1", true) : null), vxEditRecord2);
+            vxEditCase1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_((control != null ? control.FindControl("vxEditRecord2", true).FindControl("vxEditCase1", true) : null), vxEditRecord2);
             vxEditCase1.CSRControlName = @" ";
             vxEditCase1.CSRCaptionPoint = @"";
             vxEditCase1.CSRCaption = @"";
@@ -386,7 +386,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord2.Controls.Add("vxEditCase1", vxEditCase1);
 
-            vxEditString2 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditString2", true) : null), vxEditMainList);
+            vxEditString2 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditString2", true) : null), vxEditMainList);
             vxEditString2.CSRControlName = @"5 Адрес электронной почты ЮЛ";
             vxEditString2.CSRCaptionPoint = @"5";
             vxEditString2.CSRCaption = @"Адрес электронной почты ЮЛ";
@@ -410,7 +410,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditString2", vxEditString2);
 
-            vxEditAdrFias1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditAdrFias2_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditAdrFias1", true) : null), vxEditMainList);
+            vxEditAdrFias1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditAdrFias2_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditAdrFias1", true) : null), vxEditMainList);
             vxEditAdrFias1.CSRControlName = @"4 Адрес юридического лица в пределах места нахождения юридического лица";
             vxEditAdrFias1.CSRCaptionPoint = @"4";
             vxEditAdrFias1.CSRCaption = @"Адрес юридического лица в пределах места нахождения юридического лица";
@@ -437,7 +437,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditAdrFias1", vxEditAdrFias1);
 
-            vxEditAdrFiasMN1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditAdrFias2MN_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditAdrFiasMN1", true) : null), vxEditMainList);
+            vxEditAdrFiasMN1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditAdrFias2MN_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditAdrFiasMN1", true) : null), vxEditMainList);
             vxEditAdrFiasMN1.CSRControlName = @"3 Место нахождения ЮЛ";
             vxEditAdrFiasMN1.CSRCaptionPoint = @"3";
             vxEditAdrFiasMN1.CSRCaption = @"Место нахождения ЮЛ";
@@ -464,7 +464,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditAdrFiasMN1", vxEditAdrFiasMN1);
 
-            vxEditRecord7 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord7", true) : null), vxEditMainList);
+            vxEditRecord7 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditRecord7", true) : null), vxEditMainList);
             vxEditRecord7.CSRControlName = @"2 Сведения о наличии у юридического лица наименования на языках народов Российской Федерации и (или) на иностранных языках";
             vxEditRecord7.CSRCaptionPoint = @"2";
             vxEditRecord7.CSRCaption = @"Сведения о наличии у юридического лица наименования на языках народов Российской Федерации и (или) на иностранных языках";
@@ -491,7 +491,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMainList.Controls.Add("vxEditRecord7", vxEditRecord7);
 
-            vxEditRecord6 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditRecord_((control != null ? control.FindControl("vxEditRecord7", true).FindControl("vxEditRecord6", true) : null), vxEditRecord7);
+            vxEditRecord6 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_((control != null ? control.FindControl("vxEditRecord7", true).FindControl("vxEditRecord6", true) : null), vxEditRecord7);
             vxEditRecord6.CSRControlName = @"Наименование юридического лица на английском языке";
             vxEditRecord6.CSRCaptionPoint = @"";
             vxEditRecord6.CSRCaption = @"Наименование юридического лица на английском языке";
@@ -518,7 +518,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord7.Controls.Add("vxEditRecord6", vxEditRecord6);
 
-            vEsSortName = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditText_((control != null ? control.FindControl("vxEditRecord6", true).FindControl("vEsSortName", true) : null), vxEditRecord6);
+            vEsSortName = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditText_((control != null ? control.FindControl("vxEditRecord6", true).FindControl("vEsSortName", true) : null), vxEditRecord6);
             vEsSortName.CSRControlName = @" Сокращенное (при наличии)";
             vEsSortName.CSRCaptionPoint = @"";
             vEsSortName.CSRCaption = @"Сокращенное (при наличии)";
@@ -542,7 +542,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord6.Controls.Add("vEsSortName", vEsSortName);
 
-            EditNameUL = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditText_((control != null ? control.FindControl("vxEditRecord6", true).FindControl("EditNameUL", true) : null), vxEditRecord6);
+            EditNameUL = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditText_((control != null ? control.FindControl("vxEditRecord6", true).FindControl("EditNameUL", true) : null), vxEditRecord6);
             EditNameUL.CSRControlName = @" Полное (при наличии)";
             EditNameUL.CSRCaptionPoint = @"";
             EditNameUL.CSRCaption = @"Полное (при наличии)";
@@ -566,7 +566,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord6.Controls.Add("EditNameUL", EditNameUL);
 
-            vxEditLeng1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditOKINList_((control != null ? control.FindControl("vxEditRecord7", true).FindControl("vxEditLeng1", true) : null), vxEditRecord7);
+            vxEditLeng1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditOKINList_((control != null ? control.FindControl("vxEditRecord7", true).FindControl("vxEditLeng1", true) : null), vxEditRecord7);
             vxEditLeng1.CSRControlName = @" ";
             vxEditLeng1.CSRCaptionPoint = @"";
             vxEditLeng1.CSRCaption = @"";
@@ -589,7 +589,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditRecord7.Controls.Add("vxEditLeng1", vxEditLeng1);
 
-            vxEditNameULRus1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditNameULRus_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditNameULRus1", true) : null), vxEditMainList);
+            vxEditNameULRus1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditNameULRus_((control != null ? control.FindControl("vxEditMainList", true).FindControl("vxEditNameULRus1", true) : null), vxEditMainList);
             vxEditNameULRus1.CSRControlName = @"1 Наименование юридического лица на русском языке";
             vxEditNameULRus1.CSRCaptionPoint = @"1";
             vxEditNameULRus1.CSRCaption = @"Наименование юридического лица на русском языке";
@@ -646,7 +646,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxListUchrUL110011M.CaptionPointStart = 0;
             Controls.Add("vxListUchrUL110011", vxListUchrUL110011M);
 
-            vxListUchrUL110011 = new Ixrivo.Lorrara.Csr.CsrValidate.VxListUchrUL11001_((control != null ? control.FindControl("vxListUchrUL110011", true) : null), this);
+            vxListUchrUL110011 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxListUchrUL11001_((control != null ? control.FindControl("vxListUchrUL110011", true) : null), this);
             vxListUchrUL110011.CSRControlName = @"Лист А";
             vxListUchrUL110011.CSRCaptionPoint = @"";
             vxListUchrUL110011.CSRCaption = @"Сведения об учредителе – юридическом лице";
@@ -700,7 +700,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxListUchrFL110011M.CaptionPointStart = 0;
             Controls.Add("vxListUchrFL110011", vxListUchrFL110011M);
 
-            vxListUchrFL110011 = new Ixrivo.Lorrara.Csr.CsrValidate.VxListUchrFL11001_((control != null ? control.FindControl("vxListUchrFL110011", true) : null), this);
+            vxListUchrFL110011 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxListUchrFL11001_((control != null ? control.FindControl("vxListUchrFL110011", true) : null), this);
             vxListUchrFL110011.CSRControlName = @"Лист Б";
             vxListUchrFL110011.CSRCaptionPoint = @"";
             vxListUchrFL110011.CSRCaption = @"Сведения об учредителе - физическом лице";
@@ -755,7 +755,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxListUchrRF110011M.CaptionPointStart = 0;
             Controls.Add("vxListUchrRF110011", vxListUchrRF110011M);
 
-            vxListUchrRF110011 = new Ixrivo.Lorrara.Csr.CsrValidate.vxListUchrRF11001_((control != null ? control.FindControl("vxListUchrRF110011", true) : null), this);
+            vxListUchrRF110011 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListUchrRF11001_((control != null ? control.FindControl("vxListUchrRF110011", true) : null), this);
             vxListUchrRF110011.CSRControlName = @"Лист В";
             vxListUchrRF110011.CSRCaptionPoint = @"";
             vxListUchrRF110011.CSRCaption = "Сведения об учредителе - Российской Федерации, \r\nсубъекте Российской Федерации, муниципальном образовании \r\n";
@@ -809,7 +809,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditMultiListPIF110011M.CaptionPointStart = 0;
             Controls.Add("vxEditMultiListPIF110011", vxEditMultiListPIF110011M);
 
-            vxEditMultiListPIF110011 = new Ixrivo.Lorrara.Csr.CsrValidate.vxListPIF11001_((control != null ? control.FindControl("vxEditMultiListPIF110011", true) : null), this);
+            vxEditMultiListPIF110011 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListPIF11001_((control != null ? control.FindControl("vxEditMultiListPIF110011", true) : null), this);
             vxEditMultiListPIF110011.CSRControlName = @"Лист Г";
             vxEditMultiListPIF110011.CSRCaptionPoint = @"";
             vxEditMultiListPIF110011.CSRCaption = "Сведения о паевом инвестиционном фонде, в состав\r\nимущества которого включается доля в уставном капитале создаваемого юридического лица";
@@ -863,7 +863,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditMultiListInvestTov110011M.CaptionPointStart = 0;
             Controls.Add("vxEditMultiListInvestTov110011", vxEditMultiListInvestTov110011M);
 
-            vxEditMultiListInvestTov110011 = new Ixrivo.Lorrara.Csr.CsrValidate.vxListInvestTov11001_((control != null ? control.FindControl("vxEditMultiListInvestTov110011", true) : null), this);
+            vxEditMultiListInvestTov110011 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListInvestTov11001_((control != null ? control.FindControl("vxEditMultiListInvestTov110011", true) : null), this);
             vxEditMultiListInvestTov110011.CSRControlName = @"Лист Д";
             vxEditMultiListInvestTov110011.CSRCaptionPoint = @"";
             vxEditMultiListInvestTov110011.CSRCaption = "Сведения о включении доли в уставном/складочном капитале создаваемого юридического лица \r\nв состав общего имущества участников договора инвестиционного товарищества ";
@@ -917,7 +917,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditMultiListDolgnFL110011M.CaptionPointStart = 0;
             Controls.Add("vxEditMultiListDolgnFL110011", vxEditMultiListDolgnFL110011M);
 
-            vxEditMultiListDolgnFL110011 = new Ixrivo.Lorrara.Csr.CsrValidate.vxListDolgn11001_((control != null ? control.FindControl("vxEditMultiListDolgnFL110011", true) : null), this);
+            vxEditMultiListDolgnFL110011 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListDolgn11001_((control != null ? control.FindControl("vxEditMultiListDolgnFL110011", true) : null), this);
             vxEditMultiListDolgnFL110011.CSRControlName = @"Лист Е";
             vxEditMultiListDolgnFL110011.CSRCaptionPoint = @"";
             vxEditMultiListDolgnFL110011.CSRCaption = "Сведения о лице, имеющем право без доверенности \r\nдействовать от имени юридического лица ";
@@ -946,7 +946,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditMultiListDolgnFL110011M.MainValidator = vxEditMultiListDolgnFL110011;
 
-            vxEditListOKVED1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditListOKVED_((control != null ? control.FindControl("vxEditListOKVED1", true) : null), this);
+            vxEditListOKVED1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditListOKVED_((control != null ? control.FindControl("vxEditListOKVED1", true) : null), this);
             vxEditListOKVED1.CSRControlName = @"Лист Ж";
             vxEditListOKVED1.CSRCaptionPoint = @"";
             vxEditListOKVED1.CSRCaption = "Сведения о кодах по Общероссийскому классификатору \r\nвидов экономической деятельности";
@@ -978,7 +978,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditListOKVED1.CaptionPointStart = 0;
             Controls.Add("vxEditListOKVED1", vxEditListOKVED1);
 
-            vxListObjection1 = new Ixrivo.Lorrara.Csr.CsrValidate.vxListObjection_((control != null ? control.FindControl("vxListObjection1", true) : null), this);
+            vxListObjection1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.vxListObjection_((control != null ? control.FindControl("vxListObjection1", true) : null), this);
             vxListObjection1.CSRControlName = @"Лист З";
             vxListObjection1.CSRCaptionPoint = @"";
             vxListObjection1.CSRCaption = @"Ограничение доступа к сведениям о юридическом лице";
@@ -1029,7 +1029,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxListZayav110011M.CaptionPointStart = 0;
             Controls.Add("vxListZayav110011", vxListZayav110011M);
 
-            vxListZayav110011 = new Ixrivo.Lorrara.Csr.CsrValidate.VxListZayav11001_((control != null ? control.FindControl("vxListZayav110011", true) : null), this);
+            vxListZayav110011 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxListZayav11001_((control != null ? control.FindControl("vxListZayav110011", true) : null), this);
             vxListZayav110011.CSRControlName = @"Лист И";
             vxListZayav110011.CSRCaptionPoint = @"";
             vxListZayav110011.CSRCaption = @"Сведения о заявителе";
@@ -1082,7 +1082,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditListDoc2M.CaptionPointStart = 0;
             Controls.Add("vxEditListDoc2", vxEditListDoc2M);
 
-            vxEditListDoc2 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditListDoc_((control != null ? control.FindControl("vxEditListDoc2", true) : null), this);
+            vxEditListDoc2 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditListDoc_((control != null ? control.FindControl("vxEditListDoc2", true) : null), this);
             vxEditListDoc2.CSRControlName = @"Документы";
             vxEditListDoc2.CSRCaptionPoint = @"";
             vxEditListDoc2.CSRCaption = "Сведения о документах,\r\nпредставленных при регистрации\r\n";
@@ -1109,7 +1109,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxEditListDoc2M.MainValidator = vxEditListDoc2;
 
-            vxComment1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxComment_((control != null ? control.FindControl("vxComment1", true) : null), this);
+            vxComment1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxComment_((control != null ? control.FindControl("vxComment1", true) : null), this);
             vxComment1.CSRControlName = @"";
             vxComment1.CSRCaptionPoint = @"";
             vxComment1.CSRCaption = @"";
@@ -1164,7 +1164,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            return ValidateRes.vrOk;
+            return ValidateRes.Ok;
         }
 
         public override bool SetChildGVxod()
@@ -1283,7 +1283,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             if (!vxEditAdrFiasMN1.IsEmpty())
             {
@@ -1296,7 +1296,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                      (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MRaion.Value.Trim() == ""))
                 {
                     mes = mes + @"Не заполнен";
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                 }
             }
 
@@ -1307,7 +1307,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             if ((!vxEditAdrFias1.IsEmpty()) && (!vxEditAdrFiasMN1.IsEmpty()))
             {
@@ -1320,7 +1320,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
                     stopValidate = true;
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                     return vr;
                 }
 
@@ -1334,7 +1334,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
                         stopValidate = true;
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                         return vr;
                     }
 
@@ -1347,7 +1347,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
-                            vr = ValidateRes.vrErrorProceed;
+                            vr = ValidateRes.Error;
                             return vr;
                         }
                     }
@@ -1358,7 +1358,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
-                            vr = ValidateRes.vrErrorProceed;
+                            vr = ValidateRes.Error;
                             return vr;
                         }
 
@@ -1372,7 +1372,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
             {
@@ -1380,7 +1380,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if ((!BasicChecks.IsAO(intVal)) && (!vxEditSvedULEGRUL161.IsEmpty()))
                 {
                     mes = mes + @"Пункт заполняется только для Акционерных Обществ; ";
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                 }
             }
             return vr;
@@ -1390,14 +1390,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
             // A charter number of zero counts as no standard charter, so point 9 is then allowed.
             if ((!vxEditRecord5.IsEmpty()) && (vxEditRecord5.Field.AsInt != 0))
             {
                 if (!vxEditRecord1.IsEmpty())
                 {
                     mes = mes + @"Пункт не заполняется, если указано что ООО будет действовать на основании одного из 36-ти типовых уставов; ";
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                 }
             }
 
@@ -1408,7 +1408,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
             {
                 long intVal = vxEditNameULRus1.vxEditOPFField1.Field.AsInt;
@@ -1417,7 +1417,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     && (!vxEditCorpDog1.IsEmpty()))
                 {
                     mes = mes + @"Пункт может заполняться только для ООО или АО; ";
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                 }
             }
 
@@ -1428,7 +1428,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
             {
@@ -1436,7 +1436,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if ((!BasicChecks.Is14Or11(intVal)) && (!vxEditRecord4.IsEmpty()))
                 {
                     mes = mes + @"Пункт может заполняться только в отношении ЮЛ, имеющих ОПФ с кодом по ОКОПФ, начинающимся на «11» или «14»; ";
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                 }
             }
 
@@ -1447,7 +1447,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
             {
@@ -1459,7 +1459,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     && (vxEditRecord5.Field.AsInt != 0)))
                 {
                     mes = mes + @"Пункт может заполняться только для ООО; ";
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                 }
             }
 
@@ -1470,7 +1470,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
             {
@@ -1487,28 +1487,28 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             if (!BasicChecks.Is12Or15Or19(intVal))
                             {
                                 mes = mes + "Значение «1» (уставный капитал) указывается если выбранный код по ОКОПФ начинается на «12», «15» или «19»";
-                                vr = ValidateRes.vrErrorProceed;
+                                vr = ValidateRes.Error;
                             }
                             break;
                         case 2:
                             if (!BasicChecks.Is13Or11(intVal))
                             {
                                 mes = mes + "Значение «2» (складочный капитал) указывается если выбранный код по ОКОПФ начинается на «11» или «13»";
-                                vr = ValidateRes.vrErrorProceed;
+                                vr = ValidateRes.Error;
                             }
                             break;
                         case 3:
                             if (!BasicChecks.Is6(intVal))
                             {
                                 mes = mes + "Значение «3» (уставный фонд) указывается если выбранный код по ОКОПФ начинается на «6»";
-                                vr = ValidateRes.vrErrorProceed;
+                                vr = ValidateRes.Error;
                             }
                             break;
                         case 5:
                             if (!BasicChecks.Is14(intVal))
                             {
                                 mes = mes + "Значение «4» (паевой фонд) указывается если выбранный код по ОКОПФ начинается на «14»";
-                                vr = ValidateRes.vrErrorProceed;
+                                vr = ValidateRes.Error;
                             }
                             break;
                     }
@@ -1522,7 +1522,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
             {
                 long intVal = vxEditNameULRus1.vxEditOPFField1.Field.AsInt;
@@ -1531,7 +1531,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     && (!vxEditRecord2.IsEmpty()))
                 {
                     mes = mes + @"Для некоммерческих организаций, а также КФХ и казенных предприятий данный пункт не заполняется; ";
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                 }
             }
 
@@ -1542,7 +1542,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             CSRObjectUL objUL = GetUL();
 
@@ -1552,7 +1552,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if ((objUL.NameI.Where(r => r.OKIN.Value == "016").FirstOrDefault() == null) 
                     && (!EditNameUL.IsEmpty()))
                 {
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                     mes = "Может заполняться только в случае выбора наличия наименования на английском языке(код по ОКИН = 016)";
                 }
 
@@ -1571,21 +1571,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         if (!mes.Contains("Наименование не должно содержать кириллицу"))
                             mes = mes + " " + "Наименование не должно содержать кириллицу";
-                        return ValidateRes.vrErrorProceed;
+                        return ValidateRes.Error;
                     }
                     else if ((symb == ((char)171))
                         || (symb == ((char)187)))
                     {
                         if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки"))
                             mes = mes + " " + "Вместо кавычек ёлочкой следует использовать обычные кавычки";
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                     else if ((symb == '\r')
                         || (symb == '\n'))
                     {
                         if (!mes.Contains("Поле не должно содержать символ переноса строки"))
                             mes = mes + " " + "Поле не должно содержать символ переноса строки";
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                 }
             }
@@ -1596,7 +1596,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             CSRObjectUL objUL = GetUL();
 
@@ -1605,7 +1605,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if ((objUL.NameI.Where(r => r.OKIN.Value == "016").FirstOrDefault() == null) 
                     && (!vEsSortName.IsEmpty()))
                 {
-                    vr = ValidateRes.vrErrorProceed;
+                    vr = ValidateRes.Error;
                     mes = "Сокращенное наименование может заполняться только в случае выбора наличия наименования на английском языке(код по ОКИН = 016)";
                 }
 
@@ -1623,21 +1623,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         if (!mes.Contains("Наименование не должно содержать кириллицу"))
                             mes = mes + " " + "Наименование не должно содержать кириллицу";
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                     else if ((symb == ((char)171))
                         || (symb == ((char)187)))
                     {
                         if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки"))
                             mes = mes + " " + "Вместо кавычек ёлочкой следует использовать обычные кавычки"; 
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                     else if ((symb == '\r')
                         || (symb == '\n'))
                     {
                         if (!mes.Contains("Поле не должно содержать символ переноса строки"))
                             mes = mes + " " + "Поле не должно содержать символ переноса строки"; 
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                 }
             }
@@ -1661,7 +1661,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (BasicChecks.IsPublicAO(opf))
                 {
                     mes = "При заполнении заявления по форме Р11001 выбор ОПФ с кодом ОКОПФ=12247 (Публичные акционерные общества) не допускается. Выберите ОПФ Акционерные общества; ";
-                    state = ValidateRes.vrErrorProceed;
+                    state = ValidateRes.Error;
                 }
                 if (BasicChecks.IsAO(opf))
                 {
@@ -1671,7 +1671,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (objUL.Uchr.Count(r => r.IdVidObj.AsInt < 4) + objUL.UchrRF.Count() > 1)
                     {
                         mes = "При наличии у акционерного общества нескольких учредителей Листы А, Б, В, Г и Д не заполняются; ";
-                        state = ValidateRes.vrErrorProceed;
+                        state = ValidateRes.Error;
                     }
                 }
                 else // Если ОПФ не акционерное общество
@@ -1727,9 +1727,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             // When Pr_VidPost_MinUst equals 1, founder-count problems are
                             // downgraded to warnings; otherwise they block as errors.
                             if (opfRec.Pr_VidPost_MinUst.Value == 1)
-                                state = ValidateRes.vrWarning;
+                                state = ValidateRes.Warning;
                             else
-                                state = ValidateRes.vrErrorProceed;
+                                state = ValidateRes.Error;
                         }
                         else if (opfRec.Count_Uchr_FL.AsInt == 1)
                         {
@@ -1737,9 +1737,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             {
                                 mes += " Для выбранной ОПФ нужно заполнить хотя бы один Лист на учредителя ФЛ; ";
                                 if (opfRec.Pr_VidPost_MinUst.Value == 1)
-                                    state = ValidateRes.vrWarning;
+                                    state = ValidateRes.Warning;
                                 else
-                                    state = ValidateRes.vrErrorProceed;
+                                    state = ValidateRes.Error;
                             }
                         }
 
@@ -1750,15 +1750,15 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             {
                                 mes = mes + " Общее количество учредителей для выбранной ОПФ превышает допустимое: " + opfRec.Max_Uchr.AsInt.ToString() + "; ";
                                 if (opfRec.Pr_VidPost_MinUst.Value == 1)
-                                    state = ValidateRes.vrWarning;
+                                    state = ValidateRes.Warning;
                                 else
-                                    state = ValidateRes.vrErrorProceed;
+                                    state = ValidateRes.Error;
                             }
                     }
                     else
                     {
                         mes = "Не удалось осуществить проверку на учредителей. Свяжитесь с разработчиком.";
-                        state = ValidateRes.vrErrorProceed;
+                        state = ValidateRes.Error;
                     }
                 }
 
@@ -1773,7 +1773,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if ((dVal != null) && (chVal != null))
                     {
                         mes = mes + "Не допускается для одного учредителя указывать размер доли в процентах, а для другого размер доли в виде простой дроби; ";
-                        state = ValidateRes.vrErrorProceed;
+                        state = ValidateRes.Error;
                     }
                 }
 
@@ -1790,8 +1790,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (objUL.Dolgn.Any())
                         {
                             mes += "Для ООО с выбранным номером типового устава Лист Е заполнять не требуется ";
-                            if (state == ValidateRes.vrOk)
-                                state = ValidateRes.vrWarning;
+                            if (state == ValidateRes.Ok)
+                                state = ValidateRes.Warning;
                         }
                         SetValidateRes(state, mes);
                         return state;
@@ -1815,7 +1815,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             if (objUL.Dolgn.Where(r => !r.IsEmptyOrDefault()).Count() != 1)
                             {
                                 mes += "Для ООО с выбранным номером типового устава заполняется только один Лист Е. И в нем может быть заполнен только один пункт";
-                                state = ValidateRes.vrErrorProceed;
+                                state = ValidateRes.Error;
                             }
                         }
 
@@ -1827,7 +1827,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             if (objUL.Dolgn.Where(r => (!r.IsEmptyOrDefault()) && (r.IdVidObj.Value == 103) && (r.Dolgn.Value.ToUpper().Trim() != "ГЕНЕРАЛЬНЫЙ ДИРЕКТОР" && r.Dolgn.Value.Trim() != "")).Count() == 1)
                             {
                                 mes += "Для ООО с выбранным номером типового устава в Листе Е в поле Должность должно быть указано значение ГЕНЕРАЛЬНЫЙ ДИРЕКТОР (с точностью до пробела, в противном случае будет противоречие с типовым уставом)";
-                                state = ValidateRes.vrErrorProceed;
+                                state = ValidateRes.Error;
                             }
                         }
                     }
@@ -1843,7 +1843,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             CSRObjectUL objUL = GetUL();
             if ((objUL != null) && (vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
@@ -1888,7 +1888,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes = mes + "Значение п.6 листа Форма отличается от суммы долей учредителей: " + chVal.ToString("0.####") + " и " + capital.ToString() + "; ";
 
-                            vr = ValidateRes.vrWarning;
+                            vr = ValidateRes.Warning;
                         }
                         // The share-sum check is skipped when no share has a value, so an empty
                         // share list does not raise a warning. A total between 0.999 and 1.001
@@ -1900,7 +1900,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             {
                                 mes = mes + "Размеры долей учредителей в сумме отличаются от единицы: " + dolp.ToString() + "; ";
 
-                                vr = ValidateRes.vrWarning;
+                                vr = ValidateRes.Warning;
                             }
                         }
                     }
@@ -1913,7 +1913,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (vxEditCapitalSize1.Field.AsFloat < 10000)
                     {
                         mes = mes + @"Для АО и ООО значение не может быть менее 10000 рублей (10 тысяч рублей); ";
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                 }
 
@@ -1926,7 +1926,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes vr = ValidateRes.vrOk;
+            ValidateRes vr = ValidateRes.Ok;
 
             CSRObjectUL objUL = GetUL();
             // This check uses GVxod without a null test, unlike AfterValidate. Sheet З and at
@@ -1939,7 +1939,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (objUL.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() == 0)
                     {
                         mes = "Может заполняться только в случае, если хотя бы где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                 }
                 else
@@ -1947,7 +1947,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (objUL.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() > 0)
                     {
                         mes = "Лист должен быть заполнен, т.к. где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        vr = ValidateRes.vrErrorProceed;
+                        vr = ValidateRes.Error;
                     }
                 }
             }

@@ -1180,7 +1180,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            return  ValidateRes.OK;
+            return  ValidateRes.Ok;
         }
 
         /// <summary>
@@ -1230,20 +1230,20 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             //Форма реорганизации, в результате которой создается юридическое лицо, при реорганизации с одновременным сочетанием различных ее форм
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
             // Point 1 is required for the two combined-reorganization codes, 113121 and 113125,
             // and must stay empty for every other registration type.
             if ((GVxod.IdVidReg.Value != 113121) && (GVxod.IdVidReg.Value != 113125) && (!vxEditRecord3.IsEmpty()))
             {
                 mes += "Для выбранной Форма реорганизации пункт не заполняется; ";
-                result = ValidateRes.Errors;
+                result = ValidateRes.Error;
             }
             else if ((GVxod.IdVidReg.Value == 113121) || (GVxod.IdVidReg.Value == 113125))
             {
                 if (vxEditRecord3.IsEmpty())
                 {
                     mes += "Не заполнен";
-                    result = ValidateRes.Errors;
+                    result = ValidateRes.Error;
                 }
             }
             return result;
@@ -1314,7 +1314,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             //Сведения о держателе реестра акционеров акционерного общества
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
             //check
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty())
@@ -1322,7 +1322,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 && (!vxEditSvedULEGRUL161.IsEmpty()))
             {
                 mes += "Пункт заполняется только для Акционерных Обществ; ";
-                result = ValidateRes.Errors;
+                result = ValidateRes.Error;
             }
             return result;
         }
@@ -1331,14 +1331,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
 
             //check
             if ((!vxEditRecord5.IsEmpty()) && (vxEditRecord5.Field.AsInt != 0) && !vxEditRecord1.IsEmpty())
             {
                 mes += "Пункт не заполняется, если указано что ООО будет действовать на основании одного из 36-ти типовых уставов; ";
-                result = ValidateRes.Errors;
+                result = ValidateRes.Error;
             }
             return result;
         }
@@ -1348,7 +1348,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             //Сведения о наличии корпоративного договора
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
             //check
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
@@ -1359,7 +1359,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (!BasicChecks.IsOOO(IdOPF) && !BasicChecks.IsAO(IdOPF)&& !vxEditCorpDog1.IsEmpty())
                 {
                     mes += "Пункт может заполняться только для ООО или АО; ";
-                    result = ValidateRes.Errors;
+                    result = ValidateRes.Error;
                 }
             }
             return result;
@@ -1370,7 +1370,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             //Если общество с ограниченной ответственностью будет действовать на основании типового устава, указать
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
 
             //check
@@ -1383,7 +1383,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (!BasicChecks.IsOOO(IdOPF) && !vxEditRecord5.IsEmpty() && (vxEditRecord5.Field.AsInt != 0))
                 {
                     mes += "Пункт может заполняться только для ООО; ";
-                    result = ValidateRes.Errors;
+                    result = ValidateRes.Error;
                 }
             }
             return result;
@@ -1394,7 +1394,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             //Размер (уставного капитала / складочного капитала / уставного фонда  / паевого фонда)  коммерческой организации 
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
             //check for empty
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty())
@@ -1402,7 +1402,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 && (!vxEditRecord2.IsEmpty()))
             {
                 mes += "Для некоммерческих организаций, а также КФХ и казенных предприятий данный пункт не заполняется; ";
-                result = ValidateRes.Errors;
+                result = ValidateRes.Error;
             }
             return result;
         }
@@ -1410,7 +1410,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
             if (MainUL != null)
             {
                 // isEng is recalculated from MainUL on every validation, so it follows changes
@@ -1423,7 +1423,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (!isEng && !EditNameUL.IsEmpty())
                 {
                     mes = "Может заполняться только в случае выбора наличия наименования на английском языке(код по ОКИН = 016)";
-                    return ValidateRes.Errors;
+                    return ValidateRes.Error;
                 }
                 String s = EditNameUL.Field.AsString;
                 for (int i = 0; i < s.Length; i++)
@@ -1439,7 +1439,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         // once, however many matching characters the name contains.
                         if (!mes.Contains("Наименование не должно содержать кириллицу"))
                             mes += "Наименование не должно содержать кириллицу";
-                        return ValidateRes.Errors;
+                        return ValidateRes.Error;
                     }
                     // Codes 171 and 187 are the « and » guillemets. Unlike Cyrillic, finding one
                     // does not stop the scan, so several different problems can be reported in the
@@ -1448,14 +1448,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки"))
                             mes += " Вместо кавычек ёлочкой следует использовать обычные кавычки";
-                        result = ValidateRes.Errors;
+                        result = ValidateRes.Error;
                     }
                     // A CR or LF anywhere in the name is an error.
                     if (c == 13 || c == 10)
                     {
                         if (!mes.Contains("Поле не должно содержать символ переноса строки"))
                             mes += " Поле не должно содержать символ переноса строки";
-                        result = ValidateRes.Errors;
+                        result = ValidateRes.Error;
                     }
                 }
             }
@@ -1466,7 +1466,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
             if (MainUL != null)
             {
                 bool isEng = MainUL.NameI.Where(r => r.OKIN.Value == "016").FirstOrDefault() != null;
@@ -1476,7 +1476,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (!isEng && !vEsSortName.IsEmpty())
                 {
                     mes = "Сокращенное наименование может заполняться только в случае выбора наличия наименования на английском языке(код по ОКИН = 016)";
-                    return ValidateRes.Errors;
+                    return ValidateRes.Error;
                 }
 
                 String s = vEsSortName.Field.AsString;
@@ -1489,19 +1489,19 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         if (!mes.Contains("Наименование не должно содержать кириллицу"))
                             mes += "Наименование не должно содержать кириллицу";
-                        return ValidateRes.Errors;
+                        return ValidateRes.Error;
                     }
                     if (c == 171 || c == 187)
                     {
                         if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки"))
                             mes += " Вместо кавычек ёлочкой следует использовать обычные кавычки";
-                        result = ValidateRes.Errors;
+                        result = ValidateRes.Error;
                     }
                     if (c == 13 || c == 10)
                     {
                         if (!mes.Contains("Поле не должно содержать символ переноса строки"))
                             mes += " Поле не должно содержать символ переноса строки";
-                        result = ValidateRes.Errors;
+                        result = ValidateRes.Error;
                     }
                 }
             }
@@ -1530,7 +1530,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (MainUL.Preem.Count() != 1)
                         {
                             s += "Реорганизация в форме преобразования: Должен быть заполнен ровно один Лист А";
-                            resV = ValidateRes.Errors;
+                            resV = ValidateRes.Error;
                         }
                         break;
 
@@ -1541,7 +1541,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (MainUL.Preem.Count() < 2)
                         {
                             s += "Реорганизация в форме слияния: Должно быть заполнено не менее двух Листов А, по одному на каждое реорг. ЮЛ­";
-                            resV = ValidateRes.Errors;
+                            resV = ValidateRes.Error;
                         }
                         break;
 
@@ -1552,7 +1552,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (MainUL.Preem.Count() != 1)
                         {
                             s += "Реорганизация в форме разделения: Должен быть заполнен ровно один Лист А";
-                            resV = ValidateRes.Errors;
+                            resV = ValidateRes.Error;
                         }
                         break;
 
@@ -1563,7 +1563,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (MainUL.Preem.Count() != 1)
                         {
                             s += "Реорганизация в форме выделения: Должен быть заполнен ровно один Лист А";
-                            resV = ValidateRes.Errors;
+                            resV = ValidateRes.Error;
                         }
                         break;
 
@@ -1585,7 +1585,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (BasicChecks.IsPublicAO(IdOPF))
                     {
                         s += " При заполнении заявления по форме Р12016 выбор ОПФ с кодом ОКОПФ=12247 (Публичные акционерные общества) не допускается. Преобразовывать непубличные АО в публичные следует по форме 13014; ";
-                        resV = ValidateRes.Errors;
+                        resV = ValidateRes.Error;
                     }
                     if (BasicChecks.IsAO(IdOPF) && (GVxod != null) && GVxod.UL.Any())
                     {
@@ -1597,7 +1597,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if ((MainUL.Uchr.Count(r => r.IdVidObj.AsInt < 4) + MainUL.UchrRF.Count) > 1)
                         {
                             s += " При наличии у акционерного общества нескольких учредителей Листы Б, В, Г, Д и Е не заполняются; ";
-                            resV = ValidateRes.Errors;
+                            resV = ValidateRes.Error;
                         }
                     }
                     else
@@ -1678,7 +1678,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 // forces Errors. The same ternary is repeated for the
                                 // physical-person check and the maximum check below, so all three
                                 // founder-count checks grade severity the same way.
-                                resV = sp.Pr_VidPost_MinUst.Value == 1 ? (resV == ValidateRes.Errors ? resV: ValidateRes.Info): ValidateRes.Errors;
+                                resV = sp.Pr_VidPost_MinUst.Value == 1 ? (resV == ValidateRes.Error ? resV: ValidateRes.Warning): ValidateRes.Error;
                             }
 
                             // Проверяем количество учредителей-физических лиц
@@ -1688,7 +1688,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 {
                                     s += " Для выбранной ОПФ нужно заполнить хотя бы один Лист на учредителя ФЛ; ";
                                     resV = sp.Pr_VidPost_MinUst.Value == 1 ?
-                                        (resV == ValidateRes.Errors ? resV : ValidateRes.Info) : ValidateRes.Errors;
+                                        (resV == ValidateRes.Error ? resV : ValidateRes.Warning) : ValidateRes.Error;
                                 }
                             }
                             // An empty Max_Uchr means there is no upper limit. The count uses the
@@ -1698,7 +1698,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 //Проверяем максимальное количество учредителей
                                 s += " Общее количество учредителей для выбранной ОПФ превышает допустимое: " + sp.Max_Uchr.AsInt + "; ";
                                 resV = sp.Pr_VidPost_MinUst.Value == 1 ?
-                                    (resV == ValidateRes.Errors ? resV : ValidateRes.Info) : ValidateRes.Errors;
+                                    (resV == ValidateRes.Error ? resV : ValidateRes.Warning) : ValidateRes.Error;
                             }
                         }
                         else
@@ -1706,7 +1706,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             // A missing dictionary row is always reported as an error. Like the
                             // minimum message, this assigns s and so discards earlier text.
                             s = "Не удалось осуществить проверку на учредителей. Свяжитесь с разработчиком.";
-                            resV = ValidateRes.Errors;
+                            resV = ValidateRes.Error;
                         }
                     }
 
@@ -1722,7 +1722,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if ((FirstPercent != null) && (FirstRatio != null))
                         {
                             s += "Не допускается для одного учредителя указывать размер доли в процентах, а для другого размер доли в виде простой дроби; ";
-                            resV = ValidateRes.Errors;
+                            resV = ValidateRes.Error;
                         }
                     }
                     if (BasicChecks.IsOOO(IdOPF) && (!vxEditRecord5.IsEmpty()))
@@ -1737,8 +1737,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             if ((MainUL.Dolgn.Any()))
                             {
                                 s += "Для ООО с выбранным номером типового устава Лист Ж заполнять не требуется ";
-                                if (resV == ValidateRes.OK)
-                                    resV = ValidateRes.Info;
+                                if (resV == ValidateRes.Ok)
+                                    resV = ValidateRes.Warning;
                             }
                         }
                         else
@@ -1765,7 +1765,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                     if ((MainUL.Dolgn.Where(r => !r.IsEmptyOrDefault()).Count() != 1))
                                     {
                                         s += "Для ООО с выбранным номером типового устава заполняется только один Лист Ж. И в нем может быть заполнен только один пункт"; 
-                                        resV = ValidateRes.Errors;
+                                        resV = ValidateRes.Error;
                                     }
                                 }
                                 if ((MainUL.Dolgn.Any()))
@@ -1781,7 +1781,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                     )).Count() == 1)
                                     {
                                         s += "Для ООО с выбранным номером типового устава в Листе Ж в поле Должность должно быть указано значение ГЕНЕРАЛЬНЫЙ ДИРЕКТОР (с точностью до пробела, в противном случае будет противоречие с типовым уставом)";
-                                        resV = ValidateRes.Errors;
+                                        resV = ValidateRes.Error;
                                     }
                                 }
                             }
@@ -1800,7 +1800,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
             if ((vxEditNameULRus1 != null) && (!vxEditNameULRus1.vxEditOPFField1.Field.IsEmpty()))
             {
@@ -1834,7 +1834,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (vxEditCapitalSize1.Field.AsFloat > (TotalSumma + 1) || vxEditCapitalSize1.Field.AsFloat < (TotalSumma - 1))
                         {
                             mes += "Значение п.6 листа Форма отличается от суммы долей учредителей: " + vxEditCapitalSize1.Field.AsFloat.ToString("0.####") + " и " + TotalSumma.ToString() + "; ";
-                            result = ValidateRes.Info;
+                            result = ValidateRes.Warning;
                         }
                         // A total of 0 means that no share was given in either notation, and the
                         // sum-to-one check is skipped.
@@ -1847,7 +1847,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             else
                             {
                                 mes += "Размеры долей учредителей в сумме отличаются от единицы: " + TotalDolia.ToString() + "; ";
-                                result = ValidateRes.Info;
+                                result = ValidateRes.Warning;
                             }
                         }
                     }                    
@@ -1860,7 +1860,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (vxEditCapitalSize1.Field.AsFloat < 10000)
                     {
                         mes += "Для АО и ООО значение не может быть менее 10000 рублей (10 тысяч рублей); ";
-                        result = ValidateRes.Errors;
+                        result = ValidateRes.Error;
                     }
                 }
             }
@@ -1873,11 +1873,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             //Место нахождения юридического лица
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
             if (!vxEditAdrFiasMN1.IsEmpty())
             {
-                string region = vxEditAdrFiasMN1.Record.Adr.Region.Value.ToUpper();
+                string region = ((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Region.Value.ToUpper();
 
                 // Federal cities and Baikonur are exempt. Any other region must also give a
                 // municipal district (MRaion), and a district made only of spaces counts as empty.
@@ -1886,10 +1886,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     && (region != "САНКТ-ПЕТЕРБУРГ")
                     && (region != "СЕВАСТОПОЛЬ")
                     && (region != "БАЙКОНУР")
-                    && (vxEditAdrFiasMN1.Record.Adr.MRaion.Value.Trim() == ""))
+                    && (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MRaion.Value.Trim() == ""))
                 {
                     mes += "Не заполнен";
-                    result = ValidateRes.Errors;
+                    result = ValidateRes.Error;
                 }
             }
             return result;
@@ -1900,42 +1900,42 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             //Адрес юридического лица в пределах места нахождения юридического лица
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.OK;
+            ValidateRes result = ValidateRes.Ok;
 
             if (!vxEditAdrFias1.IsEmpty() && (!vxEditAdrFiasMN1.IsEmpty()))
             {
                 // The address must lie within the location. The region always has to match. The
                 // municipal district is compared only when the location gives one.
-                if (vxEditAdrFias1.Record.Adr.Region.Value != vxEditAdrFiasMN1.Record.Adr.Region.Value)
+                if (((RecordULAdr)vxEditAdrFias1.Record).Adr.Region.Value != ((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Region.Value)
                 {
                     mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                    return ValidateRes.Errors;
+                    return ValidateRes.Error;
                 }
-                if (vxEditAdrFiasMN1.Record.Adr.MRaion.Value != "")
+                if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MRaion.Value != "")
                 {
-                    if (vxEditAdrFiasMN1.Record.Adr.MRaion.Value != vxEditAdrFias1.Record.Adr.MRaion.Value)
+                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MRaion.Value != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MRaion.Value)
                     {
                         mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                        return ValidateRes.Errors;
+                        return ValidateRes.Error;
                     }
                     // Below the district, only one level is compared. A settlement takes priority,
                     // and the municipal city (MGorod) is compared only when the location has no
                     // settlement. Unlike the region check above, these comparisons do not trim
                     // spaces or ignore case.
-                    if (vxEditAdrFiasMN1.Record.Adr.Settelment.Value != "")
+                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
                     {
-                        if (vxEditAdrFiasMN1.Record.Adr.Settelment.Value != vxEditAdrFias1.Record.Adr.Settelment.Value)
+                        if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != ((RecordULAdr)vxEditAdrFias1.Record).Adr.Settelment.Value)
                         {
                             mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            return ValidateRes.Errors;
+                            return ValidateRes.Error;
                         }
                     }
-                    else if (vxEditAdrFiasMN1.Record.Adr.MGorod.Value != "")
+                    else if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
                     {
-                        if (vxEditAdrFiasMN1.Record.Adr.MGorod.Value != vxEditAdrFias1.Record.Adr.MGorod.Value)
+                        if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MGorod.Value)
                         {
                             mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            return ValidateRes.Errors;
+                            return ValidateRes.Error;
                         }
                     }
                 }

@@ -520,7 +520,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
 					if ((IdVidReg == 123015) || (IdVidReg == 123011) || (IdVidReg == 123031) || (IdVidReg == 123035) || (IdVidReg == 123041) || (IdVidReg == 123045))
 					{
-						res = ValidateRes.BadDoc;
+						res = ValidateRes.Error;
 						mes = "Для выбранной Формы реорганизации заполняется только один Лист А; ";
 					}
 
@@ -529,7 +529,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				{
 					if ((IdVidReg == 123025) || (IdVidReg == 123021) || (IdVidReg == 123051) || (IdVidReg == 123055) || (IdVidReg == 123101) || (IdVidReg == 123101))
 					{
-						res = ValidateRes.BadDoc;
+						res = ValidateRes.Error;
 						mes = "Для выбранной Формы реорганизации заполняется не менее двух Листов А; ";
 					}
 				}
@@ -546,14 +546,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					}
 					if (ounEliq == 0)
 					{
-						res = ValidateRes.BadDoc;
+						res = ValidateRes.Error;
 						mes = "Для выбранной Формы реорганизации в одном из Листов А в поле Сведения о состоянии юридического лица после завершения реорганизации должно быть указано значение 1; ";
 					}
 					// If this check also fails, mes is overwritten. Only the message from the last
 					// failing check reaches SetValidateRes, even when several checks fail.
 					if (ounEliq > 1)
 					{
-						res = ValidateRes.BadDoc;
+						res = ValidateRes.Error;
 						mes = "Для выбранной Формы реорганизации не более чем в одном из Листов А в поле Сведения о состоянии юридического лица после завершения реорганизации должно быть указано значение 1; ";
 					}
 				}
@@ -585,7 +585,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (UL1.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() == 0)
                     {
                         mes = "Может заполняться только в случае, если хотя бы где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.BadDoc;
+                        res = ValidateRes.Error;
                         return res;
                     }
                 }
@@ -594,7 +594,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (UL1.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() > 0)
                     {
                         mes = "Лист должен быть заполнен, т.к. где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.BadDoc;
+                        res = ValidateRes.Error;
                         return res;
                     }
                 }

@@ -394,7 +394,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				Controls.Add(frm12001.CSRRecordType, frm12001);
 				// Binds the new part to the current record after it is registered, so it validates
 				// against the same GVxod as the form.
-				frm12001.SetGVxod(GVxod, InputService);
+				frm12001.SetGVxod(GVxod, InputService, null);
 			}
 
 			for (i = cnt2 + 1; i <= GVxod.CountRazd2.Value; i++)
@@ -403,7 +403,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				frm12016_16_.CSRRecordType = "#R16_" + dig2(i);
 				frm12016_16_.CSRControlName = "Разд.II Ч." + i;
 				Controls.Add(frm12016_16_.CSRRecordType, frm12016_16_);
-				frm12016_16_.SetGVxod(GVxod, InputService);
+				frm12016_16_.SetGVxod(GVxod, InputService, null);
 			}
 			// Refreshes the form so added or removed parts show up.
 			UpdateControl();
@@ -527,7 +527,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes result = ValidateRes.vsNoValidate;
+			ValidateRes result = ValidateRes.Ok;
 			if (GVxod.PrzPPDGR == true)
 			{
 				int cnt = 0;
@@ -544,14 +544,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 						mes = "Может заполняться только в случае, если хотя бы " +
 								"где-то на форме проставлен признак Ограничение " +
 								"доступа к сведениям";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 				}
 				else if (cnt > 0)
 				{
 					mes = "Лист должен быть заполнен, т.к. где-то на форме " +
 							"проставлен признак Ограничение доступа к сведениям";
-					result = ValidateRes.vsWarning;
+					result = ValidateRes.Warning;
 				}
 			}
 			return result;
@@ -560,7 +560,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes result = ValidateRes.vsNoValidate;
+			ValidateRes result = ValidateRes.Ok;
 			switch (vxEditCase2.Field.AsInt)
 			{
 				case 113011:	// вх + дело
@@ -573,7 +573,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме преобразования: \u00ADсоздается одно новое " +
 								"ЮЛ и при этом заполняется только одна часть раздела 1";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -585,7 +585,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме слияния: \u00ADсоздается одно новое " +
 								"ЮЛ и при этом заполняется только одна часть раздела 1";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -600,7 +600,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 						mes = "Реорганизация в форме разделения: создается не менее " +
 								"двух новых ЮЛ и при этом на каждое создаваемое " +
 								"ЮЛ заполняется отдельная часть раздела 1";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -613,7 +613,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 						mes = "Реорганизация в форме выделения: создается не менее " +
 								"одного нового ЮЛ и при этом на каждое создаваемое " +
 								"ЮЛ заполняется отдельная часть раздела 1 заявления";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -628,7 +628,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме присоединения: раздел 1 заявления " +
 								"не заполняется";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -643,7 +643,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes result = ValidateRes.vsNoValidate;
+			ValidateRes result = ValidateRes.Ok;
 			switch (vxEditCase2.Field.AsInt)
 			{
 				case 113011:	// вх + дело
@@ -654,7 +654,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме преобразования: " +
 								"раздел 2 заявления не заполняется";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -666,7 +666,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме слияния: " +
 								"раздел 2 заявления не заполняется";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -678,7 +678,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме разделения: " +
 								"раздел 2 заявления не заполняется";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -690,7 +690,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме выделения: " +
 								"раздел 2 заявления не заполняется";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 
@@ -703,7 +703,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						mes = "Реорганизация в форме присоединения: \u00ADсоздается одна часть " +
 								"раздела 2.";
-						result = ValidateRes.vsWarning;
+						result = ValidateRes.Warning;
 					}
 					break;
 			}

@@ -1803,7 +1803,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if(vxEditCase4.Field.AsInt != 4 && !vxEditCapitalSize4.IsEmpty())
 			{
 			 mes += "Размер уставного/складочного капитала, уставного/паевого фонда указывается только при выборе «3» в причинах ; ";
-			 res = ValidateRes.ErrorField;
+			 res = ValidateRes.Error;
 			}
             return res;
         }
@@ -1834,7 +1834,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if(vxEditCase2_1.Field.AsInt == 121071 && !vxEditRecord5.IsEmpty())
 			{
 			 mes += "Если выбрана Причина представления заявления с цифрой «3», пункт не заполняется ; ";
-			 res = ValidateRes.ErrorField;
+			 res = ValidateRes.Error;
 			}
             return res;
         }
@@ -1860,13 +1860,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if(ul.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() == 0)
 			{
 			 mes = "Может заполняться только в случае, если хотя бы где-то на форме проставлен признак Ограничение доступа к сведениям";
-			 res = ValidateRes.ErrorField;
+			 res = ValidateRes.Error;
 			}
 			}
 			else if(ul.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() > 0)
 			{
 			 mes = "Лист должен быть заполнен, т.к. где-то на форме проставлен признак Ограничение доступа к сведениям";
-			 res = ValidateRes.ErrorField;
+			 res = ValidateRes.Error;
 			}
 			}
             return res;
@@ -1884,7 +1884,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if(((vxListAddress1.vxEditAdrFiasMN1.IsEmpty() && ((RecordULAdrMN)vxListAddress1.vxEditAdrFiasMN1.Record).PrzMNCh.Value == 1)))
 			{
   			 msg += "При указании в п.6 Листа Форма значения «1», в Листе Б должен быть заполнен п.1";
-			 res = ValidateRes.ErrorField;
+			 res = ValidateRes.Error;
 			}
   			// SetValidateRes is called on every path, so the merged message and result from
   			// base.AfterValidate are written back even when no extra check fires.

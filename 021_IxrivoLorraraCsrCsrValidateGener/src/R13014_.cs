@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.SharedTypes;
-using static Ixrivo.Lorrara.Csr.CsrObjects.Common;
 
 using System;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
@@ -2024,13 +2023,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// stopValidate is always false here, so later validators still run after this check.
 			stopValidate = false;
 			mes = "";
-			ValidateRes Result = ValidateRes.ok;
+			ValidateRes Result = ValidateRes.Ok;
 			// This gives a warning, not an error. It fires when reason 121071 is chosen under
 			// PrzPPDGR and no typed charter number (0) is given.
 			if (vxEditTypedCharter2.Field.AsInt == 0 && vxEditCase2_1.Field.AsInt == 121071 && GVxod.PrzPPDGR)
 			{
 				mes += "Предупреждение: Обратите внимание, что если ООО не будет действовать на основании типового устава, в составе документов наряду с заявлением должен быть предоставлен учредительный документ юридического лица (устав); ";
-				Result = ValidateRes.warning;
+				Result = ValidateRes.Warning;
 			}
 			return Result;
 		}
@@ -2039,7 +2038,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes Result = ValidateRes.ok;
+			ValidateRes Result = ValidateRes.Ok;
 			// A capital size is allowed only for capital kinds 4 and 5. For any other kind, a
 			// filled size is an error. An empty size with kind 4 or 5 is left to the field's own
 			// CanBeEmpty rule set in vxEditCase4_ValueChanged.
@@ -2047,7 +2046,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				if (!vxEditCapitalSize4.IsEmpty())
 				{
 					mes += "Размер уставного/складочного капитала, уставного/паевого фонда указывается только при выборе «3» или «4» в причинах ; ";
-					Result = ValidateRes.error;
+					Result = ValidateRes.Error;
 				}
 
 			return Result;
@@ -2057,14 +2056,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes Result = ValidateRes.ok;
+			ValidateRes Result = ValidateRes.Ok;
 			// A non-zero typed charter number means section 3 should stay empty. Filling it only
 			// warns.
 			if (vxEditTypedCharter2.Field.AsInt != 0)
 				if (!vxEditRecord3.IsEmpty())
 				{
 					mes += "При указании номера типового устава, пункт не заполняется ; ";
-					Result = ValidateRes.warning;
+					Result = ValidateRes.Warning;
 				}
 
 			return Result;
@@ -2074,14 +2073,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes Result = ValidateRes.ok;
+			ValidateRes Result = ValidateRes.Ok;
 			// With reason 121071, section 5 (the register holder) must be empty. A filled section
 			// is an error.
 			if (vxEditCase2_1.Field.AsInt == 121071)
 				if (!vxEditRecord5.IsEmpty())
 				{
 					mes += "Если выбрана Причина представления заявления с цифрой «3», пункт не заполняется ; ";
-					Result = ValidateRes.error;
+					Result = ValidateRes.Error;
 				}
 
 			return Result;
@@ -2090,7 +2089,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes Result = ValidateRes.ok;
+			ValidateRes Result = ValidateRes.Ok;
 			// UL may be null when no legal-entity record is loaded. In that case, and whenever
 			// PrzPPDGR is off, the sheet is not cross-checked at all.
 			CSRObjectUL UL = GetUL();
@@ -2110,14 +2109,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 						// mes is assigned, not appended, because this validator produces a single
 						// message.
 						mes = "Может заполняться только в случае, если хотя бы где-то на форме проставлен признак Ограничение доступа к сведениям";
-						Result = ValidateRes.error;
+						Result = ValidateRes.Error;
 					}
 				}
 				else
 				if (UL.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() > 0)
 				{
 					mes = "Лист должен быть заполнен, т.к. где-то на форме проставлен признак Ограничение доступа к сведениям";
-					Result = ValidateRes.error;
+					Result = ValidateRes.Error;
 				}
 			}
 			
@@ -2128,7 +2127,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes Result = ValidateRes.ok;
+			ValidateRes Result = ValidateRes.Ok;
 			// The check applies only with a loaded entity and PrzPPDGR set.
 			if (GetUL() != null && GVxod.PrzPPDGR)
 			{
@@ -2140,7 +2139,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				if (!vxListTextZaim1.IsEmpty() && vxEditCase4.Field.AsInt != 5)
 				{
 					mes = "Может заполняться только в случае, если на листе Форма в п.4 выбрано значение «4» ";
-					Result = ValidateRes.error;
+					Result = ValidateRes.Error;
 				}
 			}
 			return Result;
@@ -2162,7 +2161,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				msg += "При указании в п.6 Листа Форма значения «1», в Листе Б должен быть заполнен п.1";
 				// The text is appended to the base message, so earlier messages stay. The result
 				// is forced to error here even if the base returned ok or a warning.
-				r = ValidateRes.error;
+				r = ValidateRes.Error;
 			}
 			// The combined result and message must be stored here. Without this call, the extra
 			// error would be returned but not shown with the form's messages.

@@ -599,7 +599,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         /// Both Is_UL and IsUL push the "Is_UL" control property, but they keep separate backing
         /// fields. Whichever was set last decides the control's value.
         /// </summary>
-        [global::Ixrivo.Lorrara.Csr.CsrValidate.ValidatorPropertyAttribute()]
+        [global::Ixrivo.Lorrara.Csr.CsrValidate.ValidatorProperty()]
         public bool Is_UL
         {
             get
@@ -617,7 +617,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         /// Set from BeforeSetGVxod and vxEditCase2_ValueChanged to follow the legal-entity or
         /// entrepreneur choice. It starts as true, which is the legal-entity layout.
         /// </summary>
-        [global::Ixrivo.Lorrara.Csr.CsrValidate.ValidatorPropertyAttribute()]
+        [global::Ixrivo.Lorrara.Csr.CsrValidate.ValidatorProperty()]
         public bool IsUL
         {
             get
@@ -943,28 +943,28 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if ((i1 == 6))
                 {
                     csr_Note = "При заполнении заявления по форме Р14024 не допускается одновременное заполнение Листов А и Б;";
-                    result = ValidateRes.FAIL;
+                    result = ValidateRes.Error;
                 }
                 else
                 {
                     if ((i1 == 10))
                     {
                         csr_Note = "При заполнении заявления по форме Р14024 не допускается одновременное заполнение Листов А и Г;";
-                        result = ValidateRes.FAIL;
+                        result = ValidateRes.Error;
                     }
                     else
                     {
                         if ((i1 == 15))
                         {
                             csr_Note = "При заполнении заявления по форме Р14024 не допускается одновременное заполнение Листов Б и Г;";
-                            result = ValidateRes.FAIL;
+                            result = ValidateRes.Error;
                         }
                         else
                         {
                             if ((i1 == 30))
                             {
                                 csr_Note = "При заполнении заявления по форме Р14024 не допускается одновременное заполнение Листов А, Б и Г;";
-                                result = ValidateRes.FAIL;
+                                result = ValidateRes.Error;
                             }
                         }
                     }
@@ -980,7 +980,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 && ((this.GVxod.IP.Any() == false) || (this.GVxod.IP[0].OKVED.Count(r => r.IdStatus.Value == 10) == 0))))
                     {
                         csr_Note = "Нужно заполнить хотя бы один из Листов А, Б, В или Г;";
-                        result = ValidateRes.FAIL;
+                        result = ValidateRes.Error;
                     }
                 }
             }

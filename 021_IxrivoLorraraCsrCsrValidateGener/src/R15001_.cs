@@ -512,24 +512,24 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            var res = ValidateRes.vrOK;
+            var res = ValidateRes.Ok;
 
             // When PrzPPDGR is set, this check always reports an error, whatever the field holds.
             // The two legal-form checks below run only when PrzPPDGR is not set.
             if (GVxod.PrzPPDGR)
             {
                 mes = "Внимание! Поле заполняется в обязательном порядке для OOO, а для ЮЛ с другой ОПФ – не заполняется";
-                res = ValidateRes.vrError;
+                res = ValidateRes.Error;
             }
             else if (vxEditDate2.IsEmpty() && BasicChecks.IsOOO(GVxod.UL[0].OKOPF12.Value))
             {
                 mes = "Для ООО поле должно быть заполнено";
-                res = ValidateRes.vrError;
+                res = ValidateRes.Error;
             }
             else if (!vxEditDate2.IsEmpty() && !BasicChecks.IsOOO(GVxod.UL[0].OKOPF12.Value))
             {
                 mes = "Поле не должно быть заполнено. Оно заполняется только для ООО";
-                res = ValidateRes.vrError;
+                res = ValidateRes.Error;
             }
             return res;
         }
@@ -538,7 +538,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            var res = ValidateRes.vrOK;
+            var res = ValidateRes.Ok;
 
             // Sheet B is checked against the access-restriction flag only when PrzPPDGR is set.
             // Otherwise it always passes.
@@ -553,7 +553,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         )
                     {
                         mes = "Может заполняться только в случае, если на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.vrWarningOnSave2;
+                        res = ValidateRes.Warning;
                     }
 
                 }
@@ -566,7 +566,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         )
                     {
                         mes = "Лист должен быть заполнен, т.к. на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.vrWarningOnSave2;
+                        res = ValidateRes.Warning;
                     }
                 }
 

@@ -1,7 +1,5 @@
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.SharedTypes.Core;
-using Ixrivo.Lorrara.Csr.CommunicationContract.Core;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
 using Ixrivo.Lorrara.Csr.SharedTypes;
 

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.SharedTypes.Attributes;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
@@ -1841,12 +1840,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if(!vxEditRecord9.IsEmpty() && GVxod.IdVidReg.Value != 111041 && GVxod.IdVidReg.Value != 112021 && GVxod.IdVidReg.Value != 112031)
             {
                 mes += "Для указанной Причины представления заявления п.9 не заполняется; ";
-                res = ValidateRes.resWarning;
+                res = ValidateRes.Warning;
             }
             else 
             {
@@ -1862,7 +1861,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         mes += "При заполнении п.9 в Листе В желательно указать сведения не менее чем двух лиц, имеющих право действовать без доверенности от имени ЮЛ; " +
                                     "Впрочем, пункт можно заполнить в любом случае, а второе лицо назначить позже";
-                        res = ValidateRes.resError;
+                        res = ValidateRes.Error;
                     }
                 }
                 else
@@ -1873,7 +1872,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     (r.FLObj.Any() && !r.FLObj[0].FL.IsEmpty())).Count() > 1)
                     {
                         mes += "Нужно заполнить п.9, т.к. в Листе В указано несколько лиц, имеющих право действовать без доверенности от имени ЮЛ; " ;
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
             }
@@ -1885,13 +1884,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // Dates strictly after 1 March 2022 warn. 1 March 2022 itself passes.
             if (!vxEditDate1.IsEmpty() && vxEditDate1.Field.AsDate > new DateTime(2022, 3, 1))
             {
                 mes = "Значение не может превышать 01.03.2022;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -1902,14 +1901,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // Sheet Д is allowed only for reasons 111041 and 112021. No warning is raised while
             // the reason is empty.
             if (!vxListFil18002_221M.IsEmpty() && !vxEditCase1.IsEmpty() && vxEditCase1.Field.AsInt != 111041 && vxEditCase1.Field.AsInt != 112021)
             {
                 mes = "Для указанной Причины представления заявления Лист Д не заполняется;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -1920,12 +1919,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if (!vxListUchrUL110011M.IsEmpty() && !vxEditCase1.IsEmpty() && vxEditCase1.Field.AsInt != 111041 && vxEditCase1.Field.AsInt != 112021)
             {
                 mes = "Для указанной Причины представления заявления Лист А не заполняется;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -1936,13 +1935,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // Sheet Б is narrower than sheet А: it is allowed only for reason 111041.
             if (!vxListUchrFL110011M.IsEmpty() && !vxEditCase1.IsEmpty() && vxEditCase1.Field.AsInt != 111041)
             {
                 mes = "Для указанной Причины представления заявления Лист Б не заполняется;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -1953,13 +1952,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // Sheets В and Г are allowed for reasons 111041, 112021 and 112031.
             if (!vxListDolgn110011M.IsEmpty() && !vxEditCase1.IsEmpty() && vxEditCase1.Field.AsInt != 111041 && vxEditCase1.Field.AsInt != 112021 && vxEditCase1.Field.AsInt != 112031)
             {
                 mes = "Для указанной Причины представления заявления Лист В не заполняется;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -1969,12 +1968,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if (!vxEditListOKVED1.IsEmpty() && !vxEditCase1.IsEmpty() && vxEditCase1.Field.AsInt != 111041 && vxEditCase1.Field.AsInt != 112021 && vxEditCase1.Field.AsInt != 112031)
             {
                 mes = "Для указанной Причины представления заявления Лист Г не заполняется;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -1984,20 +1983,20 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // 643 warns with the Russia message. 999 warns as an invalid value, and the first
             // matching rule returns.
             if (!vxEditStringSprKode1.IsEmpty() && vxEditStringSprKode1.Field.AsInt == 643)
             {
                 mes = "Россия не может быть указана в качестве страны происхождения;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             if (!vxEditStringSprKode1.IsEmpty() && vxEditStringSprKode1.Field.AsInt == 999)
             {
                 mes = "Некорректное значение поля;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -2007,21 +2006,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // Point 10 is checked against the reason first. The fund check runs only when the
             // reason allows the point.
             if (!vxEditCorpDog10.IsEmpty() && !vxEditCase1.IsEmpty() && vxEditCase1.Field.AsInt != 111041 && vxEditCase1.Field.AsInt != 112021)
             {
                 mes = "Для указанной Причины представления заявления пункт 10 не заполняется;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             // PrzMO 2 is the fund case, for which point 10 stays empty.
             if (!vxEditCorpDog10.IsEmpty() && !vxEditCase2.IsEmpty() && vxEditCase2.Field.AsInt == 2)
             {
                 mes += "При регистрации международных фондов пункт 10 не заполняется; ";
-                res = ValidateRes.resWarning;
+                res = ValidateRes.Warning;
             }
 
             return res;
@@ -2031,12 +2030,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if (!vxEditCase2.IsEmpty() && !vxEditCase1.IsEmpty() && vxEditCase1.Field.AsInt != 111041 && vxEditCase1.Field.AsInt != 112021)
             {
                 mes = "Для указанной Причины представления заявления подпункт не заполняется;";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             // PrzMO must agree with the OPF: 1 only with a non-fund OPF, 2 only with a fund OPF.
@@ -2048,13 +2047,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if(BasicChecks.IsGeneralFond(opf) && vxEditCase2.Field.AsInt == 1)
                 {
                     mes += "Значение пункта не соответствует указанной ОПФ; ";
-                    res = ValidateRes.resWarning;
+                    res = ValidateRes.Warning;
                 }
 
                 if (!BasicChecks.IsGeneralFond(opf) && vxEditCase2.Field.AsInt == 2)
                 {
                     mes += "Значение пункта не соответствует указанной ОПФ; ";
-                    res = ValidateRes.resWarning;
+                    res = ValidateRes.Warning;
                 }
 
             }
@@ -2065,7 +2064,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             var ul = GetUL();
             // The cross-check with access restrictions runs only for PrzPPDGR input and when the
@@ -2079,7 +2078,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (ul.ClosedSved.Where(r => (r.IdStatus.Value == 1)).Count() == 0)
                     {
                         mes = "Может заполняться только в случае, если хотя бы где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
                 else
@@ -2087,7 +2086,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (ul.ClosedSved.Where(r => (r.IdStatus.Value == 1)).Count() > 0)
                     {
                         mes = "Лист должен быть заполнен, т.к. где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
             }
@@ -2103,52 +2102,52 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
             if (!vxEditAdrFias5.IsEmpty() && GVxod.IdVidReg.Value != 111041 && GVxod.IdVidReg.Value != 112021 && GVxod.IdVidReg.Value != 112031)
             {
                 mes += "Для указанной Причины представления заявления п.5 не заполняется; ";
                 stopValidate = true;
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
             else 
             {
                 if (!vxEditAdrFias5.IsEmpty() && !vxEditAdrFiasMN4.IsEmpty())
                 {
                     // The regions must always match once both addresses are filled.
-                    if (vxEditAdrFias5.Record.Adr.Region.Value.Trim().ToUpper() != vxEditAdrFiasMN4.Record.Adr.Region.Value.Trim().ToUpper())
+                    if (((RecordULAdr)vxEditAdrFias5.Record).Adr.Region.Value.Trim().ToUpper() != ((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Region.Value.Trim().ToUpper())
                     {
                         mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                         stopValidate = true;
-                        return ValidateRes.resWarning;
+                        return ValidateRes.Warning;
                     }
 
                     // The district is compared only when the place of location names one. Below
                     // it, the settlement is compared if present, otherwise the city.
-                    if ((vxEditAdrFiasMN4.Record.Adr.MRaion.Value) != "")
+                    if ((((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value) != "")
                     {
-                        if (vxEditAdrFiasMN4.Record.Adr.MRaion.Value.Trim().ToUpper() != vxEditAdrFias5.Record.Adr.MRaion.Value.Trim().ToUpper())
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MRaion.Value.Trim().ToUpper())
                         {
                             mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
-                            return ValidateRes.resWarning;
+                            return ValidateRes.Warning;
                         }
 
-                        if ((vxEditAdrFiasMN4.Record.Adr.Settelment.Value) != "")
+                        if ((((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value) != "")
                         {
-                            if (vxEditAdrFiasMN4.Record.Adr.Settelment.Value.Trim().ToUpper() != vxEditAdrFias5.Record.Adr.Settelment.Value.Trim().ToUpper())
+                            if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
                             {
                                 mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                                 stopValidate = true;
-                                return ValidateRes.resWarning;
+                                return ValidateRes.Warning;
                             }
                         }
-                        else if ((vxEditAdrFiasMN4.Record.Adr.MGorod.Value) != "")
+                        else if ((((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value) != "")
                         {
-                            if (vxEditAdrFiasMN4.Record.Adr.MGorod.Value.Trim().ToUpper() != vxEditAdrFias5.Record.Adr.MGorod.Value.Trim().ToUpper())
+                            if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
                             {
                                 mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                                 stopValidate = true;
-                                return ValidateRes.resWarning;
+                                return ValidateRes.Warning;
                             }
                         }
                     }
@@ -2162,7 +2161,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
             // The OGRN/INN sub-block is the mirror of the name and address points: it warns when
             // filled for reasons 111041, 112021 or 112031.
             if (!vxEditRecord1_1.IsEmpty())
@@ -2170,7 +2169,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (GVxod.IdVidReg.Value == 111041 || GVxod.IdVidReg.Value == 112021 || GVxod.IdVidReg.Value == 112031)
                 {
                     mes += "Для указанной Причины представления заявления пункт не заполняется; ";
-                    res = ValidateRes.resWarning;
+                    res = ValidateRes.Warning;
                 }
             }
             return res;
@@ -2181,11 +2180,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
             if (!vxEditNameULRus2.IsEmpty() && GVxod.IdVidReg.Value != 111041 && GVxod.IdVidReg.Value != 112021 && GVxod.IdVidReg.Value != 112031)
             {
                 mes += "Для указанной Причины представления заявления п.2 не заполняется; ";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
             else if (!vxEditNameULRus2.IsEmpty() && !vxEditNameULRus2.vxEditOPFField1.IsEmpty())
             {
@@ -2200,12 +2199,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 )
                 {
                     mes += "Для указанной ОПФ форма Р18002 не подается; ";
-                    return ValidateRes.resWarning;
+                    return ValidateRes.Warning;
                 }
                 else if (! BasicChecks.IsGeneralFond(opf) && GVxod.IdVidReg.Value == 112031)
                 {
                     mes += "Для заявлений с причиной подачи 6 должна быть выбрана ОПФ Фонды (70400); ";
-                    return ValidateRes.resWarning;
+                    return ValidateRes.Warning;
                 }
 
             }
@@ -2218,26 +2217,26 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if(!vxEditRecord3.IsEmpty() && GVxod.IdVidReg.Value != 111041 && GVxod.IdVidReg.Value != 112021 && GVxod.IdVidReg.Value != 112031)
             {
                 mes += "Для указанной Причины представления заявления п.3 не заполняется; ";
-                res = ValidateRes.resWarning;
+                res = ValidateRes.Warning;
             }
             else if (GVxod.IdVidReg.Value == 111041 && !vxEditCase2.IsEmpty() && vxEditCase2.Field.AsInt == 1)
             {
                 if (vxEditRecord3.IsEmpty())
                 {
                     mes += "Не заполнен ";
-                    res = ValidateRes.resWarning;
+                    res = ValidateRes.Warning;
                 }else
                 {
                     CSRObjectUL ul = GetUL();
                     if (null != ul && ul.NameI.Where(r => r.OKIN.Value == "016").FirstOrDefault() == null)
                     {
                         mes += "Должен быть внесен код 016 (Английский язык) ";
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
             }
@@ -2250,17 +2249,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if (!vxEditAdrFiasMN4.IsEmpty() && GVxod.IdVidReg.Value != 111041 && GVxod.IdVidReg.Value != 112021 && GVxod.IdVidReg.Value != 112031)
             {
                 mes += "Для указанной Причины представления заявления п.4 не заполняется; ";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
             else if (!vxEditAdrFiasMN4.IsEmpty()  && GVxod.UL.Any() && GVxod.UL[0].AdrMN.Any()&& GVxod.UL[0].AdrMN[0].Adr.IdObject.Value != 380456 && GVxod.UL[0].AdrMN[0].Adr.IdObject.Value != 634949)
             {
                 mes += "Корректное место нахождения ограничивается островом Русский во Владивостокском г.о. в Приморского Края и г.Калининградом; ";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -2270,12 +2269,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if (!vxEditRecord6.IsEmpty() && GVxod.IdVidReg.Value != 111041 && GVxod.IdVidReg.Value != 112021 && GVxod.IdVidReg.Value != 112031)
             {
                 mes += "Для указанной Причины представления заявления п.6 не заполняется; ";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -2285,14 +2284,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // Point 7 is allowed for reasons 111041 and 112021. The second half reads the reason
             // from the case control rather than from the input record.
             if (!vxEditRecord7.IsEmpty() && GVxod.IdVidReg.Value != 111041 && vxEditCase1.Field.AsInt != 112021)
             {
                 mes += "Для указанной Причины представления заявления п.7 не заполняется; ";
-                return ValidateRes.resWarning;
+                return ValidateRes.Warning;
             }
 
             return res;
@@ -2307,7 +2306,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
             long opf;
 
             var ul = GetUL();
@@ -2319,7 +2318,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!vxEditCapitalSize1.IsEmpty() && !vxEditCase2.IsEmpty() && vxEditCase2.Field.AsInt == 2)
                     {
                         mes += "Для международных фондов п.7 не заполняется; ";
-                        return ValidateRes.resWarning;
+                        return ValidateRes.Warning;
                     }
 
 
@@ -2377,7 +2376,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                         + $"{sizeCapital:0.####}"
                                         + " и "
                                         + $"{summa}; ";
-                                res = ValidateRes.resError;
+                                res = ValidateRes.Error;
                             }
 
                             // The share total is checked only when some share was given. It must
@@ -2391,7 +2390,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 {
                                     mes += "Размеры долей учредителей в сумме отличаются от единицы: "
                                             + dolya + "; ";
-                                    res = ValidateRes.resError;
+                                    res = ValidateRes.Error;
                                 }
                             }
                         }
@@ -2403,7 +2402,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             if(vxEditCapitalSize1.Field.AsFloat < 10000)
                             {
                                 mes += "Для непубличного АО и ООО значение не может быть менее 10000 рублей (10 тысяч рублей); ";
-                                res = ValidateRes.resWarning;
+                                res = ValidateRes.Warning;
                                 return res;
                             }
                         }
@@ -2414,7 +2413,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (BasicChecks.IsPublicAO(opf) && vxEditCapitalSize1.Field.AsFloat <  100000)
                         {
                             mes += "Для публичного АО значение не может быть менее 100000 рублей (100 тысяч рублей); ";
-                            res = ValidateRes.resWarning;
+                            res = ValidateRes.Warning;
                         }
 
                     }
@@ -2423,7 +2422,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     if (!vxEditCapitalSize1.IsEmpty()) {
                         mes += "Для указанной Причины представления заявления п.7 не заполняется";
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
 
@@ -2436,7 +2435,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             // Point 8 is limited to joint-stock OPFs. Nothing is checked while the OPF is empty.
             if (null!= vxEditNameULRus2 && !vxEditNameULRus2.vxEditOPFField1.Field.IsEmpty() &&
@@ -2445,7 +2444,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 )
             {
                 mes += "Пункт заполняется только для Акционерных Обществ; ";
-                res = ValidateRes.resWarning;
+                res = ValidateRes.Warning;
             }
 
             return res;                
@@ -2479,7 +2478,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             mes = vxEditCase1.Field.AsInt != 112021
                                 ? "При наличии у акционерного общества нескольких акционеров Листы А и Б не заполняются; "
                                 : "При наличии у акционерного общества нескольких акционеров Листы А не заполняются; ";
-                            res = ValidateRes.resWarning;
+                            res = ValidateRes.Warning;
                         }
                     }
 
@@ -2497,7 +2496,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes = "Для выбранных ОПФ и причины представления должен быть заполнен хотя бы один Лист А на участников";
                         }
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
 
                     if (BasicChecks.IsOOO(opf))
@@ -2509,7 +2508,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if(null != feo && null != simple)
                         {
                             mes += "Не допускается для одного учредителя указывать размер доли в процентах, а для другого размер доли в виде простой дроби; ";
-                            res = ValidateRes.resWarning;
+                            res = ValidateRes.Warning;
                         }
                     }
 
@@ -2517,7 +2516,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (BasicChecks.IsGeneralFond(opf) && ul.Uchr.Count() > 0 )
                     {
                         mes = "Для Фондов Листы А и Б не заполняются; ";
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
 
@@ -2542,7 +2541,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                     // The text is appended once per mismatching applicant, so
                                     // several mismatches repeat it.
                                     mes += " Все Заявители в Листе Ж должны быть одного вида; (В данном случае допустимы сочетания видов Заявителя 1 и 2)";
-                                    res = ValidateRes.resWarning;
+                                    res = ValidateRes.Warning;
                                 }
                             }
                             SetValidateRes(res, mes);
@@ -2555,7 +2554,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (ul.GOtpr[i].IdVidOtpr.Value != vidZayav1)
                         {
                             mes += " Все Заявители в Листе Ж должны быть одного вида; ";
-                            res = ValidateRes.resWarning;
+                            res = ValidateRes.Warning;
                         }
                     }                
                 }      
@@ -2593,7 +2592,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if(!EditNameUL.IsEmpty() && !vxEditNameULRus2.vxEditOPFField1.IsEmpty())
             {
@@ -2606,7 +2605,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!EditNameUL.Field.AsString.Contains("INTERNATIONAL") || (!EditNameUL.Field.AsString.Contains("FOUND") && !EditNameUL.Field.AsString.Contains("FOUNDATION")))
                     {
                         mes += "Наименование должно содержать слова INTERNATIONAL и FOUND(или FOUNDATION); ";
-                        res = ValidateRes.resError;
+                        res = ValidateRes.Error;
                     }
                 }
 
@@ -2615,7 +2614,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!EditNameUL.Field.AsString.Contains("INTERNATIONAL LIMITED LIABILITY COMPANY"))
                     {
                         mes += "Наименование должно содержать словосочетание INTERNATIONAL LIMITED LIABILITY COMPANY; ";
-                        res = ValidateRes.resError;
+                        res = ValidateRes.Error;
                     }
                 }
 
@@ -2626,7 +2625,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!EditNameUL.Field.AsString.Contains("INTERNATIONAL JOINT-STOCK COMPANY"))
                     {
                         mes += "Наименование должно содержать словосочетание INTERNATIONAL JOINT-STOCK COMPANY; ";
-                        res = ValidateRes.resError;
+                        res = ValidateRes.Error;
                     }
                 }
 
@@ -2635,7 +2634,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!EditNameUL.Field.AsString.Contains("INTERNATIONAL PUBLIC JOINT-STOCK COMPANY"))
                     {
                         mes += "Наименование должно содержать словосочетание INTERNATIONAL PUBLIC JOINT-STOCK COMPANY; ";
-                        res = ValidateRes.resError;
+                        res = ValidateRes.Error;
                     }
                 }
             }
@@ -2645,7 +2644,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 if (ul.NameI.Where(r => r.OKIN.Value == "016").FirstOrDefault() == null && !EditNameUL.IsEmpty())
                 {
-                    res = ValidateRes.resWarning;
+                    res = ValidateRes.Warning;
                     // This replaces any OPF phrase message set above, but keeps res at warning
                     // even if it was error.
                     mes = "Может заполняться только в случае выбора наличия наименования на английском языке(код по ОКИН = 016)";
@@ -2664,7 +2663,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes += "Наименование не должно содержать кириллицу";
                         }
-                        return ValidateRes.resWarning;
+                        return ValidateRes.Warning;
                     }
                     // 171 and 187 are the « and » guillemets. The message is added once however
                     // many occur.
@@ -2674,7 +2673,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes += " Вместо кавычек ёлочкой следует использовать обычные кавычки";
                         }
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
 
                     if (ms[i] == '\r' || ms[i] == '\n')
@@ -2683,7 +2682,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes += " Поле не должно содержать символ переноса строки";
                         }
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
             }
@@ -2699,7 +2698,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.resOk;
+            ValidateRes res = ValidateRes.Ok;
 
             if (!vEsSortName.IsEmpty() && !vxEditNameULRus2.vxEditOPFField1.IsEmpty())
             {
@@ -2712,7 +2711,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!vEsSortName.Field.AsString.Contains("IC"))
                     {
                         mes += "Наименование должно содержать аббревиатуру IC; ";
-                        res = ValidateRes.resError;
+                        res = ValidateRes.Error;
                     }
                 }
 
@@ -2721,7 +2720,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!vEsSortName.Field.AsString.Contains("IPJSC"))
                     {
                         mes += "Наименование должно содержать аббревиатуру IPJSC; ";
-                        res = ValidateRes.resError;
+                        res = ValidateRes.Error;
                     }
                 }
             }
@@ -2731,7 +2730,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 if (ul.NameI.Where(r => r.OKIN.Value == "016").FirstOrDefault() == null && !vEsSortName.IsEmpty())
                 {
-                    res = ValidateRes.resWarning;
+                    res = ValidateRes.Warning;
                     // This replaces any abbreviation message set above, and the result drops from
                     // error to warning.
                     mes = "Сокращенное наименование может заполняться только в случае выбора наличия наименования на английском языке(код по ОКИН = 016) ";
@@ -2748,7 +2747,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes += "Наименование не должно содержать кириллицу";
                         }
-                        return ValidateRes.resWarning;
+                        return ValidateRes.Warning;
                     }
                     if (ms[i] == 171 || ms[i] == 187)
                     {
@@ -2756,7 +2755,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes += " Вместо кавычек ёлочкой следует использовать обычные кавычки";
                         }
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
 
                     if (ms[i] == '\r' || ms[i] == '\n')
@@ -2765,7 +2764,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes += " Поле не должно содержать символ переноса строки";
                         }
-                        res = ValidateRes.resWarning;
+                        res = ValidateRes.Warning;
                     }
                 }
             }

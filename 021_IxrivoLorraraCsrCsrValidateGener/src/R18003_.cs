@@ -1303,13 +1303,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditStringMask12_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             // Only length below 8 is rejected. The mask limits the input to 8 characters, so any
             // non-empty value must be a full 8.
             if (!vxEditStringMask12.Field.IsEmpty() && vxEditStringMask12.Field.AsString.Length < 8)
             {
                 mes += "Поле должно содержать ровно 8 цифр или оставаться пустым";
-                res = ValidateRes.Bad;
+                res = ValidateRes.Error;
             }
             return res;
         }
@@ -1395,7 +1395,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditCorpDog10_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             if (vxEditNameULRus2 != null && !vxEditNameULRus2.vxEditOPFField1.Field.IsEmpty())
             {
                 long id = vxEditNameULRus2.vxEditOPFField1.Field.AsInt;
@@ -1403,7 +1403,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 // it is always accepted.
                 if (!BasicChecks.IsOOO(id) && !BasicChecks.IsAO(id) && !vxEditCorpDog10.IsEmpty()) 
                 {
-                    mes += "Пункт может заполняться только для ООО или АО; "; res = ValidateRes.Bad;
+                    mes += "Пункт может заполняться только для ООО или АО; "; res = ValidateRes.Error;
                 }
             }
             return res;
@@ -1411,7 +1411,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditRecord9_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             CSRObjectUL ul=GetUL();
             if (!vxEditRecord9.IsEmpty())
             {
@@ -1423,7 +1423,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes += "При заполнении п.9 в Листе Г желательно указать сведения не менее чем двух лиц, имеющих право действовать без доверенности от имени ЮЛ; " +
                         "Впрочем, пункт можно заполнить в любом случае, а второе лицо назначить позже";
-                    res = ValidateRes.Warn;
+                    res = ValidateRes.Warning;
                 }
 
             }
@@ -1440,7 +1440,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             vxEditTypedCharter1.Field.AsInt >= 25 && vxEditTypedCharter1.Field.AsInt <= 36 || vxEditTypedCharter1.Field.AsInt == 0)
                         { 
                             mes += "Нужно заполнить п.9, т.к. в Листе Г указано несколько лиц, имеющих право действовать без доверенности от имени ЮЛ; "; 
-                            res = ValidateRes.Bad;
+                            res = ValidateRes.Error;
                         }
                     }
 
@@ -1450,7 +1450,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxListObjection1_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             CSRObjectUL ul = GetUL();
             if (ul != null && GVxod.PrzPPDGR)
             {
@@ -1461,7 +1461,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (ul.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() == 0)
                     {
                         mes += "Может заполняться только в случае, если хотя бы где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.Bad;
+                        res = ValidateRes.Error;
                     }
                 }
                 else
@@ -1469,7 +1469,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (ul.ClosedSved.Where(r => r.IdStatus.Value == 1).Count() > 0)
                     {
                         mes += "Лист должен быть заполнен, т.к. где-то на форме проставлен признак Ограничение доступа к сведениям";
-                        res = ValidateRes.Bad;
+                        res = ValidateRes.Error;
                     }
                 }
             }
@@ -1479,7 +1479,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditAdrFias5_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             if (!vxEditAdrFias5.IsEmpty() && !vxEditAdrFiasMN4.IsEmpty())
             {
                 // Each level is compared trimmed and upper-cased, so case or padding differences
@@ -1489,7 +1489,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                     stopValidate = true;
-                    return ValidateRes.Bad;
+                    return ValidateRes.Error;
                 }
                 // District, then settlement or city, are compared only when the location gives
                 // them. An empty level in the location accepts any value in the address.
@@ -1499,7 +1499,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                         stopValidate = true;
-                        return ValidateRes.Bad;
+                        return ValidateRes.Error;
                     }
                     if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value != "")
                     {
@@ -1507,7 +1507,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
-                            return ValidateRes.Bad;
+                            return ValidateRes.Error;
                         }
                     } 
                     else
@@ -1517,7 +1517,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             {
                                 mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                                 stopValidate = true;
-                                return ValidateRes.Bad;
+                                return ValidateRes.Error;
                             }
                     }
                 }
@@ -1528,7 +1528,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditRecord3_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             if (!vxEditRecord3.IsEmpty())
             {
                 var ul = GetUL();
@@ -1537,7 +1537,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (ul != null)
                     if (ul.NameI.Where(r => r.OKIN.Value == "016").FirstOrDefault() == null)
                     {
-                        mes += "Должен быть внесен код 016 (Английский язык) "; res = ValidateRes.Bad;
+                        mes += "Должен быть внесен код 016 (Английский язык) "; res = ValidateRes.Error;
                     }
             }
 
@@ -1546,7 +1546,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditAdrFiasMN4_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             // Only the first UL's first AdrMN record is checked. Its Kod_kl23 must start with one
             // of the listed two-digit prefixes, and an empty location is left to the CanBeEmpty
             // rule.
@@ -1557,14 +1557,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 !GVxod.UL[0].AdrMN[0].Adr.Kod_kl23.Value.StartsWith("95"))
             {
                 mes += "Корректное место нахождения для данной формы ограничивается 90, 93, 94 и 95 регионами";
-                res = ValidateRes.Bad;
+                res = ValidateRes.Error;
             }
             return res;
         }
 
         ValidateRes vxEditCapitalSize2_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             CSRObjectUL ul = GetUL();
             if (ul != null && vxEditNameULRus2 != null && !vxEditNameULRus2.vxEditOPFField1.Field.IsEmpty())
             {
@@ -1604,7 +1604,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         // warning. The result is only a warning, and the code carries on to the
                         // minimum-capital checks.
                         mes += "Значение п.7 листа Форма отличается от суммы долей учредителей: " + s1.ToString("0.####") + " и " + sum.ToString() + "; ";
-                        res = ValidateRes.Warn;
+                        res = ValidateRes.Warning;
                     }
                     // When dolya stays 0, no share was given in either form, so the sum-to-one
                     // check is skipped. Otherwise sums within 0.999 to 1.001 are accepted, which
@@ -1614,7 +1614,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (dolya >= 1.001M || dolya <= 0.999M)
                         {
                             mes += "Размеры долей учредителей в сумме отличаются от единицы: " + dolya.ToString() + "; "; 
-                            res = ValidateRes.Warn;
+                            res = ValidateRes.Warning;
                         }
                 }
 
@@ -1624,7 +1624,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (this.vxEditCapitalSize2.Field.AsFloat < 10000)
                     {
                         mes += "Для непубличного АО и ООО значение не может быть менее 10000 рублей (10 тысяч рублей); ";
-                        res = ValidateRes.Bad;
+                        res = ValidateRes.Error;
                         return res;
                     }
 
@@ -1632,7 +1632,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (this.vxEditCapitalSize2.Field.AsFloat < 100000)
                     {
                         mes += "Для публичного АО значение не может быть менее 100000 рублей (100 тысяч рублей); ";
-                        res = ValidateRes.Bad;
+                        res = ValidateRes.Error;
                     }
 
             }
@@ -1641,7 +1641,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditSvedULEGRUL168_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             if (vxEditNameULRus2 != null && !vxEditNameULRus2.vxEditOPFField1.Field.IsEmpty())
             {
                 long id = vxEditNameULRus2.vxEditOPFField1.Field.AsInt;
@@ -1650,7 +1650,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 // handler.
                 if ( ! BasicChecks.IsAO(id) && ! vxEditSvedULEGRUL168.IsEmpty())
                 {
-                    mes += "Пункт заполняется только для Акционерных Обществ; "; res = ValidateRes.Bad;
+                    mes += "Пункт заполняется только для Акционерных Обществ; "; res = ValidateRes.Error;
                 }
             }
             return res;
@@ -1681,7 +1681,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (ul.Uchr.Count(r => r.IdVidObj.AsInt < 4) + ul.UchrRF.Count > 1)
                     {
                         mes += "При наличии у акционерного общества нескольких акционеров Листы А, Б и В не заполняются; ";
-                        res = ValidateRes.Bad;
+                        res = ValidateRes.Error;
                     }
 
                 // These three OPF codes are exempt, along with AOs and non-commercial forms, from
@@ -1692,7 +1692,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     mes += "Для выбранной ОПФ должен быть заполнен хотя бы один из Листов на учредителей";
                     if (GVxod != null && GVxod.PrzPPDGR)
                         mes += "(А, Б или В); ";
-                    res = ValidateRes.Bad;
+                    res = ValidateRes.Error;
                 }
 
                 if (BasicChecks.IsOOO(id))
@@ -1704,7 +1704,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (a != null && b != null)
                     {
                         mes += "Не допускается для одного учредителя указывать размер доли в процентах, а для другого размер доли в виде простой дроби; ";
-                        res = ValidateRes.Bad;
+                        res = ValidateRes.Error;
                     }
                 }
 
@@ -1718,7 +1718,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         vxListDolgn110011M.CanBeEmpty = true;
                         if (ul.Dolgn.Any())
                         {
-                            mes += "Для ООО с выбранным номером типового устава Лист Г заполнять не требуется "; res = ValidateRes.Warn;
+                            mes += "Для ООО с выбранным номером типового устава Лист Г заполнять не требуется "; res = ValidateRes.Warning;
                         }
                     }
                     else
@@ -1734,7 +1734,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 if (ul.Dolgn.Where(r => !r.IsEmptyOrDefault()).Count() != 1) 
                                 {
                                     mes += "Для ООО с выбранным номером типового устава заполняется только один Лист Г. И в нем может быть заполнен только один пункт"; 
-                                    res = ValidateRes.Bad;
+                                    res = ValidateRes.Error;
                                 }
                             }
                             if (ul.Dolgn.Any())
@@ -1743,7 +1743,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 {
                                     mes += "Для ООО с выбранным номером типового устава в Листе Г в поле Должность должно быть указано значение ГЕНЕРАЛЬНЫЙ ДИРЕКТОР " +
                                     "(с точностью до пробела, в противном случае будет противоречие с типовым уставом)";
-                                    res = ValidateRes.Bad;
+                                    res = ValidateRes.Error;
                                 }
                         }
                     }
@@ -1761,19 +1761,19 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         ValidateRes vxEditRecord1_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             // For non-commercial OPF codes the capital section must be left empty, and the
             // capital-kind checks below then do not apply.
             if (vxEditNameULRus2 != null && !vxEditNameULRus2.vxEditOPFField1.Field.IsEmpty() && BasicChecks.IsNeCom(vxEditNameULRus2.vxEditOPFField1.Field.AsInt) && !vxEditRecord1.IsEmpty())
             {
                 mes += "Для некоммерческих организаций, а также КФХ и казенных предприятий данный пункт не заполняется; "; 
-                res = ValidateRes.Bad;
+                res = ValidateRes.Error;
             }
             return res;
         }
         ValidateRes vxEditCase1_ValidateCSR(out string mes, out bool stopValidate)
         {
-            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.OK;
+            stopValidate = false; mes = ""; ValidateRes res = ValidateRes.Ok;
             if (vxEditNameULRus2 != null && !vxEditNameULRus2.vxEditOPFField1.Field.IsEmpty())
             {
                 long id = vxEditNameULRus2.vxEditOPFField1.Field.AsInt;
@@ -1784,19 +1784,19 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         case 1: if ( ! BasicChecks.Is12Or15Or19(id))
                             {
                                 mes += "Значение «1» (уставный капитал) указывается если выбранный код по ОКОПФ начинается на «12», «15» или «19»"; 
-                                res = ValidateRes.Bad; 
+                                res = ValidateRes.Error; 
                             }
                             break;
                         case 2: if (!BasicChecks.Is13Or11(id))
                             {
                                 mes += "Значение «2» (складочный капитал) указывается если выбранный код по ОКОПФ начинается на «11» или «13»"; 
-                                res = ValidateRes.Bad; 
+                                res = ValidateRes.Error; 
                             }
                             break;
                         case 3: if (!BasicChecks.Is6(id))
                             {
                                 mes += "Значение «3» (уставный фонд) указывается если выбранный код по ОКОПФ начинается на «6»";
-                                res = ValidateRes.Bad; 
+                                res = ValidateRes.Error; 
                             }
                             break;
                         // The selector value 5 is the one checked against OPF codes starting with
@@ -1805,7 +1805,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         case 5: if (!BasicChecks.Is14(id))
                             {
                                 mes += "Значение «4» (паевой фонд) указывается если выбранный код по ОКОПФ начинается на «14»";
-                                res = ValidateRes.Bad; 
+                                res = ValidateRes.Error; 
                             }
                             break;
                     }

@@ -1485,7 +1485,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             // Shorter than 8 characters is an error; longer values are left to the mask
             // "nnnnnnnn", and an empty field passes.
@@ -1596,7 +1596,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             if (vxEditNameULRus2 != null)
             {
@@ -1621,7 +1621,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             CSRObjectUL UL = GetUL();
 
@@ -1633,7 +1633,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (UL.Dolgn.Where(r => (r.RULObj.Any() && !r.RULObj[0].RUL.IsEmpty()) || (r.IULObj.Any() && !r.IULObj[0].IUL.IsEmpty()) || (r.FLObj.Any() && !r.FLObj[0].FL.IsEmpty())).Count() < 2)
                 {
                     mes = mes + "При заполнении п.10 в Листе Г желательно указать сведения не менее чем двух лиц, имеющих право действовать без доверенности от имени ЮЛ; Впрочем, пункт можно заполнить в любом случае, а второе лицо назначить позже";
-                    res = ValidateRes.Warn;
+                    res = ValidateRes.Warning;
                     return res;
                 }
             }
@@ -1663,7 +1663,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             CSRObjectUL UL = GetUL();
             if (UL != null && GVxod.PrzPPDGR)
@@ -1699,7 +1699,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             if (!vxEditAdrFias5.IsEmpty() && !vxEditAdrFiasMN4.IsEmpty())
             {
@@ -1763,7 +1763,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
             if (!vxEditRecord3.IsEmpty())
             {
                 CSRObjectUL UL = GetUL();
@@ -1791,7 +1791,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
             // The place of location is read from the first UL record and its first AdrMN entry
             // rather than from the control, and only the leading two characters of Kod_kl23 are
             // tested. With no UL or AdrMN entries the rule is skipped.
@@ -1812,7 +1812,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
             long OPF ;
 
             CSRObjectUL UL = GetUL();
@@ -1864,7 +1864,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if ((ruchrznam > ruchr + dollimit) || (ruchrznam < ruchr - dollimit))
                     {
                         mes = mes + "Значение п.7 листа Форма отличается от суммы долей учредителей: " + ruchrznam.ToString("0.####") + " и " + ruchr.ToString() + "; ";
-                        res = ValidateRes.Warn;
+                        res = ValidateRes.Warning;
                     }
                     // A zero ownership total means no share sizes were entered, and then no
                     // warning is given. Otherwise the total must fall strictly between 0.999 and
@@ -1874,7 +1874,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if ((sumdol >= (decimal)1.001) || (sumdol <= (decimal)0.999))
                         {
                             mes = mes + "Размеры долей учредителей в сумме отличаются от единицы: " + sumdol.ToString() + "; ";
-                            res = ValidateRes.Warn;
+                            res = ValidateRes.Warning;
                         }
                     }
                 }
@@ -1909,7 +1909,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             if (vxEditNameULRus2 != null)
             {
@@ -2012,7 +2012,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (UL.Dolgn.Any())
                     {
                         mes = mes + "Для ООО с выбранным номером типового устава Лист Г заполнять не требуется ";
-                        res = ValidateRes.Warn;
+                        res = ValidateRes.Warning;
                     }
                 }
                 else
@@ -2075,7 +2075,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             long OPF;
             if (vxEditNameULRus2 != null)
@@ -2134,7 +2134,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            ValidateRes res = ValidateRes.No;
+            ValidateRes res = ValidateRes.Ok;
 
             if (vxEditNameULRus2 != null)
             {

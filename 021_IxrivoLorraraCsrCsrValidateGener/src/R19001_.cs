@@ -314,12 +314,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 		private ValidateRes vxEditDate2_ValidateCSR(out string mes, out bool stopValidate) {
 			stopValidate = false;
 			mes = "";
-			ValidateRes result = ValidateRes.OK;
+			ValidateRes result = ValidateRes.Ok;
 			DateTime minDate = new DateTime(2023, 7, 1);
 			// The comparison is strict, so any time on 1 July 2023 is accepted.
 			if (!vxEditDate2.IsEmpty() && vxEditDate2.Field.AsDate < minDate) {
 				mes = "Дата должна быть больше либо равна минимальной допустимой даты 01.07.2023";
-				return ValidateRes.Exception;
+				return ValidateRes.Error;
 			}
 			return result;
 		}
@@ -331,13 +331,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 		private ValidateRes vxEditSvedULEGRUL161_ValidateCSR(out string mes, out bool stopValidate) {
 			// The stored result of the pair is cleared first, so an earlier error does not stay
 			// after the value is corrected.
-			vxEditStringDouble1.SetValidateRes(ValidateRes.OK, "");
+			vxEditStringDouble1.SetValidateRes(ValidateRes.Ok, "");
 			mes = "";
 			// The result stays 0 when the check is skipped, and 0 is not one of the failing codes.
 			int result = 0;
-			ValidateRes res = ValidateRes.OK;
+			ValidateRes res = ValidateRes.Ok;
 			if ((GVxod != null) && (vxEditStringDouble1.Field2 != null) && !vxEditStringDouble1.Field2.IsEmpty()) {
-				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.NonResident_9Digit);
+				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.IUInn);
 			}
 			// Only codes 7, 3, 9 and 5 turn into an error. Any other return value passes.
 			if ((result == 7) || (result == 3) || (result == 9) || (result == 5)) {
@@ -348,7 +348,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 			if (!string.IsNullOrEmpty(mes)) {
 				// An error also sets stopValidate, which halts further checks on this block.
 				stopValidate = true;
-				res = ValidateRes.Exception;
+				res = ValidateRes.Error;
 				return res;
 			}
 			stopValidate = false;

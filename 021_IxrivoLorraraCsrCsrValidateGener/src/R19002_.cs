@@ -309,11 +309,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 		private ValidateRes vxEditDate2_ValidateCSR(out string mes, out bool stopValidate) {
 			stopValidate = false;
 			mes = "";
-			ValidateRes result = ValidateRes.OK;
+			ValidateRes result = ValidateRes.Ok;
 			DateTime minDate = new DateTime(2023, 7, 1);
 			if (!vxEditDate2.IsEmpty() && vxEditDate2.Field.AsDate < minDate) {
 				mes = "Дата должна быть больше либо равна минимальной допустимой даты 01.07.2023";
-				return ValidateRes.Exception;
+				return ValidateRes.Error;
 			}
 			return result;
 		}
@@ -325,12 +325,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 		private ValidateRes vxEditSvedULEGRUL161_ValidateCSR(out string mes, out bool stopValidate) {
 			// The earlier result on the pair is reset, so a stale error is cleared before the
 			// recheck.
-			vxEditStringDouble1.SetValidateRes(ValidateRes.OK, "");
+			vxEditStringDouble1.SetValidateRes(ValidateRes.Ok, "");
 			mes = "";
 			int result = 0;
-			ValidateRes res = ValidateRes.OK;
+			ValidateRes res = ValidateRes.Ok;
 			if ((GVxod != null) && (vxEditStringDouble1.Field2 != null) && !vxEditStringDouble1.Field2.IsEmpty()) {
-				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.NonResident_9Digit);
+				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.IUInn);
 			}
 			// Codes 7, 3, 9 and 5 are the only ones reported. Every other code, including 0 when
 			// the check is skipped, counts as OK.
@@ -341,7 +341,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 			if (!string.IsNullOrEmpty(mes)) {
 				// On an error, stopValidate halts further checks on the block.
 				stopValidate = true;
-				res = ValidateRes.Exception;
+				res = ValidateRes.Error;
 				return res;
 			}
 			stopValidate = false;

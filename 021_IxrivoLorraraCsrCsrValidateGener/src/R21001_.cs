@@ -722,7 +722,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             // to true. Date errors further down set it to false, so only a type
                             // mismatch asks the framework to stop further checks.
                             stopValidate = true;
-                            return ValidateRes.ERROR;
+                            return ValidateRes.Error;
                         }
                         break;
                     case 2:
@@ -730,7 +730,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes = "Иностранные граждане в качестве идентифицирующего документа должны использовать документы с кодом 10, 13 или 19";
                             stopValidate = true;
-                            return ValidateRes.ERROR;
+                            return ValidateRes.Error;
                         }
                         break;
                     case 3:
@@ -738,7 +738,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             mes = "Лица без гражданства в качестве идентифицирующего документа должны использовать документы с кодом 12, 13, 15 или 19";
                             stopValidate = true;
-                            return ValidateRes.ERROR;
+                            return ValidateRes.Error;
                         }
                         break;
                 }
@@ -755,7 +755,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes = "Дата выдачи документа, удостоверяющего личность, не может быть меньше даты рождения";
                     stopValidate = false;
-                    return ValidateRes.ERROR;
+                    return ValidateRes.Error;
                 }
                 // Identity document kinds 3 and 10 skip the 14-year gap check. For those kinds
                 // only the ordering check above applies, so a document issued before age 14 is
@@ -764,13 +764,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes = "Разница между датой рождения и датой выдачи документа не может быть меньше 14 лет";
                     stopValidate = false;
-                    return ValidateRes.ERROR;
+                    return ValidateRes.Error;
                 }
             }
 
             stopValidate = false;
             mes = "";
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
 
         /// <summary>
@@ -817,7 +817,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 mes = "Значение 2 не является допустимым, если в качестве документа, удостоверяющего личность, указан вид на жительство ";
                 stopValidate = true;
-                return ValidateRes.ERROR;
+                return ValidateRes.Error;
             }
 
             // As in the identity check, the date rules run only when both the birth date and this
@@ -828,7 +828,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes = "Дата выдачи документа, удостоверяющего личность, не может быть меньше даты рождения";
                     stopValidate = false;
-                    return ValidateRes.ERROR;
+                    return ValidateRes.Error;
                 }
                 // The same 14-year rule applied to the residence document gives only WARN, not
                 // ERROR. The identity document in vxEditFLDoc1_ValidateCSR gives ERROR for it.
@@ -837,13 +837,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes = "Разница между датой рождения и датой выдачи документа не может быть меньше 14 лет";
                     stopValidate = false;
-                    return ValidateRes.WARN;
+                    return ValidateRes.Warning;
                 }
             }
 
             stopValidate = false;
             mes = "";
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
     }
 

@@ -760,21 +760,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					if (vxEditFLDoc1.eVidDok.Field.AsInt != 21 && vxEditFLDoc1.eVidDok.Field.AsInt != 3) {
 						mes = "Для граждан РФ идентифицирующим документом является паспорт";
 						stopValidate = true;
-						return ValidateRes.Bad;
+						return ValidateRes.Error;
 					}
 					break;
 				case 2:
 					if (vxEditFLDoc1.eVidDok.Field.AsInt != 10 && vxEditFLDoc1.eVidDok.Field.AsInt != 13 && vxEditFLDoc1.eVidDok.Field.AsInt != 19) {
 						mes = "Иностранные граждане в качестве идентифицирующего документа должны использовать документы с кодом 10, 13 или 19";
 						stopValidate = true;
-						return ValidateRes.Bad;
+						return ValidateRes.Error;
 					}
 					break;
 				case 3:
 					if (vxEditFLDoc1.eVidDok.Field.AsInt != 12 && vxEditFLDoc1.eVidDok.Field.AsInt != 13 && vxEditFLDoc1.eVidDok.Field.AsInt != 15 && vxEditFLDoc1.eVidDok.Field.AsInt != 19) {
 						mes = "Лица без гражданства в качестве идентифицирующего документа должны использовать документы с кодом 12, 13, 15 или 19";
 						stopValidate = true;
-						return ValidateRes.Bad;
+						return ValidateRes.Error;
 					}
 					break;
 				}
@@ -785,7 +785,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!vxEditListSvedIP2.vxEditBirtday1.vxEditDate1.IsEmpty() && !vxEditFLDoc1.vxEditDate1.IsEmpty() && vxEditListSvedIP2.vxEditBirtday1.vxEditDate1.Field.AsDate > vxEditFLDoc1.vxEditDate1.Field.AsDate) {
 				mes = "Дата выдачи документа, удостоверяющего личность, не может быть меньше даты рождения";
 				stopValidate = false;
-				return ValidateRes.Bad;
+				return ValidateRes.Error;
 			}
 			// Document types 3 and 10 are exempt from the 14-year rule. For every other type, an
 			// issue date less than 14 years after birth is Bad. The comparison is done by
@@ -794,7 +794,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				&& !BasicChecks.Is14Years(vxEditListSvedIP2.vxEditBirtday1.vxEditDate1.Field.AsDate, vxEditFLDoc1.vxEditDate1.Field.AsDate)) {
 				mes = "Разница между датой рождения и датой выдачи документа не может быть меньше 14 лет";
 				stopValidate = false;
-				return ValidateRes.Bad;
+				return ValidateRes.Error;
 			}
 			
 			stopValidate = false;
@@ -860,7 +860,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!vxEditListSvedIP2.vxEditCitizen1.IsEmpty() && vxEditFLDoc1.eVidDok.Field.AsInt == 12 && vxEditFlDocRez1.vxEditCase1.Field.AsInt != 12) {
 				mes = "Значение 2 не является допустимым, если в качестве документа, удостоверяющего личность, указан вид на жительство ";
 				stopValidate = true;
-				return ValidateRes.Bad;
+				return ValidateRes.Error;
 			}
 
 			// Same rule as in sheet B: equal dates pass, a later birth date is Bad, and an empty
@@ -868,7 +868,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!vxEditListSvedIP2.vxEditBirtday1.vxEditDate1.IsEmpty() && !vxEditFlDocRez1.vxEditDate1.IsEmpty() && vxEditListSvedIP2.vxEditBirtday1.vxEditDate1.Field.AsDate > vxEditFlDocRez1.vxEditDate1.Field.AsDate) {
 				mes = "Дата выдачи документа, удостоверяющего личность, не может быть меньше даты рождения";
 				stopValidate = false;
-				return ValidateRes.Bad;
+				return ValidateRes.Error;
 			}
 			// No document types are exempt here, but the result is Warn, so the form can still be
 			// accepted.
@@ -876,7 +876,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				&& !BasicChecks.Is14Years(vxEditListSvedIP2.vxEditBirtday1.vxEditDate1.Field.AsDate, vxEditFlDocRez1.vxEditDate1.Field.AsDate)) {
 				mes = "Разница между датой рождения и датой выдачи документа не может быть меньше 14 лет";
 				stopValidate = false;
-				return ValidateRes.Warn;
+				return ValidateRes.Warning;
 			}
 
 			stopValidate = false;

@@ -681,9 +681,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 mes = "В пункте 2 нужно проставить хотя бы 1 галочку";
                 // Error_CanShowLater is returned rather than a hard stop, and stopValidate stays
                 // false, so validation of the rest of the form continues after this message.
-                return ValidateRes.Error_CanShowLater;
+                return ValidateRes.Error;
             }
-             return ValidateRes.NoError;
+             return ValidateRes.Ok;
         }
 
         /// <summary>
@@ -710,7 +710,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!GVxod.UL[0].Uchr.Any(r => r.IdVidObj.Value != 12 && r.IdVidObj.Value != 23) && !GVxod.UL[0].UchrRF.Any())
                     {
                         mess = "На листах А, Б, В, Г или Д должны присутствовать данные хотя бы об одном учредителе (участнике), т.к. на титульном листе проставлена соответствующая галочка";
-                        res = ValidateRes.Error_CanShowLater;
+                        res = ValidateRes.Error;
                     }
 
                 }
@@ -722,7 +722,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (GVxod.UL[0].Uchr.Any(r => r.IdVidObj.Value != 12 && r.IdVidObj.Value != 23) || GVxod.UL[0].UchrRF.Any())
                     {
                         mess = "Т.к. на листе А, Б, В, Г или Д присутствуют данные о учредителе (участнике), в п.2 титульной странице нужно проставить соответствующую галочку";
-                        res = ValidateRes.Error_CanShowLater;
+                        res = ValidateRes.Error;
                     }
                 }
 
@@ -737,7 +737,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!GVxod.UL[0].Uchr.Any(r => r.IdVidObj.Value == 12 || r.IdVidObj.Value == 23))
                     {
                         mess = "На листах А или Б должны присутствовать данные хотя бы об одном лице, имеющем право без доверенности действовать от имени ЮЛ, т.к. на титульном листе проставлена соответствующая галочка";
-                        res = ValidateRes.Error_CanShowLater;
+                        res = ValidateRes.Error;
                     }
                 }
                 else
@@ -747,7 +747,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (GVxod.UL[0].Uchr.Any(r => r.IdVidObj.Value == 12 || r.IdVidObj.Value == 23))
                     {
                         mess = "Т.к. на листе А или Б присутствуют данные о лице, имеющем право без доверенности действовать от имени ЮЛ, в п.2 титульной странице нужно проставить соответствующую галочку";
-                        res = ValidateRes.Error_CanShowLater;
+                        res = ValidateRes.Error;
                     }
                 }
             }

@@ -528,26 +528,26 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes valdRez = ValidateRes.Valid;
+            ValidateRes valdRez = ValidateRes.Ok;
             // Reading DistinctUL.Value here without an IsEmpty guard is fine only because an empty
             // value cannot equal 2. The later branch does guard DistinctUL with IsEmpty.
             if (GVxod.Оbjection38001.DistinctUL.Value == 2 && this.vxListUL380011M.ListCount() > 0)
             {
                 mes += "При выборе 2 в четвертом пункте титульного листа Лист А не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if (!GVxod.Оbjection38001.Sved.IsEmpty() && GVxod.Оbjection38001.Sved.Value == 3 || GVxod.Оbjection38001.Object.Value == 1)
             {
                 if (this.vxListUL380011M.ListCount() == 0)
                 {
                     mes += "Не заполнен" + Environment.NewLine;
-                    valdRez = ValidateRes.Invalid;
+                    valdRez = ValidateRes.Error;
                 }
             }
             else if(!GVxod.Оbjection38001.DistinctUL.IsEmpty() && GVxod.Оbjection38001.DistinctUL.Value == 1 && this.vxListUL380011M.ListCount() == 0)
             {
                 mes += "Не заполнен" + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             return valdRez;
         }
@@ -561,24 +561,24 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes valdRez = ValidateRes.Valid;
+            ValidateRes valdRez = ValidateRes.Ok;
             if (GVxod.Оbjection38001.Object.Value == 1 && this.vxListAdr380011M.ListCount() > 0)
             {
                 mes += "При выборе 1 в первом пункте титульного листа Лист Б не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if (GVxod.Оbjection38001.Sved.Value == 2 || GVxod.Оbjection38001.Sved.Value == 3)
             {
                 if (this.vxListAdr380011M.ListCount() > 0)
                 {
                     mes += "При выборе 2 или 3 во втором пункте титульного листа Лист Б не заполняется." + Environment.NewLine;
-                    valdRez = ValidateRes.Invalid;
+                    valdRez = ValidateRes.Error;
                 }
             }
             else if (!GVxod.Оbjection38001.Sved.IsEmpty() && !GVxod.Оbjection38001.DistinctUL.IsEmpty() && GVxod.Оbjection38001.Sved.Value == 1 && this.vxListAdr380011M.ListCount() == 0)
             {
                 mes += "Не заполнен" + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             return valdRez;
         }
@@ -591,7 +591,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes valdRez = ValidateRes.Valid;
+            ValidateRes valdRez = ValidateRes.Ok;
             if (GVxod.PrzPPDGR)
             {
                 if (GVxod.Оbjection38001.Sved.Value == 2 && GVxod.Оbjection38001.DistinctUL.Value == 2 && !vxListObjection1.vxEditText1.IsEmpty())
@@ -604,7 +604,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (vxListObjection1.vxEditText1.IsEmpty())
                     {
                         mes += "Не заполнен" + Environment.NewLine;
-                        valdRez = ValidateRes.Invalid;
+                        valdRez = ValidateRes.Error;
                     }
                 }
             }
@@ -621,16 +621,16 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes valdRez = ValidateRes.Valid;
+            ValidateRes valdRez = ValidateRes.Ok;
             if (GVxod.Оbjection38001.Object.Value == 1 && GVxod.Оbjection38001.Sved.Value != 0)
             {
                 mes += "При выборе 1 в первом пункте титульного листа второй пункт не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if (GVxod.Оbjection38001.Object.Value == 2 && GVxod.Оbjection38001.Sved.Value == 0)
             {
                 mes += "При выборе 2 в первом пункте титульного листа необходимо заполнить второй пункт." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             return valdRez;
         }
@@ -643,16 +643,16 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes valdRez = ValidateRes.Valid;
+            ValidateRes valdRez = ValidateRes.Ok;
             if (GVxod.Оbjection38001.Object.Value == 1 && GVxod.Оbjection38001.Reason.Value != 0)
             {
                 mes += "При выборе 1 в первом пункте титульного листа пункт три не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if (GVxod.Оbjection38001.Sved.Value == 3 && GVxod.Оbjection38001.Reason.Value != 0)
             {
                 mes += "При выборе 3 во втором пункте титульного листа пункт три не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if (GVxod.Оbjection38001.Object.Value == 2) 
             { 
@@ -661,7 +661,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (GVxod.Оbjection38001.Reason.Value == 0)
                     {
                         mes += "При выборе 1 или 2 во втором пункте титульного листа необходимо заполнить третий пункт." + Environment.NewLine;
-                        valdRez = ValidateRes.Invalid;
+                        valdRez = ValidateRes.Error;
                     }
                 }
             }
@@ -677,21 +677,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes valdRez = ValidateRes.Valid;
+            ValidateRes valdRez = ValidateRes.Ok;
             if (GVxod.Оbjection38001.Object.Value == 1 && GVxod.Оbjection38001.DistinctUL.Value != 0)
             {
                 mes += "При выборе 1 в первом пункте титульного листа пункт четыре не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if (GVxod.Оbjection38001.Sved.Value == 3 && GVxod.Оbjection38001.DistinctUL.Value != 0)
             {
                 mes += "При выборе 3 во втором пункте титульного листа пункт четыре не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if(GVxod.Оbjection38001.Object.Value == 2 && GVxod.Оbjection38001.Reason.Value != 0 && GVxod.Оbjection38001.DistinctUL.Value == 0)
             {
                 mes += "Не заполнен" + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             return valdRez;
         }
@@ -705,18 +705,18 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes valdRez = ValidateRes.Valid;
+            ValidateRes valdRez = ValidateRes.Ok;
             if (GVxod.Оbjection38001.Object.Value == 1 && GVxod.Оbjection38001.VidFL.Value != 0)
             {
                 mes += "При выборе 1 в первом пункте титульного листа пункт пять не заполняется." + Environment.NewLine;
-                valdRez = ValidateRes.Invalid;
+                valdRez = ValidateRes.Error;
             }
             else if (GVxod.Оbjection38001.Sved.Value == 1 || GVxod.Оbjection38001.Sved.Value == 3) 
             {
                 if (GVxod.Оbjection38001.VidFL.Value != 0)
                 {
                     mes += "При выборе 1 или 3 во втором пункте титульного листа пункт пять не заполняется." + Environment.NewLine;
-                    valdRez = ValidateRes.Invalid;
+                    valdRez = ValidateRes.Error;
                 }
             }
             else if(GVxod.Оbjection38001.Object.Value == 2 && GVxod.Оbjection38001.Sved.Value == 2)
@@ -724,7 +724,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (GVxod.Оbjection38001.VidFL.Value == 0)
                 {
                     mes += "Не заполнен" + Environment.NewLine;
-                    valdRez = ValidateRes.Invalid;
+                    valdRez = ValidateRes.Error;
                 }
             }
             return valdRez;

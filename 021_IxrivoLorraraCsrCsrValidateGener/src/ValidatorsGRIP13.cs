@@ -223,12 +223,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			else if(vxEditString1.IsEmpty())
 			{
 				mes="Фамилия может отсутствовать, если её нет в документе, удостоверяющем личность";
-				if(vres<ValidateRes.Predupr) vres=ValidateRes.Predupr;
+				if(vres<ValidateRes.Warning) vres=ValidateRes.Warning;
 			}
 			else if(vxEditString2.IsEmpty())
 			{
 				mes="Имя может отсутствовать, если его нет в документе, удостоверяющем личность";
-				if(vres<ValidateRes.Predupr) vres=ValidateRes.Predupr;
+				if(vres<ValidateRes.Warning) vres=ValidateRes.Warning;
 			}
 				
 			SetValidateRes(vres,mes);
@@ -616,7 +616,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.Valid;
+            ValidateRes res = ValidateRes.Ok;
             // A null Field or empty text skips the format check, so an empty phone never warns
             // about its format.
             if (vxEditStringPhone != null && vxEditStringPhone.Field != null && vxEditStringPhone.Field.AsString != "")
@@ -627,7 +627,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (mes2 != "")
                 {
                     mes = mes2;
-                    res = ValidateRes.Predupr;
+                    res = ValidateRes.Warning;
                 }
             }
             // Runs after the format check and overrides its result; both cannot apply at once,

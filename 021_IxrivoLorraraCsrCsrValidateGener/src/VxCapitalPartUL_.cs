@@ -246,7 +246,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.OK;
+            ValidateRes res = ValidateRes.Ok;
             // Any entry in the share record is an error unless the founder was recognised as a
             // limited liability company. An empty record always passes this check.
             if(!IsOOO && !vxEditRecord1.IsEmpty ())
@@ -261,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if(vxEditStringMask2.Text.Trim () != "" && vxEditStringMask2.Text.Trim() != "0" &&  vxEditStringDoubleFrac1.Text.Trim() + vxEditStringDoubleFrac1.Text2.Trim() != "" &&  vxEditStringDoubleFrac1.Text.Trim() !="0" && vxEditStringDoubleFrac1.Text2.Trim() != "0")
             {
                 mes = "Недопустимо одновременно указывать размер доли и в процентах, и в виде дроби ";
-                res = ValidateRes.Error2;
+                res = ValidateRes.Error;
 
             }
             return res;

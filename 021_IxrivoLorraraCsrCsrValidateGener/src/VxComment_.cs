@@ -26,8 +26,8 @@ public class VxComment_: VxEditRecord_ {
    /// field settings.
    /// </summary>
    public override ValidateRes Validate() {
-      SetValidateRes(ValidateRes.ValidateResSuccessful, "");
-      return ValidateRes.ValidateResSuccessful;
+      SetValidateRes(ValidateRes.Ok, "");
+      return ValidateRes.Ok;
    }
 
 }

@@ -1,6 +1,5 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
-using Ixrivo.Lorrara.Csr.CommunicationContract.Service;
 
 
 
@@ -882,7 +881,7 @@ vxEditRecord1.IsVisible=ListName!="Д";
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.vrSuccess;
+            ValidateRes res = ValidateRes.Ok;
 
             int k=0;
             if (!vxEditRecord3_2.IsEmpty()) k++;
@@ -891,7 +890,7 @@ vxEditRecord1.IsVisible=ListName!="Д";
             if (!vxEditRecord4.IsEmpty()) k++;
             // Under list "Д" only the domestic-company block is visible, so the one-kind check is
             // skipped there.
-            if (k>1 && ListName!="Д") {mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";res=ValidateRes.vrError;}
+            if (k>1 && ListName!="Д") {mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";res=ValidateRes.Error;}
             return res;
         }
         /// <summary>
@@ -901,14 +900,14 @@ vxEditRecord1.IsVisible=ListName!="Д";
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.vrSuccess;
+            ValidateRes res = ValidateRes.Ok;
 
             int k=0;
             if (!vxEditRecord2_2.IsEmpty()) k++;
             if (!vxEditSvedULEGRULName2_1.IsEmpty()) k++;
             if (!vxEditRecord21_FL.IsEmpty()) k++;
             if (!vxEditRecord1.IsEmpty()) k++;
-            if (k>1 && ListName!="Д") {mes = "Одновременное заполнение сведений о ФЛ, ИП, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";res=ValidateRes.vrError;}
+            if (k>1 && ListName!="Д") {mes = "Одновременное заполнение сведений о ФЛ, ИП, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";res=ValidateRes.Error;}
             return res;
         }
 
@@ -930,7 +929,7 @@ vxEditRecord1.IsVisible=ListName!="Д";
 
                     {
                         mes = "При изменении полномочий не допускается, чтобы лицо меняло свой тип (ИП, РосЮЛ, ИнЮЛ).";
-                        res = ValidateRes.vrError;
+                        res = ValidateRes.Error;
                     }
             }
             // Called on success too, with an empty message, so an earlier error on this section is

@@ -73,7 +73,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     return ValidateRes.Error;
                 }
             }
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
 
 

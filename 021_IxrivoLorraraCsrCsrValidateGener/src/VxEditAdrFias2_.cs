@@ -122,16 +122,16 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 if (this._adrrec.Dom.IsEmpty())
                 {
-                    SetValidateRes(ValidateRes.Ignore, "Здание/сооружение не заполнено");
+                    SetValidateRes(ValidateRes.Warning, "Здание/сооружение не заполнено");
                 }
                 else
                 {
-                    SetValidateRes(ValidateRes.Ignore, "Здание/сооружение отсутствует в ФИАС");
+                    SetValidateRes(ValidateRes.Warning, "Здание/сооружение отсутствует в ФИАС");
                 }
-                return ValidateRes.Ignore;
+                return ValidateRes.Warning;
             }
 
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
     }
 }

@@ -50,9 +50,9 @@ public class VxEditAdrForeign_: VxEditRecord_ {
       // Exact string match on "643". Any other code, including an empty one, passes.
       if (vxEditStringSprKode1.Field.AsString=="643") {
          mes = @" Данные о российском адресе недопустимо вводить через блок адреса за пределами РФ";
-         return ValidateRes.ValidateResWarning;
+         return ValidateRes.Warning;
       }
-      return ValidateRes.ValidateResSuccessful;
+      return ValidateRes.Ok;
    }
    
 }

@@ -5,7 +5,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     /// Record validator for the birth block. Each child editor is bound to a form control by name
     /// through FindControl and to a record field through CSRRecordFieldName.
     /// </summary>
-    public class VxEditBirtday_ : CsrValidate.VxEditRecord_
+    public class VxEditBirtday_ : CsrValidateGeneratred.VxEditRecord_
     {
 		public VxEditBirtday_(CsrValidate.IValidator control, CsrValidate.Validator parent)
         : base (control, parent)

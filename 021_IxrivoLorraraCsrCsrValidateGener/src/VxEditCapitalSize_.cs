@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			ValidateRes result;
 			// Skips the fraction checks when the base check has already failed or when nothing is
 			// entered.
-			if (validateRes == ValidateRes.Error || validateRes == ValidateRes.NotValidate || this.IsEmpty())
+			if (validateRes == ValidateRes.Error || validateRes == ValidateRes.Error || this.IsEmpty())
 			{
 				result = validateRes;
 			}
@@ -119,11 +119,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			{
 				if (base.Field2 == null)
 				{
-					base.SetValidateRes(ValidateRes.NotValidate, "Не задано поле хранения");
+					base.SetValidateRes(ValidateRes.Error, "Не задано поле хранения");
 				}
 				string mess = "";
 				ValidateRes validateRes2 = base.Field2.Validate(ref mess);
-				if (validateRes2 != ValidateRes.Success)
+				if (validateRes2 != ValidateRes.Ok)
 				{
 					base.SetValidateRes(validateRes2, mess);
 					result = validateRes2;
@@ -131,7 +131,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				else
 				{
 					validateRes2 = base.Field3.Validate(ref mess);
-					if (validateRes2 != ValidateRes.Success)
+					if (validateRes2 != ValidateRes.Ok)
 					{
 						base.SetValidateRes(validateRes2, mess);
 						result = validateRes2;

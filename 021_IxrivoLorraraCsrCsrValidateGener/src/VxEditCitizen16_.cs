@@ -7,7 +7,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     /// Citizenship block. The kind of citizenship in vxEditCase1 decides whether the country editor
     /// is enabled and which country codes it accepts.
     /// </summary>
-    public class VxEditCitizen16_ : CsrValidate.VxEditRecord_
+    public class VxEditCitizen16_ : CsrValidateGeneratred.VxEditRecord_
     {
 		public VxEditCitizen16_(CsrValidate.IValidator control, CsrValidate.Validator parent)
         : base (control, parent)
@@ -104,10 +104,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (vxEditCase1.Field.AsInt == 2 && vxEditCitiz.Field.AsString == "643")
             {
 				mes = "Недопустимое значение страны для иностранного гражданина";
-				return ValidateRes.vrError;
+				return ValidateRes.Error;
 			}
 			mes = "";
-			return ValidateRes.vrOK;
+			return ValidateRes.Ok;
 
 		}
 		

@@ -6,7 +6,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     /// Contact block. Phone and e-mail are both optional, so this record never fails for empty
     /// input.
     /// </summary>
-    public class VxEditContact_ : CsrValidate.VxEditRecord_
+    public class VxEditContact_ : CsrValidateGeneratred.VxEditRecord_
     {
 		public VxEditContact_(CsrValidate.IValidator control, CsrValidate.Validator parent)
         : base (control, parent)

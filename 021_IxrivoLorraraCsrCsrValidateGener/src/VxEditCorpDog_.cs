@@ -119,7 +119,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			ValidateRes result = ValidateRes.Success;
+			ValidateRes result = ValidateRes.Ok;
 			if (!this.vxEditCheckBox1.IsEmpty())
 			{
 				CSRObjectUL ul = base.GetUL();
@@ -132,7 +132,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				}
 				if (num == 0L)
 				{
-					result = ValidateRes.Success;
+					result = ValidateRes.Ok;
 				}
 				else
 				{

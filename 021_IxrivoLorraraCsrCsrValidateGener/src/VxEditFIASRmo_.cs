@@ -97,16 +97,16 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // its fields.
             if (_adrrec == null)
             {
-                SetValidateRes(ValidateRes.eNOT_OK, "Элемент ввода адреса инициализирован некорректно");
-                return ValidateRes.eNOT_OK;
+                SetValidateRes(ValidateRes.Error, "Элемент ввода адреса инициализирован некорректно");
+                return ValidateRes.Error;
             }
 
             // Levels under 5 are rejected outright. Neither the part pairing nor the cadastral
             // number can make up for them.
             if (_adrrec.ObjectLvl.Value < 5)
             {
-                SetValidateRes(ValidateRes.eNOT_OK, "Адрес заполнен не полностью");
-                return ValidateRes.eNOT_OK;
+                SetValidateRes(ValidateRes.Error, "Адрес заполнен не полностью");
+                return ValidateRes.Error;
             }
             // Each part (house, korpus, building, flat, room) must have both its type and its
             // number, or neither. For example, a house number with no house type fails, and two
@@ -126,8 +126,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 _adrrec.Pom.IsEmpty() && !_adrrec.PomType.IsEmpty() ||
                 !_adrrec.Pom.IsEmpty() && _adrrec.PomType.IsEmpty())
             {
-                SetValidateRes(ValidateRes.eNOT_OK, "Тип и номер здания/квартиры должны быть заполнены совместно");
-                return ValidateRes.eNOT_OK;
+                SetValidateRes(ValidateRes.Error, "Тип и номер здания/квартиры должны быть заполнены совместно");
+                return ValidateRes.Error;
             }
 
             // Levels 5 to 9 pass only if a cadastral number is entered. Level 10 and above passes
@@ -137,10 +137,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 // The message is attached only when the house number is empty. The result is
                 // eNEKORREKT either way.
                 if (_adrrec.Dom.IsEmpty())
-                    SetValidateRes(ValidateRes.eNEKORREKT, "Адрес должен быть введен до уровня здание/сооружение, либо должен быть заполнен Кадастровый номер");
-                return ValidateRes.eNEKORREKT;
+                    SetValidateRes(ValidateRes.Error, "Адрес должен быть введен до уровня здание/сооружение, либо должен быть заполнен Кадастровый номер");
+                return ValidateRes.Error;
             }
-            return ValidateRes.eOK;
+            return ValidateRes.Ok;
         }
 
 	}

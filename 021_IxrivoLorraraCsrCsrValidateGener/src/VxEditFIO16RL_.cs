@@ -7,7 +7,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     /// Name block with all three parts optional per editor. The whole-name rules live in
     /// AfterValidate instead of in CanBeEmpty.
     /// </summary>
-    public class VxEditFIO16RL_ : CsrValidate.VxEditRecord_
+    public class VxEditFIO16RL_ : CsrValidateGeneratred.VxEditRecord_
     {
 		public VxEditFIO16RL_(CsrValidate.IValidator control, CsrValidate.Validator parent)
         : base (control, parent)
@@ -124,7 +124,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// A non-OK base result is returned at once with an empty message, so the name rules
 			// below never mask a base error.
 			ValidateRes ret = base.AfterValidate();
-			if (ret != ValidateRes.vrOK)
+			if (ret != ValidateRes.Ok)
             { 
 				SetValidateRes(ret, mes);
 				return ret;
@@ -134,7 +134,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (vxEditString1.IsEmpty() && vxEditString2.IsEmpty())
             {
 				mes = "У ФЛ не могут одновременно отсутствовать фамилия и имя";
-				ret = ValidateRes.vrError;
+				ret = ValidateRes.Error;
 				SetValidateRes(ret, mes);
 				return ret;
 			}
@@ -142,19 +142,19 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
 				// The text ends in "; " so the patronymic warning below can be appended to it.
 				mes = "Фамилия может отсутствовать, если её нет в документе, удостоверяющем личность; ";
-				ret = ValidateRes.vrWarning;
+				ret = ValidateRes.Warning;
 			}
 			else if (vxEditString2.IsEmpty())
 			{
 				mes = "Имя может отсутствовать, если его нет в документе, удостоверяющем личность; ";
-				ret = ValidateRes.vrWarning;
+				ret = ValidateRes.Warning;
 			}
 			// This is checked on its own, not in the else chain. With a missing surname and a
 			// missing patronymic the two messages are joined, and the result stays vrWarning.
 			if (vxEditString3.IsEmpty())
             {
 				mes += "Отчество может отсутствовать, если его нет в документе, удостоверяющем личность";
-				ret = ValidateRes.vrWarning;
+				ret = ValidateRes.Warning;
 			}
 			// When all parts are present, ret keeps the base result and mes stays empty.
 			SetValidateRes(ret, mes);

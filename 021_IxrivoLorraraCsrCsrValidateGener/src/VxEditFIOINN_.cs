@@ -39,17 +39,17 @@ public class VxEditFIOINN_ : VxEditRecord_
    public VxEditFIOINN_(IValidator control, Validator parent) : base(control, parent)
    {
    // The mask allows 12 characters. Whether the field shows at all depends on CSRIsINN.
-   vxEditStringMask1 = new VxEditStringMask_(control?.FindControl("vxEditStringMask1", recursive: true), this) { CSRControlName = "1.4 ИНН (при наличии)", CSRCaptionPoint = "1.4", CSRCaption = "ИНН (при наличии)", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditStringMask1" , Mask = "nnnnnnnnnnnn", CSRRecordFieldName = "INN", CSRCaptionInvisible = false };
+   vxEditStringMask1 = new VxEditStringMask_(control?.FindControl("vxEditStringMask1", true), this) { CSRControlName = "1.4 ИНН (при наличии)", CSRCaptionPoint = "1.4", CSRCaption = "ИНН (при наличии)", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditStringMask1" , Mask = "nnnnnnnnnnnn", CSRRecordFieldName = "INN", CSRCaptionInvisible = false };
 	Controls.Add("vxEditStringMask1", vxEditStringMask1);
 
-	vxEditString3 = new VxEditString_(control?.FindControl("vxEditString3", recursive: true), this) { CSRControlName = "1.3 Отчество (при наличии)", CSRCaptionPoint = "1.3", CSRCaption = "Отчество (при наличии)", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditString3" , CSRRecordFieldName = "OtchFL", CSRCaptionInvisible = false };
+	vxEditString3 = new VxEditString_(control?.FindControl("vxEditString3", true), this) { CSRControlName = "1.3 Отчество (при наличии)", CSRCaptionPoint = "1.3", CSRCaption = "Отчество (при наличии)", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditString3" , CSRRecordFieldName = "OtchFL", CSRCaptionInvisible = false };
 	Controls.Add("vxEditString3", vxEditString3);
 
 	// The first name and the surname are mandatory, unlike the patronymic and the ИНН.
-	vxEditString2 = new VxEditString_(control?.FindControl("vxEditString2", recursive: true), this) { CSRControlName = "1.2 Имя", CSRCaptionPoint = "1.2", CSRCaption = "Имя", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditString2" , CSRRecordFieldName = "NameFL", CSRCaptionInvisible = false };
+	vxEditString2 = new VxEditString_(control?.FindControl("vxEditString2", true), this) { CSRControlName = "1.2 Имя", CSRCaptionPoint = "1.2", CSRCaption = "Имя", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditString2" , CSRRecordFieldName = "NameFL", CSRCaptionInvisible = false };
 	Controls.Add("vxEditString2", vxEditString2);
 
-	vxEditString1 = new VxEditString_(control?.FindControl("vxEditString1", recursive: true), this) { CSRControlName = "1.1 Фамилия", CSRCaptionPoint = "1.1", CSRCaption = "Фамилия", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditString1" , CSRRecordFieldName = "FamFL", CSRCaptionInvisible = false };
+	vxEditString1 = new VxEditString_(control?.FindControl("vxEditString1", true), this) { CSRControlName = "1.1 Фамилия", CSRCaptionPoint = "1.1", CSRCaption = "Фамилия", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0L, CSRRecordFilterValue1 = 0L, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditString1" , CSRRecordFieldName = "FamFL", CSRCaptionInvisible = false };
 	Controls.Add("vxEditString1", vxEditString1);
 
       // Set custom properties.
@@ -103,13 +103,13 @@ public class VxEditFIOINN_ : VxEditRecord_
    {
 	mes = "";
 	var nRes = 0;
-	var res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.OK;
+	var res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Ok;
    if ((PPDGR) && (vxEditStringMask1.Field!=null) && (!vxEditStringMask1.Field.IsEmpty()))
    {
 	   // Uses the FL_PPDGR mode. Only the three codes listed below count as errors. Any other
 	   // result code passes.
-	   nRes = BasicChecks.CheckINN(vxEditStringMask1.Field.AsString, CheckInnTypeEnum.FL_PPDGR);
-	   if (nRes == (int)CheckInnEnum.itErrorItIsUL || nRes == (int)CheckInnEnum.itErrorINN || nRes == (int)CheckInnEnum.itErrorControlSum)
+	   nRes = BasicChecks.CheckINN(vxEditStringMask1.Field.AsString, CheckInnTypeEnum.FInn);
+	   if (nRes == (int)BasicChecks.CheckInnResultEnum.NotForCurrentSubjectType || nRes == (int)BasicChecks.CheckInnResultEnum.Syntax || nRes == (int)BasicChecks.CheckInnResultEnum.CheckSumCheckFL)
 	   {
 		   mes = (mes + " ИНН: " + Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.ErrorToString(nRes)).Trim();			
 	   }

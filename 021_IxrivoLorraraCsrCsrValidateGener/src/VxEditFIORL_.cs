@@ -2,7 +2,6 @@ using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using its = Ixrivo.Lorrara.Csr.SharedTypes;
-using Ixrivo.Lorrara.Csr.SharedTypes.CommonDataContracts;
 using csrObjs = Ixrivo.Lorrara.Csr.CsrObjects;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
@@ -336,17 +335,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
           if (vxEditString4.IsEmpty() && vxEditString5.IsEmpty())
           {
             mes = "У ФЛ не могут одновременно отсутствовать фамилия и имя";
-            return ValidateRes.ERROR;
+            return ValidateRes.Error;
           } //if (vxEditString4.IsEmpty() && vxEditString5.IsEmpty())
           if (vxEditString4.IsEmpty())
           {
             mes = "Фамилия может отсутствовать, если её нет в документе, удостоверяющем личность";
-            return ValidateRes.WARNING;
+            return ValidateRes.Warning;
           } //if (vxEditString4.IsEmpty())
           if (vxEditString5.IsEmpty())
           {
             mes = "Имя может отсутствовать, если его нет в документе, удостоверяющем личность";
-            return ValidateRes.WARNING;
+            return ValidateRes.Warning;
           } //if (vxEditString5.IsEmpty())
         } //if (!vxEditRecord2.IsEmpty())
         else
@@ -354,9 +353,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // An empty Latin record is accepted with a warning because it may be absent from the
             // identity document.
             mes = "Может не заполняться только в случае отсутствия в документе, удостоверяющем личность";
-            return ValidateRes.WARNING;
+            return ValidateRes.Warning;
           } //if (!vxEditRecord2.IsEmpty()), else
-        return ValidateRes.OK;
+        return ValidateRes.Ok;
       }//private csrObjs.ValidateRes vxEditRecord2_ValidateCSR 
 
       /// <summary>
@@ -372,19 +371,19 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
          if (vxEditString1.IsEmpty() && vxEditString2.IsEmpty())
           {
             mes = "У ФЛ не могут одновременно отсутствовать фамилия и имя";
-            return ValidateRes.ERROR;
+            return ValidateRes.Error;
           } //if (vxEditString1.IsEmpty() && vxEditString2.IsEmpty())
           if (vxEditString1.IsEmpty())
           {
             mes = "Фамилия может отсутствовать, если её нет в документе, удостоверяющем личность";
-            return ValidateRes.WARNING;
+            return ValidateRes.Warning;
           } //if (vxEditString1.IsEmpty())
           if (vxEditString2.IsEmpty())
           {
             mes = "Имя может отсутствовать, если его нет в документе, удостоверяющем личность";
-            return ValidateRes.WARNING;
+            return ValidateRes.Warning;
           } //if (vxEditString2.IsEmpty())
-        return ValidateRes.OK;
+        return ValidateRes.Ok;
        }//private csrObjs.ValidateRes vxEditRecord1_ValidateCSR
 
     #endregion Объявления событий на событи

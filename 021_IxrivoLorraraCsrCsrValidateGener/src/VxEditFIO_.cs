@@ -6,7 +6,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     /// Name block where MustBeBoth switches between both surname and name required, or either one
     /// alone as enough.
     /// </summary>
-    public class VxEditFIO_ : CsrValidate.VxEditRecord_
+    public class VxEditFIO_ : CsrValidateGeneratred.VxEditRecord_
     {
 		/// <summary>
 		/// The default true matches the constructor's CanBeEmpty = false on surname and name.
@@ -113,9 +113,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!MustBeBoth && vxEditString1.IsEmpty() && !vxEditString2.IsEmpty())
 			{
 				mes = "Фамилия может отсутствовать, если её нет в документе, удостоверяющем личность";
-				return ValidateRes.vrWarning;
+				return ValidateRes.Warning;
 			}
-			else { return ValidateRes.vrOK; }
+			else { return ValidateRes.Ok; }
 		}
 		private ValidateRes vxEditString2_ValidateCSR(out string mes, out bool stopValidate)
 		{
@@ -124,9 +124,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!MustBeBoth && vxEditString2.IsEmpty() && !vxEditString1.IsEmpty())
 			{
 				mes = "Имя может отсутствовать, если его нет в документе, удостоверяющем личность";
-				return ValidateRes.vrWarning;
+				return ValidateRes.Warning;
 			}
-			else { return ValidateRes.vrOK; }
+			else { return ValidateRes.Ok; }
 		}
 		/// <summary>
 		/// Per-field rules are attached only after base loading succeeds. On failure they stay
@@ -154,7 +154,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (!MustBeBoth && vxEditString1.IsEmpty() && vxEditString2.IsEmpty())
             {
 				mes = "У ФЛ не могут одновременно отсутствовать фамилия и имя";
-				ret = ValidateRes.vrError;
+				ret = ValidateRes.Error;
 			}
 			// Called even when nothing was found. In that case it passes on the base result with
 			// an empty message.

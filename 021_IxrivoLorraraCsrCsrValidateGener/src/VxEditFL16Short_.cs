@@ -279,7 +279,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			mes = "";
 			int zCode;
-			ValidateRes result = ValidateRes.isOk;
+			ValidateRes result = ValidateRes.Ok;
 			
 			// The taxpayer number is checked only in the processing mode taken from the input
 			// header; otherwise any value passes here, including one the mask accepts but the
@@ -291,7 +291,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 							&& !this.vxEditINN.Field.IsEmpty()))
 				{
 
-				zCode = BasicChecks.CheckINN(this.vxEditINN.Field.AsString,CheckInnTypeEnum.PPDGR_1);
+				zCode = BasicChecks.CheckINN(this.vxEditINN.Field.AsString,CheckInnTypeEnum.FInn);
 							// Only result codes 7, 3 and 4 are reported; any other nonzero code
 							// from the check is treated as acceptable.
 							if (zCode == 7
@@ -304,7 +304,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 							// Here validation of the number stops at the first reported error,
 							// unlike the date checks, which let it continue.
 							stopValidate = true;
-							result = ValidateRes.HasError;
+							result = ValidateRes.Error;
 							SetValidateRes(result, mes);
 							return result;
 
@@ -344,14 +344,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
 						// A warning, not an error, and validation is not stopped, so the form can
 						// still be saved with an under-fourteen age.
-						return ValidateRes.HasWarning;
+						return ValidateRes.Warning;
 
 					}
 			}
 
 							stopValidate = false;
 			 mes = "";
-			return ValidateRes.isOk;
+			return ValidateRes.Ok;
 
 
 		}
@@ -368,7 +368,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				mes = "Дата выдачи документа, удостоверяющего личность, не может быть меньше даты рождения";
 				stopValidate = false;
 
-				return ValidateRes.HasError;
+				return ValidateRes.Error;
 
 			}
 			  // Document kinds 3 and 10 are exempt from the fourteen-year gap rule here; for them
@@ -382,13 +382,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 						mes = "Разница между датой рождения и датой выдачи документа не может быть меньше 14 лет";
 						stopValidate = false;
 
-						return ValidateRes.HasError;
+						return ValidateRes.Error;
 
 					}
 			
 				stopValidate = false;
 			 mes = "";
-			return ValidateRes.isOk;
+			return ValidateRes.Ok;
 
 
 		}

@@ -562,7 +562,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             }
             stopValidate = false;
             mes = "";
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
 
         /// <summary>
@@ -585,7 +585,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             }
             stopValidate = false;
             mes = "";
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
 
         /// <summary>
@@ -597,7 +597,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             mes = "";
             stopValidate = false;
-            var res = ValidateRes.OK;
+            var res = ValidateRes.Ok;
             var ul = GetUL();
             // Any() guards the [0] index; without a UL or an OKOPF only the PPDGR check below
             // applies.

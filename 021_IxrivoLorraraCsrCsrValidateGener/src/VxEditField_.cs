@@ -33,21 +33,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		public override ValidateRes AfterValidate()
 		{
 			// Hidden but enabled controls skip validation entirely.
-			if (!IsVisible && Enabled) return ValidateRes.vrNone;
+			if (!IsVisible && Enabled) return ValidateRes.Ok;
 			if (Field == null)
 			{
-				SetValidateRes(ValidateRes.vrExcept, "Не задано поле хранения" + Error);
-				return ValidateRes.vrExcept;
+				SetValidateRes(ValidateRes.Error, "Не задано поле хранения" + Error);
+				return ValidateRes.Error;
 			}
 			string PropValue = "";
 			// Validate fills PropValue with the message reported for a non-None result.
 			ValidateRes Rs =  Field.Validate(ref PropValue);
-			if (Rs != ValidateRes.vrNone)
+			if (Rs != ValidateRes.Ok)
 			{
 				SetValidateRes(Rs, PropValue);
 				return Rs;
 			}
-			return ValidateRes.vrNone;
+			return ValidateRes.Ok;
 		}
 		public override bool SetChildGVxod()
 		{

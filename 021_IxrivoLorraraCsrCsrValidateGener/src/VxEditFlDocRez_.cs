@@ -3,7 +3,6 @@ using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using its = Ixrivo.Lorrara.Csr.SharedTypes;
-using Ixrivo.Lorrara.Csr.SharedTypes.CommonDataContracts;
 using csrObjs = Ixrivo.Lorrara.Csr.CsrObjects;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
@@ -308,11 +307,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
           mes = "Бессрочным может быть только действие Вида на жительство";
           stopValidate = false;
-          return ValidateRes.ERROR;
+          return ValidateRes.Error;
         }
         stopValidate = false;
         mes = "";
-        return ValidateRes.OK;
+        return ValidateRes.Ok;
       }//private csrObjs.ValidateRes vxEditCase2_ValidateCSR
 
     /// <summary>
@@ -328,12 +327,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
           {
             mes = "Срок действия не может быть меньше текущей даты и/или меньше даты выдачи данного документа.";
             stopValidate = false;
-            return ValidateRes.ERROR;
+            return ValidateRes.Error;
           }
         }
         stopValidate = false;
         mes = "";
-        return ValidateRes.OK;
+        return ValidateRes.Ok;
       }//private csrObjs.ValidateRes periodDeistvRazreshVxEditDate_ValidateCSR
 
     #endregion Объявления событий на событи

@@ -11,6 +11,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 	public class VxEditForm_ : Validator
 	{
 		public VxEditList_ vxEditMainList;
+		public Validator MainValidator;
 		
 		public VxEditForm_( IValidator control, Validator parent ) : base( control, parent )
 		{
@@ -177,7 +178,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 						RecordRegObj rec = (RecordRegObj)t.Value.GetRecord( r );
 						// A warning from validating the kind marks an invalid object type; that
 						// record is reported and removed.
-						if( rec.IdVidObj.Validate( new List< ValidateError >( ), "", false ) == ValidateRes.vrWarning )
+						if( rec.IdVidObj.Validate( new List< ValidateError >( ), "", false ) == ValidateRes.Warning )
 						{
 							err.Append( "Некорректный вид обьекта " + rec.IdVidObj.AsString + " в  " + rec.ObjName + " - " + rec.Description.Annotation );
 							t.Value.RemoveAt( r );
@@ -241,10 +242,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if( err.ToString( ) != "" )
 			{
 				string errmess = "Найдены ошибки при заполнении формы проверьте введённые данные :" + err.ToString();
-				SetValidateRes( ValidateRes.vrError, errmess );
-				return ValidateRes.vrError;
+				SetValidateRes( ValidateRes.Error, errmess );
+				return ValidateRes.Error;
 			 }
-			return ValidateRes.vrOk;
+			return ValidateRes.Ok;
 		}
 	}
 }

@@ -2,7 +2,6 @@ using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using its = Ixrivo.Lorrara.Csr.SharedTypes;
-using Ixrivo.Lorrara.Csr.SharedTypes.CommonDataContracts;
 using csrObjs = Ixrivo.Lorrara.Csr.CsrObjects;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred

@@ -157,7 +157,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		private ValidateRes vxEditStringMask1_ValidateCSR(out string mes, out bool stopValidate)
 		{
 			mes = "";
-			ValidateRes res = ValidateRes.Correct;
+			ValidateRes res = ValidateRes.Ok;
 			if ((PPDGR) && (vxEditStringMask1.Field != null) && (!vxEditStringMask1.Field.IsEmpty())) {
 				// An empty string from CheckNZA means the number passed. Any other text is the
 				// error message.
@@ -166,7 +166,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					stopValidate = true;
 					// A failure is marked Critical and stops further validation. The result is
 					// also recorded on the section through SetValidateRes.
-					res = ValidateRes.Critical;
+					res = ValidateRes.Error;
 					SetValidateRes(res, mes);
 					return res;
 				}
@@ -182,11 +182,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			mes = "";
 			int chk = 0;
-			ValidateRes res = ValidateRes.Correct;
+			ValidateRes res = ValidateRes.Ok;
 			if ((PPDGR) && (vxEditINN1.Field != null) && (!vxEditINN1.Field.IsEmpty())) {
 				// The check is for a legal entity combined with the signer-of-application type,
 				// through a bit OR of the two flags.
-				chk = BasicChecks.CheckINN(vxEditINN1.Field.AsString, CheckInnTypeEnum.IppPodpZayav | CheckInnTypeEnum.Ul);
+				chk = BasicChecks.CheckINN(vxEditINN1.Field.AsString, CheckInnTypeEnum.UInn);
 				// Only three results count as errors: bad syntax, a failed checksum, and a wrong
 				// subject type. Any other code is accepted silently.
 				if ((BasicChecks.CheckInnResultEnum)chk == BasicChecks.CheckInnResultEnum.Syntax || (BasicChecks.CheckInnResultEnum)chk == BasicChecks.CheckInnResultEnum.CheckSumCheck || (BasicChecks.CheckInnResultEnum)chk == BasicChecks.CheckInnResultEnum.NotForCurrentSubjectType) {
@@ -196,7 +196,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				}
 				if (mes != "") {
 					stopValidate = true;
-					res = ValidateRes.Critical;
+					res = ValidateRes.Error;
 					SetValidateRes(res, mes);
 					return res;
 				}

@@ -1,9 +1,7 @@
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
     using Ixrivo.Lorrara.Csr.CommunicationContract;
-    using Ixrivo.Lorrara.Csr.CSROjectsAliases;
     using Ixrivo.Lorrara.Csr.CsrObjects;
-    using Ixrivo.Lorrara.Csr.CsrPackagedActions;
     using Ixrivo.Lorrara.Csr.SharedTypes;
     using Ixrivo.Lorrara.Csr.CsrValidate;
 

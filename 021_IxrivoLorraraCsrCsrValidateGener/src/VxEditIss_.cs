@@ -136,7 +136,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// stopValidate is set at the start because this handler never stops validation.
 			stopValidate = false;
 			mes = "";
-			ValidateRes res = ValidateRes.Correct;
+			ValidateRes res = ValidateRes.Ok;
 			if ((vxEditStringPhone != null) && (vxEditStringPhone.Field != null) && (vxEditStringPhone.Field.AsString != "")) {
 				string checkPhone = BasicChecks.CheckPhone(vxEditStringPhone.Field.AsString);
 				if (checkPhone != "") {

@@ -56,32 +56,32 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // The group records must be created before their child fields, because each child
             // takes its group as parent.
             this.platDocVxEditRecord = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_((control == null) ? null : control.FindControl("platDocVxEditRecord", true), this);
-            this.vxEditString13 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString13", true), this.platDocVxEditRecord);
-            this.vxEditString12 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString12", true), this.platDocVxEditRecord);
-            this.vxEditString10 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString10", true), this.platDocVxEditRecord);
-            this.BICvxEditString = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("BICvxEditString", true), this.platDocVxEditRecord);
-            this.vxEditStringSpr2 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringSpr_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringSpr2", true), this.platDocVxEditRecord);
-            this.vxEditStringMask3 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringMask3", true), this.platDocVxEditRecord);
-            this.vxEditStringMask2 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringMask2", true), this.platDocVxEditRecord);
-            this.vxEditStringMask1 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringMask_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringMask1", true), this.platDocVxEditRecord);
-            this.vxEditSumma = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditSumma", true), this.platDocVxEditRecord);
-            this.vxEditString8 = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString8", true), this.platDocVxEditRecord);
-            this.kBKVxEditString = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("kBKVxEditString", true), this.platDocVxEditRecord);
-            this.vxEditVidUSD = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringSpr_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditVidUSD", true), this.platDocVxEditRecord);
+            this.vxEditString13 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString13", true), this.platDocVxEditRecord);
+            this.vxEditString12 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString12", true), this.platDocVxEditRecord);
+            this.vxEditString10 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString10", true), this.platDocVxEditRecord);
+            this.BICvxEditString = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("BICvxEditString", true), this.platDocVxEditRecord);
+            this.vxEditStringSpr2 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringSpr_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringSpr2", true), this.platDocVxEditRecord);
+            this.vxEditStringMask3 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringMask3", true), this.platDocVxEditRecord);
+            this.vxEditStringMask2 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringMask2", true), this.platDocVxEditRecord);
+            this.vxEditStringMask1 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringMask_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditStringMask1", true), this.platDocVxEditRecord);
+            this.vxEditSumma = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditSumma", true), this.platDocVxEditRecord);
+            this.vxEditString8 = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditString8", true), this.platDocVxEditRecord);
+            this.kBKVxEditString = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("kBKVxEditString", true), this.platDocVxEditRecord);
+            this.vxEditVidUSD = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringSpr_((control == null) ? null : control.FindControl("platDocVxEditRecord", true).FindControl("vxEditVidUSD", true), this.platDocVxEditRecord);
             // The copy count, date, number, sheet count, type and GUID fields sit directly on the
             // form, not inside either group, so they stay outside the groups' Clear calls.
-            this.vxEditKolEkzempl = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("vxEditKolEkzempl", true), this);
+            this.vxEditKolEkzempl = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("vxEditKolEkzempl", true), this);
             this.otherDocVxEditRecord = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditRecord_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true), this);
-            this.vidPostVxEditCase = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("vidPostVxEditCase", true), this.otherDocVxEditRecord);
-            this.redactionVxEditCase = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditCase_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("redactionVxEditCase", true), this.otherDocVxEditRecord);
-            this.numberDelaVxEditString = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("numberDelaVxEditString", true), this.otherDocVxEditRecord);
-            this.nameRegOrgVxEditString = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("nameRegOrgVxEditString", true), this.otherDocVxEditRecord);
-            this.VxEditnameDoc = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("VxEditnameDoc", true), this.otherDocVxEditRecord);
-            this.datePrinDocVxEditDate = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditDate_((control == null) ? null : control.FindControl("datePrinDocVxEditDate", true), this);
-            this.numberDocVxEditString = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("numberDocVxEditString", true), this);
-            this.counListVxEditString = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("counListVxEditString", true), this);
-            this.eVidDok = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditStringSpr_((control == null) ? null : control.FindControl("eVidDok", true), this);
-            this.guidVxEditString = new Ixrivo.Lorrara.Csr.CsrValidate.VxEditString_((control == null) ? null : control.FindControl("guidVxEditString", true), this);
+            this.vidPostVxEditCase = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("vidPostVxEditCase", true), this.otherDocVxEditRecord);
+            this.redactionVxEditCase = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditCase_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("redactionVxEditCase", true), this.otherDocVxEditRecord);
+            this.numberDelaVxEditString = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("numberDelaVxEditString", true), this.otherDocVxEditRecord);
+            this.nameRegOrgVxEditString = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("nameRegOrgVxEditString", true), this.otherDocVxEditRecord);
+            this.VxEditnameDoc = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("otherDocVxEditRecord", true).FindControl("VxEditnameDoc", true), this.otherDocVxEditRecord);
+            this.datePrinDocVxEditDate = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditDate_((control == null) ? null : control.FindControl("datePrinDocVxEditDate", true), this);
+            this.numberDocVxEditString = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("numberDocVxEditString", true), this);
+            this.counListVxEditString = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("counListVxEditString", true), this);
+            this.eVidDok = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditStringSpr_((control == null) ? null : control.FindControl("eVidDok", true), this);
+            this.guidVxEditString = new Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditString_((control == null) ? null : control.FindControl("guidVxEditString", true), this);
 
             // platDocVxEditRecord 
             //

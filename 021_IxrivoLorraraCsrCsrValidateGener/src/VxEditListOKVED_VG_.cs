@@ -346,7 +346,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		/// </summary>
 		public override ValidateRes ValidateChild()
 		{
-			return ValidateRes.Continue;
+			return ValidateRes.Ok;
 		}
 
 	}

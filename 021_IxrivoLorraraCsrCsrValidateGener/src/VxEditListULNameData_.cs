@@ -664,7 +664,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             // messages gathered from earlier characters are replaced by this one
                             // message.
                             if (!mes.Contains("Наименование не должно содержать латиницу")) mes = "Наименование не должно содержать латиницу";
-                            return Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                            return Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                         }
                         else
                         {
@@ -680,7 +680,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     // occur; the text is appended with a leading space, so mes starts with a space
                     // when it is the first message.
                     if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки")) mes+= " Вместо кавычек ёлочкой следует использовать обычные кавычки";
-                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                 }
 
                 // Carriage return and line feed are tested separately, so a lone CR or LF fails
@@ -688,7 +688,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (c == '\r' || c == '\n') // \r\n
                 {
                     if (!mes.Contains("Поле не должно содержать символ переноса строки")) mes += " Поле не должно содержать символ переноса строки";
-                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                 }
             }
             // Returns 0 when no rule fired, which includes an empty string, since the loop then
@@ -719,18 +719,18 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         // As in the Russian-name check, the first Cyrillic letter stops the scan
                         // and drops earlier quote or line-break messages.
                         if (!mes.Contains("Наименование не должно содержать кириллицу")) mes = "Наименование не должно содержать кириллицу";
-                        return Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                        return Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                     }
                  if (c == 171 || c == 187) //«» - ёлочка
                 {
                     if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки")) mes+= " Вместо кавычек ёлочкой следует использовать обычные кавычки";
-                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                 }
 
                 if (c == '\r' || c == '\n') // \r\n
                 {
                     if (!mes.Contains("Поле не должно содержать символ переноса строки")) mes += " Поле не должно содержать символ переноса строки";
-                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                 }
             }
             return res;
@@ -755,18 +755,18 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (c >= 'А' && c <= 'Я' || c >= 'а' && c <= 'я' || c == 'ё' || c == 'Ё')//кирил
                     {
                         if (!mes.Contains("Наименование не должно содержать кириллицу")) mes = "Наименование не должно содержать кириллицу";
-                        return Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                        return Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                     }
                  if (c == 171 || c == 187) //«» - ёлочка
                 {
                     if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки")) mes+= " Вместо кавычек ёлочкой следует использовать обычные кавычки";
-                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                 }
 
                 if (c == '\r' || c == '\n') // \r\n
                 {
                     if (!mes.Contains("Поле не должно содержать символ переноса строки")) mes += " Поле не должно содержать символ переноса строки";
-                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.error;
+                    res = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Error;
                 }
             }
             return res;

@@ -285,7 +285,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.vsOk;
+            ValidateRes result = ValidateRes.Ok;
             if (!vxEditText2.IsEmpty())
             {
                 string v = vxEditText2.Field.AsString;
@@ -298,13 +298,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             // quote of a pair.
                             if (!mes.Contains("Вместо кавычек ёлочкой следует использовать обычные кавычки"))
                                 mes += " Вместо кавычек ёлочкой следует использовать обычные кавычки";
-                            result = ValidateRes.vsError;
+                            result = ValidateRes.Error;
                             break;
                         case '\r':
                         case '\n':
                             if (!mes.Contains("Поле не должно содержать символ переноса строки"))
                                 mes += " Поле не должно содержать символ переноса строки";
-                            result = ValidateRes.vsError;
+                            result = ValidateRes.Error;
                             break;
                     }
             }
@@ -324,13 +324,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (vxEditAdrFias3 != null && !vxEditAdrFias3.IsEmpty() && vxEditStringSprKode3 != null && !vxEditStringSprKode3.IsEmpty())
             {
                 AddMes = "п.3 и п.4 одновременно не заполняются; ";
-                result = ValidateRes.vsError;
+                result = ValidateRes.Error;
             }
             else
             if (vxEditAdrFias3 != null && vxEditAdrFias3.IsEmpty() && vxEditStringSprKode3 != null && vxEditStringSprKode3.IsEmpty())
             {
                 AddMes = "необходимо заполнить либо п.3, либо п.4 ; ";
-                result = ValidateRes.vsError;
+                result = ValidateRes.Error;
             }
 
             // This is called even when AddMes is empty, so the base result is always what gets

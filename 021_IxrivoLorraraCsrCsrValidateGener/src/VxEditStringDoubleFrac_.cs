@@ -23,13 +23,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             string mes = "";
             result = Field.Validate(ref mes);
-            if (result != ValidateRes.NoError)
+            if (result != ValidateRes.Ok)
             {
                 SetValidateRes(result, mes);
                 return result;
             }
             result = Field2.Validate(ref mes);
-            if (result != ValidateRes.NoError)
+            if (result != ValidateRes.Ok)
             {
                 SetValidateRes(result, CSRCaption2 + ":" + mes);
                 return result;
@@ -37,13 +37,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             if (Field.IsEmpty() || Field.AsString == "0")
             {
-                result = ValidateRes.Suspended;
+                result = ValidateRes.Error;
                 this.SetValidateRes(result, " нулевой числитель");
                 return result;
             }
             if (Field2.IsEmpty() || Field2.AsString == "0")
             {
-                result = ValidateRes.Suspended;
+                result = ValidateRes.Error;
                 this.SetValidateRes(result, " нулевой знаменатель");
                 return result;
             }
@@ -51,7 +51,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // Compared as integers after both values have been shown to be non-zero.
             if (Field.AsInt >= Field2.AsInt)
             {
-                result = ValidateRes.Suspended;
+                result = ValidateRes.Error;
                 this.SetValidateRes(result, " значение дроби должно быть меньше единицы");
                 return result;
             }

@@ -90,17 +90,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // empty has already returned.
             if (Field.IsEmpty() && !CanBeEmpty1)
             {
-                this.SetValidateRes(ValidateRes.Suspended, this.ValidateMessage + " Не заполнен " + CSRCaption);
-                return ValidateRes.Suspended;
+                this.SetValidateRes(ValidateRes.Error, this.ValidateMessage + " Не заполнен " + CSRCaption);
+                return ValidateRes.Error;
             }
             if (Field2.IsEmpty() && !CanBeEmpty2)
             {
-                this.SetValidateRes(ValidateRes.Suspended, this.ValidateMessage + " Не заполнен " + CSRCaption2);
-                return ValidateRes.Suspended;
+                this.SetValidateRes(ValidateRes.Error, this.ValidateMessage + " Не заполнен " + CSRCaption2);
+                return ValidateRes.Error;
             }
             string mes = "";
             var result2 = Field2.Validate(ref mes);
-            if (result2 != ValidateRes.NoError)
+            if (result2 != ValidateRes.Ok)
             {
                 // Appends the Field2 message to any existing one, separated by a comma, and keeps
                 // the more severe of the two results.
@@ -121,7 +121,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             string retStr = "";
             string retStr2 = "";
             int retInt = 0;
-            ValidateRes res= ValidateRes.NoError;
+            ValidateRes res= ValidateRes.Ok;
 
             if (Field != null && !Field.IsEmpty())
             {
@@ -136,7 +136,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     // stays 0 and nothing is added.
                     if (Field2 != null && !Field2.IsEmpty())
                         if (CSRRecordField2Name == "INN")
-                            retInt = BasicChecks.CheckINN(Field2.AsString, CheckInnTypeEnum.ДолженБытьУлТочноПоОГРН);
+                            retInt = BasicChecks.CheckINN(Field2.AsString, CheckInnTypeEnum.UInn);
                     // Only INN codes 7 and 3 are reported for OGRN.
                     if (retInt == 7 ||
                         retInt == 3) mes = (mes + " ИНН: " + BasicChecks.ErrorToString(retInt)).Trim();
@@ -149,7 +149,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
                     if (Field2 != null && !Field2.IsEmpty())
                         if (CSRRecordField2Name == "INN")
-                            retInt = BasicChecks.CheckINN(Field2.AsString, CheckInnTypeEnum.ДолженБытьИПТочноПоОГРН);
+                            retInt = BasicChecks.CheckINN(Field2.AsString, CheckInnTypeEnum.FInn);
                     // Only INN codes 7 and 4 are reported for OGRNIP.
                     if (retInt == 7 ||
                         retInt == 4) mes = (mes + " ИНН: " + BasicChecks.ErrorToString(retInt)).Trim();
@@ -158,7 +158,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (mes != "")
             {
                 stopValidate = true;
-                res = ValidateRes.Suspended;
+                res = ValidateRes.Error;
             } else
             {
                 stopValidate = false;

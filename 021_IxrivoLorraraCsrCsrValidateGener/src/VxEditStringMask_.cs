@@ -43,7 +43,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             ValidateRes result = base.AfterValidate();
             // Extra checks run only when the base did not suspend or fail and the field is filled.
-            if(result == ValidateRes.Suspended || result == ValidateRes.Error || IsEmpty()) return result;
+            if(result == ValidateRes.Error || result == ValidateRes.Error || IsEmpty()) return result;
 
             // The GRN check applies only to the field named Grn12003.
             if (CSRRecordFieldName == "Grn12003")
@@ -58,7 +58,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     mes = retStr.Trim();
                     // Wrong length or invalid characters suspend validation; any other GRN message
                     // is only a warning.
-                    if (retStr.StartsWith("Неверная длина ГРН") || retStr.StartsWith("ГРН содержит символы")) retInt = ValidateRes.Suspended;
+                    if (retStr.StartsWith("Неверная длина ГРН") || retStr.StartsWith("ГРН содержит символы")) retInt = ValidateRes.Error;
                     else retInt = ValidateRes.Warning;
 
                     SetValidateRes(retInt, mes);

@@ -114,13 +114,13 @@ public class VxEditSvedULEGRULName_ :VxEditRecord_{
     int res = 0;
     if (eOgrn.Field.AsString != "")
     {
-      res = BasicChecks.CheckINN(eInn.Field.AsString, CheckInnTypeEnum.ULRus);
+      res = BasicChecks.CheckINN(eInn.Field.AsString, CheckInnTypeEnum.UInn);
     }
     else if (eOgrn.Field.AsString == "")
     {
       if (_showName)
       {
-        res = BasicChecks.CheckINN(eInn.Field.AsString, CheckInnTypeEnum.ULNotRus);
+        res = BasicChecks.CheckINN(eInn.Field.AsString, CheckInnTypeEnum.IUInn);
         // In the foreign-company case, error code 1 from CheckINN is ignored.
         if (res == 1)
         {
@@ -129,7 +129,7 @@ public class VxEditSvedULEGRULName_ :VxEditRecord_{
       }
       else
       {
-        res = BasicChecks.CheckINN(eInn.Field.AsString, CheckInnTypeEnum.ULRus);
+        res = BasicChecks.CheckINN(eInn.Field.AsString, CheckInnTypeEnum.UInn);
       }
     }
     // Error codes 3 and 7 are errors. Any other positive code is only a warning.
@@ -143,7 +143,7 @@ public class VxEditSvedULEGRULName_ :VxEditRecord_{
       }
       return ValidateRes.Warning;
     }
-    return ValidateRes.OK;
+    return ValidateRes.Ok;
   }
 
   private ValidateRes eOgrn_ValidateCSR(out string mes, out bool stopValidate) {
@@ -166,7 +166,7 @@ public class VxEditSvedULEGRULName_ :VxEditRecord_{
         return ValidateRes.Error;
       }
     }
-    return ValidateRes.OK;
+    return ValidateRes.Ok;
   }
 
   public override ValidateRes AfterValidate()
@@ -199,7 +199,7 @@ public class VxEditSvedULEGRULName_ :VxEditRecord_{
     }
     // SetValidateRes is skipped on OK, so a result already set by the base call is not
     // overwritten.
-    if (res != ValidateRes.OK)
+    if (res != ValidateRes.Ok)
     {
       SetValidateRes(res, mes);
     }

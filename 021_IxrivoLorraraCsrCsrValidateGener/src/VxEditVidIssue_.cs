@@ -1,7 +1,5 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
-using Ixrivo.Lorrara.Csr.CsrValidate.ValidationResult;
-using Ixrivo.Lorrara.Csr.CsrValidate.Controls;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {

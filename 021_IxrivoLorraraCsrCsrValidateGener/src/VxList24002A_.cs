@@ -2,7 +2,6 @@ using System;
 using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
-using Ixrivo.Lorrara.Csr.CsrValidate.FIAS;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
@@ -526,7 +525,7 @@ CSRRecordFieldName = "IdVidReg" ,
 
 			stopValidate = false;
 			mes	=	"";
-			return ValidateRes.OK;
+			return ValidateRes.Ok;
 		}
 		/// <summary>
 		/// In this method the date checks set stopValidate to false, so validation continues after
@@ -568,7 +567,7 @@ CSRRecordFieldName = "IdVidReg" ,
 
 			stopValidate = false;
 			mes	=	"";
-			return ValidateRes.OK;
+			return ValidateRes.Ok;
 		}
 
 	}

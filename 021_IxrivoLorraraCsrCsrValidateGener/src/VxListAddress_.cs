@@ -60,7 +60,7 @@ public class VxListAddress_ :VxEditList_{
     {
       stopValidate = false;
       mes = "";
-      ValidateRes res = ValidateRes.OK;
+      ValidateRes res = ValidateRes.Ok;
       // An empty location is not checked.
       if (!vxEditAdrFiasMN1.IsEmpty())
       {
@@ -81,7 +81,7 @@ public class VxListAddress_ :VxEditList_{
     {
       stopValidate = false;
       mes = "";
-      ValidateRes res = ValidateRes.OK;
+      ValidateRes res = ValidateRes.Ok;
       // The address is compared only when both the address and the location are filled in.
       if (!vxEditAdrFias2.IsEmpty() && !vxEditAdrFiasMN1.IsEmpty())
       {

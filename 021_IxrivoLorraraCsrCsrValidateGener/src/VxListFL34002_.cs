@@ -10,7 +10,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred // Begin AIStranslator
 /// <summary>
 ///  Форма Р34002 Лист А заявления
 /// </summary>
-public class VxListFL34002_ : Ixrivo.Lorrara.Csr.CsrValidate.VxEditListTable_
+public class VxListFL34002_ : Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditListTable_
 {
     public VxEditRecord_ vxEditRecord2;
 public VxEditStringMask_ vxEditINN2_1; //ИНН ФЛ
@@ -104,7 +104,7 @@ public VxEditCase_ vxEditCase1; //Признак лица
         // An empty INN is allowed (CanBeEmpty is true), so res stays 0 and the field validates as
         // Ok.
         if (vxEditINN2_1.Field.AsString != "")
-            res = BasicChecks.CheckINN(this.vxEditINN2_1.Field.AsString, CheckInnTypeEnum.INNFL);
+            res = BasicChecks.CheckINN(this.vxEditINN2_1.Field.AsString, CheckInnTypeEnum.FInn);
 
         if (res > 0)
         {
@@ -114,10 +114,10 @@ public VxEditCase_ vxEditCase1; //Признак лица
             if (res == 4 || res == 7) //Не верное кол-во цифр или ОКАТО
             {
                 stopValidate = true;
-                return ValidateRes.Err;
+                return ValidateRes.Error;
             }
             else
-                return ValidateRes.Warn;
+                return ValidateRes.Warning;
         }
         else
             return ValidateRes.Ok;

@@ -190,15 +190,15 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
       switch( vxEditCase0.Field.AsInt )
       {
         case 1:
-          v = BasicChecks.CheckINN( vxEditStringMask2.Field.AsString, CheckInnTypeEnum.ul );
+          v = BasicChecks.CheckINN( vxEditStringMask2.Field.AsString, CheckInnTypeEnum.UInn );
           break;
         case 2:
-          v = BasicChecks.CheckINN( vxEditStringMask2.Field.AsString, CheckInnTypeEnum.foreign );
+          v = BasicChecks.CheckINN( vxEditStringMask2.Field.AsString, CheckInnTypeEnum.IUInn );
           if( v == 1 )
             v = 0;
           break;
         case 12:
-          v = BasicChecks.CheckINN( vxEditStringMask2.Field.AsString, CheckInnTypeEnum.ul );
+          v = BasicChecks.CheckINN( vxEditStringMask2.Field.AsString, CheckInnTypeEnum.UInn );
           if( v == 1 )
             v = 0;
           break;

@@ -181,13 +181,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					if (BasicChecks.IsNeCom(Opf) && !vxCapitalPartUL1.IsEmpty())
 					{
 						mes = "Для данной ОПФ пункт не заполняется;";
-						res = ValidateRes.NoLogic;
+						res = ValidateRes.Error;
 					}
 					else
 					if (!BasicChecks.IsNeCom(Opf) && vxCapitalPartUL1.IsEmpty())
 					{
 						mes = "Для данной ОПФ пункт должен быть заполнен;";
-						res = ValidateRes.NoNoEmpty;
+						res = ValidateRes.Error;
 					}
 				}
 			}
@@ -224,7 +224,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					if (!vxEditText3.IsEmpty())
 					{
 						mes = "Не заполняется, если ЮЛ не является ООО, а также если на вкладке Форма в п.10 отсутствует отметка о наличии корпоративного договора, определяющего объем правомочий участников хозяйственного общества непропорционально размерам принадлежащих им долей в уставном капитале хозяйственного общества";
-						res = ValidateRes.NoLogic;
+						res = ValidateRes.Error;
 					}
 				}
 			}
@@ -307,7 +307,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				if (opf != null && opf.Count_Uchr_UL.IsEmpty())
 				{
 					s = "Для выбранной ОПФ Лист Учредители ЮЛ не заполняется";
-					ret = ValidateRes.NoLogic;
+					ret = ValidateRes.Error;
 				}
 			}
 			// The message s is empty whenever the legal-form check did not fire, even if the base

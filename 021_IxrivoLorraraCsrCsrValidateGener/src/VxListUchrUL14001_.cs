@@ -475,7 +475,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (GVxod != null && GVxod.PrzPPDGR && vxEditStringMask3_2_1.Field != null
                 && !vxEditStringMask3_2_1.Field.IsEmpty())
             {
-                res = BasicChecks.CheckINN(vxEditStringMask3_2_1.Field.AsString, CheckInnTypeEnum.ULPRZPPDGR);
+                res = BasicChecks.CheckINN(vxEditStringMask3_2_1.Field.AsString, CheckInnTypeEnum.UInn);
 
                 // mes starts out empty, so after Trim the message is just the label and the text
                 // for the code.
@@ -505,7 +505,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (GVxod != null && GVxod.PrzPPDGR && vxEditStringMask2_2_1.Field != null
                 && !vxEditStringMask2_2_1.Field.IsEmpty())
             {
-                res = BasicChecks.CheckINN(vxEditStringMask2_2_1.Field.AsString, CheckInnTypeEnum.ULPRZPPDGR);
+                res = BasicChecks.CheckINN(vxEditStringMask2_2_1.Field.AsString, CheckInnTypeEnum.UInn);
 
                 if (res == 7 || res == 3 || res == 8)
                     mes = (mes + " ИНН: " + BasicChecks.ErrorToString(res)).Trim();

@@ -1,6 +1,5 @@
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrValidate;
-using Ixrivo.Lorrara.Csr.CsrValidate.Controls;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred

@@ -276,7 +276,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // is rejected.
             stopValidate = false;
             mes = "";
-            CSRObjects.ValidateRes res=CSRObjects.ValidateRes.vrsOk;
+            CSRObjects.ValidateRes res=CSRObjects.ValidateRes.Ok;
 
             // An empty or missing phone is never format-checked here, so whether it may be empty
             // is decided only by CanBeEmpty, which BeforeSetGVxod sets from the incoming record.
@@ -289,7 +289,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (mes2 != "")
                 {
                     mes = mes2;
-                    res = CSRObjects.ValidateRes.vrsError;
+                    res = CSRObjects.ValidateRes.Error;
                 }
             }
 

@@ -1,7 +1,4 @@
-using Ixrivo.Lorrara.Csr.CsrValidate.Controls;
 using Ixrivo.Lorrara.Csr.CsrValidate;
-using Ixrivo.Lorrara.Csr.CsrValidate.ValidationResult;
-using Ixrivo.Lorrara.Csr.CommunicationContract.Message;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {

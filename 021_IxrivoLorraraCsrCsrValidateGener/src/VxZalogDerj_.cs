@@ -761,7 +761,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
             // One filled gives Count 1 and passes.
             if (Count > 1) {
                 mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-                result = ValidateRes.ErrorStrice;
+                result = ValidateRes.Error;
             }//if (Count > 1) 
             return result;
         }//vxEditRecord3_ValidateCSR()
@@ -786,7 +786,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
             }
             if (Count > 1) {
                 mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-                result = ValidateRes.ErrorStrice;
+                result = ValidateRes.Error;
             }//if (Count > 1) 
             return result;
         }//vxEditRecord2_ValidateCSR()
@@ -816,7 +816,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
                     // false.
                     if (vxEditRecord2_2.IsEmpty() && !vxEditRecord3_2.IsEmpty() || vxEditSvedULEGRULName2_1.IsEmpty() && !vxEditSvedULEGRUL3_1.IsEmpty()
                             || vxEditRecord21_FL.IsEmpty() && !vxEditRecord22_FL.IsEmpty())
-                    { mes = "При изменении полномочий не допускается, чтобы лицо меняло свой тип (ИП, РосЮЛ, ИнЮЛ)."; tmpVR = ValidateRes.ErrorStrice; }
+                    { mes = "При изменении полномочий не допускается, чтобы лицо меняло свой тип (ИП, РосЮЛ, ИнЮЛ)."; tmpVR = ValidateRes.Error; }
                 }
             }
             SetValidateRes(tmpVR, mes);

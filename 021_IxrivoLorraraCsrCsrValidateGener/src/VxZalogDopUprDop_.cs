@@ -753,7 +753,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				stopValidate_ = false;
 
 				mes_ = "";
-				ValidateRes RetRes_ = ValidateRes.OK;
+				ValidateRes RetRes_ = ValidateRes.Ok;
 				{
 					// This counts the non-empty alternatives. For example, an entrepreneur and a
 					// foreign company filled together give a count of 2, which is more than 1, so
@@ -765,7 +765,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					if ((lRecordIfMany_ > 1))
 					{
 						mes_ = @"Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-						RetRes_ = ValidateRes.ERROR;
+						RetRes_ = ValidateRes.Error;
 					}
 				}
 				return RetRes_;
@@ -775,7 +775,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				stopValidate_ = false;
 
 				mes_ = "";
-				ValidateRes RetRes_ = ValidateRes.OK;
+				ValidateRes RetRes_ = ValidateRes.Ok;
 				{
 					int lRecordIfMany_ = 0;
 					// The alternatives are checked in the same order as in the new-manager
@@ -787,7 +787,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					if ((lRecordIfMany_ > 1))
 					{
 						mes_ = @"Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-						RetRes_ = ValidateRes.ERROR;
+						RetRes_ = ValidateRes.Error;
 					}
 				}
 				return RetRes_;
@@ -820,7 +820,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 						)
 					{
 						mes_ = "При изменении полномочий не допускается, чтобы лицо меняло свой тип (ИП, РосЮЛ, ИнЮЛ).";
-						RetRes_ = ValidateRes.ERROR;
+						RetRes_ = ValidateRes.Error;
 					}
 				}
 			}

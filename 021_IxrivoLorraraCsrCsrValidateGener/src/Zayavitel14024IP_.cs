@@ -230,7 +230,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            CsrObjects.ValidateRes res = CsrObjects.ValidateRes.opOK;
+            CsrObjects.ValidateRes res = CsrObjects.ValidateRes.Ok;
             // Null checks keep an unbound field from throwing. A value that is present but empty
             // skips the format check.
             if (vxEditStringPhone != null && vxEditStringPhone.Field != null && (vxEditStringPhone.Field.AsString != ""))

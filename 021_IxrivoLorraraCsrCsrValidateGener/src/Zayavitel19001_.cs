@@ -307,7 +307,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            CsrObjects.ValidateRes res = CsrObjects.ValidateRes.opOK;
+            CsrObjects.ValidateRes res = CsrObjects.ValidateRes.Ok;
              
             // Values are trimmed, so blanks alone count as empty.
             var OGRN = vxEditSvedULEGRUL3.eOgrn.Field.AsString.Trim();
@@ -315,12 +315,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             var Naimenovanie = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
             if (OGRN!="" && OGRN.Length == 13 && Naimenovanie != ""){
                 mes += "Для российских ЮЛ наименование не указывается, а для иностранных ЮЛ - не указывается ОГРН; ";
-                return ValidateRes.Err;
+                return ValidateRes.Error;
             }
             if (OGRN!="" && OGRN.Length == 13 && INN == "")
             {
                 mes += "Для российских ЮЛ необходимо указать ИНН; ";
-                return ValidateRes.Err;
+                return ValidateRes.Error;
             }
             // Compared only against the first company in GVxod.UL, and only when both sides have a
             // 10-digit INN and a 13-digit OGRN. Example: the same OGRN with a different INN gives
@@ -332,17 +332,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (OGRNORGANIZACII == OGRN && INNORGANIZACII == INN)
                 {
                     mes += "ОГРН и ИНН заявителя не могут совпадать с ИНН и ОГРН ЮЛ, исключаемого из реестра; ";
-                    res = CsrObjects.ValidateRes.Err;
+                    res = CsrObjects.ValidateRes.Error;
                 }
                 else if (OGRNORGANIZACII == OGRN)
                 {
                     mes += "ОГРН заявителя не может совпадать с ОГРН ЮЛ, исключаемого из реестра; ";
-                    res = CsrObjects.ValidateRes.Err;
+                    res = CsrObjects.ValidateRes.Error;
                 }
                 else if (INNORGANIZACII == INN)
                 {
                     mes += "ИНН заявителя не может совпадать с ИНН ЮЛ, исключаемого из реестра; ";
-                    res = CsrObjects.ValidateRes.Err;
+                    res = CsrObjects.ValidateRes.Error;
                 }
             }
 

@@ -2,7 +2,6 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
     using Ixrivo.Lorrara.Csr.CsrObjects;
     using Ixrivo.Lorrara.Csr.CsrValidate;
-    using Ixrivo.Lorrara.Csr.CommonTypes;
     using Ixrivo.Lorrara.Csr.SharedTypes;
     using Ixrivo.Lorrara.Csr.CommunicationContract;
 

@@ -5,7 +5,6 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     using System.Linq;
     using Ixrivo.Lorrara.Csr.CsrObjects;
     using Ixrivo.Lorrara.Csr.CsrValidate;
-    using Ixrivo.Lorrara.Csr.CommonTypes;
     using Ixrivo.Lorrara.Csr.SharedTypes;
     using Ixrivo.Lorrara.Csr.CommunicationContract;
 
@@ -137,7 +136,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     {
         stopValidate = false;
         mes = string.Empty;
-        ValidateRes validateRes = ValidateRes.OK;
+        ValidateRes validateRes = ValidateRes.Ok;
         // A filled item 2 is an error only when item 1 is filled and equals 99. An empty item 1
         // never triggers this message.
         if (!vxEditSvedULEGRUL3.IsEmpty() && !vxEditCase3.IsEmpty() && vxEditCase3.Field.AsInt == 99L)

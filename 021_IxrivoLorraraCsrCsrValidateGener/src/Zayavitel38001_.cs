@@ -223,7 +223,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					VxList = "Лист Ж";
 					CaptionPointStart = 0;
 				}
-		[ValidatorPropertyAttribute]
+		[ValidatorProperty]
 		public bool ShowNotary
 		{
 			set
@@ -331,7 +331,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate=false;
 			mes="";
-			ValidateRes res=ValidateRes.grOk;
+			ValidateRes res=ValidateRes.Ok;
 			string ogrn = vxEditSvedULEGRUL3.eOgrn.Field.AsString.Trim();
 			string inn = vxEditSvedULEGRUL3.eInn.Field.AsString.Trim();
 			string namep = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
@@ -346,7 +346,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				mes = mes
 						+ 	"Для российских ЮЛ наименование не указывается,"
 							+" а для иностранных ЮЛ - не указывается ОГРН; ";
-				return ValidateRes.grErrors;
+				return ValidateRes.Error;
 			}
 			// Second rule for the same 13-character OGRN case: the tax number (INN) becomes
 			// mandatory. The name check runs first, so a Russian entity with both a name and no
@@ -354,7 +354,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if(ogrn!="" && ogrn.Length == 13 && inn=="")
 			{
 				mes=mes+"Для российских ЮЛ необходимо указать ИНН; ";
-				return ValidateRes.grErrors;
+				return ValidateRes.Error;
 			}
 			return res;
 		}

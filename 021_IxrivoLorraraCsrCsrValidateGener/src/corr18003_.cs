@@ -5,8 +5,6 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     using Ixrivo.Lorrara.Csr.CommunicationContract;
     using Ixrivo.Lorrara.Csr.SharedTypes;
     using Ixrivo.Lorrara.Csr.CsrObjects;
-    using Ixrivo.Lorrara.Csr.CsrValidate.RecurringLaunch;
-    using Ixrivo.Lorrara.Csr.CsrValidate.Dictionaries;
     using Ixrivo.Lorrara.Csr.CsrValidate;
     /// <summary>
     /// Created by the code generator at 18.02.2023 16:28:58
@@ -344,16 +342,16 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.OK;
-            {if (!(vxEditStringMask12.Field.IsEmpty()) && vxEditStringMask12.Field.AsString.Length < 8){mes += "Поле должно содержать ровно 8 цифр или оставаться пустым";res = ValidateRes.ERR; } }
+            ValidateRes res = ValidateRes.Ok;
+            {if (!(vxEditStringMask12.Field.IsEmpty()) && vxEditStringMask12.Field.AsString.Length < 8){mes += "Поле должно содержать ровно 8 цифр или оставаться пустым";res = ValidateRes.Error; } }
             return res;
         }
         private ValidateRes vxEditAdrFias5_ValidateCSR(out String mes, out Boolean stopValidate)
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.OK;
-            {if (!(vxEditAdrFias5.IsEmpty()) && (GVxod.UL.Any() && (GVxod.UL[0].Adr.Any() && (!((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("90") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("93") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("94") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("95"))))){mes += "Корректный адрес ограничивается 90, 93, 94 и 95 регионами";res = ValidateRes.ERR; } }
+            ValidateRes res = ValidateRes.Ok;
+            {if (!(vxEditAdrFias5.IsEmpty()) && (GVxod.UL.Any() && (GVxod.UL[0].Adr.Any() && (!((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("90") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("93") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("94") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("95"))))){mes += "Корректный адрес ограничивается 90, 93, 94 и 95 регионами";res = ValidateRes.Error; } }
             return res;
         }
         #endregion

@@ -3,8 +3,6 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
-using Ixrivo.Lorrara.Csr.CsrBasic;
-using Ixrivo.Lorrara.Csr.CsrDescriptor;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {

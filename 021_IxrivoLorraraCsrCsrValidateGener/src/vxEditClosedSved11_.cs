@@ -44,13 +44,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			ValidateRes result;
 			// The digit rule runs only after the base mask check has succeeded, so the base error
 			// message takes priority.
-			if (validateRes != ValidateRes.Success)
+			if (validateRes != ValidateRes.Ok)
 			{
 				result = validateRes;
 			}
 			else if (base.Field.AsString == "1" || base.Field.IsEmpty())
 			{
-				result = ValidateRes.Success;
+				result = ValidateRes.Ok;
 			}
 			else
 			{

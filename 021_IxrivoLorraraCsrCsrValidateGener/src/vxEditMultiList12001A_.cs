@@ -304,12 +304,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.vsOk;
+            ValidateRes result = ValidateRes.Ok;
             // The else-if makes the two outcomes exclusive, so at most one message is produced.
             if (GVxod.IdVidReg.Value != 113121 && GVxod.IdVidReg.Value != 113125 && !vxEditRecord2.IsEmpty())
             {
                 mes += "Для выбранной Форма реорганизации пункт не заполняется; ";
-                result = ValidateRes.vsError;
+                result = ValidateRes.Error;
             }
             else
             if (GVxod.IdVidReg.Value == 113121 || GVxod.IdVidReg.Value == 113125)
@@ -317,7 +317,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (vxEditRecord2.IsEmpty())
                 {
                     mes += "Не заполнен";
-                    result = ValidateRes.vsError;
+                    result = ValidateRes.Error;
                 }
             }
             return result;
@@ -331,12 +331,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes result = ValidateRes.vsOk;
+            ValidateRes result = ValidateRes.Ok;
             // Outside kinds 113121 and 113125, the name must always be empty.
             if (GVxod.IdVidReg.Value != 113121 && GVxod.IdVidReg.Value != 113125 && !vxEditText1.IsEmpty())
             {
                 mes += "Для выбранной Форма реорганизации пункт не заполняется; ";
-                result = ValidateRes.vsError;
+                result = ValidateRes.Error;
             }
 
             // Within those kinds, the name is allowed only when the main company's VidReorg is 2
@@ -347,7 +347,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (!vxEditText1.IsEmpty())
                     {
                         mes += "Для выбранного сочетания значений п.1 данного Раздела 1 и п.2 данного листа А пункт не заполняется; ";
-                        result = ValidateRes.vsError;
+                        result = ValidateRes.Error;
                     }
 
             // This is the exact complement of the previous condition for an empty name. Keep the
@@ -356,7 +356,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (MainUL.VidReorg.Value == 2 && vxEditCase3.Field.AsInt != 2 && vxEditText1.IsEmpty())
                 {
                     mes += "Не заполнен";
-                    result = ValidateRes.vsError;
+                    result = ValidateRes.Error;
                 }
             return result;
         }

@@ -214,11 +214,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		mes = "";
 		// The check runs only for a non-empty value; any result other than CHECK_Sucsess, not just
 		// one specific failure code, gives the error.
-		if (vxEditStringMask1.Text!="" && (BasicChecks.CheckINN(vxEditStringMask1.Text, CheckInnTypeEnum.TYPE_UL_PERSON_CHECK_REGISTRATION) != BasicChecks.CheckResEnum.CHECK_Sucsess)) {
+		if (vxEditStringMask1.Text!="" && (BasicChecks.CheckINN(vxEditStringMask1.Text, CheckInnTypeEnum.FInn) != (int)BasicChecks.CheckInnResultEnum.Ok)) {
 			mes = "Некорректно заполнен ИНН лица, засвидетельствовавшего подлинность подписи заявителя";
-			return ValidateRes.error;
+			return ValidateRes.Error;
 		}
-		return ValidateRes.normal ;
+		return ValidateRes.Ok ;
 	}
   }
 }

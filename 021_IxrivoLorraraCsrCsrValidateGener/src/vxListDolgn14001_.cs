@@ -146,7 +146,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     mes = "При Причине внесения сведений «3 - изменение сведений о лице», п.2 и п.3 должны содержать данные об одном лице. Если в п.2 указано ФЛ, то и в п.3 должны быть данные о ФЛ. И наоборот";
                     // Each failing check overwrites mes and res, so when more than one check
                     // fails, only the last failing message reaches SetValidateRes.
-                    res = ValidateRes.Debug;
+                    res = ValidateRes.Error;
                 }
                 // The ОГРН/ИНН comparison runs only when both sides and their inner editors are
                 // non-empty. An empty side raises no mismatch here; the section-level validators
@@ -159,7 +159,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             vxEditSvedULEGRUL3_1.vxEditStringDouble1.Field2.AsInt != vxStringDouble2_1.Field2.AsInt)
                     {
                         mes = "При Причине внесения сведений «3 - изменение сведений о лице», п.2 и п.3 должны содержать данные об одном лице. Если в п.2 указано российское ЮЛ, то и в п.3 должны быть данные о российском ЮЛ (должны совпадать ОГРН и ИНН). ";
-                        res = ValidateRes.Debug;
+                        res = ValidateRes.Error;
                     }
                 }
                 // For a foreign legal entity in section 3, only its ИНН can be matched against the
@@ -174,7 +174,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (vxEditInUL3_2.vxEditINN1.Field.AsInt != vxStringDouble2_1.Field2.AsInt)
                         {
                             mes = "При Причине внесения сведений «3 - изменение сведений о лице», п.2 и п.3 должны содержать данные об одном лице. Если в п.2 указано иностранное ЮЛ, то и в п.3 должны быть данные об иностранном ЮЛ (должны совпадать ИНН). ";
-                            res = ValidateRes.Debug;
+                            res = ValidateRes.Error;
                         }
                     }
 
@@ -322,7 +322,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // This check never halts further validation. It only reports.
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.Good;
+            ValidateRes res = ValidateRes.Ok;
 
             // kol counts the filled sub-sections. For example, a natural person plus a Russian
             // entity gives kol = 2, which fails.
@@ -334,7 +334,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (kol > 1)
             {
                 mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-                res = ValidateRes.Debug;
+                res = ValidateRes.Error;
             }
 
             return res;
@@ -348,7 +348,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes res = ValidateRes.Good;
+            ValidateRes res = ValidateRes.Ok;
 
             int kol = 0;
             if (!vxEditRecord2_2.IsEmpty()) kol++;
@@ -357,7 +357,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (kol > 1)
             {
                 mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-                res = ValidateRes.Debug;
+                res = ValidateRes.Error;
             }
 
             return res;

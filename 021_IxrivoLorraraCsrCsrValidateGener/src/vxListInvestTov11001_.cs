@@ -10,7 +10,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred // Begin AIStranslator
 /// <summary>
 ///  Форма Р11001 lVxList Лист В
 /// </summary>
-public class vxListInvestTov11001_ : Ixrivo.Lorrara.Csr.CsrValidate.VxEditListTable_
+public class vxListInvestTov11001_ : Ixrivo.Lorrara.Csr.CsrValidateGeneratred.VxEditListTable_
 {
     public vxEditClosedSved_ vxEditClosedSved1;
 public VxEditText_ vxEditText3;
@@ -107,7 +107,7 @@ public VxEditDogInvestTov_ vxEditDogInvestTov1; //Договор инвести�
             if (obj != null && obj.Count_Uchr_InvestTov.IsEmpty())
             {
                 mes = "Для выбранной ОПФ Лист Инвест.товариществ не заполняется";
-                Result = ValidateRes.Warn;
+                Result = ValidateRes.Warning;
             }
             if (BasicChecks.IsOOO(Opf) && ul.Charter.Any())
                 if ((ul.Charter[0].CharterNum.Value > 6 && ul.Charter[0].CharterNum.Value < 19) || (ul.Charter[0].CharterNum.Value > 24 && ul.Charter[0].CharterNum.Value < 37))
@@ -115,7 +115,7 @@ public VxEditDogInvestTov_ vxEditDogInvestTov1; //Договор инвести�
                     // This plain assignment replaces any OPF message set above. The checks below
                     // append with += and add no separator.
                     mes = "При заполнении данного Листа создаваемое ООО может действовать исключительно на основании собственного устава или типового устава с одним из номеров: 01-06, 19-24; ";
-                    Result = ValidateRes.Warn;
+                    Result = ValidateRes.Warning;
                 }
 
             // Exactly one of item 2 (Russian managing partner) and item 3 (foreign managing
@@ -123,14 +123,14 @@ public VxEditDogInvestTov_ vxEditDogInvestTov1; //Договор инвести�
             if (vxEditSvedULEGRUL1.IsEmpty() && vxEditInUL1.IsEmpty())
             {
                 mes += "Должен быть заполнен либо пункт 2, либо пункт 3";
-                Result = ValidateRes.Warn;
+                Result = ValidateRes.Warning;
             }
             // Both items filled also warns, which together with the check above enforces "one of
             // the two".
             if (!vxEditSvedULEGRUL1.IsEmpty() && !vxEditInUL1.IsEmpty())
             {
                 mes += "Пункты 2 и 3 не могут быть заполнены одновременно";
-                Result = ValidateRes.Warn;
+                Result = ValidateRes.Warning;
             }
         }
         // The result and message are stored even when there is no UL. In that case they are the
@@ -154,7 +154,7 @@ public VxEditDogInvestTov_ vxEditDogInvestTov1; //Договор инвести�
             if (!vxEditText3.IsEmpty())
             {
                 mes = "Не заполняется, если ЮЛ не является ООО, а также если на вкладке Форма в п.10 отсутствует отметка о наличии корпоративного договора, определяющего объем правомочий участников хозяйственного общества непропорционально размерам принадлежащих им долей в уставном капитале хозяйственного общества";
-                res = ValidateRes.Warn;
+                res = ValidateRes.Warning;
             }
 
         return res;

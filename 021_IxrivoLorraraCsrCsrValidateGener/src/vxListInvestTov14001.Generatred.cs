@@ -660,7 +660,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		{
 			stopValidate = false;
 			mes = "";
-			var Result = ValidateRes.OK;
+			var Result = ValidateRes.Ok;
 			if (!vxEditRecord3_2.IsEmpty() && !vxEditInUL3_3.IsEmpty())
 			{
 				mes =
@@ -687,7 +687,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		/// </summary>
 		private ValidateRes this_ValidateCSR(out string mes, out bool stopValidate)
 		{
-			var result = ValidateRes.OK;
+			var result = ValidateRes.Ok;
 			stopValidate = false;
 			mes = "";
 			return result;

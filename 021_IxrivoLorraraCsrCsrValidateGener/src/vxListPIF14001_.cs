@@ -185,7 +185,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         if (spOPF.Count_Uchr_PIF.IsEmpty())
         {
           retMes = "Для выбранной ОПФ Лист ПИФ не заполняется";
-          retRes = ValidateRes.Fatal;
+          retRes = ValidateRes.Error;
         }
       }
 
@@ -214,7 +214,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     private ValidateRes vxCapitalPartUL4_ValidateCSR(out string mes, out bool stopValidate)
 		{
 
-      var retRex = ValidateRes.OK;
+      var retRex = ValidateRes.Ok;
       stopValidate = false;
       mes = "";
 
@@ -230,7 +230,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         else if (!BasicChecks.IsNeCom(Opf) && vxCapitalPartUL4.IsEmpty())
         {
           mes += "Для данной ОПФ пункт должен быть заполнен;";
-          retRex = ValidateRes.Fatal;
+          retRex = ValidateRes.Error;
         }
       }
       
@@ -240,7 +240,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     private ValidateRes this_ValidateCSR(out string mes, out bool stopValidate)
     {
 
-      var retRex = ValidateRes.OK;
+      var retRex = ValidateRes.Ok;
       stopValidate = false;
       mes = "";
 

@@ -8,6 +8,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 	/// </summary>
 	public class vxListPreem12003_ : VxEditListTable_
 	{
+		private const ValidateRes NormalValidateRes = ValidateRes.Ok;
 		///<summary>Блок контроля: ][Доступ к сведениям о том, что юридическое лицо находится в процессе реорганизации][/4]</summary>
 		public VxEditRecord_ vxEditRecord4;
 		///<summary>Поле: [ /|vxEditRecord4] //IdStatus</summary>

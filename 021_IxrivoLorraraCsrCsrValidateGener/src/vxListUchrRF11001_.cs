@@ -680,13 +680,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (r.Count_Uchr_RF.IsEmpty() && r.Count_Uchr_SubRF.IsEmpty() && r.Count_Uchr_MunObr.IsEmpty())
                     {
                         RecedMessage = "Для выбранной ОПФ Лист Учредители РФ не заполняется";
-                        result = ValidateRes.Red;
+                        result = ValidateRes.Error;
                     }
                 }
                 else if (BasicChecks.IsOOO(this.Opf) && csrobject_ul.Charter.Any<RecordCharter>() && ((csrobject_ul.Charter[0].CharterNum.Value > 6L && csrobject_ul.Charter[0].CharterNum.Value < 19L) || (csrobject_ul.Charter[0].CharterNum.Value > 24L && csrobject_ul.Charter[0].CharterNum.Value < 37L)))
                 {
                     RecedMessage = "При заполнении данного Листа создаваемое ООО может действовать исключительно на основании собственного устава или типового устава с одним из номеров: 01-06, 19-24";
-                    result = ValidateRes.Red;
+                    result = ValidateRes.Error;
                 }
             }
             // Only forms that IsRF accepts decide whether item 3 may stay empty. For other forms,
@@ -731,7 +731,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            ValidateRes validateRes = ValidateRes.Green;
+            ValidateRes validateRes = ValidateRes.Ok;
             if (Opf != 0L && BasicChecks.IsRF(Opf))
             {
                 RecordUchrRF r = Record as RecordUchrRF;
@@ -751,7 +751,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (r1.Count_Uchr_RF.IsEmpty() && r1.Count_Uchr_SubRF.IsEmpty() && r1.Count_Uchr_MunObr.IsEmpty())
                     {
                         mes = "";
-                        validateRes = ValidateRes.Green;
+                        validateRes = ValidateRes.Ok;
                         return validateRes;
                     }
                     // Kinds outside 4..6 fall through the switch and stay green.
@@ -761,21 +761,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             if (r1.Count_Uchr_RF.IsEmpty())
                             {
                                 mes = "Для данной ОПФ должен быть выбран другой пункт;";
-                                validateRes = ValidateRes.Red;
+                                validateRes = ValidateRes.Error;
                             }
                             break;
                         case 5:
                             if (r1.Count_Uchr_SubRF.IsEmpty())
                             {
                                 mes = "Для данной ОПФ должен быть выбран другой пункт;";
-                                validateRes = ValidateRes.Red;
+                                validateRes = ValidateRes.Error;
                             }
                             break;
                         case 6:
                             if (r1.Count_Uchr_MunObr.IsEmpty())
                             {
                                 mes = "Для данной ОПФ должен быть выбран другой пункт;";
-                                validateRes = ValidateRes.Red;
+                                validateRes = ValidateRes.Error;
                             }
                             break;
                     }
@@ -793,19 +793,19 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             mes = "";
             stopValidate = false;
-            ValidateRes validateRes = ValidateRes.Green;
+            ValidateRes validateRes = ValidateRes.Ok;
 
             if (Opf != 0L)
             {
                 if (BasicChecks.IsNeCom(Opf) && !vxCapitalPartUL1.IsEmpty())
                 {
                     mes = "Для данной ОПФ пункт не заполняется;";
-                    validateRes = ValidateRes.Yellow;
+                    validateRes = ValidateRes.Warning;
                 }
                 else if (!BasicChecks.IsNeCom(Opf) && vxCapitalPartUL1.IsEmpty())
                 {
                     mes = "Для данной ОПФ пункт должен быть заполнен;";
-                    validateRes = ValidateRes.Red; // Ошибка
+                    validateRes = ValidateRes.Error; // Ошибка
                 }
             }
 
@@ -820,7 +820,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
 
-            var validateRes = ValidateRes.Green;
+            var validateRes = ValidateRes.Ok;
 
             CSRObjectUL _ul = GetUL();
 
@@ -832,7 +832,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 if (!vxEditText3.IsEmpty())
                 {
                     mes = "Не заполняется, если ЮЛ не является ООО, а также если на вкладке Форма в п.10 отсутствует отметка о наличии корпоративного договора, определяющего объем правомочий участников хозяйственного общества непропорционально размерам принадлежащих им долей в уставном капитале хозяйственного общества";
-                    validateRes = ValidateRes.Yellow;
+                    validateRes = ValidateRes.Warning;
                 }
             }
 

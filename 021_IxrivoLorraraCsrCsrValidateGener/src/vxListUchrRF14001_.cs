@@ -676,7 +676,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.NoError;
+            Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Ok;
             // An Opf of 0 means no legal form is known yet, so the capital share is not checked at
             // all.
             if ((this.Opf != 0))
@@ -687,7 +687,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             && (this.vxCapitalPartUL4.IsEmpty() == false)))
                 {
                     mes = "Для данной ОПФ пункт не заполняется;";
-                    result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Warn;
+                    result = Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Warning;
                 }
                 else
                 {

@@ -1126,14 +1126,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // always goes on after these checks.
             stopValidate = false;
             mes = string.Empty;
-            var res = ValidateRes.prOk;
+            var res = ValidateRes.Ok;
             // Points 1 and 3 must agree only when point 1 holds 1 or 3. When point 1 holds any
             // other value, including 0, point 3 may hold any value. For example, point 1 = 1 with
             // point 3 = 2 is an error, while point 1 = 2 with point 3 = 1 passes.
             if ((vxEditCase1.Field.AsInt == 1 && vxEditCase2.Field.AsInt != 1) || (vxEditCase1.Field.AsInt == 3 && vxEditCase2.Field.AsInt != 3))
             {
                 mes = "Значение в п.3 не соответствует значению в п.1;";
-                res = ValidateRes.prError;
+                res = ValidateRes.Error;
             }
             return res;
         }
@@ -1142,7 +1142,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            var res = ValidateRes.prOk;
+            var res = ValidateRes.Ok;
             // Должно быть заполнено только одно лицо
             int counter = 0;
             if (!vxEditRecord21_FL.IsEmpty())
@@ -1154,7 +1154,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (counter > 1)
             {
                 mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-                res = ValidateRes.prError;
+                res = ValidateRes.Error;
             }
             return res;
         }
@@ -1163,7 +1163,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            var res = ValidateRes.prOk;
+            var res = ValidateRes.Ok;
             // Должно быть заполнено только одно лицо
             int counter = 0;
             if (!vxEditRecord22_FL.IsEmpty())
@@ -1175,7 +1175,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (counter > 1)
             {
                 mes = "Одновременное заполнение сведений о ФЛ, российском или иностранном ЮЛ не допускается (должно быть указано строго одно лицо);";
-                res = ValidateRes.prError;
+                res = ValidateRes.Error;
             }
             return res;
         }
@@ -1187,7 +1187,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            var res = ValidateRes.prOk;
+            var res = ValidateRes.Ok;
             // При исключении или изменении сведений о займодавце, п.3.1 и п.3.2 должны содержать данные об одном и том же виде лица 
             // (либо ФЛ, либо российское ЮЛ, либо иностранное ЮЛ)
             // ==================================================================================
@@ -1203,7 +1203,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     mes = "При исключении или изменении сведений о займодавце, п.3.1 и п.3.2 должны содержать данные об одном "
                         + "и том же виде лица (либо ФЛ, либо российское ЮЛ, либо иностранное ЮЛ)";
-                    res = ValidateRes.prError;
+                    res = ValidateRes.Error;
                 }
             }
             return res;
@@ -1213,7 +1213,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             stopValidate = false;
             mes = "";
-            var res = ValidateRes.prOk;
+            var res = ValidateRes.Ok;
             // Если ООО и не пусто vxEditRecord2, то нотариус должен быть
             if (GVxod != null && GVxod.UL.Any() && !vxEditRecord2.IsEmpty() && vxEditRecord3.IsEmpty())
             {
@@ -1223,7 +1223,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
                     // Непубличное АО
                     mes = "ФИО Нотариуса могут отсутствовать только в случае если форма Р13014 заполняется в отношении непубличного АО";
-                    res = ValidateRes.prWarning;
+                    res = ValidateRes.Warning;
                 }
                 else
                 {
@@ -1231,10 +1231,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     // If the flag is not set, a missing notary is an error only when the first
                     // company record's OKOPF12 is identified as an LLC by IsOOO(). For any other
                     // form the check passes silently.
-                    if (GVxod.UL[0].OKOPF12.Value.IsOOO())
+                    if (BasicChecks.IsOOO(GVxod.UL[0].OKOPF12.Value))
                     {
                         mes = "D случае если форма Р13014 заполняется в отношении ООО, ФИО Нотариуса должно быть заполнено";
-                        res = ValidateRes.prError;
+                        res = ValidateRes.Error;
                     }
                 }
             }

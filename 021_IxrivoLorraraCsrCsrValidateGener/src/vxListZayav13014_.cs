@@ -1,6 +1,5 @@
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrValidate;
-using Ixrivo.Lorrara.Csr.CsrValidate.Controls;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
@@ -276,7 +275,7 @@ CSRCaptionInvisible = false
                     && vxEditCase13014.Field.AsInt != 66)//66-Руководитель держателя реестра акционеров
                 {
                     err += "При наличии заполненного листа Н Заявителем должен выступать Нотариус, либо Руководитель держателя реестра акционеров непубличного АО";
-                    res = ValidateRes.ERR;
+                    res = ValidateRes.Error;
                 }
                 // Also runs when the rule did not fire, so the stored result matches the returned
                 // one.

@@ -4,8 +4,6 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     using Ixrivo.Lorrara.Csr.CommunicationContract;
     using Ixrivo.Lorrara.Csr.SharedTypes;
     using Ixrivo.Lorrara.Csr.CsrObjects;
-    using Ixrivo.Lorrara.Csr.CsrValidate.RecurringLaunch;
-    using Ixrivo.Lorrara.Csr.CsrValidate.Dictionaries;
     using Ixrivo.Lorrara.Csr.CsrValidate;
     /// <summary>
     /// Created by the code generator at 18.02.2023 16:28:59
