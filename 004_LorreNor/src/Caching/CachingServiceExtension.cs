@@ -7,7 +7,7 @@ namespace LorreNor.Caching
         /// </summary>
         public static ICacheRegion AquireRegion(this ICachingService cachingService, string contextName, string regionName)
         {
-            return cachingService.GetContext(contextName).AcquireRegion(regionName);
+            return cachingService.GetContext(contextName).AcquireRegion(regionName, true);
         }
     }
 }

@@ -3,7 +3,6 @@ namespace LorreNor.Catalog
     using System;
     using System.Diagnostics;
 
-    using ThrowHelpers;
 
     #region Class CatalogAddressFilterItem.
 

@@ -3,7 +3,6 @@ namespace LorreNor.Catalog
     using System;
     using System.Runtime.Serialization;
 
-    using ThrowHelpers;
 
     #region Class CatalogAddressReadOnlyException.
 

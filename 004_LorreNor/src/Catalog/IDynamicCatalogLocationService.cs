@@ -1,5 +1,4 @@
 using LorreNor.GenericHost;
-using LorreNor.Exceptions;
 using LorreNor.Shared;
 using LorreNor.Catalog;
 

@@ -1,7 +1,6 @@
 namespace LorreNor.Catalog
 {
     using System;
-    using LorreNor.Outcomes;
 
     #region ItemFactoryExtensions class.
 

@@ -2,7 +2,6 @@ namespace LorreNor.Catalog
 {
     using System;
 
-    using ThrowHelpers;
 
     /// <summary>Обозначает атрибут, размечающий элементы типа каталога
     /// и потомков, обрабатываемых в составе каталога.

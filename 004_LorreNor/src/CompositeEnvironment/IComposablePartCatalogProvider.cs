@@ -8,11 +8,11 @@ namespace LorreNor.CompositeEnvironment
 	/// <summary>
 	/// Интерфейс, описывающий поставщика каталога преобразования.
 	/// </summary>
-	interface IComposablePartCatalogProvider
+	public interface IComposablePartCatalogProvider
 	{
 		/// <summary>
 		/// Parameters come as an array of pairs, so duplicate keys can occur.
 		/// </summary>
-		void BuildCatalog(EnviSupport.Settings settings, KeyValuePair<String, Object>[] parameters);
+		System.ComponentModel.Composition.Primitives.ComposablePartCatalog BuildCatalog(KeyValuePair<String, Object>[] parameters);
 	}
 }

@@ -1,4 +1,3 @@
-using LorreNor.Communication.Services;
 
 
 namespace LorreNor.CompositeEnvironment

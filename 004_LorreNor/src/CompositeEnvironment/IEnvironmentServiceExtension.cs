@@ -10,6 +10,7 @@ namespace LorreNor.CompositeEnvironment
 	/// <summary>
 	/// Overloads that pass an empty parameter list to the full CreateEnvironment.
 	/// </summary>
+	[Obsolete("Расширения устаревшего сервиса IEnvironmentService.")]
 	public static class IEnvironmentServiceExtension
 	{
 		/// <summary>

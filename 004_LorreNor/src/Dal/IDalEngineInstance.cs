@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using LorreNor.Exceptions;
-using LorreNor.Communication.Services;
 
 namespace LorreNor.Dal
 {

@@ -1,6 +1,5 @@
 using LorreNor.Communication;
 using LorreNor.AttributeFilter;
-using LorreNor.Exceptions;
 using LorreNor.Communication.Transport;
 
 namespace LorreNor.EventPubSub

@@ -1,24 +1,14 @@
 using System;
 using LorreNor.Communication;
-using LorreNor.Communication.Contracts;
-using LorreNor.Communication.Services;
 using LorreNor.Diagnostics;
-using LorreNor.Logging;
 using LorreNor.Shared;
 using LorreNor.Communication.Transport;
 using System.Collections.Concurrent;
-using LorreNor.Utils.DataTypeExtention;
-using LorreNor.InteractionBetweenApplication.Contracts;
-using LorreNor.GenericHost.UI;
 using LorreNor.Catalog;
 using LorreNor.CompositeEnvironment;
 using LorreNor.GenericHost.Configuration;
 using LorreNor.Instrumentation;
 using LorreNor.ExceptionHandling;
-using LorreNor.Instrumentation.Utils;
-using LorreNor.Utils;
-using LorreNor.Runtime.Versioning;
-using LorreNor.Runtime;
 using LorreNor.Security;
 
 namespace LorreNor.GenericHost

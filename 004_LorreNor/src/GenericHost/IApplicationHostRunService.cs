@@ -1,4 +1,3 @@
-using Zenmeza.Configurator;
 
 namespace LorreNor.GenericHost
 {

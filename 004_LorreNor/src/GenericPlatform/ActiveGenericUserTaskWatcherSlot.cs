@@ -1,5 +1,4 @@
 using System;
-using LorreNor.Utils.DataTypeExtention;
 
 namespace LorreNor.GenericPlatform
 {
@@ -11,7 +10,9 @@ namespace LorreNor.GenericPlatform
 	{
 		Available = 0,
 		Invisible = 1,
-		Unavailable = 2
+		Unavailable = 2,
+		Regular = Available,
+		Hidden = Invisible
 	}
 
 	/// <summary>

@@ -2,7 +2,7 @@ namespace LorreNor.GenericPlatform
 {
     using System;
     using System.Runtime.Serialization;
-    using Communication;
+    using LorreNor.Communication;
 
     /// <summary>
     /// Represents errors that occur during execution of remote call requests.

@@ -1,11 +1,8 @@
 using System;
 using LorreNor.Shared;
-using LorreNor.Exceptions;
 using LorreNor.Instrumentation;
-using LorreNor.Utils.DataTypeExtention;
 using LorreNor.Security;
 using System.Collections.Concurrent;
-using LorreNor.Utils;
 
 namespace LorreNor.GenericPlatform
 {

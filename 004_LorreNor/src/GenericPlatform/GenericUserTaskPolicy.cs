@@ -211,6 +211,10 @@ namespace LorreNor.GenericPlatform
 		internal sealed class EmptyGenericUserTaskPolicy : GenericUserTaskPolicy
 			{
 			private readonly ReadOnlyCollection< GenericUserTaskPolicy > genericUserTaskPolicies1;
+			public EmptyGenericUserTaskPolicy() : base( "Empty" )
+				{
+				genericUserTaskPolicies1 = new ReadOnlyCollection< GenericUserTaskPolicy >( ArrayHelpers< GenericUserTaskPolicy >.Empty );
+				}
 			internal override IList< GenericUserTaskPolicy > Policies { get { return ArrayHelpers< GenericUserTaskPolicy >.Empty; } }
 			internal override ReadOnlyCollection< GenericUserTaskPolicy > ReadOnlyPolicies { get { return genericUserTaskPolicies1; } }
 			internal override ReadOnlyCollection< GenericUserTaskPolicy > ReadOnlyPublishedPolicies { get { return genericUserTaskPolicies1; } }

@@ -4,6 +4,7 @@ namespace LorreNor.GenericPlatform
 		{
 		internal class PolicyFilter< TPolicy > : PolicyFilter where TPolicy : GenericUserTaskPolicy
 			{
+			public PolicyFilter( System.Func< GenericUserTaskPolicy, bool > filter, bool handleIfFound = true ) : base( filter, handleIfFound ) { }
 			/// <summary>
 			/// Null when the last match is not a TPolicy.
 			/// </summary>

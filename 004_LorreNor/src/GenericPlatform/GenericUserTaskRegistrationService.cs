@@ -115,7 +115,7 @@ namespace LorreNor.GenericPlatform
                     ? GenericUserTaskAvailabilityStatus.Regular
                     : GenericUserTaskAvailabilityStatus.Hidden;
 
-            var newFolder = new GenericUserTaskFolderInternal(parentFolderInternal, displayName, description, order, availabilityStatus, policiesMaxValue, childFolderAddress);
+            var newFolder = new GenericUserTaskFolderInternal(parentFolderInternal, displayName, description, order, availabilityStatus, policiesMaxValue, (string)childFolderAddress);
 
             GenericUserTaskFolderInternal addedFolder;
 
@@ -163,7 +163,7 @@ namespace LorreNor.GenericPlatform
                     ? GenericUserTaskAvailabilityStatus.Regular
                     : GenericUserTaskAvailabilityStatus.Hidden;
 
-            var newFolder = new GenericUserTaskFolderInternal(parentFolderInternal, displayName, description, order, availabilityStatus, policiesMaxValue, childAddress);
+            var newFolder = new GenericUserTaskFolderInternal(parentFolderInternal, displayName, description, order, availabilityStatus, policiesMaxValue, (string)childAddress);
 
             GenericUserTaskFolderInternal addedFolder;
 

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using LorreNor.Catalog;
 using LorreNor.CompositeEnvironment;
-using LorreNor.Interfaces;
-using LorreNor.Utils;
-using LorreNor.Utils.DataTypeExtention;
 using System.Diagnostics.CodeAnalysis;
 using LorreNor.Diagnostics;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using LorreNor.Param;
 using LorreNor.Shared;
 using LorreNor.Ux.Catalog;
 #pragma warning disable SA1402 // File may only contain a single class

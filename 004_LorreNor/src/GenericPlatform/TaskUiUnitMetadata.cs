@@ -1,9 +1,6 @@
 using System;
 using System.Diagnostics;
-using LorreNor.Localization;
-using LorreNor.Param;
 using LorreNor.Shared;
-using LorreNor.Utils;
 
 namespace LorreNor.GenericPlatform
 {

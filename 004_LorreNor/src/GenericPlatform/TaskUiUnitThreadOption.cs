@@ -4,7 +4,7 @@ namespace LorreNor.GenericPlatform
 	/// Thread option in which is unit task started.
 	/// </summary>
 	
-	enum TaskUiUnitThreadOption
+	public enum TaskUiUnitThreadOption
 	{
 		/// <summary>
 		/// Start unit task in background thread.

@@ -55,7 +55,7 @@ namespace LorreNor.Instrumentation
             TraceEventType eventType,
             int messageLevel,
             string messageType,
-            int messagePriority);
+            int messagePriority = 0);
 
         /// <summary>Создать запись для профиилрования в соответствии с заданными параметрами.</summary>
         /// <remarks>Запись не регистрируется в системе. Для того, чтобы записать собранный профиль, необходимо вызвать метод

@@ -6,7 +6,7 @@ namespace LorreNor.Instrumentation
     /// Формат шаблона для формирования профилирования.
     /// Стандартный вид будет состоять из следующих полей: ГРУППА_ОБЛАСТЬ_ВИД, например: "ПАРТТАЙМ_КОРНЕВОЙПРОЦЕСС_ПЕРВОНАЧАЛЬНОЕЗАПОЛНЕНИЕ".
     /// </summary>
-    [Obsolete("Используйте UniversalPlatform.Instrumentation.Profiling.CreateTemplate", true)]
+    [Obsolete("Используйте UniversalPlatform.Instrumentation.Profiling.CreateTemplate")]
     public interface IProfilingEntryTemplate
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace LorreNor.Instrumentation
     /// 
     /// <para><b>[ОБСОЛЕТ]</b> Используйте <see cref="UniversalPlatform.Instrumentation.Profiling.CreateTemplate"/></para>
     /// </summary>
-	[Obsolete("Используйте UniversalPlatform.Instrumentation.Profiling.CreateTemplate", true)]
+	[Obsolete("Используйте UniversalPlatform.Instrumentation.Profiling.CreateTemplate")]
     public abstract class ProfilingOptions
     {
 		/// <summary>
@@ -38,7 +38,7 @@ namespace LorreNor.Instrumentation
     /// 
     /// <para><b>[ОБСОЛЕТ]</b> Используйте <see cref="UniversalPlatform.Instrumentation.Profiling.CreateTemplate"/></para>
     /// </summary>
-	[Obsolete("Используйте UniversalPlatform.Instrumentation.Profiling.CreateTemplate", true)]
+	[Obsolete("Используйте UniversalPlatform.Instrumentation.Profiling.CreateTemplate")]
     public class ProfilingGroupAttribute : Attribute
 	{
 		/// <summary>

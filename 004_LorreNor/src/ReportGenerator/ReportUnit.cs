@@ -1,8 +1,4 @@
 using LorreNor.Catalog;
-using LorreNor.Logging;
-using LorreNor.Shared.Export;
-using LorreNor.TaskExecutor;
-using LorreNor.CoreLib;
 
 namespace LorreNor.ReportGenerator
 {

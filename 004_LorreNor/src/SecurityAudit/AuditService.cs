@@ -594,7 +594,7 @@ namespace LorreNor.SecurityAudit
 
 			internal override bool TryWriteInternal(EntryInfo entryInfo, Dictionary<string, HashSet<string>> columnValues, HashSet<string> relatedUsers, HashSet<EntryInfo> relations, IServiceProvider serviceProvider)
 			{
-				var newEntry = SecurityAuditService.CreateEntry<AuditService>(serviceProvider, securityAuditActivity, eventName, callerMemberName: callerMemberName);
+				var newEntry = UniversalPlatform.Security.Audit.SecurityAuditService.CreateEntry<AuditService>(serviceProvider, securityAuditActivity, eventName, callerMemberName: callerMemberName);
 				// When the platform chooses not to record this event, the write counts as success.
 				if (!newEntry.ShouldWrite)
 					return true; // Regard as success if no entries was written

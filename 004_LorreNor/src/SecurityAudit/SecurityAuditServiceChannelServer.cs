@@ -2,7 +2,6 @@ using UniversalPlatform.Security.Audit.Integration;
 using System;
 using System.ComponentModel.Composition;
 using System.IO.Compression;
-using UniversalPlatform.Instrumentation;
 
 namespace LorreNor.SecurityAudit
 {

@@ -15,6 +15,13 @@ namespace LorreNor.Shared
         /// <summary>
         /// Once SetReadOnly sets this, both setters throw. There is no way back to writable.
         /// </summary>
+        [NonSerialized] IPolicyContainer policyContainer;
+
+        /// <summary>Policies the host factory reads (domain, domain setup, host provider type); kept in the creating domain.</summary>
+        public IPolicyContainer PolicyContainer
+        {
+            get { return policyContainer ?? (policyContainer = new PolicyContainer()); }
+        }
         protected bool IsReadOnly;
 
         /// <summary>

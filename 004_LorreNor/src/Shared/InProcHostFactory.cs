@@ -102,6 +102,12 @@ namespace LorreNor.Shared
 			return hostProviderType;
 		}
 
+		/// <summary>An in-process factory loads hosts only; child host engines come from the engine factory.</summary>
+		GenericHost.IHostEngineService IHostFactory.LoadHost( GenericHost.HostEngineSetup setup )
+		{
+			throw new NotSupportedException( "Фабрика \"" + GetType().FullName + "\" не загружает движок хоста \"" + setup.HostName + "\"." );
+		}
+
 		#endregion
 
 		/// <summary>

@@ -4,7 +4,6 @@ using System.ComponentModel.Composition;
 using System.Linq.Expressions;
 using LorreNor.CompositeEnvironment;
 using LorreNor.Shared;
-using LorreNor.AttributeFilter.Utils;
 
 
 namespace LorreNor.AttributeFilter
@@ -15,7 +14,7 @@ namespace LorreNor.AttributeFilter
     /// </summary>
     [ComposablePart(typeof(IAttributeFilterService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Environment)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
     public sealed class AttributeFilterService : IAttributeFilterService
     {
 
@@ -28,9 +27,8 @@ namespace LorreNor.AttributeFilter
             filter = null;
 
             AttributeFilterGlobal afGlobal = null;
-            // With throwOnFail set, a failed structural parse may throw rather than return false,
-            // so the compiled-delegate fallback runs only on a false result.
-            bool isParsed = AttributeFilterGlobal.TryParseAttributeFilterGlobal(expression, out afGlobal, throwOnFail: true);
+            // The parsed filter is simplified; the compiled-delegate fallback runs only on a false result.
+            bool isParsed = AttributeFilterGlobal.TryParseAttributeFilterGlobal(expression, out afGlobal, performSimplify: true);
             if( isParsed ) {
                 filter = afGlobal;
                 return true;

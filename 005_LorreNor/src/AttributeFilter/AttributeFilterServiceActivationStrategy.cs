@@ -1,7 +1,6 @@
 using System;
-using System.Configuration.Install;
 using System.Linq;
-using LorreNor.AttributeFilter.Utils;
+using LorreNor.EventPubSub.Utils;
 using LorreNor.Shared;
 
 

@@ -10,7 +10,7 @@ namespace LorreNor.Cache
         public CacheClientUnitCatalog()
             : base(
                 "CacheClientUnit",
-                GroupAspect.Metadata,
+                GroupAspect.Infra,
                 new TypeFactory[] { 
                     new TypeFactory<ICachingRuleService, CachingRuleService>(),
                     new TypeFactory<ICacheService, CacheService>()
@@ -28,7 +28,7 @@ namespace LorreNor.Cache
         public ProtectedCacheClientUnitCatalog()
             : base(
                 "ProtectedCacheClientUnit",
-                GroupAspect.Metadata,
+                GroupAspect.Infra,
                 new TypeFactory[] {
                     new TypeFactory<IProtectedCachingRuleService, ProtectedCachingRuleService>(),
                     new TypeFactory<IProtectedCacheService, ProtectedCacheService>()
@@ -46,7 +46,7 @@ namespace LorreNor.Cache
         public CacheRuleUpUnitCatalog()
             : base(
                 "CacheRuleUpUnit",
-                GroupAspect.Metadata,
+                GroupAspect.Infra,
                 new TypeFactory[] {
                     new TypeFactory<ICachingRuleUpService, CachingRuleUpService>(),
                 }
@@ -63,7 +63,7 @@ namespace LorreNor.Cache
         public CacheStorageUnitCatalog()
             : base(
                 "CacheStorageUnit",
-                GroupAspect.Metadata,
+                GroupAspect.Infra,
                 new TypeFactory[] {
                     new TypeFactory<ICacheProviderFactory, CacheProviderFactory>()
                 }

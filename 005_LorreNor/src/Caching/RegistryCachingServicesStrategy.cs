@@ -3,7 +3,6 @@ using System.ComponentModel.Composition;
 
 using LorreNor.Caching.Services;
 using LorreNor.Shared;
-using LorreNor.LINQ;
 
 namespace LorreNor.Caching
 {

@@ -9,7 +9,6 @@ using LorreNor.Configuration;
 using LorreNor.Diagnostics;
 using LorreNor.GenericHost;
 using LorreNor.Instrumentation;
-using LorreNor.Utils;
 using System.Runtime.Remoting.Lifetime;
 using System.Runtime.Remoting;
 
@@ -22,7 +21,7 @@ namespace LorreNor.Catalog
     [ComposablePart(typeof(ICatalogConfigurationService))]
     [ComposablePart(typeof(CatalogConfigurationService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Visible)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Public)]
     public class CatalogConfigurationService : MarshalByRefObject, ICatalogConfigurationService, IPublishedService
     {
         /// <summary>

@@ -121,7 +121,7 @@ namespace LorreNor.Catalog
 		{
 			// The diagnostic flag is optional and defaults to false. A value that Boolean.TryParse
 			// cannot read stops the run with -1 before any catalog is touched.
-			if (!parameters.TryGetOptionalParameterValueOrDefault(
+			if (!CommandLineArgsHelper.TryGetOptionalParameterValueOrDefault(parameters,
 					CatalogIndexationConstants.Arguments.DiagnosticArgKey,
 					false,
 					true,

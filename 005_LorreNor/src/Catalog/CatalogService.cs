@@ -108,7 +108,7 @@ namespace LorreNor.Catalog
 	[ComposablePart(typeof(ICatalogService))]
 	[ComposablePart(typeof(ICatalogFactoryService))]
 	[PartCreationPolicy(CreationPolicy.Shared)]
-	[PartVisibilityPolicy(PartVisibilityPolicy.PrivateOrSameContainerPublic)]
+	[PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
 	public class CatalogService : IInternalCatalogService, ICatalogService, ICatalogFactoryService
 	{
 		private readonly CatalogInteractionBusBase interactionBus;

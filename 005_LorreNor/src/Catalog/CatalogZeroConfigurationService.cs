@@ -13,7 +13,7 @@ namespace LorreNor.Catalog
 	[Obsolete("Сервис конфигурации каталогов устарел. Необходимо использовать сервис ICatalogMetadataService.", true)]
 	[ComposablePart(typeof(CatalogZeroConfigurationService))]
 	[PartCreationPolicy(CreationPolicy.Shared)]
-	[PartVisibilityPolicy(PartVisibilityPolicy.Visible)]
+	[PartVisibilityPolicy(PartVisibilityPolicy.Public)]
 	public class CatalogZeroConfigurationService : CatalogConfigurationService
     {		
 		/// <summary>

@@ -16,7 +16,7 @@ namespace LorreNor.Catalog
 	[ComposablePart(typeof(IEntireCatalogService))]
     [ComposablePart(typeof(IEntireCatalogFactoryService))]
     [System.ComponentModel.Composition.PartCreationPolicy(System.ComponentModel.Composition.CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.RequestOrRules)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Virtual)]
     public sealed class EntireCatalogService : IEntireCatalogService, ICatalogService, IEntireCatalogFactoryService, ICatalogFactoryService, IInternalEntireCatalogService
     {
         /// <summary>

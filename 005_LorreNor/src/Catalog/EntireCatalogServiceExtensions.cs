@@ -3,7 +3,6 @@ namespace LorreNor.Catalog
 	using System;
 	using System.Collections.Generic;
 	using System.Linq;
-	using LorreNor.Utils;
 
 	/// <summary>
 	/// Предоставляет методы расширения для поиска и создания объектов каталога.

@@ -10,7 +10,6 @@ using LorreNor.Catalog.Collections;
 using LorreNor.Catalog.Providers;
 using LorreNor.PygmyDatabase;
 using LorreNor.Shared;
-using LorreNor.Utils;
 using LorreNor.Validation;
 
 namespace LorreNor.Catalog
@@ -1416,12 +1415,12 @@ namespace LorreNor.Catalog
 			{
 				// In the entire-catalog view types cannot be loaded, so only descriptors are
 				// creatable.
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EntireCatalogError);
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EnvironmentMissing);
 			}
 
 			public override Type CreateCorrespondingType(bool reflectionOnly)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EntireCatalogError);
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EnvironmentMissing);
 			}
 
 			public override IEnumerable<IHandlerAttributeUsageDescriptor> GetAttributeUsageDescriptors()
@@ -1633,12 +1632,12 @@ namespace LorreNor.Catalog
 
 			public override Type CreateCorrespondingType(bool reflectionOnly)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EntireCatalogError);
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EnvironmentMissing);
 			}
 
 			public override Type CreateContainerType(bool reflectionOnly = false)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EntireCatalogError);
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EnvironmentMissing);
 			}
 
 			protected override TypeProvider.ITypeFactory GetContainerTypeFactory()

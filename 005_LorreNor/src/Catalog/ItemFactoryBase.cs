@@ -58,10 +58,10 @@ namespace LorreNor.Catalog
 			// error is "incompatible". Otherwise the error is "unsupported", and the message lists
 			// every creatable type to help the caller pick one.
 			exception = CreatableTypes.Any(typeToBuild.IsAssignableFrom)
-				                       ? new ItemFactoryException(GetAddress(), typeToBuild, ItemFactoryErrorCode.IncompatibleCreationType)
+				                       ? new ItemFactoryException(GetAddress(), typeToBuild, ItemFactoryErrorCode.RequestedTypeNotSupported)
 				                       : new ItemFactoryException(GetAddress(), 
 				                                                  typeToBuild, 
-				                                                  ItemFactoryErrorCode.UnsupportedCreationType, 
+				                                                  ItemFactoryErrorCode.RequestedTypeNotSupported, 
 				                                                  "Поддерживаемые типы: [" + string.Join("]; [", CreatableTypes.Select(i => i.FullName)) + "].");
 
 			// This base attempt never produces an instance. Its only product is the exception that
@@ -93,7 +93,7 @@ namespace LorreNor.Catalog
 				// one.
 				exception = new ItemFactoryException(GetAddress(), 
 				                                     typeToBuild, 
-				                                     ItemFactoryErrorCode.InvalidParameters, 
+				                                     ItemFactoryErrorCode.InvalidArguments, 
 				                                     "Задано неверное количество аргументов: [" + numberOfAruments + "]. Ожидается единственный аргумент типа [" + typeof(T).FullName + "].");
 
 				value = defaultValue;
@@ -107,7 +107,7 @@ namespace LorreNor.Catalog
 			{
 				exception = new ItemFactoryException(GetAddress(), 
 				                                     typeToBuild, 
-				                                     ItemFactoryErrorCode.InvalidParameters, 
+				                                     ItemFactoryErrorCode.InvalidArguments, 
 				                                     "Задано неверное значение аргумента: [" + argument + "]. Ожидается единственный аргумент типа [" + typeof(T).FullName + "].");
 
 				value = defaultValue;
@@ -143,7 +143,7 @@ namespace LorreNor.Catalog
 			{
 				exception = new ItemFactoryException(GetAddress(), 
 				                                     typeToBuild, 
-				                                     ItemFactoryErrorCode.MissingService, 
+				                                     ItemFactoryErrorCode.RequiredServiceMissing, 
 				                                     "Отсутствующий сервис: [" + requestedType.FullName + "].");
 
 				service = null;
@@ -170,7 +170,7 @@ namespace LorreNor.Catalog
 			// no-extra-providers case produces.
 			exception = new ItemFactoryException(GetAddress(), 
 			                                     typeToBuild, 
-			                                     ItemFactoryErrorCode.MissingService, 
+			                                     ItemFactoryErrorCode.RequiredServiceMissing, 
 			                                     "Отсутствующий сервис: [" + requestedType.FullName + "].");
 
 			service = null;

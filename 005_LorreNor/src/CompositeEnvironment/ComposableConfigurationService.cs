@@ -11,7 +11,7 @@ namespace LorreNor.CompositeEnvironment
 	/// <summary>Представляет сервис, предоставляющий конфигурационные секции из конфигурационного файла.</summary>
 	[ComposablePart(typeof(IConfigurationSourceService))]
 	[PartCreationPolicy(CreationPolicy.Shared)]
-	[PartVisibilityPolicy(PartVisibilityPolicy.Shared)]
+	[PartVisibilityPolicy(PartVisibilityPolicy.Public)]
 	public class ComposableConfigurationService : IConfigurationSourceService
 	{
 		readonly IList<ConfigurationSection> configSections;

@@ -15,7 +15,7 @@ namespace LorreNor.CompositeEnvironment
     {
         public CompositeEnvironmentTypeCatalog()
             : base(
-                "CompositeEnvironmentUnit", GroupAspect.UnitPart, new List<TypeFactory>
+                "CompositeEnvironmentUnit", GroupAspect.Infra, new List<TypeFactory>
                 {
                     new TypeFactory<IConfigurationSourceService, ComposableConfigurationService>(),
                     new TypeFactory<IExceptionHandlingService, ExceptionHandlingService>(),

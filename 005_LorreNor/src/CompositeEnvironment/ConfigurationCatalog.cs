@@ -181,7 +181,7 @@ namespace LorreNor.CompositeEnvironment
 				metadata["ExportTypeIdentity"] = AttributedModelServices.GetTypeIdentity(type);
 				// Shared visibility means the container reuses one instance rather than creating a
 				// part per import.
-				metadata["VisibilityPolicy"] = PartVisibilityPolicy.Shared;
+				metadata["VisibilityPolicy"] = PartVisibilityPolicy.Public;
 				// The contract name is the type's full name, matching what an attributed import of
 				// that type expects.
 				return new ExportDefinition(type.FullName, metadata);
@@ -222,7 +222,7 @@ namespace LorreNor.CompositeEnvironment
 			{
 				var metadata = new Dictionary<string, object>();
 				metadata["ExportTypeIdentity"] = AttributedModelServices.GetTypeIdentity(type);
-				metadata["VisibilityPolicy"] = PartVisibilityPolicy.Shared;
+				metadata["VisibilityPolicy"] = PartVisibilityPolicy.Public;
 				return new ExportDefinition(type.FullName, metadata);
 			}
 		}
@@ -261,7 +261,7 @@ namespace LorreNor.CompositeEnvironment
 			{
 				var metadata = new Dictionary<string, object>();
 				metadata["ExportTypeIdentity"] = AttributedModelServices.GetTypeIdentity(type);
-				metadata["VisibilityPolicy"] = PartVisibilityPolicy.Shared;
+				metadata["VisibilityPolicy"] = PartVisibilityPolicy.Public;
 				return new ExportDefinition(type.FullName, metadata);
 			}
 		}

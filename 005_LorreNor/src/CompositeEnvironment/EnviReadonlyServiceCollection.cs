@@ -4,7 +4,6 @@ using System.Reflection;
 using System.ComponentModel.Composition;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Primitives;
-using LorreNor.Utils;
 using LorreNor.Shared;
 
 namespace LorreNor.CompositeEnvironment

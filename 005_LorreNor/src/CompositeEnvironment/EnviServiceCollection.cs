@@ -6,7 +6,6 @@ using System.ComponentModel.Composition;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.ComponentModel.Composition.Primitives;
-using LorreNor.Utils;
 using LorreNor.Shared;
 
 namespace LorreNor.CompositeEnvironment
@@ -382,7 +381,7 @@ namespace LorreNor.CompositeEnvironment
 			var exportTypeIdentity = AttributedModelServices.GetTypeIdentity(serviceType);
 			// ExportTypeIdentity is set so that typed imports of the contract match this export.
 			// The export is marked Shared.
-			var contractMetadata = new Dictionary<string, object> { { "ExportTypeIdentity", exportTypeIdentity }, { "VisibilityPolicy", PartVisibilityPolicy.Shared } };
+			var contractMetadata = new Dictionary<string, object> { { "ExportTypeIdentity", exportTypeIdentity }, { "VisibilityPolicy", PartVisibilityPolicy.Public } };
 			var contractDefinition = new ExportDefinition(contractName, contractMetadata);
 
 			var batch = new CompositionBatch();

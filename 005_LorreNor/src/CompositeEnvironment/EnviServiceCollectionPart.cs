@@ -71,7 +71,7 @@ namespace LorreNor.CompositeEnvironment
             var metadata = new Dictionary<string, object>()
             {
                 { CompositionConstants.ExportTypeIdentityMetadataName, identity },
-                { "VisibilityPolicy", PartVisibilityPolicy.OnlyToMe }
+                { "VisibilityPolicy", PartVisibilityPolicy.Protected }
             };
 
             this.exportDef = new ExportDefinition(contractName, metadata);

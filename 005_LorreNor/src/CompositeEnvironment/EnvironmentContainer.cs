@@ -71,17 +71,17 @@ namespace LorreNor.CompositeEnvironment
 			// itself.
 			var container = new EnvironmentContainer(environmentInfo, aggregateCatalog, exportProviders);
 			var  collection = new EnviServiceCollection(container);
-			var readOnlyCollection = new ReadonlyServiceCollectionAdapter(environmentInfo, collection, null);
+			var readOnlyCollection = new EnviReadonlyServiceCollection(container);
             var batch = new CompositionBatch();
 
-			AddExportedValue(batch, (IReadOnlyServiceCollection)readOnlyCollection, PartVisibilityPolicy.ReplaceImmediate);
-			AddExportedValue(batch, (IEnvironmentInfoService)container, PartVisibilityPolicy.ReplaceImmediate);
-			AddExportedValue(batch, (IServiceProvider)readOnlyCollection, PartVisibilityPolicy.ReplaceImmediate);
-			AddExportedValue(batch, (IBuilderService)collection, PartVisibilityPolicy.ReplaceImmediate);
+			AddExportedValue(batch, (IReadOnlyServiceCollection)readOnlyCollection, PartVisibilityPolicy.Virtual);
+			AddExportedValue(batch, (IEnvironmentInfoService)container, PartVisibilityPolicy.Virtual);
+			AddExportedValue(batch, (IServiceProvider)readOnlyCollection, PartVisibilityPolicy.Virtual);
+			AddExportedValue(batch, (IBuilderService)collection, PartVisibilityPolicy.Virtual);
             
             // Unshared keeps the container's export provider from being seen by child environments
             // that filter through GetExportsCore.
-            AddExportedValue(batch, (IExportProvider)container, PartVisibilityPolicy.Unshared);
+            AddExportedValue(batch, (IExportProvider)container, PartVisibilityPolicy.Protected);
 
             container.Compose(batch);
             // Parts are composed only after the batch, so any part that imports the core services
@@ -163,14 +163,14 @@ namespace LorreNor.CompositeEnvironment
                 PartVisibilityPolicy pvp = (PartVisibilityPolicy)visibilityPolicy;
                 switch (pvp)
                 {
-                    case PartVisibilityPolicy.Unshared:
+                    case PartVisibilityPolicy.Protected:
                         continue;
-                    case PartVisibilityPolicy.Share:
+                    case PartVisibilityPolicy.Public:
                         result.Add(export);
                         continue;
                     // A parent export is used only when no local export has the same contract
                     // name, so a local export replaces it.
-                    case PartVisibilityPolicy.ReplaceImmediate:
+                    case PartVisibilityPolicy.Virtual:
                         bool same = false;
                         // This inner scan over all exports makes the filter quadratic in the
                         // export count.

@@ -12,7 +12,7 @@ namespace LorreNor.CompositeEnvironment
     /// Предоставляет службу <see cref="IEnvironmentComposablePartLocator"/> являющиеся неизменяемым списоком фабрик каталогов.<br/>
     /// </summary>
     [ComposablePartAttribute(typeof(IEnvironmentComposablePartLocator))]
-    [PartVisibilityPolicyAttribute(PartVisibilityPolicy.ReplaceImmediate)]
+    [PartVisibilityPolicyAttribute(PartVisibilityPolicy.Virtual)]
     public sealed class EnvironmentService : IEnvironmentComposablePartLocator
     {
         public const String EnviConfigFileParam = "ConfigFile";

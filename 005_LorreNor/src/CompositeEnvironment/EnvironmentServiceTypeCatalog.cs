@@ -10,7 +10,7 @@ namespace LorreNor.CompositeEnvironment
     class EnvironmentServiceTypeCatalog : TypeCatalogBase
     {
         public EnvironmentServiceTypeCatalog() :
-            base("EnvironmentService", GroupAspect.UnitPart, new List<TypeFactory>
+            base("EnvironmentService", GroupAspect.Infra, new List<TypeFactory>
                                                   {
                                                       new TypeFactory<IEnvironmentComposablePartLocator,EnvironmentService>(),
                                                       new TypeFactory<IComposablePartCatalogProvider,AssemblyCatalogProvider>() ,

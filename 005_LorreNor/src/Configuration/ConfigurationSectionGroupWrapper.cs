@@ -1,4 +1,3 @@
-using LorreNor.Utils;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,4 +1,3 @@
-using LorreNor.Utils;
 
 namespace LorreNor.Configuration
 {

@@ -657,13 +657,13 @@ namespace LorreNor.ContinuousStateMachine
 			{
 				// Loading types is refused here. The error carries the item's address, so the
 				// caller can tell which container failed.
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.NotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			/// <inheritdoc />
 			public override object CreateTypeInstance(IServiceProvider environment, object[] arguments)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.NotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			public EntireStateMachineUnitsFactory(StateMachineUnitsProvider provider, int typeId)

@@ -1,6 +1,5 @@
 using System;
 using LorreNor.Security;
-using LorreNor.Services;
 using LorreNor.Catalog;
 
 namespace LorreNor.DistributedTasks

@@ -1,5 +1,6 @@
 #region Using directives
 
+using JetBrains.Annotations;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -124,7 +125,7 @@ namespace LorreNor.DistributedTasks
                 if (!this.isCompleted)
                     return ResultCode.WaitAsync;
 
-                return internalException == null ? ResultCode.Success : ResultCode.Error;
+                return internalException == null ? ResultCode.Success : ResultCode.Exception;
             }
         }
 

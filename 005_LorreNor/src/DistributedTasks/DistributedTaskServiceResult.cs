@@ -1,5 +1,6 @@
 #region Using directives
 
+using JetBrains.Annotations;
 using System;
 
 #endregion
@@ -45,7 +46,7 @@ namespace LorreNor.DistributedTasks
         /// <summary>
         /// Код результата.
         /// </summary>
-        public override ResultCode ResultCode { get { return exception == null ? ResultCode.Success : ResultCode.Error; } }
+        public override ResultCode ResultCode { get { return exception == null ? ResultCode.Success : ResultCode.Exception; } }
 
         /// <summary>
         /// Возвращает результат выполнения операции.

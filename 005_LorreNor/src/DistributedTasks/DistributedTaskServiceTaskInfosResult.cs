@@ -1,5 +1,6 @@
 namespace LorreNor.DistributedTasks
 {
+using JetBrains.Annotations;
     using System;
 
     /// <summary>
@@ -41,7 +42,7 @@ namespace LorreNor.DistributedTasks
         /// </summary>
         public override ResultCode ResultCode
         {
-            get { return this.exception == null ? ResultCode.Success : ResultCode.Error; }
+            get { return this.exception == null ? ResultCode.Success : ResultCode.Exception; }
         }
 
         /// <summary>

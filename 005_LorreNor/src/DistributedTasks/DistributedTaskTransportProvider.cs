@@ -1,5 +1,6 @@
 namespace LorreNor.DistributedTasks
 {
+using JetBrains.Annotations;
     using System;
     using System.Diagnostics;
     using Instrumentation;

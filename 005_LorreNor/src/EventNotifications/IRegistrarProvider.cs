@@ -1,5 +1,4 @@
 using System;
-using LorreNor.Utils;
 
 namespace LorreNor.EventNotifications
 {

@@ -97,7 +97,7 @@ namespace LorreNor.EventPubSub
                 if (localQueue.All(element => element.Value.EID != item.EID))
                     addingItems.Add(item);
 
-                if (item.Scope == EventScope.Global)
+                if (item.Scope == EventScope.GlobalTransitive)
                     OnNewEventPublished(item);
             }
 
@@ -166,7 +166,7 @@ namespace LorreNor.EventPubSub
 
                 var localEvents =
                     localQueue.Where(item => !item.Value.IsOverdueAt(DateTime.Now) &&
-                        item.Value.Scope == EventScope.Global &&
+                        item.Value.Scope.IsGlobal() &&
                         item.Key > existingInfo.LastLocalEventSent &&
                         item.Value.ServicesKeys.Contains(existingInfo.ServerEventPubSubServiceKey) == false);
 

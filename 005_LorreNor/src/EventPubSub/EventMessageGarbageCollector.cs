@@ -61,7 +61,7 @@ namespace LorreNor.EventPubSub
                 // times out. A timeout still leads to a cleanup pass.
                 WaitHandle.WaitAny(new[] { wakeupResetEvent, stopExecuteResetEvent }, automaticCleanupInterval);
                 var entry = instrumentationService.CreateProfilingEntry(TraceEventType.Information,
-                    3, "Core-EventPubSub-GC", 99);
+                    3, "Core-EventPubSub-GC", 99, "systemcatalog/csc/EventPubSub", SettingsRequirements.HasSettings);
 
                 entry.SetMessage("Работа сборщика мусора.");
                 try
@@ -83,7 +83,7 @@ namespace LorreNor.EventPubSub
                     // Only the numbers gathered by the strategies during this pass are removed.
                     queue.RemoveEvents(StrategyHelper.GetGarbageCollectingContext(context).GetCurrentlyMatchedNumbers().ToArray());
 
-                    instrumentationService.Write(entry, "systemcatalog/csc/EventPubSub", set => set.GetParameterOrDefault<bool>("garbagecollector"));
+                    instrumentationService.Write(entry);
                 }
                 catch (Exception exception)
                 {

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using LorreNor.Collections;
 using System.Linq;
 using System.Runtime.InteropServices;
 
@@ -35,7 +34,7 @@ namespace LorreNor.EventPubSub
         {
             // Same rule as EventScopeHelper.IsGlobal; a new global scope has to be added in both
             // places.
-            return eventMessage.Scope == EventScope.Global || eventMessage.Scope == EventScope.GlobalCallback;
+            return eventMessage.Scope == EventScope.GlobalTransitive || eventMessage.Scope == EventScope.GlobalNonTransitive;
         }
 
         /// <summary>

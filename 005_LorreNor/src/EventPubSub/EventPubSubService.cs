@@ -217,7 +217,7 @@ namespace LorreNor.EventPubSub
 
 			// Global and mixed scopes require an AttributeFilterGlobal, because GetGlobalFilters
 			// collects only filters of that type for the subscription provider.
-			if (((subscriberScope == EventScope.Global) || (subscriberScope == EventScope.Mixed)) && !(filter is AttributeFilterGlobal))
+			if (((subscriberScope == EventScope.GlobalTransitive) || (subscriberScope == EventScope.GlobalNonTransitive)) && !(filter is AttributeFilterGlobal))
 			{
 				throw new ArgumentException("Filter specified is not valid for scope specified!", "filter");
 			}
@@ -300,7 +300,7 @@ namespace LorreNor.EventPubSub
 					"subscriberType");
 			}
 
-			if (((subscriberScope == EventScope.Global) || (subscriberScope == EventScope.Mixed)) && !(filter is AttributeFilterGlobal))
+			if (((subscriberScope == EventScope.GlobalTransitive) || (subscriberScope == EventScope.GlobalNonTransitive)) && !(filter is AttributeFilterGlobal))
 			{
 				throw new ArgumentException("Filter specified is not valid for scope specified!", "filter");
 			}

@@ -10,14 +10,14 @@ namespace LorreNor.EventPubSub
         /// </summary>
         /// <param name="scope">Checked event scope.</param>
         /// <returns>
-        /// <b>True</b> if <paramref name="scope"/> is either <see cref="EventScope.Global"/> 
-        /// or <see cref="EventScope.GlobalCallback"/>; false otherwise.
+        /// <b>True</b> if <paramref name="scope"/> is either <see cref="EventScope.GlobalTransitive"/> 
+        /// or <see cref="EventScope.GlobalNonTransitive"/>; false otherwise.
         /// </returns>
         public static bool IsGlobal(this EventScope scope)
         {
-            // Both Global and GlobalCallback count as network-wide;
+            // Both GlobalTransitive and GlobalNonTransitive count as network-wide;
             // EventMessageHelper.IsGlobalEvent applies the same rule and must stay in step.
-            return scope == EventScope.Global || scope == EventScope.GlobalCallback;
+            return scope == EventScope.GlobalTransitive || scope == EventScope.GlobalNonTransitive;
         }
     }
 }

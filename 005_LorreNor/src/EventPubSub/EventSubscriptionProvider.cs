@@ -190,7 +190,7 @@ namespace LorreNor.EventPubSub
 				if (!processingInfo.Result && processingInfo.ExceptionOccured != null)
 				{
 					IStrategyChain strategyChain = ConfigurationHelper.GetExceptionHandlingStrategyChain(eventPubSubService.Configuration, eventPubSubService.StrategyChainService);
-					var exceptionHandlingContext = this.eventPubSubService.ExceptionHandlingService.CreateHandlingContext(processingInfo.ExceptionOccured, this.eventPubSubService.ServiceCollection);
+					var exceptionHandlingContext = this.eventPubSubService.ExceptionHandlingService.CreateHandlingContext(processingInfo.ExceptionOccured, this.eventPubSubService.ServiceCollection, this.eventPubSubService.ExceptionHandlingService.CreateHandlingHistory(), null);
 					((IExceptionHandlingInternalService)this.eventPubSubService.ExceptionHandlingService).HandleException(exceptionHandlingContext, strategyChain);
 
 					// The failure count is not reset here, so once it reaches the configured

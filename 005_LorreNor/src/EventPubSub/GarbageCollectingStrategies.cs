@@ -3,7 +3,6 @@ using System.Linq;
 using LorreNor.EventPubSub.Utils;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
-using LorreNor.Shared.ComponentModel;
 
 namespace LorreNor.EventPubSub
 {

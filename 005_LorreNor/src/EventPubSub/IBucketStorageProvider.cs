@@ -1,4 +1,3 @@
-using LorreNor.Utils;
 using System;
 
 namespace LorreNor.EventPubSub

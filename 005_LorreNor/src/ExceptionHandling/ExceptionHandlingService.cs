@@ -18,7 +18,7 @@ namespace LorreNor.ExceptionHandling
     [ComposablePart(typeof(IExceptionHandlingInternalService))]
     [ComposablePart(typeof(IExceptionHandlingService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.PerService)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
     public sealed class ExceptionHandlingService
         : IExceptionPolicy, IExceptionHandlingInternalService, IExceptionHandlingService
     {

@@ -71,23 +71,5 @@ namespace LorreNor.ExceptionHandling
         #endregion
     }
 
-    #region Internal use only
-
-    internal static class ExceptionHandlingContextHelpers
-    {
-        /// <summary>
-        /// Uses the strategy context directly when it implements the interface itself, and
-        /// otherwise falls back to As, which may yield null.
-        /// </summary>
-        public static IExceptionHandlingContext GetExceptionHandlingContext(this IStrategyContext context)
-        {
-            var exceptionHandlingContext = context as IExceptionHandlingContext;
-            if (exceptionHandlingContext != null) return exceptionHandlingContext;
-
-            IExceptionHandlingContext ehContext = context.As<IExceptionHandlingContext>();
-            return ehContext;
-        }
-    }
-    #endregion
 
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LorreNor.Catalog;
-using Zenmeza.MScript;
 
 namespace LorreNor.GenericHost
 {

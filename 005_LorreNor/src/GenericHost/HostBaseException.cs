@@ -1,5 +1,4 @@
 using System;
-using LorreNor.Utils;
 using System.Runtime.Serialization;
 
 namespace LorreNor.GenericHost

@@ -206,6 +206,13 @@ namespace LorreNor.GenericHost
                 get { return hostEngineService; }
             }
 
+            public object GetService(Type serviceType)
+            {
+                object service;
+                var services = hostEngineService?.ApplicationHostServices;
+                return services != null && services.TryGet(serviceType, out service) ? service : null;
+            }
+
             #endregion
 
             #region Высвобождение неуправляемых ресурсов

@@ -208,7 +208,7 @@ namespace LorreNor.GenericHost
             {
                 // The stage is static per domain, so a second engine in a domain that has not been
                 // torn down is refused.
-                if (stageSelector.Stage != HostEngineServiceStage.None && stageSelector.Stage != HostEngineServiceStage.TearDown)
+                if (stageSelector.Stage != HostEngineServiceStage.NotActivated && stageSelector.Stage != HostEngineServiceStage.DeActivated)
                 {
                     throw new EngineRepeatedActivationException("Ошибка активации логического хоста [" + this.hostSetup.HostName + "] в AppDomain [" + AppDomain.CurrentDomain.FriendlyName + "]. Данный AppDomain уже использован для создания хоста.");
                 }
@@ -223,7 +223,7 @@ namespace LorreNor.GenericHost
                     if (!this.TryToPickUpHostStatus(HostStatus.Built))
                         return;
 
-                    stageSelector.Stage = HostEngineServiceStage.Build;
+                    stageSelector.Stage = HostEngineServiceStage.Activated;
 
                     // The BuildUp chain receives the current (null) result and must return a new
                     // one; a null result means no application host was created.
@@ -278,7 +278,7 @@ namespace LorreNor.GenericHost
                     // a failure inside it leaves the stage at Build.
                     this.hostEventService.ApplyTypedStrategyEvent<ApplicationHostBuildUpResult>(loadProfilingEntry, this.buildUpResult.ServiceCollection, "ApplicationHost.Initialize", this.hostPolicyContainer, this.buildUpResult);
 
-                    stageSelector.Stage = HostEngineServiceStage.Initialize;
+                    stageSelector.Stage = HostEngineServiceStage.ApplicationHostReady;
 
                     loadProfilingEntry.CreateCheckpoint("ApplicationHost.Initialize", "Логический хост [" + this.hostSetup.HostName + "] инициализирован.");
 
@@ -322,7 +322,7 @@ namespace LorreNor.GenericHost
         {
             using (HostEngineServiceStageSelector stageSelector = HostEngineServiceStageSelector.CreateSelector())
             {
-                if (this.CurrentStage == HostEngineServiceStage.TearDown)
+                if (this.CurrentStage == HostEngineServiceStage.DeActivated)
                     throw new HostEngineServiceIsDeactivated();
 
                 IProfilingEntry unloadProfilingEntry = this.instrumentationService
@@ -358,7 +358,7 @@ namespace LorreNor.GenericHost
 
                         this.hostEventService.ApplyTypedStrategyEvent<ApplicationHostBuildUpResult>(unloadProfilingEntry, this.buildUpResult.ServiceCollection, "ApplicationHost.Deinitialize", this.hostPolicyContainer, this.buildUpResult);
 
-                        stageSelector.Stage = HostEngineServiceStage.Deinitialize;
+                        stageSelector.Stage = HostEngineServiceStage.ApplicationHostUnloaded;
 
                         unloadProfilingEntry.CreateCheckpoint("ApplicationHost.Deinitialize", "Логический хост [" + this.hostSetup.HostName + "] деинициализирован.");
                     }
@@ -368,7 +368,7 @@ namespace LorreNor.GenericHost
                         // application host's.
                         this.hostEventService.ApplyTypedStrategyEvent<ApplicationHostBuildUpResult>(unloadProfilingEntry, oldRootEnvi.ServiceCollection, "ApplicationHost.TearDown", this.hostPolicyContainer, this.buildUpResult);
 
-                        stageSelector.Stage = HostEngineServiceStage.TearDown;
+                        stageSelector.Stage = HostEngineServiceStage.DeActivated;
 
                         // The export provider is disposed only when a host instance was actually
                         // created.
@@ -436,7 +436,7 @@ namespace LorreNor.GenericHost
         {
             get
             {
-                if (this.CurrentStage == HostEngineServiceStage.TearDown)
+                if (this.CurrentStage == HostEngineServiceStage.DeActivated)
                     throw new HostEngineServiceIsDeactivated();
 
                 return this.publishedServices;
@@ -478,7 +478,7 @@ namespace LorreNor.GenericHost
 
             using (HostEngineServiceStageSelector.CreateSelector())
             {
-                if (this.CurrentStage == HostEngineServiceStage.TearDown)
+                if (this.CurrentStage == HostEngineServiceStage.DeActivated)
                     throw new HostEngineServiceIsDeactivated();
 
                 IProfilingEntry loadProfilingEntry = this.instrumentationService
@@ -533,7 +533,7 @@ namespace LorreNor.GenericHost
 
             using (HostEngineServiceStageSelector.CreateSelector())
             {
-                if (this.CurrentStage == HostEngineServiceStage.TearDown)
+                if (this.CurrentStage == HostEngineServiceStage.DeActivated)
                     throw new HostEngineServiceIsDeactivated();
 
                 HostEngineSetup childSetup = childEngine.EngineSetup;
@@ -597,7 +597,7 @@ namespace LorreNor.GenericHost
         }
         public ICollection<IHostEngineService> GetChildHostEngines()
         {
-            if (this.CurrentStage == HostEngineServiceStage.TearDown)
+            if (this.CurrentStage == HostEngineServiceStage.DeActivated)
                 throw new HostEngineServiceIsDeactivated();
 
             // Returns a snapshot, so callers may unload children while iterating over it.

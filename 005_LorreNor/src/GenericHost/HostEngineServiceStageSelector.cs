@@ -15,7 +15,7 @@ namespace LorreNor.GenericHost
         static HostEngineServiceStageSelector()
         {
             SyncRoot = new Object();
-            currentStage = HostEngineServiceStage.None;
+            currentStage = HostEngineServiceStage.NotActivated;
         }
 
         private HostEngineServiceStageSelector()
@@ -43,7 +43,7 @@ namespace LorreNor.GenericHost
 
                 // Rejects values outside the None to TearDown range, including undefined enum
                 // values.
-                if ((int)value < (int)HostEngineServiceStage.None || (int)value > (int)HostEngineServiceStage.TearDown)
+                if ((int)value < (int)HostEngineServiceStage.NotActivated || (int)value > (int)HostEngineServiceStage.DeActivated)
                     throw new ArgumentOutOfRangeException("value");
 
                 currentStage = value;

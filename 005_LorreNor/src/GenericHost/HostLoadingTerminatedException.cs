@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using LorreNor.Utils;
 using System.Runtime.Serialization;
 
 namespace LorreNor.GenericHost

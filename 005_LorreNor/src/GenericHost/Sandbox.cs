@@ -10,9 +10,6 @@ using LorreNor.Exceptions;
 using LorreNor.Configuration;
 using LorreNor.GenericPlatform;
 using LorreNor.Catalog;
-using LorreNor.Collections.ReadOnly;
-using Zenmeza.Corlibrary.Core.Shared;
-using Zenmeza.CorLib.ServiceLocator;
 
 namespace LorreNor.GenericHost {
     /// <summary>

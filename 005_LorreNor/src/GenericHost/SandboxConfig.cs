@@ -1,5 +1,4 @@
 using System;
-using LorreNor.Collections;
 using LorreNor.Shared;
 using System.Collections.Concurrent;
 using LorreNor.Catalog;
@@ -8,7 +7,6 @@ using LorreNor.Exceptions;
 using System.Diagnostics;
 using System.Runtime.ExceptionServices;
 using LorreNor.GenericPlatform;
-using Zenmeza.CorLib.ServiceLocator;
 
 namespace LorreNor.GenericHost {
     /// <summary>

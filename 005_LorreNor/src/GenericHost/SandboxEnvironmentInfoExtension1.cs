@@ -1,5 +1,3 @@
-using Zenmeza.CorLib.ServiceLocator;
-using Zenmeza.MScript.Implementation;
 using System;
 
 namespace LorreNor.GenericHost

@@ -11,11 +11,11 @@ using LorreNor.Catalog;
 using LorreNor.GenericHost;
 using LorreNor.GenericPlatform.Communication;
 using LorreNor.Shared;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 using Zenmeza.Net;
 
-using UniversalPlatform.SharedConfig;
+using SharedConfig;
 
 namespace LorreNor.GenericPlatform
 {

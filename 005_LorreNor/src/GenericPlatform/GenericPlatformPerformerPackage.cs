@@ -4,7 +4,6 @@ using System.Linq;
 
 using LorreNor.Catalog;
 using LorreNor.GenericHost;
-using LorreNor.Utils;
 
 namespace LorreNor.GenericPlatform
 {

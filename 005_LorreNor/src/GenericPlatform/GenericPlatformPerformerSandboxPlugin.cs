@@ -5,7 +5,6 @@ using LorreNor.Catalog;
 using LorreNor.Configuration;
 using LorreNor.GenericHost;
 using LorreNor.Instrumentation;
-using LorreNor.Utils;
 
 namespace LorreNor.GenericPlatform
 {

@@ -12,7 +12,7 @@ using LorreNor.GenericPlatform.Communication;
 using LorreNor.GenericPlatform.GenericServiceModel;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using CorLib.GenericWebServices;
 
 namespace LorreNor.GenericPlatform

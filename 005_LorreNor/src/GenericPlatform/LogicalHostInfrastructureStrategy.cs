@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using LorreNor.Configuration;
 using LorreNor.Instrumentation;
-using LorreNor.Utils;
 using System.Configuration;
 
 namespace LorreNor.GenericPlatform

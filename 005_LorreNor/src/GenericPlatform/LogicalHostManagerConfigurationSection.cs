@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using LorreNor.Configuration;
 using LorreNor.Instrumentation;
-using LorreNor.Utils;
 
 namespace LorreNor.GenericPlatform
 {

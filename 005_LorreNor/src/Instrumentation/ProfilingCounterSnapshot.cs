@@ -1,5 +1,5 @@
 using System;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.Instrumentation
 {

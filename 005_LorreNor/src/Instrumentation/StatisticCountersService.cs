@@ -14,7 +14,7 @@ using LorreNor.Instrumentation;
 using LorreNor.LifetimeMonitoring;
 using LorreNor.RealtimeMonitoring;
 using LorreNor.Shared;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using LorreNor.Shared.Threading.Tasks;
 using UniversalPlatform.Profiling;
 
@@ -256,7 +256,7 @@ namespace LorreNor.Instrumentation
             /// <summary>
             /// Reference loops in command results are skipped rather than failing serialisation.
             /// </summary>
-            private static readonly JsonSerializer JsonSerializer = LorreNor.Shared.Json.JsonSerializer.Create(new JsonSerializerSettings()
+            private static readonly JsonSerializer JsonSerializer = Newtonsoft.Json.JsonSerializer.Create(new JsonSerializerSettings()
             {
                 ReferenceLoopHandling = ReferenceLoopHandling.Ignore
             });

@@ -35,7 +35,7 @@ namespace LorreNor.Management
 
          hostController.SendRequest(
             new HostingRequest(
-               HostingOperation.Shutdown,
+               HostingOperation.ShutDown,
                managementCommand == null ? "ManagementCommand" : managementCommand.Value));
 
          return true;

@@ -11,7 +11,7 @@ using LorreNor.Configuration;
 using LorreNor.GenericHost;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.RealtimeMonitoring
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using LorreNor.Instrumentation;
+using UniversalPlatform.LogFormatter;
 
 namespace LorreNor.RealtimeMonitoring
 {

@@ -13,7 +13,7 @@ using System.Xml;
 using LorreNor.Instrumentation;
 using LorreNor.Management;
 using LorreNor.RealtimeMonitor.Settings;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.RealtimeMonitoring
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Xml;
 using LorreNor.GenericHost;
+using UniversalPlatform.LogFormatter;
 
 namespace LorreNor.RealtimeMonitoring
 {

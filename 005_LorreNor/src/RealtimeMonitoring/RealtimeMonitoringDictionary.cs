@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using LorreNor.Instrumentation;
+using UniversalPlatform.LogFormatter;
 
 namespace LorreNor.RealtimeMonitoring
 {

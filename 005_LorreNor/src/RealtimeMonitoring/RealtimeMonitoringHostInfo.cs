@@ -8,6 +8,7 @@ namespace LorreNor.RealtimeMonitoring
 
     using LorreNor.GenericHost;
     using LorreNor.Instrumentation;
+    using UniversalPlatform.LogFormatter;
 
     /// <summary>
     ///   Implementation class for profiling record that captures generic host envelope.

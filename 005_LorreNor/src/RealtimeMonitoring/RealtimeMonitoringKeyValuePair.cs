@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Xml;
 using LorreNor.Instrumentation;
+using UniversalPlatform.LogFormatter;
 
 namespace LorreNor.RealtimeMonitoring
 {

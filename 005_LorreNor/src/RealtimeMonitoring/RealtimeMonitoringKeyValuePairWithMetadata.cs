@@ -1,4 +1,5 @@
 using LorreNor.Instrumentation;
+using UniversalPlatform.LogFormatter;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LorreNor.Instrumentation;
+using UniversalPlatform.LogFormatter;
 using System.Xml;
 
 namespace LorreNor.RealtimeMonitoring

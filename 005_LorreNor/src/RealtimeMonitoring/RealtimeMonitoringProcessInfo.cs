@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml;
 using System.Collections.Generic;
 using LorreNor.Instrumentation;
+using UniversalPlatform.LogFormatter;
 using LorreNor.Shared.TorrilioApplication;
 
 namespace LorreNor.RealtimeMonitoring

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using LorreNor.Instrumentation;
+using UniversalPlatform.LogFormatter;
 
 namespace LorreNor.RealtimeMonitoring
 {

@@ -16,7 +16,7 @@ using LorreNor.Instrumentation;
 using LorreNor.LifetimeMonitoring;
 using LorreNor.RealtimeMonitor.Settings;
 using LorreNor.Shared;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using UniversalPlatform.LogFormatter;
 
 namespace LorreNor.RealtimeMonitoring

@@ -1,6 +1,4 @@
 using LorreNor.Shared;
-using GalveBex.CacheInfrastructure;
-using GalveBex.CacheInfrastructure.Panels;
 
 namespace LorreNor.ReportGenerator
 {

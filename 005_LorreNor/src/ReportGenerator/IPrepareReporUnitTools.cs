@@ -2,8 +2,6 @@ using LorreNor.Instrumentation;
 using LorreNor.Shared;
 using System;
 using System.Collections.Generic;
-using GalveBex.CacheInfrastructure;
-using UniversalPlatform.ObjectStorage.Connection;
 
 namespace LorreNor.ReportGenerator
 {

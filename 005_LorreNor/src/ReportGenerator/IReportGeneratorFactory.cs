@@ -3,7 +3,6 @@ using LorreNor.Shared;
 using System;
 using System.IO;
 using GalveBex.BlobInfrastructure;
-using GalveBex.CacheInfrastructure;
 
 namespace LorreNor.ReportGenerator
 {

@@ -1,9 +1,7 @@
-using ContentBlock.Reflection;
 using System;
 using System.IO;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using GalveBex.ServiceInfrastructure;
 
 namespace LorreNor.ReportGenerator
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GalveBex.BlobInfrastructure;
-using GalveBex.CacheInfrastructure;
 
 namespace LorreNor.ReportGenerator
 {

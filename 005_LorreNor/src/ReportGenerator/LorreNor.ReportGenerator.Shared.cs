@@ -5,8 +5,6 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using GalveBex.BlobInfrastructure;
-using GalveBex.CacheInfrastructure;
-using GalveBex.ServiceInfrastructure;
 
 namespace LorreNor.ReportGenerator
 {

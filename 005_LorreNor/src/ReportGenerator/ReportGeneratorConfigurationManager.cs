@@ -8,7 +8,6 @@ using LorreNor.Catalog;
 using LorreNor.Instrumentation;
 using LorreNor.ReportGenerator.ClientFactory.XamlConfiguration;
 using LorreNor.ReportGenerator.ServerFactory.XamlConfiguration;
-using LorreNor.Reporting;
 using LorreNor.Shared;
 
 namespace LorreNor.ReportGenerator

@@ -43,8 +43,6 @@ namespace LorreNor.SecurityAudit
             string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
             // A fresh id is made on every call, so two metadata objects built from the same source
             // never share an id.
-            metadata.Add("id", Guid.NewGuid().ToString("D"));
-            metadata.Add("et", unixTime);
             return metadata;
         }
     }
@@ -60,12 +58,9 @@ namespace LorreNor.SecurityAudit
 
         public AuditMetadata ToAuditMetadata()
         {
-            var metadata = new AuditMetadata(SourceType);
+            var metadata = new AuditMetadata(SourceType, EventType);
             string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
-            metadata.Add("id", Guid.NewGuid().ToString("D"));
             // "ot" holds the event type; EventTik adds "en" for the event name.
-            metadata.Add("ot", EventType);
-            metadata.Add("et", unixTime);
             return metadata;
         }
     }
@@ -82,12 +77,8 @@ namespace LorreNor.SecurityAudit
 
         public AuditMetadata ToAuditMetadata()
         {
-            var metadata = new AuditMetadata(SourceType);
+            var metadata = new AuditMetadata(SourceType, EventType, EventName, string.Empty, string.Empty);
             string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
-            metadata.Add("id", Guid.NewGuid().ToString("D"));
-            metadata.Add("ot", EventType);
-            metadata.Add("en", EventName);
-            metadata.Add("et", unixTime);
             return metadata;
         }
     }

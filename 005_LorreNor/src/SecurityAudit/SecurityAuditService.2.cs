@@ -11,6 +11,7 @@ namespace LorreNor.SecurityAudit
         private sealed class Entry<TSource> : AuditService.Entry
         {
             private readonly ISecurityAuditService securityAuditService;
+            private readonly string sourceType = typeof(TSource).FullName;
 
             /// <summary>
             /// Инициализирует экземпляр класса SecurityAuditService.Entry
@@ -47,7 +48,7 @@ namespace LorreNor.SecurityAudit
                 // Filled in by ShouldWrite; it may still be null afterwards, hence the null checks
                 // further down.
                 AuditEventSettings settings = default(AuditEventSettings);
-                if (!securityAuditService.ShouldWrite(sourceType, entryInfo.SourceName, entryInfo.EventName, sandboxDomainName, sandboxDomainDisplayName, ref settings))
+                if (!securityAuditService.ShouldWrite(sourceType, entryInfo.SourceName, entryInfo.EventName, sandboxDomainName, sandboxDomainDisplayName, out settings))
                 {
                     // A suppressed event still counts as handled, so the caller sees success.
                     return true;

@@ -16,7 +16,7 @@ using AuditMetadata = LorreNor.Instrumentation.AuditMetadata;
 using LorreNor.Security;
 using LorreNor.Security.SecurityLogger;
 using UniversalPlatform.Profiling;
-using UniversalPlatform.SharedConfig;
+using SharedConfig;
 
 namespace LorreNor.SecurityAudit
 {
@@ -297,7 +297,7 @@ namespace LorreNor.SecurityAudit
 				{
 					this.logController = LogInfrastructure.RegisterLog(
 						ProfilingLogControllerFactory.Security(), null);
-					this.logController.RegisterEventController(AuditRecord.EventController, 1);
+					this.logController.RegisterEventController(Instrumentation.AuditRecord.EventController, 1);
 					this.logController.RegisterEventController(AuthorizeAuditRecord.EventController, 2);
 					this.logController.RegisterEventController(AuditMetadata.EventController, 3);
 					this.logController.RegisterEventController(SecurityLoggerAuditRecord.EventController, 4);
@@ -429,7 +429,7 @@ namespace LorreNor.SecurityAudit
 				throw new InvalidOperationException("Не удалось получить хранилище конфигурации приложения '" + this.applicationName + "' версии '" + this.applicationVersion + "'");
 
 			ActiveConfiguration configuration = default(ActiveConfiguration);
-			if (!storage.TryGetActiveConfiguration(ref configuration))
+			if (!storage.TryGetActiveConfiguration(out configuration))
 				throw new InvalidOperationException("Не удалось получить действующую конфигурацию приложения '" + this.applicationName + "' версии '" + this.applicationVersion + "'");
 
 			var newSecureConfiguration = LoadSecureProfilingSettingsPath(configuration);
@@ -655,10 +655,10 @@ namespace LorreNor.SecurityAudit
 		{
 			try
 			{
-				var serializer = new LorreNor.Shared.Json.JsonSerializer();
+				var serializer = new Newtonsoft.Json.JsonSerializer();
 				using (var stream = activeConfiguration.OpenProfile(fileName))
 				using (var sr = new StreamReader(stream))
-				using (var reader = new LorreNor.Shared.Json.JsonTextReader(sr))
+				using (var reader = new Newtonsoft.Json.JsonTextReader(sr))
 				{
 					var configuration = serializer.Deserialize<T>(reader);
 					return configuration;

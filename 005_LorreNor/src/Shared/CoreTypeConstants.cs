@@ -23,7 +23,7 @@ namespace LorreNor.Shared
 		public static readonly Type TypeOfByteArray = typeof(byte[]);
 		public static readonly Type TypeOfStream = typeof(Stream);
 
-		public static readonly Type TypeOfConfiguration = typeof(Configuration);
+		public static readonly Type TypeOfConfiguration = typeof(System.Configuration.Configuration);
 		public static readonly Type TypeOfConfigurationSection = typeof(ConfigurationSection);
 
 		public static readonly Type TypeOfIServiceCollection = typeof(IServiceCollection);

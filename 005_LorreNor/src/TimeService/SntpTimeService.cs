@@ -20,7 +20,7 @@ namespace LorreNor.TimeService
     [ComposablePart(typeof(ITimeService))]
     [ComposablePart(typeof(SntpTimeService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.KernelOnly)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
     public sealed class SntpTimeService : TimeService, IDisposable
     {
         /// <summary>

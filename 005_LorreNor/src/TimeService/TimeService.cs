@@ -3,6 +3,7 @@ namespace LorreNor.TimeService
     using System;
     using System.ComponentModel.Composition;
     using System.Diagnostics;
+    using System.Linq;
 
     using LorreNor.CompositeEnvironment;
 
@@ -12,13 +13,13 @@ namespace LorreNor.TimeService
     /// <requirement id="UP-A7F897F6150642FA895A916211BA44B2" type="Функциональный" priority="Обычный">Получение конфигурации.</requirement>
     [ComposablePart(typeof(ITimeService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.KernelOnly)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
     public class TimeService : ITimeService
     {
         /// <summary>
         /// Часовой пояс для работы с запросами пользователя.
         /// </summary>
-        private readonly TimeZoneInfo moscowTimeZoneInfo = TimeZoneInfo.FindSystemTimeZoneById("Russian Standard Time");
+        private readonly TimeZoneInfo moscowTimeZoneInfo = TimeZoneInfo.GetSystemTimeZones().FirstOrDefault(z => z.Id == "Russian Standard Time" || z.Id == "Europe/Moscow") ?? TimeZoneInfo.FindSystemTimeZoneById("Russian Standard Time");
 
         /// <summary>
         /// The frequency.

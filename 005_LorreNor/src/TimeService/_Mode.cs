@@ -3,7 +3,7 @@ namespace LorreNor.TimeService
 	/// <summary>
 	/// Мод режима работы NTP сервера или клиента
 	/// </summary>
-	public enum _Mode
+	public enum Mode
 	{
 		/// <summary>
 		/// Активный симентричный.

@@ -34,7 +34,7 @@ namespace LorreNor.Xml
       {
          this.Parent = parent;
          this.elementInfo = elementInfo;
-         this.ReaderStatus = elementInfo.IsEmpty ? XmlReaderNodeType.EndElement : XmlReaderNodeType.Element;
+         this.ReaderStatus = elementInfo.IsEmpty ? XmlReaderNodeType.EndElement : XmlReaderNodeType.StartElement;
       }
 
       /// <summary>

@@ -162,7 +162,7 @@ namespace LorreNor.Xml
             }
          }
 
-         return this.element.ReaderStatus != XmlReaderNodeType.None;
+         return this.element.ReaderStatus != XmlReaderNodeType.EndDocument;
       }
 
       /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 
@@ -16,12 +17,12 @@ namespace LorreNor.ProcessFlow
         /// </summary>
         /// <param name="name">Наименование политики.</param>
         /// <exception cref="ArgumentNullException">Если параметр <paramref name="name"/> равен null или пуст.</exception>
-        protected Policy(String name)
+        protected Policy(String policyName)
         {
             // Name has a private setter and is set only here, so every policy always has a
             // non-empty name; whitespace-only names are still accepted.
-            if (String.IsNullOrEmpty(name)) throw new ArgumentNullException("name");
-            Name = name;
+            if (String.IsNullOrEmpty(policyName)) throw new ArgumentNullException("policyName");
+            Name = policyName;
         }
         /// <summary>
         /// Наименование политики.
@@ -70,6 +71,37 @@ namespace LorreNor.ProcessFlow
         /// </summary>
         /// <param name="ownerElement">Элемент бизнес-процесса, которому пренадлежит политика.</param>
         /// <param name="exList">Список ошибок.</param>
+        /// <summary>
+        /// Whether the policy may be set on the element: every attribute of the type's
+        /// [ProcessFlowPolicy] filter must match ("type" is the element kind, other names are element
+        /// properties); no filter means any element.
+        /// </summary>
+        public virtual bool IsValidFor(MetadataElement element)
+        {
+            if (element == null) throw new ArgumentNullException("element");
+            var attribute = (ProcessFlowPolicyAttribute)Attribute.GetCustomAttribute(GetType(), typeof(ProcessFlowPolicyAttribute));
+            if (attribute == null || String.IsNullOrWhiteSpace(attribute.Filter)) return true;
+            var filter = PolicyFilter.Parse(attribute.Filter);
+            foreach (var attributeName in filter.AttributeNames)
+            {
+                string value;
+                if (attributeName == "type")
+                    value = element is ModelElement ? ((ModelElement)element).ElementType.ToString() : element.GetType().Name;
+                else
+                {
+                    Property property;
+                    value = element.Properties.TryGetValue(attributeName, out property) && property.Value != null ? property.Value.ToString() : null;
+                    if (value == null)
+                    {
+                        var p = element.Properties.Keys.FirstOrDefault(k => String.Equals(k, attributeName, StringComparison.OrdinalIgnoreCase));
+                        value = p != null && element.Properties[p].Value != null ? element.Properties[p].Value.ToString() : null;
+                    }
+                }
+                if (value == null || !filter.CheckAttributeValue(attributeName, value, StringComparer.OrdinalIgnoreCase)) return false;
+            }
+            return true;
+        }
+
         public virtual void Validate(MetadataElement ownerElement, List<MetadataValidationException> exList)
         {
         }

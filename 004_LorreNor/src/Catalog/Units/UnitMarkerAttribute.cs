@@ -21,7 +21,7 @@ namespace LorreNor.Catalog.Units
         /// Инициализирует новый экземпляр класса <see cref="UnitMarkerAttribute"/>.
         /// </summary>
         internal UnitMarkerAttribute()
-            : base(isPackable: false)
+            : base(false)
         {
         }
 

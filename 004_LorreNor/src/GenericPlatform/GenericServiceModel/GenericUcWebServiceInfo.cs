@@ -34,9 +34,9 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 
         public bool IsDiscoverable { get; }
 
-        public IList<string> Sites { get; }
+        public override IList<string> Sites { get; }
 
-        public IList<string> Networks { get; }
+        public override IList<string> Networks { get; }
 
         /// <summary>
         /// Called by the formatter to restore an instance.

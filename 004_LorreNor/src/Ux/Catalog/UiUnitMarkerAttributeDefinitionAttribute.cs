@@ -15,7 +15,7 @@ namespace LorreNor.Ux.Catalog
 		/// The constructor is internal, so only this assembly can apply the attribute; base(false)
 		/// is passed to LogicalCatalogTypeAttribute.
 		/// </summary>
-		internal UiUnitMarkerAttributeDefinitionAttribute(string[] itemTypeNames)
+		internal UiUnitMarkerAttributeDefinitionAttribute(params string[] itemTypeNames)
 			: base(false)
 		{
 			// The array is stored by reference, not copied, so changes made by the caller show

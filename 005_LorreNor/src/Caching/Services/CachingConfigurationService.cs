@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.Diagnostics;
 using System.Linq;
-using LorreNor.Utils;
 using LorreNor.GenericHost.Configuration;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
@@ -20,7 +19,7 @@ namespace LorreNor.Caching.Services
     // ReSharper disable UnusedMember.Global
     [ComposablePart(typeof(ICachingConfigurationService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Inject)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Public)]
     public class CachingConfigurationService : ICachingConfigurationService
     // ReSharper restore UnusedMember.Global
     {

@@ -18,7 +18,7 @@ namespace LorreNor.Caching.Services
     [ComposablePart(typeof(ICachingService))]
 #pragma warning restore 612,618,1587
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Inject)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Public)]
     public sealed partial class CachingService : ICachingService, ICachingAspectService
     // ReSharper restore UnusedMember.Global
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LorreNor.Utils;
 using LorreNor.Shared;
 
 namespace LorreNor.Caching.Utility

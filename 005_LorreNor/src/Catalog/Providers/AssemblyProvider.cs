@@ -943,7 +943,7 @@ namespace LorreNor.Catalog.Providers
 
             public override Assembly CreateAssembly(bool reflectionOnly)
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfAssembly, ItemFactoryErrorCode.NotSupportedForCreationTypeError);
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfAssembly, ItemFactoryErrorCode.RequestedTypeNotSupported);
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 
-using LorreNor.Utils;
 using LorreNor.Validation;
 
 namespace LorreNor.Catalog.Providers

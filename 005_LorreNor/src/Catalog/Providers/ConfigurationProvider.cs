@@ -10,7 +10,6 @@ using LorreNor.Caching;
 using LorreNor.Catalog.Caching;
 using LorreNor.PygmyDatabase;
 using LorreNor.Shared;
-using LorreNor.Utils;
 using LorreNor.Validation;
 
 namespace LorreNor.Catalog.Providers
@@ -276,12 +275,12 @@ namespace LorreNor.Catalog.Providers
 
       public override System.Configuration.Configuration CreateConfiguration()
       {
-        throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfConfiguration, ItemFactoryErrorCode.TypeCreationNotSupported);
+        throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfConfiguration, ItemFactoryErrorCode.RequestedTypeNotSupported);
       }
 
       public override ConfigurationSection CreateSection(Type sectionType)
       {
-        throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfConfigurationSection, ItemFactoryErrorCode.TypeCreationNotSupported);
+        throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfConfigurationSection, ItemFactoryErrorCode.RequestedTypeNotSupported);
       }
     } // End of nested type: EntireConfigurationFactory
 

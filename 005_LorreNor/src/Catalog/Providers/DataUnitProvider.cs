@@ -10,7 +10,6 @@ namespace LorreNor.Catalog.Providers
 	using LorreNor.GenericPlatform.Entities;
 	using LorreNor.PygmyDatabase;
 	using LorreNor.Shared;
-	using LorreNor.Utils;
 	using LorreNor.Validation;
 	/// <summary>
 	/// Представляет поставщика опубликованных типов.
@@ -445,12 +444,12 @@ namespace LorreNor.Catalog.Providers
 
 			public override Type CreateCorrespondingType(bool reflectionOnly)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.InvalidUsage, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.InvalidArguments, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			public override object CreateTypeInstance(IServiceProvider environment, object[] arguments)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.InvalidUsage, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.InvalidArguments, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 		}
 		#endregion

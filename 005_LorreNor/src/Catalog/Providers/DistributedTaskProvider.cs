@@ -2692,7 +2692,7 @@ namespace LorreNor.Catalog.Providers
 			{
 				get
 				{
-					throw new ItemFactoryException(this.GetAddress(), typeof(IDistributedTaskServerExecutorDescriptor), ItemFactoryErrorCode.MethodIsNotSupported);
+					throw new ItemFactoryException(this.GetAddress(), typeof(IDistributedTaskServerExecutorDescriptor), ItemFactoryErrorCode.RequestedTypeNotSupported);
 				}
 			}
 
@@ -2703,7 +2703,7 @@ namespace LorreNor.Catalog.Providers
 			{
 				get
 				{
-					throw new ItemFactoryException(this.GetAddress(), typeof(IDistributedTaskClientExecutorDescriptor), ItemFactoryErrorCode.MethodIsNotSupported);
+					throw new ItemFactoryException(this.GetAddress(), typeof(IDistributedTaskClientExecutorDescriptor), ItemFactoryErrorCode.RequestedTypeNotSupported);
 				}
 			}
 
@@ -2745,7 +2745,7 @@ namespace LorreNor.Catalog.Providers
 			/// </param>
 			public override Type CreateCorrespondingType(bool reflectionOnly)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -2753,7 +2753,7 @@ namespace LorreNor.Catalog.Providers
 			/// </summary>
 			public override IDistributedTaskDefinitionDescriptor CreateDescriptor()
 			{
-				throw new ItemFactoryException(GetAddress(), TypeOfIDistributedTaskDefinitionDescriptor, ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), TypeOfIDistributedTaskDefinitionDescriptor, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -2761,7 +2761,7 @@ namespace LorreNor.Catalog.Providers
 			/// </summary>
 			public override DistributedTaskDefinitionBase CreateInstance()
 			{
-				throw new ItemFactoryException(GetAddress(), TypeOfDistributedTaskDefinitionBase, ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), TypeOfDistributedTaskDefinitionBase, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -2772,7 +2772,7 @@ namespace LorreNor.Catalog.Providers
 			/// </param>
 			public override DistributedTaskDefinitionBase CreateInstance(IServiceProvider serviceProvider)
 			{
-				throw new ItemFactoryException(GetAddress(), TypeOfDistributedTaskDefinitionBase, ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), TypeOfDistributedTaskDefinitionBase, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -2783,7 +2783,7 @@ namespace LorreNor.Catalog.Providers
 			/// </param>
 			public override DistributedTaskDefinitionBase CreateInstance(object[] parameters)
 			{
-				throw new ItemFactoryException(GetAddress(), TypeOfDistributedTaskDefinitionBase, ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), TypeOfDistributedTaskDefinitionBase, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -2792,7 +2792,7 @@ namespace LorreNor.Catalog.Providers
 			public override IEnumerable<IDistributedTaskChannelDescriptor> GetChannelDescriptors()
 			{
 				throw new ItemFactoryException(
-					GetAddress(), typeof(IEnumerable<IDistributedTaskChannelDescriptor>), ItemFactoryErrorCode.MethodIsNotSupported);
+					GetAddress(), typeof(IEnumerable<IDistributedTaskChannelDescriptor>), ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			protected override TypeProvider.ITypeFactory GetTypeFactory()
@@ -3501,7 +3501,7 @@ namespace LorreNor.Catalog.Providers
 			/// </param>
 			public override Type CreateCorrespondingType(bool reflectionOnly)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -3509,7 +3509,7 @@ namespace LorreNor.Catalog.Providers
 			/// </summary>
 			public override IDistributedTaskChannelDescriptor CreateDescriptor()
 			{
-				throw new ItemFactoryException(GetAddress(), TypeOfIDistributedTaskChannelDescriptor, ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), TypeOfIDistributedTaskChannelDescriptor, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -3518,7 +3518,7 @@ namespace LorreNor.Catalog.Providers
 			public override IEnumerable<IDistributedTaskDefinitionDescriptor> GetDefinitionDescriptors()
 			{
 				throw new ItemFactoryException(
-					GetAddress(), typeof(IEnumerable<IDistributedTaskDefinitionDescriptor>), ItemFactoryErrorCode.MethodIsNotSupported);
+					GetAddress(), typeof(IEnumerable<IDistributedTaskDefinitionDescriptor>), ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -3526,7 +3526,7 @@ namespace LorreNor.Catalog.Providers
 			/// </summary>
 			public override IDistributedTaskChannel CreateInstance()
 			{
-				throw new ItemFactoryException(GetAddress(), typeof(IDistributedTaskChannel), ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), typeof(IDistributedTaskChannel), ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -3537,7 +3537,7 @@ namespace LorreNor.Catalog.Providers
 			/// </param>
 			public override IDistributedTaskChannel CreateInstance(IServiceProvider serviceProvider)
 			{
-				throw new ItemFactoryException(GetAddress(), typeof(IDistributedTaskChannel), ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), typeof(IDistributedTaskChannel), ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			/// <summary>
@@ -3548,7 +3548,7 @@ namespace LorreNor.Catalog.Providers
 			/// </param>
 			public override IDistributedTaskChannel CreateInstance(object[] parameters)
 			{
-				throw new ItemFactoryException(GetAddress(), typeof(IDistributedTaskChannel), ItemFactoryErrorCode.MethodIsNotSupported);
+				throw new ItemFactoryException(GetAddress(), typeof(IDistributedTaskChannel), ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			protected override TypeProvider.ITypeFactory GetTypeFactory()

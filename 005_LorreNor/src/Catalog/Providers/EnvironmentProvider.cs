@@ -501,12 +501,12 @@ namespace LorreNor.Catalog.Providers
       {
         // Both creation methods are overridden to throw so that direct calls through
         // IEnvironmentFactory behave the same way as TryCreate, which refuses these types.
-        throw new ItemFactoryException(this.GetAddress(), LorreNor.Shared.CoreTypeConstants.TypeOfIServiceCollection, ItemFactoryErrorCode.NotCreatableType);
+        throw new ItemFactoryException(this.GetAddress(), LorreNor.Shared.CoreTypeConstants.TypeOfIServiceCollection, ItemFactoryErrorCode.RequestedTypeNotImplemented);
       }
 
       public override LorreNor.CompositeEnvironment.Configuration.EnvironmentSection CreateEnvironmentSection(IServiceProvider environment)
       {
-        throw new ItemFactoryException(this.GetAddress(), LorreNor.Shared.CoreTypeConstants.TypeOfEnvironmentSection, ItemFactoryErrorCode.NotCreatableType);
+        throw new ItemFactoryException(this.GetAddress(), LorreNor.Shared.CoreTypeConstants.TypeOfEnvironmentSection, ItemFactoryErrorCode.RequestedTypeNotImplemented);
       }
       #endregion EnvironmentFactory
     }

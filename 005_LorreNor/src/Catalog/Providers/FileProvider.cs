@@ -652,12 +652,12 @@ namespace LorreNor.Catalog.Providers
             /// </summary>
             public override Stream CreateStream()
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfStream, ItemFactoryErrorCode.UnsupportedItemFactoryType);
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfStream, ItemFactoryErrorCode.RequestedTypeNotSupported);
             }
 
             public override byte[] CreateBytes()
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfByteArray, ItemFactoryErrorCode.UnsupportedItemFactoryType);
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfByteArray, ItemFactoryErrorCode.RequestedTypeNotSupported);
             }
         }
 

@@ -886,7 +886,7 @@ namespace LorreNor.Catalog.Providers
 				throw new ItemFactoryException(
 					GetAddress(),
 					CoreTypeConstants.TypeOfObject,
-					ItemFactoryErrorCode.DomainSecurityRestriction,
+					ItemFactoryErrorCode.RequestedTypeNotSupported,
 					"Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
@@ -902,7 +902,7 @@ namespace LorreNor.Catalog.Providers
 				throw new ItemFactoryException(
 					GetAddress(),
 					CoreTypeConstants.TypeOfObject,
-					ItemFactoryErrorCode.DomainSecurityRestriction,
+					ItemFactoryErrorCode.RequestedTypeNotSupported,
 					"Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 		}

@@ -638,7 +638,7 @@ namespace LorreNor.Catalog.Providers
             {
                 // Always throws, because this factory type is meant for filtering only and must
                 // not produce site objects.
-                throw new ItemFactoryException(GetAddress(), typeof(GenericWebSite), ItemFactoryErrorCode.GenericItemFactoryError);
+                throw new ItemFactoryException(GetAddress(), typeof(GenericWebSite), ItemFactoryErrorCode.Undefined);
             }
 
             #endregion

@@ -567,7 +567,7 @@ namespace LorreNor.Catalog.Providers
                 // In the entire-catalog mode the managing type is not loaded, so both creation
                 // methods always throw with TypeIsNotSupported rather than returning a partial
                 // result.
-                throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.TypeIsNotSupported,
+                throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported,
                     "Создание заданного типа не поддерживается в среде полного каталога.");
             }
 
@@ -579,7 +579,7 @@ namespace LorreNor.Catalog.Providers
             /// <returns>Объект <see cref="Type"/>, представляющий заданный на фабрику обобщенный веб-прокси.</returns>
             public override object CreateTypeInstance(IServiceProvider environment, object[] arguments)
             {
-                throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.TypeIsNotSupported,
+                throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported,
                     "Создание заданного типа не поддерживается в среде полного каталога.");
             }
             #endregion

@@ -752,7 +752,7 @@ namespace LorreNor.Catalog.Providers
       {
         // The error address comes from GetAddress, which still resolves the catalog and domain
         // names for the row.
-        throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.OperationNotSupportedForAddress, "Создание заданного типа не поддерживается в среде полного каталога.");
+        throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
       }
 
       /// <summary>
@@ -765,7 +765,7 @@ namespace LorreNor.Catalog.Providers
       /// </returns>
       public override object CreateTypeInstance(IServiceProvider environment, object[] arguments)
       {
-        throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.OperationNotSupportedForAddress, "Создание заданного типа не поддерживается в среде полного каталога.");
+        throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
       }
     }
 

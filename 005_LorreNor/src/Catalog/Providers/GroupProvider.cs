@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LorreNor.Shared;
-using LorreNor.Utils;
 using LorreNor.Validation;
 
 namespace LorreNor.Catalog.Providers

@@ -2371,7 +2371,7 @@ namespace LorreNor.Catalog.Providers
 			{
 				// The Entire variant refuses to produce live templates and always throws, so code
 				// that holds IEventIdFactory must expect this exception.
-				throw new ItemFactoryException(this.GetAddress(), InstrumentationArtifactProvider.LogEntryTemplateType, ItemFactoryErrorCode.ProxyCantCreateObject);
+				throw new ItemFactoryException(this.GetAddress(), InstrumentationArtifactProvider.LogEntryTemplateType, ItemFactoryErrorCode.RequestedTypeNotImplemented);
 			}
 			#endregion
 		}
@@ -3572,7 +3572,7 @@ namespace LorreNor.Catalog.Providers
 			{
 				// The Entire variant never loads the counter type and always throws. ValidateIndex
 				// avoids this by building plain PerformanceCounterFactory instances.
-				throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.ProxyCantCreateObject);
+				throw new ItemFactoryException(this.GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.RequestedTypeNotImplemented);
 			}
 			#endregion
 		}

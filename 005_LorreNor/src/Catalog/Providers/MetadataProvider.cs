@@ -13,7 +13,6 @@ namespace LorreNor.Catalog.Providers
 
     using LorreNor.PygmyDatabase;
     using LorreNor.Shared;
-    using LorreNor.Utils;
     using LorreNor.Validation;
 
     /// <summary>
@@ -693,7 +692,7 @@ namespace LorreNor.Catalog.Providers
             /// </summary>
             public override object CreateMetadata()
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.TypeIsNotCreatableFromFactory);
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotImplemented);
             }
 
 

@@ -280,13 +280,13 @@ namespace LorreNor.Catalog.Providers
 
 			public override Type CreateCorrespondingType(bool reflectionOnly)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.OperationNotSupported);
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 
 			public override IPrepareReportActionDescriptor CreateDescriptor()
 			{
 				throw new ItemFactoryException(GetAddress(), TypeOfIPrepareReportActionDescriptor,
-					ItemFactoryErrorCode.OperationNotSupported);
+					ItemFactoryErrorCode.RequestedTypeNotSupported);
 			}
 		}
 

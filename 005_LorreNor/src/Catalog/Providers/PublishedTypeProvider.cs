@@ -282,12 +282,12 @@ namespace LorreNor.Catalog.Providers
 			/// </summary>
 			public override Type CreateCorrespondingType(bool reflectionOnly)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.NotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			public override object CreateTypeInstance(IServiceProvider environment, object[] arguments)
 			{
-				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.NotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			#endregion

@@ -11,7 +11,6 @@ namespace LorreNor.Catalog.Providers
     using LorreNor.GenericHost.Configuration;
     using LorreNor.PygmyDatabase;
     using LorreNor.Shared;
-    using LorreNor.Utils;
     using LorreNor.Validation;
 
     /// <summary>
@@ -605,7 +604,7 @@ namespace LorreNor.Catalog.Providers
             {
                 // Also prevents the base TryCreate path from building a chain, since TryCreate is
                 // overridden to skip it.
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfIStrategyChain, ItemFactoryErrorCode.TypeIsNotCreatableFromFactory);
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfIStrategyChain, ItemFactoryErrorCode.RequestedTypeNotImplemented);
             }
 
 

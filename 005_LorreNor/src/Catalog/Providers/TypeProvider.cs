@@ -2149,12 +2149,12 @@ namespace LorreNor.Catalog.Providers
 
             public override Type CreateCorrespondingType(bool reflectionOnly)
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.UnsupportedOperationInCurrentObjectModel);
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.RequestedTypeNotSupported);
             }
 
             public override object CreateTypeInstance(IServiceProvider environment, object[] arguments)
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.UnsupportedOperationInCurrentObjectModel);
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported);
             }
         }
     }

@@ -331,13 +331,13 @@ namespace LorreNor.Catalog.Providers
             {
                 // The entire catalog serves descriptors only. Type loading and instantiation
                 // always throw NotSupported here, including through IWebServiceTokenFactory.
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.NotSupported,
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported,
                     "Создание заданного типа не поддерживается в среде полного каталога.");
             }
 
             public override object CreateTypeInstance(IServiceProvider environment, object[] arguments)
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.NotSupported,
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.RequestedTypeNotSupported,
                     "Создание заданного типа не поддерживается в среде полного каталога.");
             }
 

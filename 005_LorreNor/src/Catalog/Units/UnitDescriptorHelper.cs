@@ -142,7 +142,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(typeToBuild, serviceProvider, arguments, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 			                               typeToBuild, 
-			                               ItemFactoryErrorCode.UnknownError, 
+			                               ItemFactoryErrorCode.Undefined, 
 			                               "Не удалось выполнить создание экземпляра запрошенного типа для юнита.", 
 			                               exception);
 		}
@@ -165,7 +165,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(typeToBuild, serviceProvider, null, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 			                               typeToBuild, 
-			                               ItemFactoryErrorCode.UnknownError, 
+			                               ItemFactoryErrorCode.Undefined, 
 			                               "Не удалось выполнить создание экземпляра запрошенного типа для юнита.", 
 			                               exception);
 		}
@@ -188,7 +188,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(typeToBuild, null, arguments, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 			                               typeToBuild, 
-			                               ItemFactoryErrorCode.UnknownError, 
+			                               ItemFactoryErrorCode.Undefined, 
 			                               "Не удалось выполнить создание экземпляра запрошенного типа для юнита.", 
 			                               exception);
 		}
@@ -213,7 +213,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(requestedType, serviceProvider, arguments, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 			                               requestedType, 
-			                               ItemFactoryErrorCode.UnknownError, 
+			                               ItemFactoryErrorCode.Undefined, 
 			                               "Не удалось выполнить создание экземпляра запрошенного типа для юнита.", 
 			                               exception);
 		}
@@ -235,7 +235,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(requestedType, serviceProvider, null, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 																		 requestedType, 
-																		 ItemFactoryErrorCode.UnknownError, 
+																		 ItemFactoryErrorCode.Undefined, 
 																		 "Не удалось выполнить создание экземпляра запрошенного типа для юнита.", 
 																		 exception);
 		}
@@ -257,7 +257,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(requestedType, null, arguments, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 			                               requestedType, 
-			                               ItemFactoryErrorCode.UnknownError, 
+			                               ItemFactoryErrorCode.Undefined, 
 			                               "Не удалось выполнить создание экземпляра запрошенного типа для юнита.", 
 			                               exception);
 		}
@@ -278,7 +278,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(typeToBuild, null, null, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 			                               typeToBuild, 
-			                               ItemFactoryErrorCode.UnknownError, 
+			                               ItemFactoryErrorCode.Undefined, 
 			                               "Не удалось выполнить создание экземпляра запрошенного типа для юнита.", 
 			                               exception);
 		}
@@ -299,7 +299,7 @@ namespace LorreNor.Catalog.Units
 			if (descriptor.TryCreateInstance(requestedType, null, null, out instance, out exception)) return instance;
 			throw new ItemFactoryException(descriptor.GetUnitAddress(), 
 			                               requestedType, 
-			                               ItemFactoryErrorCode.UnknownError, 
+			                               ItemFactoryErrorCode.Undefined, 
 			                               "Не удалось выполнить создание экземпляра запрошенного типа для юнита.",
 			                               exception);
 		}

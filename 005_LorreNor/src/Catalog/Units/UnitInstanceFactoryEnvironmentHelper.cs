@@ -43,7 +43,7 @@ namespace LorreNor.Catalog.Units
             // argument followed by extras still fails.
             if (arguments.Length > 1)
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        "Задано неверное количество аргументов для создания экземпляра: [" + arguments.Length + "]. " +
                                                        "Ожидается единственный аргумент типа [" + typeof(TArgument).AssemblyQualifiedName + "].");
                 return UnitFactoryArgumentsParseResult.InvalidArguments;
@@ -55,7 +55,7 @@ namespace LorreNor.Catalog.Units
             // TArgument is a reference or nullable type.
             if (!(arg0 is TArgument))
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        arg0 == null
                                                            ? "Задано неверное значение аргумента для создания экземпляра: [null]. " +
                                                              "Ожидается единственный аргумент типа [" + typeof(TArgument).AssemblyQualifiedName + "]."
@@ -113,7 +113,7 @@ namespace LorreNor.Catalog.Units
             // valid call.
             if (arguments.Length > 2)
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        "Задано неверное количество аргументов для создания экземпляра: [" + arguments.Length + "]. " +
                                                        "Ожидается максимум 2 аргумента типов: [" + typeof(TArgument1).AssemblyQualifiedName + "], [" + typeof(TArgument2).AssemblyQualifiedName + "].");
                 return UnitFactoryArgumentsParseResult.InvalidArguments;
@@ -124,7 +124,7 @@ namespace LorreNor.Catalog.Units
             // A null first argument fails here because "is" is false for null.
             if (!(arg0 is TArgument1))
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        arg0 == null
                                                            ? "Задано неверное значение аргумента 1 для создания экземпляра: [null]. " +
                                                              "Ожидается аргумент типа [" + typeof(TArgument1).AssemblyQualifiedName + "]."
@@ -151,7 +151,7 @@ namespace LorreNor.Catalog.Units
             // test.
             if (!(arg1 is TArgument2))
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        arg1 == null
                                                            ? "Задано неверное значение аргумента 2 для создания экземпляра: [null]. " +
                                                              "Ожидается аргумент типа [" + typeof(TArgument2).AssemblyQualifiedName + "]."
@@ -212,7 +212,7 @@ namespace LorreNor.Catalog.Units
             // three are all accepted.
             if (arguments.Length > 3)
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        "Задано неверное количество аргументов для создания экземпляра: [" + arguments.Length + "]. " +
                                                        "Ожидается максимум 3 аргумента типов: [" + typeof(TArgument1).AssemblyQualifiedName + "], [" + typeof(TArgument2).AssemblyQualifiedName + "], [" + typeof(TArgument3).AssemblyQualifiedName + "].");
                 return UnitFactoryArgumentsParseResult.InvalidArguments;
@@ -222,7 +222,7 @@ namespace LorreNor.Catalog.Units
 
             if (!(arg0 is TArgument1))
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        arg0 == null
                                                            ? "Задано неверное значение аргумента 1 для создания экземпляра: [null]. " +
                                                              "Ожидается аргумент типа [" + typeof(TArgument1).AssemblyQualifiedName + "]."
@@ -246,7 +246,7 @@ namespace LorreNor.Catalog.Units
 
             if (!(arg1 is TArgument2))
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        arg1 == null
                                                            ? "Задано неверное значение аргумента 2 для создания экземпляра: [null]. " +
                                                              "Ожидается аргумент типа [" + typeof(TArgument2).AssemblyQualifiedName + "]."
@@ -268,7 +268,7 @@ namespace LorreNor.Catalog.Units
 
             if (!(arg2 is TArgument3))
             {
-                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidWorkUnitArguments,
+                ex = new ItemFactoryException(envi.GetUnitAddress(), typeToBuild, ItemFactoryErrorCode.InvalidArguments,
                                                        arg2 == null
                                                            ? "Задано неверное значение аргумента 3 для создания экземпляра: [null]. " +
                                                              "Ожидается аргумент типа [" + typeof(TArgument3).AssemblyQualifiedName + "]."

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using LorreNor.Shared;
-using LorreNor.Utils;
 
 namespace LorreNor.CompositeEnvironment.Services
 {
@@ -11,7 +10,7 @@ namespace LorreNor.CompositeEnvironment.Services
     /// </summary>
     [ComposablePart(typeof(IProviderService))]
     [ComposablePart(typeof(IComposablePart))]
-    [PartVisibilityPolicy(PartVisibilityPolicy.OnlyToMe)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
     [PartCreationPolicy(CreationPolicy.Shared)]
     public class ComposableProviderService : ProviderService, IComposablePart, IDisposable
     {

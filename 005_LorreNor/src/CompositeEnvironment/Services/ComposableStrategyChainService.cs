@@ -5,7 +5,6 @@ using LorreNor.Configuration;
 using LorreNor.GenericHost.Configuration;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
-using LorreNor.Utils;
 
 namespace LorreNor.CompositeEnvironment.Services
 {
@@ -15,7 +14,7 @@ namespace LorreNor.CompositeEnvironment.Services
     [ComposablePart(typeof(IStrategyChainService))]
     [ComposablePart(typeof(IStrategyChainServiceEx))]
     [ComposablePart(typeof(IComposablePart))]
-    [PartVisibilityPolicy(PartVisibilityPolicy.OnlyToMe)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
     [PartCreationPolicy(CreationPolicy.Shared)]
     public class ComposableStrategyChainService : StrategyChainService, IStrategyChainServiceEx, IComposablePart, IDisposable
     {

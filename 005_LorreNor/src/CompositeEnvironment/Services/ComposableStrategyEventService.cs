@@ -4,13 +4,12 @@ using System.ComponentModel.Composition;
 using LorreNor.Configuration;
 using LorreNor.GenericHost.Configuration;
 using LorreNor.Shared;
-using LorreNor.Utils;
 
 namespace LorreNor.CompositeEnvironment.Services
 {
     [ComposablePart(typeof(IStrategyEventService))]
     [ComposablePart(typeof(IComposablePart))]
-    [PartVisibilityPolicy(PartVisibilityPolicy.OnlyToMe)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
     [PartCreationPolicy(CreationPolicy.Shared)]
     public class ComposableStrategyEventService : StrategyEventService, IComposablePart, IDisposable
     {

@@ -15,7 +15,7 @@ namespace LorreNor.CorLib.Bundle
         /// SecurityAuditService.Instance instead of creating a new object.
         /// </summary>
         public CorLibBundlePublishTypeFactories()
-            : base("", GroupAspect.Node, new TypeFactory[]
+            : base("", GroupAspect.Core, new TypeFactory[]
             {
                 new TypeFactory<IValidationResult, ValidationResult>("ValidationResult"),
 

@@ -1,7 +1,6 @@
 using System;
 using LorreNor.EventPubSub.Utils;
 using LorreNor.Shared;
-using LorreNor.Shared.ComponentModel;
 
 namespace LorreNor.EventPubSub.Utils
 {

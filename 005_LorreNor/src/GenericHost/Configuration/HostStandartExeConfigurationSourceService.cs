@@ -12,7 +12,7 @@ namespace LorreNor.GenericHost.Configuration
 	/// </summary>
 	[ComposablePart(typeof(IConfigurationSourceService))]
 	[PartCreationPolicy(CreationPolicy.Shared)]
-	[PartVisibilityPolicy(PartVisibilityPolicy.CurrentComposition)]
+	[PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
 	public sealed class HostStandartExeConfigurationSourceService : HostConfigurationSourceServiceBase
 	{
 		/// <summary>

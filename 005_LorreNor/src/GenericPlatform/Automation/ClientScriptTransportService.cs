@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using GalveBex.BlobInfrastructure;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using LorreNor.Shared;
 
 namespace LorreNor.GenericPlatform.Automation

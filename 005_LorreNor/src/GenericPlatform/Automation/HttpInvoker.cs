@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Net;
 using System.Runtime.Serialization;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using LorreNor.Shared;
 using System.IO;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LorreNor.GenericPlatform.Hosting.Internal;
 using LorreNor.Instrumentation;
-using LorreNor.Utils;
 using MScript;
 using MScript.Parser;
 using MScript.Runtime.ObjectModel;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using LorreNor.GenericPlatform.Hosting.Internal;
 using LorreNor.Instrumentation;
-using LorreNor.Utils;
 using MScript;
 using MScript.Runtime.ObjectModel;
 

@@ -1,4 +1,4 @@
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 using System;
 using System.IO;

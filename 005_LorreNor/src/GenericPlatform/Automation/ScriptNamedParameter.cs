@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.Serialization;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.GenericPlatform.Automation
 {

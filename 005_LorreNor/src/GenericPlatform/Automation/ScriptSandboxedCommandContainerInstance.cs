@@ -3,7 +3,6 @@ using System.Diagnostics;
 using LorreNor.GenericHost;
 using LorreNor.GenericPlatform;
 using LorreNor.GenericPlatform.Hosting.Internal;
-using LorreNor.Utils;
 
 namespace LorreNor.GenericPlatform.Automation
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 using System.Text;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.GenericPlatform.Automation
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.GenericPlatform.Automation
 {

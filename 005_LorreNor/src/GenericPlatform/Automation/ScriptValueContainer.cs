@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using System.IO;
 
 namespace LorreNor.GenericPlatform.Automation

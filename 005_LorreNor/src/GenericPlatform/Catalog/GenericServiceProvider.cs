@@ -1287,21 +1287,21 @@ namespace LorreNor.GenericPlatform.Catalog
 			public override Type CreateCorrespondingType()
 			{
 				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType,
-					ItemFactoryErrorCode.FactoryUnavailable, "Создание заданного типа не поддерживается в среде полного " +
+					ItemFactoryErrorCode.RequiredServiceMissing, "Создание заданного типа не поддерживается в среде полного " +
 					"каталога.");
 			}
 
 			public override bool TryCreateImplementationInstance(IServiceProvider environment, object[] parameters, out object instance)
 			{
 				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject,
-					ItemFactoryErrorCode.FactoryUnavailable, "Создание заданного типа не поддерживается в среде полного " +
+					ItemFactoryErrorCode.RequiredServiceMissing, "Создание заданного типа не поддерживается в среде полного " +
 					"каталога.");
 			}
 
 			public override bool TryCreateImplementationType(out Type implementationType)
 			{
 				throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType,
-					ItemFactoryErrorCode.FactoryUnavailable, "Создание заданного типа не поддерживается в среде полного " +
+					ItemFactoryErrorCode.RequiredServiceMissing, "Создание заданного типа не поддерживается в среде полного " +
 					"каталога.");
 			}
 

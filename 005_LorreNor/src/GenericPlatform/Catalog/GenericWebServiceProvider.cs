@@ -12,7 +12,6 @@ namespace LorreNor.GenericPlatform.Catalog
 	using LorreNor.GenericPlatform.GenericServiceModel;
 	using LorreNor.PygmyDatabase;
 	using LorreNor.Shared;
-	using LorreNor.Utils;
 	using LorreNor.Validation;
 
 	[CatalogProvider(Groups = new[] { GenericWebServiceContractsGroupName }, ItemTypes = new[] { GenericWebServiceContractItemTypeName }, BaseItemTypes = new[] { "Type" })]
@@ -1317,17 +1316,17 @@ namespace LorreNor.GenericPlatform.Catalog
 
 			public override Type CreateCorrespondingType()
 			{
-				throw new ItemFactoryException(this.GetAddress(), typeof(Type), ItemFactoryErrorCode.NotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(this.GetAddress(), typeof(Type), ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			public override bool TryCreateImplementationInstance(IServiceProvider environment, object[] parameters, out object instance)
 			{
-				throw new ItemFactoryException(this.GetAddress(), typeof(object), ItemFactoryErrorCode.NotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(this.GetAddress(), typeof(object), ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			public override bool TryCreateImplementationType(out Type implementationType)
 			{
-				throw new ItemFactoryException(this.GetAddress(), typeof(Type), ItemFactoryErrorCode.NotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+				throw new ItemFactoryException(this.GetAddress(), typeof(Type), ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
 			}
 
 			protected override TypeProvider.ITypeFactory GetContractTypeFactory()

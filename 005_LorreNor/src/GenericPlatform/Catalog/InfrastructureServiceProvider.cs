@@ -1166,7 +1166,7 @@ namespace LorreNor.GenericPlatform.Catalog
             }
             public override Type CreateCorrespondingType()
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.AbstractCatalogEnvironment, "Создание заданного типа не поддерживается в среде полного каталога.");
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EnvironmentMissing, "Создание заданного типа не поддерживается в среде полного каталога.");
             }
             /// <summary>
             /// Throws instead of returning false, so callers in the entire catalog cannot mistake
@@ -1174,11 +1174,11 @@ namespace LorreNor.GenericPlatform.Catalog
             /// </summary>
             public override bool TryCreateImplementationInstance(IServiceProvider environment, object[] parameters, out object instance)
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.AbstractCatalogEnvironment, "Создание заданного типа не поддерживается в среде полного каталога.");
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject, ItemFactoryErrorCode.EnvironmentMissing, "Создание заданного типа не поддерживается в среде полного каталога.");
             }
             public override bool TryCreateImplementationType(out Type implementationType)
             {
-                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.AbstractCatalogEnvironment, "Создание заданного типа не поддерживается в среде полного каталога.");
+                throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType, ItemFactoryErrorCode.EnvironmentMissing, "Создание заданного типа не поддерживается в среде полного каталога.");
             }
             /// <summary>
             /// Uses entire factories, which give names and domains without loading the type.

@@ -14,7 +14,6 @@ using LorreNor.PygmyDatabase;
 using LorreNor.Shared;
 using LorreNor.SyncPrimitives;
 using LorreNor.Update;
-using LorreNor.Utils;
 using LorreNor.Validation;
 
 
@@ -1057,14 +1056,14 @@ namespace LorreNor.GenericPlatform.Catalog
     			// The full catalog does not load runtime types, so both the type and instance
     			// creation paths are refused with MethodNotSupported.
     			throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfType,
-    				ItemFactoryErrorCode.MethodNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+    				ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
             }
     
     		/// <inheritdoc/>
             public override bool TryCreateInstance(IServiceProvider environment, object[] parameters, out object instance)
             {
     			throw new ItemFactoryException(GetAddress(), CoreTypeConstants.TypeOfObject,
-    				ItemFactoryErrorCode.MethodNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
+    				ItemFactoryErrorCode.RequestedTypeNotSupported, "Создание заданного типа не поддерживается в среде полного каталога.");
             }
 
 		    /// <summary>

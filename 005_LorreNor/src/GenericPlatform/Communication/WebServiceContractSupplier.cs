@@ -4,7 +4,7 @@ using System.Reflection;
 using System.ServiceModel.Web;
 using LorreNor.GenericPlatform.GenericServiceModel;
 using LorreNor.Instrumentation;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.GenericPlatform.Communication
 {

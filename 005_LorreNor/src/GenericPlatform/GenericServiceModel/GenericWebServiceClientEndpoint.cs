@@ -9,7 +9,7 @@ using System.Text;
 using System.Threading;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 
 namespace LorreNor.GenericPlatform.GenericServiceModel
 {

@@ -9,7 +9,7 @@ using System.Threading;
 using LorreNor.GenericPlatform;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using LorreNor.SharedStorage;
 using GalveBex.BlobInfrastructure;
 

@@ -4,7 +4,6 @@ namespace LorreNor.RealtimeMonitor.Settings
 	using System.Collections.Generic;
 	using System.Xml.Serialization;
 
-	using LorreNor.Utils;
 
 	/// <summary>
 	/// Holds three RoleSettings layers (base, role and host) plus a result code and texts.

@@ -1400,7 +1400,7 @@ namespace LorreNor.Ux.Catalog
 				throw new ItemFactoryException(
 					this.GetAddress(),
 					typeToBuild,
-					ItemFactoryErrorCode.ItemCatalogLoadingFailed,
+					ItemFactoryErrorCode.EnvironmentMissing,
 					"Создание экземпляров элементов пользовательского интерфейса не поддерживается в среде полного каталога."
 				);
 			}

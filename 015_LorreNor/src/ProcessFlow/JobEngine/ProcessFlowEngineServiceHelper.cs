@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LorreNor.ProcessFlow.Model;
-using LorreNor.ProcessFlow.Model.Enqueue;
 
 namespace LorreNor.ProcessFlow.JobEngine
 {

@@ -6,7 +6,6 @@ using System.Diagnostics.Contracts;
 using System.Threading;
 using System.Runtime.Caching;
 using LorreNor.Instrumentation;
-using LorreNor.Instrumentation.Verbose;
 using LorreNor.Caching.Utility;
 using LorreNor.Shared;
 

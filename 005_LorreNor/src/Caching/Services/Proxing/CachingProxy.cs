@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
-using LorreNor.Microkernel;
+using System.Runtime.Remoting;
 
 namespace LorreNor.Caching.Services.Proxing
 {
@@ -27,7 +27,7 @@ namespace LorreNor.Caching.Services.Proxing
         /// </summary>
         private readonly Dictionary<MethodBase, MethodCallCache> methodsCallCaches = new Dictionary<MethodBase, MethodCallCache>();
 
-        public CachingProxy(Type contractType, object proxiedObject, IEnumerable<MethodCacheSetup> methodsToCache)
+        internal CachingProxy(Type contractType, object proxiedObject, IEnumerable<MethodCacheSetup> methodsToCache, ICachingService cachingService)
             : base(contractType)
         {
             if(contractType == null)
@@ -41,6 +41,7 @@ namespace LorreNor.Caching.Services.Proxing
 
             this.contractType = contractType;
             this.proxiedObject = proxiedObject;
+            this.cachingService = cachingService ?? throw new ArgumentNullException("cachingService");
 
             foreach(MethodCacheSetup cacheSetup in methodsToCache)
             {

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using LorreNor.AttributeFilter;
+using Xunit;
+
+namespace LorreNor.Tests.Impl
+{
+	// AttributeFilter: subscription filters given as text select events by their attributes.
+	public class AttributeFilterTests
+	{
+		static IDictionary<string, object> Event(string kind, string region)
+		{
+			return new Dictionary<string, object> { { "Kind", kind }, { "Region", region } };
+		}
+
+		[Fact]
+		public void Text_filter_selects_events_by_their_attributes()
+		{
+			IAttributeFilter filter;
+			Assert.True(new AttributeFilterService().TryParse("[Kind] == \"Order\" && ([Region] == 'RU' || [Region] != \"KZ\")", out filter));
+
+			Assert.True(filter.Invoke(Event("Order", "RU")));
+			Assert.True(filter.Invoke(Event("Order", "BY")));
+			Assert.False(filter.Invoke(Event("Order", "KZ")));
+			Assert.False(filter.Invoke(Event("Invoice", "RU")));
+		}
+
+		[Fact]
+		public void Malformed_filter_text_is_rejected()
+		{
+			IAttributeFilter filter;
+			var service = new AttributeFilterService();
+			Assert.False(service.TryParse("[Kind] == ", out filter));
+			Assert.False(service.TryParse("[Kind] \"Order\"", out filter));
+			Assert.False(service.TryParse("([Kind] == 'Order'", out filter));
+			Assert.True(service.TryParse("ALL", out filter));
+			Assert.True(filter.Invoke(Event("Invoice", "KZ")));
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using LorreNor.Caching;
+using LorreNor.Caching.Providers;
+using LorreNor.Caching.Services.Proxing;
+using Xunit;
+
+namespace LorreNor.Tests.Impl
+{
+	// Caching: a caching proxy answers repeated calls with the same arguments from the in-memory cache.
+	public class CachingProxyTests
+	{
+		public interface IRates { decimal GetRate(string currency); }
+
+		sealed class Rates : IRates
+		{
+			public int Calls;
+			public decimal GetRate(string currency) { Calls++; return currency == "USD" ? 90m : 1m; }
+		}
+
+		sealed class NoServices : IServiceProvider { public object GetService(Type serviceType) { return null; } }
+
+		sealed class OneContextCachingService : ICachingService
+		{
+			private readonly ICacheContext context;
+			public OneContextCachingService(ICacheContext context) { this.context = context; }
+			public ICacheContext GetContext() { return context; }
+			public ICacheContext GetContext(string contextName) { return context; }
+		}
+
+		[Fact]
+		public void Proxy_calls_the_object_once_per_argument_set()
+		{
+			var context = ((ICachingProvider)new InMemoryCachingProvider(new NoServices()))
+				.InitializeContext("rates", new[] { new KeyValuePair<string, object>("CacheName", "test-rates") });
+			var target = new Rates();
+			var proxy = (IRates)new CachingProxy(typeof(IRates), target,
+				new[] { new MethodCacheSetup(typeof(IRates).GetMethod("GetRate"), "rates") },
+				new OneContextCachingService(context)).GetTransparentProxy();
+
+			Assert.Equal(90m, proxy.GetRate("USD"));
+			Assert.Equal(90m, proxy.GetRate("USD"));
+			Assert.Equal(1m, proxy.GetRate("EUR"));
+			Assert.Equal(2, target.Calls);
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using System.Data;
+using System.IO;
+using System.Threading;
+using ICSharpCode.SharpZipLib.Zip;
+using LorreNor.DataExporters;
+using Xunit;
+
+namespace LorreNor.Tests.Impl
+{
+	// DataExporters: a data reader exported as an OpenDocument spreadsheet (zip with content.xml).
+	public class OdsDataExporterTests
+	{
+		static string ReadEntry(byte[] document, string name)
+		{
+			using (var zip = new ZipFile(new MemoryStream(document)))
+			using (var reader = new StreamReader(zip.GetInputStream(zip.GetEntry(name))))
+				return reader.ReadToEnd();
+		}
+
+		[Fact]
+		public void Export_writes_rows_of_the_reader_into_the_named_sheet()
+		{
+			var table = new DataTable();
+			table.Columns.Add("Name", typeof(string));
+			table.Columns.Add("Count", typeof(int));
+			table.Rows.Add("Болты", 12);
+			table.Rows.Add("Гайки", 40);
+			var output = new MemoryStream();
+
+			using (var exporter = new OdsDataExporter(CancellationToken.None))
+				exporter.Export(output, table.CreateDataReader(), "Склад");
+
+			var document = output.ToArray();
+			Assert.Equal("application/vnd.oasis.opendocument.spreadsheet", ReadEntry(document, "mimetype"));
+			var content = ReadEntry(document, "content.xml");
+			Assert.Contains("Склад", content);
+			Assert.Contains("Болты", content);
+			Assert.Contains("Гайки", content);
+			Assert.Contains("40", content);
+		}
+	}
+}
