@@ -20,5 +20,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         {
             return new RecordSpVidReg();
         }
+
+        /// <summary>Вид регистрации по ключу (вызывающие читают его KodDok).</summary>
+        public new RecordSpVidReg GetRecordByKey(object key)
+        {
+            return (RecordSpVidReg)base.GetRecordByKey(key);
+        }
     }
 }

@@ -24,6 +24,9 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// </summary>
         public abstract DateTime AsDate { get; set; }
 
+        /// <summary>Значение поля как число (у FloatField — дробное, у прочих — через AsInt).</summary>
+        public virtual decimal AsFloat { get { return AsInt; } set { AsInt = (long)value; } }
+
         /// <summary>
         /// Поле со значением справочной даты (если заполнено, то при получении справочного значения будет использоваться это значение,
         /// в противном случае справочное значение будет браться по текущей дате

@@ -669,7 +669,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 Value = (decimal) value; 
             }
         }
-        public decimal AsFloat
+        public override decimal AsFloat
         {
             get
             {

@@ -12,7 +12,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     /// enumerator, so it has one shared cursor: nested loops over the same instance interfere.
     /// GetEnumerator resets that cursor.
     /// </summary>
-    public class LinkedTable<T> : FilteredTable, IEnumerable<T>, IEnumerator<T> where T : RecordRegObj
+    public class LinkedTable<T> : FilteredTable, IEnumerable<T>, IEnumerator<T>, ILinkedVid where T : RecordRegObj
     {
         private readonly DescTable _description;
         private readonly string _tablename;
@@ -60,6 +60,17 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         }
 
         public override CSRObject RootCSRObject { get; set; }
+
+        /// <summary>Число связанных записей.</summary>
+        public int Count => RecordCount();
+
+        /// <summary>Если вид связи берётся из поля vid родителя, переводит связанные записи на новый вид родителя nyVid.</summary>
+        public void ChangeVid(IntField vid, int nyVid)
+        {
+            if (FVid == vid)
+                foreach (var r in this.ToList())
+                    r.IdVidObj.Value = nyVid + FVidIncrement;
+        }
 
         public new T this[int index]
         {

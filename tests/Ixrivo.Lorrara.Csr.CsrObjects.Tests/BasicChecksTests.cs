@@ -7,10 +7,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
     {
         [Theory]
         [InlineData("7707083893", CheckInnTypeEnum.UInn, 0)]
-        [InlineData("7707083894", CheckInnTypeEnum.UInn, 4)]
+        [InlineData("7707083894", CheckInnTypeEnum.UInn, 8)]
         [InlineData("500100732259", CheckInnTypeEnum.FInn, 0)]
         [InlineData("500100732250", CheckInnTypeEnum.FInn, 4)]
-        [InlineData("77070838", CheckInnTypeEnum.UInn, 2)]
+        [InlineData("77070838", CheckInnTypeEnum.UInn, 3)]
+        [InlineData("7707083893", CheckInnTypeEnum.FInn, 7)]
         [InlineData("77070838A3", CheckInnTypeEnum.UInn, 3)]
         [InlineData("7707083893", CheckInnTypeEnum.IUInn, 5)]
         public void InnChecksum(string inn, CheckInnTypeEnum type, int code)

@@ -71,6 +71,9 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
             ul.OGRN.Value = "1027700132195";
             ul.INN.Value = "7707083893";
             ul.NameP.Value = "ООО \"РОМАШКА\" & К";
+            var adr = ul.Adr.AppendTyped();
+            adr.Adr.Indeks.Value = "101000";
+            adr.Contact.Telefon.Value = "4951234567";
             var ip = NewIP("500100732259", "304500116000157");
             gv.IP.Add(ip);
 
@@ -80,9 +83,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
             Assert.Equal("00123А", back.NumVx.Value);
             Assert.Equal("ООО \"РОМАШКА\" & К", back.UL[0].NameP.Value);
             Assert.Equal("ИВАНОВ", back.IP[0].FamFL.Value);
+            Assert.Equal("4951234567", back.UL[0].Adr[0].Contact.Telefon.Value);
             Assert.Equal(new DateTime(2020, 1, 1), back.IP[0].Status[0].DtStart.Value);
 
-            var copy = gv.DeepCopy<CSRObjectGVxod>();
+            CSRObjectGVxod copy = gv.DeepCopy();
             Assert.NotSame(gv, copy);
             Assert.Equal("7707083893", copy.UL[0].INN.Value);
             Assert.Equal("304500116000157", copy.IP[0].Status[0].OGRNIP.Value);

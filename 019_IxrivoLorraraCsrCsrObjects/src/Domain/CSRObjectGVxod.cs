@@ -68,6 +68,21 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public override int vidReestr() { return VidReestr.Value; }
         public CSRObjectGVxod(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : this() { DeSerialize(info); }
 
+        /// <summary>Копия через XML в памяти (как CSRObjectUL/CSRObjectIP.DeepCopy).</summary>
+        public virtual CSRObjectGVxod DeepCopy()
+        {
+            using (var m = new System.IO.MemoryStream())
+            using (var w = new System.Xml.XmlTextWriter(m, System.Text.Encoding.UTF8))
+            {
+                Serialize(w);
+                w.Flush();
+                m.Position = 0;
+                var res = new CSRObjectGVxod();
+                res.DeSerialize(new System.Xml.XmlTextReader(m));
+                return res;
+            }
+        }
+
         public CSRObjectGVxod() : base(DescCSRObject.DescCSRVxod, null)
         {
             AddField(Id);

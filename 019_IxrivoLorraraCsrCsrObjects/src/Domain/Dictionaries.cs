@@ -660,6 +660,12 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     {
         public CSRDictSpOKSM() : base(DescDictSpOKSM.Description) { }
 
+        /// <summary>Страна по ключу (вызывающие читают её Kod).</summary>
+        public new RecordSpOKSM GetRecordByKey(object key)
+        {
+            return (RecordSpOKSM)base.GetRecordByKey(key);
+        }
+
         public override RecordSpOKSM GetNewRec()
         {
             return new RecordSpOKSM();

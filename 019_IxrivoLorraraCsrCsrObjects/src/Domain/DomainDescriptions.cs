@@ -52,6 +52,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescStringField Text = new DescStringField("Text", "Text", "", "Текст", 0, 4000, "");
         public static readonly DescDateField DtComment = new DescDateField("DtComment", "DtComment", "", "Дата комментария", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
         public static readonly DescStringField FIODL = new DescStringField("FIODL", "FIODL", "", "ФИО должностного лица", 0, 255, "");
+        /// <summary>Должностное лицо — автор комментария (0 — комментарий заявителя, его показывает форма).</summary>
+        public static readonly DescLongField IdDL = new DescLongField("IdDL", "IdDL", "", "Идентификатор должностного лица", 0, 999999999999999999, 0);
         public static readonly DescTable Оbjection38001Ref = new DescTable("Оbjection38001Ref", "Оbjection38001Ref", "", "Возражение (Р38001)");
     }
 
@@ -104,7 +106,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     {
         public static readonly DescLongField FID = new DescLongField("FID", "FID", "", "Идентификатор ФИД", 0, 999999999999999999, 0);
         public static readonly DescLongFieldSpr IdVidObj = new DescLongFieldSpr("IdVidObj", "IdVidObj", "", "Вид объекта", 0, 999999999999999999, 0, CSRDict.SpVidObj);
-        public static readonly DescLongField Num = new DescLongField("Num", "Num", "", "Номер записи", 0, 999999999999999999, 0);
+        /// <summary>Номер объекта; новые объекты клиент нумерует отрицательными (-1, -2, … — автоинкремент Validator.AppendTable).</summary>
+        public static readonly DescLongField Num = new DescLongField("Num", "Num", "", "Номер записи", -999999999999999999, 999999999999999999, 0);
         public static readonly DescLongField Id = new DescLongField("Id", "Id", "", "Идентификатор записи", 0, 999999999999999999, 0);
     }
 
@@ -119,7 +122,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     {
         public static readonly DescStringFieldSpr SOUN = new DescStringFieldSpr("SOUN", "SOUN", "", "Код налогового органа", 0, 255, "", CSRDict.SOUN1);
         public static readonly DescStringFieldSpr UNO = new DescStringFieldSpr("UNO", "UNO", "", "Код налогового органа по месту учёта", 0, 255, "", CSRDict.SOUN1);
-        public static readonly DescTable Description = new DescTable("ULAdr", "ULAdr", "", "Адрес юридического лица", TablePrefix.UL);
+        public static readonly DescTable Description = new DescTable("Adr", "ULAdr", "", "Адрес юридического лица", TablePrefix.UL);
         public static readonly DescStringField Id_Addr = new DescStringField("Id_Addr", "Id_Addr", "", "Идентификатор адреса", 0, 50, "");
     }
 
@@ -169,7 +172,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     public static class DescTableFIL
     {
         public static readonly DescStringField NameP = new DescStringField("NameP", "NameP", "", "Полное наименование", 0, 1000, "");
-        public static readonly DescTable Description = new DescTable("FIL", "FIL", "", "Филиалы и представительства", TablePrefix.UL);
+        public static readonly DescTable Description = new DescTable("Fil", "FIL", "", "Филиалы и представительства", TablePrefix.UL);
         public static readonly DescLongFieldSpr IdStatus = new DescLongFieldSpr("IdStatus", "IdStatus", "", "Состояние записи", 0, 999999999999999999, 0, CSRDict.SpSostFIL);
         public static readonly DescStringField NZA = new DescStringField("NZA", "NZA", "", "Номер записи об аккредитации", 0, 11, "");
         public static readonly DescDateField DtNZA = new DescDateField("DtNZA", "DtNZA", "", "Дата записи об аккредитации", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
@@ -225,8 +228,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescStringField NomDogovor = new DescStringField("NomDogovor", "NomDogovor", "", "Номер договора", 0, 255, "");
         public static readonly DescDateField DtDogovor = new DescDateField("DtDogovor", "DtDogovor", "", "Дата договора", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
         public static readonly DescLongField VidObjDerj = new DescLongField("VidObjDerj", "VidObjDerj", "", "Вид объекта держателей", 0, 999999999999999999, 0, DescrFlags.NotStore);
-        public static readonly DescTable DescriptionDerj = new DescTable("UchrZalogDolyaDerj", "UchrZalogDolyaDerj", "", "");
-        public static readonly DescTable DescriptionUpr = new DescTable("UchrZalogDolyaUpr", "UchrZalogDolyaUpr", "", "");
+        public static readonly DescTable DescriptionDerj = new DescTable("ZalogoDerjatel", "UchrZalogDolyaDerj", "", "Залогодержатели доли");
+        public static readonly DescTable DescriptionUpr = new DescTable("ZalogUpr", "UchrZalogDolyaUpr", "", "Управляющие залогом доли");
     }
 
     public static class DescTableUchrUpr
@@ -234,7 +237,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescTable Description = new DescTable("UchrUpr", "UchrUpr", "", "Доверительное управление долями", TablePrefix.UL);
         public static readonly DescLongField NumUchr = new DescLongField("NumUchr", "NumUchr", "", "Номер учредителя", 0, 999999999999999999, 0);
         public static readonly DescDateField DtStartUpr = new DescDateField("DtStartUpr", "DtStartUpr", "", "Дата начала управления", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
-        public static readonly DescTable DescriptionDerj = new DescTable("UchrUprDerj", "UchrUprDerj", "", "");
+        public static readonly DescTable DescriptionDerj = new DescTable("Derjatel", "UchrUprDerj", "", "Доверительные управляющие долей");
     }
 
     public static class DescTableDolgn
@@ -281,22 +284,23 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
     public static class DescTableOKVED
     {
-        public static readonly DescStringField OKVED = new DescStringField("OKVED", "OKVED", "", "Код ОКВЭД", 0, 8, "");
-        public static readonly DescStringField OKVED2 = new DescStringField("OKVED2", "OKVED2", "", "Код ОКВЭД 2", 0, 8, "");
+        public static readonly DescStringFieldSpr OKVED = new DescStringFieldSpr("OKVED", "OKVED", "", "Код ОКВЭД", 0, 8, "", CSRDict.SpOKVED);
+        public static readonly DescStringFieldSpr OKVED2 = new DescStringFieldSpr("OKVED2", "OKVED2", "", "Код ОКВЭД 2", 0, 8, "", CSRDict.SpOKVED2);
         public static readonly DescLongField IdTYPE = new DescLongField("IdTYPE", "IdTYPE", "", "Тип сведений (основной/дополнительный)", 0, 999999999999999999, 0);
         public static readonly DescLongFieldSpr IdStatus = new DescLongFieldSpr("IdStatus", "IdStatus", "", "Состояние записи", 0, 999999999999999999, 0, CSRDict.SpSostOkved);
         public static readonly DescTable DescriptionIP = new DescTable("OKVED", "OKVED", "", "Виды экономической деятельности", TablePrefix.IP);
         public static readonly DescTable DescriptionUL = new DescTable("OKVED", "OKVED", "", "Виды экономической деятельности", TablePrefix.UL);
         public static readonly DescTable DescriptionFP = new DescTable("OKVED", "OKVED", "", "Виды экономической деятельности", TablePrefix.FP);
-        public static readonly DescDateField DtOkved2Start = new DescDateField("DtOkved2Start", "DtOkved2Start", "", "", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
+        /// <summary>Начало применения ОКВЭД2 (ОК 029-2014) при регистрации: заявления с этой даты несут коды OKVED2, до неё — OKVED.</summary>
+        public static readonly DateTime DtOkved2Start = new DateTime(2016, 7, 11);
     }
 
     public static class DescTableDolyaOKVED
     {
-        public static readonly DescStringField OKVED2 = new DescStringField("OKVED2", "OKVED2", "", "Код ОКВЭД 2", 0, 8, "");
+        public static readonly DescStringFieldSpr OKVED2 = new DescStringFieldSpr("OKVED2", "OKVED2", "", "Код ОКВЭД 2", 0, 8, "", CSRDict.SpOKVED2);
         public static readonly DescFloatField DoliaProc = new DescFloatField("DoliaProc", "DoliaProc", "", "Размер доли в процентах", 0, 999999999999999, null, DescrFlags.Nullable);
-        public static readonly DescTable DescriptionIP = new DescTable("DolyaOKVED", "DolyaOKVED", "", "Доли видов деятельности", TablePrefix.IP);
-        public static readonly DescTable DescriptionUL = new DescTable("DolyaOKVED", "DolyaOKVED", "", "Доли видов деятельности", TablePrefix.UL);
+        public static readonly DescTable DescriptionIP = new DescTable("DOLYA_OKVED", "DolyaOKVED", "", "Доли видов деятельности", TablePrefix.IP);
+        public static readonly DescTable DescriptionUL = new DescTable("DOLYA_OKVED", "DolyaOKVED", "", "Доли видов деятельности", TablePrefix.UL);
     }
 
     public static class DescTableCapital
@@ -393,7 +397,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
     public static class DescTableULAdrMN
     {
-        public static readonly DescTable Description = new DescTable("ULAdrMN", "ULAdrMN", "", "Место нахождения юридического лица", TablePrefix.UL);
+        public static readonly DescTable Description = new DescTable("AdrMN", "ULAdrMN", "", "Место нахождения юридического лица", TablePrefix.UL);
         public static readonly DescLongField PrzMNCh = new DescLongField("PrzMNCh", "PrzMNCh", "", "Признак изменения места нахождения", 0, 999999999999999999, 0);
     }
 
@@ -728,7 +732,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
     public static class DescTableNameI
     {
-        public static readonly DescLongField Num = new DescLongField("Num", "Num", "", "Номер записи", 0, 999999999999999999, 0);
+        /// <summary>Номер объекта; новые объекты клиент нумерует отрицательными (-1, -2, … — автоинкремент Validator.AppendTable).</summary>
+        public static readonly DescLongField Num = new DescLongField("Num", "Num", "", "Номер записи", -999999999999999999, 999999999999999999, 0);
         public static readonly DescStringFieldSpr OKIN = new DescStringFieldSpr("OKIN", "OKIN", "", "", 0, 255, "", CSRDict.SpVidObj);
         public static readonly DescLongField IdType = new DescLongField("IdType", "IdType", "", "Тип", 0, 999999999999999999, 0);
         public static readonly DescTable Description = new DescTable("NameI", "NameI", "", "", TablePrefix.UL);

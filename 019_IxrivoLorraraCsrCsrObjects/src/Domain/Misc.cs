@@ -46,6 +46,20 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         ivoLegalPersonLegalPersonFounder = 1
     }
 
+    /// <summary>Виды регистрации (IdVidReg) заявлений о предоставлении сведений (Р24001) и Р26002, как их пишут конвертеры.</summary>
+    public enum RegActionTypes
+    {
+        /// <summary>Получение сведений о СП (Р24001, причина 1).</summary>
+        GetSp = 2200011,
+        /// <summary>Получение сведений из ФРГУП (Р24001, причина 2).</summary>
+        GetRghp = 2200021,
+        /// <summary>Вид регистрации Р26002 по умолчанию.</summary>
+        Peregistration = 2300012
+    }
+
+    /// <summary>Пол (IdSex).</summary>
+    public enum SexGender { Male = 1, Female = 2 }
+
     /// <summary>Значения полей записи учредителя, на которые опираются формы.</summary>
     public static class CSRRecordUchr
     {
@@ -291,15 +305,15 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Classifiers
 namespace Ixrivo.Lorrara.Csr.CsrObjects.GroupCheck
 {
     /// <summary>
-    /// Причина внесения сведений об участнике, как она хранится в IdStatus записи учредителя
-    /// (1 - новый участник, 2 - изменение сведений, 3 - прекращение участия; 0 - не выбрана).
+    /// Причина внесения сведений об участнике (п.1 листа Р14001), как она хранится в IdStatus записи учредителя:
+    /// 1 - новый участник (только новые сведения), 2 - прекращение участия (только прежние), 3 - изменение сведений (оба); 0 - не выбрана.
     /// </summary>
     public static class CSRCodeObjChange
     {
         public const int Ignore = 0;
         public const int ChangeYUL = 1;
-        public const int ChangeInfo = 2;
-        public const int Stop = 3;
+        public const int Stop = 2;
+        public const int ChangeInfo = 3;
     }
 }
 

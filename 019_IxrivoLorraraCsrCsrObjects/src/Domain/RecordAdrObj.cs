@@ -11,7 +11,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public RecordAdr Adr = new RecordAdr(DescTableAdr.Description);
         public readonly StringFieldSpr SOUN = new StringFieldSpr(DescTableULAdr.SOUN);
         public readonly StringFieldSpr UNO = new StringFieldSpr(DescTableULAdr.UNO);
-        public readonly LongFieldSpr IdOKSM = new LongFieldSpr(DescTableAdr.IdOKSM);
+        public readonly IntFieldSpr IdOKSM = new IntFieldSpr(DescTableAdr.IdOKSM);
         public readonly StringField InAdr = new StringField(DescTableAdr.InAdr);
         public override bool IsEmpty() { return Adr.IsEmpty() && InAdr.IsEmpty(); }
 

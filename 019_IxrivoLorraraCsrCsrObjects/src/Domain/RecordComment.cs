@@ -12,6 +12,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly StringField Text = new StringField(DescTableGVxod.Text);
         public readonly DateField DtComment = new DateField(DescTableGVxod.DtComment);
         public readonly StringField FIODL = new StringField(DescTableGVxod.FIODL);
+        public readonly LongField IdDL = new LongField(DescTableGVxod.IdDL);
 
         public RecordComment() : this(DescTableGVxod.Comment) { }
 
@@ -20,6 +21,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(Text);
             AddField(DtComment);
             AddField(FIODL);
+            AddField(IdDL);
         }
     }
 

@@ -15,7 +15,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly StringField NameFL = new StringField(DescTableFL.NameFL);
         public readonly StringField OtchFL = new StringField(DescTableFL.OtchFL);
         public readonly StringField SNILS = new StringField(DescTableFL.SNILS);
-        public readonly LongFieldSpr IdDokFL = new LongFieldSpr(DescTableFL.IdDokFL);
+        public readonly IntFieldSpr IdDokFL = new IntFieldSpr(DescTableFL.IdDokFL);
         public readonly StringField SerDok = new StringField(DescTableFL.SerDok);
         public readonly StringField NumDok = new StringField(DescTableFL.NumDok);
         public readonly DateField DtDok = new DateField(DescTableFL.DtDok);

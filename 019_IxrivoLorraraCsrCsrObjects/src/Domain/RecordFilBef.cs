@@ -9,7 +9,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     public class RecordFilBef : Record
     {
         public readonly StringField NameP = new StringField(DescTableFIL.NameP);
-        public readonly LongFieldSpr IdOKSM = new LongFieldSpr(DescTableAdr.IdOKSM);
+        public readonly IntFieldSpr IdOKSM = new IntFieldSpr(DescTableAdr.IdOKSM);
         public readonly StringField InAdr = new StringField(DescTableAdr.InAdr);
         public readonly StringField KPP = new StringField(DescGR.KPP);
         public RecordAdr Adr = new RecordAdr(DescTableAdr.Description);

@@ -8,7 +8,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     [Serializable]
     public class RecordGosReg : RecordReg
     {
-        public readonly LongFieldSpr IdVidReg = new LongFieldSpr(DescTableGosReg.IdVidReg);
+        public readonly IntFieldSpr IdVidReg = new IntFieldSpr(DescTableGosReg.IdVidReg);
         public readonly StringField RegNum = new StringField(DescTableGosReg.RegNum);
         public readonly DateField DtReg = new DateField(DescTableGosReg.DtReg);
         public readonly LongFieldSpr IdRegOrg = new LongFieldSpr(DescTableGosReg.IdRegOrg);

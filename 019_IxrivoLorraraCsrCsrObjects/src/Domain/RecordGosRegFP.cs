@@ -11,7 +11,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly StringField NZR = new StringField(DescTableGosRegFP.NZR);
         public readonly DateField DtReg = new DateField(DescTableGosRegFP.DtReg);
         public readonly LongFieldSpr IdSoun = new LongFieldSpr(DescTableGosRegFP.IdSoun);
-        public readonly LongFieldSpr IdVidReg = new LongFieldSpr(DescTableGosReg.IdVidReg);
+        public readonly IntFieldSpr IdVidReg = new IntFieldSpr(DescTableGosReg.IdVidReg);
 
         public RecordGosRegFP(CSRObject rootCSRObject) : this(DescTableGosRegFP.Description, rootCSRObject) { }
 

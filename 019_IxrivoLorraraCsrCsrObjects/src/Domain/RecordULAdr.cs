@@ -13,6 +13,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly StringFieldSpr UNO = new StringFieldSpr(DescTableULAdr.UNO);
         public readonly StringField Id_Addr = new StringField(DescTableULAdr.Id_Addr);
         public RecordAdr Adr = new RecordAdr(DescTableAdr.Description);
+        /// <summary>Контактный телефон по адресу (R17001 привязывает "Adr.Contact").</summary>
+        public RecordContact Contact = new RecordContact(DescTableContact.DescriptionUlAdr);
         public override bool IsEmpty() { return Adr.IsEmpty(); }
 
         public RecordULAdr(CSRObject rootCSRObject) : this(DescTableULAdr.Description, rootCSRObject) { }
@@ -24,6 +26,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(Id_Addr);
             Adr.IsSeparate = false;
             AddRecord(Adr);
+            Contact.IsSeparate = false;
+            AddRecord(Contact);
         }
     }
 }

@@ -37,11 +37,18 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         void GrnOff(long idZap, long idReg);
     }
 
+    /// <summary>Связанная таблица, ключ которой — вид объекта-родителя (LinkedTable).</summary>
+    public interface ILinkedVid
+    {
+        void ChangeVid(IntField vid, int nyVid);
+    }
+
     /// <summary>Загрузчик данных справочника из внешнего источника.</summary>
     public interface ICSRDictLoader
     {
         void LoadAll(bool reload);
-        void LoadPart(string fieldName, string likeValue);
+        /// <summary>Догружает записи, у которых поле fieldName похоже на likeValue (SQL LIKE); true — часть загружена.</summary>
+        bool LoadPart(string fieldName, string likeValue);
     }
 
     /// <summary>Справочник: поиск записей по ключу (на дату) и по коду, загрузка из XML.</summary>
@@ -243,6 +250,14 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public virtual void ChangeNum(int nyNum, int lev = 0)
         {
             Num.Value = nyNum;
+        }
+
+        /// <summary>Меняет вид объекта; записи связанных таблиц, ключом которых служат Num и IdVidObj объекта, переходят на новый вид.</summary>
+        public virtual void ChangeIdVidObj(int nyIdVidObj)
+        {
+            foreach (var t in Tables.Values.OfType<ILinkedVid>())
+                t.ChangeVid(IdVidObj, nyIdVidObj);
+            IdVidObj.Value = nyIdVidObj;
         }
     }
 }

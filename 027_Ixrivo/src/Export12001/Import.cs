@@ -62,7 +62,7 @@ namespace Export12001
                     if (!csrObj.UL[0].GOtpr[i].UprUL.OGRN.IsEmpty() || !csrObj.UL[0].GOtpr[i].UprUL.INN.IsEmpty() || !csrObj.UL[0].GOtpr[i].UprUL.NameP.IsEmpty())
                     {
                         Заявитель[i].СвУпрОрг = new Common_RO_R.СвЮЛНТип();
-                        Заявитель[i].СвУпрОрг.Fill(csrObj.UL[0].GOtpr[i].UprUL, ref errMes);
+                        Заявитель[i].СвУпрОрг.Fill(ref csrObj.UL[0].GOtpr[i].UprUL, ref errMes);
                     }
                     Заявитель[i].СведЗаяв = new Common_RO_R.СведЗаявТип();
                     Заявитель[i].СведЗаяв.СвФЛЗаяв = new Common_RO_R.СведЗаявТипСвФЛЗаяв();

@@ -373,7 +373,7 @@ namespace Export12001old {
                     {
                         this.Заявитель[j].СвУпрОрг = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвЮЛНТип();
                         this.Заявитель[j].СвУпрОрг.Fill(
-                            csrObj.UL[0].GOtpr[j].UprUL, ref errMes);
+                            ref csrObj.UL[0].GOtpr[j].UprUL, ref errMes);
                     }
                     this.Заявитель[j].СведЗаяв = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СведЗаявТип();
                     this.Заявитель[j].СведЗаяв.СвФЛЗаяв = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СведЗаявТипСвФЛЗаяв();

@@ -244,7 +244,7 @@ namespace Export12003 {
                     if ((!csrObj.UL[0].GOtpr[i].UprUL.OGRN.IsEmpty() || !csrObj.UL[0].GOtpr[i].UprUL.INN.IsEmpty() || !csrObj.UL[0].GOtpr[i].UprUL.NameP.IsEmpty()))
                     {
                         this.Заявитель[i].СвУпрОрг = new Common_RO_R.СвЮЛНТип();
-                        this.Заявитель[i].СвУпрОрг.Fill(csrObj.UL[0].GOtpr[i].UprUL, ref errMes);
+                        this.Заявитель[i].СвУпрОрг.Fill(ref csrObj.UL[0].GOtpr[i].UprUL, ref errMes);
                     }
 
                     this.Заявитель[i].СведЗаяв = new ФайлДокументЗаявительСведЗаяв();

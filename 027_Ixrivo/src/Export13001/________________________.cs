@@ -19,8 +19,8 @@ namespace Export13001
         {
             if (!ul.SobstvName.IsEmpty()) { this.НаимПИФ = ul.SobstvName.Value; }
 
-            if (ul.Uchr.Count()>0)
-            if (ul.Uchr[0].RULObj.Count()>0)
+            if (ul.Uchr.Count>0)
+            if (ul.Uchr[0].RULObj.Count>0)
             {
                 this.СвУпрКомп = new СвЮЛНТип();
                 this.СвУпрКомп.Fill(ref ul.Uchr[0].RULObj[0].RUL, ref err);

@@ -37,7 +37,7 @@ public partial class ФайлДокументЗаявитель {
 		}
 		if(!otpr.UprUL.IsEmptyOrDefault()) {
 			this.СвУпрОрг = new Common_RO_R.СвЮЛНТип();
-			this.СвУпрОрг.Fill(otpr.UprUL, ref errMes);
+			this.СвУпрОрг.Fill(ref otpr.UprUL, ref errMes);
 		}
 		if(otpr.FLObj.Count<RecordFLObj>() > 0) {
 			this.СведЗаяв = new ФайлДокументЗаявительСведЗаяв();

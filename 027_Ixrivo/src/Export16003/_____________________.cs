@@ -94,7 +94,7 @@ public class ФайлДокументЗаявитель
         if (!((Ixrivo.Lorrara.Csr.CsrObjects.Record)otpr.UprUL).IsEmptyOrDefault())
         {
             this.СвУпрОрг = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвЮЛНТип();
-            this.СвУпрОрг.Fill(otpr.UprUL, ref errMes);
+            this.СвУпрОрг.Fill(ref otpr.UprUL, ref errMes);
         }
         if (((System.Collections.Generic.IEnumerable<Ixrivo.Lorrara.Csr.CsrObjects.RecordFLObj>)otpr.FLObj).Count<Ixrivo.Lorrara.Csr.CsrObjects.RecordFLObj>() > 0)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Ixrivo.Lorrara.Csr.VxConvertorXMLFormat;
+using Common_RO_R = Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R;
 
 namespace Export17001 {
 

@@ -1,3 +1,4 @@
+using Common_RO_R = Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 namespace Export13014_502 {
     using System.Xml.Serialization;
     using System.Linq;

@@ -1,3 +1,5 @@
+using CsrObjects = Ixrivo.Lorrara.Csr.CsrObjects;
+using VxConvXMLFormat16 = Ixrivo.Lorrara.Csr.VxConvXMLFormat16;
 namespace Export13014_503 {
     using System.Linq;
     using System.Xml.Serialization;

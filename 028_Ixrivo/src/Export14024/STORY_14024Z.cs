@@ -1,3 +1,4 @@
+using Common_RO_R = Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 using System;

@@ -1,3 +1,5 @@
+using Common_11 = Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11;
+using Common_RO_R = Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -165,7 +165,7 @@ namespace Export19002 {
                         if (ChFL.ChFIO(ul.GOtpr[i].FLObj[0].FL))
                         {
                             Заявитель[i].СвЗаяв.ФИО = new ФИОПрТип();
-                            Заявитель[i].СвЗаяв.ФИО.Fill(ref ul.GOtpr[i].FLObj[0].FL, ref errMes, isEx502: true);
+                            Заявитель[i].СвЗаяв.ФИО.Fill(ref ul.GOtpr[i].FLObj[0].FL, ref errMes, IsRus: true);
                         }
                         else
                         {

@@ -1,3 +1,5 @@
+using Common_21 = Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_21;
+using Common_RO_R = Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 using System.Xml.Serialization;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16;
 using Ixrivo.Lorrara.Csr.CsrObjects;

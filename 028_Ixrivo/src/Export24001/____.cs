@@ -15,7 +15,7 @@ namespace Export24001
     {
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Order = 0)]
-        public Export24001_503.ФайлДокумент Документ;
+        public ФайлДокумент Документ;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
@@ -38,7 +38,7 @@ namespace Export24001
         {
             if (csrObj.IP.Count > 0)
             {
-                Документ = new Export24001_503.ФайлДокумент();
+                Документ = new ФайлДокумент();
                 Документ.Fill(ref csrObj, ref errMes);
             }
             else

@@ -279,11 +279,11 @@ namespace Export24001
 
 
                 this.ФИО = new ФИОПрТип();
-                this.ФИО.Fill(fl, ref errMes, lat: true);
+                this.ФИО.Fill(fl, ref errMes, IsRus: true);
                 if (ChFL.ChFIOLat(fl))
                 {
                     this.ФИОИн = new ФИОПрТип();
-                    this.ФИОИн.Fill(fl, ref errMes, lat: false);
+                    this.ФИОИн.Fill(fl, ref errMes, IsRus: false);
                 }
 
 

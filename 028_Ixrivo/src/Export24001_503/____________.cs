@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.FrameworkCut.CsrTypes;
-using СsrComParsersIn;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 
 namespace Export24001_503

@@ -38,6 +38,7 @@ namespace Export34002 {
         }
     }
     
+#if EXPORT34002_TF640_DOC // ФайлДокумент: VxDoc_38001_Pril.cs holds it
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -71,6 +72,7 @@ namespace Export34002 {
             this.ДатаДок = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
     }
+#endif
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]

@@ -1,3 +1,4 @@
+using ФайлДокументСвЮЛДержРстрАОПрДержРстрАО = Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ФайлДокументСвЮЛДержРстрАОПрДержРстрАО;
 using System;
 using System.Xml.Serialization;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Validation;
 using Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R;
 using Export11001old;
 

@@ -154,7 +154,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
             {
                 CL.RDA.AppendTyped();
-                if (xmlF.Документ.СвЮЛ.ДержРстрАО.ПрДержРстрАО == Export12001.ФайлДокументСвЮЛДержРстрАОПрДержРстрАО.Item1)
+                if (xmlF.Документ.СвЮЛ.ДержРстрАО.ПрДержРстрАО == Common_RO_R.ФайлДокументСвЮЛДержРстрАОПрДержРстрАО.Item1)
                 {
                     CL.RDA[0].IdVidObj.Value = 201; //Регистратор
                 }

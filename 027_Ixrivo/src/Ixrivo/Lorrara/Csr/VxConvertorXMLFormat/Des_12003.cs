@@ -4,7 +4,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
     using System.Linq;
     using CsrObjects;
     using FrameworkCut.Serialization;
-    using static Export12003;
+    using Export12003;
 
     /// <summary>
     /// Maps a reorganization-start or exclusion-related notice filing (schema Export12003) onto the

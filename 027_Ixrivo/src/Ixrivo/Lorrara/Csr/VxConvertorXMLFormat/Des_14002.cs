@@ -2,7 +2,7 @@ using System.Linq;
 using System.Text;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.VxConvertorXMLFormat;
-using Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Export14002;
+using Export14002;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 
 namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat

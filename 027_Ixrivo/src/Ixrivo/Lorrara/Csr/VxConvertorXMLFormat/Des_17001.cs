@@ -1,3 +1,4 @@
+using ФайлДокументСвЮЛУчрРФСубМОКодВидУчр = Export17001.ФайлДокументСвЮЛУчрРФСубМОКодВидУчр;
 using System;
 using System.Linq;
 using System.Text;

@@ -1,3 +1,4 @@
+using ФайлДокументСвЮЛУчрРФСубМОКодВидУчр = Export18001.ФайлДокументСвЮЛУчрРФСубМОКодВидУчр;
 using System;
 using System.Linq;
 using Export18001;

@@ -80,7 +80,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 oIP.IPFL[0].INN.Value = XObj.Документ.СвИП.ИННФЛ; // может быть, но не должен. Видимо в конвертаре для регорганов этого поля не должно быть					
             }
             // Any value of Пол other than Item1 is stored as 2.
-            oIP.IPFL[0].IdSex.Value = (XObj.Документ.СвИП.Пол == ИПФЛТипПол.Item1 ? 1 : 2);
+            oIP.IPFL[0].IdSex.Value = (XObj.Документ.СвИП.Пол == Common_RO_R.ФайлДокументСвИППол.Item1 ? 1 : 2);
             oIP.IPFL[0].FamFL.Value = XObj.Документ.СвИП.ФИОРус.Фамилия;
             oIP.IPFL[0].NameFL.Value = XObj.Документ.СвИП.ФИОРус.Имя;
             // When the form has no patronymic, the stored one is kept, so the mismatch reported

@@ -58,7 +58,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             }
             if (src.Документ.СвИП.ИННФЛ != null) ip.IPFL[0].INN.Value = src.Документ.СвИП.ИННФЛ;
             // Any value other than Item1 is stored as sex 2.
-            ip.IPFL[0].IdSex.Value = (src.Документ.СвИП.Пол == Export21002.ГИПТип.Item1) ? 1 : 2;
+            ip.IPFL[0].IdSex.Value = (src.Документ.СвИП.Пол == Common_RO_R.ФайлДокументСвИППол.Item1) ? 1 : 2;
             if (src.Документ.СвИП.ФИОЛат != null)
             {
                 ip.IPFL[0].FamLat.Value = src.Документ.СвИП.ФИОЛат.Фамилия;

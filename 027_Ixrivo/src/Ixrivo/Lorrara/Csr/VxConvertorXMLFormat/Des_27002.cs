@@ -65,7 +65,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             if (file27002.Документ.СвИП.ИННФЛ != null)//Если указано в XML, то пишем в блок ИП
                 ip.IPFL[0].INN.Value = file27002.Документ.СвИП.ИННФЛ;
             // Any value other than М is stored as 2, so only М gives 1.
-            ip.IPFL[0].IdSex.Value = file27002.Документ.СвИП.Пол == Export27002.ПолТип.М ? 1 : 2;            
+            ip.IPFL[0].IdSex.Value = file27002.Документ.СвИП.Пол == Common_RO_R.ФайлДокументСвИППол.Item0 ? 1 : 2;            
             if (file27002.Документ.СвИП.ФИОЛат != null)
             {
                 ip.IPFL[0].FamLat.Value = file27002.Документ.СвИП.ФИОЛат.Фамилия;

@@ -5,8 +5,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
     using System;
     using System.Linq;
     using CsrObjects;
-    using static Common_RO_R;
-    using static Export38001;
+    using Common_RO_R;
+    using Export38001;
+    using ФайлДокументЗаявительСпВыдДок = Export38001.ФайлДокументЗаявительСпВыдДок;
 
     public static class Des_38001
     {

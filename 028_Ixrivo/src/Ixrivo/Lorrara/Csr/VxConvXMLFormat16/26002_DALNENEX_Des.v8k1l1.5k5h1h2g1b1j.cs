@@ -3,9 +3,8 @@ using System.Text;
 using System.Xml.Serialization;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Xml;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
-using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export26002;
+using Export26002;
 
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 {

@@ -3,9 +3,8 @@ using System.Text;
 using System.Xml.Serialization;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Xml;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11;
-using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export34001;
+using Export34001;
 
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 {

@@ -1,5 +1,4 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Extensions;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 using System;
 using System.Linq;

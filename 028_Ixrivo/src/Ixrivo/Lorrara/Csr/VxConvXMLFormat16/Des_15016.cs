@@ -2,12 +2,9 @@ using System;
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Common;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Config;
 using CommonTaxServices.Classifiers.Contract;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 using System.Xml.Serialization;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Log;
 using System.Text;
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 {

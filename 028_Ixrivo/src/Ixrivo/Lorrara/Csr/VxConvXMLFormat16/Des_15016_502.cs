@@ -203,7 +203,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // element is absent, is stored as 2.
                             recFlArray.FL.IdSex.Value =
                                 XmlExport15016_502.Документ.СвЛицБезДов[i].СвФЛ.Пол ==
-                                Export15016_502.ПолТип.Item1
+                                Export15016_502.ФайлДокументСвЛицБезДовСвФЛПол.Item1
                                     ? 1
                                     : 2;
                             if (XmlExport15016_502.Документ.СвЛицБезДов[i].СвФЛ.ОГРНИП != null)

@@ -2,7 +2,7 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
-using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export18002;
+using Export18002;
 using System;
 using System.Linq;
 using System.Text;
@@ -397,7 +397,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                             // Any value other than Item1 is stored as 2, and that includes an
                             // unset gender.
-                            recordFLObj.FL.IdSex.Value = root.Документ.СвЮЛ.СвЛицБезДов[i].СвФЛ.Пол == ПолТип.Item1 ? 1 : 2;
+                            recordFLObj.FL.IdSex.Value = root.Документ.СвЮЛ.СвЛицБезДов[i].СвФЛ.Пол == ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.М ? 1 : 2;
 
                             if (root.Документ.СвЮЛ.СвЛицБезДов[i].СвФЛ.ОГРНИП != null)
                                 recordFLObj.FL.OGRNIP.Value = root.Документ.СвЮЛ.СвЛицБезДов[i].СвФЛ.ОГРНИП;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Convertor;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16

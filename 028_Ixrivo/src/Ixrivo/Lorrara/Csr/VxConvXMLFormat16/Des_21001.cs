@@ -1,6 +1,6 @@
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_21;
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.Directories;
-using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export21001;
+using Export21001;
 using System;
 using System.Text;
 

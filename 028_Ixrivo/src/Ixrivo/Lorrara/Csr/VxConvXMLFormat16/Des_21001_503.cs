@@ -1,9 +1,9 @@
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_21;
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.Directories;
-using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export21001_503;
+using Export21001_503;
 using System;
 using System.Text;
-using static Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 
 #nullable enable
 

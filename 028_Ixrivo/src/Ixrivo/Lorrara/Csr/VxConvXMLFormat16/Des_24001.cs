@@ -1,9 +1,8 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.Directories;
-using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export24001;
+using Export24001;
 using System;
 using System.Text;
-using static Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
 
 #nullable enable
 

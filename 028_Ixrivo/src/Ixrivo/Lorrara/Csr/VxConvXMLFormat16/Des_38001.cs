@@ -5,7 +5,7 @@ using CommonTaxServices.Classifiers.Contract;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R;
-using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export38001;
+using Export38001;
 
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 {

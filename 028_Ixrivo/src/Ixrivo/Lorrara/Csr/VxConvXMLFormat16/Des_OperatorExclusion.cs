@@ -1,3 +1,4 @@
+using Serialization = Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut;
 using System;

@@ -1,5 +1,4 @@
 using CommonTaxServices.Classifiers;
-using CommonTaxServices.Contract;
 using Export13014_502;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 

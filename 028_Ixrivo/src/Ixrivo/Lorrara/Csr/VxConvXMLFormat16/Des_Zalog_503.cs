@@ -1,6 +1,5 @@
 using System.Linq;
 using CommonTaxServices.Classifiers;
-using CommonTaxServices.Contract;
 using Export13014_503;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 

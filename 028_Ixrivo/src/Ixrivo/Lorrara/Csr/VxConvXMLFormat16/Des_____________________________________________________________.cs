@@ -1,5 +1,4 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Extensions;
 
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 {

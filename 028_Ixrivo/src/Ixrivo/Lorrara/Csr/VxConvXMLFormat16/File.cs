@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml;
 using Ixrivo.Lorrara.Csr.CsrObjects;
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16;
 
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 {
@@ -14,6 +15,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 		void Fill(string filename, string versprog, ref CSRObjectGVxod csrObj, ref string errMes);
 	}
 
+}
 	namespace Export13014_503
 	{
 		//
@@ -65,4 +67,4 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
 		#endregion
 	}
-}
+

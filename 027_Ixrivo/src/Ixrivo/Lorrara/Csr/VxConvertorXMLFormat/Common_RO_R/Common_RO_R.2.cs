@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using Ixrivo.Lorrara.Csr.FrameworkCut.Types;
 using System.Collections.Concurrent;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 

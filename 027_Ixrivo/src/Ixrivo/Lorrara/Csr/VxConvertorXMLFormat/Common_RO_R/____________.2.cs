@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Ais.FrameworkCut.COM.Interfaces;
 using Ixrivo.Lorrara.Csr.CsrObjects;
  
 namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R

@@ -1,9 +1,7 @@
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R {
     using System.Xml.Serialization;
     using Ixrivo.Lorrara.Csr.CsrObjects;
-    using Ixrivo.Lorrara.Csr.CsrObjects.Format16;
     using System;
-    using Ixrivo.Lorrara.FrameWork.Cut;
     using System.Linq;
     using System.Collections.Generic;
 

@@ -1,3 +1,5 @@
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16;
+using Common_11 = Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
@@ -5,7 +7,7 @@ using CommonTaxServices.Classifiers;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11;
 
-namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Export13014_503
+namespace Export13014_503
 {
 	//
 	// Структура: Файл/Документ/СвЮЛУчастникУчредитель/СвЮЛУчр/СвДовУправ

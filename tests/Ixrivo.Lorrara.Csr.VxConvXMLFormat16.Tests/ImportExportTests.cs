@@ -1,0 +1,69 @@
+using System.Text;
+using Ixrivo.Lorrara.Csr.CsrObjects;
+using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16;
+using Xunit;
+
+public class ImportExportTests
+{
+    const string Head = "<?xml version=\"1.0\" encoding=\"windows-1251\"?>";
+
+    static string Xml(string form, string body) => Head + "<Файл ИдФайл=\"F1\" ВерсПрог=\"1\" ВерсФорм=\"5.02\"><Документ КНД=\"1\" КодСФРД=\"" + form
+        + "\" ДатаДок=\"01.02.2020\"><СвИП ОГРНИП=\"304500116000157\"><ФИО><Фамилия>ПЕТРОВ</Фамилия><Имя>ПЁТР</Имя><ПрОтчество>1</ПрОтчество></ФИО></СвИП>" + body + "</Документ></Файл>";
+
+    static bool Import(string xml, out CSRObjectGVxod g, out string err)
+    {
+        g = new CSRObjectGVxod(); err = "";
+        return SelectForm16.Sel(xml, ref g, ref err);
+    }
+
+    [Theory]
+    [InlineData("Р26001", 2300011)]
+    [InlineData("Р26002", 2300012)]
+    public void ImportsAnIssueRequest(string form, int vidReg)
+    {
+        var xml = Xml(form, "<E-mail>petrov@example.ru</E-mail><Тлф>+74950000001</Тлф><ВидВыдач>1</ВидВыдач>").Replace("КНД=\"1\"", form == "Р26001" ? "КНД=\"1112505\"" : "КНД=\"1112506\"");
+        Assert.True(Import(xml, out var g, out var err), err);
+        Assert.Equal(vidReg, g.IdVidReg.Value);
+        Assert.Equal("304500116000157", g.IP[0].OGRNIP.Value);
+        Assert.Equal("ПЕТРОВ", g.IP[0].FamFL.Value);
+        Assert.Equal("petrov@example.ru", g.EMail.Value);
+        Assert.Equal("+74950000001", g.OtprTel.Value);
+        Assert.Equal(1, g.IdVidIssue.Value);
+    }
+
+    [Fact]
+    public void ExportedForm26001ImportsToTheSameValues()
+    {
+        var g = new CSRObjectGVxod();
+        var ip = g.IP.AppendTyped();
+        ip.OGRNIP.Value = "304500116000157"; ip.FamFL.Value = "ИВАНОВ"; ip.NameFL.Value = "ИВАН"; ip.OtchFL.Value = "ИВАНОВИЧ";
+        g.IdVidIssue.Value = 1; g.EMail.Value = "ivanov@example.ru"; g.OtprTel.Value = "+74951234567";
+        string err = "";
+        IxmlF file = new Export26001.Файл();
+        file.Fill("ID", "1.0", ref g, ref err);
+        Assert.True(Import(Serializer.Serialize(file, Encoding.GetEncoding(1251)), out var back, out var err2), err2);
+        Assert.Equal(ip.OGRNIP.Value, back.IP[0].OGRNIP.Value);
+        Assert.Equal(new[] { "ИВАНОВ", "ИВАН", "ИВАНОВИЧ" }, new[] { back.IP[0].FamFL.Value, back.IP[0].NameFL.Value, back.IP[0].OtchFL.Value });
+        Assert.Equal(g.EMail.Value, back.EMail.Value);
+        Assert.Equal(g.OtprTel.Value, back.OtprTel.Value);
+        Assert.Equal(1, back.IdVidIssue.Value);
+    }
+
+    [Fact]
+    public void MalformedXmlGivesTheFormatError()
+    {
+        Assert.False(Import(Xml("Р26002", "<Тлф>").Replace("КНД=\"1\"", "КНД=\"1112506\""), out _, out var err));
+        Assert.Contains("Р26002 не соответствуют порядку заполнения", err);
+    }
+
+    [Fact]
+    public void UnknownFormAndRepeatedLoadAreRefused()
+    {
+        Assert.False(Import(Xml("Р99999", ""), out var g, out var err));
+        Assert.Contains("Форма не распознана", err);
+        string again = "";
+        Assert.False(SelectForm16.Sel(Xml("Р26002", ""), ref g, ref again));
+        Assert.Equal("Попытка повторной загрузки XML", again);
+    }
+}
