@@ -33,7 +33,8 @@ namespace UniversalPlatform.Profiling
 	{
 		public static ProfilingLabels Set(string name, string value)
 		{
-			return new ProfilingLabels(new[] { new KeyValuePair<string, string>("source", typeof(TSource).FullName) }).Set(name, value);
+			var labels = new ProfilingLabels(new[] { new KeyValuePair<string, string>("source", typeof(TSource).FullName) });
+			return String.IsNullOrEmpty(name) ? labels : labels.Set(name, value);
 		}
 	}
 

@@ -120,6 +120,12 @@ namespace LorreNor.Shared
             get { return "H"; }
         }
 
+        /// <summary> Параметры командной строки (/config /role /debug /quiet /noWait) </summary>
+        public static System.Collections.Generic.IDictionary<string, string> Arguments
+        {
+            get { return TorrilioApplicationHosting.Current.Arguments; }
+        }
+
         /// <summary> Имя системы по умолчанию </summary>
         public static string DefaultSystemName
         {

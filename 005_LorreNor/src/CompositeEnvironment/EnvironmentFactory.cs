@@ -43,9 +43,9 @@ namespace LorreNor.CompositeEnvironment
                                  };
             if (owner != null) attributes.Add(new KeyValuePair<string, object>("Owner", owner));
             // Config is recorded only when the element came from a loaded configuration, because
-            // CurrentConfiguration is null otherwise.
-            if (enviSection != null && enviSection.CurrentConfiguration != null)
-                attributes.Add(new KeyValuePair<string, object>("Config", enviSection.CurrentConfiguration.FilePath));
+            // the source file is null otherwise.
+            if (enviSection != null && enviSection.ElementInformation.Source != null)
+                attributes.Add(new KeyValuePair<string, object>("Config", enviSection.ElementInformation.Source));
             var logSB = string.Empty;
             if (parents != null)
             {
@@ -117,8 +117,8 @@ namespace LorreNor.CompositeEnvironment
                                          Thread.CurrentThread.Name),
                                  };
             if (owner != null) attributes.Add(new KeyValuePair<string, object>("Owner", owner));
-            if (enviSection != null && enviSection.CurrentConfiguration != null)
-                attributes.Add(new KeyValuePair<string, object>("Config", enviSection.CurrentConfiguration.FilePath));
+            if (enviSection != null && enviSection.ElementInformation.Source != null)
+                attributes.Add(new KeyValuePair<string, object>("Config", enviSection.ElementInformation.Source));
             var logSB = string.Empty;
             if (parents != null)
             {

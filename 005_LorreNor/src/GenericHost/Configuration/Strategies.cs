@@ -54,9 +54,9 @@ public sealed class ChainItemSettings : ConfigurationElement
         for (int j = 0; j < Strategies.Count; ++j)
         {
             StrategyItemSettings settings = Strategies[j];
-            result[j] = settings.GetSettings(CurrentConfiguration.FilePath);
+            result[j] = settings.GetSettings(ElementInformation.Source);
         }
-        return new StrategyChainSettings(CurrentConfiguration.FilePath, Name, result);
+        return new StrategyChainSettings(ElementInformation.Source, Name, result);
     }
 }
 
