@@ -26,14 +26,7 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         public override string ToString() { return Type; }
 
         /// <summary>По коду, затем по описанию типа без учёта регистра.</summary>
-        public static explicit operator TransactionTypeUl(string str)
-        {
-            TransactionTypeUl result;
-            if (_instance.TryGetValue(str, out result)) return result;
-            var res = _instance.Values.FirstOrDefault(d => string.Compare(d.Type, str, StringComparison.OrdinalIgnoreCase) == 0);
-            if (res != null) return res;
-            throw new InvalidCastException($"Значение {str} не удалось преобразовать к типу {typeof(TransactionTypeUl)}");
-        }
+        public static explicit operator TransactionTypeUl(string str) { return TransactionTypeLookup.Find(_instance, str); }
     }
 
     /// <summary>Типы транзакций документооборота РМ (как <see cref="TransactionTypeIp"/>).</summary>
@@ -53,14 +46,7 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         public override string ToString() { return Type; }
 
         /// <summary>По коду, затем по описанию типа без учёта регистра.</summary>
-        public static explicit operator TransactionTypeRM(string str)
-        {
-            TransactionTypeRM result;
-            if (_instance.TryGetValue(str, out result)) return result;
-            var res = _instance.Values.FirstOrDefault(d => string.Compare(d.Type, str, StringComparison.OrdinalIgnoreCase) == 0);
-            if (res != null) return res;
-            throw new InvalidCastException($"Значение {str} не удалось преобразовать к типу {typeof(TransactionTypeRM)}");
-        }
+        public static explicit operator TransactionTypeRM(string str) { return TransactionTypeLookup.Find(_instance, str); }
     }
 
     /// <summary>Типы транзакций документооборота РО (как <see cref="TransactionTypeIp"/>).</summary>
@@ -80,40 +66,26 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         public override string ToString() { return Type; }
 
         /// <summary>По коду, затем по описанию типа без учёта регистра.</summary>
-        public static explicit operator TransactionTypeRO(string str)
-        {
-            TransactionTypeRO result;
-            if (_instance.TryGetValue(str, out result)) return result;
-            var res = _instance.Values.FirstOrDefault(d => string.Compare(d.Type, str, StringComparison.OrdinalIgnoreCase) == 0);
-            if (res != null) return res;
-            throw new InvalidCastException($"Значение {str} не удалось преобразовать к типу {typeof(TransactionTypeRO)}");
-        }
+        public static explicit operator TransactionTypeRO(string str) { return TransactionTypeLookup.Find(_instance, str); }
     }
 
-    /// <summary>Типы транзакций документооборота ФСК (как <see cref="TransactionTypeIp"/>).</summary>
+    /// <summary>Типы транзакций документооборота ФСК: пакет РАФП только читает свой TransactionType.</summary>
     [Serializable]
     public sealed class TransactionTypeRafp : TransactionTypeBase
     {
-        private static readonly Dictionary<string, TransactionTypeRafp> _instance = new Dictionary<string, TransactionTypeRafp>();
+        private TransactionTypeRafp() { }
+    }
 
-        public static readonly TransactionTypeRafp СведенияОбАккредитации = new TransactionTypeRafp("01", "СведенияОбАккредитации", "налоговыйОрган", "заявитель", "Представление документов, формируемых при внесении сведений в РАФП");
-
-        private TransactionTypeRafp(string code, string type, string sender, string receiver, string desc)
-        {
-            Code = code; Type = type; Sender = sender; Receiver = receiver; Desc = desc;
-            _instance[code] = this;
-        }
-
-        public override string ToString() { return Type; }
-
+    internal static class TransactionTypeLookup
+    {
         /// <summary>По коду, затем по описанию типа без учёта регистра.</summary>
-        public static explicit operator TransactionTypeRafp(string str)
+        public static T Find<T>(Dictionary<string, T> instances, string str) where T : TransactionTypeBase
         {
-            TransactionTypeRafp result;
-            if (_instance.TryGetValue(str, out result)) return result;
-            var res = _instance.Values.FirstOrDefault(d => string.Compare(d.Type, str, StringComparison.OrdinalIgnoreCase) == 0);
-            if (res != null) return res;
-            throw new InvalidCastException($"Значение {str} не удалось преобразовать к типу {typeof(TransactionTypeRafp)}");
+            T result;
+            if (instances.TryGetValue(str, out result)) return result;
+            result = instances.Values.FirstOrDefault(d => string.Compare(d.Type, str, StringComparison.OrdinalIgnoreCase) == 0);
+            if (result != null) return result;
+            throw new InvalidCastException($"Значение {str} не удалось преобразовать к типу {typeof(T)}");
         }
     }
 }

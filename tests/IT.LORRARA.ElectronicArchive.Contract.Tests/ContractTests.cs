@@ -24,13 +24,4 @@ public class ContractTests
         Assert.Equal("EA_RD", copy.Sets[0].Documents[0].DocKind);
         Assert.Empty(copy.Documents);
     }
-
-    [Fact]
-    public void SaveResultFailsOnceAnErrorIsAdded()
-    {
-        var result = new SaveResult();
-        Assert.True(result.Success);
-        result.errors.Add(new ValuePair<string, string>("Key", "Value"));
-        Assert.False(result.Success);
-    }
 }

@@ -107,7 +107,7 @@ public class ClientRegHelperTests
         Assert.Equal("ИНН подписи не совпадает с ИНН ФЛ, в отношении которого подается заявление",
             Assert.Throws<Exception>(() => ClientRegHelper.ValidatePackageIp(package, sign.Sha1)).Message);
         package.Inventory.СвИП.ИННФЛ = "771234567890";
-        package.Inventory.СвРешОтказ = new Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryIp.ФайлСвРешОтказ { ДатаРешОтказ = DateTime.Today.AddMonths(-4).ToString("dd.MM.yyyy") };
+        package.Inventory.СвРешОтказ = new Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryUl.ФайлСвРешОтказ { ДатаРешОтказ = DateTime.Today.AddMonths(-4).ToString("dd.MM.yyyy") };
         Assert.StartsWith("Дата решения об отказе имеет недопустимое значение:",
             Assert.Throws<Exception>(() => ClientRegHelper.ValidatePackageIp(package, sign.Sha1)).Message);
     }

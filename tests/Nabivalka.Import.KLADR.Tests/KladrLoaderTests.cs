@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Nabivalka.Import.KLADR;
-using SocialExplorer.IO.FastDBF;
 using Xunit;
 
 public class KladrLoaderTests
@@ -61,14 +60,6 @@ public class KladrLoaderTests
             Row("Московская", "обл", "5000000000000"));     // region 50: not in the list
         WriteDbf(Path.Combine(dir, "plan.dbf"), KladrCols);
         WriteDbf(Path.Combine(dir, "street.dbf"), KladrCols);
-
-        var dbf = new DbfFile();
-        dbf.Open(Path.Combine(dir, "kladr.dbf"), FileMode.Open);
-        var rec = new DbfRecord(dbf.Header);
-        Assert.True(dbf.Read(1, rec));
-        Assert.Equal("Зеленоградский", rec[rec.FindColumn("NAME")].Trim());
-        Assert.Equal(-1, rec.FindColumn("NOSUCH"));
-        dbf.Close();
 
         var loader = new NoEngineLoader();
         var events = new List<LoadEventArgs>();

@@ -96,7 +96,7 @@ namespace Zenmeza.Tests
             agent.Press = "EXIT";
 
             string newStartupPath;
-            Assert.Equal(CheckHotfixResult.ExitAppRequested, hosting.CheckStartup(out newStartupPath));
+            Assert.Equal(CheckHotfixResult.ExitAppRequested, new HotfixPackService().CheckHotfix(out newStartupPath));
 
             Assert.Contains("/hi?v=" + hosting.VersionDirectoryName, requests);
             var hotfix = Path.Combine(dir, "SRV", hosting.VersionDirectoryName, "7");

@@ -82,7 +82,7 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryIp
         [XmlAttribute] public string ВерсПрог { get; set; }
         [XmlAttribute] public string КодСФРД { get; set; }
         public ФайлСвИП СвИП { get; set; }
-        public ФайлСвРешОтказ СвРешОтказ { get; set; }
+        public InventoryUl.ФайлСвРешОтказ СвРешОтказ { get; set; }
         [XmlElement] public List<ФайлДокумент> Документ { get; set; } = new List<ФайлДокумент>();
 
         public static Файл Deserialize(string xml) { return XsdSerializer.Deserialize<Файл>(xml); }
@@ -95,12 +95,6 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryIp
     {
         [XmlAttribute] public string ИННФЛ { get; set; }
         [XmlAttribute] public string ОГРНИП { get; set; }
-    }
-
-    [Serializable]
-    public class ФайлСвРешОтказ
-    {
-        [XmlAttribute] public string ДатаРешОтказ { get; set; }
     }
 
     [Serializable]
@@ -119,18 +113,10 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryIp
     {
         [XmlAttribute] public string ИмяФайла { get; set; }
         [XmlAttribute] public ФайлДокументПодписьРоль Роль { get; set; }
-        public ФИОТип ФИО { get; set; } = new ФИОТип();
+        public InventoryUl.ФИОТип ФИО { get; set; } = new InventoryUl.ФИОТип();
     }
 
     public enum ФайлДокументПодписьРоль { заявитель, нотариус, ИОнотариус, МФЦ }
-
-    [Serializable]
-    public class ФИОТип
-    {
-        [XmlAttribute] public string Фамилия { get; set; }
-        [XmlAttribute] public string Имя { get; set; }
-        [XmlAttribute] public string Отчество { get; set; }
-    }
 }
 
 namespace Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryRM
@@ -163,16 +149,8 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer.InventoryRM
     {
         [XmlAttribute] public string ИмяФайла { get; set; }
         [XmlAttribute] public ФайлДокументПодписьРоль Роль { get; set; }
-        public ФИОТип ФИО { get; set; } = new ФИОТип();
+        public InventoryUl.ФИОТип ФИО { get; set; } = new InventoryUl.ФИОТип();
     }
 
     public enum ФайлДокументПодписьРоль { заявитель, нотариус, ИОнотариус }
-
-    [Serializable]
-    public class ФИОТип
-    {
-        [XmlAttribute] public string Фамилия { get; set; }
-        [XmlAttribute] public string Имя { get; set; }
-        [XmlAttribute] public string Отчество { get; set; }
-    }
 }

@@ -33,11 +33,7 @@ namespace Ixrivo.Csr
         ChangeCharterUL = 2,
         /// <summary>Изменения сведений о ЮЛ без изменения учредительного документа (Р14001).</summary>
         ChangeUL = 3,
-        /// <summary>Регистрация ИП (Р21001).</summary>
-        CreateIP = 4,
         /// <summary>Изменения сведений об ИП (Р24001).</summary>
-        ChangeIP = 5,
-        /// <summary>Прекращение деятельности ИП (Р26001).</summary>
-        CloseIP = 6
+        ChangeIP = 5
     }
 }

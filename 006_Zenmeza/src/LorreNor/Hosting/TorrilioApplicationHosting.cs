@@ -102,13 +102,6 @@ namespace LorreNor.Hosting
 			domain.SetData(ArgumentsDataKey, Current.commandLineArgs);
 		}
 
-		/// <summary>Start-up checks of a client program: access to the environment (when NeedCheckAccess), then hotfixes.</summary>
-		public CheckHotfixResult CheckStartup(out string newStartupPath)
-		{
-			if (NeedCheckAccess) new AvailabilityService().CheckAvailability();
-			return new HotfixPackService().CheckHotfix(out newStartupPath);
-		}
-
 		/// <summary>Parameters of the command line (/debug /quiet /noWait /config /role ...), by name.</summary>
 		public IDictionary<string, string> Arguments { get; }
 

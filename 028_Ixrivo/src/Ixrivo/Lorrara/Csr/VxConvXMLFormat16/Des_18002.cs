@@ -395,7 +395,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (root.Документ.СвЮЛ.СвЛицБезДов[i].СвФЛ.ИННФЛ != null)
                                 recordFLObj.FL.INN.Value = root.Документ.СвЮЛ.СвЛицБезДов[i].СвФЛ.ИННФЛ;
 
-                            // Any value other than Item1 is stored as 2, and that includes an
+                            // Any value other than М is stored as 2, and that includes an
                             // unset gender.
                             recordFLObj.FL.IdSex.Value = root.Документ.СвЮЛ.СвЛицБезДов[i].СвФЛ.Пол == ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.М ? 1 : 2;
 

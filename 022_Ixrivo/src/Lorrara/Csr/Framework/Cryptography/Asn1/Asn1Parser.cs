@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Text;
 
 namespace Ixrivo.Lorrara.Csr.Framework.Cryptography.Asn1
@@ -29,7 +28,6 @@ namespace Ixrivo.Lorrara.Csr.Framework.Cryptography.Asn1
         public Asn1NodeType NodeType;
         public Asn1Identifier Identifier;
         public byte[] Content;
-        public int Depth;
 
         public string ReadContentAsObjectIdentifier()
         {
@@ -65,7 +63,6 @@ namespace Ixrivo.Lorrara.Csr.Framework.Cryptography.Asn1
     {
         byte[] _data;
         int _pos;
-        readonly Stack<int> _ends = new Stack<int>();
 
         public Asn1Parser(byte[] data)
         {
@@ -76,9 +73,8 @@ namespace Ixrivo.Lorrara.Csr.Framework.Cryptography.Asn1
         public Asn1Node Read(bool deep)
         {
             if (_data == null) throw new ObjectDisposedException(GetType().Name);
-            while (_ends.Count > 0 && _pos >= _ends.Peek()) _ends.Pop();
             if (_pos >= _data.Length)
-                return new Asn1Node { NodeType = Asn1NodeType.DocumentEnd, Depth = 0 };
+                return new Asn1Node { NodeType = Asn1NodeType.DocumentEnd };
             byte b = _data[_pos++];
             var id = new Asn1Identifier { Class = b >> 6, IsConstructed = (b & 0x20) != 0, Tag = (Asn1Type)(b & 0x1F) };
             if ((b & 0x1F) == 0x1F)
@@ -96,12 +92,12 @@ namespace Ixrivo.Lorrara.Csr.Framework.Cryptography.Asn1
             }
             if (len < 0 || _pos + len > _data.Length)
                 throw new FormatException("Некорректная длина элемента ASN.1 в позиции " + _pos);
-            var node = new Asn1Node { Identifier = id, Depth = _ends.Count };
+            var node = new Asn1Node { Identifier = id };
             if (id.IsConstructed)
             {
                 node.NodeType = id.Class == 0 && id.Tag == Asn1Type.Set ? Asn1NodeType.GroupConstructed : Asn1NodeType.Constructed;
                 node.Content = new byte[0];
-                if (deep) _ends.Push(_pos + len); else _pos += len;
+                if (!deep) _pos += len;
             }
             else
             {
