@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     /// <summary>

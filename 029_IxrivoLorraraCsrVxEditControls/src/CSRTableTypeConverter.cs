@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using System.Linq;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     /// <summary>

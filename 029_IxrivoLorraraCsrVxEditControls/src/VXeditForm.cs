@@ -8,6 +8,7 @@ using Ixrivo.Lorrara.Csr.CsrObjects;
 using Infragistics.Win.UltraWinTabControl;
 
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     public class VxEditForm : VxEditBaseControl
@@ -48,7 +49,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
             this.ultraTabPageControl1 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.vxEditMainList = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditList();
+            this.vxEditMainList = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditList();
             this.tabControl = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
             this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
             this.contextMenu1 = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -227,7 +228,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             // Any result other than Norm returns its message, and an empty string means success.
             ValidateRes vr = Validate(out Mes);
 
-            if (vr != ValidateRes.Norm)
+            if (vr != ValidateRes.Ok)
             {
                 return Mes;
             }
@@ -370,7 +371,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                         // Any answer other than No cancels the switch and stops at this control,
                         // so the page's remaining controls are not checked and the old tab's label
                         // is not updated.
-                        if (Res != ValidateRes.Norm && !VxEditDesign.InValidateTest)
+                        if (Res != ValidateRes.Ok && !VxEditDesign.InValidateTest)
                             if (
                                 MessageBox.Show(
                                     "Ошибка(и) заполнения: " + Environment.NewLine + MesError + Environment.NewLine + " Исправите? ",
@@ -475,7 +476,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             if (CSRSkipValidate)
             {
                 mes = "";
-                return ValidateRes.Norm;
+                return ValidateRes.Ok;
             }
             mes = "";
             #region Сначала корректируем связанные таблицы удалением
@@ -608,7 +609,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             }
             mes = "";
 
-            var res = ValidateRes.Norm;
+            var res = ValidateRes.Ok;
             foreach (UltraTab tab in tabControl.Tabs)
             {
                 if (tab.Enabled && tab.Visible || (VxEditDesign.InDesign || this.DesignMode))

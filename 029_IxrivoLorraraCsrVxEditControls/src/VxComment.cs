@@ -5,6 +5,7 @@ using Ixrivo.Lorrara.Csr.CommunicationContract;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Infragistics.Win;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
   /// <summary>
@@ -60,7 +61,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
         if ((inputService != null) && (gVxod != null))
           if (!VxEditDesign.InDesign && !DesignMode)
           {
-            var r1 = vxEditComment.Record as RecordVxComment;
+            var r1 = vxEditComment.Record as RecordComment;
             if (r1 != null)
             {
               // Author and time are stamped after binding, overwriting stored values with the

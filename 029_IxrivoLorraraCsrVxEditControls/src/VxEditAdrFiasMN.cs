@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls { 
     /// <summary>Компонент редактирования адреса: сперва региона, потом района, потом поселения,
     /// потом города, потом населенного пункта.</summary>

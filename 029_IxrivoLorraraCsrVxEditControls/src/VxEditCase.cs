@@ -8,6 +8,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
   /// <summary>

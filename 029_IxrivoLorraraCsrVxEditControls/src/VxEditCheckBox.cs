@@ -6,6 +6,7 @@ using Ixrivo.Lorrara.Csr.CsrObjects;
 using System.Windows.Forms;
 using Infragistics.Win;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using System.Xml.Serialization;
 using System.ComponentModel;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
    /// <summary>

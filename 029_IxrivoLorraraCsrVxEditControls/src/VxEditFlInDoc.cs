@@ -1,6 +1,7 @@
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     /// <summary>

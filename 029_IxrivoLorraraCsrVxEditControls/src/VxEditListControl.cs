@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinTabControl;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls;
 
 public class VxEditListControl : VxEditBase

@@ -5,7 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Infragistics.Win.UltraWinMaskedEdit;
-namespace Ixrivo.Lorrara.Csr.VxEditControls
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
 	public partial class VxEditListOKVED :  VxEditListMultiList 
 	{

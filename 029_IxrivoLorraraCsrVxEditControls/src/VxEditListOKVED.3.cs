@@ -1,7 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-namespace Ixrivo.Lorrara.Csr.VxEditControls
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
     /// <summary>
     /// Расширение свойств и поведения ListBox
@@ -366,12 +367,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                         if (!okAdd)
                         {
                             mes = "Основной ОКВЭД для добавления не корректен";
-                            return CsrObjects.ValidateRes.Err;
+                            return CsrObjects.ValidateRes.Error;
                         }
                         else if (!okRem)
                         {
                             mes = "Основной ОКВЭД для исключения не корректен";
-                            return CsrObjects.ValidateRes.Err;
+                            return CsrObjects.ValidateRes.Error;
                         }
                     }
                 }
@@ -392,7 +393,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                          || ultraMaskedEdit57.Text.Trim() == "") 
                     {
                         mes = "Не введён основной ОКВЭД для добавления";
-                        return CsrObjects.ValidateRes.Err;
+                        return CsrObjects.ValidateRes.Error;
                     }
                 }
             }

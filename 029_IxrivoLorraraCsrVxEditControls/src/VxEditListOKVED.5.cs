@@ -5,7 +5,8 @@ using Ixrivo.Lorrara.Csr.CsrObjects;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
 
-namespace Ixrivo.Lorrara.Csr.VxEditControls
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
     public partial class VxEditListOKVED : VxEditListMultiList
     {
@@ -32,12 +33,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             {
                 // Only the first matching record is removed, so at most one exclude entry goes per
                 // call.
-                RecordOKVED record = BaseTable.Find(o =>
+                RecordOKVED record = ((TableOKVED)BaseTable).Find(o =>
                     o.IdTYPE.Value == 1 &&
                     o.IdStatus.Value == intIsklOkved);
                 if (record!=null)
                 {
-                    BaseTable.Remove(record);
+                    ((TableOKVED)BaseTable).Remove(record);
                 }
             }
 
@@ -45,12 +46,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                 ultraMaskedEdit57.Text.Trim() == ".." ||
                 ultraMaskedEdit57.Text.Trim() == string.Empty)
             {
-                RecordOKVED record = BaseTable.Find(o =>
+                RecordOKVED record = ((TableOKVED)BaseTable).Find(o =>
                     o.IdTYPE.Value == 1 &&
                     o.IdStatus.Value == intAddOkved);
                 if (record != null)
                 {
-                    BaseTable.Remove(record);
+                    ((TableOKVED)BaseTable).Remove(record);
                 }
             }
             // The base check runs after the empty entries are removed, so it never sees them.
@@ -59,7 +60,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
              
             if (IsOKVED2)
             { //BEGIN ОКВЭД2
-                foreach (RecordOKVED okved in BaseTable)
+                foreach (RecordOKVED okved in (TableOKVED)BaseTable)
                 {
                     //убираем случайные точки
                     if (okved.OKVED2.Value[okved.OKVED2.Value.Length - 1] == '.')
@@ -129,7 +130,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             { //BEGIN ОКВЭД1 (не ОКВЭД2)
                 // In the old classifier the loop stops at the first bad code, and no code is named
                 // in the message.
-                foreach (RecordOKVED okved in BaseTable)
+                foreach (RecordOKVED okved in (TableOKVED)BaseTable)
                 {
                     //убираем случайные точки
                     if (okved.OKVED.Value[okved.OKVED.Value.Length - 1] == '.')
@@ -199,10 +200,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             return base.SaveAndValidate();
         }
 
-        public override void   AddList()
+        public override CsrValidate.IValidator AddList()
         {
             CSR11PointStart = _csr11PointStart;
-            base.AddList();
+            return base.AddList();
         }
 
         private void DeleteListOkvedFromTable()
@@ -214,11 +215,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 
 			// FindAll makes a separate list, so removing from BaseTable inside the loop does not
 			// break the enumeration.
-			var qBaseTable = BaseTable.FindAll(o => o.Num.Value >= minNumOnList && o.Num.Value <= maxNumOnList);
+			var qBaseTable = ((TableOKVED)BaseTable).FindAll(o => o.Num.Value >= minNumOnList && o.Num.Value <= maxNumOnList);
 
 			foreach (var o in qBaseTable)
 			{
-				BaseTable.Remove(o);
+				((TableOKVED)BaseTable).Remove(o);
 			}
 
 

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
 // ReSharper disable once CheckNamespace
-namespace Ixrivo.Lorrara.Csr.VxEditControls
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
     /// <summary>
     /// Panel for input OKVED into L
@@ -304,209 +305,19 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 
 
 
-        /// <summary>
-        /// This resets text, text colour, tooltip and background on every record panel so the page
-        /// shows no leftover marks.
-        /// </summary>
-        new private void ClearControl()
-        {
-            foreach (Control c in vxEditRecord2.Controls)
-            {
-                if (c.GetType().Name == "UltraMaskedEdit")
-                {
-                    c.Text = "";
-                    ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)c).Appearance.ForeColor = System.Drawing.Color.Black;
-                    _toolTip.SetToolTip(c, "");
-                }
-            }
-
-            foreach (Control c in vxEditRecord5.Controls)
-            {
-                if (c.GetType().Name == "UltraMaskedEdit")
-                {
-                    c.Text = "";
-                    ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)c).Appearance.ForeColor = System.Drawing.Color.Black;
-                    _toolTip.SetToolTip(c, "");
-                }
-            }
-            vxEditRecord4.BackColor = NormalBackColor;
-            vxEditRecord3.BackColor = NormalBackColor;
-            vxEditRecord1.BackColor = NormalBackColor;
-            vxEditRecord2.BackColor = NormalBackColor;
-            vxEditRecord5.BackColor = NormalBackColor;
-            vxEditRecord6.BackColor = NormalBackColor;
-        }
-
-        void VxEditListOKVED_Leave(object sender, EventArgs e)
-        {
-            // The first Leave after initialisation is ignored, so nothing is saved on it.
-            if (_isFirstInicial)
-            {
-                _isFirstInicial = false;
-                return;
-            }
-            SaveList();
-        }
 
 
 
 
 
-        void ultraMaskedEdit49_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Return)
-            {
-                // Space or Enter moves focus on by simulating Tab. SendWait waits until the key
-                // has been processed.
-                SendKeys.SendWait("{TAB}");
-            }
-        }
-
-
-        private void ultraMaskedEdit1_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Left) return;
-            // A double-click starts a new pick from the top level. IsDobav is true for added-code
-            // fields and false for excluded ones.
-            _levelCurrentOkved = 0;
-            _currentChangeControl = ((Control) sender);
-            IsDobav = true;
-            ShowMenu(string.Empty);
-        }
-
-        private void ultraMaskedEdit2_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Left) return;
-            _levelCurrentOkved = 0;
-            _currentChangeControl = ((Control)sender);
-            IsDobav = false;
-            ShowMenu(string.Empty);
-        }
 
 
 
-        private void MenuItemSelectFromEgrul_Click(object sender, EventArgs e)
-        {
-            // Tags are compared by reference, so only the exact strCancelItem instance matches.
-            // Cancel clears the field being edited.
-            if (((ToolStripItem)sender).Tag == (object)strCancelItem)
-            {
-                Menu1.Close();
-                _currentChangeControl.Text = string.Empty;
-                return;
-            }
-
-            // "Готово" closes the menu and keeps whatever code is already in the field.
-            if (((ToolStripItem)sender).Tag == (object)strSelectItem)
-            {
-                Menu1.Close();
-                return;
-            }
-
-            RecordSpOKVED rE = ((ToolStripItem)sender).Tag as RecordSpOKVED;
-            if (rE == null)
-                return;
-            // The code is written into the field only when _levelCurrentOkved is above 2. Upper
-            // levels just open the next menu.
-            if (_levelCurrentOkved > 2)
-                _currentChangeControl.Text = rE.OKVED.Value;
-
-            Menu1.Close();
-
-            // The old edition descends by Kod, while the new edition descends by the OKVED value.
-            if (_levelCurrentOkved <= 6)
-                ShowMenu(rE.Kod.Value);
-        }
-
-        private void MenuItemSelectFromEgrul_Click_2(object sender, EventArgs e)
-        {
-            if (((ToolStripItem)sender).Tag == (object)strCancelItem)
-            {
-                Menu1.Close();
-                _currentChangeControl.Text = string.Empty;
-                return;
-            }
-
-            if (((ToolStripItem)sender).Tag == (object)strSelectItem)
-            {
-                Menu1.Close();
-                return;
-            }
-
-            RecordSpOKVED2 rE2 = ((ToolStripItem)sender).Tag as RecordSpOKVED2;
-            if (rE2 == null)
-                return;
-            
-            // razd keeps the Razdel of the last item picked.
-            razd = rE2.Razdel.Value;
-            if (_levelCurrentOkved > 2)
-                _currentChangeControl.Text = rE2.OKVED.Value;
-
-            Menu1.Close();
-
-            if (_levelCurrentOkved <= 6)
-                ShowMenu(rE2.OKVED.Value);
-        }
-
-        private void ShowMenu(string kod)
-        {
-            // Items are rebuilt on every level, and each new item gets its own Click handler.
-            Menu1.Items.Clear();             
-
-            if (IsOKVED2)
-            {
-                List<RecordSpOKVED2> ListOkved2 = GetListOkved2(kod);
-                // When the list is null or empty no menu is shown, so the pick ends with the last
-                // code written to the field.
-                if (ListOkved2 != null && ListOkved2.Count > 0)
-                {
-                    foreach (RecordSpOKVED2 rE in ListOkved2)
-                    {
-                        var item = Menu1.Items.Add(rE.Name.Value);
-                        item.Tag = rE;
-                        item.Click += MenuItemSelectFromEgrul_Click_2;
-                    }
-
-                    var itemSel = Menu1.Items.Add("Готово");
-                    itemSel.Tag = strSelectItem;
-                    itemSel.Click += MenuItemSelectFromEgrul_Click_2;
-
-                    var itemCancel = Menu1.Items.Add("Отмена");
-                    itemCancel.Tag = strCancelItem;
-                    itemCancel.Click += MenuItemSelectFromEgrul_Click_2;
-
-                    // The menu opens under the field's right edge, in the parent's coordinates.
-                    Menu1.Show(_currentChangeControl.Parent, _currentChangeControl.Right,
-                               _currentChangeControl.Height + _currentChangeControl.Top);
-                }
-            }
-            else
-            {                        
 
 
 
-                List<RecordSpOKVED> ListOkved = GetListOkved(kod);
-                if (ListOkved != null && ListOkved.Count > 0)
-                {
-                    foreach (RecordSpOKVED rE in ListOkved)
-                    {
-                        var item = Menu1.Items.Add(rE.Name.Value);
-                        item.Tag = rE;
-                        item.Click += MenuItemSelectFromEgrul_Click;
-                    }
 
-                    var itemSel = Menu1.Items.Add("Готово");
-                    itemSel.Tag = strSelectItem;
-                    itemSel.Click += MenuItemSelectFromEgrul_Click;
 
-                    var itemCancel = Menu1.Items.Add("Отмена");
-                    itemCancel.Tag = strCancelItem;
-                    itemCancel.Click += MenuItemSelectFromEgrul_Click;
 
-                    Menu1.Show(_currentChangeControl.Parent, _currentChangeControl.Right,
-                               _currentChangeControl.Height + _currentChangeControl.Top);
-                }
-            }
-        }
     }
 }

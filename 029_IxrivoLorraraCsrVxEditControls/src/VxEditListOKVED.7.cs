@@ -6,65 +6,14 @@ using System.Windows.Forms.Design;
 
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
-namespace Ixrivo.Lorrara.Csr.VxEditControls
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
 	/// <summary>
 	/// Редактор для списка ОКВЭД регистрируемого лица
 	/// </summary>
 	public partial class VxEditListOKVED : VxEditListMultiList
 	{
-		/// <summary>
-		/// Searches level by level below kod and stops at the first level that has entries, so
-		/// levels with no entries are skipped. Each call advances _levelCurrentOkved and never
-		/// resets it, and the search gives up once the level reaches 6.
-		/// </summary>
-		private List<RecordSpOKVED2> GetListOkved2(string kod)
-		{
-			var result = new List<RecordSpOKVED2>();
-			int i;
-			do
-			{
-				_levelCurrentOkved++;
-				if (_levelCurrentOkved == 1)
-					result = CSRDict.SpOKVED2.Where(o => o.OKVED.Value == "").ToList();
-				else if (IsDobav)
-                    result = CSRDict.SpOKVED2.Where(o =>
-                            (o.OKVED.Value != null) &&
-							(o.Razdel.Value == razd) &&
-							(o.OKVED.Value.Replace(".", string.Empty).Length == _levelCurrentOkved) &&
-							(o.OKVED.Value.Substring(0, kod.Length) == kod) &&
-                            DtVx >= o.DtStart.Value && DtVx <= o.DtEnd.Value
-                            ).ToList();
-                else
-				{
-					// Unlike the IsDobav branch, this branch ignores the DtStart/DtEnd window, so
-					// entries of any period can match.
-					result = CSRDict.SpOKVED2.Where(o =>
-							(o.OKVED.Value != null) &&
-							(o.Razdel.Value == razd) &&
-							(o.OKVED.Value.Replace(".", string.Empty).Length == _levelCurrentOkved) &&
-							(o.OKVED.Value.Substring(0, kod.Length) == kod)
-							).ToList();
-					// A duplicate of result[i] found earlier in the list is removed at j<i. That
-					// shifts later items down by one while i still advances, so one duplicate is
-					// dropped per i.
-					if (result.Count > 1)
-					{
-						for (i = 0; i != result.Count(); i++)
-						{
-							for (int j = 0; j < i; j++)
-								if (result[i].OKVED.Value == result[j].OKVED.Value)
-								{
-									result.RemoveAt(j);
-									break;
-								}
-						}
-					}
-				}
-			} while (result.Count == 0 && _levelCurrentOkved < 6);
-
-			return result;
-		}
 
 		private List<RecordSpOKVED> GetListOkved(string kod)
 		{

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using CSRObjects = Ixrivo.Lorrara.Csr;
 
-namespace Ixrivo.Lorrara.Csr.VxEditControls
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
     public partial class VxEditListOKVED : VxEditListMultiList
     {

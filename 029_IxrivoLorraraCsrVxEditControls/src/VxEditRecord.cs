@@ -7,9 +7,11 @@ using System.Windows.Forms.Design;
 using System.Xml.Serialization;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
 using Ixrivo.Lorrara.Csr.CsrObjects;
+using Ixrivo.Lorrara.Csr.CsrValidate;
 
 
-namespace Ixrivo.Lorrara.Csr.VxEditControls
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
     [Designer(typeof(ParentControlDesigner))]
     public class VxEditRecord : VxEditBase
@@ -160,6 +162,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             return tmp;
         }
 
+        /// <summary>Children get no caption numbers (the validator tree blanks them).</summary>
+        [ValidatorProperty]
+        public bool CSRCaptionPointSkip { get; set; }
+
         public int CSRCaptionPointStart
         {
             get { return _captionPointStart; }
@@ -255,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                     }
                     catch (Exception er)
                     {
-                        Error = CSRControlName() + "Record: Ошибка добавления записи в таблицу " + er.ToString();
+                        Error = CSRControlName + "Record: Ошибка добавления записи в таблицу " + er.ToString();
                     }
                 }
                 else
@@ -329,6 +335,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 
         public override void VxEditBase_Resize(object sender, EventArgs e)
         {
+            // Mono auto-scales (and resizes) inside the base constructor, before checkBox1 exists.
+            if (checkBox1 == null) return;
             SuspendLayout();
             checkBox1.Left = CSRCaptionPointWidth + 4;
             if (checkBox1.Visible)
@@ -386,6 +394,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 
         private void VxEditRecordControlAdded(object sender, ControlEventArgs e)
         {
+            // Child editors are bound (SetChildGVxod) and found (FindControl) through CsrControls.
+            if (e.Control is VxEditBaseControl) _CsrControls.Add((VxEditBaseControl)e.Control);
             // Auto-docking, binding and numbering of new children happen only in the designer; at
             // run time adding controls leaves layout untouched.
             if (VxEditDesign.InDesign || DesignMode)
@@ -419,6 +429,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 
         private void VxEditRecord_ControlRemoved(object sender, ControlEventArgs e)
         {
+            _CsrControls.Remove(e.Control as VxEditBaseControl);
             // Renumbers the remaining children after one is removed, so the sequence has no gaps.
             CSRCaptionPoint = CSRCaptionPoint;
             OnResize(null);

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
 
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
 	/// <summary>
@@ -81,7 +82,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			try {
 				if (_mainControl==null) {
 					Error = "Не найден дочерний контрол для множественной записи элемента "+
-						CSRControlName();
+						CSRControlName;
 					return false;
 				}
 
@@ -110,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 				}
 			} catch (System.Exception e) {
 				Error = " Системный сбой при инициализации дочерних контролов "
-					+CSRControlName()+" "+e.ToString();
+					+CSRControlName+" "+e.ToString();
 				return false;
 			}
 			// Delete is offered only while at least one record exists.
@@ -130,24 +131,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 		{
 			// Keeps the checkbox above child controls that may overlap it.
 			checkBox1.BringToFront();
-			if (_mainControl==null)
-			{
-				// The loop does not stop early, so the last VxEditBase child becomes the template.
-				for (int i=0;i<Controls.Count;i++) {
-					if (Controls[i] is VxEditBase) {
-						_MainControlIndex = i;
-						_mainControl = Controls[_MainControlIndex] as VxEditBase;
-					}
-				}
-				if (_mainControl==null) {
-					Error = "Не найден дочерний контрол для множественной записи элемента "+
-						CSRControlName();
-					return false;
-				}
-				// At runtime the template is taken out of Controls and kept only as the prototype
-				// for DeepCopy. In the designer it stays visible.
-				if (!VxEditDesign.InDesign && !DesignMode) Controls.RemoveAt(_MainControlIndex);
-			}
+			if (!CheckMainControl()) return false;
 			// Defers filling child controls until base.SetGVxod has run and Table has been
 			// checked.
 			if (!VxEditDesign.InDesign && !DesignMode && (CanBeEmpty && CanBeEmpty)) BlockChildGvxod = true;
@@ -157,7 +141,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			}
 			
 			if (Table==null) {
-				Error = "Не назначена таблица для контрола "+CSRControlName();
+				Error = "Не назначена таблица для контрола "+CSRControlName;
 				return false;
 			}
 
@@ -232,7 +216,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			//
 			// imageList1
 			//
-			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			// no resource file ships with the control: blank placeholder images
+			for (int i = 0; i < 2; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageList1.TransparentColor = System.Drawing.Color.Olive;
 			this.imageList1.Images.SetKeyName(0,"plus.bmp");
 			this.imageList1.Images.SetKeyName(1,"minus.bmp");
@@ -280,12 +265,45 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			this.PerformLayout();
 		}
 
-		private int _MainControlIndex = 0;
-		VxEditBase _mainControl = null;
+		/// <summary>
+		/// Finds the template record control (the last VxEditBase child) the first time; false
+		/// when there is none.
+		/// </summary>
+		public virtual bool CheckMainControl()
+		{
+			if (_mainControl==null)
+			{
+				// The loop does not stop early, so the last VxEditBase child becomes the template.
+				for (int i=0;i<Controls.Count;i++) {
+					if (Controls[i] is VxEditBase) {
+						_MainControlIndex = i;
+						_mainControl = Controls[_MainControlIndex] as VxEditBase;
+					}
+				}
+				if (_mainControl==null) {
+					Error = "Не найден дочерний контрол для множественной записи элемента "+
+						CSRControlName;
+					return false;
+				}
+				// At runtime the template is taken out of Controls and kept only as the prototype
+				// for DeepCopy. In the designer it stays visible.
+				if (!VxEditDesign.InDesign && !DesignMode) Controls.RemoveAt(_MainControlIndex);
+			}
+			return true;
+		}
+
+		/// <summary>A new record control: a deep copy of the template.</summary>
+		public virtual VxEditBase CreateChildControl()
+		{
+			return _mainControl.DeepCopy();
+		}
+
+		protected int _MainControlIndex = 0;
+		protected VxEditBase _mainControl = null;
 		void AddControl()
 		{
 			// Every record control is a deep copy of the template, docked to the top.
-			VxEditBase t = _mainControl.DeepCopy();
+			VxEditBase t = CreateChildControl();
 			t.Parent = this;
 			t.Dock = DockStyle.Top;
 			Controls.Add(t);

@@ -1,3 +1,4 @@
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     partial class VxEditSounAdr

@@ -5,6 +5,7 @@ using Ixrivo.Lorrara.Csr.CommunicationContract;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     /// <summary>

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
   public class VxEditSpro : VxEditStringSprKode

@@ -8,6 +8,7 @@ using Ixrivo.Lorrara.Csr.CsrObjects;
 using System.Drawing.Design;
 using LongField = Ixrivo.Lorrara.Csr.CsrObjects.LongField;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
 	/// <summary>
@@ -68,6 +69,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			}
 		}
 
+		/// <summary>Left edge of the input box.</summary>
+		public int TextBoxLeft
+		{
+			get { return textBox.Left; }
+			set { textBox.Left = value; }
+		}
 		public bool IncludeLiterals
 		{
 			get { return textBox.DataMode != MaskMode.Raw; }
@@ -161,6 +168,16 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			return true;
 		}
 
+		/// <summary>Shows the field again after the validator tree changed or cleared it.</summary>
+		public override bool UpdateControl()
+		{
+			if (!base.UpdateControl()) return false;
+			bool block = BlockOnChange;
+			BlockOnChange = true;
+			textBox.Text = Field == null ? "" : Field.AsString;
+			BlockOnChange = block;
+			return true;
+		}
 		private void TextBox_Enter(object sender, EventArgs e)
 		{
 		}

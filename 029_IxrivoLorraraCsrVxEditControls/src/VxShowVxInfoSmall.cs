@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     public class VxShowVxInfoSmall : VxEditRecord
@@ -184,7 +185,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
         public override ValidateRes Validate(out String mes)
         {
             mes = "";
-            return ValidateRes.vrOk;
+            return ValidateRes.Ok;
         }
 
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
+using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.VxEditControls
 {
     public partial class vxEditNotary : VxEditRecord

@@ -204,15 +204,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 return Color.FromArgb(255, 215, 215);
             if (value == ValidateRes.Error)
                 return Color.FromArgb(255, 89, 89);
-            if (value == ValidateRes.ReadOnly)
-                return Color.FromArgb(255, 250, 230);
             return NormalBackColor;
         }
 
         private Color ErrorEditColor(ValidateRes err)
         {
             // A valid field is white, not NormalBackColor.
-            if (err == ValidateRes.NoError)
+            if (err == ValidateRes.Ok)
                 return Color.White;
 
             return ErrorColor(err);
@@ -237,7 +235,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             }
             else
             {
-                ((Control)sender).BackColor = ErrorEditColor(ValidateRes.NoError);
+                ((Control)sender).BackColor = ErrorEditColor(ValidateRes.Ok);
                 if (OKVED.Value != "")
                 {
                     var foundOkved = CSRDict.SpOKVED2.Where(o => o.OKVED.Value == OKVED.Value && o.DtEnd.Value >= DateTime.Now).FirstOrDefault();

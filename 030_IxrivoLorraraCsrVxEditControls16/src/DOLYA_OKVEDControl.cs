@@ -182,16 +182,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         }
         public Color ErrorColor(ValidateRes value)
         {
-            if (value == ValidateRes.Необязательно) return Color.FromArgb(255, 250, 230);
-            else if (value == ValidateRes.Ошибка) return Color.FromArgb(255, 215, 215);
-            else if (value == ValidateRes.Сбор) return Color.FromArgb(255, 89, 89);
+            if (value == ValidateRes.Warning) return Color.FromArgb(255, 250, 230);
+            else if (value == ValidateRes.Error) return Color.FromArgb(255, 215, 215);
             else
                 return this.NormalBackColor;
         }
         private Color ErrorEditColor(ValidateRes err)
         {
             // A valid field is white, not NormalBackColor.
-            if (err == ValidateRes.Нет)
+            if (err == ValidateRes.Ok)
                 return Color.White;
             return this.ErrorColor(err);
         }
@@ -217,12 +216,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // non-empty code is marked as an error.
             if ((CSRDict.SpOKVED2.Where(o => o.OKVED.Value == OKVED.Value && o.DtEnd.Value >= _dtVx).Count() == 0 || OKVED.Value.Length<5) && OKVED.Value!="")
             {
-                ((Control)sender).BackColor = this.ErrorEditColor(ValidateRes.Ошибка);
+                ((Control)sender).BackColor = this.ErrorEditColor(ValidateRes.Error);
                 this._toolTip.SetToolTip((Control)(UltraMaskedEdit)sender, "Код ОКВЭД некорректен.");
             }
             else
             {
-                ((Control)sender).BackColor = this.ErrorEditColor(ValidateRes.Нет);
+                ((Control)sender).BackColor = this.ErrorEditColor(ValidateRes.Ok);
                 if (OKVED.Value!="")
                 {
                     // The name shown as the hint is looked up among entries still in force today,

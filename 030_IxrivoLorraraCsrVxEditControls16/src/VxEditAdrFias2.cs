@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.SharedTypes;
 using CommonTaxServices.Classifiers.FIAS;
-using Ixrivo.Lorrara.Csr.CSRControlBase;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.VxEditControls16.Fias;

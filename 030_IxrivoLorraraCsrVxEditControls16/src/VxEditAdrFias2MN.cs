@@ -126,7 +126,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         /// </summary>
         protected override Validator DefaultDisignValidator()
         {
-            var val = new AdressFias2MNValidator(this);
+            var val = new AdressFias2MNValidator(this, null);
             return val;
         }
         public override void Clear()

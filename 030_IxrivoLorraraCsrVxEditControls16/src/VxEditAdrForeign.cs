@@ -64,7 +64,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 return ValidateRes.Error;
             }
 
-            return ValidateRes.NoError;
+            return ValidateRes.Ok;
         }
 
         protected override void Dispose(bool disposing)

@@ -7,7 +7,6 @@ using System.Drawing.Design;
 using System.ComponentModel.Design;
 
 using Ixrivo.Lorrara.Csr.CsrValidate;
-using CommonTaxServices.Classifiers.Contract;
 
 namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {

@@ -900,7 +900,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             mes = "";
             stopValidate = false;
 
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
 
         public virtual bool CSRSkipValidate
@@ -932,7 +932,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         /// </summary>
         public virtual ValidateRes ValidateChild(out string mes)
         {
-            ValidateRes res = ValidateRes.OK;
+            ValidateRes res = ValidateRes.Ok;
             mes = "";
             int n = 0;
             for (int i = Controls.Count - 1; i >= 0; --i)
@@ -1101,22 +1101,17 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         public string ValidateMessage { get; set; }
 
         /// <summary>
-        /// ErrorCSR gives pale pink, Error gives strong red, OKButWarning gives pale yellow, and
+        /// Error gives strong red, Warning gives pale yellow, and
         /// any other value gives the normal background.
         /// </summary>
         public Color ErrorColor(ValidateRes value)
         {
-            if (value == ValidateRes.ErrorCSR)
-            {
-                return Color.FromArgb(255, 215, 215);
-            }
-
             if (value == ValidateRes.Error)
             {
                 return Color.FromArgb(255, 89, 89);
             }
 
-            if (value == ValidateRes.OKButWarning)
+            if (value == ValidateRes.Warning)
             {
                 return Color.FromArgb(255, 250, 230);
             }
@@ -1169,7 +1164,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 return Validator.ValidateResult;
             }
 
-            return ValidateRes.OK;
+            return ValidateRes.Ok;
         }
 
         protected virtual Validator DefaultDisignValidator()

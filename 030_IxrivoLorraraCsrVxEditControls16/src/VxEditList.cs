@@ -160,7 +160,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             // Always NotImplemented; the message says this validation path is obsolete.
             mes = "Попытка вызвать устаревшую валидацию";
-            return ValidateRes.NotImplemented;
+            return ValidateRes.Error;
         }
         #endregion ICSRValidator Members
         #region handlers

@@ -229,7 +229,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
       // 
       // imageList1
       // 
-      this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+      // no resource file ships with the control: blank placeholder images
+      for (int i = 0; i < 3; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
       this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
       this.imageList1.Images.SetKeyName(0, "400-right.ico");
       this.imageList1.Images.SetKeyName(1, "402-down.ico");
@@ -438,7 +439,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
       this.ultraMaskedEdit35.Location = new System.Drawing.Point(192, 40);
       this.ultraMaskedEdit35.Name = "ultraMaskedEdit35";
       this.ultraMaskedEdit35.Size = new System.Drawing.Size(65, 22);
-      this.ultraMaskedEdit35.TabIndex = this.intAddOkved;
+      this.ultraMaskedEdit35.TabIndex = intAddOkved;
       this.ultraMaskedEdit35.Text = "..";
       this.ultraMaskedEdit35.ValueChanged += new System.EventHandler(this.ultraMaskedEdit1_ValueChanged);
       this.ultraMaskedEdit35.Enter += new System.EventHandler(this.TextBox_Enter);
@@ -608,7 +609,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
       this.ultraMaskedEdit4.Location = new System.Drawing.Point(50, 124);
       this.ultraMaskedEdit4.Name = "ultraMaskedEdit4";
       this.ultraMaskedEdit4.Size = new System.Drawing.Size(65, 22);
-      this.ultraMaskedEdit4.TabIndex = this.intIsklOkved;
+      this.ultraMaskedEdit4.TabIndex = intIsklOkved;
       this.ultraMaskedEdit4.Text = "..";
       this.ultraMaskedEdit4.ValueChanged += new System.EventHandler(this.ultraMaskedEdit1_ValueChanged);
       this.ultraMaskedEdit4.Enter += new System.EventHandler(this.TextBox_Enter);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors;
 using Ixrivo.Lorrara.Csr.CsrObjects;
-using CommonTaxServices.Classifiers.Contract;
 using Infragistics.Win;
 using Ixrivo.Lorrara.Csr.SharedTypes;
 

@@ -45,7 +45,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             }
             else 
             {
-                ((Control)sender).BackColor = ErrorEditColor(ValidateRes.Sucsess);
+                ((Control)sender).BackColor = ErrorEditColor(ValidateRes.Ok);
                 if (Okved.Value != "")
                 {
                     // If a code appears more than once, the tooltip shows the name of the last
@@ -109,7 +109,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         private Color ErrorEditColor(ValidateRes err)
         {
             // Success maps to white. Any other result gets the colour from ErrorColor.
-            if (err == ValidateRes.Sucsess)
+            if (err == ValidateRes.Ok)
                 return Color.White;
             return ErrorColor(err);
         }
@@ -127,14 +127,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 if (c.GetType().Name == "UltraMaskedEdit")
                 {
                     c.Text = "";
-                    c.BackColor = ErrorEditColor(ValidateRes.Sucsess);
+                    c.BackColor = ErrorEditColor(ValidateRes.Ok);
                     _toolTip.SetToolTip(c, "");
                 }
             foreach (Control c in vxEditRecord5.Controls)
                 if (c.GetType().Name == "UltraMaskedEdit")
                 {
                     c.Text = "";
-                    c.BackColor = ErrorEditColor(ValidateRes.Sucsess);
+                    c.BackColor = ErrorEditColor(ValidateRes.Ok);
                     _toolTip.SetToolTip(c, "");
                 }
             vxEditRecord4.BackColor = NormalBackColor;
@@ -154,7 +154,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 // устанавливаем флаг - больше не заходить сюда
                 _isFirstInicial = false;
             else
-                SaveList(true);
+                SaveList();
         }
 
        
@@ -340,13 +340,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         private void VxEditListOKVED_Panel_Leave(object sender, EventArgs e)
         {
-            SaveList(true);
+            SaveList();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
         {
             // The timed save passes false, while leaving the control saves with true.
-            SaveList(false);
+            SaveList();
             timer1.Enabled = false;
         }
 

@@ -19,6 +19,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         int _firstLen;
         int _secondLen;
+        bool inUpdate;
 
         private IContainer components;
         public Infragistics.Win.UltraWinEditors.UltraTextEditor textBox;

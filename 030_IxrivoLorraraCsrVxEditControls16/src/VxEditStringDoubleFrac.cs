@@ -54,7 +54,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // not an error.
             if (Field.IsEmpty() || Field.AsString == "0")
             {
-                locRes = ValidateRes.Warn;
+                locRes = ValidateRes.Warning;
                 mes = "Поле " + CSRCaptionPoint + "." + CSRCaption + " нулевой числитель";
                 return locRes;
             }
@@ -62,7 +62,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
             if (Field2.IsEmpty() || Field2.AsString == "0")
             {
-                locRes = ValidateRes.Warn;
+                locRes = ValidateRes.Warning;
                 mes = "Поле " + CSRCaptionPoint + "." + CSRCaption + " нулевой знаменатель";
                 return locRes;
             }
@@ -71,7 +71,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // does not.
             if (Field.AsInt > Field2.AsInt)
             {
-                locRes = ValidateRes.Warn;
+                locRes = ValidateRes.Warning;
                 mes = "Поле " + CSRCaptionPoint + "." + CSRCaption + " значение дроби больше единицы";
             }
 

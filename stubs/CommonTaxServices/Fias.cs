@@ -9,7 +9,7 @@ using System.Linq;
 namespace CommonTaxServices.Classifiers.FIAS
 {
     /// <summary>Address levels, from the region down to a room.</summary>
-    public enum AddressLevel { Region = 1, AdminRaion = 2, MunRaion = 3, Settlement = 4, MunCity = 5, PlanStructure = 6, Street = 7, Stead = 8, Building = 9, Flat = 10, Komnata = 11, CarPlace = 17 }
+    public enum AddressLevel { Region = 1, AdminRaion = 2, MunRaion = 3, Settlement = 4, MunCity = 5, PlanStructure = 6, Street = 7, Stead = 8, Building = 9, Flat = 10, Komnata = 11, CarPlace = 17, Unknown9 = Building, Mun199 = 199, House = Building, Room = Komnata, Level11Flat = Flat, Level12Room = Komnata }
 
     /// <summary>Ranks of the municipal division; each names the level of the part it selects.</summary>
     public enum RankAddressObjectMun
@@ -17,11 +17,15 @@ namespace CommonTaxServices.Classifiers.FIAS
         SubjectLevel = AddressLevel.Region, RaionLevel = AddressLevel.MunRaion, SettlementLevel = AddressLevel.Settlement,
         CityLevel = AddressLevel.MunCity, AdminDistrictLevel = AddressLevel.PlanStructure, StreetLevel = AddressLevel.Street,
         SteadLevel = AddressLevel.Stead, BuildingLevel = AddressLevel.Building, FlatLevel = AddressLevel.Flat, RoomLevel = AddressLevel.Komnata,
-        MunRaion = RaionLevel, Settlement = SettlementLevel, City = CityLevel, Region = SubjectLevel
+        MunRaion = RaionLevel, Settlement = SettlementLevel, City = CityLevel, Region = SubjectLevel,
+        Subject = SubjectLevel, R1Region = SubjectLevel, District = RaionLevel, R2Area = RaionLevel, MuSubDistrict = RaionLevel, Locality = SettlementLevel, Settelment = SettlementLevel,
+        Town = CityLevel, R5City = CityLevel, PlanStructure = AdminDistrictLevel, PlanningElement = AdminDistrictLevel, Street = StreetLevel, R9Street = StreetLevel, RSmallStreet = StreetLevel,
+        Schet = SteadLevel, House = BuildingLevel, Home = BuildingLevel, Building = BuildingLevel, Flat = FlatLevel, Room = RoomLevel
     }
 
-    public enum AddressViewType { Block, Line, Full }
-    public enum AddressViewTypeSearch { Line, Full, AddressPartCustomRank }
+    public enum AddressViewType { Block, Line, Full, Rosify, RegionDomHomeFlatRoom, MunAllParts }
+    public static class AddressRankNC { public const RankAddressObjectMun Home = RankAddressObjectMun.BuildingLevel; }
+    public enum AddressViewTypeSearch { Line, Full, AddressPartCustomRank, Mun }
 
     /// <summary>Codes attached to an address part: KLADR code, post index, tax offices.</summary>
     public class AddressDetails
@@ -37,8 +41,10 @@ namespace CommonTaxServices.Classifiers.FIAS
     /// <summary>One part of an address (region, street, house, ...).</summary>
     public class AddressPart
     {
-        public long IdObject { get; set; }
+        public ulong IdObject { get; set; }
         public AddressLevel AddressLevel { get; set; }
+        public RankAddressObjectMun AddressRankMun { get; set; }
+        public string FullNameScipCommas => (FullName ?? "").Replace(",", "");
         public string Name { get; set; }
         public string ShortTypeName { get; set; }
         public AddressDetails AddressDetails { get; set; }
@@ -46,7 +52,7 @@ namespace CommonTaxServices.Classifiers.FIAS
         public override string ToString() => FullName;
     }
 
-    public class AddressRegionObject : AddressPart { public string RegionCode { get; set; } }
+    public class AddressRegionObject : AddressObject { public string RegionCode { get; set; } }
     public class AddressObject : AddressPart { }
     public class SteadObject : AddressPart { public string Number { get; set; } public override string FullName => Name ?? Number; }
     /// <summary>A house: number and type, plus the korpus (Dop1) and stroenie (Dop2) numbers.</summary>
@@ -59,8 +65,9 @@ namespace CommonTaxServices.Classifiers.FIAS
         public string NumberDop2 { get; set; }
         public string ShortTypeDop2 { get; set; }
     }
-    public class FlatObject : AddressPart { public string Number { get; set; } public string ShortType { get; set; } }
-    public class RoomObject : AddressPart { public string Number { get; set; } public string ShortType { get; set; } }
+    public class EstateObject : AddressPart { public string Number { get; set; } public string ShortType { get; set; } }
+    public class FlatObject : EstateObject { }
+    public class RoomObject : EstateObject { }
 
     /// <summary>A full address: its parts, one per level.</summary>
     public class AddressItem
@@ -72,7 +79,15 @@ namespace CommonTaxServices.Classifiers.FIAS
         public AddressPart GetLastPartFias() => AddressParts.OrderBy(p => p.AddressLevel).LastOrDefault();
         /// <summary>The part at the level of the rank, or null.</summary>
         public AddressPart GetAddressPartByRank(RankAddressObjectMun rank) => AddressParts.FirstOrDefault(p => (int)p.AddressLevel == (int)rank);
+        public AddressViewType AddressViewType { get; set; }
+        public AddressPart GetAddressPartByLevel(AddressLevel level) => AddressParts.FirstOrDefault(p => p.AddressLevel == level);
+        /// <summary>The municipal address on one line: the parts from the region down, comma separated.</summary>
+        public string MakeMunAddress(bool withRegion, bool withIndex) =>
+            string.Join(", ", AddressParts.Where(p => withRegion || p.AddressRankMun != RankAddressObjectMun.SubjectLevel).OrderBy(p => p.AddressRankMun).Select(p => p.FullName));
     }
+    public abstract class AddressFilter { }
+    public class AddressObjectNamePartFilter : AddressFilter { public string NamePart { get; set; } }
+    public class SounDictRecord { public string Description { get; set; } }
 
     /// <summary>A found address with how well it matched the searched text.</summary>
     public class AddressWithAnalyzeResult
@@ -82,9 +97,10 @@ namespace CommonTaxServices.Classifiers.FIAS
     }
 
     /// <summary>Children of an object at a rank.</summary>
-    public class ParentAddressRunkMunFilter
+    public class ParentAddressRunkMunFilter : AddressFilter
     {
-        public long IdObject { get; set; }
+        public ulong IdObject { get; set; }
+        public ulong[] AncestorParent { get; set; }
         public RankAddressObjectMun AddressRank { get; set; }
     }
 
@@ -93,10 +109,11 @@ namespace CommonTaxServices.Classifiers.FIAS
     {
         IEnumerable<AddressRegionObject> GetRegions();
         AddressItem GetAddresItemByFias(Guid fiasId, AddressViewType viewType, bool actualOnly);
-        AddressItem GetAddresItemById(long idObject, AddressViewType viewType, bool actualOnly);
+        AddressItem GetAddresItemById(ulong idObject, AddressViewType viewType, bool actualOnly);
         IEnumerable<AddressWithAnalyzeResult> SearchAddressByString(string text, AddressViewType viewType, bool actualOnly);
         IEnumerable<AddressWithAnalyzeResult> SearchAddressByString(AddressViewTypeSearch searchType, string text, AddressViewType viewType);
-        IEnumerable<AddressPart> GetAddressPart(bool actualOnly, ParentAddressRunkMunFilter filter);
+        IEnumerable<AddressPart> GetAddressPart(bool actualOnly, params AddressFilter[] filters);
+        SounDictRecord GetSOUNDictRecord(string soun);
     }
 }
 

@@ -69,6 +69,12 @@ namespace Infragistics.Win.Misc
         public DialogResult DialogResult { get => button.DialogResult; set => button.DialogResult = value; }
         public void NotifyDefault(bool value) => button.NotifyDefault(value);
         public void PerformClick() => button.PerformClick();
+        public ImageList ImageList { get => button.ImageList; set => button.ImageList = value; }
+        public Color ImageTransparentColor { get; set; }
+        public Appearance PressedAppearance { get; set; }
+        public bool UseAppStyling { get; set; }
+        public DefaultableBoolean UseFlatMode { get => button.FlatStyle == FlatStyle.Flat ? DefaultableBoolean.True : DefaultableBoolean.False; set => button.FlatStyle = value == DefaultableBoolean.True ? FlatStyle.Flat : FlatStyle.Standard; }
+        public DefaultableBoolean UseHotTracking { get; set; }
         protected override void OnBackColorChanged(EventArgs e) { button.BackColor = BackColor; base.OnBackColorChanged(e); }
     }
 }

@@ -162,7 +162,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
         public ValidateRes Validate(out string mes)
         {
             mes = "";
-            return ValidateRes.Success;
+            return ValidateRes.Ok;
         }
 
         private void Soun_TextChanged(object sender, EventArgs e)

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Ixrivo.Lorrara.Csr.Tools;
-using Ixrivo.Lorrara.Csr.VxEdit;
 
 using Infragistics.Win.Misc;
 

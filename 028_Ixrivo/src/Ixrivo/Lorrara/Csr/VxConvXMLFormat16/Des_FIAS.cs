@@ -163,7 +163,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 if (part == null) { _adrrec.Clear(); errMes = errMes + " LastPartFias пустой; "; return; }
 
                 // Prz_MD is set to 2 on every record filled from the registry.
-                _adrrec.IdObject.Value = part.IdObject;
+                _adrrec.IdObject.Value = (long)part.IdObject;
                 _adrrec.ObjectLvl.Value = (int)part.AddressLevel;
                 _adrrec.Prz_MD.Value = 2;
 
