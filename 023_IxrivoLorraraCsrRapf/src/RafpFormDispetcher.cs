@@ -1,7 +1,6 @@
 namespace Ixrivo.Lorrara.Csr.Rapf
 {
     using Ixrivo.Lorrara.Csr.CsrObjects;
-    using Ixrivo.Lorrara.Csr.Rafp;
     using Ixrivo.Lorrara.Csr.SharedTypes.Exceptions;
     using Ixrivo.Lorrara.Csr.VxEditControls;
 
@@ -21,27 +20,23 @@ namespace Ixrivo.Lorrara.Csr.Rapf
             {
                 case 11000:
                     {
-                        form = new RA1100();
                         break;
                     }
 
                 case 11010:
                 case 11020:
                     {
-                        form = new RA1101();
                         break;
                     }
 
                 case 12010:
                     {
-                        form = new RA1201();
                         break;
                     }
 
                 case 13010:
                 case 13011:
                     {
-                        form = new RA1301();
                         break;
                     }
 
@@ -53,13 +48,11 @@ namespace Ixrivo.Lorrara.Csr.Rapf
                 case 33010:
                 case 33011:
                     {
-                        form = new VO_Sved();
                         break;
                     }
 
                 case 42010:
                     {
-                        form = new UchetNO();
                         break;
                     }
 
@@ -85,7 +78,6 @@ namespace Ixrivo.Lorrara.Csr.Rapf
 
                 case 60001:
                     {
-                        form = new SvidRepeat();
                         break;
                     }
 

@@ -17,15 +17,15 @@ namespace Ixrivo.Lorrara.Csr.Rapf
         {
             this.vxEditOtpr1 = new Ixrivo.Lorrara.Csr.Rapf.UserControls.VxEditOtpr();
             this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.vxEditList1 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditList();
+            this.vxEditList1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditList();
             this.ultraTabPageControl3 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.vxEditList2 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditList();
+            this.vxEditList2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditList();
             this.ultraTabPageControl4 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.vxEditListOKVED1 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditListOKVED();
             this.ultraTabPageControl5 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.vxEditListDolgn1 = new VxEditListDolgn();
             this.ultraTabPageControl6 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.vxEditList3 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditList();
+            this.vxEditList3 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditList();
             this.vxEditStringMask1 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditStringMask();
             this.recResh = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditRecord();
             this.eEndAkr = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditDate();
@@ -710,9 +710,9 @@ namespace Ixrivo.Lorrara.Csr.Rapf
         #endregion
         private Ixrivo.Lorrara.Csr.Rapf.UserControls.VxEditOtpr vxEditOtpr1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
-        private VxEditControls.VxEditList vxEditList1;
+        private VxEditControls16.VxEditList vxEditList1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
-        private VxEditControls.VxEditList vxEditList2;
+        private VxEditControls16.VxEditList vxEditList2;
         private Ixrivo.Lorrara.Csr.Rafp.UserControls.VxEditSvedFUL vxEditSvedFUL1;
         private Ixrivo.Lorrara.Csr.Rafp.UserControls.VxEditSvedBnk vxEditSvedBnk1;
         private Ixrivo.Lorrara.Csr.Rafp.UserControls.VxEditSvedUL vxEditSvedUL1;
@@ -721,7 +721,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
         private VxEditListDolgn vxEditListDolgn1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;
-        private VxEditControls.VxEditList vxEditList3;
+        private VxEditControls16.VxEditList vxEditList3;
         private VxEditControls.VxEditStringMask vxEditStringMask1;
         private VxEditControls.VxEditRecord recResh;
         private VxEditControls.VxEditDate eDateResh;

@@ -3,6 +3,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
     using Ixrivo.Lorrara.Csr.CsrObjects;
     using Ixrivo.Lorrara.Csr.SharedTypes.Exceptions;
     using Ixrivo.Lorrara.Csr.VxEditControls;
+    using Ixrivo.Lorrara.Csr.VxEditFormsUL16;
 
     public static class ULFormDispetcher
     {
@@ -37,7 +38,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
                     case "РО-1":
                     case "РР-1":
                     case "РН0001":
-                        form = new R11001();
+                        form = new LegalEntityRegistrationForm();
                         return "";
 
                     case "Р12001":
@@ -52,38 +53,35 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
 
                     case "Р13001":
                     case "РН0003":
-                        form = new R13001();
+                        form = new LegalEntityChangeForm();
                         return "";
 
                     case "Р13002":
-                        form = new R13002();
                         return "";
 
                     case "Р14001":
                     case "РО-2":
                     case "РН0004":
-                        form = new R14001();
+                        form = new LegalEntityChangeForm2();
                         return "";
 
                     case "Р14002":
-                        form = new R14002();
                         return "";
 
                     case "Р15001":
                     case "Р15002":
                     case "РН0005":
-                        form = new R15001();
+                        form = new LiquidationNoticeForm();
                         return "";
 
                     // These codes build the same R15001 form as the group above.
                     case "Р15003":
                     case "РН0007":
-                        form = new R15001();
+                        form = new LiquidationNoticeForm();
                         return "";
 
                     case "Р16001":
                     case "РН0008":
-                        form = new R16001();
                         return "";
 
                     case "Р16002":
@@ -93,15 +91,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
 
                     case "Р16003":
                     case "РН0009":
-                        form = new R16003();
                         return "";
 
                     case "Р17001":
-                        form = new R17001();
+                        form = new PreJuly2002EntityForm();
                         return "";
 
                     case "Р18001":
-                        form = new R18001();
                         return "";
                 }
                 throw new LoadFormException("Не удалось определить вид формы для документа " + asString);
@@ -121,17 +117,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
                 case 200062:
                 case 201063:
                 case 211063:
-                    form = new LikvidationULbySud();
                     break;
 
                 case 101010:
                 case 102010:
                 case 170161:
-                    form = new LikvidationULbySudStart();
                     break;
 
                 case 300001:
-                    form = new UchetNO();
                     break;
 
                 case 160041:
@@ -143,19 +136,16 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
                 case 800005:
                 case 800006:
                 case 810001:
-                    form = new OGRNOff();
                     break;
 
                 case 160061:
                 case 160071:
-                    form = new ULAdrBadSud();
                     break;
 
                 case 153031:
                 case 701101:
                 case 910001:
                 case 1100022:
-                    form = new GRNOff();
                     break;
 
                 case 900001:
@@ -163,42 +153,34 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
                 case 900003:
                 case 900004:
                 case 900005:
-                    form = new GRNOFFWithoutZayavl();
                     break;
 
                 case 1000001:
                 case 1000002:
                 case 1000003:
-                    form = new CorrectZap();
                     break;
 
                 case 601001:
-                    form = new R601001();
                     break;
 
                 case 601002:
-                    form = new R601002();
                     break;
 
                 // Both registration types open VXChangePaspAdrFMS.
                 case 138021:
-                    form = new VXChangePaspAdrFMS();
                     break;
 
                 case 138011:
-                    form = new VXChangePaspAdrFMS();
                     break;
 
                 case 100056:
                 case 100057:
                 case 100058:
                 case 100059:
-                    form = new ChangeLicenzUL();
                     break;
 
                 case 1000052:
                 case 1000053:
-                    form = new SvidRepeat();
                     break;
 
                 // Any registration type not listed here, including one with no value, aborts form

@@ -10,6 +10,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
   public class ApplicantForm : VxEditForm
   {
+    protected override IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R14024"));
     /// <summary> 
     /// Required designer variable.
     /// </summary>

@@ -14,6 +14,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
   /// </summary>
   public class Form470 : VxEditForm
   {
+    protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R470"));
     private System.ComponentModel.IContainer components;
     private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
     private VxEditControls16.VxEditListDoc vxEditListDoc1;

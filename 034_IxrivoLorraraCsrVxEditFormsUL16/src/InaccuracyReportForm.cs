@@ -19,6 +19,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
   /// enabled and which data is kept.
   /// </summary>
   public class InaccuracyReportForm : VxEditForm {
+    protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R34002"));
     private bool _inLoad;
     private IContainer components = null;
     private UltraTabPageControl ultraTabPageControl2;

@@ -10,6 +10,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
     /// </summary>
     public class InaccurateDataForm : VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R34001"));
         /// <summary>
         /// Owns only the components registered with it; the child controls are disposed through the
         /// Controls collection when the base form disposes.

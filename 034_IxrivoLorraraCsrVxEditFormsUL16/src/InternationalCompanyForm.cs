@@ -13,6 +13,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
     public partial class InternationalCompanyForm : VxEditForm
     {
+        protected override IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R18002_22"));
         /// <summary>
         /// Переменная конструктора
         /// </summary>

@@ -71,7 +71,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             Infragistics.Win.ValueListItem valueListItem26 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem27 = new Infragistics.Win.ValueListItem();
             this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.vxEditListULNameData1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditListULNameData();
+            this.vxEditListULNameData1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL16.VxEditListULNameData();
             this.ultraTabPageControl3 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.vxListAddress1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList.VxListAddress();
             this.ultraTabPageControl4 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();

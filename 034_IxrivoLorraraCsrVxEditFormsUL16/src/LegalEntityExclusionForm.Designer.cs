@@ -2,6 +2,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
   public class LegalEntityExclusionForm : VxEditControls16.VxEditForm
   {
+    protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R19002"));
     /// <summary>
     /// Требуется переменная конструктора.
     /// </summary>

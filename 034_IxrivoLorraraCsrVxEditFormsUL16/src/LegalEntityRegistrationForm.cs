@@ -6,6 +6,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
     public partial class LegalEntityRegistrationForm : VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R11001"));
         public LegalEntityRegistrationForm()
         {
             InitializeComponent();

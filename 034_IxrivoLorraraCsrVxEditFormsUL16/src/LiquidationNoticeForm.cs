@@ -14,6 +14,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
     /// </summary>
     public class LiquidationNoticeForm : Ixrivo.Lorrara.Csr.VxEditControls16.VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R15001"));
         private System.ComponentModel.IContainer components;
         private UltraTabPageControl ultraTabPageA;
         private UltraTabPageControl ultraTabPageControl3;

@@ -2,6 +2,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
     public class Mpt438Form : Ixrivo.Lorrara.Csr.VxEditControls16.VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R438"));
         /// <summary> 
         /// Обязательная переменная конструктора.
         /// </summary>

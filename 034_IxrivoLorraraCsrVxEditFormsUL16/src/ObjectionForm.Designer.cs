@@ -2,6 +2,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
     public class ObjectionForm : Ixrivo.Lorrara.Csr.VxEditControls16.VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R38001"));
         private System.ComponentModel.IContainer components = null;
 
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;

@@ -23,6 +23,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
     /// </summary>
     public class PreJuly2002EntityForm : VxEditForm
     {
+        protected override IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R17001"));
 
         #region Переменные
 
@@ -118,11 +119,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
                 this.vxEditDate1.BackColor = NormalBackColor;
             }
 
-            // A non-empty mes returns FormFilled, otherwise FormNotFilled.
+            // A non-empty mes returns Error, otherwise Ok.
             if (!string.IsNullOrEmpty(mes))
-                return ValidateRes.FormFilled;
+                return ValidateRes.Error;
 
-            return ValidateRes.FormNotFilled;
+            return ValidateRes.Ok;
         }
 
         /// <summary>

@@ -164,7 +164,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
                     form.Control = valid;
                     valid.SetControl(form);
 
-                    bool ok = valid.SetGVxod(GVxod, InputService);
+                    bool ok = valid.SetGVxod(GVxod, InputService, null);
                     // Validation runs even when SetGVxod fails, so errors are still shown.
                     valid.Validate();
 
@@ -194,7 +194,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 
                     form.Control = valid;
                     valid.SetControl(form);
-                    bool ok = valid.SetGVxod(GVxod, InputService);
+                    bool ok = valid.SetGVxod(GVxod, InputService, null);
                     valid.Validate();
                     Cursor = Cursors.Default;
 

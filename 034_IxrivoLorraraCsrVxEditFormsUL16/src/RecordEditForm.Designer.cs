@@ -4,6 +4,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
     public partial class RecordEditForm : Ixrivo.Lorrara.Csr.VxEditControls16.VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R18004"));
         /// <summary>
         /// Обязательная переменная конструктора.
         /// </summary>

@@ -8,6 +8,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
     public partial class RegistrationForm : VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R18003"));
         private System.ComponentModel.IContainer components;
 
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;

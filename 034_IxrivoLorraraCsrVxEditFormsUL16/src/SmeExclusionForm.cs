@@ -9,6 +9,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
     public partial class SmeExclusionForm : VxEditForm
     {
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R19001"));
         public SmeExclusionForm()
         {
             InitializeComponent();

@@ -14,6 +14,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 	/// </summary>
 	public partial class UlRegistrationForm : VxEditForm
 	{
+		protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R13214"));
 		#region Windows Form Designer generated code
 
 		/// <summary>

@@ -37,7 +37,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
                     if (fp != null)
                     {
                         rec.NameP.Value = fp.NameP.Value;
-                        ((VxEditBaseControl)this).SetChildGVxod();
+                        ((VxEditControls16.VxEditBaseControl)this).SetChildGVxod();
                     }
                 }
             }
@@ -49,7 +49,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             string message = "";
             // Enabled only for a present record whose NZA is non-empty and validates. The
             // validation message is discarded.
-            this.button2.Enabled = ((rec != null) && !((CSRBaseObject)rec.NZA).IsEmpty()) && (((CSRBaseObject)rec.NZA).Validate(ref message) == ValidateRes.ok);
+            this.button2.Enabled = ((rec != null) && !((CSRBaseObject)rec.NZA).IsEmpty()) && (((CSRBaseObject)rec.NZA).Validate(ref message) == ValidateRes.Ok);
         }
 
         protected override void Dispose(bool disposing)

@@ -9,7 +9,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
     using System.Linq;
     using System.Windows.Forms;
 
-    public class VxEditNZR : VxEditField
+    public class VxEditNZR : VxEditControls16.VxEditField
     {
         public RafpObjectFP FP;
         private NZRType _selectNZRType;

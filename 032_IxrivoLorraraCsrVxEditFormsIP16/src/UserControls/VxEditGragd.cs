@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 
-using Ixrivo.Lorrara.Csr.SharedTypes.Gvxod;
 
 using Ixrivo.Lorrara.Csr.CsrObjects;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
 using Infragistics.Win;
-using Ixrivo.Lorrara.Csr.SharedTypes.Gvxod;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls

@@ -5,18 +5,11 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
 using Ixrivo.Lorrara.Csr.VxEditControls;
-using Ixrivo.Lorrara.Xml.Serializers;
-using Ixrivo.Lorrara.Data.Serializers;
-using Ixrivo.Lorrara.Security.Signature;
-using Ixrivo.Lorrara.Csr.Family;
-using Ixrivo.Lorrara.Csr.Comm.Dictionaries;
-using Ixrivo.Lorrara.Csr.Comm.Common;
-using Ixrivo.Lorrara.Csr.Comm.Records;
 using Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls;
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 {
-    public partial class vxEditListRDA11001: VxEditList
+    public partial class vxEditListRDA11001: VxEditControls16.VxEditList
     {
 
 

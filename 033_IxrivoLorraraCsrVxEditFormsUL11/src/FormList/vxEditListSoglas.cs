@@ -6,17 +6,11 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinMaskedEdit;
 
 using Ixrivo.Lorrara.Csr.VxEditControls;
-using Ixrivo.Lorrara.Csr.Family;
-using Ixrivo.Lorrara.Xml.Serializers;
-using Ixrivo.Lorrara.Security.Signature;
 
-using Ixrivo.Lorrara.Csr.GuiControls;
-using Ixrivo.Lorrara.SystemRecord.Records;
-using Ixrivo.Lorrara.SystemRecord.Dictionaries;
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 {
-    public partial class vxEditListSoglas : VxEditList
+    public partial class vxEditListSoglas : VxEditControls16.VxEditList
     {
 
         #region Конструкторы

@@ -48,7 +48,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
                    (this.vxEditStringDoubleFrac1.textBox.Text.Trim() + this.vxEditStringDoubleFrac1.textBox2.Text.Trim()) != "" && this.vxEditStringDoubleFrac1.textBox.Text.Trim() != "0" && this.vxEditStringDoubleFrac1.textBox2.Text.Trim() != "0")
                 {
                     mes = "Введено более одного вида доли.";
-                    res = ValidateRes.Fatal;
+                    res = ValidateRes.Error;
                     return res;
                 }
             }
@@ -56,7 +56,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
                      (this.vxEditStringDoubleFrac1.textBox.Text.Trim() + this.vxEditStringDoubleFrac1.textBox2.Text.Trim()) != "" && this.vxEditStringMask3.textBox.Text.Trim() != "0" && this.vxEditStringDoubleFrac1.textBox.Text.Trim() != "0" && this.vxEditStringDoubleFrac1.textBox2.Text.Trim() != "0")
             {
                 mes = "Введено более одного вида доли.";
-                res = ValidateRes.Fatal;
+                res = ValidateRes.Error;
                 return res;
             }
             return res;

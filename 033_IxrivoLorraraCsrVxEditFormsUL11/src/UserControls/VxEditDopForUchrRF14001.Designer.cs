@@ -19,8 +19,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             Infragistics.Win.ValueListItem valueListItem2 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem3 = new Infragistics.Win.ValueListItem();
             this.vxEditCase2 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase();
-            this.vxEditSvedULEGRUL1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls.VxEditSvedULEGRUL();
-            this.vxEditSvedULEGRUL2 = new Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls.VxEditSvedULEGRUL();
+            this.vxEditSvedULEGRUL1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls.VxEditSvedULEGRULName();
+            this.vxEditSvedULEGRUL2 = new Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls.VxEditSvedULEGRULName();
             this.SuspendLayout();
             // 
             // checkBox1
@@ -164,7 +164,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
         }
 
         private Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase vxEditCase2;
-        private VxEditSvedULEGRUL vxEditSvedULEGRUL1;
-        private VxEditSvedULEGRUL vxEditSvedULEGRUL2;
+        private VxEditSvedULEGRULName vxEditSvedULEGRUL1;
+        private VxEditSvedULEGRULName vxEditSvedULEGRUL2;
     }
 }

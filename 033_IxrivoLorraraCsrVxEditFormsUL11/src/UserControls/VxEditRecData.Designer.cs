@@ -69,7 +69,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             this.vxEditGRN1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditGRN1.Mask = "nnnnnnnnnnnnn";
             this.vxEditGRN1.Name = "vxEditGRN1";
-            this.vxEditGRN1.SelectGrnType = Ixrivo.Lorrara.Csr.SharedTypes.Shared.GRNType.NoSelect;
+            this.vxEditGRN1.SelectGrnType = Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.GRNType.NoSelect;
             this.vxEditGRN1.Size = new System.Drawing.Size(633, 29);
             this.vxEditGRN1.TabIndex = 5;
             // 

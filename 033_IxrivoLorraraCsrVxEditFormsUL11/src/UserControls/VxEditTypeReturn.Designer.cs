@@ -33,7 +33,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             Infragistics.Win.ValueListItem valueListItem5 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem4 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.ValueListItem valueListItem6 = new Infragistics.Win.ValueListItem();
-            this.vxEditBase1 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditBase();
+            this.vxEditBase1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditBase();
             this.vxEditCase2 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase();
             this.SuspendLayout();
             // 
@@ -127,7 +127,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
 
         #endregion
 
-        private Ixrivo.Lorrara.Csr.VxEditControls.VxEditBase vxEditBase1;
+        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditBase vxEditBase1;
         private Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase vxEditCase2;
     }
 }

@@ -2,10 +2,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ixrivo.Lorrara.Csr.CSRObjects;
+using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
-using Ixrivo.Lorrara.Csr.VxEditControls16.Dialog;
 
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList

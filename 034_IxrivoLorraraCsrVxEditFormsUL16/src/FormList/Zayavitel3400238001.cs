@@ -258,7 +258,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                         mes += "Выбор 1 в пункте 6 предусматривает заполнение пункта 5.2" + Environment.NewLine;
                         // A missing delivery detail raises the result only to Warning and never
                         // lowers Error or MultiError.
-                        if (ret != ValidateRes.Error && ret != ValidateRes.MultiError)
+                        if (ret != ValidateRes.Error && ret != ValidateRes.Error)
                             ret = ValidateRes.Warning;
                     }
                     break;
@@ -267,7 +267,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                     {
                         mes += "Сведения о лице, представившем заявление:" + Environment.NewLine;
                         mes += "Выбор 2 в пункте 6 предусматривает заполнение пункта 5.3" + Environment.NewLine;
-                        if (ret != ValidateRes.Error && ret != ValidateRes.MultiError)
+                        if (ret != ValidateRes.Error && ret != ValidateRes.Error)
                             ret = ValidateRes.Warning;
                     }
                     break;
@@ -276,7 +276,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                     {
                         mes += "Сведения о лице, представившем заявление:" + Environment.NewLine;
                         mes += "Выбор 3 в пункте 6 предусматривает заполнение пункта 2.1 (для возможности определения адреса по ОГРН)" + Environment.NewLine;
-                        if (ret != ValidateRes.Error && ret != ValidateRes.MultiError)
+                        if (ret != ValidateRes.Error && ret != ValidateRes.Error)
                             ret = ValidateRes.Warning;
                     }
                     break;

@@ -1,5 +1,4 @@
 using Ixrivo.Lorrara.Csr.VxEditControls16;
-using Ixrivo.Lorrara.Csr.SharedTypes.Interfaces;
 /****************************************
  * 
  * Группа: Редакторы семантического контроля

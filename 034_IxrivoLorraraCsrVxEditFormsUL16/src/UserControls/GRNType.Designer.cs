@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Infragistics.Win;
-using Ixrivo.Lorrara.Csr.CsrObjects.Objects;
 using Infragistics.Win.UltraWinGrid;
 using System.Resources;
 

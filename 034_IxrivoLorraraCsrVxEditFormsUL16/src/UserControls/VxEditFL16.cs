@@ -204,7 +204,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
 			{
 				this.Menu1.Items.Add("Выбрать из файла...").Click += new EventHandler(this.MenuItemLoad_Click);
 			}
-			CSRObjectUL ul = base.Validator.GetUL();
+			CSRObjectUL ul = ((Validator)base.Validator).GetUL();
 			if (ul != null)
 			{
 				foreach (RecordFLObj recordFLObj in from r in ul.FLObj

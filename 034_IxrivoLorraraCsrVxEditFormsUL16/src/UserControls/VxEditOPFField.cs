@@ -16,7 +16,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         }
 
         [ValidatorProperty]
-        public bool IncludeExtraCodes
+        public bool Is18002
         {
             get { return _includeExtraCodes; }
             set { _includeExtraCodes = value; }
@@ -57,7 +57,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
 
         public override bool UpdateControl()
         {
-            // The list is filled only while empty, so changing IncludeExtraCodes after the first
+            // The list is filled only while empty, so changing Is18002 after the first
             // fill does not rebuild it.
             if (comboBox.Items.Count == 0)
             {

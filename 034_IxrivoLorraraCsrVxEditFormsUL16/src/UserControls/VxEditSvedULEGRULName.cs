@@ -121,7 +121,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             string error = "";
             // Only a non-empty value that passes the field's own validation enables the lookup, so
             // a lookup is never run on a partial or invalid number.
-            button2.Enabled = !eOgrn.Field.IsEmpty() && eOgrn.Field.Validate(ref error) ==  Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.CSR_Ok;
+            button2.Enabled = !eOgrn.Field.IsEmpty() && eOgrn.Field.Validate(ref error) ==  Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Ok;
             // A value typed by the user discards the earlier lookup result, while the value
             // written by a lookup itself (inClick set) keeps it.
             if (!inClick  && ListUL != null)
@@ -152,8 +152,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             if (GVxod == null || button2 == null || button1 == null || eInn == null)
                 return result;
             string error = "";
-            button2.Enabled = eOgrn.Field != null && !eOgrn.Field.IsEmpty() && eOgrn.Field.Validate(ref error) == Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.CSR_Ok;
-            button1.Enabled = eInn.Field != null && !eInn.Field.IsEmpty() && eInn.Field.Validate(ref error) == Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.CSR_Ok;
+            button2.Enabled = eOgrn.Field != null && !eOgrn.Field.IsEmpty() && eOgrn.Field.Validate(ref error) == Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Ok;
+            button1.Enabled = eInn.Field != null && !eInn.Field.IsEmpty() && eInn.Field.Validate(ref error) == Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Ok;
             return result;
         }
 
@@ -172,7 +172,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         private void eInn_ValueChanged(object sender, EventArgs e)
         {
             string error = "";
-            button1.Enabled = !eInn.Field.IsEmpty() && eInn.Field.Validate(ref error) == Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.CSR_Ok;
+            button1.Enabled = !eInn.Field.IsEmpty() && eInn.Field.Validate(ref error) == Ixrivo.Lorrara.Csr.CsrObjects.ValidateRes.Ok;
             if (!inClick && ListUL != null)
                 ListUL.Clear();
         }

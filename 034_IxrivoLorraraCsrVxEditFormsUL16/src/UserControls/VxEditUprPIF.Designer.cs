@@ -17,7 +17,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
 
         private void InitializeComponent()
         {
-            this.vxEditSvedULEGRUL1 = new VxEditSvedULEGRUL();
+            this.vxEditSvedULEGRUL1 = new VxEditSvedULEGRULName();
             this.vxEditInAdr1 = new VxEditInAdr();
             this.SuspendLayout();
             // 
@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
 
         #endregion
 
-        private VxEditSvedULEGRUL vxEditSvedULEGRUL1;
+        private VxEditSvedULEGRULName vxEditSvedULEGRUL1;
         private VxEditInAdr vxEditInAdr1;
     }
 }

@@ -1,0 +1,28 @@
+// Written from its generated validator (VxEditInnKpp_): the same child tree and bindings, children docked top.
+using System.Windows.Forms;
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+using Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList;
+
+namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
+{
+    public partial class VxEditInnKpp : VxEditStringMask
+    {
+        public VxEditInnKpp()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.CSRCaptionPoint = "0";
+            this.CSRCaption = "ИНН";
+            this.CanBeEmpty = false;
+            this.Mask = "nnnnnnnnnn";
+            this.CSRRecordFieldName = "INN";
+            this.Name = "VxEditInnKpp";
+            this.ResumeLayout(false);
+        }
+
+    }
+}
