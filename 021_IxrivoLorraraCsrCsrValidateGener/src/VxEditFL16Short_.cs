@@ -259,7 +259,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
     }    public override bool AfterSetGVxod()
     {
-      if (!base.AfterSetGVxod()) return false;
+      // Without its FLObj record (the linked row could not be added) the block stays unbound.
+      if (!base.AfterSetGVxod() || Record == null) return false;
 			
       // The mode flag is cached when the input header is set, so a later change to the header is
       // not seen until this runs again.

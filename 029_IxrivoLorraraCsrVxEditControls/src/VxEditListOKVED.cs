@@ -18,7 +18,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         /// <summary>
         /// Версия ОКВЭД
         /// </summary>
-        public bool IsOKVED2 = true;
+        public bool IsOKVED2 { get; set; } = true;
         #endregion
 
         #region Constructor

@@ -282,7 +282,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         protected string _csrRecordFilterField2 = "";
         protected string _csrCaptionPoint = "";
         protected string _Error = "";
-        protected string _csrcaption;
+        protected string _csrcaption = "";
         protected bool InitFinished = false;
 
         /// <summary>
