@@ -1,4 +1,4 @@
-using LorreNor.CorLib.GenericWebServices;
+using CorLib.GenericWebServices;
 
 namespace LorreNor.DocumentFlow {
 	/// <summary>

@@ -3,7 +3,7 @@ using System.IO;
 
 using LorreNor.GenericPlatform;
 using LorreNor.GenericPlatform.GenericServiceModel;
-using LorreNor.CorLib.GenericWebServices;
+using CorLib.GenericWebServices;
 
 namespace LorreNor.DocumentFlow
 {

@@ -1,5 +1,5 @@
 using System;
-using LorreNor.Catalog.Providers.TypeProvider;
+using static LorreNor.Catalog.Providers.TypeProvider;
 
 namespace LorreNor.DocumentFlow {
 	/// <summary>

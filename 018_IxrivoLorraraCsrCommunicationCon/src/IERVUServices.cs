@@ -1,4 +1,5 @@
 using LorreNor.ProcessFlow;
+using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.SharedTypes.Ervu;
 using System.Collections.Generic;
 using CBRAME = LorreNor.GenericPlatform.GenericContractAttribute;

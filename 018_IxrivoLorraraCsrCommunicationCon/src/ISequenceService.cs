@@ -1,5 +1,4 @@
 using System;
-using LorreNor.InterfaceDB;
 using Ixrivo.Lorrara.Csr.SharedTypes;
 using LorreNor.GenericPlatform;
 using LorreNor.ProcessFlow;

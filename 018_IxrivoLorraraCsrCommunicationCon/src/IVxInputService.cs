@@ -1,18 +1,13 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.SharedTypes;
-using LIBDocflow;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using Ixrivo.Lorrara.Csr.CommunicationContract.Fault;
 using Ixrivo.Lorrara.Csr.CommunicationContract.Fault.ExcelPlugin;
 using LorreNor.ProcessFlow;
-using Ixrivo.Lorrara.Csr.SharedTypes.UnloadUsrul;
 using CommonTaxServices.Classifiers.FIAS;
-using LorreNor.Directory.Contract;
 using LorreNor.GenericPlatform;
-using CommonTaxServices.Communication;
-using CommonTaxServices.Communication.GenericNodeService.ManyDocument.Contract;
 
 namespace Ixrivo.Lorrara.Csr.CommunicationContract
 {

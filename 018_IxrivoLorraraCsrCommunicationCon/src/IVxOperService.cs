@@ -4,7 +4,6 @@ using Ixrivo.Lorrara.Csr.CommunicationContract.Fault.ExcelPlugin;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using System;
 using LorreNor.ProcessFlow;
-using CommonTaxServices.Saml.Contract;
 
 namespace Ixrivo.Lorrara.Csr.CommunicationContract
 {

@@ -17,5 +17,8 @@ namespace Ixrivo.Lorrara.Csr.SharedTypes
         /// муниципальный адрес
         /// </summary>
         Municipal = 2,
+
+        /// <summary>Только адрес по ФИАС (значение по умолчанию у уведомления).</summary>
+        FiasOnly = 3,
     }
 }

@@ -35,6 +35,9 @@ namespace Ixrivo.Lorrara.Csr.SharedTypes
         ScanFail = 41,
         DigitizeFail = 42,
         ScanAndDigitizeFail = 43,
-        RetroscanFail = 44
+        RetroscanFail = 44,
+
+        /// <summary>Асинхронная обработка завершилась с ошибкой.</summary>
+        GetAsyncProcessingIsCompletedWithError = 50
     }
 }

@@ -16,6 +16,9 @@ namespace Ixrivo.Lorrara.Csr.SharedTypes
         /// <summary>
         /// 2 - неверные значения в запросе
         /// </summary>
-        Correct = 2
+        Correct = 2,
+
+        /// <summary>Добавление сведений (значение уведомления по умолчанию).</summary>
+        ADD = 3
     }
 }

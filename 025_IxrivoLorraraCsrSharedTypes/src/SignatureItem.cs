@@ -24,6 +24,10 @@ namespace Ixrivo.Lorrara.Csr.SharedTypes
         public DateTime? checkDate { get; set; }
         public string NameOfFile { get; set; }
         public string PathToFile { get; set; }
+        /// <summary>Имя файла подписи (в контракте электронного архива — Name).</summary>
+        public string Name { get => NameOfFile; set => NameOfFile = value; }
+        /// <summary>Путь к файлу подписи (в контракте электронного архива — Reference).</summary>
+        public string Reference { get => PathToFile; set => PathToFile = value; }
         public string SignatoryFirstName { get; set; }
         public string SignatoryLastName { get; set; }
         public string SignatoryMiddleName { get; set; }

@@ -108,6 +108,6 @@ namespace Ixrivo.Lorrara.Csr.SharedTypes
         /// <summary>
         /// Сведения об адресе места жительства ФЛ
         /// </summary>
-        public FIAS.FIASData SvedAdr;
+        public FIASData SvedAdr;
     }
 }

@@ -1,9 +1,4 @@
 using LorreNor.DocumentFlow;
-using LorreNor.DocumentFlow.Extensions;
-using LorreNor.DocumentFlow.TechInspector.Errors;
-using LorreNor.DocumentFlow.TechInspector;
-using LorreNor.Metadata.AccessorService.Entities;
-using LorreNor.Metadata.Services;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 

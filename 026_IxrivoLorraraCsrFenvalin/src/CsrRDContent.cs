@@ -1,10 +1,5 @@
 using LorreNor.DocumentFlow;
-using LorreNor.DocumentFlow.Extensions;
-using LorreNor.DocumentFlow.TechInspector.Errors;
-using LorreNor.DocumentFlow.TechInspector;
 using LorreNor.GenericPlatform.Entities;
-using LorreNor.Metadata.AccessorService.Entities;
-using LorreNor.Metadata.Services;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;

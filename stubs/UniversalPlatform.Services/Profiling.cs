@@ -43,7 +43,11 @@ namespace UniversalPlatform.Profiling
 		string Name { get; }
 		ProfilingLabels Labels { get; }
 		long Value { get; }
-		void Increment();
+		long CounterValue { get; }
+		void SetValue(long value);
+		long Increment();
+		long Decrement();
+		long IncrementBy(long value);
 		void Add(long value);
 	}
 
@@ -68,7 +72,11 @@ namespace UniversalPlatform.Profiling
 			public string Name { get; private set; }
 			public ProfilingLabels Labels { get; private set; }
 			public long Value { get { return Interlocked.Read(ref value); } }
-			public void Increment() { Interlocked.Increment(ref value); }
+			public long CounterValue { get { return Value; } }
+			public void SetValue(long newValue) { Interlocked.Exchange(ref value, newValue); }
+			public long Increment() { return Interlocked.Increment(ref value); }
+			public long Decrement() { return Interlocked.Decrement(ref value); }
+			public long IncrementBy(long delta) { return Interlocked.Add(ref value, delta); }
 			public void Add(long delta) { Interlocked.Add(ref value, delta); }
 		}
 	}

@@ -38,6 +38,7 @@ namespace UniversalPlatform.LogFormatter
 		void RegisterEventController(IProfilingEventController controller, int id);
 		void ChangeLogBasePaths(params string[] basePaths);
 		bool Enqueue(object item);
+		void SetHeaderItem(string id, object headerItem);
 	}
 
 	/// <summary>Turns queued events of one kind into records.</summary>
@@ -130,9 +131,19 @@ namespace UniversalPlatform.LogFormatter
 			if (controller == null) throw new ArgumentNullException("controller");
 			lock (sync) controllers[id] = controller;
 		}
+		private readonly Dictionary<string, object> headers = new Dictionary<string, object>();
+		/// <summary>An item written again at the head of every new log file (the latest one per id).</summary>
+		public void SetHeaderItem(string id, object headerItem)
+		{
+			lock (sync) headers[id] = headerItem;
+			Enqueue(headerItem);
+		}
 		public void ChangeLogBasePaths(params string[] paths)
 		{
 			lock (sync) { basePaths = paths ?? new string[0]; fileIndex++; }
+			object[] items;
+			lock (sync) { items = new object[headers.Count]; headers.Values.CopyTo(items, 0); }
+			foreach (var item in items) Enqueue(item);
 		}
 		public bool Enqueue(object item)
 		{

@@ -258,9 +258,9 @@ namespace LorreNor.Catalog
 	[Serializable]
 	public sealed class CreationParameters
 	{
-		public static readonly CreationParameters Default = new CreationParameters(null);
-		public CreationParameters(object arguments) { Arguments = arguments; }
-		public object Arguments { get; private set; }
+		public static readonly CreationParameters Default = new CreationParameters(new object[0]);
+		public CreationParameters(object[] arguments) { Arguments = arguments ?? new object[0]; }
+		public object[] Arguments { get; private set; }
 	}
 
 	/// <summary>What a catalog factory service gets besides the address and type.</summary>

@@ -15,6 +15,8 @@ namespace LorreNor.Instrumentation
 		long Len { get; }
 		void Seal();
 		void WriteXml(XmlWriter stream);
+		/// <summary>Writes the item with extra attributes on its element.</summary>
+		void WriteXml(XmlWriter stream, params System.Collections.Generic.KeyValuePair<string, string>[] attributes);
 	}
 
 	/// <summary>A snapshot item that holds other items.</summary>
@@ -73,6 +75,8 @@ namespace LorreNor.Instrumentation
 		public InstrumentationLevel Level { get; set; }
 		public string Title { get; set; }
 		public string Message { get; set; }
+		/// <summary>Код подсистемы (источник событий), written with the entry to the event log.</summary>
+		public string SubsystemId { get; set; }
 	}
 
 	/// <summary>An exception as written to the log (and its inner exceptions).</summary>
@@ -250,6 +254,7 @@ namespace LorreNor.Instrumentation
 			public void Seal() { Sealed = true; }
 			public bool Sealed { get; private set; }
 			public void WriteXml(XmlWriter stream) { stream.WriteComment("disabled"); }
+			public void WriteXml(XmlWriter stream, params System.Collections.Generic.KeyValuePair<string, string>[] attributes) { WriteXml(stream); }
 			public void Add(IRealtimeMonitoringNamedItem snapshot) { Dropped++; }
 			public long Dropped { get; private set; }
 		}

@@ -191,7 +191,6 @@ namespace LorreNor.Catalog
 
 
 
-	[Serializable]
 	public sealed partial class GenericWebProxyTable : LorreNor.PygmyDatabase.TableBase
 	{
 		#region Constants and Fields

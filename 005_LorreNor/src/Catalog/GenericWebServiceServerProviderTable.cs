@@ -210,7 +210,6 @@ namespace LorreNor.Catalog
 		public int TypeId { get; set; }
 	}
 
-	[Serializable]
 	public sealed partial class GenericWebServiceServerProviderTable : LorreNor.PygmyDatabase.TableBase
 	{
 		#region Constants and Fields

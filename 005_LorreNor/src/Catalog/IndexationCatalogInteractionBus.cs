@@ -9,7 +9,6 @@ namespace LorreNor.Catalog
 	using System.Reflection;
 	using System.Text;
 	using LorreNor.Catalog.Providers;
-	using LorreNor.Exceptions;
 	using LorreNor.PygmyDatabase;
 	using LorreNor.Shared;
 

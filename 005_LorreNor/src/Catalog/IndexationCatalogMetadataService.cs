@@ -4,7 +4,6 @@ namespace LorreNor.Catalog
 
 	using System;
 	using LorreNor.PygmyDatabase;
-	using LorreNor.Serialization.Json;
 	using LorreNor.Shared;
 
 	#endregion

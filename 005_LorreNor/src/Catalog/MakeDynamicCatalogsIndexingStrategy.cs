@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using LorreNor.Application;
 using LorreNor.Catalog.Configuration;
 using LorreNor.Catalog.Indexation;
 using LorreNor.Instrumentation;

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using LorreNor.Application;
 using LorreNor.Catalog.Configuration;
 using LorreNor.Catalog.Indexation;
 using LorreNor.GenericHost;

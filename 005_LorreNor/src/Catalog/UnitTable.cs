@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using LorreNor.Bitmaps;
-using LorreNor.Exceptions;
-using LorreNor.Text;
 using LorreNor.Catalog.Units;
 using LorreNor.PygmyDatabase;
 

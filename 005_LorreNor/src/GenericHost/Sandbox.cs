@@ -6,7 +6,6 @@ using System.Runtime.Remoting.Lifetime;
 using System.Threading;
 using LorreNor.CompositeEnvironment;
 using LorreNor.Shared;
-using LorreNor.Exceptions;
 using LorreNor.Configuration;
 using LorreNor.GenericPlatform;
 using LorreNor.Catalog;

@@ -3,7 +3,6 @@ using LorreNor.Shared;
 using System.Collections.Concurrent;
 using LorreNor.Catalog;
 using System.ComponentModel.Composition.Primitives;
-using LorreNor.Exceptions;
 using System.Diagnostics;
 using System.Runtime.ExceptionServices;
 using LorreNor.GenericPlatform;

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace LorreNor.GenericPlatform
 {
 	using Instrumentation;
-	using Plugins.Host;
+	using LorreNor.GenericHost;
 
 	/// <summary>
 	/// The internal host object representation of the resource coordinator object.

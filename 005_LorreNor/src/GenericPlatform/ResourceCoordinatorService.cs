@@ -138,14 +138,14 @@ namespace LorreNor.GenericPlatform
                 var entryDifference = entryCount - exitCount;
                 // Skip is checked first because skipThreshold is never below waitThreshold.
                 if (entryDifference > skipThreshold)
-                    return new CurCookie(ResourceMangedTaskExecutingMode.Skip);
+                    return new CurCookie(ResourceMangedTaskExecutingMode.NotAvailable);
                 if (entryDifference > waitThreshold)
-                    return new CurCookie(ResourceMangedTaskExecutingMode.Queue);
+                    return new CurCookie(ResourceMangedTaskExecutingMode.Sequence);
                 // Below the wait limit the task still queues when the shared barrier has no free
                 // slot.
                 return testCanExecute()
                     ? new CurCookie(ResourceMangedTaskExecutingMode.Immediately)
-                    : new CurCookie(ResourceMangedTaskExecutingMode.Queue);
+                    : new CurCookie(ResourceMangedTaskExecutingMode.Sequence);
             }
 
             protected override void StartExecutingInternal(ResourceControllerCookie cookie)

@@ -100,7 +100,7 @@ namespace LorreNor.GenericPlatform
             // barrier's free-slot test for the last case.
             var cookie = controller.Enter(context, CanExecuteImmediately);
             var executingContext = new ExecutingContext(context, this, controller, curEntry, cookie);
-            var queueMode = cookie.ExecutingMode == ResourceMangedTaskExecutingMode.Queue;
+            var queueMode = cookie.ExecutingMode == ResourceMangedTaskExecutingMode.Sequence;
             if (queueMode)
             {
                 Interlocked.Increment(ref queueCount);
@@ -140,7 +140,7 @@ namespace LorreNor.GenericPlatform
                 treadId = Thread.CurrentThread.ManagedThreadId;
                 switch (cookie.ExecutingMode)
                 {
-                    case ResourceMangedTaskExecutingMode.Skip:
+                    case ResourceMangedTaskExecutingMode.NotAvailable:
                         // A skipped task starts canceled, so Wait returns false at once and
                         // Dispose releases no slot.
                         canceled = 1;
@@ -148,7 +148,7 @@ namespace LorreNor.GenericPlatform
                     case ResourceMangedTaskExecutingMode.Immediately:
                         canContinue = true;
                         break;
-                    case ResourceMangedTaskExecutingMode.Queue:
+                    case ResourceMangedTaskExecutingMode.Sequence:
                         // Ничего делать не надо.
                         break;
                     default:

@@ -82,6 +82,7 @@ namespace LorreNor.Instrumentation
 		public Type BaseCounterType { get; set; }
 		/// <summary>Catalog address of the counter settings.</summary>
 		public string SettingsName { get; set; }
+		public Contract.AggregateCounterType CounterAggregateType { get; set; }
 		public string Description { get { return CounterHelp; } }
 	}
 }

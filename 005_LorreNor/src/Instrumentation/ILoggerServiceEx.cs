@@ -1,5 +1,4 @@
 using System;
-using LorreNor.Exceptions;
 
 namespace LorreNor.Instrumentation
 {

@@ -12,7 +12,7 @@ namespace LorreNor.Instrumentation
 	/// <summary>
 	/// Сервис сбора логов и профилировочных сообщений
 	/// </summary>
-	internal sealed partial class InstrumentationService : IInternalInstrumentationService, IInstrumentationService, ICollectableStatisticService, IStatisticsProvider, IMonitoringCommandProvider, ILifetimeMonitoringService, ILoggerService
+	internal sealed partial class InstrumentationService : IInternalInstrumentationService, IInstrumentationService, IPerformanceCountersService, ICollectableStatisticService, IStatisticsProvider, IMonitoringCommandProvider, ILifetimeMonitoringService, ILoggerService
 	{
 		#region Constants and Fields
 

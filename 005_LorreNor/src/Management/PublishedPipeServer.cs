@@ -67,7 +67,7 @@ namespace LorreNor.Management
 
             try
             {
-               this.openedPipe = new NamedPipeServerStream(this.interprocessKey + ".ManagementService", PipeDirection.InOut, this.maxNumberOfServerInstances, PipeTransmissionMode.Message, PipeOptions.Asynchronous);
+               this.openedPipe = new NamedPipeServerStream(this.interprocessKey + ".ManagementService", PipeDirection.InOut, this.maxNumberOfServerInstances, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
                this.openedPipe.BeginWaitForConnection(this.AsyncMessageProcessing, null);
             }
             catch (Exception)
@@ -126,7 +126,9 @@ namespace LorreNor.Management
                   var xmlReader = XmlReader.Create(stream, new XmlReaderSettings { CloseInput = false })
                   )
                {
-                  var xDocumentData = XDocument.Load(xmlReader);
+                  // The command is read up to the end of its root element (the client keeps the pipe open for the answer).
+                  xmlReader.MoveToContent();
+                  var xDocumentData = XDocument.Load(xmlReader.ReadSubtree());
 
                   xDocument.Add(new XElement("Message", this.messageProcessor(xDocumentData.Root)));
                }

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using LorreNor.Exceptions;
 using LorreNor.Instrumentation;
 
 namespace LorreNor.RealtimeMonitoring
@@ -8,7 +7,7 @@ namespace LorreNor.RealtimeMonitoring
 	/// <summary>
 	/// Интерфейс сообщения о событии инструментирования для "живого" мониторинга
 	/// </summary>
-	interface IRealtimeMonitoringMessage: IRealtimeMonitoringPropertiesItem
+	interface IRealtimeMonitoringMessage: IRealtimeMonitoringPropertiesItem, IProfilingEntry
 	{
 		/// <summary>
 		/// Признак того, что сообщение включено (имеет ненулевой уровень)
@@ -169,6 +168,8 @@ namespace LorreNor.RealtimeMonitoring
 		/// <param name="value">Значение</param>
 		/// <returns>true/false</returns>
 		Boolean TryGetConfiguredParameter<TType>(String settingsName, String name, out TType value);
+
+		new void Add(IRealtimeMonitoringNamedItem snapshot);
 
 		/// <summary>
 		/// Выполняет пересылку группы по HostInfoVersion 

@@ -385,7 +385,8 @@ namespace LorreNor.RealtimeMonitoring
             Mrc = 0,
             Rtm = 1,
             Default = 2,
-            CcLog = 3
+            CcLog = 3,
+            Empty = 4
         }
 
         #region -- Static ---------------------------------------------------------------

@@ -11,7 +11,7 @@ namespace LorreNor.RealtimeMonitoring
 	/// Writes counter samples as a "CSI" element, optionally preceded by a "CMI" element with
 	/// per-counter metadata.
 	/// </summary>
-	internal class RealtimeMonitoringCountersInfo : RealtimeMonitoringProperties, LorreNor.Instrumentation.IInternalProfilingRecord
+	internal class RealtimeMonitoringCountersInfo : RealtimeMonitoringProperties, UniversalPlatform.LogFormatter.IInternalProfilingRecord
 	{
 		private readonly List<MonitorablePerformanceCounterSample> counterSamples;
 		private readonly bool withMetadata;

@@ -5,7 +5,7 @@ using System.Xml;
 using System.Collections.Generic;
 using LorreNor.Instrumentation;
 using UniversalPlatform.LogFormatter;
-using LorreNor.Shared.TorrilioApplication;
+using LorreNor.Shared;
 
 namespace LorreNor.RealtimeMonitoring
 {
@@ -58,7 +58,7 @@ namespace LorreNor.RealtimeMonitoring
 			writer.WriteAttributeString("pun", UserName);
 
 			// The role attribute is written only when a role name is present.
-			string roleName = ApplicationInfo.RoleName;
+			string roleName = TorrilioApplication.ApplicationInfo.RoleName;
 			if (roleName != null)
 				writer.WriteAttributeString("rn", roleName);
 
@@ -78,7 +78,7 @@ namespace LorreNor.RealtimeMonitoring
 			writer.WriteAttributeString("pn", ProcessName);
 			writer.WriteAttributeString("pun", UserName);
 
-			string roleName = ApplicationInfo.RoleName;
+			string roleName = TorrilioApplication.ApplicationInfo.RoleName;
 			if (roleName != null)
 				writer.WriteAttributeString("rn", roleName);
 

@@ -524,7 +524,7 @@ namespace LorreNor.RealtimeMonitoring
                     // Warnings and errors are always written. Informational entries are written
                     // only when level 6 conditions are met.
                     if ((profilingEntry.EventType <= TraceEventType.Warning)
-                        || profilingEntry.SuitLevelConditions(level: 6))
+                        || profilingEntry.SuitLevelConditions(level: (ProfilingLevel)6))
                         this.instrumentationService.Write(profilingEntry);
                 }
             }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GalveBex.BlobInfrastructure;
+using LorreNor.Shared;
 
 namespace LorreNor.ReportGenerator
 {

@@ -3,7 +3,6 @@ using LorreNor.DistributedTasks;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
 using Newtonsoft.Json;
-using Zenmeza.Logging;
 using System.Security.Principal;
 using GalveBex.BlobInfrastructure;
 using UniversalPlatform.ObjectStorage;

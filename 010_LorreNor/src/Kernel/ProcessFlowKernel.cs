@@ -325,3 +325,21 @@ namespace LorreNor.ProcessFlow
 
 	#endregion
 }
+
+namespace LorreNor.ProcessFlow
+{
+	/// <summary>Marks a service contract that a process-flow operation calls by name.</summary>
+	[AttributeUsage(AttributeTargets.Interface, AllowMultiple = false, Inherited = false)]
+	public sealed class ProcessFlowCommunicationContractAttribute : Attribute
+	{
+		public ProcessFlowCommunicationContractAttribute(string name) { Name = name; }
+		public string Name { get; private set; }
+	}
+
+	/// <summary>Run-time environment of a process-flow operation, handed to the services it calls.</summary>
+	public interface IOperationEnvironment { }
+
+	/// <summary>Data of a process-flow message.</summary>
+	[Serializable]
+	public class DataContainer { }
+}

@@ -1,4 +1,4 @@
-using LorreNor.Shared.Json;
+using Newtonsoft.Json;
 using System;
 
 namespace Ixrivo.Lorrara.Csr.SharedTypes.Ecp

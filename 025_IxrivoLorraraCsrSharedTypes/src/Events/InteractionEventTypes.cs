@@ -1,3 +1,4 @@
+using LorreNor;
 using LorreNor.Catalog;
 
 namespace Ixrivo.Lorrara.Csr.SharedTypes.Events

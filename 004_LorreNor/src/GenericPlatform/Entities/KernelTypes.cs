@@ -37,12 +37,26 @@ namespace LorreNor.GenericPlatform.Entities
 	[Serializable]
 	public class PropertyMetadata
 	{
-		public PropertyMetadata(string name)
+		public PropertyMetadata(string name, string displayName = null, string description = null)
 		{
 			if (String.IsNullOrEmpty(name)) throw new ArgumentNullException("name");
 			Name = name;
+			DisplayName = displayName ?? name;
+			Description = description;
 		}
 		public string Name { get; private set; }
+		public string DisplayName { get; private set; }
+		public string Description { get; private set; }
+	}
+
+	/// <summary>Published name and version of a value or content type (read by TypeMetadata.GetFor).</summary>
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
+	public sealed class PublishedTypeAttribute : Attribute
+	{
+		public PublishedTypeAttribute(string name, string version) { Name = name; Version = version; }
+		public string Name { get; private set; }
+		public string Version { get; private set; }
+		public string DisplayName { get; set; }
 	}
 
 	/// <summary>Base of every published value: a typed value (value types) or a content with properties.</summary>
@@ -116,6 +130,18 @@ namespace LorreNor.GenericPlatform.Entities
 		}
 		protected virtual T Parse(string value) { return (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture); }
 		public override string ToString() { return Convert.ToString(TypedValue, CultureInfo.InvariantCulture); }
+
+		/// <summary>The container's value, null while the container holds none.</summary>
+		public static T? ToNullable<TValueType>(IReadWriteValueContainer<TValueType> container) where TValueType : AbstractStructValueType<T>, new()
+		{
+			return container.PropertyValue == null ? (T?)null : container.PropertyValue.TypedValue;
+		}
+
+		/// <summary>Puts the value into the container; null empties it.</summary>
+		public static void FromNullable<TValueType>(IReadWriteValueContainer<TValueType> container, T? value) where TValueType : AbstractStructValueType<T>, new()
+		{
+			container.PropertyValue = value.HasValue ? new TValueType { TypedValue = value.Value } : null;
+		}
 	}
 
 	[Serializable]
@@ -143,7 +169,7 @@ namespace LorreNor.GenericPlatform.Entities
 	}
 
 	[Serializable]
-	public sealed class GuidType : AbstractStructValueType<Guid>
+	public class GuidType : AbstractStructValueType<Guid>
 	{
 		public GuidType() { }
 		public GuidType(Guid value) : base(value) { }
@@ -188,15 +214,33 @@ namespace LorreNor.GenericPlatform.Entities
 		protected IReadWriteValueContainer<TValueType> RegisterScalarProperty<TValueType>(string name, TValueType value)
 			where TValueType : AbstractPublishingType, new()
 		{
-			var property = new ScalarValueProperty<PropertyMetadata, TValueType>(new PropertyMetadata(name), value);
+			return RegisterScalarProperty(name, value, null);
+		}
+
+		protected IReadWriteValueContainer<TValueType> RegisterScalarProperty<TValueType>(string name, TValueType value, string displayName, string description = null)
+			where TValueType : AbstractPublishingType, new()
+		{
+			var property = new ScalarValueProperty<PropertyMetadata, TValueType>(new PropertyMetadata(name, displayName, description), value);
 			properties.Add(property);
 			return property;
+		}
+
+		protected IReadWriteValueContainer<TValueType> RegisterScalarProperty<TValueType>(string name, string displayName = null, string description = null)
+			where TValueType : AbstractPublishingType, new()
+		{
+			return RegisterScalarProperty(name, (TValueType)null, displayName, description);
 		}
 
 		protected IReadOnlyValueContainer<IList<TValueType>> RegisterListProperty<TValueType>(string name)
 			where TValueType : AbstractPublishingType, new()
 		{
-			var property = new ListValueProperty<PropertyMetadata, TValueType>(new PropertyMetadata(name));
+			return RegisterListProperty<TValueType>(name, null);
+		}
+
+		protected IReadOnlyValueContainer<IList<TValueType>> RegisterListProperty<TValueType>(string name, string displayName, string description = null)
+			where TValueType : AbstractPublishingType, new()
+		{
+			var property = new ListValueProperty<PropertyMetadata, TValueType>(new PropertyMetadata(name, displayName, description));
 			properties.Add(property);
 			return property;
 		}

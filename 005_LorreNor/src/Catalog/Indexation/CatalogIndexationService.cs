@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LorreNor.Catalog.Instrumentation;
 using LorreNor.Catalog.Utility;
 using LorreNor.Shared;
 using LorreNor.Validation;

@@ -128,12 +128,13 @@ namespace LorreNor.CompositeEnvironment.Configuration
                 // this yields only types="A;B".
                 var parameters = new List<KeyValuePair<string, object>>(this.Properties.Cast<ConfigurationProperty>().
                    Where(p => !paramNames.Any(n => n.Equals(p.Name, StringComparison.Ordinal))).
-                   Select(p => new KeyValuePair<string, object>(p.Name, base[p])));
+                   Select(p => new KeyValuePair<string, object>(p.Name, unrecognizedValues[p.Name])));
 
                 // When the element was loaded from a file, the Configuration object is passed on
-                // as "ConfigFile". It is not a string.
-                if (CurrentConfiguration != null)
-                    parameters.Add(new KeyValuePair<string, object>("ConfigFile", CurrentConfiguration));
+                // as "ConfigFile". It is not a string. (Opened from the element's source file: Mono has no CurrentConfiguration.)
+                if (!string.IsNullOrEmpty(ElementInformation.Source))
+                    parameters.Add(new KeyValuePair<string, object>("ConfigFile", ConfigurationManager.OpenMappedExeConfiguration(
+                        new ExeConfigurationFileMap { ExeConfigFilename = ElementInformation.Source }, ConfigurationUserLevel.None)));
 
                 return parameters;
             }
@@ -161,12 +162,15 @@ namespace LorreNor.CompositeEnvironment.Configuration
         /// Each unknown attribute becomes a string property of this element. Returning true stops
         /// the configuration system from rejecting the attribute.
         /// </summary>
+        private readonly Dictionary<string, object> unrecognizedValues = new Dictionary<string, object>(StringComparer.Ordinal);
+
         protected override bool OnDeserializeUnrecognizedAttribute(string name, string value)
         {
             if (!this.Properties.Contains(name))
                 Properties.Add(new ConfigurationProperty(name, typeof(string)));
 
-            base[name] = value;
+            // Kept aside: Mono's ConfigurationElement indexer knows only the properties declared before loading.
+            unrecognizedValues[name] = value;
 
             return true;
         }

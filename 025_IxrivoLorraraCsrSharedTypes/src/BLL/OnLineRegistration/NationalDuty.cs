@@ -4,6 +4,7 @@ using System.Text;
 using System.Xml.Linq;
 using Ixrivo.Lorrara.Csr.SharedTypes.Properties;
 using Ixrivo.Framework;
+using Ixrivo.Lorrara.Csr.FrameworkCut;
 using Ixrivo.Framework.XML;
 
 namespace Ixrivo.Lorrara.Csr.SharedTypes.BLL.OnLineRegistration
