@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+using Ixrivo.Lorrara.Csr.CsrObjects;
+using Ixrivo.Lorrara.Csr.CsrValidate;
+using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
+using Ixrivo.Lorrara.Csr.Rapf;
+using Ixrivo.Lorrara.Csr.VxConvXMLFormat16;
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+using Ixrivo.Lorrara.Csr.VxEditFormsIP16;
+using Ixrivo.Lorrara.Csr.VxEditFormsUL16;
+
+namespace Nabivalka
+{
+    /// <summary>
+    /// Главное окно: вид регистрации из справочника SpVidReg (или файл заявления XML) открывает форму ввода,
+    /// привязанную к заявлению CSRObjectGVxod; «Сохранить» проверяет её и пишет XML заявления.
+    /// </summary>
+    public class MainForm : Form
+    {
+        static readonly Encoding Win1251 = Encoding.GetEncoding(1251);
+        public readonly ComboBox Kinds = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+        public readonly Panel FormPanel = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+        public VxEditBaseControl EditForm;
+        public CSRObjectGVxod GVxod;
+        public RecordSpVidReg Kind;
+
+        /// <summary>dictFile — справочник видов регистрации: XML CSRDictSpVidReg, как его пишет Serialize.</summary>
+        public MainForm(string dictFile)
+        {
+            Text = "Набивалка";
+            Width = 1100; Height = 800;
+            CSRDict.SpVidReg.Clear();
+            using (var r = new XmlTextReader(dictFile) { WhitespaceHandling = WhitespaceHandling.None })
+                CSRDict.SpVidReg.DeSerialize(r);
+            foreach (RecordSpVidReg r in CSRDict.SpVidReg)
+                Kinds.Items.Add((r.KodDok.AsString + " " + r.NameReg.AsString).Trim());
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+            buttons.Controls.Add(Button("Новое", () => New(CSRDict.SpVidReg[Kinds.SelectedIndex])));
+            buttons.Controls.Add(Button("Открыть...", () => { using (var d = new OpenFileDialog { Filter = "XML|*.xml" }) if (d.ShowDialog(this) == DialogResult.OK) Open(d.FileName); }));
+            buttons.Controls.Add(Button("Сохранить...", () => { using (var d = new SaveFileDialog { Filter = "XML|*.xml" }) if (EditForm != null && d.ShowDialog(this) == DialogResult.OK) Report(Save(d.FileName)); }));
+            Controls.Add(FormPanel);
+            Controls.Add(buttons);
+            Controls.Add(Kinds);
+            if (Kinds.Items.Count > 0) Kinds.SelectedIndex = 0;
+        }
+
+        Button Button(string text, Action click)
+        {
+            var b = new Button { Text = text, AutoSize = true };
+            b.Click += (s, e) => { try { click(); } catch (Exception ex) { Report(ex.Message); } };
+            return b;
+        }
+
+        void Report(string mes)
+        {
+            if (!string.IsNullOrEmpty(mes)) MessageBox.Show(this, mes, Text);
+        }
+
+        /// <summary>Форма ввода вида: реестр ИП (2) — формы ИП, реестр ФП (4) — формы РАФП, остальные — формы ЮЛ.</summary>
+        public static VxEditBaseControl CreateForm(RecordSpVidReg kind)
+        {
+            IValidator form = null;
+            if (kind.VidReestr.Value == 2)
+                IPFormDispetcher.CreateVxEditForm(kind, out form);
+            else if (kind.VidReestr.Value == 4)
+            {
+                Ixrivo.Lorrara.Csr.VxEditControls.VxEditForm rafp;
+                RafpFormDispetcher.CreateVxEditForm(kind, out rafp);
+                form = rafp;
+            }
+            else
+                ULFormDispetcher.CreateVxEditForm(kind, out form);
+            if (form == null)
+                throw new ApplicationException("Для вида регистрации " + kind.IdVidReg.Value + " нет формы ввода");
+            return (VxEditBaseControl)form;
+        }
+
+        /// <summary>Новое заявление вида kind: объект его реестра и форма ввода.</summary>
+        public void New(RecordSpVidReg kind)
+        {
+            var g = new CSRObjectGVxod();
+            g.IdVidReg.Value = kind.IdVidReg.Value;
+            g.VidReestr.Value = kind.VidReestr.Value;
+            g.DtVx.Value = DateTime.Today;
+            if (g.VidReestr.Value == 2) g.IP.AppendTyped();
+            else if (g.VidReestr.Value == 4) g.FP.AppendTyped();
+            else g.UL.AppendTyped();
+            Show(kind, g);
+        }
+
+        /// <summary>
+        /// Открывает файл: сохранённое заявление (элемент GVxod) или XML заявления по формату ФНС (загрузчики
+        /// 028, для прежних версий форм — 027); вид регистрации берётся из справочника по коду формы КодСФРД.
+        /// </summary>
+        public void Open(string path)
+        {
+            string xml;
+            using (var sr = new StreamReader(path, Win1251, true)) xml = sr.ReadToEnd();
+            var g = new CSRObjectGVxod();
+            var doc = XDocument.Parse(xml);
+            RecordSpVidReg kind;
+            if (doc.Root.Name.LocalName == g.ObjName)
+            {
+                using (var r = new XmlTextReader(new StringReader(xml)) { WhitespaceHandling = WhitespaceHandling.None })
+                {
+                    r.MoveToContent();
+                    g.DeSerialize(r);
+                }
+                kind = CSRDict.SpVidReg.GetRecordByKey(g.IdVidReg.Value);
+            }
+            else
+            {
+                string code = doc.Descendants().Attributes("КодСФРД").Select(a => a.Value).FirstOrDefault();
+                kind = CSRDict.SpVidReg.FirstOrDefault(r => r.KodDok.AsString == code);
+                if (kind == null)
+                    throw new ApplicationException("Вид заявления " + code + " не найден в справочнике видов регистрации");
+                g.VidReestr.Value = kind.VidReestr.Value;
+                string err = "";
+                if (!SelectForm16.Sel(xml, ref g, ref err))
+                {
+                    if (err != "Форма не распознана")
+                        throw new ApplicationException(err);
+                    g = new CSRObjectGVxod();
+                    g.VidReestr.Value = kind.VidReestr.Value;
+                    if (!Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.SelectForm.Sel(xml, ref g, ref err))
+                        throw new ApplicationException(err);
+                }
+                if (g.IdVidReg.IsEmpty()) g.IdVidReg.Value = kind.IdVidReg.Value;
+            }
+            if (kind == null)
+                throw new ApplicationException("Вид регистрации " + g.IdVidReg.Value + " не найден в справочнике");
+            Show(kind, g);
+        }
+
+        void Show(RecordSpVidReg kind, CSRObjectGVxod g)
+        {
+            var form = CreateForm(kind);
+            if (!form.SetGVxod(g, null, null))
+                throw new ApplicationException(form.GVxodSetError);
+            if (EditForm != null) { FormPanel.Controls.Remove(EditForm); EditForm.Dispose(); }
+            Kind = kind; GVxod = g; EditForm = form;
+            form.Dock = DockStyle.Fill;
+            FormPanel.Controls.Add(form);
+            Kinds.SelectedIndex = CSRDict.SpVidReg.IndexOf(kind);
+        }
+
+        /// <summary>
+        /// Проверяет форму (SaveAndValidate) и пишет заявление: в формате ФНС, если для кода формы вида есть выгрузка
+        /// 028 (ExportNNNNN.Файл), иначе — сериализацией объекта. Возвращает текст ошибок ("" — сохранено).
+        /// </summary>
+        public string Save(string path)
+        {
+            string mes = EditForm.SaveAndValidate();
+            if (mes != "") return mes;
+            string code = Kind.KodDok.AsString;
+            var export = code.Length > 1 ? typeof(IxmlF).Assembly.GetType("Export" + code.Substring(1) + ".Файл") : null;
+            if (export != null && typeof(IxmlF).IsAssignableFrom(export))
+            {
+                var file = (IxmlF)Activator.CreateInstance(export);
+                file.Fill(Path.GetFileNameWithoutExtension(path), Application.ProductVersion, ref GVxod, ref mes);
+                if (mes != "") return mes;
+                File.WriteAllText(path, Serializer.Serialize(file, Win1251), Win1251);
+                return "";
+            }
+            using (var w = new XmlTextWriter(path, Encoding.UTF8))
+                GVxod.Serialize(w);
+            return "";
+        }
+    }
+}

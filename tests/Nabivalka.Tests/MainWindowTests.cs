@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Ixrivo.Lorrara.Csr.CsrObjects;
+using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+using Ixrivo.Lorrara.Csr.VxEditFormsIP16;
+using Ixrivo.Lorrara.Csr.VxEditFormsUL16;
+using Nabivalka;
+using Xunit;
+
+public class MainWindowTests
+{
+    static readonly string Dict = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SpVidReg.xml");
+    static RecordSpVidReg KindOf(string kodDok) => CSRDict.SpVidReg.First(r => r.KodDok.AsString == kodDok);
+
+    [Fact]
+    public void ProgramStartsAndOpensTheFormOfAKind()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            Assert.Equal(CSRDict.SpVidReg.Count, w.Kinds.Items.Count);
+            w.New(KindOf("Р19001"));
+            Assert.IsType<SmeExclusionForm>(w.EditForm);
+            Assert.Same(w.GVxod, w.EditForm.GVxod);
+            Assert.Equal(141461, w.GVxod.IdVidReg.Value);
+            Assert.Contains(w.EditForm, w.FormPanel.Controls.Cast<object>());
+            // a kind of the sole-trader register goes to the IP forms, and the new form replaces the old one
+            w.New(CSRDict.SpVidReg.GetRecordByKey(2202012));
+            Assert.IsType<VxDeathIP>(w.EditForm);
+            Assert.Equal(1, w.FormPanel.Controls.Count);
+        }
+    }
+
+    [Fact]
+    public void ApplicationXmlOpensInItsFormAndSavesBack()
+    {
+        VxEditDesign.InValidateTest = true;
+        var g = new CSRObjectGVxod();
+        var ip = g.IP.AppendTyped();
+        ip.OGRNIP.Value = "304500116000157"; ip.INN.Value = "500100732259";
+        ip.FamFL.Value = "Иванов"; ip.NameFL.Value = "Иван"; ip.OtchFL.Value = "Иванович";
+        g.IdVidIssue.Value = 4;
+        string err = "";
+        var f = new Export26001.Файл(); f.Fill("ID1", "1.0", ref g, ref err);
+        string inFile = Path.GetTempFileName(), outFile = Path.GetTempFileName();
+        File.WriteAllText(inFile, Serializer.Serialize(f, Encoding.GetEncoding(1251)), Encoding.GetEncoding(1251));
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(inFile);
+            Assert.IsType<R26001>(w.EditForm);
+            Assert.Equal("304500116000157", w.GVxod.IP[0].OGRNIP.Value);
+            Assert.Equal("", w.Save(outFile));
+            string saved = File.ReadAllText(outFile, Encoding.GetEncoding(1251));
+            Assert.Contains("КодСФРД=\"Р26001\"", saved);
+            Assert.Contains("304500116000157", saved);
+        }
+    }
+
+    [Fact]
+    public void KindWithoutAFormIsRefused()
+    {
+        using (var w = new MainForm(Dict))
+        {
+            var k = new RecordSpVidReg();
+            k.IdVidReg.Value = 300001; k.VidReestr.Value = 1;
+            Assert.Throws<ApplicationException>(() => w.New(k));
+            Assert.Null(w.EditForm);
+        }
+    }
+}
