@@ -35,6 +35,14 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
             var good = new ValidateErrorList();
             NewIP("500100732259", "304500116000157").Validate(good, "", false);
             Assert.DoesNotContain(good, e => new[] { 400, 403, 600, 603 }.Contains(e.Kode));
+
+            var ul = new CSRObjectUL();
+            ul.OGRN.Value = "1027700132196";
+            ul.INN.Value = "7707083894";
+            var ulErrors = new ValidateErrorList();
+            ul.Validate(ulErrors, "", false);
+            Assert.Contains(ulErrors, e => e.Kode == 602 && e.Value == "1027700132196");
+            Assert.Contains(ulErrors, e => e.Kode == 601 && e.Value == "7707083894");
         }
 
         [Fact]

@@ -486,7 +486,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     {
         public static readonly DescGuidField RDGUID = new DescGuidField("RDGUID", "RDGUID", "", "Глобальный идентификатор заявителя");
         public static readonly DescLongField Id = new DescLongField("Id", "Id", "", "Идентификатор записи", 0, 999999999999999999, 0);
-        public static readonly DescStringField OGRN = new DescStringField("OGRN", "OGRN", "", "ОГРН", 0, 255, "");
+        public static readonly DescStringField OGRN = new DescOGRNField("OGRN", "OGRN", "ОГРН", "ОГРН юридического лица", 0, 13, "");
         public static readonly DescDateField DtOGRN = new DescDateField("DtOGRN", "DtOGRN", "", "Дата присвоения ОГРН", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
         public static readonly DescLongFieldSpr IdStatus = new DescLongFieldSpr("IdStatus", "IdStatus", "", "Состояние записи", 0, 999999999999999999, 0, CSRDict.SpULStat);
         public static readonly DescDateField DtStatus = new DescDateField("DtStatus", "DtStatus", "", "Дата состояния", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
@@ -494,7 +494,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescLongField IdStart = new DescLongField("IdStart", "IdStart", "", "Идентификатор начальной записи", 0, 999999999999999999, 0);
         public static readonly DescLongField IdEnd = new DescLongField("IdEnd", "IdEnd", "", "Идентификатор конечной записи", 0, 999999999999999999, 0);
         public static readonly DescDateField DtRegLast = new DescDateField("DtRegLast", "DtRegLast", "", "Дата последней регистрации", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
-        public static readonly DescStringField INN = new DescStringField("INN", "INN", "", "ИНН", 0, 255, "");
+        public static readonly DescStringField INN = new DescINNULField("INN", "INN", "ИННЮЛ", "ИНН юридического лица", 0, 10);
         public static readonly DescStringField OKATO = new DescStringField("OKATO", "OKATO", "", "Код ОКАТО", 0, 255, "");
         public static readonly DescStringField KTMOB = new DescStringField("KTMOB", "KTMOB", "", "Код ОКТМО", 0, 255, "");
         public static readonly DescLongFieldSpr IFNS = new DescLongFieldSpr("IFNS", "IFNS", "", "Код налогового органа", 0, 999999999999999999, 0, CSRDict.SOUN1);
