@@ -44,5 +44,45 @@ namespace LorreNor.Tests
 			Assert.False(failed.SucceededExecution);
 			Assert.IsType<ArgumentOutOfRangeException>(failed.Exception);
 		}
+
+		private sealed class Units : DataUnits
+		{
+			public static DataUnitProviderMetadata<int, string> Get(string key) { return GetProviderMetadata<int, string>(key); }
+		}
+
+		private sealed class Provider : IDataUnitProviderInstance<int, string>
+		{
+			public DataUnitToken DataUnitToken { get; } = new DataUnitToken("Tests.Registered");
+			public Type ParameterType { get { return typeof(int); } }
+			public Type ResultType { get { return typeof(string); } }
+			public string ProviderDescription { get { return "counting"; } }
+			public Exception Error { get; set; }
+			public DataUnit<int, string> GetDataUnit(DataUnitProviderMetadata<int, string> metadata, DataUnitParameter<int> parameter) { return new CountingUnit(metadata, parameter); }
+		}
+
+		private sealed class Doc : Content
+		{
+			public readonly IReadOnlyValueContainer<DataUnitResult<string>> Registered, Missing;
+			public Doc(int number)
+			{
+				Registered = RegisterDataUnitProperty("Registered", Units.Get("Tests.Registered"), () => number, "R", null);
+				Missing = RegisterDataUnitProperty("Missing", Units.Get("Tests.Missing"), () => number, "M", null);
+			}
+		}
+
+		[Fact]
+		public void ContentPropertyCallsRegisteredProviderAndReportsMissingOne()
+		{
+			Assert.True(DataUnits.Engine.RegisterProviderInstance(new Provider(), out var none));
+			Assert.Null(none);
+			Assert.False(DataUnits.Engine.RegisterProviderInstance(new Provider(), out var conflict));
+			Assert.Equal("counting", conflict.ProviderDescription);
+			Assert.True(conflict.IsValid);
+
+			var doc = new Doc(5);
+			Assert.Equal("#5", doc.Registered.PropertyValue.Result);
+			Assert.False(doc.Missing.PropertyValue.SucceededExecution);
+			Assert.IsType<DataUnitUndefinedProviderException>(doc.Missing.PropertyValue.Exception);
+		}
 	}
 }

@@ -245,6 +245,15 @@ namespace LorreNor.GenericPlatform.Entities
 			return property;
 		}
 
+		protected IReadOnlyValueContainer<DataUnitResult<TResult>> RegisterDataUnitProperty<TParameter, TResult>(string name,
+			DataUnitProviderMetadata<TParameter, TResult> provider, Func<TParameter> getParameter, string displayName, string description)
+		{
+			var dataUnit = DataUnits.Engine.CreateDataUnit(provider, new DataUnitParameter<TParameter>(getParameter));
+			var property = new DataUnitProperty<PropertyMetadata, TResult, TParameter>(new PropertyMetadata(name, displayName, description), provider, dataUnit);
+			properties.Add(property);
+			return property;
+		}
+
 		public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			ContentHelper.FillSerializationInfo(this, info, context);
