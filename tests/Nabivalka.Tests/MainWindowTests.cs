@@ -44,7 +44,7 @@ public class MainWindowTests
         ip.FamFL.Value = "Иванов"; ip.NameFL.Value = "Иван"; ip.OtchFL.Value = "Иванович";
         g.IdVidIssue.Value = 4;
         string err = "";
-        var f = new Export26001.Файл(); f.Fill("ID1", "1.0", ref g, ref err);
+        var f = (Ixrivo.Lorrara.Csr.VxConvXMLFormat16.IxmlF)Activator.CreateInstance(typeof(Ixrivo.Lorrara.Csr.VxConvXMLFormat16.IxmlF).Assembly.GetType("Export26001.Файл")); f.Fill("ID1", "1.0", ref g, ref err);
         string inFile = Path.GetTempFileName(), outFile = Path.GetTempFileName();
         File.WriteAllText(inFile, Serializer.Serialize(f, Encoding.GetEncoding(1251)), Encoding.GetEncoding(1251));
         using (var w = new MainForm(Dict))

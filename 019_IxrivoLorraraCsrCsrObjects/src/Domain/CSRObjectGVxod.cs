@@ -14,6 +14,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly IntField VidReestr = new IntField(DescTableGVxod.VidReestr);
         public readonly IntFieldSpr IdVidReg = new IntFieldSpr(DescTableGVxod.IdVidReg);
         public readonly IntField IdVidPost = new IntField(DescTableGVxod.IdVidPost);
+        public readonly IntField IdVidPred = new IntField(DescTableGVxod.IdVidPred);
         public readonly StringField NumVx = new StringField(DescTableGVxod.NumVx);
         public readonly DateField DtVx = new DateField(DescTableGVxod.DtVx);
         public readonly DateField DtPost = new DateField(DescTableGVxod.DtPost);
@@ -90,6 +91,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(VidReestr);
             AddField(IdVidReg);
             AddField(IdVidPost);
+            AddField(IdVidPred);
             AddField(NumVx);
             AddField(DtVx);
             AddField(DtPost);

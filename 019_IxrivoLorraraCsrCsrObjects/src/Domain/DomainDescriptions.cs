@@ -12,6 +12,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescLongField VidReestr = new DescLongField("VidReestr", "VidReestr", "", "Вид реестра", 0, 999999999999999999, 0);
         public static readonly DescLongFieldSpr IdVidReg = new DescLongFieldSpr("IdVidReg", "IdVidReg", "", "Вид регистрации", 0, 999999999999999999, 0, CSRDict.SpVidReg);
         public static readonly DescLongField IdVidPost = new DescLongField("IdVidPost", "IdVidPost", "", "Вид поступления документов", 0, 999999999999999999, 0);
+        public static readonly DescLongField IdVidPred = new DescLongField("IdVidPred", "IdVidPred", "", "Вид представления заявления", 0, 999999999, 0);
         public static readonly DescStringField NumVx = new DescStringField("NumVx", "NumVx", "", "Входящий номер", 0, 255, "");
         public static readonly DescDateField DtVx = new DescDateField("DtVx", "DtVx", "", "Дата входящего документа", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
         public static readonly DescDateField DtPost = new DescDateField("DtPost", "DtPost", "", "Дата поступления", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
