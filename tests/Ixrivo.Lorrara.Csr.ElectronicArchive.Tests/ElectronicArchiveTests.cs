@@ -37,6 +37,14 @@ public class ElectronicArchiveTests
                 var inventory = ULInventory.CreateFrom(opened.ReadAllText(entry.содержимое.имяФайла));
                 Assert.Equal("1027700000001", inventory.Ogrn);
                 Assert.Equal("ООО \"Ромашка\"", inventory.FullName);
+
+                var regCase = EARegistrationCase.Create("1", DateTime.Today, EADocument.ApplicantTypeByVidreestr(1), inventory.FullName);
+                regCase.Documents.Add(EADocument.Create("1", "Опись", "12-34", null, Ixrivo.Lorrara.Csr.SharedTypes.EARepresentationType.НаБумажномНосителеПоПочте,
+                    DateTime.Today, 2, default(Ixrivo.Lorrara.Csr.SharedTypes.EADocReceiptType), "7746", "ИФНС", Ixrivo.Lorrara.Csr.SharedTypes.EATaskDescription.SCAN));
+                Assert.Equal("EA_REGDELO", regCase.DocKind);
+                Assert.Equal("UL", regCase.ApplicantType);
+                Assert.Equal("020002", regCase.Documents[0].DocCodeFromDirectory);
+                Assert.Equal("1234", regCase.Documents[0].InventoryNumber);
             }
         }
         finally { Directory.Delete(dir, true); }
