@@ -211,13 +211,7 @@ namespace LorreNor.GenericPlatform.Entities
 		/// <summary>Called by the deserialization proxy before the constructor runs on the restored instance.</summary>
 		internal void SetSerializedContent(ISerializedContent content) { serializedContent = content; }
 
-		protected IReadWriteValueContainer<TValueType> RegisterScalarProperty<TValueType>(string name, TValueType value)
-			where TValueType : AbstractPublishingType, new()
-		{
-			return RegisterScalarProperty(name, value, null);
-		}
-
-		protected IReadWriteValueContainer<TValueType> RegisterScalarProperty<TValueType>(string name, TValueType value, string displayName, string description = null)
+		protected IReadWriteValueContainer<TValueType> RegisterScalarProperty<TValueType>(string name, TValueType value, string displayName = null, string description = null)
 			where TValueType : AbstractPublishingType, new()
 		{
 			var property = new ScalarValueProperty<PropertyMetadata, TValueType>(new PropertyMetadata(name, displayName, description), value);
@@ -231,13 +225,7 @@ namespace LorreNor.GenericPlatform.Entities
 			return RegisterScalarProperty(name, (TValueType)null, displayName, description);
 		}
 
-		protected IReadOnlyValueContainer<IList<TValueType>> RegisterListProperty<TValueType>(string name)
-			where TValueType : AbstractPublishingType, new()
-		{
-			return RegisterListProperty<TValueType>(name, null);
-		}
-
-		protected IReadOnlyValueContainer<IList<TValueType>> RegisterListProperty<TValueType>(string name, string displayName, string description = null)
+		protected IReadOnlyValueContainer<IList<TValueType>> RegisterListProperty<TValueType>(string name, string displayName = null, string description = null)
 			where TValueType : AbstractPublishingType, new()
 		{
 			var property = new ListValueProperty<PropertyMetadata, TValueType>(new PropertyMetadata(name, displayName, description));
