@@ -1,6 +1,6 @@
 // Stand-in for the CommonTaxServices FIAS classifier contracts (the address registry client of the
 // tax services), which no package registry serves. It holds the interface the address importers
-// call (IFiasProcessor2, implemented by the registry service) and the address data they read: an
+// call (IFiasProcessor2; FiasFileProcessor.cs serves it from a file) and the address data they read: an
 // address item is its list of parts, one per address level, looked up by level or by rank.
 using System;
 using System.Collections.Generic;
@@ -19,8 +19,8 @@ namespace CommonTaxServices.Classifiers.FIAS
         SteadLevel = AddressLevel.Stead, BuildingLevel = AddressLevel.Building, FlatLevel = AddressLevel.Flat, RoomLevel = AddressLevel.Komnata,
         MunRaion = RaionLevel, Settlement = SettlementLevel, City = CityLevel, Region = SubjectLevel,
         Subject = SubjectLevel, R1Region = SubjectLevel, District = RaionLevel, R2Area = RaionLevel, MuSubDistrict = RaionLevel, Locality = SettlementLevel, Settelment = SettlementLevel,
-        Town = CityLevel, R5City = CityLevel, PlanStructure = AdminDistrictLevel, PlanningElement = AdminDistrictLevel, Street = StreetLevel, R9Street = StreetLevel, RSmallStreet = StreetLevel,
-        Schet = SteadLevel, House = BuildingLevel, Home = BuildingLevel, Building = BuildingLevel, Flat = FlatLevel, Room = RoomLevel
+        Town = CityLevel, R5City = CityLevel, PlanStructure = AdminDistrictLevel, PlanningElement = AdminDistrictLevel, Street = StreetLevel, R9Street = FlatLevel, RSmallStreet = RoomLevel,
+        Schet = SteadLevel, House = FlatLevel, Home = BuildingLevel, Building = BuildingLevel, Flat = FlatLevel, Room = RoomLevel
     }
 
     public enum AddressViewType { Block, Line, Full, Rosify, RegionDomHomeFlatRoom, MunAllParts }
@@ -43,7 +43,8 @@ namespace CommonTaxServices.Classifiers.FIAS
     {
         public ulong IdObject { get; set; }
         public AddressLevel AddressLevel { get; set; }
-        public RankAddressObjectMun AddressRankMun { get; set; }
+        /// <summary>The municipal rank: the rank of the part's level.</summary>
+        public RankAddressObjectMun AddressRankMun => (RankAddressObjectMun)(int)AddressLevel;
         public string FullNameScipCommas => (FullName ?? "").Replace(",", "");
         public string Name { get; set; }
         public string ShortTypeName { get; set; }
@@ -64,8 +65,14 @@ namespace CommonTaxServices.Classifiers.FIAS
         public string ShortTypeDop1 { get; set; }
         public string NumberDop2 { get; set; }
         public string ShortTypeDop2 { get; set; }
+        public override string FullName => string.Join(" ", new[] { ShortType, Number, ShortTypeDop1, NumberDop1, ShortTypeDop2, NumberDop2 }.Where(s => !string.IsNullOrEmpty(s)));
     }
-    public class EstateObject : AddressPart { public string Number { get; set; } public string ShortType { get; set; } }
+    public class EstateObject : AddressPart
+    {
+        public string Number { get; set; }
+        public string ShortType { get; set; }
+        public override string FullName => string.Join(" ", new[] { ShortType, Number }.Where(s => !string.IsNullOrEmpty(s)));
+    }
     public class FlatObject : EstateObject { }
     public class RoomObject : EstateObject { }
 

@@ -1,8 +1,11 @@
-using System.Collections.Generic;
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CommonTaxServices.Classifiers.FIAS;
+using CsrServer;
 using Infragistics.Win.UltraWinEditors;
+using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.VxEditControls16.Fias;
 using Xunit;
 
@@ -10,53 +13,72 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Tests
 {
     public class FiasAddressTests
     {
-        /// <summary>An address registry in memory: two regions and a district under one of them.</summary>
-        class Registry : IFiasProcessor2
+        static readonly IFiasProcessor2 Fias = new FiasFileProcessor(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "fias.xml"));
+
+        static UltraComboEditor ComboOf(Control c, string name) => c.Controls.Find(name, true)[0].Controls.Find("Combo", true).OfType<UltraComboEditor>().First();
+
+        static ParentAddressRunkMunFilter Under(ulong id, RankAddressObjectMun rank, params ulong[] ancestors) =>
+            new ParentAddressRunkMunFilter { IdObject = id, AncestorParent = ancestors, AddressRank = rank };
+
+        static ulong[] Ids(System.Collections.Generic.IEnumerable<AddressPart> parts) => parts.Select(p => p.IdObject).OrderBy(i => i).ToArray();
+
+        // Job: the place-of-location control gets the FIAS processor from the input service, shows the address of
+        // the record's object, lists the cities of its district and writes a newly chosen city back to the record.
+        [Fact]
+        public void AddressControlShowsAndChangesTheRecordAddress()
         {
-            public readonly List<AddressPart> Parts = new List<AddressPart>
+            var g = new CSRObjectGVxod();
+            g.NewForm.Value = 4;
+            var mn = g.UL.AppendTyped().AdrMN.AppendTyped();
+            mn.Adr.IdObject.Value = 500101;
+            using (var c = new VxEditAdrFias2MN())
             {
-                new AddressRegionObject { IdObject = 77, Name = "Москва", ShortTypeName = "г", RegionCode = "77", AddressLevel = AddressLevel.Region, AddressRankMun = RankAddressObjectMun.SubjectLevel },
-                new AddressRegionObject { IdObject = 50, Name = "Московская", ShortTypeName = "обл", RegionCode = "50", AddressLevel = AddressLevel.Region, AddressRankMun = RankAddressObjectMun.SubjectLevel },
-                new AddressObject { IdObject = 5001, Name = "Одинцовский", ShortTypeName = "р-н", AddressLevel = AddressLevel.MunRaion, AddressRankMun = RankAddressObjectMun.RaionLevel },
-            };
-            public readonly Dictionary<ulong, ulong> Parent = new Dictionary<ulong, ulong> { { 5001, 50 } };
-            public IEnumerable<AddressRegionObject> GetRegions() => Parts.OfType<AddressRegionObject>();
-            public IEnumerable<AddressPart> GetAddressPart(bool actualOnly, AddressFilter[] filters)
-            {
-                var f = filters.OfType<ParentAddressRunkMunFilter>().Single();
-                return Parts.Where(p => p.AddressRankMun == f.AddressRank && Parent.TryGetValue(p.IdObject, out var up) && up == f.IdObject);
+                Assert.True(c.SetGVxod(g, VxInputServiceStandIn.Create(Fias), mn), c.Error);
+                Assert.Equal("Московская обл", ComboOf(c, "fiasRegion1").Text);
+                Assert.Equal("Одинцовский р-н", ComboOf(c, "MunDistrict").Text);
+                var city = (AddressElementCombo)c.Controls.Find("City", true)[0];
+                city.LoadAddressParts();
+                var cities = ComboOf(c, "City");
+                Assert.Equal(new[] { "Голицыно г", "Одинцово г" }, cities.Items.Select(i => i.DisplayText).OrderBy(t => t));
+
+                cities.SelectedItem = cities.Items.First(i => i.DisplayText == "Голицыно г");
+                Assert.Equal(500102, mn.Adr.IdObject.Value);
+                Assert.Equal("Голицыно", mn.Adr.MGorod.Value);
+                Assert.Equal("Одинцовский", mn.Adr.MRaion.Value);
             }
-            public AddressItem GetAddresItemByFias(System.Guid fiasId, AddressViewType viewType, bool actualOnly) => null;
-            public AddressItem GetAddresItemById(ulong idObject, AddressViewType viewType, bool actualOnly) => null;
-            public IEnumerable<AddressWithAnalyzeResult> SearchAddressByString(string text, AddressViewType viewType, bool actualOnly) => Enumerable.Empty<AddressWithAnalyzeResult>();
-            public IEnumerable<AddressWithAnalyzeResult> SearchAddressByString(AddressViewTypeSearch searchType, string text, AddressViewType viewType) => Enumerable.Empty<AddressWithAnalyzeResult>();
-            public SounDictRecord GetSOUNDictRecord(string soun) => null;
         }
 
-        static UltraComboEditor ComboOf(Control c) => c.Controls.Find("Combo", true).OfType<UltraComboEditor>().First();
-
-        // Job: the FIAS address control lists the regions of the registry, and choosing one puts it
-        // into the address and lists its districts.
+        // The parent filter reaches objects at any depth below the parent and below every ancestor given; the
+        // name part narrows by name, case ignored.
         [Fact]
-        public void AddressControlFillsFromTheRegistry()
+        public void PartsUnderParentAndAncestorsByNamePart()
         {
-            var fias = new Registry();
-            var item = new AddressItem();
-            using (var address = new AddressControlMN())
-            {
-                address.Initialize(fias, item, false);
-                var region = (FiasRegion)address.Controls.Find("fiasRegion1", true)[0];
-                region.LoadAddressParts();
-                var regions = ComboOf(region);
-                Assert.Equal(new[] { "Москва г", "Московская обл" }, regions.Items.Select(i => i.DisplayText).OrderBy(t => t));
+            Assert.Equal(new ulong[] { 50010101, 50010102, 50010201 }, Ids(Fias.GetAddressPart(true, Under(5001, RankAddressObjectMun.Street, 50))));
+            Assert.Equal(new ulong[] { 50010201 }, Ids(Fias.GetAddressPart(true, Under(500102, RankAddressObjectMun.Street, 50, 5001))));
+            Assert.Empty(Fias.GetAddressPart(true, Under(500102, RankAddressObjectMun.Street, 5002)));
+            Assert.Equal(new ulong[] { 50010101 }, Ids(Fias.GetAddressPart(true, Under(500101, RankAddressObjectMun.Street, 50), new AddressObjectNamePartFilter { NamePart = "ЛЕНИ" })));
+        }
 
-                regions.SelectedIndex = regions.Items.IndexOf(regions.Items.First(i => i.DisplayText == "Московская обл"));
-                Assert.Equal(50UL, item.AddressParts.Single().IdObject);
+        // Historic objects are left out only where actual-only is asked; an address carries the codes of its
+        // most detailed part that has any.
+        [Fact]
+        public void ActualOnlyLeavesOutHistoricObjects()
+        {
+            Assert.Equal(new ulong[] { 500101, 500102 }, Ids(Fias.GetAddressPart(true, Under(5001, RankAddressObjectMun.City, 50))));
+            Assert.Equal(new ulong[] { 500101, 500102, 500103 }, Ids(Fias.GetAddressPart(false, Under(5001, RankAddressObjectMun.City, 50))));
+            Assert.Null(Fias.GetAddresItemById(500103, AddressViewType.Rosify, true));
+            var old = Fias.GetAddresItemById(500103, AddressViewType.Rosify, false);
+            Assert.Equal(new ulong[] { 50, 5001, 500103 }, old.AddressParts.Select(p => p.IdObject));
+            Assert.Equal("5032", old.AddressDetails.IfnsCodeUl);
+            Assert.Equal("ИФНС России по г. Одинцово Московской области", Fias.GetSOUNDictRecord(old.AddressDetails.IfnsCodeUl).Description);
+        }
 
-                var district = (AddressElementCombo)address.Controls.Find("MunDistrict", true)[0];
-                district.LoadAddressParts();
-                Assert.Equal("Одинцовский р-н", ComboOf(district).Items.Single().DisplayText);
-            }
+        // A search finds the addresses whose parts name every word; the one with fewest unnamed parts comes first.
+        [Fact]
+        public void SearchPutsTheClosestAddressFirst()
+        {
+            var found = Fias.SearchAddressByString(AddressViewTypeSearch.Mun, "ОДИНЦОВ ЛЕНИНА", AddressViewType.MunAllParts);
+            Assert.Equal(new ulong[] { 50010101, 50010201 }, found.Select(r => r.AddressItem.GetLastPartFias().IdObject));
         }
     }
 }

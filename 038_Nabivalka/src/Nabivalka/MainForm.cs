@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
+using CommonTaxServices.Classifiers.FIAS;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
@@ -28,6 +29,8 @@ namespace Nabivalka
         public VxEditBaseControl EditForm;
         public CSRObjectGVxod GVxod;
         public RecordSpVidReg Kind;
+        /// <summary>Адресный реестр ФИАС из файла настройки FiasData (null — не задан); его получают загрузчики 028.</summary>
+        public IFiasProcessor2 Fias;
 
         /// <summary>dictFile — справочник видов регистрации: XML CSRDictSpVidReg, как его пишет Serialize.</summary>
         public MainForm(string dictFile)
@@ -47,6 +50,8 @@ namespace Nabivalka
             Controls.Add(buttons);
             Controls.Add(Kinds);
             if (Kinds.Items.Count > 0) Kinds.SelectedIndex = 0;
+            string fias = Properties.Settings.Default.FiasData;
+            if (!string.IsNullOrEmpty(fias)) Fias = new FiasFileProcessor(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fias));
         }
 
         Button Button(string text, Action click)
@@ -121,7 +126,7 @@ namespace Nabivalka
                     throw new ApplicationException("Вид заявления " + code + " не найден в справочнике видов регистрации");
                 g.VidReestr.Value = kind.VidReestr.Value;
                 string err = "";
-                if (!SelectForm16.Sel(xml, ref g, ref err))
+                if (!SelectForm16.Sel(xml, ref g, ref err, Fias))
                 {
                     if (err != "Форма не распознана")
                         throw new ApplicationException(err);

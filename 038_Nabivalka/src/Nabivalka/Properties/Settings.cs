@@ -11,5 +11,11 @@ namespace Nabivalka.Properties
         [ApplicationScopedSetting]
         [DefaultSettingValue("http://127.0.0.1:8090/WebServices/Public/DownloadService.asmx")]
         public string Nabivalka_webfias_DownloadService => (string)this[nameof(Nabivalka_webfias_DownloadService)];
+
+        /// <summary>File of FIAS address objects (the format of CommonTaxServices' FiasFileProcessor), relative to the
+        /// program's folder; empty: no address registry.</summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("")]
+        public string FiasData => (string)this[nameof(FiasData)];
     }
 }
