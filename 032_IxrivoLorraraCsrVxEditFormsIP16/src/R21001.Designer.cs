@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -33,6 +34,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
         private VxEditControls16.VxEditVidIssue vxEditPrzKxf;
 
         public R21001() => this.InitializeComponent();
+
+        // The fields vxEditRecordKxf, VxEditListOKVED, vxEditListZayavitel hold the controls named
+        // vxEditRecord2, vxEditListOKVED1, vxEditListZayavitel2 that the generated validator looks up.
+        public override Ixrivo.Lorrara.Csr.CsrValidate.IValidator FindControl(string name, bool mastPresent) =>
+            base.FindControl(name, false) ?? GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Select(f => f.GetValue(this)).OfType<Ixrivo.Lorrara.Csr.CsrValidate.IValidator>().FirstOrDefault(c => c.Name == name) ?? base.FindControl(name, mastPresent);
 
         protected override void Dispose(bool disposing)
         {

@@ -32,6 +32,22 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.Tests
         }
 
         [Fact]
+        public void R21001GetsItsGeneratedValidatorAndBinds()
+        {
+            VxEditDesign.InValidateTest = true;
+            using (var form = new R21001())
+            {
+                var v = Assert.IsType<Ixrivo.Lorrara.Csr.CsrValidateGeneratred.R21001_>(form.Control);
+                var g = new CSRObjectGVxod();
+                g.IdVidReg.Value = 2100111; g.VidReestr.Value = 2; g.NewForm.Value = 4;
+                g.IP.AppendTyped();
+                Assert.True(form.SetGVxod(g, null, null));
+                // the farm-head flag (the designer's vxEditPrzKxf in vxEditRecordKxf) is bound to KFX.PrzKfx
+                Assert.Equal("PrzKfx", v.vxEditVidIssue1.Field.ObjName);
+            }
+        }
+
+        [Fact]
         public void FormBindsEditsValidatesAndSaves()
         {
             VxEditDesign.InValidateTest = true;
