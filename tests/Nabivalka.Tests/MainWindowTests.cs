@@ -35,6 +35,21 @@ public class MainWindowTests
     }
 
     [Fact]
+    public void EveryShippedKindOpensANewApplication()
+    {
+        // new applications bind their empty objects: the register-holder block (RDA) and the applicant (GOtpr) links included
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            var failed = CSRDict.SpVidReg.Cast<RecordSpVidReg>().Select(k =>
+            {
+                try { w.New(k); return null; } catch (Exception e) { return k.IdVidReg.Value + ": " + e.Message; }
+            }).Where(e => e != null).ToList();
+            Assert.Empty(failed);
+        }
+    }
+
+    [Fact]
     public void ApplicationXmlOpensInItsFormAndSavesBack()
     {
         VxEditDesign.InValidateTest = true;

@@ -22,6 +22,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public RecordGOtpr(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
         {
+            // Вид объекта заявителя (как 70303 у RecordGOtprOM): его получают связанные записи лица и контактов.
+            IdVidObj.Value = 303;
             AddField(IdVidOtpr);
             AddField(IdOtpr);
             AddField(NameP);

@@ -14,11 +14,12 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public RecordRDA(CSRObject rootCSRObject) : this(DescTableRDA.Description, rootCSRObject) { }
 
+        /// <summary>Одна запись выпусков на ЮЛ: её записи связаны по виду объекта (загрузчики 028 добавляют их, не задавая Num).</summary>
         public RecordRDA(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
         {
-            RULObj = new LinkedTable<RecordRULObj>(Num, IdVidObj, 0, DescTableRUL.DescriptionObj.Name, DescTableRUL.DescriptionObj, null);
+            RULObj = new LinkedTable<RecordRULObj>(null, IdVidObj, 0, DescTableRUL.DescriptionObj.Name, DescTableRUL.DescriptionObj, null);
             AddTable(RULObj);
-            ClosedSved = new LinkedTable<RecordClosedSved>(Num, IdVidObj, 0, DescTableClosedSved.Description.Name, DescTableClosedSved.Description, null);
+            ClosedSved = new LinkedTable<RecordClosedSved>(null, IdVidObj, 0, DescTableClosedSved.Description.Name, DescTableClosedSved.Description, null);
             AddTable(ClosedSved);
         }
     }
