@@ -1,5 +1,5 @@
 // LorreNor.Host: the platform's host program. Main reads its command line through TorrilioApplication ->
-// TorrilioApplicationHosting (ProgramArgumentsParser: /config /role /debug /quiet /noWait), loads every host of the HostsConfigurationSection
+// TorrilioApplicationHosting (ProgramArgumentsParser: /config /role /debug /quiet /noWait; /index builds the catalog index), loads every host of the HostsConfigurationSection
 // through HostFabric.LoadHost (HostEngineFactory -> HostEngineService: BuildUp, Initialize, Activate) and serves the
 // hosting requests the management commands send (shutdown-logicalhost, reload-logicalhost) until shutdown.
 using System;
@@ -22,6 +22,7 @@ namespace LorreNor.Host
             try { arguments = TorrilioApplication.Arguments; }
             catch (ArgumentException) { return 2; }
             if (arguments.ContainsKey("debug")) Debugger.Launch();
+            if (arguments.ContainsKey("index")) return MakeCatalogIndex(arguments);
             string config, role;
             arguments.TryGetValue("config", out config);
             arguments.TryGetValue("role", out role);
@@ -43,6 +44,19 @@ namespace LorreNor.Host
                 Console.Error.WriteLine(ex);
                 return 1;
             }
+        }
+
+        /// <summary>
+        /// /index: builds the index of the static catalog part (CatalogIndex/Index.pgmdb) from the catalogs under the program's
+        /// folder (*CatalogConfig.xml) and its assemblies, as RegistryCatalogServicesStrategy loads it at start.
+        /// </summary>
+        internal static int MakeCatalogIndex(IDictionary<string, string> arguments)
+        {
+            var stopwatch = Stopwatch.StartNew();
+            var directory = AppDomain.CurrentDomain.BaseDirectory;
+            var assemblies = LorreNor.Catalog.AssemblyCacheIndexationResult.Index(directory);
+            return new LorreNor.Catalog.CatalogIndexationUtilityService().MakeIndex(arguments, assemblies, LorreNor.Catalog.AssemblyCacheOptimizeIndexResult.Optimize(assemblies),
+                stopwatch, new FileInfo(Path.Combine(directory, LorreNor.Catalog.CatalogIndexationConstants.DefaultLogFileName)));
         }
 
         /// <summary>The configuration named by /config, else the program's own.</summary>

@@ -16,25 +16,65 @@ namespace LorreNor.Host.Tests
     /// </summary>
     public class HostStartTests
     {
-        static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+        /// <summary>
+        /// The host program's own output folder (host/LorreNor.Host/bin/...), copied as a deployment folder of its own: the
+        /// catalog indexation takes every assembly of the folder, and the test folder holds the test framework's too.
+        /// </summary>
+        static readonly string HostOutput = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "LorreNor.Host.Tests"), Path.Combine("host", "LorreNor.Host"));
+        /// <summary>One folder per checkout (the previous run's copies are removed first).</summary>
+        static readonly string Root = Path.Combine(Path.GetTempPath(), "LorreNor.Host.Tests." + ((uint)HostOutput.GetHashCode()).ToString("x8"));
+        static readonly string Dir = Clear() + Deploy(HostOutput);
+
+        static string Clear()
+        {
+            if (Directory.Exists(Root)) Directory.Delete(Root, true);
+            return string.Empty;
+        }
+
+        /// <summary>A copy of the program's files, without any catalog index built in its folder before.</summary>
+        static string Deploy(string source)
+        {
+            var target = Path.Combine(Root, Guid.NewGuid().ToString("N"), "Host");
+            foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                var name = file.Substring(source.Length).TrimStart(Path.DirectorySeparatorChar);
+                if (name.StartsWith("CatalogIndex", StringComparison.Ordinal)) continue;
+                var copy = Path.Combine(target, name);
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            return target;
+        }
+
+        static readonly Lazy<int> Indexed = new Lazy<int>(() =>
+        {
+            // As README says: the catalog index is built (LorreNor.Host.exe /index) before the host starts.
+            using (var index = Start("/index", new StringBuilder(), null, null)) { index.WaitForExit(120000); return index.ExitCode; }
+        });
 
         static Process Start(StringBuilder output, ManualResetEventSlim loaded, Action<string> onKey)
         {
-            var exe = Path.Combine(Dir, "LorreNor.Host.exe");
-            var args = "/config=\"" + Path.Combine(Dir, "LorreNor.Host.exe.config") + "\" /noWait";
+            Assert.Equal(0, Indexed.Value);
+            return Start("/config=\"" + Path.Combine(Dir, "LorreNor.Host.exe.config") + "\" /noWait", output, loaded, onKey);
+        }
+
+        static Process Start(string args, StringBuilder output, ManualResetEventSlim loaded, Action<string> onKey, string dir = null)
+        {
+            dir = dir ?? Dir;
+            var exe = Path.Combine(dir, "LorreNor.Host.exe");
             var mono = Type.GetType("Mono.Runtime") != null;
             var process = new Process
             {
                 StartInfo = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args)
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = Dir },
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = dir },
             };
             DataReceivedEventHandler log = (s, e) =>
             {
                 if (e.Data == null) return;
                 lock (output) output.AppendLine(e.Data);
                 var key = e.Data.IndexOf("Ключ экземпляра хоста: [", StringComparison.Ordinal);
-                if (key >= 0) onKey(e.Data.Substring(key + 24).TrimEnd(']'));
-                if (e.Data.Contains("Хост [Main] загружен.")) loaded.Set();
+                if (key >= 0) onKey?.Invoke(e.Data.Substring(key + 24).TrimEnd(']'));
+                if (e.Data.Contains("Хост [Main] загружен.")) loaded?.Set();
             };
             process.OutputDataReceived += log;
             process.ErrorDataReceived += log;
@@ -111,6 +151,27 @@ namespace LorreNor.Host.Tests
                     Assert.Equal("true", Send(hostKey, "get-logicalhost").Attribute("success").Value);
                     Send(hostKey, "shutdown-logicalhost");
                     Assert.True(process.WaitForExit(60000), output.ToString());
+                }
+                finally
+                {
+                    if (!process.HasExited) process.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void Without_the_catalog_index_the_host_does_not_start_and_names_the_missing_indexation()
+        {
+            var output = new StringBuilder();
+            var dir = Deploy(HostOutput);
+            using (var process = Start("/config=\"" + Path.Combine(dir, "LorreNor.Host.exe.config") + "\" /noWait", output, null, null, dir))
+            {
+                try
+                {
+                    Assert.True(process.WaitForExit(60000), output.ToString());
+                    process.WaitForExit();
+                    Assert.Equal(1, process.ExitCode);
+                    Assert.Contains("не выполнена индексация статической части каталога", output.ToString());
                 }
                 finally
                 {

@@ -97,7 +97,7 @@ namespace LorreNor.Catalog
 		InfrastructureException = 1 << 4,
 		InvalidFilterValuesFormat = 1 << 5,
 		ItemTypeNotFound = 1 << 6,
-		PartNotFound = 1 << 7,
+		PartNotFound = CatalogNotFound | DomainNotFound | GroupNotFound | ItemTypeNotFound | RoleOrVersionNotFound,
 		RoleOrVersionNotFound = 1 << 8,
 		UnsupportedFilterNames = 1 << 9
 	}

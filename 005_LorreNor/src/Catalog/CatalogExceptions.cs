@@ -39,6 +39,8 @@ namespace LorreNor.Catalog
 			ErrorCode = (CatalogErrorCode)info.GetInt32("ErrorCode");
 		}
 		public CatalogErrorCode ErrorCode { get; private set; }
+		/// <summary>The text that names an error code in messages built without an exception.</summary>
+		public static string GetDefaultErrorCodeMessage(CatalogErrorCode errorCode) => "ошибка каталога с кодом [" + errorCode + "].";
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{
 			info.AddValue("ErrorCode", (int)ErrorCode);

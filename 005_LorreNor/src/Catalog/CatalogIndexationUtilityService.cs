@@ -47,7 +47,7 @@ namespace LorreNor.Catalog
 			// Валидация результатов и сбор сообщений в журнал
 			var validationMessage = new RealtimeMonitoringMessage(
 				null,
-				RealtimeMonitoringConfiguration.EmptySettings)
+				RealtimeMonitoringConfiguration.EmptySettings, null, null)
 				{
 					MessageText = "Индексация статической части каталога.",
 					MessageType = "CatalogIndexationUtility-MakeIndex",
@@ -257,7 +257,7 @@ namespace LorreNor.Catalog
 					// The computer, process and message data are written as children of one root
 					// element.
 					wr.WriteStartElement("Env");
-					var ci = new RealtimeMonitoringComputerInfo();
+					var ci = RealtimeMonitoringComputerInfo.Current;
 					ci.WriteXml(wr);
 					var pi = new RealtimeMonitoringProcessInfo();
 					pi.WriteXml(wr);

@@ -20,9 +20,9 @@ namespace LorreNor.Catalog
 			if (bus == null) throw new ArgumentNullException("bus");
 			TProvider instance;
 			// Unlike TryGetProviderInstance, this method never returns null. When no provider is
-			// registered it throws InstanceNotFoundException, naming the assembly-qualified type.
+			// registered it throws KeyNotFoundException (Mono has no InstanceNotFoundException), naming the assembly-qualified type.
 			if (bus.TryGetProviderInstance(out instance)) return instance;
-			throw new InstanceNotFoundException("Запрашиваемый провайдер [" + typeof(TProvider).AssemblyQualifiedName + "] не зарегистрирован на текущий момент времени.");
+			throw new System.Collections.Generic.KeyNotFoundException("Запрашиваемый провайдер [" + typeof(TProvider).AssemblyQualifiedName + "] не зарегистрирован на текущий момент времени.");
 		}
 	}
 }

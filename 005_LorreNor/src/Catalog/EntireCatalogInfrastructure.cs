@@ -46,7 +46,7 @@ namespace LorreNor.Catalog
         {
             // A key that is not an IEntireCatalogItem becomes null instead of throwing; each read
             // builds a new list.
-            get { return createdInstances.Select(createdInstance => new KeyValuePair<IEntireCatalogItem, object>(createdInstance.Key as IEntireCatalogItem, createdInstance.Value)).ToList(); }
+            get { return base.CreatedInstances.Select(createdInstance => new KeyValuePair<IEntireCatalogItem, object>(createdInstance.Key as IEntireCatalogItem, createdInstance.Value)).ToList(); }
         }
     }
 
@@ -90,7 +90,7 @@ namespace LorreNor.Catalog
         {
             // Cast throws on enumeration if any item is not an IEntireCatalogItem; the sequence is
             // lazy and not copied.
-            get { return items.Cast<IEntireCatalogItem>(); }
+            get { return base.FoundItems.Cast<IEntireCatalogItem>(); }
         }
     }
 }

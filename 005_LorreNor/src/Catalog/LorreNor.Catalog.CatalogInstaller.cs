@@ -230,7 +230,7 @@ namespace LorreNor.Catalog
 		this.Context.LogMessage("Поиск всех инсталляторов во всех каталогах...");
 		stopwatch.Restart();
 		var searchRequest = new CatalogRequest(null, null, null, null, installerItemType, null, true);
-		var searchResult = catalogService.Search(searchRequest);
+		var searchResult = ((IInternalCatalogService)catalogService).Search(searchRequest);
 		if (!searchResult.Success)
 		throw new InvalidOperationException(
 		$"Поиск всех инсталляторов во всех каталогах завершился неуспешно: {searchResult.GetErrorMessage()}");
@@ -276,7 +276,7 @@ namespace LorreNor.Catalog
 		stopwatch.Restart();
 		searchRequestFilters[0] = new KeyValuePair<string, string>(InstallerNameFilterName, installerName);
 		var searchRequest = new CatalogRequest(null, null, null, null, installerItemType, searchRequestFilters, true);
-		var searchResult = catalogService.Search(searchRequest);
+		var searchResult = ((IInternalCatalogService)catalogService).Search(searchRequest);
 		if (!searchResult.Success)
 		throw new InvalidOperationException(
 		$"Поиск инсталляторов во всех каталогах завершился неуспешно: {searchResult.GetErrorMessage()}");

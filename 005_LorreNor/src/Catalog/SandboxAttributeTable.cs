@@ -267,6 +267,12 @@ namespace LorreNor.Catalog
         /// <summary>
         /// Описывает колонки таблицы.
         /// </summary>
+        /// <summary>Indexes of the table's properties.</summary>
+        private static class PropertyIndexes
+        {
+            public const int Description = 0;
+        }
+
         public class Columns
         {
             /// <summary>

@@ -1,10 +1,10 @@
 using System;
 
-using LorreNor.Catalog.Providers.TypeProvider;
+using static LorreNor.Catalog.Providers.TypeProvider;
 using LorreNor.GenericPlatform.GenericServiceModel;
 using LorreNor.GenericPlatform.Automation;
 using LorreNor.Instrumentation;
-using LorreNor.Instrumentation.StatisticCountersService;
+using static LorreNor.Instrumentation.StatisticCountersService;
 
 namespace LorreNor.CatalogIndex
 {

@@ -74,7 +74,7 @@ namespace LorreNor.DistributedTasks
             {
                 try
                 {
-                    // Only InstanceNotFoundException is treated as "no definitions registered";
+                    // Only KeyNotFoundException (an item type the catalog metadata lacks) is treated as "no definitions registered";
                     // any other exception from the catalog leaves the constructor, though the
                     // entry is still written.
                     definitionItemType = catalogService.Metadata.GetItemType("DistributedTaskDefinition");
@@ -85,7 +85,7 @@ namespace LorreNor.DistributedTasks
                     entry.CreateCheckpoint("DefinitionItemTypeFactoryGeted",
                                            "Получена фабрика элементов каталога.");
                 }
-                catch (System.Management.Instrumentation.InstanceNotFoundException)
+                catch (System.Collections.Generic.KeyNotFoundException)
                 {
                     // The factory stays usable without the item type; lookups report failure
                     // instead of throwing.

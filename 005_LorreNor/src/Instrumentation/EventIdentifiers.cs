@@ -80,6 +80,8 @@ namespace LorreNor.Instrumentation
 		public PerformanceCounterType CounterType { get; private set; }
 		/// <summary>Marker class of the base counter, for counter types that need one.</summary>
 		public Type BaseCounterType { get; set; }
+		/// <summary>The base counter's own attribute (set where the catalog rebuilds the attribute from its index).</summary>
+		public PerformanceCounterAttribute BaseCounterTypeAttr { get; set; }
 		/// <summary>Catalog address of the counter settings.</summary>
 		public string SettingsName { get; set; }
 		public Contract.AggregateCounterType CounterAggregateType { get; set; }

@@ -20,8 +20,9 @@ namespace LorreNor.Management
 
 			for (var index = 0; index < ServerCount; index++)
 			{
+				// Two instances: the next one listens while the answered one closes.
 				var server = new PublishedPipeServer(key, 
-					1, 
+					2, 
 					ProcessMessage,
 					ProcessException);
 				servers.Add(server);

@@ -88,40 +88,43 @@ namespace LorreNor.Management
       {
          lock (this.lockObject)
          {
+            var pipe = this.openedPipe;
             try
             {
-               using (this.openedPipe)
+               using (pipe)
                {
                   if (this.stopProcessing)
                      return;
 
-                  this.openedPipe.EndWaitForConnection(asyncResult);
-                  this.MessageProcessing();
+                  pipe.EndWaitForConnection(asyncResult);
+                  // The next instance listens before this one closes: on Mono a client that connects while the only
+                  // instance closes is reset.
+                  this.StartWaitMessage();
+                  this.MessageProcessing(pipe);
                   asyncResult.AsyncWaitHandle.Close();
-                  this.openedPipe.Close();
+                  pipe.Close();
                }
             }
             catch (Exception)
             {
+               if (!this.stopProcessing && ReferenceEquals(pipe, this.openedPipe))
+                  this.StartWaitMessage();
             }
          }
-
-         if (!this.stopProcessing)
-            this.StartWaitMessage();
       }
 
-      private void MessageProcessing()
+      private void MessageProcessing(NamedPipeServerStream openedPipe)
       {
          try
          {
-            if (!this.openedPipe.CanRead)
+            if (!openedPipe.CanRead)
                return;
 
             var xDocument = new XDocument();
             try
             {
                // can use this.openedPipe in parent using context: XmlReader(Stream...) will be closed only by MessageProcessing exit
-               var stream = this.openedPipe;
+               var stream = openedPipe;
                using (
                   var xmlReader = XmlReader.Create(stream, new XmlReaderSettings { CloseInput = false })
                   )
@@ -139,8 +142,8 @@ namespace LorreNor.Management
                xDocument.Add(new XElement("Message", this.errorProcessor(exception)));
             }
 
-            if (this.openedPipe.CanWrite)
-               xDocument.Save(this.openedPipe);
+            if (openedPipe.CanWrite)
+               xDocument.Save(openedPipe);
          }
          catch (Exception)
          {

@@ -14,6 +14,7 @@ using LorreNor.Validation;
 
 namespace LorreNor.Catalog.Providers
 {
+  using Configuration = System.Configuration.Configuration;
   [CatalogProvider(Groups = new[] { ConfigurationProvider.ConfigurationGroupName }, ItemTypes = new[] { ConfigurationProvider.ConfigurationItemTypeName }, BaseItemTypes = new[] { "File" })]
   public sealed partial class ConfigurationProvider: CatalogProviderBase
   {

@@ -185,8 +185,8 @@ namespace LorreNor.Catalog.Providers
                     // derives from, so it can end up with several rows in different groups.
                     foreach (var groupDescriptor in groups.Values)
                     {
-                        // базовые группы с GroupItemPolicy == Add перебираем все базовые группы и добавляем в подходящие по типу
-                        if ((groupDescriptor.BaseItemAttribute.GroupItemPolicy == LogicalCatalogGroupItemPolicy.Add) && groupDescriptor.BaseType.IsAssignableFrom(type) && !type.IsAbstract && !type.IsInterface && !type.ContainsGenericParameters && (type.GetConstructors(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Length > 0))
+                        // базовые группы с GroupItemPolicy == AllDerivedConstructable перебираем все базовые группы и добавляем в подходящие по типу
+                        if ((groupDescriptor.BaseItemAttribute.GroupItemPolicy == LogicalCatalogGroupItemPolicy.AllDerivedConstructable) && groupDescriptor.BaseType.IsAssignableFrom(type) && !type.IsAbstract && !type.IsInterface && !type.ContainsGenericParameters && (type.GetConstructors(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Length > 0))
                         {
                             AddTypeToGroup(descriptor, groupDescriptor.Group, groupDescriptor.BaseTypeFactory.TypeId, catalog, validationScope);
                         }

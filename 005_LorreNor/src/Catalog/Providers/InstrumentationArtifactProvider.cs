@@ -3349,9 +3349,9 @@ namespace LorreNor.Catalog.Providers
 						(PerformanceCounterCategoryType)this.CategoryType,
 						this.CounterName,
 						this.CounterHelp,
-						(PerformanceCounterType)this.CounterType,
-						baseCounterType)
+						(PerformanceCounterType)this.CounterType)
 					{
+						BaseCounterType = baseCounterType,
 						SettingsName = this.SettingsName,
 						BaseCounterTypeAttr = baseCounterTypeAttr,
 					};

@@ -358,7 +358,7 @@ namespace LorreNor.Catalog.Providers
 			if (catalog == null) throw new ArgumentNullException("catalog");
 			if (validationScope == null) throw new ArgumentNullException("validationScope");
 
-			TypeProvider.ITypeFactory[] typeFactories = this.typeProvider.GetFactoriesByCatalogAndCustomAttribute(catalog, TypeOfPublishedTypeAttribute);
+			TypeProvider.ITypeFactory[] typeFactories = this.typeProvider.GetFactoriesByCatalogAndCustomAttribute(catalog, TypeOfPublishedTypeAttribute).ToArray();
 			foreach (TypeProvider.ITypeFactory typeFactory in typeFactories)
 			{
 				try

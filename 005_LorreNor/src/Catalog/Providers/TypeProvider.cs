@@ -100,7 +100,7 @@ namespace LorreNor.Catalog.Providers
         private static readonly Type TypeOfLogicalCatalogTypeAttribute = typeof(LogicalCatalogTypeAttribute);
         private static readonly Type TypeOfCatalogProviderMarkerAttributeDefinitionAttribute = typeof(CatalogProviderMarkerAttributeDefinitionAttribute);
         private static readonly Type TypeOfCatalogProviderMarkerBaseTypeAttribute = typeof(CatalogProviderMarkerBaseTypeDefinitionAttribute);
-        private static readonly Type TypeOfLogicalCatalogSearchableAttributeAttribute = typeof(LogicalCatalogSearchableAttributeAttribute);
+        private static readonly Type TypeOfLogicalCatalogSearchableAttributeAttribute = typeof(LogicalCatalogSearchableAttribute);
 
         private static readonly Type TypeOfAttribute = typeof(Attribute);
 
@@ -1163,9 +1163,9 @@ namespace LorreNor.Catalog.Providers
                 }
             }
 
-            // Any reported filter problem makes the result OnlyErrors, and Search and SearchEntire
+            // Any reported filter problem makes the result Fault, and Search and SearchEntire
             // then return without querying.
-            return result.Success ? CreateConditionsResult.Success : CreateConditionsResult.OnlyErrors;
+            return result.Success ? CreateConditionsResult.Success : CreateConditionsResult.Fault;
         }
 
         #region [—] Indexation [—]
@@ -2002,7 +2002,7 @@ namespace LorreNor.Catalog.Providers
                     string result;
                     // The cache is the null caching provider set in Initialize, so the name is
                     // rebuilt from its three parts on every call.
-                    if (provider.typeFullNameCache.TryGet(TypeId, out result)) return result;
+                    if (provider.typeFullNameCache.TryGet(TypeId, out result, null)) return result;
                     result = CombineFullTypeName(TypeNamespace, DeclaringTypeNames, TypeName);
                     provider.typeFullNameCache.Put(TypeId, result);
                     return result;

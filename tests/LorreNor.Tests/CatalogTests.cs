@@ -1,0 +1,140 @@
+using System;
+using System.ComponentModel.Composition.Hosting;
+using System.IO;
+using System.Linq;
+using LorreNor.Catalog;
+using LorreNor.Catalog.Configuration;
+using LorreNor.Catalog.Indexation;
+using LorreNor.CompositeEnvironment;
+using LorreNor.PygmyDatabase;
+using LorreNor.Shared;
+using LorreNor.Validation;
+using Xunit;
+
+namespace LorreNor.Tests
+{
+    /// <summary>
+    /// The static catalog index as CatalogIndexationUtilityService builds it from a deployment folder (catalog configs, domain
+    /// folders and their files) and as RegistryCatalogServicesStrategy loads it, with CatalogService resolving addresses.
+    /// </summary>
+    public class CatalogTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "CatalogTests." + Guid.NewGuid().ToString("N"));
+
+        public CatalogTests()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "Catalogs", "Main", "Core", "Sub"));
+            Directory.CreateDirectory(Path.Combine(dir, "Catalogs", "Main", "Extra"));
+            WriteCatalog("Main", "Main");
+            File.WriteAllText(Path.Combine(dir, "Catalogs", "Main", "Core", "Sub", "readme.txt"), "hello");
+        }
+
+        public void Dispose() => Directory.Delete(dir, true);
+
+        void WriteCatalog(string folder, string name) =>
+            File.WriteAllText(Path.Combine(dir, "Catalogs", folder, name + "CatalogConfig.xml"),
+                "<catalogModel name=\"" + name + "\" type=\"role\" purpose=\"Search\" indexator=\"" + typeof(CatalogIndexationAlgorithm).AssemblyQualifiedName + "\" />");
+
+        static IServiceCollection CreateEnvironment() => EnvironmentFactory.CreateEnvironmentCore("CatalogTests.Envi", new AggregateCatalog(new TypeCatalog(
+            typeof(DefaultCatalogDiagnosticService), typeof(GenericHost.Configuration.HostStandartExeConfigurationSourceService),
+            typeof(Caching.Services.CachingConfigurationService), typeof(Caching.Services.CachingService), typeof(ValidationResult))));
+
+        /// <summary>The indexation of CatalogIndexationUtilityService.MakeIndexInternal, over the test folder.</summary>
+        ValidationResult MakeIndex()
+        {
+            var services = CreateEnvironment();
+            var builder = services.Get<IBuilderService>();
+            var dbm = DatabaseFactory.CreateNewDatabase("CatalogIndex");
+            dbm.CreateNewPart("StaticPart", Directory.CreateDirectory(Path.Combine(dir, "CatalogIndex")).FullName, "Index.pgmdb");
+            var metadata = new IndexationCatalogMetadataService(dbm.Database, dir);
+            services.Add<ICatalogMetadataService>(metadata);
+            services.Add<IInternalCatalogMetadataService>(metadata);
+            var catalogs = metadata.RegisterCatalogs(CatalogModelInfo.GetCatalogs(dir).Where(c => !c.IsDynamic).ToArray());
+            var bus = new IndexationCatalogInteractionBus(services, builder, metadata, dbm.Database, CatalogWorkMode.StaticIndexation, new System.Collections.Generic.Dictionary<string, string>());
+            services.Add<ICatalogInteractionBus>(bus);
+            services.Add<ICatalogProviderService>(bus);
+            var indexation = new CatalogIndexationService(services, builder, metadata, bus, new IndexationReport());
+            var result = new ValidationResult(true);
+            using (var scope = result.Create(new TraceValidationLog(), "Индексация", dir))
+            {
+                foreach (var catalog in catalogs) indexation.MakeIndex(catalog, scope);
+                indexation.StabilizeIndex(scope);
+                indexation.ValidateIndex(scope);
+            }
+            dbm.SaveActivePart();
+            return result;
+        }
+
+        /// <summary>The runtime catalog of RegistryCatalogServicesStrategy over the saved index.</summary>
+        ICatalogService LoadCatalog()
+        {
+            var services = CreateEnvironment();
+            var dbm = DatabaseFactory.CreateDatabaseForLoad("CatalogIndex");
+            Assert.True(dbm.TryLoadPart(Path.Combine(dir, "CatalogIndex"), "Index.pgmdb", out var error), error?.ToString());
+            var metadata = new RuntimeCatalogMetadataService(dbm.Database, dir, dir);
+            return new CatalogService(new RuntimeCatalogInteractionBus(services, services.Get<IBuilderService>(), metadata, dbm.Database, CatalogWorkMode.Runtime));
+        }
+
+        [Fact]
+        public void The_index_built_from_the_catalog_files_resolves_catalog_addresses_to_their_items()
+        {
+            Assert.True(MakeIndex().IsValid);
+            Assert.True(File.Exists(Path.Combine(dir, "CatalogIndex", "Index.pgmdb")));
+
+            var catalog = LoadCatalog();
+            var file = catalog.Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Core", "FileSystems", "Sub/readme.txt"));
+            Assert.True(file.Success, file.GetErrorMessage());
+            Assert.Equal("hello", File.ReadAllText(file.FoundFactories.Single().Create<FileInfo>().FullName));
+
+            var domain = catalog.Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Extra"));
+            Assert.Equal(Path.Combine(dir, "Catalogs", "Main", "Extra"), domain.FoundFactories.Single().Create<DirectoryInfo>().FullName.TrimEnd(Path.DirectorySeparatorChar));
+        }
+
+        [Fact]
+        public void An_address_naming_a_domain_the_catalog_lacks_finds_nothing_and_says_why()
+        {
+            Assert.True(MakeIndex().IsValid);
+            var result = LoadCatalog().Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Missing", "FileSystems", "Sub/readme.txt"));
+            Assert.False(result.Success);
+            Assert.Contains("Missing", result.GetErrorMessage());
+        }
+
+        [Fact]
+        public void Two_catalogs_of_one_name_stop_the_indexation()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "Catalogs", "Copy"));
+            WriteCatalog("Copy", "Main");
+            var error = Assert.Throws<InvalidOperationException>(() => MakeIndex());
+            Assert.Contains("[Main]", error.Message);
+        }
+
+        [Fact]
+        public void Two_different_builds_of_one_assembly_in_the_deployment_folder_stop_the_indexation_utility()
+        {
+            var assembly = typeof(IDatabase).Assembly.Location;
+            foreach (var folder in new[] { "A", "B" }) Directory.CreateDirectory(Path.Combine(dir, folder));
+            File.Copy(assembly, Path.Combine(dir, "A", Path.GetFileName(assembly)));
+            File.WriteAllBytes(Path.Combine(dir, "B", Path.GetFileName(assembly)), File.ReadAllBytes(assembly).Concat(new byte[] { 0 }).ToArray());
+            var assemblies = AssemblyCacheIndexationResult.Index(dir);
+            var log = new FileInfo(Path.Combine(dir, "log.xml"));
+
+            var console = Console.Out;
+            var output = new StringWriter();
+            Console.SetOut(output);
+            int code;
+            try
+            {
+                code = new CatalogIndexationUtilityService().MakeIndex(new System.Collections.Generic.Dictionary<string, string>(), assemblies,
+                    AssemblyCacheOptimizeIndexResult.Optimize(assemblies), System.Diagnostics.Stopwatch.StartNew(), log);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.Equal(-1, code);
+            Assert.Contains("неидентичные дубликаты сборок", output.ToString());
+            Assert.False(Directory.Exists(Path.Combine(dir, "CatalogIndex")));
+        }
+    }
+}
