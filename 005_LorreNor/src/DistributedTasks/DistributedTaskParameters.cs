@@ -32,7 +32,7 @@ namespace LorreNor.DistributedTasks
         /// Parameter names must be unique; a duplicate throws ArgumentException from
         /// Dictionary.Add.
         /// </summary>
-        public DistributedTaskParameters(string dataNamespace, DistributedTaskParameter[] parameters)
+        public DistributedTaskParameters(string dataNamespace, params DistributedTaskParameter[] parameters)
         {
             if (String.IsNullOrWhiteSpace(dataNamespace))
                 throw new ArgumentNullException("dataNamespace");

@@ -8,7 +8,7 @@ namespace LorreNor.Instrumentation
     /// is built from the protected block-name constants, so renaming one changes both the block id
     /// and its settings key.
     /// </summary>
-    public class Profiling
+    public partial class Profiling
     {
         public const string CorePrefix = "Core";
         public const string RcPrefix = "Rc";

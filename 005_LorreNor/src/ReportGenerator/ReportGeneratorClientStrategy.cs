@@ -85,8 +85,8 @@ namespace LorreNor.ReportGenerator
 				// s, and service dead time 21600 s (6 h).
 				GalveBex.BlobInfrastructure.CachedBlobMaintenanceService cachedBlobMaintenance =
 					new GalveBex.BlobInfrastructure.CachedBlobMaintenanceService(
-						instrumentationAdapter: new GalveBex.BlobInfrastructure.CachedBlobMaintenanceInstrumentationAdapter(instrumentationService),
-						timeServiceAdapter: new GalveBex.BlobInfrastructure.CachedBlobTimeServiceAdapter(context.ServiceCollection.Get<LorreNor.TimeService.ITimeService>()),
+						log: new GalveBex.BlobInfrastructure.CachedBlobMaintenanceInstrumentationAdapter(instrumentationService),
+						timeService: new GalveBex.BlobInfrastructure.CachedBlobTimeServiceAdapter(context.ServiceCollection.Get<LorreNor.TimeService.ITimeService>()),
 						settings: new GalveBex.BlobInfrastructure.CachedBlobMaintenanceService.Settings()
 						{
 							CleanupIntervalSec = 1800,

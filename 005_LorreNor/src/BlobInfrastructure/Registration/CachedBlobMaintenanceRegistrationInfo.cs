@@ -4,15 +4,12 @@ using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
-using LorreNor.BlobInfrastructure.DAL;
 using LorreNor.Cache.Configuration;
 using LorreNor.GenericHost;
 using LorreNor.GenericHost.Configuration;
 using LorreNor.Instrumentation;
-using LorreNor.LifecycleManagement;
 using LorreNor.Shared;
 using GalveBex.BlobInfrastructure;
-using UniversalPlatform.UniversalContent.LargeObjects;
 
 #endregion
 namespace LorreNor.BlobInfrastructure.Registration

@@ -1,10 +1,8 @@
 using System;
 using System.Diagnostics;
-using LorreNor.BlobInfrastructure.DAL;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
 using GalveBex.BlobInfrastructure;
-using UniversalPlatform.UniversalContent.LargeObjects;
 
 namespace LorreNor.BlobInfrastructure.Registration
 {

@@ -1,4 +1,3 @@
-using Zenmeza.DynamicContext;
 
 
 namespace LorreNor.GenericPlatform.Automation

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LorreNor.GenericPlatform.Hosting.Internal;
 using LorreNor.Instrumentation;
 using MScript;
 using MScript.Parser;

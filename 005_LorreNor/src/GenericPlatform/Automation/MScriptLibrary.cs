@@ -1,6 +1,5 @@
 using System;
 using LorreNor.GenericPlatform.Script.MScript;
-using LorreNor.Resources;
 using MScript.Runtime.ObjectModel;
 using GalveBex.BlobInfrastructure;
 using System.Linq;

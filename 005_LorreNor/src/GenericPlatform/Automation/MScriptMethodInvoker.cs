@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
-using LorreNor.GenericPlatform.Hosting.Internal;
 using LorreNor.Instrumentation;
 using MScript;
 using MScript.Runtime.ObjectModel;

@@ -1,5 +1,4 @@
 using System;
-using LorreNor.GenericPlatform.Hosting.Internal;
 using LorreNor.Instrumentation;
 using MScript;
 using MScript.Runtime.ObjectModel;

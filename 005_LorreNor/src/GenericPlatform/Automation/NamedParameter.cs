@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Runtime.Serialization;
 
-using GalveBex.Shared;
 
 namespace LorreNor.GenericPlatform.Automation
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using GalveBex.Shared;
 
 namespace LorreNor.GenericPlatform.Automation
 {

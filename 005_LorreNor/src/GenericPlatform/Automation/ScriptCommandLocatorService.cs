@@ -57,8 +57,10 @@ namespace LorreNor.GenericPlatform.Automation
 
 			var request = new CatalogRequest
 			(
+				null, null, null, null,
 				itemType: typeFactory,
-				filters: filters
+				filters: filters,
+				makeReadonly: true
 			);
 
 			var searchResult = catalogService.Search(request);

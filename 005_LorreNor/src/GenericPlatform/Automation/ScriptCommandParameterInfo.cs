@@ -11,5 +11,12 @@ namespace LorreNor.GenericPlatform.Automation
 		}
 
 		public Type ParameterType { get; private set; }
+
+		/// <summary>Strict comparison: the parameter must have exactly this type (rank 1), else rank -1.</summary>
+		public bool TryCompare(System.Reflection.ParameterInfo parameter, out int rank)
+		{
+			rank = parameter.ParameterType == ParameterType ? 1 : -1;
+			return rank > 0;
+		}
 	}
 }

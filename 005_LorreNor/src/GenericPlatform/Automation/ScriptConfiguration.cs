@@ -39,7 +39,7 @@ namespace LorreNor.GenericPlatform.Automation
                                       ConfigurationPropertyOptions.IsRequired | ConfigurationPropertyOptions.IsKey);
         private const string ContextNamePropertyName = "contextName";
 
-        public static ScriptConfiguration GetScriptConfiguration(Configuration configuration)
+        public static ScriptConfiguration GetScriptConfiguration(System.Configuration.Configuration configuration)
         {
             if (configuration != null)
             {

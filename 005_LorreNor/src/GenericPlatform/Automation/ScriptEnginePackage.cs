@@ -54,7 +54,7 @@ namespace LorreNor.GenericPlatform.Automation
 		/// does not parse, or when the catalog has no such instance. The last two cases also log a
 		/// checkpoint; an absent setting is silent.
 		/// </summary>
-		private static Configuration GetConfiguration(GenericServicesHub genericServicesHub, IGenericPlatformPackageConfiguration configuration, IProfilingEntry profilingEntry)
+		private static System.Configuration.Configuration GetConfiguration(GenericServicesHub genericServicesHub, IGenericPlatformPackageConfiguration configuration, IProfilingEntry profilingEntry)
 		{
 			string scriptConfigurationAddress;
 			if ((!configuration.TryGetValue(ScriptConfigurationAttribute, out scriptConfigurationAddress)) ||
@@ -77,7 +77,7 @@ namespace LorreNor.GenericPlatform.Automation
 				return null;
 			}
 
-			Configuration scriptConfiguration;
+			System.Configuration.Configuration scriptConfiguration;
 
 			if (!genericServicesHub.CatalogService.TryCreateInstance(address, out scriptConfiguration))
 			{
@@ -110,7 +110,7 @@ namespace LorreNor.GenericPlatform.Automation
 
 			// configuration may be null here. It is still passed on to GetScriptConfiguration, and
 			// the web service below is skipped.
-			Configuration configuration = ScriptEnginePackage.GetConfiguration(genericServicesHub, unitConfiguration, entry);
+			System.Configuration.Configuration configuration = ScriptEnginePackage.GetConfiguration(genericServicesHub, unitConfiguration, entry);
 			ScriptConfiguration config = ScriptConfigurationSection.GetScriptConfiguration(configuration);
 
 			ISandboxService sandboxService = genericServicesHub.Get<ISandboxService>();
@@ -209,7 +209,7 @@ namespace LorreNor.GenericPlatform.Automation
 				this.LoadConfig(serviceConfig);
 			}
 
-			public static bool TryCreateConfigurableServiceHost(Configuration configuration, string serviceName, object publishingService, out ConfigurableServiceHost serviceHost)
+			public static bool TryCreateConfigurableServiceHost(System.Configuration.Configuration configuration, string serviceName, object publishingService, out ConfigurableServiceHost serviceHost)
 			{
 				if (configuration == null)
 				{

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using LorreNor.GenericHost;
 using LorreNor.GenericPlatform;
-using LorreNor.GenericPlatform.Hosting.Internal;
 
 namespace LorreNor.GenericPlatform.Automation
 {

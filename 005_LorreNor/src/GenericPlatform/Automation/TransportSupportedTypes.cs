@@ -1,7 +1,6 @@
 using System;
 
 using GalveBex.BlobInfrastructure;
-using GalveBex.ObjectStorage;
 
 namespace LorreNor.GenericPlatform.Automation
 {

@@ -12,8 +12,6 @@ using LorreNor.Catalog.Providers;
 using LorreNor.GenericPlatform.Automation;
 using LorreNor.PygmyDatabase;
 using LorreNor.Shared;
-using LorreNor.SyncPrimitives;
-using LorreNor.Update;
 using LorreNor.Validation;
 
 
@@ -99,7 +97,7 @@ namespace LorreNor.GenericPlatform.Catalog
 			{
 				try
 				{
-					Type type = typeFactory.CreateCorrespondingType(throwOnError: false);
+					Type type = typeFactory.CreateCorrespondingType(false);
 					// inherit: false takes only an attribute placed on the type itself. A type
 					// found through an inherited attribute yields an empty array and is skipped
 					// without an error.

@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using LorreNor.GenericHost;
+using LorreNor.GenericPlatform;
+using LorreNor.GenericPlatform.Automation;
+using LorreNor.Instrumentation;
+using LorreNor.Shared;
+using LorreNor.Tests.Impl;
+using Xunit;
+
+namespace LorreNor.Tests
+{
+	// The script engine (005 GenericPlatform/Automation): an MScript text parsed by MScriptLanguage and run by MScriptHost,
+	// whose modules (test, Trace, context, ...) call host commands through MScriptMethodInvoker.
+	public class ScriptEngineTests
+	{
+		sealed class Services : IServiceCollection
+		{
+			readonly Dictionary<Type, object> map = new Dictionary<Type, object>();
+			public void Add(Type serviceType, object serviceInstance) { map[serviceType] = serviceInstance; }
+			public void Add<T>(T serviceInstance) { Add(typeof(T), serviceInstance); }
+			public bool Contains(Type serviceType) { return map.ContainsKey(serviceType); }
+			public bool Contains<T>() { return Contains(typeof(T)); }
+			public object Get(Type serviceType) { object o; TryGet(serviceType, out o); return o; }
+			public T Get<T>() { return (T)Get(typeof(T)); }
+			public bool TryGet(Type serviceType, out object o) { return map.TryGetValue(serviceType, out o); }
+			public bool TryGet<T>(out T o) { object x; var r = TryGet(typeof(T), out x); o = r ? (T)x : default(T); return r; }
+			public object Resolve(Type serviceType) { return Get(serviceType); }
+			public T Resolve<T>() { return Get<T>(); }
+			public object GetService(Type serviceType) { return Get(serviceType); }
+			public object AddNew(Type serviceType) { throw new NotSupportedException(); }
+			public object AddNew(Type serviceType, Type registerAs) { throw new NotSupportedException(); }
+			public T AddNew<T>() { throw new NotSupportedException(); }
+			public TR AddNew<T, TR>() where T : TR { throw new NotSupportedException(); }
+			public void AddOnDemand(Type serviceType) { throw new NotSupportedException(); }
+			public void AddOnDemand(Type serviceType, Type registerAs) { throw new NotSupportedException(); }
+			public void AddOnDemand<T>() { throw new NotSupportedException(); }
+			public void AddOnDemand<T, TR>() where T : TR { throw new NotSupportedException(); }
+			public IServiceCollection CreateChildServiceCollection() { throw new NotSupportedException(); }
+		}
+
+		// The sandbox side of one run: remote calls are answered by the module/command they name.
+		sealed class Sandbox : IScriptEngineSanboxService
+		{
+			public ScriptEngineService EngineService { get; set; }
+			public ScenarioContext Scenario { get { return null; } }
+			public SandboxTemporaryEnvironment TemporaryEnvironment { get { return null; } }
+			public bool IsDisposed { get { return false; } }
+			public string Called;
+			public InternalScriptExecutionResult RemoteExecute(string remoteContextName, InternalScriptLanguage language, string subscript, ScriptNamedParameters namedParameters, ScriptExecutionStack executionStack) { throw new NotSupportedException(); }
+			public InternalScriptExecutionResult CallRemoteCommand(string remoteContextName, string commandContainerName, string commandName, ScriptNamedParameters namedParameters)
+			{
+				Called = remoteContextName + ":" + commandContainerName + "." + commandName;
+				var stack = new ScriptExecutionStack();
+				stack.Push(ScriptValueContainer.Create(Called, typeof(string)));
+				return new InternalScriptExecutionResult(namedParameters, stack);
+			}
+			public ScriptCommandContainerInstance CreateScriptCommandContainerProxy(ScriptCommandsContainerMetadata commandsContainerMetadata) { throw new NotSupportedException(); }
+		}
+
+		static InternalScriptExecutionResult Run(string script, Sandbox sandbox, params object[] args)
+		{
+			var services = new Services();
+			var instrumentation = new NullInstrumentation();
+			services.Add<IInstrumentationService>(instrumentation);
+			var hub = GenericServicesHub.Create(services);
+			var engine = new ScriptEngineService(hub, null, new PerformTaskKeyGenerator(), new ScriptConfiguration("Local"), null, CancellationToken.None);
+			sandbox.EngineService = engine;
+			var language = new MScriptLanguage(engine);
+			var tree = language.Parse(sandbox, script);
+			var parameters = new InternalScriptExecutionParameters();
+			for (int i = 0; i < args.Length; i += 2) parameters.SetNamedParameter((string)args[i], args[i + 1]);
+			var context = tree.CreateExecutionContext(sandbox, null, parameters);
+			return tree.Execute(sandbox, null, context);
+		}
+
+		[Fact]
+		public void Script_calls_a_module_command_with_the_best_overload_and_returns_its_result()
+		{
+			var result = Run("function main(name, n) { Trace.Write(name); var k = n * 2; return test.Test(name, k + 1); }",
+				new Sandbox(), "name", "abc", "n", 3);
+			object value;
+			Assert.True(result.TryGetReturnValue(out value));
+			// Test(string, int) ranks above Test(string, object).
+			Assert.Equal("Result: abc====7", value);
+		}
+
+		[Fact]
+		public void Server_sends_a_module_command_to_the_sandbox_and_returns_its_answer()
+		{
+			var sandbox = new Sandbox();
+			var result = Run("function main() { return context.Server(test.Test); }", sandbox);
+			object value;
+			Assert.True(result.TryGetReturnValue(out value));
+			Assert.Equal("Server:test.Test", value);
+		}
+
+		[Fact]
+		public void A_failing_script_returns_no_value()
+		{
+			object value;
+			// unknown command of a local module, wrong argument count, unknown variable
+			Assert.False(Run("function main() { return test.Nothing(1); }", new Sandbox()).TryGetReturnValue(out value));
+			Assert.False(Run("function main() { return test.Test(1, 2, 3, 4); }", new Sandbox()).TryGetReturnValue(out value));
+			Assert.False(Run("function main() { x = 1; return x; }", new Sandbox()).TryGetReturnValue(out value));
+		}
+
+		[Fact]
+		public void A_syntax_error_stops_parsing()
+		{
+			var ex = Assert.Throws<MScript.MScriptException>(() => Run("function main() { return 1 }", new Sandbox()));
+			Assert.Contains("<dynamic>(1,28)", ex.Message);
+		}
+	}
+}
