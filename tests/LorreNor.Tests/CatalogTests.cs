@@ -31,9 +31,9 @@ namespace LorreNor.Tests
 
         public void Dispose() => Directory.Delete(dir, true);
 
-        void WriteCatalog(string folder, string name) =>
-            File.WriteAllText(Path.Combine(dir, "Catalogs", folder, name + "CatalogConfig.xml"),
-                "<catalogModel name=\"" + name + "\" type=\"role\" purpose=\"Search\" indexator=\"" + typeof(CatalogIndexationAlgorithm).AssemblyQualifiedName + "\" />");
+        void WriteCatalog(string folder, string name, string purpose = "Role") =>
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, "Catalogs", folder)).FullName, name + "CatalogConfig.xml"),
+                "<catalogModel name=\"" + name + "\" type=\"role\" purpose=\"" + purpose + "\" indexator=\"" + typeof(CatalogIndexationAlgorithm).AssemblyQualifiedName + "\" />");
 
         static IServiceCollection CreateEnvironment() => EnvironmentFactory.CreateEnvironmentCore("CatalogTests.Envi", new AggregateCatalog(new TypeCatalog(
             typeof(DefaultCatalogDiagnosticService), typeof(GenericHost.Configuration.HostStandartExeConfigurationSourceService),
@@ -91,12 +91,33 @@ namespace LorreNor.Tests
         }
 
         [Fact]
+        public void A_marked_type_of_an_assembly_in_a_domain_resolves_through_the_catalog_after_indexation()
+        {
+            var assembly = typeof(ICatalogedContract).Assembly.Location;
+            File.Copy(assembly, Path.Combine(dir, "Catalogs", "Main", "Core", Path.GetFileName(assembly)));
+            Assert.True(MakeIndex().IsValid);
+
+            var type = LoadCatalog().Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Core", "Types", typeof(ICatalogedContract).FullName));
+            Assert.True(type.Success, type.GetErrorMessage());
+            Assert.Same(typeof(ICatalogedContract), type.FoundFactories.Single().Create<Type>());
+        }
+
+        [Fact]
         public void An_address_naming_a_domain_the_catalog_lacks_finds_nothing_and_says_why()
         {
             Assert.True(MakeIndex().IsValid);
             var result = LoadCatalog().Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Missing", "FileSystems", "Sub/readme.txt"));
             Assert.False(result.Success);
             Assert.Contains("Missing", result.GetErrorMessage());
+        }
+
+        [Fact]
+        public void The_full_catalog_and_the_model_are_indexed_after_the_catalogs_whose_marker_attributes_they_reuse()
+        {
+            WriteCatalog("Model", "Model", "Model");
+            WriteCatalog("Full", "Full", "FullCatalog");
+            WriteCatalog("Dictionary", "Dictionary", "Dictionary");
+            Assert.Equal(new[] { "Main", "Dictionary", "Full", "Model" }, CatalogModelInfo.GetCatalogs(dir).Select(c => c.Name));
         }
 
         [Fact]
@@ -137,4 +158,8 @@ namespace LorreNor.Tests
             Assert.False(Directory.Exists(Path.Combine(dir, "CatalogIndex")));
         }
     }
+
+    /// <summary>A generic contract: a type the catalog indexes (it carries a catalog type attribute).</summary>
+    [LorreNor.GenericPlatform.GenericContract]
+    public interface ICatalogedContract { }
 }
