@@ -76,15 +76,15 @@ namespace LorreNor.GenericPlatform
 	/// <summary>A named set of property mappings of an entity.</summary>
 	public sealed class GenericConverterParameterSet
 	{
-		public GenericConverterParameterSet(string entityName, string parameterSetName, IEnumerable<GenericConverterParameterInfo> parameters)
+		public GenericConverterParameterSet(string entityName, string parameterSetName, IEnumerable<GenericConverterParameter> parameters)
 		{
 			EntityName = entityName ?? throw new ArgumentNullException("entityName");
 			ParameterSetName = parameterSetName ?? throw new ArgumentNullException("parameterSetName");
-			Parameters = (parameters ?? Enumerable.Empty<GenericConverterParameterInfo>()).ToList().AsReadOnly();
+			Parameters = (parameters ?? Enumerable.Empty<GenericConverterParameter>()).ToList().AsReadOnly();
 		}
 		public string EntityName { get; private set; }
 		public string ParameterSetName { get; private set; }
-		public IReadOnlyCollection<GenericConverterParameterInfo> Parameters { get; private set; }
+		public IReadOnlyCollection<GenericConverterParameter> Parameters { get; private set; }
 	}
 
 	/// <summary>Makes adapters that move values between entity types by the registered parameter sets.</summary>

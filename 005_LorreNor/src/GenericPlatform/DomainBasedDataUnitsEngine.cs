@@ -2,7 +2,6 @@ using LorreNor.Catalog;
 using LorreNor.GenericHost;
 using LorreNor.GenericPlatform.Entities;
 using LorreNor.Instrumentation;
-using LorreNor.Serialization;
 using LorreNor.Shared;
 using System;
 using System.Collections;

@@ -1,6 +1,5 @@
 using System;
 using LorreNor.Instrumentation;
-using LorreNor.InteropCommands;
 using System.Threading;
 
 namespace LorreNor.GenericPlatform

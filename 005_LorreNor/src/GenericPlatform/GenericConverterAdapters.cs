@@ -6,9 +6,9 @@ using System.Linq;
 namespace LorreNor.GenericPlatform
 {
 	/// <summary>A parameter of a converter parameter set: its position, name, type and whether it is required.</summary>
-	public abstract class GenericConverterParameterInfo
+	public class GenericConverterParameterInfo
 	{
-		protected GenericConverterParameterInfo(int parameterIndex, string parameterName, Type parameterType, bool isRequired)
+		public GenericConverterParameterInfo(int parameterIndex, string parameterName, Type parameterType, bool isRequired)
 		{
 			if (String.IsNullOrEmpty(parameterName)) throw new ArgumentNullException("parameterName");
 			if (parameterType == null) throw new ArgumentNullException("parameterType");
@@ -101,5 +101,9 @@ namespace LorreNor.GenericPlatform
 		public abstract void SetValue(ref TEntry item, string propertyName, object propertyValue);
 		public abstract object GetValue(TEntry item, int propertyIndex);
 		public abstract void SetValue(ref TEntry item, int propertyIndex, object propertyValue);
+		public abstract IGenericConverterGetFunction<TEntry> TakeGetValueFunction(string parameterName);
+		public abstract IGenericConverterSetFunction<TEntry> TakeSetValueFunction(string parameterName);
+		public abstract bool TryTakeGetValueFunction(string parameterName, out IGenericConverterGetFunction<TEntry> getFunction, out string errorMessage);
+		public abstract bool TryTakeSetValueFunction(string parameterName, out IGenericConverterSetFunction<TEntry> setFunction, out string errorMessage);
 	}
 }

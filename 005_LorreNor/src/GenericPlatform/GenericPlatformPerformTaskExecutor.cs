@@ -204,7 +204,7 @@ namespace LorreNor.GenericPlatform
 
 					// A successful entry is written only when level 3 conditions are met; a failed
 					// one is always written.
-					if(result.HasExceptions || pe.SuitLevelConditions(3))
+					if(result.HasExceptions || pe.SuitLevelConditions(ProfilingLevel.Normal))
 						instrumentationService.Write(pe);
 					return result;
 				}

@@ -20,6 +20,7 @@ namespace LorreNor.GenericPlatform
         private readonly IServiceCollection serviceCollection;
         private readonly IStrategyChainService strategyChainService;
         private readonly ITimeService timeService;
+        private readonly IPerformanceCountersService performanceCountersService;
 
         private readonly List<IEngineWorker> workerListInternal;
         private readonly ICollection<IEngineWorker> workerCollection;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace LorreNor.GenericPlatform
 {
-	using EntryPoint;
 	using LogicalHost;
 
 	// A logical server host status manager.

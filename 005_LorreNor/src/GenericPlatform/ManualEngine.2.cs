@@ -637,7 +637,7 @@ namespace LorreNor.GenericPlatform
 
 		/// <summary>
 		/// This is the shared hook behind the three terminating entry points, which differ only in
-		/// the CancellationMode they pass: Lazy, Immediately or NotAwaiting.
+		/// the CancellationMode they pass: LazyTerminating, ImmediatelyTerminating or ForceTerminating.
 		/// </summary>
 		protected virtual EngineWorkerCallResult OnTerminatingInternal(CancellationMode cancellationMode,
 			StatusSignals signals)
@@ -647,17 +647,17 @@ namespace LorreNor.GenericPlatform
 
 		protected virtual EngineWorkerCallResult OnLazyTerminatingInternal(StatusSignals signals)
 		{
-			return OnTerminatingInternal(CancellationMode.Lazy, signals);
+			return OnTerminatingInternal(CancellationMode.LazyTerminating, signals);
 		}
 
 		protected virtual EngineWorkerCallResult OnImmediatelyTerminatingInternal(StatusSignals signals)
 		{
-			return OnTerminatingInternal(CancellationMode.Immediately, signals);
+			return OnTerminatingInternal(CancellationMode.ImmediatelyTerminating, signals);
 		}
 
 		protected virtual EngineWorkerCallResult OnForceTerminatingInternal(StatusSignals signals)
 		{
-			return OnTerminatingInternal(CancellationMode.NotAwaiting, signals);
+			return OnTerminatingInternal(CancellationMode.ForceTerminating, signals);
 		}
 
 		protected virtual EngineWorkerCallResult OnStoppingInternal(StatusSignals signals)

@@ -455,7 +455,7 @@ namespace LorreNor.GenericPlatform
 
          //************************************************************
 
-         public DateTime MissionStartTime => createIterationUtcTime.AddMilliseconds(missionStartTime);
+         public DateTime MissionStartTime => createIterationUtcTime.AddMilliseconds(missionStartTime - createIterationTime);
 
          //************************************************************
 

@@ -177,9 +177,7 @@ namespace LorreNor.GenericPlatform
                 // Returns an empty string once disposed, or when the element was not loaded from a
                 // configuration file.
                 return element != null
-                        ? (element.CurrentConfiguration != null
-                            ? element.CurrentConfiguration.FilePath
-                            : string.Empty)
+                        ? (element.ElementInformation.Source ?? string.Empty)
                         : string.Empty;
             }
         }
