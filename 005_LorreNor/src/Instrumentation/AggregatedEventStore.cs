@@ -94,7 +94,7 @@ namespace LorreNor.Instrumentation
                     }
                 }
 
-                return new NullProfilingEntry();
+                return NullProfilingEntry.NullEntry;
             }
         }
     }

@@ -9,9 +9,7 @@ using LorreNor.PygmyDatabase;
 using LorreNor.GenericPlatform.GenericServiceModel;
 using GenericWebServiceServerProviderAttribute = LorreNor.GenericPlatform.GenericServiceModel.GenericWebServiceServerProviderAttribute;
 using LorreNor.Shared;
-using LorreNor.Shared.Constants;
 using LorreNor.Validation;
-using LorreNor.OperationalPatterns;
 
 namespace LorreNor.Catalog.Providers
 {

@@ -196,10 +196,10 @@ namespace LorreNor.GenericPlatform.Communication
 
             var proxyCreateInfo = new ServiceConstructInfo(false, contractType, ServiceParameters.Empty);
 
-            // Any mode other than Preferred or Local goes straight to a remote proxy. A descriptor
+            // Any mode other than Auto or Local goes straight to a remote proxy. A descriptor
             // id of 0 tells the serving side to find the contract again by catalog, domain and
             // name.
-            if (!(communicationDistributionMode == InfrastructureCommunicationDistributionMode.Preferred ||
+            if (!(communicationDistributionMode == InfrastructureCommunicationDistributionMode.Auto ||
                   communicationDistributionMode == InfrastructureCommunicationDistributionMode.Local))
             {
                 SetContractDescriptorId(invokeContext, 0);
@@ -225,7 +225,7 @@ namespace LorreNor.GenericPlatform.Communication
                     : ServiceProxyFactory.CreateSandboxedProxy(temporaryEnvironment, proxyCreateInfo, invokeContext, markers);
             }
 
-            // Local requires an implementation to be found in the catalog. Preferred instead falls
+            // Local requires an implementation to be found in the catalog. Auto instead falls
             // back to a remote proxy with descriptor id 0.
             if (communicationDistributionMode == InfrastructureCommunicationDistributionMode.Local)
                 throw new InfrastructureCommunicationException(
@@ -347,7 +347,7 @@ namespace LorreNor.GenericPlatform.Communication
                 var contractCatalog = catalogMetadata.GetCatalog(contractCatalogName);
                 var contractDomain = catalogMetadata.GetDomain(contractCatalog, contractDomainName);
 
-                var catalogRequest = new CatalogRequest(contractCatalog, contractDomain, contractGroup, contractName);
+                var catalogRequest = new CatalogRequest(contractCatalog, contractDomain, contractGroup, contractName, null, new KeyValuePair<string, string>[0], true);
                 var catalogSearchResult = internalCatalogService.Search(catalogRequest);
 
                 if (catalogSearchResult == null)

@@ -19,6 +19,9 @@ namespace LorreNor.GenericPlatform.Communication
 
 		public string Name { get; private set; }
 
+		/// <summary>The controller a call goes to is the context the call was made in.</summary>
+		public string ControllerName => Name;
+
 		private static string MakeKey(string contextName, string key)
 		{
 			if (String.IsNullOrEmpty(contextName)) throw new ArgumentNullException("contextName");

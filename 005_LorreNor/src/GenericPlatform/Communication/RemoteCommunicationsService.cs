@@ -1,5 +1,4 @@
 using LorreNor.Communication;
-using LorreNor.GenericPlatform.Catalog;
 
 namespace LorreNor.GenericPlatform.Communication
 {

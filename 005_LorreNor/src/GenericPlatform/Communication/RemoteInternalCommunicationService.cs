@@ -1,6 +1,5 @@
 using System;
 using LorreNor.Catalog;
-using LorreNor.Catalog.Core;
 using LorreNor.Communication;
 using LorreNor.GenericPlatform;
 using LorreNor.GenericPlatform.Communication;

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using LorreNor.Catalog.Core;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
 using LorreNor.GenericPlatform.Communication;

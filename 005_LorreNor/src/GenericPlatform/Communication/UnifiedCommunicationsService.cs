@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Remoting.Lifetime;
 using LorreNor.Catalog;
-using LorreNor.Catalog.Core;
 using LorreNor.Catalog.Units;
 using LorreNor.GenericPlatform;
 using LorreNor.GenericHost;

@@ -12,7 +12,7 @@ namespace LorreNor.GenericPlatform.Communication
     /// Forwards contract method calls to REST endpoints resolved from each method's
     /// WebOperationAttribute against basePath.
     /// </summary>
-    internal sealed class WebServiceContractSupplier : IServiceContractSupplier
+    internal sealed class WebServiceContractSupplier : IServiceContractSupplier, GenericServiceModel.IServiceContractSupplier
     {
         public WebServiceContractSupplier(Type contractType, Uri basePath)
         {
@@ -75,6 +75,11 @@ namespace LorreNor.GenericPlatform.Communication
         public Type ContractType { get; private set; }
 
         public Object SafeInvoke(MethodInfo methodInfo, Object[]parameters)
+        {
+            return InternalInvoke(methodInfo, parameters);
+        }
+
+        Object GenericServiceModel.IServiceContractSupplier.SafeInvoke(IInstrumentationService instrumentationService, MethodInfo methodInfo, Object[] parameters)
         {
             return InternalInvoke(methodInfo, parameters);
         }

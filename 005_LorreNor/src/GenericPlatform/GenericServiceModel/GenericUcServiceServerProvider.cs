@@ -49,7 +49,7 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 					if ( service.Sites.Count > 0 && !service.Sites.Contains(site) )
 						continue;
 
-					GenericPublishedWebServiceInfo publishedService = new GenericPublishedWebServiceInfo(service.ServiceName, service.Version, service.ServiceAddressPart);
+					GenericPublishedWebServiceInfo publishedService = new GenericPublishedWebServiceInfo(service.ServiceName, service.Version, service.ServiceAddressPart, null);
 					publishedServices.Add(publishedService);
 				}
 

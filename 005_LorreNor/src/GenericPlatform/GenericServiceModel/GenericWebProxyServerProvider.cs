@@ -1,6 +1,7 @@
 namespace LorreNor.GenericPlatform.GenericServiceModel
 {
 	using System;
+	using System.Net;
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.ServiceModel.Channels;
@@ -98,7 +99,7 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 				if ( service.Sites.Count > 0 && !service.Sites.Contains(site) )
 					continue;
 
-				GenericPublishedWebServiceInfo publishedService = new GenericPublishedWebServiceInfo(service.ServiceName, service.Version, service.ServiceAddressPart);
+				GenericPublishedWebServiceInfo publishedService = new GenericPublishedWebServiceInfo(service.ServiceName, service.Version, service.ServiceAddressPart, null);
 				publishedServices.Add(publishedService);
 			}
 
@@ -251,7 +252,7 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 							throw new InvalidOperationException();
 						}
 
-						return new GenericWebServiceMessageBodyStream(message, null, null, "Binary", String.Empty, isRequest);
+						return GenericWebServiceServerOperationImplementation.ReadBody(message);
 					}
 
 					if ( message.IsEmpty )
@@ -260,11 +261,11 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 					throw new InvalidOperationException();
 				}
 
-				public override HttpRequestMessageProperty RequestMessageProperty
+				public override WebHeaderCollection Headers
 				{
 					get
 					{
-						return this.dispatcher.MessageProperty;
+						return this.dispatcher.MessageProperty.Headers;
 					}
 				}
 
@@ -292,11 +293,11 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 					}
 				}
 
-				public override UriTemplateMatch UriTemplateMatch
+				public override IGenericUriTemplateMatch UriTemplateMatch
 				{
 					get
 					{
-						return this.dispatcher.UriTemplateMatch;
+						return new GenericWebServiceServerOperationImplementation.UriTemplateMatchAdapter(this.dispatcher.UriTemplateMatch);
 					}
 				}
 

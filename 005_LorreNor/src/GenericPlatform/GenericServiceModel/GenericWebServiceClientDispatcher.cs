@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Threading;
+using Newtonsoft.Json;
 using LorreNor.Instrumentation;
 
 namespace LorreNor.GenericPlatform.GenericServiceModel
@@ -334,23 +336,23 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 
 		#region Implementation of IGenericWebServiceClientDispatcher
 
-		Stream IGenericWebServiceClientDispatcher.Invoke(string uriPart, string method, Stream requestStream, IProfilingEntry traceEntry)
+		public Stream Invoke(string uriPart, string method, Stream requestStream, IProfilingEntry traceEntry)
 		{
 			return InvokeInternal(uriPart, method, requestStream, traceEntry);
 		}
 
-		string IGenericWebServiceClientDispatcher.MakePath(string uriPart, IProfilingEntry traceEntry)
+		public string MakePath(string uriPart, IProfilingEntry traceEntry)
 		{
 			var endpointService = LookupEndpointService(this, endpoints, caller, traceEntry);
 			return endpointService.MakePath(uriPart, traceEntry);
 		}
 
-		Stream IGenericWebServiceClientDispatcher.GetRequest(string uriPart, IProfilingEntry traceEntry)
+		public Stream GetRequest(string uriPart, IProfilingEntry traceEntry)
 		{
 			return InvokeInternal(uriPart, "GET", null, traceEntry);
 		}
 
-		Stream IGenericWebServiceClientDispatcher.PostRequest(string uriPart, Stream requestStream, IProfilingEntry traceEntry)
+		public Stream PostRequest(string uriPart, Stream requestStream, IProfilingEntry traceEntry)
 		{
 			// POST requires a body. GET passes null, so no body is written.
 			if (requestStream == null) throw new ArgumentNullException(nameof(requestStream));
@@ -358,7 +360,7 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 			return InvokeInternal(uriPart, "POST", requestStream, traceEntry);
 		}
 
-		IGenericWebServiceClientSyncInvoker IGenericWebServiceClientDispatcher.CreateSyncInvoker(string requestUrl, string method, IProfilingEntry traceEntry)
+		public IGenericWebServiceClientSyncInvoker CreateSyncInvoker(string requestUrl, string method, IProfilingEntry traceEntry)
 		{
 			if (string.IsNullOrEmpty(requestUrl)) throw new ArgumentException("Value cannot be null or empty.", nameof(requestUrl));
 
@@ -385,6 +387,82 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 			var childRequestUrl = proxiedRequestUrl ?? requestUrl;
 
 			return TryLookupEndpointService(endpoints, caller, traceEntry, childRequestUrl, out var endpoint, out exception) && endpoint.TryCreateAsyncInvoker(proxiedRequestUrl, method, requestUrl, traceEntry, out invoker, out exception);
+		}
+
+		/// <summary>Адрес сайта сервиса: адрес за прокси, если сервер его сообщил, иначе начальный путь.</summary>
+		bool IGenericWebServiceClientDispatcher.TryResolveSiteAddress(out string address, out Exception exception)
+		{
+			try
+			{
+				RefreshEndpoints(NullProfilingEntry.NullEntry);
+				address = string.IsNullOrWhiteSpace(ProxiedUrl) ? StartPath : ProxiedUrl;
+				exception = null;
+				return address != null;
+			}
+			catch (Exception e)
+			{
+				address = null;
+				exception = e;
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Вызов операции сервиса: сообщение уходит телом запроса (поток как есть, иначе JSON),
+		/// ответ читается как поток или JSON типа ReturnMessageType; ошибка вызова возвращается в результате.
+		/// </summary>
+		GenericWebServiceRequestResult IGenericWebServiceClientDispatcher.Invoke(GenericWebServiceRequestSettings requestSettings, object message, IProfilingEntry profilingEntry)
+		{
+			try
+			{
+				var endpointService = LookupEndpointService(this, endpoints, caller, profilingEntry);
+				using (var invoker = endpointService.CreateSyncInvoker(requestSettings.WebMethod, endpointService.MakePath(requestSettings.InvokeUri, profilingEntry), profilingEntry))
+				{
+					if (requestSettings.Headers != null)
+						foreach (var header in requestSettings.Headers)
+							invoker.SetRequestHeader(header.Key, header.Value);
+					if (message != null)
+					{
+						invoker.SetRequestHeader(GenericWebServiceHeaderNames.ContentType, requestSettings.ContentType ?? "application/json");
+						using (var requestStream = invoker.GetRequestStream())
+						{
+							if (message is Stream messageStream)
+								messageStream.CopyTo(requestStream);
+							else
+							{
+								var bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(message));
+								requestStream.Write(bytes, 0, bytes.Length);
+							}
+						}
+					}
+
+					var returnType = requestSettings.ReturnMessageType;
+					using (var responseStream = invoker.GetResponseStream())
+					{
+						if (returnType == null)
+							return new GenericWebServiceRequestResult((object)null);
+						if (typeof(Stream).IsAssignableFrom(returnType))
+						{
+							var buffer = new MemoryStream();
+							responseStream.CopyTo(buffer);
+							buffer.Position = 0;
+							return new GenericWebServiceRequestResult(buffer);
+						}
+						using (var reader = new StreamReader(responseStream, Encoding.UTF8))
+							return new GenericWebServiceRequestResult(JsonConvert.DeserializeObject(reader.ReadToEnd(), returnType));
+					}
+				}
+			}
+			catch (Exception e)
+			{
+				return new GenericWebServiceRequestResult(e);
+			}
+		}
+
+		/// <summary>Типизированный клиент контракта с операциями WebOperation от начального пути сервиса.</summary>
+		IServiceContractSupplier IGenericWebServiceClientDispatcher.CreateSupplier(Type contractType)
+		{
+			return new Communication.WebServiceContractSupplier(contractType, new Uri(StartPath.TrimEnd('/') + "/"));
 		}
 
 		public void Dispose()

@@ -135,8 +135,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
             var methodName = MethodBase.GetCurrentMethod().Name;
             var profilingEntry = instrumentationService.CreateProfilingEntry(
                 TraceEventType.Information,
-                InstrumentationBook.EngineOut,
-                Profiling.MadeMessageType(Profiling.Core_GenericTransport, StrInstrumentation, methodName));
+                (int)Profiling.Levels.RegularEvents,
+                Profiling.MadeMessageType(Profiling.CoreBlocks.GenericTransport, StrInstrumentation, methodName));
             try
             {
                 // Reading configuration

@@ -1,4 +1,3 @@
-using LorreNor.Exceptions;
 
 namespace LorreNor.GenericPlatform.GenericServiceModel
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -34,7 +35,14 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
             // throws InvalidCastException here.
             endpointDispatcher.DispatchRuntime.InstanceProvider = ((GenericWebServiceServerServiceEndpoint)endpoint).GetInstanceProvider();
 
+            // Mono's WebHttpBehavior gives every dispatch operation the formatter of its contract operation; the
+            // generic catch-all operation has none, so it is set aside while the base behavior runs.
+            var genericOperations = endpointDispatcher.DispatchRuntime.Operations.Where(o => endpoint.Contract.Operations.Find(o.Name) == null).ToList();
+            foreach (var operation in genericOperations)
+                endpointDispatcher.DispatchRuntime.Operations.Remove(operation);
             base.ApplyDispatchBehavior(endpoint, endpointDispatcher);
+            foreach (var operation in genericOperations)
+                endpointDispatcher.DispatchRuntime.Operations.Add(operation);
 
             GenericWebServiceServerCorsOptions options = this.Options;
             // Without options no inspector is added, so no cross-origin headers are ever written.

@@ -58,7 +58,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 		public string SelectOperation(ref Message message)
 		{
 			IProfilingEntry traceEntry = instrumentationService.CreateProfilingEntry(TraceEventType.Information, 3, Profiling.MadeMessageType("Core-GenericTransport", "Behavior", "WebOperation"));
-			Uri requestUri = message.Properties.Via;
+			// The request address is the To header (what the web operation selector matches); Mono's Via is the listener address.
+			Uri requestUri = message.Headers.To ?? message.Properties.Via;
 
 			traceEntry.AddMonitoringItem("RequestUri", requestUri);
 			traceEntry.AddMonitoringItem("EndpointUri", endpointUri);

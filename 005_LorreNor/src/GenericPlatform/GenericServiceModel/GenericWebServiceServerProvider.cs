@@ -106,7 +106,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
                 var filteredInfo = new GenericPublishedWebServiceInfo(
 					serviceInfo.ServiceName, 
 					serviceInfo.Version,
-					serviceInfo.ServiceAddressPart);
+					serviceInfo.ServiceAddressPart,
+					null);
 				tmpList.Add(filteredInfo);
 			}
 			serviceInfos = new ReadOnlyCollection<GenericPublishedWebServiceInfo>(tmpList);

@@ -48,8 +48,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 			var methodName = MethodBase.GetCurrentMethod().Name;
 			var profilingEntry = instrumentationService.CreateProfilingEntry(
 				TraceEventType.Information,
-				InstrumentationBook.EngineIn,
-				Profiling.MadeMessageType(Profiling.Core_GenericTransport
+				(int)Profiling.Levels.RegularEvents,
+				Profiling.MadeMessageType(Profiling.CoreBlocks.GenericTransport
 										, StrInstrumentation
 										, methodName));
 			try
@@ -83,8 +83,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 			var methodName = MethodBase.GetCurrentMethod().Name;
 			var profilingEntry = instrumentationService.CreateProfilingEntry(
 				TraceEventType.Information,
-				InstrumentationBook.EngineIn,
-				Profiling.MadeMessageType(Profiling.Core_GenericTransport
+				(int)Profiling.Levels.RegularEvents,
+				Profiling.MadeMessageType(Profiling.CoreBlocks.GenericTransport
 										, StrInstrumentation
 										, methodName));
 			try
@@ -128,8 +128,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 			var methodName = MethodBase.GetCurrentMethod().Name;
 			var profilingEntry = instrumentationService.CreateProfilingEntry(
 				TraceEventType.Information,
-				InstrumentationBook.EngineIn,
-				Profiling.MadeMessageType(Profiling.Core_GenericTransport
+				(int)Profiling.Levels.RegularEvents,
+				Profiling.MadeMessageType(Profiling.CoreBlocks.GenericTransport
 										, StrInstrumentation
 										, methodName));
 			try

@@ -6,7 +6,6 @@ using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
 using System.ServiceModel.Security;
 using LorreNor.Security;
-using LorreNor.Exceptions;
 using System.IO;
 
 namespace LorreNor.GenericPlatform.GenericServiceModel

@@ -1,6 +1,5 @@
 using System.ServiceModel;
 
-using LorreNor.GenericPlatform.Catalog;
 using LorreNor.Catalog.Providers;
 using LorreNor.Catalog;
 using System.ServiceModel.Web;
@@ -13,5 +12,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
   internal interface IGenericWebServiceSandboxPluginService
   {
     IGenericWebProxyContract CreateWebProxy( IGenericWebProxyDescriptor descriptor );
+
+    /// <summary>Older form used by the browser service provider: the service behind the proxy descriptor.</summary>
+    IGenericWebServiceServerContract CreateWebService( IGenericWebProxyDescriptor descriptor );
   }
 }
