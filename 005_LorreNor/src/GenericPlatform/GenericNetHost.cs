@@ -144,7 +144,7 @@ namespace LorreNor.GenericPlatform
                     if (!ConfigStorage.TryGetStorage(TorrilioApplication.ApplicationInfo.AppName, TorrilioApplication.ApplicationInfo.AppVersion, out ConfigStorage configStorage))
                         return new ReverseProxyConfig();
 
-                    if (!configStorage.TryGetActiveConfiguration(ref activeConfiguration))
+                    if (!configStorage.TryGetActiveConfiguration(out activeConfiguration))
                         return new ReverseProxyConfig();
 
                     using (var stream = activeConfiguration.OpenProfile("GenericNet.config.json"))
