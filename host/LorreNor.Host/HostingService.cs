@@ -2,6 +2,9 @@ using System;
 using System.Collections.Concurrent;
 using LorreNor.GenericHost;
 
+// HostJobsTests load the host as Program.Run does, with this hosting service.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("LorreNor.Host.Tests")]
+
 namespace LorreNor.Host
 {
     /// <summary>

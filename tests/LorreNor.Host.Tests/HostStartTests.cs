@@ -20,7 +20,7 @@ namespace LorreNor.Host.Tests
         /// The host program's own output folder (host/LorreNor.Host/bin/...), copied as a deployment folder of its own: the
         /// catalog indexation takes every assembly of the folder, and the test folder holds the test framework's too.
         /// </summary>
-        static readonly string HostOutput = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "LorreNor.Host.Tests"), Path.Combine("host", "LorreNor.Host"));
+        internal static readonly string HostOutput = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "LorreNor.Host.Tests"), Path.Combine("host", "LorreNor.Host"));
         /// <summary>One folder per checkout (the previous run's copies are removed first).</summary>
         static readonly string Root = Path.Combine(Path.GetTempPath(), "LorreNor.Host.Tests." + ((uint)HostOutput.GetHashCode()).ToString("x8"));
         static readonly string Dir = Clear() + Deploy(HostOutput);
@@ -32,7 +32,7 @@ namespace LorreNor.Host.Tests
         }
 
         /// <summary>A copy of the program's files, without any catalog index built in its folder before.</summary>
-        static string Deploy(string source)
+        internal static string Deploy(string source)
         {
             var target = Path.Combine(Root, Guid.NewGuid().ToString("N"), "Host");
             foreach (var file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
@@ -58,7 +58,7 @@ namespace LorreNor.Host.Tests
             return Start("/config=\"" + Path.Combine(Dir, "LorreNor.Host.exe.config") + "\" /noWait", output, loaded, onKey);
         }
 
-        static Process Start(string args, StringBuilder output, ManualResetEventSlim loaded, Action<string> onKey, string dir = null)
+        internal static Process Start(string args, StringBuilder output, ManualResetEventSlim loaded, Action<string> onKey, string dir = null)
         {
             dir = dir ?? Dir;
             var exe = Path.Combine(dir, "LorreNor.Host.exe");

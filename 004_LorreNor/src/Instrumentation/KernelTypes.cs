@@ -54,7 +54,7 @@ namespace LorreNor.Instrumentation
 	public enum ProfilingLevel { Undefined = 0, High = 1, Normal = 3, Debug = 5 }
 
 	/// <summary>What a profiling message needs of its settings to be written.</summary>
-	public enum SettingsRequirements { SettingsRequirementNone = 0, Always = 1, HasSettings = 2, HasNoSettings = 3 }
+	public enum SettingsRequirements { SettingsRequirementNone = 0, Always = SettingsRequirementNone, HasSettings = 2, HasNoSettings = 3 }
 
 	/// <summary>Kind of a custom realtime-monitoring counter.</summary>
 	public enum RealtimeMonitoringCounterKind { Counter = 0, Gauge = 1 }
