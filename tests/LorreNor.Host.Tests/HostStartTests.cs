@@ -11,7 +11,8 @@ using Xunit;
 namespace LorreNor.Host.Tests
 {
     /// <summary>
-    /// The host program as it is started by hand: it loads its host, answers get-logicalhost on the management pipe
+    /// The host program as it is started by hand: it loads its host (with its logical host: GenericServicesHub ->
+    /// LogicalHostManagerService, unloaded on shutdown), answers get-logicalhost on the management pipe
     /// "&lt;host key&gt;.ManagementService" and stops on shutdown-logicalhost.
     /// </summary>
     public class HostStartTests
@@ -126,6 +127,33 @@ namespace LorreNor.Host.Tests
                     Assert.True(process.WaitForExit(60000), output.ToString());
                     Assert.Equal(0, process.ExitCode);
                     Assert.Contains("Хост выгружен.", output.ToString());
+                }
+                finally
+                {
+                    if (!process.HasExited) process.Kill();
+                }
+            }
+        }
+
+        /// <summary>A status the logical host's manager does not know, in its "logicalHost" profile, stops the start.</summary>
+        [Fact]
+        public void A_logical_host_status_the_manager_does_not_know_stops_the_start()
+        {
+            var output = new StringBuilder();
+            var dir = Deploy(HostOutput);
+            using (var index = Start("/index", new StringBuilder(), null, null, dir)) { index.WaitForExit(120000); Assert.Equal(0, index.ExitCode); }
+            var config = Path.Combine(dir, "Main.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("<logicalHostManager />", "<logicalHostManager><status name='Exploding' statusUpdateAttempts='1'"
+                + " statusUpdateWaitTime='00:00:01' statusUpdateTimeout='00:00:01' intervalBetweenEvents='00:00:01' statusTimeout='00:00:01' executingTimeout='00:00:00'"
+                + " executingTimeoutCount='0' onTimeout='default' onBroken='default' onShutdown='default' onForceShutdown='default' /></logicalHostManager>"));
+            using (var process = Start("/config=\"" + Path.Combine(dir, "LorreNor.Host.exe.config") + "\" /noWait", output, null, null, dir))
+            {
+                try
+                {
+                    Assert.True(process.WaitForExit(60000), output.ToString());
+                    process.WaitForExit();
+                    Assert.Equal(1, process.ExitCode);
+                    Assert.Contains("неверное имя состояния движка (exploding)", output.ToString());
                 }
                 finally
                 {

@@ -21,7 +21,7 @@ namespace LorreNor.Tests
 	// driven by the status definitions and the host control codes (LogicalHostCommandProcessor).
 	public class LogicalHostTests
 	{
-		sealed class Services : IServiceCollection
+		internal sealed class Services : IServiceCollection
 		{
 			readonly Dictionary<Type, object> map = new Dictionary<Type, object>();
 			public void Add(Type serviceType, object serviceInstance) { map[serviceType] = serviceInstance; }

@@ -18,7 +18,7 @@ namespace LorreNor.ExceptionHandling
     [ComposablePart(typeof(IExceptionHandlingInternalService))]
     [ComposablePart(typeof(IExceptionHandlingService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Virtual)]
     public sealed class ExceptionHandlingService
         : IExceptionPolicy, IExceptionHandlingInternalService, IExceptionHandlingService
     {

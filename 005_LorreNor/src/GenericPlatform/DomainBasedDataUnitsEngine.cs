@@ -76,8 +76,8 @@ namespace LorreNor.GenericPlatform
                 }
 
                 // Зарегистрируем контейнер в нашей локальной структуре компонента домена
-                string dataUnitDomain = dataUnitsContainer.UnitsMetadata.DataUnitsDomainAddress.MakeAddressString(true);
-                // The key is built with the same MakeAddressString(true) form that
+                string dataUnitDomain = dataUnitsContainer.UnitsMetadata.DataUnitsDomainAddress.ToString();
+                // The key is built with the same address text form (CatalogAddress.ToString) that
                 // InitializeSandbox callers must pass, otherwise lookups miss.
                 if (!this.providerContainers.TryGetValue(dataUnitDomain, out List<DataUnitsContainer> dataUnitDomainContainers))
                 {
@@ -458,8 +458,9 @@ namespace LorreNor.GenericPlatform
                         // The token is registered before the signature check, so an invalid method
                         // still gets a token and shows up as an error provider.
                         DataUnitToken dataUnitToken = engine.DataUnitsEngine.RegiterDataUnitToken(unitKey);
-                        if (this.TryCreateProviderInstance(dataUnitToken, methodInfo, out IDataUnitProviderInstance providerInstance))
-                            providerInstanceList.Add(providerInstance);
+                        // A failed check gives a provider carrying its error: it stays in the container and is reported.
+                        this.TryCreateProviderInstance(dataUnitToken, methodInfo, out IDataUnitProviderInstance providerInstance);
+                        providerInstanceList.Add(providerInstance);
                     }
                 }
             }

@@ -62,19 +62,14 @@ namespace LorreNor.GenericPlatform
         /// </summary>
         internal void RegisterDefaultPackages(RegisterPackageParameters parameters)
         {
-            {
-                // Each built-in package is initialized before registration, and the order here
-                // becomes the pre-event order; post-events reach them in the reverse order.
-                var package = new AutomationPackage();
-                package.Initialize(genericServicesHub, parameters);
-                RegisterPackage(package);
-            }
-
-            {
-                var package = new GenericNetPackage();
-                package.Initialize(genericServicesHub, parameters);
-                RegisterPackage(package);
-            }
+            // Each built-in package is initialized before registration, and the order here
+            // becomes the pre-event order; post-events reach them in the reverse order.
+            // GenericNetPackage (Zenmeza.Net transport) joins with the GenericNet* files; until then it is not registered:
+            // {
+            //     var package = new GenericNetPackage();
+            //     package.Initialize(genericServicesHub, parameters);
+            //     RegisterPackage(package);
+            // }
 
             {
                 var package = new GenericWebServicePackage();
@@ -96,6 +91,13 @@ namespace LorreNor.GenericPlatform
 
             {
                 var package = new GenericPlatformPerformerPackage();
+                package.Initialize(genericServicesHub, parameters);
+                RegisterPackage(package);
+            }
+
+            {
+                // The Automation (script engine) package takes the task key generator the performer package adds.
+                var package = new ScriptEnginePackage();
                 package.Initialize(genericServicesHub, parameters);
                 RegisterPackage(package);
             }
@@ -142,7 +144,7 @@ namespace LorreNor.GenericPlatform
                 {
                     // This factory call gets the hub and the descriptor; the factory shown above
                     // gets neither.
-                    var genericPlatformProvider = itemFactory.Create<GenericPlatformPackageUnit>(genericServicesHub, packageDescriptor);
+                    var genericPlatformProvider = itemFactory.Create<GenericPlatformPackageUnit>(genericServicesHub, new object[] { packageDescriptor });
                     return genericPlatformProvider;
                 }
             }

@@ -21,6 +21,8 @@ namespace LorreNor.Instrumentation
 
 		public string Method { get => request.Method; set => request.Method = value; }
 
+		public void AddHeader(string name, string value) => request.Headers[name] = value;
+
 		public AuthenticationLevel AuthenticationLevel
 		{
 			get => request.AuthenticationLevel;

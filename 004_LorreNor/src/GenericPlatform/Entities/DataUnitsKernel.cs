@@ -36,6 +36,24 @@ namespace LorreNor.GenericPlatform.Entities
 	{
 		private readonly Dictionary<Tuple<string, Type, Type>, int> index = new Dictionary<Tuple<string, Type, Type>, int>();
 		private readonly List<IDataUnitProviderInstance> instances = new List<IDataUnitProviderInstance>();
+		private readonly Dictionary<string, DataUnitToken> tokens = new Dictionary<string, DataUnitToken>();
+		private readonly Dictionary<string, IDataUnitsEngine> engines = new Dictionary<string, IDataUnitsEngine>();
+
+		/// <summary>The one token of a data unit key (made on first use), so all providers of the key confirm the same token.</summary>
+		public DataUnitToken RegiterDataUnitToken(string key)
+		{
+			lock (tokens)
+			{
+				if (!tokens.TryGetValue(key, out var token)) tokens.Add(key, token = new DataUnitToken(key));
+				return token;
+			}
+		}
+
+		/// <summary>Records an engine whose providers are registered here, by its key (a reloaded engine replaces the old one).</summary>
+		public void RegisterEngine(IDataUnitsEngine engine)
+		{
+			lock (engines) engines[engine.Key] = engine;
+		}
 
 		public bool RegisterProviderInstance(IDataUnitProviderInstance instance, out DataUnitProviderInstanceContext conflictInstance)
 		{

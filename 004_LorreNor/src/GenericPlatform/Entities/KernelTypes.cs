@@ -22,9 +22,10 @@ namespace LorreNor.GenericPlatform.Entities
 		public string Version { get; private set; }
 		public string DisplayName { get; private set; }
 
-		/// <summary>Metadata from the type's PublishedType attribute: (name, version) plus DisplayName; the type name when unmarked.</summary>
+		/// <summary>Metadata the catalog registered (ValueTypes), else from the type's PublishedType attribute: (name, version) plus DisplayName; the type name when unmarked.</summary>
 		public static TypeMetadata GetFor(Type type)
 		{
+			if (ValueTypes.TryGetMetadata(type, out var registered)) return registered;
 			var data = CustomAttributeData.GetCustomAttributes(type).FirstOrDefault(a => a.AttributeType.Name == "PublishedTypeAttribute");
 			if (data == null) return new TypeMetadata(type, null, null, null);
 			var args = data.ConstructorArguments;

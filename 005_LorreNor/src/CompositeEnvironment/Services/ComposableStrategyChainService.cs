@@ -14,7 +14,7 @@ namespace LorreNor.CompositeEnvironment.Services
     [ComposablePart(typeof(IStrategyChainService))]
     [ComposablePart(typeof(IStrategyChainServiceEx))]
     [ComposablePart(typeof(IComposablePart))]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Virtual)]
     [PartCreationPolicy(CreationPolicy.Shared)]
     public class ComposableStrategyChainService : StrategyChainService, IStrategyChainServiceEx, IComposablePart, IDisposable
     {

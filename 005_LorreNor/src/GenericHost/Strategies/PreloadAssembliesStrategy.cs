@@ -72,7 +72,7 @@ namespace LorreNor.GenericHost.Strategies
 
                         // The result of TryRegisterAssembly is ignored, so an assembly that is
                         // already registered does not stop the loop.
-                        FactoryService.Default.TryRegisterAssembly(assembly);
+                        ((IFillFactoryService)FactoryService.Default).TryRegisterAssembly(assembly);
                     }
 
                     preloadProfilingEntry.SetMessage(
@@ -108,7 +108,7 @@ namespace LorreNor.GenericHost.Strategies
             {
                 // Activators are found only among factories registered with
                 // FactoryService.Default, so they must come after the preload above.
-                var components = FactoryService.Default.LookUpFactories(typeof(ILicenseActivator));
+                var components = ((IFactoryService)FactoryService.Default).LookUpFactories(typeof(ILicenseActivator));
                 foreach (var component in components)
                 {
                     // Each activator is isolated: its error is logged with the failing factory and

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Text;
 using CorLib.GenericWebServices;
+using LorreNor.Catalog;
+using LorreNor.Catalog.Providers;
 
 namespace LorreNor.GenericPlatform.Communication
 {
@@ -28,6 +30,14 @@ namespace LorreNor.GenericPlatform.Communication
 			}
 
 			public ServiceToken GetServiceToken() => token;
+
+			/// <summary>Loads the type of every web service token the catalog publishes; a token type that does not load stops the start.</summary>
+			public static void LoadWebServiceTokens(ICatalogService catalogService)
+			{
+				var address = new CatalogAddress(CatalogAddressSchemas.PluginCatalog) { QueryTypeFilter = WebServiceTokenProvider.WebServiceTokenItemTypeName };
+				foreach (var descriptor in catalogService.CreateInstances<IWebServiceTokenDescriptor>(address).ToArray())
+					descriptor.CreateCorrespondingType(false);
+			}
 
 			public string ConvertToString(ServiceToken serviceToken)
 			{

@@ -128,7 +128,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 
 					var expirationTime = DateTimeOffset.FromUnixTimeSeconds( responseContent.ExpirationTime ).UtcDateTime;
 					var createTime = DateTimeOffset.FromUnixTimeSeconds( responseContent.CreationTime ).UtcDateTime;
-					var newMetadata = new StoredContainerMetadata( expirationTime, responseContent.MetadataVersion, createTime );
+					var newMetadata = new StoredContainerMetadata( expirationTime, responseContent.MetadataVersion, createTime, false );
 					// A new container has no entries, and its last-change time equals its creation
 					// time.
 					var result = new StoredContainerInfo( token, newMetadata, new StoredEntryInfo[] { }, createTime, createTime );
@@ -513,7 +513,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 		}
 
 		/// <summary>
-		/// Marks the entry Final and rebuilds entry info from the server's reply. Times in the
+		/// Marks the entry Commited and rebuilds entry info from the server's reply. Times in the
 		/// reply are Unix seconds converted to UTC.
 		/// </summary>
 		StoredEntryInfo ISharedStorage.CommitEntry( DynamicEntryToken dynamicEntryToken, StoredEntryMetadata metadata )
@@ -539,7 +539,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 						Name = metadata?.Name,
 						Properties = metadata?.Properties.ToDictionary( x => x.Key, x => x.Value ),
 						ReadAccessToken = metadata == null ? null : self.ConvertAccessTokenToString( metadata.ReadAccessToken ),
-						Status = (Int32)StoredEntryStatus.Final
+						Status = (Int32)StoredEntryStatus.Commited
 					};
 
 					restRequest.SetBody( request );
@@ -558,7 +558,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 					var createTime = DateTimeOffset.FromUnixTimeSeconds( entryInfo.CreationTime ).UtcDateTime;
 					var lastChangeTime = DateTimeOffset.FromUnixTimeSeconds( entryInfo.LastChangeTime ).UtcDateTime;
 					var newMetadata = new StoredEntryMetadata( entryInfo.MetadataVersion, entryInfo.Name, createTime, lastChangeTime, (StoredEntryStatus)entryInfo.Status, entryInfo.Properties, (StoredEntryFlags)entryInfo.Flags, null, null );
-					var result = new StoredEntryInfo( storedEntryToken, newMetadata, entryInfo.DataLength );
+					var result = new StoredEntryInfo( (StoredVersionToken)storedEntryToken, newMetadata, entryInfo.DataLength );
 
 					return result;
 				}
@@ -619,7 +619,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 					if( !self.TryParseEntryToken( responseContent.Token, out newToken ) )
 						throw new SharedStorageInvalidOperationException( "Ошибка получения описателя объекта: [" + responseContent.Token + "]" );
 
-					actualEntryInfo = new StoredEntryInfo( newToken, newMetadata, responseContent.DataLength );
+					actualEntryInfo = new StoredEntryInfo( (StoredVersionToken)newToken, newMetadata, responseContent.DataLength );
 
 					var result = responseContent.UpdateResult;
 					return result;
@@ -688,7 +688,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 					var createTime = DateTimeOffset.FromUnixTimeSeconds( entryInfo.CreationTime ).UtcDateTime;
 					var lastChangeTime = DateTimeOffset.FromUnixTimeSeconds( entryInfo.LastChangeTime ).UtcDateTime;
 					var metadata = new StoredEntryMetadata( entryInfo.MetadataVersion, entryInfo.Name, createTime, lastChangeTime, (StoredEntryStatus)entryInfo.Status, entryInfo.Properties, (StoredEntryFlags)entryInfo.Flags, null, null );
-					var result = new StoredEntryInfo( parseToken, metadata, entryInfo.DataLength );
+					var result = new StoredEntryInfo( (StoredVersionToken)parseToken, metadata, entryInfo.DataLength );
 
 					return result;
 				}
@@ -777,7 +777,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 
 					var expirationTime = DateTimeOffset.FromUnixTimeSeconds( info.ExpirationTime ).UtcDateTime;
 					var lastMetadataChangeTime = DateTimeOffset.FromUnixTimeSeconds( info.LastMetadataChangeTime ).UtcDateTime;
-					var metadata = new StoredContainerMetadata( expirationTime, info.MetadataVersion, lastMetadataChangeTime );
+					var metadata = new StoredContainerMetadata( expirationTime, info.MetadataVersion, lastMetadataChangeTime, false );
 					// The array size follows the server's entry list. With skipEntryInfo the
 					// server may return it empty.
 					var entries = new StoredEntryInfo[info.Entries.Length];
@@ -795,7 +795,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 						var lastChangeTime = DateTimeOffset.FromUnixTimeSeconds( entryInfo.LastChangeTime ).UtcDateTime;
 						var metadata2 = new StoredEntryMetadata( entryInfo.MetadataVersion, entryInfo.Name, createTime, lastChangeTime, (StoredEntryStatus)entryInfo.Status, entryInfo.Properties, (StoredEntryFlags)entryInfo.Flags, null, null );
 
-						entries[i] = new StoredEntryInfo( parseToken, metadata2, entryInfo.DataLength );
+						entries[i] = new StoredEntryInfo( (StoredVersionToken)parseToken, metadata2, entryInfo.DataLength );
 					}
 
 					var creationTime = DateTimeOffset.FromUnixTimeSeconds( info.CreationTime ).UtcDateTime;
