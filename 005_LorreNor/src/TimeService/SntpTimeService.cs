@@ -20,7 +20,7 @@ namespace LorreNor.TimeService
     [ComposablePart(typeof(ITimeService))]
     [ComposablePart(typeof(SntpTimeService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Virtual)]
     public sealed class SntpTimeService : TimeService, IDisposable
     {
         /// <summary>
