@@ -13,7 +13,7 @@ namespace LorreNor.TimeService
     /// <requirement id="UP-A7F897F6150642FA895A916211BA44B2" type="Функциональный" priority="Обычный">Получение конфигурации.</requirement>
     [ComposablePart(typeof(ITimeService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Virtual)]
     public class TimeService : ITimeService
     {
         /// <summary>

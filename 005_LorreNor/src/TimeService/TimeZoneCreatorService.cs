@@ -13,7 +13,7 @@ namespace LorreNor.TimeService
     /// </summary>
     [ComposablePart(typeof(ITimeZoneCreatorService))]
     [PartCreationPolicy(CreationPolicy.Shared)]
-    [PartVisibilityPolicy(PartVisibilityPolicy.Protected)]
+    [PartVisibilityPolicy(PartVisibilityPolicy.Virtual)]
     public class TimeZoneCreatorService : ITimeZoneCreatorService
     {
         /// <summary>
