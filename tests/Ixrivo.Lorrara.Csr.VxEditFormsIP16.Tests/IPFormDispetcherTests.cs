@@ -6,19 +6,12 @@ using Ixrivo.Lorrara.Csr.SharedTypes.Exceptions;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
 using Ixrivo.Lorrara.Csr.VxEditFormsIP16;
 using Xunit;
+using static Ixrivo.Lorrara.Csr.FormKinds;
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.Tests
 {
     public class IPFormDispetcherTests
     {
-        static RecordSpVidReg Kind(string kodDok, int idVidReg = 0)
-        {
-            var r = new RecordSpVidReg();
-            r.KodDok.Value = kodDok;
-            r.IdVidReg.Value = idVidReg;
-            return r;
-        }
-
         [Fact]
         public void KindCodeOpensItsForm()
         {

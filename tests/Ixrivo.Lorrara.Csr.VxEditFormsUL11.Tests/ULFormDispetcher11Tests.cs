@@ -3,19 +3,12 @@ using Ixrivo.Lorrara.Csr.SharedTypes.Exceptions;
 using Ixrivo.Lorrara.Csr.VxEditControls;
 using Ixrivo.Lorrara.Csr.VxEditFormsUL16;
 using Xunit;
+using static Ixrivo.Lorrara.Csr.FormKinds;
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.Tests
 {
     public class ULFormDispetcher11Tests
     {
-        static RecordSpVidReg Kind(string kodDok, int idVidReg = 0)
-        {
-            var r = new RecordSpVidReg();
-            r.KodDok.Value = kodDok;
-            r.IdVidReg.Value = idVidReg;
-            return r;
-        }
-
         [Fact]
         public void KindCodeOpensItsFormThatBindsAndChecks()
         {

@@ -13,7 +13,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.Tests
         {
             VxEditDesign.InValidateTest = true;
             IValidator v;
-            ULFormDispetcher.CreateVxEditForm(ULFormDispetcherTests.Kind("", kind), out v);
+            ULFormDispetcher.CreateVxEditForm(FormKinds.Kind("", kind), out v);
             var form = Assert.IsType<Form470>(v);
             g.IdVidReg.Value = kind; g.VidReestr.Value = 1; g.NewForm.Value = 4;
             g.UL.AppendTyped();

@@ -35,8 +35,7 @@ namespace LorreNor.Host.Tests
 
             public LoadedHost()
             {
-                var dir = HostStartTests.Deploy(HostStartTests.HostOutput);
-                using (var index = HostStartTests.Start("/index", new StringBuilder(), null, null, dir)) { index.WaitForExit(120000); Assert.Equal(0, index.ExitCode); }
+                var dir = HostStartTests.DeployIndexed();
                 // the SNTP server of the host's settings: a responder on 127.0.0.1 whose clock runs two hours ahead
                 new Thread(() => AnswerSntp(sntp, TimeSpan.FromHours(2))) { IsBackground = true }.Start();
                 var main = Path.Combine(dir, "Main.config");
@@ -199,7 +198,7 @@ namespace LorreNor.Host.Tests
                 case "DistributedTasks":
                     var tasks = services.Get<IDistributedTaskService>();
                     var request = new LorreNor.ReportGenerator.ReportRequestDistributedTaskDefinition { DistributedTaskInstanceId = Guid.NewGuid(), ReportKey = "R-1", RequestFactoryName = "Excel", PrepareReportActionXml = "<actions/>" };
-                    try { return services.Get<IDistributedTaskService>().Add(null, request).ToString(); }
+                    try { return tasks.Add(null, request).ToString(); }
                     catch (DistributedTaskException e) { return e.GetType().FullName; }
             }
             return "unknown job " + job;

@@ -56,7 +56,38 @@ namespace LorreNor.Host.Tests
         static Process Start(StringBuilder output, ManualResetEventSlim loaded, Action<string> onKey)
         {
             Assert.Equal(0, Indexed.Value);
-            return Start("/config=\"" + Path.Combine(Dir, "LorreNor.Host.exe.config") + "\" /noWait", output, loaded, onKey);
+            return Start(ConfigArgs(Dir), output, loaded, onKey);
+        }
+
+        /// <summary>The start's arguments, as README gives them, for the deployment folder dir.</summary>
+        internal static string ConfigArgs(string dir) => "/config=\"" + Path.Combine(dir, "LorreNor.Host.exe.config") + "\" /noWait";
+
+        /// <summary>A deployment folder of its own, indexed (LorreNor.Host.exe /index) before the host starts.</summary>
+        internal static string DeployIndexed()
+        {
+            var dir = Deploy(HostOutput);
+            using (var index = Start("/index", new StringBuilder(), null, null, dir)) { index.WaitForExit(120000); Assert.Equal(0, index.ExitCode); }
+            return dir;
+        }
+
+        /// <summary>The host started in dir exits with 1 and names why.</summary>
+        static void AssertStartFails(string dir, string message)
+        {
+            var output = new StringBuilder();
+            using (var process = Start(ConfigArgs(dir), output, null, null, dir))
+            {
+                try
+                {
+                    Assert.True(process.WaitForExit(60000), output.ToString());
+                    process.WaitForExit();
+                    Assert.Equal(1, process.ExitCode);
+                    Assert.Contains(message, output.ToString());
+                }
+                finally
+                {
+                    if (!process.HasExited) process.Kill();
+                }
+            }
         }
 
         internal static Process Start(string args, StringBuilder output, ManualResetEventSlim loaded, Action<string> onKey, string dir = null)
@@ -93,7 +124,7 @@ namespace LorreNor.Host.Tests
             return loaded.IsSet;
         }
 
-        static XElement Send(string hostKey, string command)
+        internal static XElement Send(string hostKey, string command)
         {
             using (var pipe = new NamedPipeClientStream(".", hostKey + ".ManagementService", PipeDirection.InOut))
             {
@@ -123,6 +154,12 @@ namespace LorreNor.Host.Tests
                     Assert.Equal("Main", items["Name"]);
                     Assert.Equal(hostKey, items["InterprocessKey"]);
 
+                    // an unknown command is answered with an error and the host keeps running
+                    var unknown = Send(hostKey, "no-such-command");
+                    Assert.Equal("false", unknown.Attribute("success").Value);
+                    Assert.Contains("no-such-command", unknown.Element("Exception").Value);
+                    Assert.Equal("true", Send(hostKey, "get-logicalhost").Attribute("success").Value);
+
                     Assert.Equal("true", Send(hostKey, "shutdown-logicalhost").Attribute("success").Value);
                     Assert.True(process.WaitForExit(60000), output.ToString());
                     Assert.Equal(0, process.ExitCode);
@@ -139,73 +176,18 @@ namespace LorreNor.Host.Tests
         [Fact]
         public void A_logical_host_status_the_manager_does_not_know_stops_the_start()
         {
-            var output = new StringBuilder();
-            var dir = Deploy(HostOutput);
-            using (var index = Start("/index", new StringBuilder(), null, null, dir)) { index.WaitForExit(120000); Assert.Equal(0, index.ExitCode); }
+            var dir = DeployIndexed();
             var config = Path.Combine(dir, "Main.config");
             File.WriteAllText(config, File.ReadAllText(config).Replace("<logicalHostManager />", "<logicalHostManager><status name='Exploding' statusUpdateAttempts='1'"
                 + " statusUpdateWaitTime='00:00:01' statusUpdateTimeout='00:00:01' intervalBetweenEvents='00:00:01' statusTimeout='00:00:01' executingTimeout='00:00:00'"
                 + " executingTimeoutCount='0' onTimeout='default' onBroken='default' onShutdown='default' onForceShutdown='default' /></logicalHostManager>"));
-            using (var process = Start("/config=\"" + Path.Combine(dir, "LorreNor.Host.exe.config") + "\" /noWait", output, null, null, dir))
-            {
-                try
-                {
-                    Assert.True(process.WaitForExit(60000), output.ToString());
-                    process.WaitForExit();
-                    Assert.Equal(1, process.ExitCode);
-                    Assert.Contains("неверное имя состояния движка (exploding)", output.ToString());
-                }
-                finally
-                {
-                    if (!process.HasExited) process.Kill();
-                }
-            }
-        }
-
-        [Fact]
-        public void An_unknown_management_command_is_answered_with_an_error_and_the_host_keeps_running()
-        {
-            var output = new StringBuilder();
-            string hostKey = null;
-            using (var loaded = new ManualResetEventSlim())
-            using (var process = Start(output, loaded, k => hostKey = k))
-            {
-                try
-                {
-                    Assert.True(WaitLoaded(process, loaded), output.ToString());
-                    var result = Send(hostKey, "no-such-command");
-                    Assert.Equal("false", result.Attribute("success").Value);
-                    Assert.Contains("no-such-command", result.Element("Exception").Value);
-                    Assert.Equal("true", Send(hostKey, "get-logicalhost").Attribute("success").Value);
-                    Send(hostKey, "shutdown-logicalhost");
-                    Assert.True(process.WaitForExit(60000), output.ToString());
-                }
-                finally
-                {
-                    if (!process.HasExited) process.Kill();
-                }
-            }
+            AssertStartFails(dir, "неверное имя состояния движка (exploding)");
         }
 
         [Fact]
         public void Without_the_catalog_index_the_host_does_not_start_and_names_the_missing_indexation()
         {
-            var output = new StringBuilder();
-            var dir = Deploy(HostOutput);
-            using (var process = Start("/config=\"" + Path.Combine(dir, "LorreNor.Host.exe.config") + "\" /noWait", output, null, null, dir))
-            {
-                try
-                {
-                    Assert.True(process.WaitForExit(60000), output.ToString());
-                    process.WaitForExit();
-                    Assert.Equal(1, process.ExitCode);
-                    Assert.Contains("не выполнена индексация статической части каталога", output.ToString());
-                }
-                finally
-                {
-                    if (!process.HasExited) process.Kill();
-                }
-            }
+            AssertStartFails(Deploy(HostOutput), "не выполнена индексация статической части каталога");
         }
     }
 }

@@ -26,32 +26,6 @@ namespace LorreNor.Host.Tests
             public void InitiatePerformCapacity(string performCapacity) => Info.PerformCapacity = performCapacity;
         }
 
-        sealed class SilentInstrumentation : IInstrumentationService
-        {
-            public IProfilingEntry CreateProfilingEntry(System.Diagnostics.TraceEventType eventType, int messageLevel, string messageType, int messagePriority) => NullProfilingEntry.NullEntry;
-            public IProfilingEntry CreateProfilingEntry(System.Diagnostics.TraceEventType eventType, int messageLevel, string messageType, int messagePriority, string settingsName) => NullProfilingEntry.NullEntry;
-            public IProfilingEntry CreateProfilingEntry(System.Diagnostics.TraceEventType eventType, int messageLevel, string messageType, int messagePriority, string settingsName, SettingsRequirements settingsRequirement) => NullProfilingEntry.NullEntry;
-            public IProfilingEntry CreateProfilingEntry(ProfilingEntryTemplate template) => NullProfilingEntry.NullEntry;
-            public int Written;
-            public void Write(IProfilingEntry profilingEntry) => Written++;
-            public void Write(RealtimeMonitoringCustomCounters counters) => Written++;
-            public LogEntry CreateLogEntry(LogEntryTemplate template) => throw new NotSupportedException();
-            public LogEntry Write(LogEntryTemplate logEntry) => throw new NotSupportedException();
-            public LogEntry Write(LogEntryTemplate logEntry, Action<LogEntry> prepareEntry) => throw new NotSupportedException();
-        }
-
-        static XElement Send(string key, string command)
-        {
-            using (var pipe = new NamedPipeClientStream(".", key + ".ManagementService", PipeDirection.InOut))
-            {
-                pipe.Connect(10000);
-                var request = Encoding.UTF8.GetBytes(new XElement("Message", new XElement("Session", Guid.Empty), new XElement("Command", command), new XElement("Context")).ToString());
-                pipe.Write(request, 0, request.Length);
-                pipe.Flush();
-                using (var reader = new StreamReader(pipe)) return XDocument.Parse(reader.ReadToEnd()).Root.Element("Result");
-            }
-        }
-
         [Fact]
         public void Get_logicalhost_over_the_pipe_reports_the_host_and_an_unknown_command_fails()
         {
@@ -61,18 +35,18 @@ namespace LorreNor.Host.Tests
             var environment = EnvironmentFactory.CreateEnvironmentCore("ManagementTest");
             environment.Add<IHostInfoService>(hostInfo);
             {
-                var management = new ManagementService(new SilentInstrumentation());
+                var management = new ManagementService(new LorreNor.Tests.Impl.NullInstrumentation());
                 management.RegisterCommand(new GetHostInfoCommand(environment));
                 using (new PublishedManagementService(key, management))
                 {
-                    var result = Send(key, "get-logicalhost");
+                    var result = HostStartTests.Send(key, "get-logicalhost");
                     Assert.Equal("true", result.Attribute("success").Value);
                     var items = result.Element("Context").Elements("Item").ToDictionary(i => i.Attribute("name").Value, i => i.Value);
                     Assert.Equal("Main", items["Name"]);
                     Assert.Equal("/roles/main", items["ConfiguredRole"]);
                     Assert.Equal(key, items["InterprocessKey"]);
 
-                    var failed = Send(key, "no-such-command");
+                    var failed = HostStartTests.Send(key, "no-such-command");
                     Assert.Equal("false", failed.Attribute("success").Value);
                     Assert.Contains("no-such-command", failed.Element("Exception").Value);
                 }

@@ -40,11 +40,7 @@ namespace LorreNor.Tests
 		{
 			var content = new SampleContent { Title = "Заявление", Count = 3 };
 			content.Children.Add(new SampleContent { Title = "Вложение" });
-			var formatter = new BinaryFormatter();
-			var ms = new MemoryStream();
-			formatter.Serialize(ms, content);
-			ms.Position = 0;
-			var copy = (SampleContent)formatter.Deserialize(ms);
+			var copy = BinaryWire.Wire(content);
 			Assert.Equal("Заявление", copy.Title);
 			Assert.Equal(3, copy.Count);
 			Assert.Equal("Вложение", Assert.Single(copy.Children).Title);

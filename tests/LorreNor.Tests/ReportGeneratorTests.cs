@@ -4,6 +4,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using LorreNor.DistributedTasks;
 using LorreNor.ReportGenerator;
 using Xunit;
+using static LorreNor.Tests.BinaryWire;
 
 namespace LorreNor.Tests
 {
@@ -11,12 +12,6 @@ namespace LorreNor.Tests
 	// distributed task and comes back with the task's progress; its report variables travel in PrepareReportParameters.
 	public class ReportGeneratorTests
 	{
-		static T Wire<T>(T value)
-		{
-			var f = new BinaryFormatter(); var ms = new MemoryStream();
-			f.Serialize(ms, value); ms.Position = 0; return (T)f.Deserialize(ms);
-		}
-
 		[Fact]
 		public void Report_request_reaches_the_server_and_its_progress_comes_back()
 		{

@@ -3,6 +3,7 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using LorreNor.DistributedTasks;
 using Xunit;
+using static LorreNor.Tests.BinaryWire;
 
 namespace LorreNor.Tests.Impl
 {
@@ -49,12 +50,6 @@ namespace LorreNor.Tests.Impl
 				Assert.True(data.TryGetContainer("Result", out c) && new DistributedTaskParameters("Result", new DistributedTaskParameter[] { id, name }).TryUpdateValues(c));
 				return new EchoTask(id.TypedValue, name.TypedValue);
 			}
-		}
-
-		static T Wire<T>(T value)
-		{
-			var f = new BinaryFormatter(); var ms = new MemoryStream();
-			f.Serialize(ms, value); ms.Position = 0; return (T)f.Deserialize(ms);
 		}
 
 		[Fact]
