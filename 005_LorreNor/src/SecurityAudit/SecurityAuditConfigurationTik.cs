@@ -38,9 +38,6 @@ namespace LorreNor.SecurityAudit
         public AuditMetadata ToAuditMetadata()
         {
             var metadata = new AuditMetadata(SourceType);
-            // Local time converted to Unix milliseconds; the offset does not change the instant,
-            // so the value is the same in any time zone.
-            string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
             // A fresh id is made on every call, so two metadata objects built from the same source
             // never share an id.
             return metadata;
@@ -59,7 +56,6 @@ namespace LorreNor.SecurityAudit
         public AuditMetadata ToAuditMetadata()
         {
             var metadata = new AuditMetadata(SourceType, EventType);
-            string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
             // "ot" holds the event type; EventTik adds "en" for the event name.
             return metadata;
         }
@@ -78,7 +74,6 @@ namespace LorreNor.SecurityAudit
         public AuditMetadata ToAuditMetadata()
         {
             var metadata = new AuditMetadata(SourceType, EventType, EventName, string.Empty, string.Empty);
-            string unixTime = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString();
             return metadata;
         }
     }

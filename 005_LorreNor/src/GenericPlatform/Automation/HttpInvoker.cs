@@ -18,7 +18,7 @@ namespace LorreNor.GenericPlatform.Automation
             this.cachedBlobService = cachedBlobService;
         }
 
-        static JsonSerializer CreateJsonSerializer()
+        internal static JsonSerializer CreateJsonSerializer()
         {
             var jsonSerializerSettings = new JsonSerializerSettings();
             jsonSerializerSettings.Converters.Add(new CachedBlobJsonConverter());

@@ -22,7 +22,6 @@ namespace LorreNor.GenericPlatform.Automation
 	{
 		readonly ScriptEngineService scriptEngineService;
 		readonly ISandboxService sandboxService;
-		readonly ICachedBlobService cachedBlobService;
 		readonly CancellationToken cancellationToken;
 
 		public ServerScriptTransportService(ScriptEngineService scriptEngineService, ISandboxService sandboxService, ICachedBlobService cachedBlobService, CancellationToken cancellationToken)
@@ -30,16 +29,7 @@ namespace LorreNor.GenericPlatform.Automation
 			if (scriptEngineService == null) throw new ArgumentNullException("scriptEngineService");
 			this.scriptEngineService = scriptEngineService;
 			this.sandboxService = sandboxService;
-			this.cachedBlobService = cachedBlobService;
 			this.cancellationToken = cancellationToken;
-		}
-
-		static JsonSerializer CreateJsonSerializer()
-		{
-			var settings = new JsonSerializerSettings();
-			settings.Converters.Add(new CachedBlobJsonConverter());
-			settings.Context = new StreamingContext(StreamingContextStates.Other, new CachedBlobIndex());
-			return JsonSerializer.Create(settings);
 		}
 
 		static TRequest ReadRequest<TRequest>(Stream request)
@@ -49,7 +39,7 @@ namespace LorreNor.GenericPlatform.Automation
 			if (reader.ReadBlock(lengthBuffer, 0, 4) != 4)
 				throw new ScriptRemoteExecutionException("Запрос на исполнение скрипта пуст.");
 			using (var json = new JsonTextReader(new StreamReader(new TransportSubStream(request, BitConverter.ToInt32(lengthBuffer, 0)))))
-				return CreateJsonSerializer().Deserialize<TRequest>(json);
+				return HttpInvoker.CreateJsonSerializer().Deserialize<TRequest>(json);
 		}
 
 		static Stream WriteResponse(ScriptNamedParameters namedParameters, ScriptExecutionStack executionStack)
@@ -63,7 +53,7 @@ namespace LorreNor.GenericPlatform.Automation
 			var response = new ScriptTransportResponse(nps.ToArray(), ps.ToArray());
 			var body = new MemoryStream();
 			using (var writer = new JsonTextWriter(new StreamWriter(body)) { CloseOutput = false })
-				CreateJsonSerializer().Serialize(writer, response, typeof(ScriptTransportResponse));
+				HttpInvoker.CreateJsonSerializer().Serialize(writer, response, typeof(ScriptTransportResponse));
 			var result = new MemoryStream();
 			result.Write(BitConverter.GetBytes((int)body.Length), 0, 4);
 			body.Position = 0;

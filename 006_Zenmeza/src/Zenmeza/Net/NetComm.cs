@@ -320,7 +320,6 @@ namespace Zenmeza.Net
             catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException)
             {
                 // the caller or Stop closed the connection
-                Close(connection);
             }
             Close(connection);
         }
