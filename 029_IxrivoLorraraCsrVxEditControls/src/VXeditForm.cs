@@ -638,7 +638,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             return res;
         }
         // При смене вкладок отображение 
-        private void tabControl_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
+        protected void tabControl_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
         {
             //Изменение размера ведёт к отображению элементов
             UltraTab tab = this.tabControl.SelectedTab;

@@ -169,15 +169,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 		}
 
 		/// <summary>Shows the field again after the validator tree changed or cleared it.</summary>
-		public override bool UpdateControl()
-		{
-			if (!base.UpdateControl()) return false;
-			bool block = BlockOnChange;
-			BlockOnChange = true;
-			textBox.Text = Field == null ? "" : Field.AsString;
-			BlockOnChange = block;
-			return true;
-		}
+		public override bool UpdateControl() { return ShowField(t => textBox.Text = t); }
 		private void TextBox_Enter(object sender, EventArgs e)
 		{
 		}

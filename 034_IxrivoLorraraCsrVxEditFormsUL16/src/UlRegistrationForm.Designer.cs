@@ -13,14 +13,6 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             InitializeComponent();
         }
 
-        // Showing a page re-lays its editors out, as the base form does on a tab change.
-        private void tabControl_SelectedTabChanged(object sender, SelectedTabChangedEventArgs e)
-        {
-            if (e.Tab == null || GVxod == null) return;
-            foreach (Control c in e.Tab.TabPage.Controls)
-                if (c is VxEditBaseControl) c.Width = c.Width + 1;
-        }
-
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
         private Ixrivo.Lorrara.Csr.VxEditFormsUL16.VxEditListULNameData vxEditListULNameData1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;

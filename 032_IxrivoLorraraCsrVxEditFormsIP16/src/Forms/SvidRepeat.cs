@@ -61,7 +61,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.CSRRecordType = "CSRObjectGVxod";
             this.CSRRecordName = "IP";
             this.CanBeEmpty = false;
-            this.Name = "OGRNIPOff";
+            this.Name = "SvidRepeat";
             this.ResumeLayout(false);
         }
 
