@@ -213,7 +213,7 @@ namespace MScript.Parser
 			}
 			if (Peek.Kind == Tok.Name && tokens[pos + 1].Text == "=" && tokens[pos + 1].Kind == Tok.Punct)
 			{
-				var at = Peek; var name = ExpectName(); Expect("=");
+				var name = ExpectName(); Expect("=");
 				var value = Expression(); Expect(";");
 				return scope => { scope.Assign(name, value(scope)); return false; };
 			}

@@ -136,15 +136,21 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 				client.Open(traceEntry);
 		}
 
-		public void StopHosts(IProfilingEntry traceEntry)
+		/// <summary>The hosts open now (taken under the lock, used outside it).</summary>
+		private void Snapshot(out GenericWebServiceServerHost[] hosts, out GenericWebServiceClientHost[] clients)
 		{
-			GenericWebServiceServerHost[] hosts;
-			GenericWebServiceClientHost[] clients;
 			lock (syncObject)
 			{
 				hosts = serverHosts.ToArray();
 				clients = clientHosts.Values.ToArray();
 			}
+		}
+
+		public void StopHosts(IProfilingEntry traceEntry)
+		{
+			GenericWebServiceServerHost[] hosts;
+			GenericWebServiceClientHost[] clients;
+			Snapshot(out hosts, out clients);
 
 			foreach (var host in hosts)
 				host.Close(traceEntry);
@@ -156,11 +162,7 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 		{
 			GenericWebServiceServerHost[] hosts;
 			GenericWebServiceClientHost[] clients;
-			lock (syncObject)
-			{
-				hosts = serverHosts.ToArray();
-				clients = clientHosts.Values.ToArray();
-			}
+			Snapshot(out hosts, out clients);
 
 			foreach (var host in hosts)
 				host.SafeHostProcessing(traceEntry);
