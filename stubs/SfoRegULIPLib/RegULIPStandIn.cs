@@ -1,5 +1,7 @@
 // Stand-in for the RegULIP COM server: a packet is a list of files kept in memory, each file can be signed
-// (detached CMS with the certificate of a key), Save writes the files and their signatures into a zip archive.
+// (detached CMS with the certificate of a key), Save writes the files and their signatures into a zip archive
+// with the transport description (packageDescription.xml: flow, transaction, sender, receiver, each file's type,
+// content type and signatures). Only the registration transactions (UL/IP) are written, the ones 037 creates.
 // Keys are certificates with a private key from the Windows/Mono certificate store; CertChecker checks a key
 // against a trusted list (a PKCS#7 .p7b file).
 using System;
@@ -10,6 +12,7 @@ using System.Net;
 using System.Security.Cryptography.Pkcs;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Xml;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace SfoRegULIPLib
@@ -18,6 +21,7 @@ namespace SfoRegULIPLib
     public class RegULIP
     {
         private readonly List<RegULIPFile> _files = new List<RegULIPFile>();
+        private string _flowId;
         public TRANSACTION_TYPES TransactionType { get; private set; }
         public SIGN_ROLE_TYPES SenderType { get; set; }
         public string SenderIdentifier { get; set; }
@@ -28,6 +32,7 @@ namespace SfoRegULIPLib
         {
             _files.Clear();
             TransactionType = transactionType;
+            _flowId = Guid.NewGuid().ToString("N");
         }
 
         public void Close() { _files.Clear(); }
@@ -35,7 +40,7 @@ namespace SfoRegULIPLib
         /// <summary>Добавить файл (содержимое — текст в windows-1251); имя в пакете: код типа, идентификатор, расширение.</summary>
         public IRegULIPFile AddFile(string docType, string docTypeCode, string contentType, string originalFilename, string content)
         {
-            var file = new RegULIPFile(docTypeCode, originalFilename, Encoding.GetEncoding(1251).GetBytes(content));
+            var file = new RegULIPFile(docType, docTypeCode, contentType, originalFilename, Encoding.GetEncoding(1251).GetBytes(content));
             _files.Add(file);
             return file;
         }
@@ -52,17 +57,93 @@ namespace SfoRegULIPLib
             return true;
         }
 
-        /// <summary>Записать пакет: файлы и их подписи в zip-архив.</summary>
+        /// <summary>Записать пакет: описание транспортной информации, файлы и их подписи в zip-архив.</summary>
         public void Save(string fileName)
         {
+            var description = Description();
             using (var zip = new ZipOutputStream(File.Create(fileName)))
             {
+                Put(zip, "packageDescription.xml", description);
                 foreach (var file in _files)
                 {
                     Put(zip, file.Filename, file.Content);
                     foreach (var signature in file.Signatures) Put(zip, signature.Filename, signature.Data);
                 }
             }
+        }
+
+        // Flow and transaction of the registration transactions: codes and names of the transport description.
+        private static readonly Dictionary<TRANSACTION_TYPES, string[]> Transactions = new Dictionary<TRANSACTION_TYPES, string[]>
+        {
+            { TRANSACTION_TYPES.TRANSACTION_TYPE_UL_REG_UL, new[] { "ЮЛ", "РегистрацияЮЛ", "01", "ДокумРегистрацияЮЛ" } },
+            { TRANSACTION_TYPES.TRANSACTION_TYPE_IP_REG_IP, new[] { "ИП", "РегистрацияИП", "01", "ДокумРегистрацияИП" } },
+        };
+
+        // Sender, receiver and signer roles by name.
+        private static readonly Dictionary<SIGN_ROLE_TYPES, string> Roles = new Dictionary<SIGN_ROLE_TYPES, string>
+        {
+            { SIGN_ROLE_TYPES.SIGN_ROLE_TYPE_APPLICANT, "заявитель" },
+            { SIGN_ROLE_TYPES.SIGN_ROLE_TYPE_NOTARY, "нотариус" },
+            { SIGN_ROLE_TYPES.SIGN_ROLE_TYPE_FNS, "налоговыйОрган" },
+        };
+
+        private static string Role(SIGN_ROLE_TYPES role)
+        {
+            string name;
+            if (!Roles.TryGetValue(role, out name)) throw new ArgumentException("Роль " + role + " не записывается в описание пакета");
+            return name;
+        }
+
+        /// <summary>Описание транспортной информации (packageDescription.xml).</summary>
+        private byte[] Description()
+        {
+            string[] transaction;
+            if (!Transactions.TryGetValue(TransactionType, out transaction)) throw new InvalidOperationException("Тип транзакции " + TransactionType + " не записывается в описание пакета");
+            var stream = new MemoryStream();
+            using (var xml = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
+            {
+                xml.WriteStartElement("ТрансИнф");
+                xml.WriteAttributeString("версияФормата", "ФНС:1.0");
+                xml.WriteAttributeString("кодТипаДокументооборота", transaction[0]);
+                xml.WriteAttributeString("типДокументооборота", transaction[1]);
+                xml.WriteAttributeString("кодТипаТранзакции", transaction[2]);
+                xml.WriteAttributeString("типТранзакции", transaction[3]);
+                xml.WriteAttributeString("идентификаторДокументооборота", _flowId);
+                Subject(xml, "отправитель", SenderIdentifier, SenderType);
+                Subject(xml, "получатель", ReceiverIdentifier, ReceiverType);
+                foreach (var file in _files)
+                {
+                    xml.WriteStartElement("документ");
+                    xml.WriteAttributeString("кодТипаДокумента", file.DocTypeCode);
+                    xml.WriteAttributeString("типДокумента", file.DocType);
+                    xml.WriteAttributeString("идентификаторДокумента", file.DocumentCode);
+                    xml.WriteAttributeString("типСодержимого", file.ContentType);
+                    xml.WriteAttributeString("сжат", "false");
+                    xml.WriteAttributeString("зашифрован", "false");
+                    xml.WriteAttributeString("исходноеИмяФайла", file.OriginalFilename);
+                    xml.WriteStartElement("содержимое");
+                    xml.WriteAttributeString("имяФайла", file.Filename);
+                    xml.WriteEndElement();
+                    foreach (var signature in file.Signatures)
+                    {
+                        xml.WriteStartElement("подпись");
+                        xml.WriteAttributeString("имяФайла", signature.Filename);
+                        xml.WriteAttributeString("роль", Role(signature.SignKey.SignRole));
+                        xml.WriteEndElement();
+                    }
+                    xml.WriteEndElement();
+                }
+                xml.WriteEndElement();
+            }
+            return stream.ToArray();
+        }
+
+        private static void Subject(XmlWriter xml, string element, string identifier, SIGN_ROLE_TYPES type)
+        {
+            xml.WriteStartElement(element);
+            xml.WriteAttributeString("идентификаторСубъекта", identifier);
+            xml.WriteAttributeString("типСубъекта", Role(type));
+            xml.WriteEndElement();
         }
 
         private static void Put(ZipOutputStream zip, string name, byte[] data)
@@ -78,9 +159,14 @@ namespace SfoRegULIPLib
         internal readonly byte[] Content;
         internal readonly List<RegULIPSignature> Signatures = new List<RegULIPSignature>();
 
-        public RegULIPFile(string docTypeCode, string originalFilename, byte[] content)
+        internal readonly string DocType;
+        internal readonly string ContentType;
+
+        public RegULIPFile(string docType, string docTypeCode, string contentType, string originalFilename, byte[] content)
         {
+            DocType = docType;
             DocTypeCode = docTypeCode;
+            ContentType = contentType;
             OriginalFilename = originalFilename;
             DocumentCode = Guid.NewGuid().ToString("N").ToUpper();
             Filename = docTypeCode + "_" + DocumentCode + Path.GetExtension(originalFilename);

@@ -45,7 +45,7 @@ public class PacketTests
             using (var zip = new ZipFile(packet.PacketName))
             {
                 var entries = zip.Cast<ZipEntry>().ToList();
-                Assert.Equal(4, entries.Count);
+                Assert.Equal(5, entries.Count);
                 foreach (var signature in entries.Where(e => e.Name.EndsWith(".p7s")))
                 {
                     var content = entries.Single(e => signature.Name.StartsWith(e.Name + "."));

@@ -142,17 +142,17 @@ namespace RegistrationPacketService
 		public string PacketPath;
 		public string InventoryPath
 		{
-			get { return PStrToPath(TempFolder) + InventoryName; }
+			get { return Path.Combine(TempFolder, InventoryName); }
 		}
 		public string XsdSchema;
 		public RegDocumentType InventoryType;
 		public string FullPacketName 
 		{
-			get { return PStrToPath(PacketPath) + PacketName; }
+			get { return Path.Combine(PacketPath, PacketName); }
 		}
 		public string CrossName = "CROSS_DUC.p7b";
 		public string CrossUrl = System.Configuration.ConfigurationManager.AppSettings["CrossUrl"] ?? "https://www.ixrivo.ru/uc/CROSS_DUC.p7b"; // appSettings CrossUrl points the trusted-CA list elsewhere (e.g. this machine)
-		public string CrossPath { get { return PStrToPath(TempFolder) + CrossName; } }
+		public string CrossPath { get { return Path.Combine(TempFolder, CrossName); } }
 		private bool checkCertificate;
 		/// <summary>
 		/// Setting this drops the cached key so the next SetKey redoes the certificate checks.
@@ -549,7 +549,7 @@ namespace RegistrationPacketService
         }
         // When GetDefaultPacketName is not overridden it returns an empty string, so the container
         // is saved under the folder path alone.
-        regULIP.Save(String.Concat(PStrToPath(PacketPath), PacketName));
+        regULIP.Save(Path.Combine(PacketPath, PacketName));
         return true;
       }
       catch (Exception ex)
@@ -713,23 +713,6 @@ namespace RegistrationPacketService
 				errmsg = ex.Message;
 				return false;
 			}
-		}
-		
-    /// <summary>
-    /// Appends a trailing backslash unless the string is empty, for example "C:\\out" gives
-    /// "C:\\out\\". An empty string stays empty so the name is used as a relative path.
-    /// </summary>
-    protected string PStrToPath(string s)
-		{
-			if (s.Length == 0)
-			{
-				return s;
-			}
-			if (s.Substring((s.Length - 1), 1) != "\\")
-			{
-				return (s + "\\");
-			}
-			return s;
 		}
 		
     protected virtual void PCheckPacket()
