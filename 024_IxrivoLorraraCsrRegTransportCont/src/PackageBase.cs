@@ -674,6 +674,13 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         /// <returns></returns>
         public override string Save(string folderPath = "")
         {
+            // The folder comes first: Prepare writes the signature files into it. An empty folder
+            // path is passed on as given.
+            if (!Directory.Exists(folderPath))
+            {
+                Directory.CreateDirectory(folderPath);
+            }
+
             // Preparation and validation of documents come before the inventory is built, so the
             // inventory always describes validated documents.
             Prepare(folderPath);
@@ -710,25 +717,19 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
             // schema rejects leaves the file in the temporary folder and no container is created.
             ValidatePackage(PackageDescFileName);
 
-            // An empty folder path is passed on as given.
-            if (!Directory.Exists(folderPath))
-            {
-                Directory.CreateDirectory(folderPath);
-            }
-
             var resultFileName = Path.Combine(folderPath, GetPackageName());
             return CreatePackage(resultFileName);
         }
 
         public string SaveUved(string sounRO, string ogrn, Guid guid, string folderPath = "")
         {
-            Prepare(folderPath);
-            ValidateData();
-
             if (!Directory.Exists(folderPath))
             {
                 Directory.CreateDirectory(folderPath);
             }
+
+            Prepare(folderPath);
+            ValidateData();
 
             // The container name is built from the given values and the GUID without dashes, for
             // example FNS_1_2_<32 hex digits>.zip; no description or inventory is created here.

@@ -105,6 +105,14 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
             // The order matters: the description and documents are prepared and validated before
             // the description file is built, and the schema check runs on the written file before
             // anything is archived.
+            // The folder comes first: PrepareDocuments writes the signature files into it.
+            // With the default empty folderPath, Directory.Exists returns false and
+            // CreateDirectory throws ArgumentException.
+            if (!Directory.Exists(folderPath))
+            {
+                Directory.CreateDirectory(folderPath);
+            }
+
             PreparePackageDesc();
             PrepareDocuments(folderPath);
             ValidatePackage();
@@ -119,13 +127,6 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
             PackageDescFileName = System.IO.Path.Combine(TemporaryFolder, PackageDescription);            
             File.WriteAllBytes(PackageDescFileName, XmlSerialize(PackageDesc));
             ValidatePackageDesc(PackageDescFileName);
-
-            // With the default empty folderPath, Directory.Exists returns false and
-            // CreateDirectory throws ArgumentException.
-            if (!Directory.Exists(folderPath))
-            {
-                Directory.CreateDirectory(folderPath);
-            }
 
             var packageFileName = System.IO.Path.Combine(folderPath, GetPackageName());
             return CreatePackage(packageFileName);
