@@ -24,7 +24,16 @@ namespace LorreNor.ProcessFlow.Serialization
 
         protected override XamlType GetXamlType(string xamlNamespace, string name, params XamlType[] typeArguments)
         {
-            var result = base.GetXamlType(xamlNamespace, name, typeArguments);
+            XamlType result;
+            try
+            {
+                result = base.GetXamlType(xamlNamespace, name, typeArguments);
+            }
+            catch (XamlParseException)
+            {
+                // Mono's context throws for a type it cannot resolve where .NET's answers null: an unknown type.
+                result = null;
+            }
 
             if (!ReferenceEquals(result, null))
                 return result;
