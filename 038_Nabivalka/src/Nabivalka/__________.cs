@@ -134,7 +134,7 @@ namespace Nabivalka
             // Twelve digits where the first two are not both zero. "001234567890" fails and
             // "101234567890" passes.
             Attributes.Add("ИННФЛ", new rprXMLAttribute("ИННФЛ", "^([0-9]{1}[1-9]{1}|[1-9]{1}[0-9]{1})[0-9]{10}$", true));
-            Attributes.Add("Пол", new rprXMLAttribute("Пол", "^1|2$", false));
+            Attributes.Add("Пол", new rprXMLAttribute("Пол", "^(1|2)$", false));
         }
 
         public override string CheckExt()
