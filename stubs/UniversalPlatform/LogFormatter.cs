@@ -172,12 +172,21 @@ namespace UniversalPlatform.LogFormatter
 		private sealed class LineWriter : IProfilingWriter
 		{
 			private readonly StringBuilder text = new StringBuilder();
+			private int idStart, idLength; // where the id StartRecord wrote stands in the current record
 			public void StartRecord(string kind, ProfilingRecordIdMode idMode, string id, params string[] parentIds)
 			{
-				text.Append('<').Append(kind).Append(" id=\"").Append(Escape(id)).Append('"');
+				text.Append('<').Append(kind);
+				idStart = text.Length;
+				text.Append(" id=\"").Append(Escape(id)).Append('"');
+				idLength = text.Length - idStart;
 				if (parentIds != null && parentIds.Length > 0) text.Append(" parent=\"").Append(Escape(String.Join(",", parentIds))).Append('"');
 			}
-			public void AddAttribute(string name, string value) { text.Append(' ').Append(name).Append("=\"").Append(Escape(value)).Append('"'); }
+			public void AddAttribute(string name, string value)
+			{
+				// A record that writes its own id keeps that one in place of the record id: an element holds one id.
+				if (name == "id" && idLength > 0) { text.Remove(idStart, idLength); idLength = 0; }
+				text.Append(' ').Append(name).Append("=\"").Append(Escape(value)).Append('"');
+			}
 			public void AddAttributeArray(string name, IEnumerable<string> values) { AddAttribute(name, values == null ? null : String.Join(",", values)); }
 			public void AddReference(string kind, string id) { AddAttribute("ref-" + kind, id); }
 			public void EndRecord() { text.Append("/>").AppendLine(); }
