@@ -81,7 +81,24 @@ namespace Ixrivo.Lorrara.Csr.CheckVx
         /// <returns>Признак успешного завершения проверки</returns>
         private static bool Check14001(ref CSRObjectGVxod csrObj, ref string errMes)
         {
-            return false;
+            try
+            {
+                if (!csrObj.UL.Any())
+                {
+                    csrObj.AddError(new ValidateError("Титульный лист", 299, $"Нет данных о ЮЛ", null, null, null));
+                    return false;
+                }
+                // The text of each legal entity's check goes to the user and onto the request's error list.
+                foreach (CSRObjectUL ul in csrObj.UL)
+                {
+                    string mes = CheckUL(ul);
+                    if (mes == "") continue;
+                    errMes += mes;
+                    csrObj.AddError(new ValidateError("Сведения о ЮЛ", 0, mes.Trim(), null, null, null));
+                }
+                return true;
+            }
+            catch (Exception) { return false; }
         }
 
 

@@ -337,7 +337,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 			int result = 0;
 			ValidateRes res = ValidateRes.Ok;
 			if ((GVxod != null) && (vxEditStringDouble1.Field2 != null) && !vxEditStringDouble1.Field2.IsEmpty()) {
-				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.IUInn);
+				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.NonResident_9Digit);
 			}
 			// Only codes 7, 3, 9 and 5 turn into an error. Any other return value passes.
 			if ((result == 7) || (result == 3) || (result == 9) || (result == 5)) {

@@ -330,7 +330,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 			int result = 0;
 			ValidateRes res = ValidateRes.Ok;
 			if ((GVxod != null) && (vxEditStringDouble1.Field2 != null) && !vxEditStringDouble1.Field2.IsEmpty()) {
-				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.IUInn);
+				result = BasicChecks.CheckINN(vxEditStringDouble1.Field2.AsString, CheckInnTypeEnum.NonResident_9Digit);
 			}
 			// Codes 7, 3, 9 and 5 are the only ones reported. Every other code, including 0 when
 			// the check is skipped, counts as OK.

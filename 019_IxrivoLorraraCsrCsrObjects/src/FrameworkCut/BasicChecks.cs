@@ -6,7 +6,9 @@ using System.Text.RegularExpressions;
 namespace Ixrivo.Lorrara.Csr.CsrObjects
 {
     /// <summary>Вид проверяемого ИНН: ФЛ (12 цифр), ЮЛ (10 цифр), иностранного ЮЛ (10 цифр, начинается с 9909).</summary>
-    public enum CheckInnTypeEnum { FInn, UInn, IUInn }
+    /// <summary>Вид ИНН: ФЛ, ЮЛ, иностранной организации (9909…); NonResident_9Digit — организации, российской или иностранной
+    /// (9909…): проверяется как ИНН ЮЛ или как ИНН иностранной организации по первым цифрам.</summary>
+    public enum CheckInnTypeEnum { FInn, UInn, IUInn, NonResident_9Digit }
 
     /// <summary>Базовые проверки реквизитов (ИНН, ОГРН, ОГРНИП, НЗА, телефон, e-mail) и признаков ОПФ (ОКОПФ-2012).</summary>
     public static class BasicChecks
@@ -53,6 +55,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 return (int)CheckInnResultEnum.Empty;
             if (!inn.All(char.IsDigit) || (inn.Length != 10 && inn.Length != 12))
                 return (int)CheckInnResultEnum.Syntax;
+            if (type == CheckInnTypeEnum.NonResident_9Digit)
+                type = inn.StartsWith("9909") ? CheckInnTypeEnum.IUInn : CheckInnTypeEnum.UInn;
             if (inn.Length != (type == CheckInnTypeEnum.FInn ? 12 : 10))
                 return (int)CheckInnResultEnum.NotForCurrentSubjectType;
             if (type == CheckInnTypeEnum.IUInn && !inn.StartsWith("9909"))

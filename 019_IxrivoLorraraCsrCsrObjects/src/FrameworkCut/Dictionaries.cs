@@ -128,7 +128,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         protected static bool KeyEquals(CSRField field, object key)
         {
-            return field != null && key != null && field.AsString == key.ToString();
+            if (field == null || key == null)
+                return false;
+            // a numeric key matches its code written with leading zeros (СПДУЛ "03", ОКСМ "040")
+            long n;
+            return field.AsString == key.ToString() || (field is IntField || field is LongField) && long.TryParse(key.ToString(), out n) && field.AsString == n.ToString();
         }
 
         public virtual CSRDictRecordSpr GetRecordByKey(object key)

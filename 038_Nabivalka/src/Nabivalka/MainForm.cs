@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using CommonTaxServices.Classifiers.FIAS;
+using Ixrivo.Lorrara.Csr.CommunicationContract;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
@@ -31,15 +32,23 @@ namespace Nabivalka
         public RecordSpVidReg Kind;
         /// <summary>Адресный реестр ФИАС из файла настройки FiasData (null — не задан); его получают загрузчики 028.</summary>
         public IFiasProcessor2 Fias;
+        /// <summary>Сервис ввода, который получают формы: заменитель сервера регистрации (stubs/CsrServer) с реестром ФИАС Fias; без реестра — null.</summary>
+        public IVxInputService InputService;
 
         /// <summary>dictFile — справочник видов регистрации: XML CSRDictSpVidReg, как его пишет Serialize.</summary>
         public MainForm(string dictFile)
         {
             Text = "Набивалка";
             Width = 1100; Height = 800;
-            CSRDict.SpVidReg.Clear();
-            using (var r = new XmlTextReader(dictFile) { WhitespaceHandling = WhitespaceHandling.None })
-                CSRDict.SpVidReg.DeSerialize(r);
+            // справочник видов и другие справочники CSRDict, что лежат рядом с ним файлами <имя>.xml (SpDUL.xml, SpOKSM.xml)
+            foreach (ICSRDict dict in CSRDict.Dictionares.Values)
+            {
+                string file = dict == CSRDict.SpVidReg ? dictFile : Path.Combine(Path.GetDirectoryName(dictFile), dict.ObjName() + ".xml");
+                if (dict != CSRDict.SpVidReg && !File.Exists(file)) continue;
+                ((ITable)dict).Clear();
+                using (var r = new XmlTextReader(file) { WhitespaceHandling = WhitespaceHandling.None })
+                    dict.DeSerialize(r);
+            }
             foreach (RecordSpVidReg r in CSRDict.SpVidReg)
                 Kinds.Items.Add((r.KodDok.AsString + " " + r.NameReg.AsString).Trim());
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
@@ -52,6 +61,7 @@ namespace Nabivalka
             if (Kinds.Items.Count > 0) Kinds.SelectedIndex = 0;
             string fias = Properties.Settings.Default.FiasData;
             if (!string.IsNullOrEmpty(fias)) Fias = new FiasFileProcessor(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fias));
+            if (Fias != null) InputService = CsrServer.VxInputServiceStandIn.Create(Fias); // адресные элементы форм требуют от сервиса реестр ФИАС
         }
 
         Button Button(string text, Action click)
@@ -92,9 +102,6 @@ namespace Nabivalka
             g.IdVidReg.Value = kind.IdVidReg.Value;
             g.VidReestr.Value = kind.VidReestr.Value;
             g.DtVx.Value = DateTime.Today;
-            if (g.VidReestr.Value == 2) g.IP.AppendTyped();
-            else if (g.VidReestr.Value == 4) g.FP.AppendTyped();
-            else g.UL.AppendTyped();
             Show(kind, g);
         }
 
@@ -104,10 +111,10 @@ namespace Nabivalka
         /// </summary>
         public void Open(string path)
         {
-            string xml;
-            using (var sr = new StreamReader(path, Win1251, true)) xml = sr.ReadToEnd();
+            var doc = XDocument.Load(path); // в кодировке, что указана в файле (BOM или объявление XML)
+            doc.Declaration = new XDeclaration("1.0", Win1251.WebName, null); // загрузчики читают текст в windows-1251
+            string xml = doc.Declaration + doc.ToString(SaveOptions.DisableFormatting);
             var g = new CSRObjectGVxod();
-            var doc = XDocument.Parse(xml);
             RecordSpVidReg kind;
             if (doc.Root.Name.LocalName == g.ObjName)
             {
@@ -145,7 +152,8 @@ namespace Nabivalka
         void Show(RecordSpVidReg kind, CSRObjectGVxod g)
         {
             var form = CreateForm(kind);
-            if (!form.SetGVxod(g, null, null))
+            g.NewForm.Value = 4; // формы образца 2016 г. проверяются только при NewForm >= 4
+            if (!form.SetGVxod(g, InputService, null))
                 throw new ApplicationException(form.GVxodSetError);
             if (EditForm != null) { FormPanel.Controls.Remove(EditForm); EditForm.Dispose(); }
             Kind = kind; GVxod = g; EditForm = form;
