@@ -4,13 +4,13 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 using LorreNor.AttributeFilter;
 using LorreNor.Caching;
 using LorreNor.Caching.Services.Proxing;
-using LorreNor.DistributedTasks;
 using LorreNor.EventPubSub;
 using LorreNor.GenericHost;
 using LorreNor.GenericHost.Configuration;
@@ -27,15 +27,17 @@ namespace LorreNor.Host.Tests
     /// </summary>
     public class HostJobsTests : IClassFixture<HostJobsTests.LoadedHost>
     {
-        public sealed class LoadedHost : IDisposable
+        public class LoadedHost : IDisposable
         {
             readonly AppDomain program;
             readonly UdpClient sntp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             internal readonly Runner Host;
 
-            public LoadedHost()
+            public LoadedHost() : this(HostStartTests.DeployIndexed()) { }
+
+            /// <summary>Loads the host of the indexed deployment folder dir.</summary>
+            protected LoadedHost(string dir)
             {
-                var dir = HostStartTests.DeployIndexed();
                 // the SNTP server of the host's settings: a responder on 127.0.0.1 whose clock runs two hours ahead
                 new Thread(() => AnswerSntp(sntp, TimeSpan.FromHours(2))) { IsBackground = true }.Start();
                 var main = Path.Combine(dir, "Main.config");
@@ -48,7 +50,7 @@ namespace LorreNor.Host.Tests
                 settings.Save(main);
                 // the jobs' probe (Runner) is loaded by the program's and the host's domains from the program's folder, beside the
                 // LorreNor assembly they use (copied after the indexation, which takes the folder's assemblies)
-                File.Copy(typeof(Runner).Assembly.Location, Path.Combine(dir, Path.GetFileName(typeof(Runner).Assembly.Location)));
+                File.Copy(typeof(Runner).Assembly.Location, Path.Combine(dir, Path.GetFileName(typeof(Runner).Assembly.Location)), true);
                 var config = Path.Combine(dir, "LorreNor.Host.exe.config");
                 program = AppDomain.CreateDomain("LorreNor.Host", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
                 // the program's command line, as TorrilioApplicationHosting reads it and hands it on to the hosts' domains
@@ -108,14 +110,6 @@ namespace LorreNor.Host.Tests
         public void The_hosts_time_follows_the_sntp_server_of_its_settings()
         {
             Assert.Equal("2", host.Run("Sntp"));
-        }
-
-        [Fact]
-        public void A_report_request_added_to_the_hosts_distributed_tasks_is_found_in_the_catalog_and_wants_its_server_executor()
-        {
-            // the definition is resolved through the host's catalog (LorreNor in the catalog's domain); no server executor of
-            // report requests is in the catalog, so the server service refuses the task with that reason
-            Assert.Equal(typeof(DistributedTaskExecutorNotFoundException).FullName, host.Run("DistributedTasks"));
         }
     }
 
@@ -195,13 +189,11 @@ namespace LorreNor.Host.Tests
                     var time = services.Get<ITimeService>();
                     for (var i = 0; i < 100 && time.GetUtcTime() - DateTime.UtcNow < TimeSpan.FromHours(1); i++) Thread.Sleep(50);
                     return Math.Round((time.GetUtcTime() - DateTime.UtcNow).TotalHours).ToString();
-                case "DistributedTasks":
-                    var tasks = services.Get<IDistributedTaskService>();
-                    var request = new LorreNor.ReportGenerator.ReportRequestDistributedTaskDefinition { DistributedTaskInstanceId = Guid.NewGuid(), ReportKey = "R-1", RequestFactoryName = "Excel", PrepareReportActionXml = "<actions/>" };
-                    try { return tasks.Add(null, request).ToString(); }
-                    catch (DistributedTaskException e) { return e.GetType().FullName; }
             }
-            return "unknown job " + job;
+            // a job of another test class: "<type full name>.<static method taking the services>"
+            var at = job.LastIndexOf('.');
+            var method = at < 0 ? null : typeof(Runner).Assembly.GetType(job.Substring(0, at))?.GetMethod(job.Substring(at + 1), BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            return method == null ? "unknown job " + job : (string)method.Invoke(null, new object[] { services });
         }
     }
 }

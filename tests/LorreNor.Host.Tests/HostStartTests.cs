@@ -62,10 +62,11 @@ namespace LorreNor.Host.Tests
         /// <summary>The start's arguments, as README gives them, for the deployment folder dir.</summary>
         internal static string ConfigArgs(string dir) => "/config=\"" + Path.Combine(dir, "LorreNor.Host.exe.config") + "\" /noWait";
 
-        /// <summary>A deployment folder of its own, indexed (LorreNor.Host.exe /index) before the host starts.</summary>
-        internal static string DeployIndexed()
+        /// <summary>A deployment folder of its own, indexed (LorreNor.Host.exe /index) before the host starts; prepare adds to it first.</summary>
+        internal static string DeployIndexed(Action<string> prepare = null)
         {
             var dir = Deploy(HostOutput);
+            prepare?.Invoke(dir);
             using (var index = Start("/index", new StringBuilder(), null, null, dir)) { index.WaitForExit(120000); Assert.Equal(0, index.ExitCode); }
             return dir;
         }

@@ -261,8 +261,15 @@ namespace LorreNor.DistributedTasks
                 return false;
             }
 
-            // Only the first found factory is used when several items match the filters.
-            descriptor = result.FoundFactories.FirstOrDefault().Create<IDistributedTaskDefinitionDescriptor>();
+            // Only the first found factory is used when several items match the filters; none found is an unknown definition.
+            var found = result.FoundFactories.FirstOrDefault();
+            if (found == null)
+            {
+                profilingEntry.CreateCheckpoint("DescriptorNotFound",
+                                                "Не удалось получить контракт описателя определения задачи.");
+                return false;
+            }
+            descriptor = found.Create<IDistributedTaskDefinitionDescriptor>();
             profilingEntry.CreateCheckpoint("DescriptorFound",
                                             "Получен контракт описателя определения задачи.");
             return true;

@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace LorreNor.Hosting
 {
 	/// <summary>
-	/// Cache of the assemblies of the application directory, each with a short id, so that catalog
+	/// Cache of the assemblies of the application directory and its subfolders (the catalogs' domains), each with a short id, so that catalog
 	/// tables store the id instead of the name. One cache per domain; child domains resolve
 	/// assemblies through it.
 	/// </summary>
@@ -19,7 +20,8 @@ namespace LorreNor.Hosting
 
 		private AssemblyCache(string baseDirectory)
 		{
-			foreach (var file in Directory.GetFiles(baseDirectory, "*.dll"))
+			// the program folder's own assemblies first, then those of its subfolders (the catalogs' domains)
+			foreach (var file in Directory.GetFiles(baseDirectory, "*.dll").Concat(Directory.GetFiles(baseDirectory, "*.dll", SearchOption.AllDirectories)))
 			{
 				AssemblyName name;
 				try { name = AssemblyName.GetAssemblyName(file); }
