@@ -3,8 +3,12 @@ using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Xml.Linq;
 using GalveBex.BlobInfrastructure;
 using LorreNor.Catalog;
+using LorreNor.Communication;
 using LorreNor.DistributedTasks;
 using LorreNor.ReportGenerator;
 using LorreNor.Shared;
@@ -33,12 +37,48 @@ namespace LorreNor.Host.Tests
         }
 
         readonly Runner host;
-        public DistributedTaskHostTests(CatalogHost loaded) { host = loaded.Host; }
+        readonly string serviceHost;
+
+        public DistributedTaskHostTests(CatalogHost loaded)
+        {
+            host = loaded.Host;
+            var port = XDocument.Load(Path.Combine(loaded.Dir, "Main.config")).Root.Element("appSettings").Elements("add")
+                .Single(a => (string)a.Attribute("key") == ServiceHostStrategy.PortSettingName).Attribute("value").Value;
+            serviceHost = "tcp://localhost:" + port + "/" + ServiceHost.DispatcherUri;
+        }
 
         [Fact]
-        public void A_report_request_added_to_the_hosts_distributed_tasks_is_registered_with_its_report_factory_and_its_state_comes_back()
+        public void A_report_request_sent_to_the_hosts_service_host_runs_with_its_report_factory_and_its_state_comes_back()
         {
-            Assert.Equal("R-1 Queued Sales | Excel R-1 <actions/>", host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.ReportRequest)));
+            Assert.Equal("Excel", host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.RegisterReportFactory)));
+            // a client outside the host's domain: the transport provider the server channel published in the host's service host
+            var dispatcher = (ServiceHostDispatcher)Activator.GetObject(typeof(ServiceHostDispatcher), serviceHost);
+            var provider = (IDistributedTaskTransportProvider)new ServiceProxy(typeof(IDistributedTaskTransportProvider), dispatcher).GetTransparentProxy();
+            var request = new ReportRequestDistributedTaskDefinition
+            {
+                DistributedTaskInstanceId = Guid.NewGuid(), ReportKey = "R-1", ReportDescription = "Sales", RequestFactoryName = "Excel", PrepareReportActionXml = "<actions/>"
+            };
+            var result = ((IDistributedTaskDefinition)request).DeserializeResult(provider.Add(((IDistributedTaskDefinition)request).SerializeDefinition()));
+            var task = (IReportRequestDistributedTask)result.GetResult();
+            Assert.True(task != null, result.GetException()?.ToString());
+            Assert.Equal("R-1 Queued Sales", task.Id + " " + (ReportStatus)task.Status + " " + task.Description);
+            Assert.Equal("Excel R-1 <actions/>", host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.RegisteredRequest)));
+        }
+
+        /// <summary>A client's proxy of a contract of the host's service host: each call goes to its dispatcher.</summary>
+        sealed class ServiceProxy : RealProxy
+        {
+            readonly Type contract;
+            readonly ServiceHostDispatcher dispatcher;
+
+            public ServiceProxy(Type contract, ServiceHostDispatcher dispatcher) : base(contract) { this.contract = contract; this.dispatcher = dispatcher; }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                try { return new ReturnMessage(dispatcher.Invoke(contract.FullName, call.MethodBase.ToString(), call.Args), null, 0, call.LogicalCallContext, call); }
+                catch (Exception e) { return new ReturnMessage(e, call); }
+            }
         }
 
         [Fact]
@@ -58,22 +98,21 @@ namespace LorreNor.Host.Tests
     /// <summary>The jobs, run by Runner in the host's domain on its services (no xunit type here: the host's domain has none).</summary>
     static class DistributedTaskJobs
     {
-        internal static string ReportRequest(IServiceCollection services)
+        /// <summary>The report factory "Excel" of the host's report generator.</summary>
+        static ReportFactory excel;
+
+        internal static string RegisterReportFactory(IServiceCollection services)
         {
-            var factory = new ReportFactory("Excel");
+            excel = new ReportFactory("Excel");
             ReportGeneratorAddFactoryResult added;
-            services.Get<IReportFactoriesIntegrationService>().TryRegisterFactory(factory, out added);
-            var request = new ReportRequestDistributedTaskDefinition
-            {
-                DistributedTaskInstanceId = Guid.NewGuid(), ReportKey = "R-1", ReportDescription = "Sales", RequestFactoryName = "Excel", PrepareReportActionXml = "<actions/>"
-            };
-            // the result as a client receives it: through its transport form, read by a definition of the client's
-            var transport = services.Get<IDistributedTaskService>().Add(null, request).MakeTransportResult();
-            var result = ((IDistributedTaskDefinition)new ReportRequestDistributedTaskDefinition()).DeserializeResult(transport);
-            var task = (IReportRequestDistributedTask)result.GetResult();
-            if (task == null) return result.GetException().ToString();
-            var registered = factory.Requests.Single();
-            return task.Id + " " + (ReportStatus)task.Status + " " + task.Description + " | " + registered.FactoryName + " " + registered.RequestKey + " " + registered.PrepareReportActionXml;
+            services.Get<IReportFactoriesIntegrationService>().TryRegisterFactory(excel, out added);
+            return string.Join(",", services.Get<IReportFactoriesIntegrationService>().FactoryNames);
+        }
+
+        internal static string RegisteredRequest(IServiceCollection services)
+        {
+            var registered = excel.Requests.Single();
+            return registered.FactoryName + " " + registered.RequestKey + " " + registered.PrepareReportActionXml;
         }
 
         internal static string UnknownDefinition(IServiceCollection services)

@@ -32,12 +32,15 @@ namespace LorreNor.Host.Tests
             readonly AppDomain program;
             readonly UdpClient sntp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             internal readonly Runner Host;
+            /// <summary>The host's deployment folder.</summary>
+            internal readonly string Dir;
 
             public LoadedHost() : this(HostStartTests.DeployIndexed()) { }
 
             /// <summary>Loads the host of the indexed deployment folder dir.</summary>
             protected LoadedHost(string dir)
             {
+                Dir = dir;
                 // the SNTP server of the host's settings: a responder on 127.0.0.1 whose clock runs two hours ahead
                 new Thread(() => AnswerSntp(sntp, TimeSpan.FromHours(2))) { IsBackground = true }.Start();
                 var main = Path.Combine(dir, "Main.config");
