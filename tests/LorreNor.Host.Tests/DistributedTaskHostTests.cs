@@ -65,6 +65,18 @@ namespace LorreNor.Host.Tests
             Assert.Equal("Excel R-1 <actions/>", host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.RegisteredRequest)));
         }
 
+        [Fact]
+        public void A_definition_the_catalog_does_not_know_is_refused_as_unknown()
+        {
+            Assert.Equal(typeof(DistributedTaskUnknownDefinitionException).FullName, host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.UnknownDefinition)));
+        }
+
+        [Fact]
+        public void A_type_of_an_assembly_in_a_catalog_domain_resolves_through_the_hosts_catalog()
+        {
+            Assert.Equal("Tariffs.ITariffs, Tariffs, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null", host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.CatalogType)));
+        }
+
         /// <summary>A client's proxy of a contract of the host's service host: each call goes to its dispatcher.</summary>
         sealed class ServiceProxy : RealProxy
         {
@@ -80,19 +92,6 @@ namespace LorreNor.Host.Tests
                 catch (Exception e) { return new ReturnMessage(e, call); }
             }
         }
-
-        [Fact]
-        public void A_definition_the_catalog_does_not_know_is_refused_as_unknown()
-        {
-            Assert.Equal(typeof(DistributedTaskUnknownDefinitionException).FullName, host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.UnknownDefinition)));
-        }
-
-        [Fact]
-        public void A_type_of_an_assembly_in_a_catalog_domain_resolves_through_the_hosts_catalog()
-        {
-            Assert.Equal("Tariffs.ITariffs, Tariffs, Version=0.0.0.0, Culture=neutral, PublicKeyToken=null", host.Run(typeof(DistributedTaskJobs).FullName + "." + nameof(DistributedTaskJobs.CatalogType)));
-        }
-
     }
 
     /// <summary>The jobs, run by Runner in the host's domain on its services (no xunit type here: the host's domain has none).</summary>

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization.Formatters;
 
 namespace LorreNor.Communication
@@ -130,7 +131,8 @@ namespace LorreNor.Communication
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
         }
     }
