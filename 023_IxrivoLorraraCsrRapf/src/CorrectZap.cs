@@ -18,6 +18,8 @@ namespace Ixrivo.Lorrara.Csr.Rapf
             InitializeComponent();
         }
 
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = RafpValidator.Create(this));
+
         public override bool SetGVxod(CSRObjectGVxod gVxod, IVxInputService inputService,Record record)
         {
             var res = base.SetGVxod(gVxod, inputService, record);

@@ -13,6 +13,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly StringField NameP = new StringField(DescTableGOtprFP.NameP);
         public readonly StringField OGRN = new StringField(DescTableGOtprFP.OGRN);
         public readonly DateField DtOGRN = new DateField(DescTableGOtprFP.DtOGRN);
+        public readonly StringField INN = new StringField(DescGR.INN);
+        public readonly StringField KPP = new StringField(DescGR.KPP);
 
         public RecordGOtprFP(CSRObject rootCSRObject) : this(DescTableGOtprFP.Description, rootCSRObject) { }
 
@@ -23,6 +25,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(NameP);
             AddField(OGRN);
             AddField(DtOGRN);
+            AddField(INN);
+            AddField(KPP);
         }
     }
 }
