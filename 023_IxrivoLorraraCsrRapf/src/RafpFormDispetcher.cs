@@ -20,23 +20,27 @@ namespace Ixrivo.Lorrara.Csr.Rapf
             {
                 case 11000:
                     {
+                        form = new RA1100();
                         break;
                     }
 
                 case 11010:
                 case 11020:
                     {
+                        form = new RA1101();
                         break;
                     }
 
                 case 12010:
                     {
+                        form = new RA1201();
                         break;
                     }
 
                 case 13010:
                 case 13011:
                     {
+                        form = new RA1301();
                         break;
                     }
 
@@ -48,11 +52,13 @@ namespace Ixrivo.Lorrara.Csr.Rapf
                 case 33010:
                 case 33011:
                     {
+                        form = new VO_Sved();
                         break;
                     }
 
                 case 42010:
                     {
+                        form = new UchetNO();
                         break;
                     }
 
@@ -78,6 +84,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
 
                 case 60001:
                     {
+                        form = new SvidRepeat();
                         break;
                     }
 

@@ -68,6 +68,8 @@ namespace Ixrivo.Lorrara.Csr.Rapf
             this.InitializeComponent();
         }
 
+        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = RafpValidator.Create(this));
+
         #region Dispose
 
         /// <summary>

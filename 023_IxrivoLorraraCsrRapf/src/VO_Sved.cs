@@ -3,7 +3,6 @@ using Ixrivo.Lorrara.Csr.CommunicationContract;
 using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.VxEditControls;
-using MetaData=Ixrivo.Lorrara.Csr.SharedTypes.MetaData;
 
 namespace Ixrivo.Lorrara.Csr.Rapf
 {

@@ -37,6 +37,13 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
         public VxEditNZR()
         {
             this.InitializeComponent();
+            // The number typed or picked goes to the bound field.
+            this.textBox.TextChanged += (s, e) => StoreText(this.textBox.Text.Trim(), e);
+        }
+
+        public override bool UpdateControl()
+        {
+            return ShowField(t => this.textBox.Text = t);
         }
 
         public override string Text
