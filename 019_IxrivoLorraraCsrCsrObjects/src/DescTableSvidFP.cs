@@ -33,11 +33,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescLongField IdDL = new DescLongField("IdDL", "IdDL", "", "Идентификатор лица выдавшего свидетельство ", 0, 999999999999999999, 0);
         public static readonly DescLongFieldSpr IdSostSvid = new DescLongFieldSpr("IdSostSvid", "IdSostSvid", "ПричВыдачи", "Причина внесения новых сведений о выданном свидетельстве по справочнику СППВС", 0, 999999999, 0, CSRDict.SpSostSvid);
         public static readonly DescDateField DtNed = new DescDateField("DtNed", "DtNed", "", "Дата признания недействительным", new DateTime(2002, 7, 1), new DateTime(3900, 7, 1), DateTimeExtension.MinDbDate, DescrFlags.Nullable);
-        /// <summary>
-        /// The first argument reads "DtNed", the same as the field above, while the second reads
-        /// "Dtkorr".
-        /// </summary>
-        public static readonly DescDateField DtKorr = new DescDateField("DtNed", "Dtkorr", "", "", new DateTime(2002, 7, 1), new DateTime(3900, 7, 1), DateTimeExtension.MinDbDate, DescrFlags.Nullable);
+        public static readonly DescDateField DtKorr = new DescDateField("DtKorr", "Dtkorr", "", "", new DateTime(2002, 7, 1), new DateTime(3900, 7, 1), DateTimeExtension.MinDbDate, DescrFlags.Nullable);
         /// <summary>
         /// Values run from 1 to 2, and the default is 2.
         /// </summary>
