@@ -21,7 +21,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
             this.ultraTabPageControl3 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.vxEditList2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditList();
             this.ultraTabPageControl4 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.vxEditListOKVED1 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditListOKVED();
+            this.vxEditListOKVED1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditListOKVED();
             this.ultraTabPageControl5 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
             this.vxEditListDolgn1 = new VxEditListDolgn();
             this.ultraTabPageControl6 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
@@ -717,7 +717,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
         private Ixrivo.Lorrara.Csr.Rafp.UserControls.VxEditSvedBnk vxEditSvedBnk1;
         private Ixrivo.Lorrara.Csr.Rafp.UserControls.VxEditSvedUL vxEditSvedUL1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl4;
-        private VxEditControls.VxEditListOKVED vxEditListOKVED1;
+        private VxEditControls16.VxEditListOKVED vxEditListOKVED1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
         private VxEditListDolgn vxEditListDolgn1;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;

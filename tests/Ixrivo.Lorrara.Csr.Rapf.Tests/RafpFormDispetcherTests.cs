@@ -22,8 +22,8 @@ namespace Ixrivo.Lorrara.Csr.Rapf.Tests
             Assert.IsType<NZROff>(f);
             RafpFormDispetcher.CreateVxEditForm(Kind(56000), out f);
             Assert.IsType<LikvidationBySud>(f);
-            // kinds whose form no file holds are refused
-            Assert.Throws<LoadFormException>(() => RafpFormDispetcher.CreateVxEditForm(Kind(11000), out f));
+            // a kind the dispatcher does not list is refused
+            Assert.Throws<LoadFormException>(() => RafpFormDispetcher.CreateVxEditForm(Kind(11001), out f));
         }
     }
 }
