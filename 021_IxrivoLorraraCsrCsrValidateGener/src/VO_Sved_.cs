@@ -13,7 +13,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		public VxEditDate_ eDateResh;
 		public VxEditDate_ eEndAkr;
 		public VxEditList_ vxEditList1;
-		public RafpSvedUL_ vxEditSvedUL1;
+		public RafpVxEditSvedUL_ vxEditSvedUL1;
 		public VxEditSvedBnk_ vxEditSvedBnk1;
 		public VxEditList_ vxEditList2;
 		public VxEditSvedFUL_ vxEditSvedFUL1;
@@ -229,7 +229,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			#endregion
 
 			#region vxEditSvedUL1 (vxEditSvedUL1)
-			vxEditSvedUL1 = new RafpSvedUL_(control?.FindControl("vxEditList1", true).FindControl("vxEditSvedUL1", true), vxEditList1)
+			vxEditSvedUL1 = new RafpVxEditSvedUL_(control?.FindControl("vxEditList1", true).FindControl("vxEditSvedUL1", true), vxEditList1)
 			{
 				CSRControlName = @"",
 				CSRCaptionPoint = @"",

@@ -9,7 +9,7 @@ namespace Ixrivo.Lorrara.Csr.Rafp.UserControls
     /// Иностранное юридическое лицо: запись IUL объекта FP (RecordIULFP) - наименования (VxEditIUL), наименование
     /// латинскими буквами, регистрационный номер, дата и орган регистрации в стране происхождения, адрес, ИНН и КПП,
     /// размер капитала. ShowNameP, ShowINN, ShowKPP, ShowCapital показывают части, INNCanBeEmpty и KPPCanBeEmpty
-    /// разрешают не заполнять ИНН и КПП; их применяет проверка (RafpSvedUL_).
+    /// разрешают не заполнять ИНН и КПП; их применяет проверка (RafpVxEditSvedUL_).
     /// </summary>
     public class VxEditSvedUL : VxEditRecord
     {

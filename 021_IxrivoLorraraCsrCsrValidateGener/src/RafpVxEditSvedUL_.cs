@@ -5,7 +5,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 	/// <summary>
 	/// VxEditSvedUL (023, namespace Rafp.UserControls) - иностранное юридическое лицо, запись IUL объекта FP; 021's VxEditSvedUL_ is the UL forms' block of that name.
 	/// </summary>
-	public class RafpSvedUL_ : VxEditRecord_
+	public class RafpVxEditSvedUL_ : VxEditRecord_
 	{
 		public VxEditIUL_ vxEditIUL1;
 		public VxEditText_ eNamePLat;
@@ -17,7 +17,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		public VxEditStringMask_ eKPP;
 		public VxEditString_ eSummaCapital;
 
-		public RafpSvedUL_(IValidator control, Validator parent) : base(control, parent)
+		public RafpVxEditSvedUL_(IValidator control, Validator parent) : base(control, parent)
 		{
 
 			#region 1 Наименование иностранного юридического лица (vxEditIUL1)
