@@ -88,14 +88,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				CSRRecordFilterValue = 0,
 				CSRRecordFilterValue1 = 0,
 				CSRRecordFilterValue2 = @"",
-				CSRRecordName = @"GKorr",
+				CSRRecordName = @"FP.GosReg",
 				CSRScipGVxod = false,
 				IsVisible = true,
 				CSRSkipValidate = false,
 				CanBeEmpty = true,
 				Enabled = true,
 				Name = "vxEditNZR1",
-				CSRRecordFieldName = "RegNum",
+				CSRRecordFieldName = "NZR",
 				CSRCaptionInvisible = false
 			};
 			vxEditMainList.Controls.Add("vxEditNZR1", vxEditNZR1);

@@ -4,7 +4,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
     using Ixrivo.Lorrara.Csr.VxEditControls;
 
     /// <summary>
-    /// Прекращение аккредитации филиала, представительства (виды 13010, 13011): филиал из РАФП и номер записи (НЗР), к которой относится прекращение.
+    /// Прекращение аккредитации филиала, представительства (виды 13010, 13011): филиал из РАФП и номер записи реестра (НЗР) филиала, к которой относится прекращение.
     /// </summary>
     public class RA1301 : VxEditForm
     {
@@ -44,8 +44,9 @@ namespace Ixrivo.Lorrara.Csr.Rapf
             // 
             this.vxEditNZR1.CSRCaptionPoint = "2";
             this.vxEditNZR1.CSRCaption = "НЗР";
-            this.vxEditNZR1.CSRRecordName = "GKorr";
-            this.vxEditNZR1.CSRRecordFieldName = "RegNum";
+            this.vxEditNZR1.CSRRecordType = "CSRObjectGVxod";
+            this.vxEditNZR1.CSRRecordName = "FP.GosReg";
+            this.vxEditNZR1.CSRRecordFieldName = "NZR";
             this.vxEditNZR1.SelectNZRType = VxEditNZR.NZRType.NZR;
             this.vxEditNZR1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditNZR1.Name = "vxEditNZR1";
