@@ -26,7 +26,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
         private void vxEditStringMask1_ValueChanged(object sender, EventArgs e)
         {
           
-            var OKVED = new Lorrara.Csr.CsrObjects.StringFieldSpr(CSRDict.SpOKVED);
+            var OKVED = new Lorrara.Csr.CsrObjects.StringFieldSpr(DescTableOKVED.OKVED);
             OKVED.Value = vxEditStringMask1.Text;
           
             // The mask "nn.nn.nn" includes literals, so a partly typed code like "62.01." ends in
@@ -61,12 +61,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             // Strips one trailing dot from each stored OKVED code of the first UL record before
             // base validation, so saved values match the dictionary form.
             if (GVxod != null)
-                if (((CSRObjectUL)GVxod.UL).Count > 0)
-                    if (((CSRObjectUL)GVxod.UL)[0].OKVED.Count > 0)
-                        for (int i = 0; i < ((CSRObjectUL)GVxod.UL)[0].OKVED.Count; i++)
-                            if (((StringField)((CSRObjectUL)GVxod.UL)[0].OKVED[i].OKVED).Value.Length > 0)
-                                if (((StringField)((CSRObjectUL)GVxod.UL)[0].OKVED[i].OKVED).Value[((StringField)((CSRObjectUL)GVxod.UL)[0].OKVED[i].OKVED).Value.Length - 1] == '.')
-                                    ((StringField)((CSRObjectUL)GVxod.UL)[0].OKVED[i].OKVED).Value = ((StringField)((CSRObjectUL)GVxod.UL)[0].OKVED[i].OKVED).Value.Remove(((StringField)((CSRObjectUL)GVxod.UL)[0].OKVED[i].OKVED).Value.Length - 1);
+                if (GVxod.UL.Count > 0)
+                    if (GVxod.UL[0].OKVED.Count > 0)
+                        for (int i = 0; i < GVxod.UL[0].OKVED.Count; i++)
+                            if (((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Length > 0)
+                                if (((StringField)GVxod.UL[0].OKVED[i].OKVED).Value[((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Length - 1] == '.')
+                                    ((StringField)GVxod.UL[0].OKVED[i].OKVED).Value = ((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Remove(((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Length - 1);
           
             return base.Validate(out mes);
         }

@@ -82,6 +82,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
 
                     case "Р16001":
                     case "РН0008":
+                        form = new LiquidationNoticeForm();
                         return "";
 
                     case "Р16002":
@@ -91,6 +92,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
 
                     case "Р16003":
                     case "РН0009":
+                        form = new R12016();
                         return "";
 
                     case "Р17001":

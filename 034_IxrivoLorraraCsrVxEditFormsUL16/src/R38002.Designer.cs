@@ -8,11 +8,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
     {
         private System.ComponentModel.IContainer components;
         private global::Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase vxEditCase1;
-        private global::Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditSvedULEGRUL vxEditSvedULEGRUL1;
+        private global::Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditSvedULEGRULName vxEditSvedULEGRUL1;
         private global::Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase vxEditCase2;
         private global::Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase vxEditCase3;
         private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
-        private global::Ixrivo.Lorrara.Csr.VxEditControls.VxEditList vxEditList1;
+        private global::Ixrivo.Lorrara.Csr.VxEditControls16.VxEditList vxEditList1;
         private global::Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditFL vxEditFL1;
         private global::Ixrivo.Lorrara.Csr.VxEditControls.vxEditNotary vxEditNotary1;
 
@@ -36,11 +36,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
         private void InitializeComponent()
         {
             this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-            this.vxEditList1 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditList();
+            this.vxEditList1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditList();
             this.vxEditFL1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditFL();
             this.vxEditCase1 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase();
             this.vxEditCase2 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase();
-            this.vxEditSvedULEGRUL1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditSvedULEGRUL();
+            this.vxEditSvedULEGRUL1 = new Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls.VxEditSvedULEGRULName();
             this.vxEditCase3 = new Ixrivo.Lorrara.Csr.VxEditControls.VxEditCase();
             this.vxEditNotary1 = new Ixrivo.Lorrara.Csr.VxEditControls.vxEditNotary();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();

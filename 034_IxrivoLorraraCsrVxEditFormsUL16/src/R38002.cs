@@ -1,5 +1,3 @@
-using Ixrivo.Lorrara.Csr.Objects;
-using Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls;
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {

@@ -7,4 +7,5 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
     public class VxEditNameULRus : VxEditFormsUL16.UserControls.VxEditNameULRus { }
     public class VxEditSvedULEGRUL : VxEditFormsUL16.UserControls.VxEditSvedULEGRUL { }
     public class VxEditSvedULEGRULName : VxEditFormsUL16.UserControls.VxEditSvedULEGRULName { }
+    public class VxEditFL : VxEditFormsUL16.UserControls.VxEditFL { }
 }
