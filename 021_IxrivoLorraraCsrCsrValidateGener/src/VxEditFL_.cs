@@ -5,7 +5,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     /// <summary>
     /// Validator of the v11 person block VxEditFL (034): the tree of VxEditFL16_ plus the person's OGRNIP field,
     /// the address in the Russian Federation (AdrObj.Adr), the address abroad (AdrObj), the phone and the contact
-    /// block (ContactObj.Contact), each shown and required as the control's flags say.
+    /// block (ContactObj.Contact), each shown and required as the control's flags say; a hidden block is neither
+    /// bound nor checked (so it adds no address or contact row).
     /// </summary>
     public class VxEditFL_ : VxEditFL16_
     {
@@ -84,8 +85,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         private void ShowAdr()
         {
-            vxEditAdrRus1.IsVisibleEnabled = _showAnyAdr;
-            vxEditAdrForeign1.IsVisibleEnabled = _showAnyAdr && _showInAdr;
+            vxEditAdrRus1.IsVisible = _showAnyAdr;
+            vxEditAdrForeign1.IsVisible = _showAnyAdr && _showInAdr;
         }
 
         [ValidatorProperty]
@@ -95,7 +96,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             set
             {
                 _showOGRNIP1 = value;
-                eOGRNIP1.IsVisibleEnabled = value;
+                eOGRNIP1.IsVisible = value;
             }
         }
 
@@ -106,7 +107,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             set
             {
                 _showPhone = value;
-                ePhone.IsVisibleEnabled = value;
+                ePhone.IsVisible = value;
             }
         }
 
@@ -117,7 +118,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             set
             {
                 _showContact = value;
-                vxEditContact1.IsVisibleEnabled = value;
+                vxEditContact1.IsVisible = value;
             }
         }
     }
