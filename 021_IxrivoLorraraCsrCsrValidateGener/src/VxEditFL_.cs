@@ -1,3 +1,4 @@
+using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
@@ -19,11 +20,15 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
         public VxEditFL_(IValidator control, Validator parent) : base(control, parent)
         {
-            eOGRNIP1 = Add(new VxEditStringMask_(control?.FindControl("eOGRNIP1"), this) { Mask = "nnnnnnnnnnnnnnn", CSRRecordFieldName = "OGRNIP" }, "eOGRNIP1", "ОГРНИП", "FL");
-            vxEditAdrRus1 = Add(new VxEditAdrRus_(control?.FindControl("vxEditAdrRus1"), this), "vxEditAdrRus1", "Адрес", "AdrObj.Adr");
-            vxEditAdrForeign1 = Add(new VxEditAdrForeign_(control?.FindControl("vxEditAdrForeign1"), this), "vxEditAdrForeign1", "За пределами территории Российской Федерации", "AdrObj");
-            ePhone = Add(new VxEditString_(control?.FindControl("ePhone"), this) { CSRRecordFieldName = "Telefon" }, "ePhone", "Номер контактного телефона", "ContactObj.Contact");
+            // the new children sit below the person's (numbering runs from the last added): they go in first
+            var person = Controls.ToList();
+            Controls.Clear();
             vxEditContact1 = Add(new VxEditContact_(control?.FindControl("vxEditContact1"), this), "vxEditContact1", "Контактные данные", "ContactObj.Contact");
+            ePhone = Add(new VxEditString_(control?.FindControl("ePhone"), this) { CSRRecordFieldName = "Telefon" }, "ePhone", "Номер контактного телефона", "ContactObj.Contact");
+            vxEditAdrForeign1 = Add(new VxEditAdrForeign_(control?.FindControl("vxEditAdrForeign1"), this), "vxEditAdrForeign1", "За пределами территории Российской Федерации", "AdrObj");
+            vxEditAdrRus1 = Add(new VxEditAdrRus_(control?.FindControl("vxEditAdrRus1"), this), "vxEditAdrRus1", "Адрес", "AdrObj.Adr");
+            eOGRNIP1 = Add(new VxEditStringMask_(control?.FindControl("eOGRNIP1"), this) { Mask = "nnnnnnnnnnnnnnn", CSRRecordFieldName = "OGRNIP" }, "eOGRNIP1", "ОГРНИП", "FL");
+            foreach (var c in person) Controls.Add(c.Key, c.Value);
             Name = "VxEditFL";
             NeedAdr = false;
             ShowAnyAdr = true;
@@ -36,7 +41,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         private T Add<T>(T v, string name, string caption, string recordName) where T : Validator
         {
             v.Name = name;
-            v.CSRCaptionPoint = " ";
+            v.CSRCaptionPoint = "9";
+            v.CSRCaptionPointSkip = true;
             v.CSRCaption = caption;
             v.CSRRecordType = "";
             v.CSRRecordName = recordName;

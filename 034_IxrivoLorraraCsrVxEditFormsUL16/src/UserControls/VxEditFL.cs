@@ -19,17 +19,20 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         private VxEditString ePhone;
         private VxEditContact vxEditContact1;
         private bool _needAdr, _showAnyAdr = true, _showInAdr, _showOGRNIP1, _showPhone, _showContact;
+        private string _adrCaption = "Адрес";
 
         public VxEditFL()
         {
             SuspendLayout();
             eOGRNIP1 = Child(new VxEditStringMask { CSRRecordFieldName = "OGRNIP", InputMask = "nnnnnnnnnnnnnnn", Mask = "nnnnnnnnnnnnnnn" }, "eOGRNIP1", "ОГРНИП", "FL");
-            vxEditAdrRus1 = Child(new VxEditAdrRus(), "vxEditAdrRus1", "Адрес", "AdrObj.Adr");
+            vxEditAdrRus1 = Child(new VxEditAdrRus(), "vxEditAdrRus1", _adrCaption, "AdrObj.Adr");
             vxEditAdrForeign1 = Child(new VxEditAdrForeign(), "vxEditAdrForeign1", "За пределами территории Российской Федерации", "AdrObj");
             ePhone = Child(new VxEditString { CSRRecordFieldName = "Telefon", MaxLen = 20 }, "ePhone", "Номер контактного телефона", "ContactObj.Contact");
             vxEditContact1 = Child(new VxEditContact(), "vxEditContact1", "Контактные данные", "ContactObj.Contact");
             ResumeLayout(false);
             UpdateVisible();
+            // a validator made while the base block was built lacks these children: it is made again on first use
+            _validator = null;
         }
 
         /// <summary>Adds a hidden child docked below the others, bound to a record of FLObj.</summary>
@@ -37,7 +40,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         {
             c.Name = name;
             c.CSRCaption = caption;
-            c.CSRCaptionPoint = " ";
+            c.CSRCaptionPoint = "9";
+            if (c is VxEditRecord r) r.CSRCaptionPointSkip = true;
             c.CSRRecordName = recordName;
             c.CSRRecordType = "";
             c.CanBeEmpty = true;
@@ -64,8 +68,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         [ValidatorProperty]
         public string AdrCaption
         {
-            get { return vxEditAdrRus1.CSRCaption; }
-            set { vxEditAdrRus1.CSRCaption = value; }
+            get { return _adrCaption; }
+            set
+            {
+                _adrCaption = value;
+                vxEditAdrRus1.CSRCaption = value;
+            }
         }
 
         /// <summary>The address in the Russian Federation must be filled.</summary>
