@@ -25,7 +25,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			 {
 				 if (IsOKVED2)
 				 {
-					 ultraMaskedEdit57.Text = ((StringField)recordOKVED1.OKVED2).Value;
+					 ultraMaskedEdit69.Text = ((StringField)recordOKVED1.OKVED2).Value;
 					 // The main additional code always gets Num 1 and the main excluded code Num
 					 // 2. These sit below the list range, which starts at 3.
 					 recordOKVED1.Num.Value = 1;
@@ -39,18 +39,18 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
 					 if(recordSpOKVED2 != null)
 					 {
-						 _toolTip.SetToolTip(ultraMaskedEdit57, recordSpOKVED2.Name.ToString());
+						 _toolTip.SetToolTip(ultraMaskedEdit69, recordSpOKVED2.Name.ToString());
 					 }
 				 }
 				 else
 				 {
-					 ultraMaskedEdit57.Text = ((StringField)recordOKVED1.OKVED).Value;
+					 ultraMaskedEdit69.Text = ((StringField)recordOKVED1.OKVED).Value;
 					 recordOKVED1.Num.Value = 1;
 
 					 recordSpOKVED = CSRDict.SpOKVED.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED1.OKVED).Value).FirstOrDefault();
 					 if (recordSpOKVED != null)
 					 {
-						 _toolTip.SetToolTip(ultraMaskedEdit57, recordSpOKVED.NameP.ToString());
+						 _toolTip.SetToolTip(ultraMaskedEdit69, recordSpOKVED.NameP.ToString());
 					 }
 				 }
 			 }
@@ -123,7 +123,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			 {
 				 if (IsOKVED2)
 				 {
-					 ultraMaskedEdit58.Text = ((StringField)recordOKVED1.OKVED2).Value;
+					 ultraMaskedEdit70.Text = ((StringField)recordOKVED1.OKVED2).Value;
 					 recordOKVED1.Num.Value = 2;
 
 					 // Unlike the additional codes, this lookup has no end-date filter and takes
@@ -131,18 +131,18 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 					 recordSpOKVED2 = CSRDict.SpOKVED2.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED1.OKVED2).Value).LastOrDefault();
 					 if (recordSpOKVED2 != null)
 					 {
-						 _toolTip.SetToolTip(ultraMaskedEdit58, recordSpOKVED2.Name.ToString());
+						 _toolTip.SetToolTip(ultraMaskedEdit70, recordSpOKVED2.Name.ToString());
 					 }
 				 }
 				 else
 				 {
-					 ultraMaskedEdit58.Text = ((StringField)recordOKVED1.OKVED).Value;
+					 ultraMaskedEdit70.Text = ((StringField)recordOKVED1.OKVED).Value;
 					 recordOKVED1.Num.Value = 2;
 
 					 recordSpOKVED = CSRDict.SpOKVED.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED1.OKVED).Value).FirstOrDefault();
 					 if (recordSpOKVED != null)
 					 {
-						 _toolTip.SetToolTip(ultraMaskedEdit58, recordSpOKVED.NameP.ToString());
+						 _toolTip.SetToolTip(ultraMaskedEdit70, recordSpOKVED.NameP.ToString());
 					 }
 				 }
 			 }

@@ -354,12 +354,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             {
                 // A disabled vxEditRecord1 counts as valid, so the main code to add is checked
                 // only while its editor is enabled.
-                bool okAdd = (isOKvedOK(ultraMaskedEdit57.Text) || !vxEditRecord1.Enabled);
+                bool okAdd = (isOKvedOK(ultraMaskedEdit69.Text) || !vxEditRecord1.Enabled);
                 // When _csrIsOKVEDIskl is set, the main code to exclude is checked too. Its editor
                 // being disabled also counts as valid.
                 if (_csrIsOKVEDIskl)
                 {
-                    bool okRem = (isOKvedOK(ultraMaskedEdit58.Text) || !vxEditRecord6.Enabled);
+                    bool okRem = (isOKvedOK(ultraMaskedEdit70.Text) || !vxEditRecord6.Enabled);
                     if (!(okAdd && okRem))
                     {
                         // If both codes fail, only the message for the code to add is returned,
@@ -388,9 +388,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     if (delRec != null) ((CsrObjects.TableOKVED)BaseTable).Remove(delRec);
 
                     // основной ОКВЭД на добав должен быть заполнен и плюс проверка, что поле заполнено корректно
-                    if (!okAdd || ultraMaskedEdit57.Text.Trim() == ".  ."
-                         || ultraMaskedEdit57.Text.Trim() == ".."
-                         || ultraMaskedEdit57.Text.Trim() == "") 
+                    if (!okAdd || ultraMaskedEdit69.Text.Trim() == ".  ."
+                         || ultraMaskedEdit69.Text.Trim() == ".."
+                         || ultraMaskedEdit69.Text.Trim() == "") 
                     {
                         mes = "Не введён основной ОКВЭД для добавления";
                         return CsrObjects.ValidateRes.Error;

@@ -26,9 +26,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
             // A mask with nothing typed can show as ".  ." or "..", so these count as empty. When
             // exclusion is switched off, the exclude entry is also dropped.
-            if (ultraMaskedEdit58.Text.Trim() == ".  ." ||
-                ultraMaskedEdit58.Text.Trim() == ".." ||
-                ultraMaskedEdit58.Text.Trim() == string.Empty ||
+            if (ultraMaskedEdit70.Text.Trim() == ".  ." ||
+                ultraMaskedEdit70.Text.Trim() == ".." ||
+                ultraMaskedEdit70.Text.Trim() == string.Empty ||
                 this._csrIsOKVEDIskl == false)
             {
                 // Only the first matching record is removed, so at most one exclude entry goes per
@@ -42,9 +42,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 }
             }
 
-            if (ultraMaskedEdit57.Text.Trim() == ".  ." ||
-                ultraMaskedEdit57.Text.Trim() == ".." ||
-                ultraMaskedEdit57.Text.Trim() == string.Empty)
+            if (ultraMaskedEdit69.Text.Trim() == ".  ." ||
+                ultraMaskedEdit69.Text.Trim() == ".." ||
+                ultraMaskedEdit69.Text.Trim() == string.Empty)
             {
                 RecordOKVED record = ((TableOKVED)BaseTable).Find(o =>
                     o.IdTYPE.Value == 1 &&

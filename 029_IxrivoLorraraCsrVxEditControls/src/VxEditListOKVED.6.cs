@@ -13,7 +13,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
     /// </summary>
     public partial class VxEditListOKVED : VxEditListMultiList
     {
-        new private void SaveList()
+        /// <summary>showDubl: whether removed duplicates are reported (the timed save does not report them).</summary>
+        new private void SaveList(bool showDubl = true)
         {
             // With no items in listBox nothing is deleted or written, and no warning appears.
             if (listBox.Items.Count <= 0) return;
@@ -32,8 +33,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             if (IsOKVED2)
             {
                 //обработка основного окведа 2
-                if (ultraMaskedEdit57.Text != ".  ." && ultraMaskedEdit57.Text != "" &&
-                    ultraMaskedEdit57.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
+                if (ultraMaskedEdit69.Text != ".  ." && ultraMaskedEdit69.Text != "" &&
+                    ultraMaskedEdit69.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
                 {
 
                     // At most one main record per status is kept. An existing one is removed
@@ -52,7 +53,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     r1 = BaseTable.Append() as RecordOKVED;
                     r1.IdTYPE.Value = 1;
                     r1.IdStatus.Value = intAddOkved;
-                    r1.OKVED2.Value = ultraMaskedEdit57.Text;
+                    r1.OKVED2.Value = ultraMaskedEdit69.Text;
                     r1.Num.Value = 1;
                     // The text is non-empty here because the condition above rules out "".
                     if (r1.OKVED2.Value[r1.OKVED2.Value.Length - 1] == '.')
@@ -75,8 +76,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             {
 
 
-                if (ultraMaskedEdit57.Text != ".  ." && ultraMaskedEdit57.Text != "" &&
-                    ultraMaskedEdit57.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
+                if (ultraMaskedEdit69.Text != ".  ." && ultraMaskedEdit69.Text != "" &&
+                    ultraMaskedEdit69.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
                 {
 
                     RecordOKVED r1 =
@@ -90,7 +91,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     r1 = BaseTable.Append() as RecordOKVED;
                     r1.IdTYPE.Value = 1;
                     r1.IdStatus.Value = intAddOkved;
-                    r1.OKVED.Value = ultraMaskedEdit57.Text;
+                    r1.OKVED.Value = ultraMaskedEdit69.Text;
                     r1.Num.Value = 1;
                     if (r1.OKVED.Value[r1.OKVED.Value.Length - 1] == '.')
                     {
@@ -112,8 +113,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             if (IsOKVED2)
             {
                 //обработка исключаемого окведа 2  
-                if (ultraMaskedEdit58.Text != ".  ." && ultraMaskedEdit58.Text != "" &&
-                    ultraMaskedEdit58.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
+                if (ultraMaskedEdit70.Text != ".  ." && ultraMaskedEdit70.Text != "" &&
+                    ultraMaskedEdit70.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
                 {
                     RecordOKVED r1 =
                         (BaseTable as TableOKVED).FindAll(o => o.IdTYPE.Value == 1 && o.IdStatus.Value == intIsklOkved)
@@ -125,7 +126,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     r1 = BaseTable.Append() as RecordOKVED;
                     r1.IdTYPE.Value = 1;
                     r1.IdStatus.Value = intIsklOkved;
-                    r1.OKVED2.Value = ultraMaskedEdit58.Text;
+                    r1.OKVED2.Value = ultraMaskedEdit70.Text;
                     r1.Num.Value = 2;
                     if (r1.OKVED2.Value[r1.OKVED2.Value.Length - 1] == '.')
                     {
@@ -146,8 +147,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             else
             {
                 //обработка исключаемого окведа
-                if (ultraMaskedEdit58.Text != ".  ." && ultraMaskedEdit58.Text != "" &&
-                    ultraMaskedEdit58.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
+                if (ultraMaskedEdit70.Text != ".  ." && ultraMaskedEdit70.Text != "" &&
+                    ultraMaskedEdit70.Text != "..") // стирает окведы равные вот такому .  . и две точки рядом
                 {
 
                     RecordOKVED r1 =
@@ -160,7 +161,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     r1 = BaseTable.Append() as RecordOKVED;
                     r1.IdTYPE.Value = 1;
                     r1.IdStatus.Value = intIsklOkved;
-                    r1.OKVED.Value = ultraMaskedEdit58.Text;
+                    r1.OKVED.Value = ultraMaskedEdit70.Text;
                     r1.Num.Value = 2;
                     if (r1.OKVED.Value[r1.OKVED.Value.Length - 1] == '.')
                     {
@@ -297,7 +298,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             #endregion
 
             // The warning is suppressed while VxEditDesign.InValidateTest is set.
-            if (HaveDubl && !VxEditDesign.InValidateTest)
+            if (HaveDubl && showDubl && !VxEditDesign.InValidateTest)
             {
                 MessageBox.Show(@"Внимание, на листе были удалены дубликаты ОКВЭД.");
             }

@@ -87,8 +87,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 							}
 					}
 				}
-				ultraMaskedEdit1_ValueChanged(ultraMaskedEdit57, null);
-				ultraMaskedEdit2_ValueChanged(ultraMaskedEdit58, null);
+				ultraMaskedEdit1_ValueChanged(ultraMaskedEdit69, null);
+				ultraMaskedEdit2_ValueChanged(ultraMaskedEdit70, null);
 
 				// Only non-empty mask editors are refreshed, so the related inputs show
 				// descriptions from the newly chosen edition.

@@ -126,8 +126,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 if (gVxod != null)
                 {
                     // Without an input service, the classifier version comes only from the record
-                    // version: 120 or above means the second version.
-                    IsOKVED2 = gVxod.VersionId.Value >= 120;
+                    // version: 120 or above means the second version; no version (0, no server
+                    // gave one) means the current, second one.
+                    IsOKVED2 = gVxod.VersionId.Value == 0 || gVxod.VersionId.Value >= 120;
                     checkBox1.Visible = false;
                 }
             }

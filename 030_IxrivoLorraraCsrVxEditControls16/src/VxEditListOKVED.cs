@@ -25,7 +25,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             // Clears the flag that a double click on the first field sets.
             IsDobav = false;
-            StringFieldSpr Okved = new StringFieldSpr(DescTableOKVED.OKVED2) { Value = ultraMaskedEdit.Text };
+            StringFieldSpr Okved = new StringFieldSpr(IsOKVED2 ? DescTableOKVED.OKVED2 : DescTableOKVED.OKVED) { Value = ultraMaskedEdit.Text };
             // The mask can leave up to two trailing dots, which are removed before the lookup. For
             // example, "62.01." becomes "62.01" and "01.." becomes "01".
             if (!string.IsNullOrEmpty(Okved.Value) && Okved.Value[Okved.Value.Length - 1] == '.') // точку в конце не показываем
@@ -37,8 +37,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 Okved.Value = Okved.Value.Remove(Okved.Value.Length - 1);
             }
 
-            // An empty field counts as valid. It gets a white background and no tooltip.
-            if ((CSRDict.SpOKVED2.Count(o => o.OKVED.Value == Okved.Value) == 0) && (Okved.Value != ""))
+            // An empty field counts as valid. It gets a white background and no tooltip. An old
+            // (ОКВЭД) code is checked by the field's own validation against SpOKVED.
+            if ((IsOKVED2 ? CSRDict.SpOKVED2.Count(o => o.OKVED.Value == Okved.Value) == 0
+                    : Okved.Validate(new List<ValidateError>(), "", false) == ValidateRes.Error) && (Okved.Value != ""))
             {
                 ((Control)sender).BackColor = ErrorEditColor(ValidateRes.Error);
                 _toolTip.SetToolTip(ultraMaskedEdit, @"Код ОКВЭД некорректен.");
@@ -51,9 +53,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     // If a code appears more than once, the tooltip shows the name of the last
                     // match.
                     var TmpRec2Name = (from o in CSRDict.SpOKVED2 where o.OKVED.Value == Okved.Value select o).LastOrDefault();
-                    if (TmpRec2Name != null)
+                    var TmpRecName = CSRDict.SpOKVED.FirstOrDefault(o => o.OKVED.Value == Okved.Value);
+                    if (IsOKVED2 && TmpRec2Name != null)
                     {
                         _toolTip.SetToolTip(ultraMaskedEdit, TmpRec2Name.Name.ToString());
+                    }
+                    else if (!IsOKVED2 && TmpRecName != null)
+                    {
+                        _toolTip.SetToolTip(ultraMaskedEdit, TmpRecName.NameP.ToString());
                     }
                 }
                 else
@@ -74,7 +81,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // A blank mask shows as dots or spaces and is accepted as an empty code.
             if (strOkved.Trim() == ".  ." || strOkved.Trim() == ".." || strOkved.Trim() == "")
                 return true;
-            StringFieldSpr Okved = new StringFieldSpr(DescTableOKVED.OKVED2) { Value = strOkved };
+            StringFieldSpr Okved = new StringFieldSpr(IsOKVED2 ? DescTableOKVED.OKVED2 : DescTableOKVED.OKVED) { Value = strOkved };
             if (!Okved.IsEmpty() && Okved.Value[Okved.Value.Length - 1] == '.') // точку в конце не показываем
             {
                 Okved.Value = Okved.Value.Remove(Okved.Value.Length - 1);
@@ -128,6 +135,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 {
                     c.Text = "";
                     c.BackColor = ErrorEditColor(ValidateRes.Ok);
+                    ((UltraMaskedEdit)c).Appearance.ForeColor = Color.Black;
                     _toolTip.SetToolTip(c, "");
                 }
             foreach (Control c in vxEditRecord5.Controls)
@@ -135,6 +143,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 {
                     c.Text = "";
                     c.BackColor = ErrorEditColor(ValidateRes.Ok);
+                    ((UltraMaskedEdit)c).Appearance.ForeColor = Color.Black;
                     _toolTip.SetToolTip(c, "");
                 }
             vxEditRecord4.BackColor = NormalBackColor;
@@ -154,7 +163,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 // устанавливаем флаг - больше не заходить сюда
                 _isFirstInicial = false;
             else
-                SaveList();
+                SaveList(true);
         }
 
        
@@ -264,22 +273,26 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         private void ShowMenu(string kod)
         {
             Menu1.Items.Clear();
-            var okvedRecords = GetListOkved2(kod);
+            // The old list (ОКВЭД) is walked by Kod through MenuItemSelectFromEgrul_Click, the
+            // current one (ОКВЭД2) by the code through MenuItemSelectFromEgrul_Click_2.
+            var okvedRecords = IsOKVED2 ? GetListOkved2(kod).Select(o => Tuple.Create(o.Name.Value, (object)o)).ToList()
+                : GetListOkved(kod).Select(o => Tuple.Create(o.Name.Value, (object)o)).ToList();
+            EventHandler click = IsOKVED2 ? (EventHandler)MenuItemSelectFromEgrul_Click_2 : MenuItemSelectFromEgrul_Click;
             // With an empty list no menu is shown, and the Ready and Cancel items are not added.
-            if (okvedRecords != null && okvedRecords.Count > 0)
+            if (okvedRecords.Count > 0)
             {
-                foreach (RecordSpOKVED2 okved in okvedRecords)
+                foreach (var okved in okvedRecords)
                 {
-                    var menuItem = Menu1.Items.Add(okved.Name.Value);
-                    menuItem.Tag = okved;
-                    menuItem.Click += MenuItemSelectFromEgrul_Click_2;
+                    var menuItem = Menu1.Items.Add(okved.Item1);
+                    menuItem.Tag = okved.Item2;
+                    menuItem.Click += click;
                 }
                 var addOkvedMenuItem = Menu1.Items.Add("Готово");
                 addOkvedMenuItem.Tag = strSelectItem;
-                addOkvedMenuItem.Click += MenuItemSelectFromEgrul_Click_2;
+                addOkvedMenuItem.Click += click;
                 var cancelMenuItem = Menu1.Items.Add("Отмена");
                 cancelMenuItem.Tag = strCancelItem;
-                cancelMenuItem.Click += MenuItemSelectFromEgrul_Click_2;
+                cancelMenuItem.Click += click;
                 // The menu opens below the field at its right edge, in the parent's coordinates.
                 Menu1.Show(_currentChangeControl.Parent, _currentChangeControl.Right, _currentChangeControl.Height + _currentChangeControl.Top);
             }
@@ -340,13 +353,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         private void VxEditListOKVED_Panel_Leave(object sender, EventArgs e)
         {
-            SaveList();
+            SaveList(true);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
         {
             // The timed save passes false, while leaving the control saves with true.
-            SaveList();
+            SaveList(false);
             timer1.Enabled = false;
         }
 

@@ -4,7 +4,7 @@
 //     <Object Id="50" Level="1" Name="Московская" Type="обл" Region="50" Guid="…" Kladr="…" Index="…"
 //             IfnsFl="…" IfnsTFl="…" IfnsUl="…" IfnsTUl="…" />       (codes optional; Actual="0": a historic record)
 //     <Object Id="5001" Parent="50" Level="3" Name="Одинцовский" Type="р-н" />
-//     <Object Id="9" Parent="…" Level="9" Number="1" Type="д." Number1="2" Type1="корп." Number2="" Type2="" />
+//     <Object Id="9" Parent="…" Level="9" Number="1" Type="д." Number1="2" Type1="корп." Number2="" Type2="" />  (absent Number1/2: "")
 //     <Soun Code="5032" Name="…" />                                  (the tax office dictionary)
 //   </Fias>
 // Level is the AddressLevel number.
@@ -46,7 +46,7 @@ namespace CommonTaxServices.Classifiers.FIAS
                 case AddressLevel.Region: p = new AddressRegionObject { RegionCode = A(x, "Region") }; break;
                 case AddressLevel.Stead: p = new SteadObject { Number = A(x, "Number") }; break;
                 case AddressLevel.Building:
-                    p = new HouseObject { Number = A(x, "Number"), ShortType = A(x, "Type"), NumberDop1 = A(x, "Number1"), ShortTypeDop1 = A(x, "Type1"), NumberDop2 = A(x, "Number2"), ShortTypeDop2 = A(x, "Type2") };
+                    p = new HouseObject { Number = A(x, "Number"), ShortType = A(x, "Type"), NumberDop1 = A(x, "Number1") ?? "", ShortTypeDop1 = A(x, "Type1"), NumberDop2 = A(x, "Number2") ?? "", ShortTypeDop2 = A(x, "Type2") };
                     break;
                 case AddressLevel.Flat: p = new FlatObject { Number = A(x, "Number"), ShortType = A(x, "Type") }; break;
                 case AddressLevel.Komnata: p = new RoomObject { Number = A(x, "Number"), ShortType = A(x, "Type") }; break;

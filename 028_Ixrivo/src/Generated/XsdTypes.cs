@@ -1,7 +1,8 @@
 // Schema types the code uses and no file holds (as xsd.exe would name them), written from their uses:
 // members and enum values are those the code reads and writes. The forms' XSDs are not in the repository, so
 // ФайлВерсФорм follows the XSD version SelectForm names for the form and ФайлДокументКНД holds the form's KND code
-// as far as known (to check against the XSDs when they come).
+// as far as known (to check against the XSDs when they come). Where callers name one code twice (ВидВыдач Item1/_1,
+// Пол Item1/Мужской), the second name is an alias of the first.
 using System.Xml.Serialization;
 namespace Export11001 {
     [XmlType(AnonymousType = true)] public enum ФайлВерсФорм { [XmlEnum("5.03")] Item503 }
@@ -15,7 +16,7 @@ namespace Export11001 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрПравУчХО { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвЛицБезДовСвФЛОгрДосСв { [XmlEnum("1")] Item1 }
-    [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвЛицБезДовСвФЛПол { [XmlEnum("1")] Item1, Мужской, Женский }
+    [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвЛицБезДовСвФЛПол { [XmlEnum("1")] Item1, [XmlEnum("2")] Женский, Мужской = Item1 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвЛицБезДовСвЮЛИнОгрДосСв { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвЛицБезДовСвЮЛОгрДосСв { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвПИФОгрДосСвУчр { [XmlEnum("1")] Item1 }
@@ -2215,7 +2216,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R {
     [XmlType(AnonymousType = true)] public enum ФИОПрТипПрИмя { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public enum ФИОПрТипПрОтчество { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public enum ФИОПрТипПрФамилия { [XmlEnum("1")] Item1 }
-    [XmlType(AnonymousType = true)] public enum ФайлДокументВидВыдач { [XmlEnum("1")] Item1, _1 }
+    [XmlType(AnonymousType = true)] public enum ФайлДокументВидВыдач { [XmlEnum("1")] Item1, _1 = Item1 }
 }
 namespace MinerChange {
     [XmlType(AnonymousType = true)] public partial class Файл {

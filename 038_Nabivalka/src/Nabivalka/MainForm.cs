@@ -100,7 +100,7 @@ namespace Nabivalka
 
         /// <summary>
         /// Открывает файл: сохранённое заявление (элемент GVxod) или XML заявления по формату ФНС (загрузчики
-        /// 028, для прежних версий форм — 027); вид регистрации берётся из справочника по коду формы КодСФРД.
+        /// 028; файл, который 028 не прочёл, — 027); вид регистрации берётся из справочника по коду формы КодСФРД.
         /// </summary>
         public void Open(string path)
         {
@@ -128,12 +128,11 @@ namespace Nabivalka
                 string err = "";
                 if (!SelectForm16.Sel(xml, ref g, ref err, Fias))
                 {
-                    if (err != "Форма не распознана")
-                        throw new ApplicationException(err);
+                    string err027 = "";
                     g = new CSRObjectGVxod();
                     g.VidReestr.Value = kind.VidReestr.Value;
-                    if (!Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.SelectForm.Sel(xml, ref g, ref err))
-                        throw new ApplicationException(err);
+                    if (!Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.SelectForm.Sel(xml, ref g, ref err027))
+                        throw new ApplicationException(err + Environment.NewLine + err027);
                 }
                 if (g.IdVidReg.IsEmpty()) g.IdVidReg.Value = kind.IdVidReg.Value;
             }
@@ -156,14 +155,16 @@ namespace Nabivalka
 
         /// <summary>
         /// Проверяет форму (SaveAndValidate) и пишет заявление: в формате ФНС, если для кода формы вида есть выгрузка
-        /// 028 (ExportNNNNN.Файл), иначе — сериализацией объекта. Возвращает текст ошибок ("" — сохранено).
+        /// 028 (ExportNNNNN_503.Файл — версия 5.03, которую читает загрузчик 028, где она есть, иначе ExportNNNNN.Файл),
+        /// иначе — сериализацией объекта. Возвращает текст ошибок ("" — сохранено).
         /// </summary>
         public string Save(string path)
         {
             string mes = EditForm.SaveAndValidate();
             if (mes != "") return mes;
             string code = Kind.KodDok.AsString;
-            var export = code.Length > 1 ? typeof(IxmlF).Assembly.GetType("Export" + code.Substring(1) + ".Файл") : null;
+            var export = code.Length > 1 ? typeof(IxmlF).Assembly.GetType("Export" + code.Substring(1) + "_503.Файл")
+                ?? typeof(IxmlF).Assembly.GetType("Export" + code.Substring(1) + ".Файл") : null;
             if (export != null && typeof(IxmlF).IsAssignableFrom(export))
             {
                 var file = (IxmlF)Activator.CreateInstance(export);

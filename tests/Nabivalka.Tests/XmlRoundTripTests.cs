@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using CommonTaxServices.Classifiers.FIAS;
+using Ixrivo.Lorrara.Csr.CsrObjects;
+using Ixrivo.Lorrara.Csr.VxEditControls16;
+using Nabivalka;
+using Xunit;
+
+/// <summary>Application XML files in the FNS format, written by hand: opened in MainForm, saved and opened again.</summary>
+public class XmlRoundTripTests
+{
+    static readonly string Dict = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SpVidReg.xml");
+    static readonly Encoding Win1251 = Encoding.GetEncoding(1251);
+
+    // the address registry: a building with no korpus or stroenie (no Number1/Number2)
+    const string Fias = "<Fias><Object Id='77' Level='1' Name='Москва' Type='г' Region='77' Kladr='7700000000000' IfnsFl='7701' IfnsTFl='7701' IfnsUl='7746' IfnsTUl='7746' />"
+        + "<Object Id='7701' Parent='77' Level='7' Name='Тверская' Type='ул' />"
+        + "<Object Id='770101' Parent='7701' Level='9' Number='1' Type='д.' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b5' /></Fias>";
+
+    const string Adr = "<Регион>77</Регион><ЭлУлДорСети Тип='ул' Наим='Тверская' /><Здание Тип='д.' Номер='1' />";
+
+    static string File(string body)
+    {
+        string path = Path.GetTempFileName();
+        System.IO.File.WriteAllText(path, "<?xml version='1.0' encoding='windows-1251'?>" + body, Win1251);
+        return path;
+    }
+
+    static MainForm Window()
+    {
+        VxEditDesign.InValidateTest = true;
+        foreach (var code in new[] { "62.01", "62.02" })
+        {
+            if (CSRDict.SpOKVED2.Any(r => r.OKVED.Value == code)) continue;
+            var r = CSRDict.SpOKVED2.AppendTyped();
+            r.OKVED.Value = code; r.Name.Value = "Разработка " + code; r.Razdel.Value = "J";
+            r.DtStart.Value = new DateTime(2014, 1, 1); r.DtEnd.Value = new DateTime(2099, 12, 31);
+        }
+        if (CSRDict.SpDUL.GetRecordByKey("21") == null) { var d = CSRDict.SpDUL.AppendTyped(); d.Id.Value = 21; d.Kod.Value = "21"; d.Name.Value = "Паспорт гражданина РФ"; }
+        if (CSRDict.SpOKSM.GetRecordByKey("643") == null) { var c = CSRDict.SpOKSM.AppendTyped(); c.Id.Value = 643; c.Kod.Value = "643"; c.Name.Value = "Россия"; }
+        string fias = Path.GetTempFileName();
+        System.IO.File.WriteAllText(fias, Fias);
+        return new MainForm(Dict) { Fias = new FiasFileProcessor(fias) };
+    }
+
+    [Fact]
+    public void SoleTraderApplication503OpensSavesAndReopens()
+    {
+        string inFile = File("<Файл ИдФайл='F1' ВерсПрог='1' ВерсФорм='5.03'><Документ КНД='1112501' КодСФРД='Р21001' ДатаДок='01.02.2024'>"
+            + "<СвИП ИННФЛ='500100732259' Пол='1'><ФИО><Фамилия>ПЕТРОВ</Фамилия><Имя>ПЁТР</Имя><Отчество>ПЕТРОВИЧ</Отчество></ФИО>"
+            + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' ОКСМ='643' />"
+            + "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' />"
+            + "<АдрМЖРФ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМЖРФ><E-mail>petrov@example.ru</E-mail></СвИП>"
+            + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД><ВидВыдач>1</ВидВыдач></Документ></Файл>");
+        string outFile = Path.GetTempFileName();
+        using (var w = Window())
+        {
+            w.Open(inFile);
+            Assert.Equal(1, w.GVxod.IdVidIssue.Value);
+            Assert.Equal("", w.Save(outFile));
+            w.Open(outFile);
+            var ip = w.GVxod.IP[0];
+            Assert.Equal(1, w.GVxod.IdVidIssue.Value);
+            Assert.Equal(1, ip.IPFL[0].IdSex.Value);
+            Assert.Equal(new[] { "62.01", "62.02" }, ip.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());
+        }
+    }
+}
