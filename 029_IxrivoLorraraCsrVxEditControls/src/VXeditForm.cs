@@ -471,6 +471,18 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             }
             return true;
         }
+        /// <summary>
+        /// A record a block of the form added and nothing was entered into: besides the object's kind and number (the
+        /// keys that link it) its fields are empty or default, and so are its records and the records of its tables.
+        /// </summary>
+        static bool Untouched(Record r, int lev = 0)
+        {
+            var keys = r as RecordRegObj;
+            return lev <= 20 && r.Fields.All(f => keys != null && (f == keys.Num || f == keys.IdVidObj) || f.IsEmpty() || f.IsDefault())
+                && r.Records.Values.All(s => Untouched(s, lev + 1))
+                && (!(r is CSRObject o) || o.Tables.Values.All(t => Enumerable.Range(0, t.RecordCount()).All(i => Untouched(t.GetRecord(i), lev + 1))));
+        }
+
         public override ValidateRes Validate(out string mes)
         {
             if (CSRSkipValidate)
@@ -557,8 +569,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                             mes += "Некорректный вид обьекта " + rr.IdVidObj.AsString + " в  " + rr.ObjName + " - " + rr.Description.Annotation;
                             tab.Value.RemoveAt(i);
                         }
-                        else if (rr.Num.IsEmpty() || (!rr.Used && (tab.Key == ul.RULObj.ObjName() || tab.Key == ul.IULObj.ObjName()
+                        else if (Untouched(rr))
+                        {
+                            // a record a block of the form added and nothing was entered into goes without a word
+                            tab.Value.RemoveAt(i);
+                        }
+                        else if ((rr.Num.IsEmpty() || (!rr.Used && (tab.Key == ul.RULObj.ObjName() || tab.Key == ul.IULObj.ObjName()
                             || tab.Key == ul.FLObj.ObjName() || tab.Key == ul.AdrObj.ObjName() || tab.Key == ul.ContactObj.ObjName())))
+                            // the entity's own contacts and addresses of kinds 703, 450, 580 are linked to no record (as the v16 forms' rule has it)
+                            && rr.IdVidObj.Value != 703 && rr.IdVidObj.Value != 450 && rr.IdVidObj.Value != 580)
                         {
                             mes += "Не привязанные данные в  " + rr.ObjName + " -" + rr.IdVidObj + "- " + rr.Description.Annotation;
                             tab.Value.RemoveAt(i);

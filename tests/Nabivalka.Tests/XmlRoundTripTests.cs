@@ -15,7 +15,7 @@ public class XmlRoundTripTests
     static readonly Encoding Win1251 = Encoding.GetEncoding(1251);
 
     // the address registry: a building with no korpus or stroenie (no Number1/Number2)
-    const string Fias = "<Fias><Object Id='77' Level='1' Name='Москва' Type='г' Region='77' Kladr='7700000000000' IfnsFl='7701' IfnsTFl='7701' IfnsUl='7746' IfnsTUl='7746' />"
+    const string Fias = "<Fias><Object Id='77' Level='1' Name='Москва' Type='г' Region='77' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b4' Kladr='7700000000000' IfnsFl='7701' IfnsTFl='7701' IfnsUl='7746' IfnsTUl='7746' />"
         + "<Object Id='7701' Parent='77' Level='7' Name='Тверская' Type='ул' />"
         + "<Object Id='770101' Parent='7701' Level='9' Number='1' Type='д.' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b5' /></Fias>";
 
@@ -65,6 +65,34 @@ public class XmlRoundTripTests
             Assert.Equal(1, w.GVxod.IdVidIssue.Value);
             Assert.Equal(1, ip.IPFL[0].IdSex.Value);
             Assert.Equal(new[] { "62.01", "62.02" }, ip.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());
+        }
+    }
+
+    [Fact]
+    public void CompanyApplicationOpensSavesAndReopens()
+    {
+        const string person = "<ФИО><Фамилия>ИВАНОВ</Фамилия><Имя>ИВАН</Имя><Отчество>ИВАНОВИЧ</Отчество></ФИО>"
+            + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' />";
+        const string dul = "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' />";
+        string inFile = File("<Файл ИдФайл='F2' ВерсПрог='1' ВерсФорм='5.03'><Документ КНД='1111501' КодСФРД='Р11001' ДатаДок='01.02.2024'>"
+            + "<СвЮЛ НаимЮЛПолн='ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"' НаимЮЛСокр='ООО \"РОМАШКА\"' ОКОПФ='12300'>"
+            + "<МНЮЛ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b4'><Регион>77</Регион></МНЮЛ><АдрМНЮЛ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМНЮЛ><E-mail>romashka@example.ru</E-mail>"
+            + "<СвУстКап КодВидКап='1' РазмерРуб='10000' />"
+            + "<УчрФЛ><СвФЛ ИННФЛ='500100732259'>" + person + "<СвГражд КодГражд='1' ОКСМ='643' />" + dul + "</СвФЛ><ДоляУстКап НоминСтоимРуб='10000' /></УчрФЛ>"
+            + "<СвЛицБезДов><СвФЛ ИННФЛ='500100732259' Пол='1' Должн='ГЕНЕРАЛЬНЫЙ ДИРЕКТОР'>" + person + "<СвГражд КодГражд='1' ОКСМ='643' />" + dul + "</СвФЛ></СвЛицБезДов>"
+            + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД></СвЮЛ>"
+            + "<Заявитель ВидЗаявит='1'><СвЗаяв ИННФЛ='500100732259'>" + person + dul + "</СвЗаяв><ВидВыдач>1</ВидВыдач>"
+            + "<Подпис ВидПодпис='1' ИННФЛ='772800001234' ДатаЗавер='01.02.2024' РегНомер='77/1-н/77-2024-1'><ФИОНотариус Фамилия='СИДОРОВ' Имя='СИДОР' Отчество='СИДОРОВИЧ' /></Подпис></Заявитель></Документ></Файл>");
+        string outFile = Path.GetTempFileName();
+        using (var w = Window())
+        {
+            w.Open(inFile);
+            Assert.Equal("", w.Save(outFile));
+            w.Open(outFile);
+            var ul = w.GVxod.UL[0];
+            Assert.Equal("romashka@example.ru", ul.ContactObj.Single(c => c.IdVidObj.Value == 703).Contact.EMail.Value);
+            Assert.Equal(1, ul.Dolgn.Single(d => d.IdVidObj.Value == 103).FLObj[0].FL.IdSex.Value);
+            Assert.Equal(new[] { "62.01", "62.02" }, ul.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());
         }
     }
 }
