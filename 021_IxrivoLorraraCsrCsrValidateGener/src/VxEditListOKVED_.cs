@@ -40,6 +40,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         /// <summary> Without exclusion the block of codes to exclude is hidden. </summary>
         [ValidatorProperty] public bool CSRIsOKVEDIskl { get { return _CSRIsOKVEDIskl; } set { SetControlProperty("CSRIsOKVEDIskl", value); _CSRIsOKVEDIskl = value; vxEditRecord3.IsVisible = value; } }
 
+        /// <summary> The table's rows are the codes of the sheets: the sheet binds no row of its own, so an empty table stays empty. </summary>
+        public override bool AfterSetGVxod() => Table != null || base.AfterSetGVxod();
         public override bool IsEmpty() => Table == null || Enumerable.Range(0, Table.RecordCount()).All(i => Table.GetRecord(i).IsEmpty());
         public override int ListCount() => _ListCount;
         public override IValidator AddList() { _ListCount++; return null; }

@@ -95,4 +95,36 @@ public class XmlRoundTripTests
             Assert.Equal(new[] { "62.01", "62.02" }, ul.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());
         }
     }
+
+    [Fact]
+    public void SoleTraderApplication501OpensThroughTheOlderImporter()
+    {
+        string inFile = File("<Файл ИдФайл='F3' ВерсПрог='1' ВерсФорм='5.01'><Документ КНД='1112501' КодСФРД='Р21001' ДатаДок='01.02.2011'>"
+            + "<СвИП ИННФЛ='500100732259' Пол='1'><ФИОРус Фамилия='ПЕТРОВ' Имя='ПЁТР' Отчество='ПЕТРОВИЧ' />"
+            + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' />"
+            + "<АдрМЖРФ КодРегион='77'><Улица Тип='УЛ' Наим='ТВЕРСКАЯ' /><Дом Тип='Д' Номер='1' /></АдрМЖРФ>"
+            + "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' /></СвИП>"
+            + "<СвОКВЭД ОснОКВЭД='72.20' /><СпВыдДок>1</СпВыдДок></Документ></Файл>");
+        using (var w = Window())
+        {
+            w.Open(inFile);
+            Assert.IsType<Ixrivo.Lorrara.Csr.VxEditFormsIP16.R21001>(w.EditForm);
+            Assert.Equal("ПЕТРОВ", w.GVxod.IP[0].IPFL[0].FamFL.Value);
+        }
+    }
+
+    [Fact]
+    public void NewSoleTraderChangeSaves()
+    {
+        string outFile = Path.GetTempFileName();
+        using (var w = Window())
+        {
+            w.New(CSRDict.SpVidReg.First(r => r.KodDok.AsString == "Р24001"));
+            var ip = w.GVxod.IP[0];
+            ip.OGRNIP.Value = "304500116000157"; ip.INN.Value = "500100732259";
+            ip.FamFL.Value = "ПЕТРОВ"; ip.NameFL.Value = "ПЁТР"; ip.OtchFL.Value = "ПЕТРОВИЧ";
+            Assert.Equal("", w.Save(outFile));
+            Assert.Contains("КодСФРД=\"Р24001\"", System.IO.File.ReadAllText(outFile, Win1251));
+        }
+    }
 }
