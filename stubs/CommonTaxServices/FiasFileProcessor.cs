@@ -4,7 +4,7 @@
 //     <Object Id="50" Level="1" Name="Московская" Type="обл" Region="50" Guid="…" Kladr="…" Index="…"
 //             IfnsFl="…" IfnsTFl="…" IfnsUl="…" IfnsTUl="…" />       (codes optional; Actual="0": a historic record)
 //     <Object Id="5001" Parent="50" Level="3" Name="Одинцовский" Type="р-н" />
-//     <Object Id="9" Parent="…" Level="9" Number="1" Type="д." Number1="2" Type1="корп." Number2="" Type2="" />  (absent Number1/2: "")
+//     <Object Id="9" Parent="…" Level="10" Number="1" Type="д." Number1="2" Type1="корп." Number2="" Type2="" />  (absent Number1/2: "")
 //     <Soun Code="5032" Name="…" />                                  (the tax office dictionary)
 //   </Fias>
 // Level is the AddressLevel number.

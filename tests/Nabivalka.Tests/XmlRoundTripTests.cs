@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using CommonTaxServices.Classifiers.FIAS;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
@@ -16,8 +17,8 @@ public class XmlRoundTripTests
 
     // the address registry: a building with no korpus or stroenie (no Number1/Number2)
     const string Fias = "<Fias><Object Id='77' Level='1' Name='Москва' Type='г' Region='77' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b4' Kladr='7700000000000' IfnsFl='7701' IfnsTFl='7701' IfnsUl='7746' IfnsTUl='7746' />"
-        + "<Object Id='7701' Parent='77' Level='7' Name='Тверская' Type='ул' />"
-        + "<Object Id='770101' Parent='7701' Level='9' Number='1' Type='д.' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b5' /></Fias>";
+        + "<Object Id='7701' Parent='77' Level='8' Name='Тверская' Type='ул' />"
+        + "<Object Id='770101' Parent='7701' Level='10' Number='1' Type='д.' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b5' /></Fias>";
 
     const string Adr = "<Регион>77</Регион><ЭлУлДорСети Тип='ул' Наим='Тверская' /><Здание Тип='д.' Номер='1' />";
 
@@ -38,11 +39,20 @@ public class XmlRoundTripTests
             r.OKVED.Value = code; r.Name.Value = "Разработка " + code; r.Razdel.Value = "J";
             r.DtStart.Value = new DateTime(2014, 1, 1); r.DtEnd.Value = new DateTime(2099, 12, 31);
         }
-        if (CSRDict.SpDUL.GetRecordByKey("21") == null) { var d = CSRDict.SpDUL.AppendTyped(); d.Id.Value = 21; d.Kod.Value = "21"; d.Name.Value = "Паспорт гражданина РФ"; }
-        if (CSRDict.SpOKSM.GetRecordByKey("643") == null) { var c = CSRDict.SpOKSM.AppendTyped(); c.Id.Value = 643; c.Kod.Value = "643"; c.Name.Value = "Россия"; }
         string fias = Path.GetTempFileName();
         System.IO.File.WriteAllText(fias, Fias);
         return new MainForm(Dict) { Fias = new FiasFileProcessor(fias) };
+    }
+
+    // the documents handed in, typed into the form's document list (FNS files don't carry them)
+    static void HandIn(Control c)
+    {
+        if (c is VxEditListDoc docs)
+        {
+            docs.AddList();
+            ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Заявление";
+        }
+        foreach (Control child in c.Controls) HandIn(child);
     }
 
     [Fact]
@@ -50,15 +60,16 @@ public class XmlRoundTripTests
     {
         string inFile = File("<Файл ИдФайл='F1' ВерсПрог='1' ВерсФорм='5.03'><Документ КНД='1112501' КодСФРД='Р21001' ДатаДок='01.02.2024'>"
             + "<СвИП ИННФЛ='500100732259' Пол='1'><ФИО><Фамилия>ПЕТРОВ</Фамилия><Имя>ПЁТР</Имя><Отчество>ПЕТРОВИЧ</Отчество></ФИО>"
-            + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' ОКСМ='643' />"
+            + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' />"
             + "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' />"
             + "<АдрМЖРФ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМЖРФ><E-mail>petrov@example.ru</E-mail></СвИП>"
-            + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД><ВидВыдач>1</ВидВыдач></Документ></Файл>");
+            + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД><E-mail>petrov@example.ru</E-mail><ВидВыдач>1</ВидВыдач></Документ></Файл>");
         string outFile = Path.GetTempFileName();
         using (var w = Window())
         {
             w.Open(inFile);
             Assert.Equal(1, w.GVxod.IdVidIssue.Value);
+            HandIn(w.EditForm);
             Assert.Equal("", w.Save(outFile));
             w.Open(outFile);
             var ip = w.GVxod.IP[0];
@@ -78,15 +89,16 @@ public class XmlRoundTripTests
             + "<СвЮЛ НаимЮЛПолн='ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"' НаимЮЛСокр='ООО \"РОМАШКА\"' ОКОПФ='12300'>"
             + "<МНЮЛ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b4'><Регион>77</Регион></МНЮЛ><АдрМНЮЛ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМНЮЛ><E-mail>romashka@example.ru</E-mail>"
             + "<СвУстКап КодВидКап='1' РазмерРуб='10000' />"
-            + "<УчрФЛ><СвФЛ ИННФЛ='500100732259'>" + person + "<СвГражд КодГражд='1' ОКСМ='643' />" + dul + "</СвФЛ><ДоляУстКап НоминСтоимРуб='10000' /></УчрФЛ>"
-            + "<СвЛицБезДов><СвФЛ ИННФЛ='500100732259' Пол='1' Должн='ГЕНЕРАЛЬНЫЙ ДИРЕКТОР'>" + person + "<СвГражд КодГражд='1' ОКСМ='643' />" + dul + "</СвФЛ></СвЛицБезДов>"
+            + "<УчрФЛ><СвФЛ ИННФЛ='500100732259'>" + person + "<СвГражд КодГражд='1' />" + dul + "</СвФЛ><ДоляУстКап НоминСтоимРуб='10000'><ДоляПроц>100</ДоляПроц></ДоляУстКап></УчрФЛ>"
+            + "<СвЛицБезДов><СвФЛ ИННФЛ='500100732259' Пол='1' Должн='ГЕНЕРАЛЬНЫЙ ДИРЕКТОР'>" + person + "<СвГражд КодГражд='1' />" + dul + "</СвФЛ></СвЛицБезДов>"
             + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД></СвЮЛ>"
-            + "<Заявитель ВидЗаявит='1'><СвЗаяв ИННФЛ='500100732259'>" + person + dul + "</СвЗаяв><ВидВыдач>1</ВидВыдач>"
-            + "<Подпис ВидПодпис='1' ИННФЛ='772800001234' ДатаЗавер='01.02.2024' РегНомер='77/1-н/77-2024-1'><ФИОНотариус Фамилия='СИДОРОВ' Имя='СИДОР' Отчество='СИДОРОВИЧ' /></Подпис></Заявитель></Документ></Файл>");
+            + "<Заявитель ВидЗаявит='1'><СвЗаяв ИННФЛ='500100732259'>" + person + dul + "</СвЗаяв><E-mail>ivanov@example.ru</E-mail><ВидВыдач>1</ВидВыдач>"
+            + "<Подпис ВидПодпис='1' ИННФЛ='772800001280' ДатаЗавер='01.02.2024' РегНомер='77/1-н/77-2024-1'><ФИОНотариус Фамилия='СИДОРОВ' Имя='СИДОР' Отчество='СИДОРОВИЧ' /></Подпис></Заявитель></Документ></Файл>");
         string outFile = Path.GetTempFileName();
         using (var w = Window())
         {
             w.Open(inFile);
+            HandIn(w.EditForm);
             Assert.Equal("", w.Save(outFile));
             w.Open(outFile);
             var ul = w.GVxod.UL[0];
@@ -123,6 +135,7 @@ public class XmlRoundTripTests
             var ip = w.GVxod.IP[0];
             ip.OGRNIP.Value = "304500116000157"; ip.INN.Value = "500100732259";
             ip.FamFL.Value = "ПЕТРОВ"; ip.NameFL.Value = "ПЁТР"; ip.OtchFL.Value = "ПЕТРОВИЧ";
+            HandIn(w.EditForm);
             Assert.Equal("", w.Save(outFile));
             Assert.Contains("КодСФРД=\"Р24001\"", System.IO.File.ReadAllText(outFile, Win1251));
         }
