@@ -32,6 +32,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             pCaption.Height = 124;
         }
 
+        /// <summary>The caption sets the caption panel's height (VxEditList); the list box and buttons go below it.</summary>
+        public override string CSRCaption
+        {
+            get { return base.CSRCaption; }
+            set { base.CSRCaption = value; int top = pCaption.Height; listBox.Top = bAddList.Top = top; bDeleteList.Top = top + 34; pCaption.Height = top + 88; }
+        }
+
         public delegate void AfterRecordAppendedEvent(object sender, Record record);
 
         /// <summary>Most lists allowed (0 - no limit).</summary>
@@ -92,7 +99,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             return Table == null ? 0 : Table.RecordCount();
         }
 
-        /// <summary>Rebuilds the list names and marks the shown record.</summary>
+        /// <summary>Rebuilds the list names and marks the shown record; the panel shows only with a record.</summary>
         protected void FillListBox()
         {
             _inFill = true;
@@ -107,6 +114,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 }
                 if (listBox.Items.Count == 0) listBox.Items.Add("Данные не заполнены");
                 else listBox.SelectedIndex = sel;
+                Panel.Visible = sel >= 0; // the designers hide the sheet's panel until a list is shown
                 bDeleteList.Enabled = CSRisEnabledButton && ListCount() > 0;
             }
             finally { _inFill = false; }
