@@ -32,6 +32,7 @@ public class XmlRoundTripTests
     static MainForm Window()
     {
         VxEditDesign.InValidateTest = true;
+        // the ОКВЭД2 codes the files name (the classifier does not ship; a SpOKVED2.xml beside the program would hold them)
         foreach (var code in new[] { "62.01", "62.02" })
         {
             if (CSRDict.SpOKVED2.Any(r => r.OKVED.Value == code)) continue;
