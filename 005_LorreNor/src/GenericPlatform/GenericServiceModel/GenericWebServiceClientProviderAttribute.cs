@@ -1,12 +1,13 @@
 using System;
+using LorreNor.Catalog;
 
 namespace LorreNor.GenericPlatform.GenericServiceModel
 {
 	/// <summary>
-	/// Помечает тип клиентского провайдера обобщенных веб-сервисов; каталог индексирует такие типы по имени.
+	/// Помечает тип клиентского провайдера обобщенных веб-сервисов; каталог индексирует такие типы (атрибут каталога) по имени.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-	public sealed class GenericWebServiceClientProviderAttribute : Attribute
+	public sealed class GenericWebServiceClientProviderAttribute : LogicalCatalogTypeAttribute
 	{
 		public GenericWebServiceClientProviderAttribute(string name)
 		{

@@ -1,12 +1,13 @@
 using System;
+using LorreNor.Catalog;
 
 namespace LorreNor.GenericPlatform.GenericServiceModel
 {
 	/// <summary>
-	/// Помечает тип серверного провайдера обобщенных веб-сервисов; каталог индексирует такие типы по имени.
+	/// Помечает тип серверного провайдера обобщенных веб-сервисов; каталог индексирует такие типы (атрибут каталога) по имени.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-	public sealed class GenericWebServiceServerProviderAttribute : Attribute
+	public sealed class GenericWebServiceServerProviderAttribute : LogicalCatalogTypeAttribute
 	{
 		public GenericWebServiceServerProviderAttribute(string name, WebServiceServerProviderUsageScope providerUsageScope)
 		{
