@@ -6,6 +6,7 @@ namespace LorreNor.GenericPlatform.Automation
 	/// </summary>
 	internal interface IScriptEnginePluginService
 	{
+		void ExecuteCommand(ScriptCommandCallContext callContext);
 		ScriptExecutionResult ExecuteScript(string callerAddress, string scriptLanguage, string scriptText, ScriptNamedParameters namedParameters, ScriptExecutionStack executionStack);
 		/// <summary>
 		/// Runs one function of a module by key and returns its raw result object.

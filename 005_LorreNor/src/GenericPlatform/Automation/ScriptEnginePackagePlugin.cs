@@ -91,5 +91,35 @@ namespace LorreNor.GenericPlatform.Automation
 				return result;
 			}
 		}
+
+		/// <summary>
+		/// Runs the command of the call context in this plugin's sandbox: its container is created in a temporary environment
+		/// of the sandbox, the arguments are taken from the script's execution stack (the last one on top) and a command's
+		/// result is pushed back onto it; the command's changes of the named parameters stay in the call context.
+		/// </summary>
+		public void ExecuteCommand(ScriptCommandCallContext callContext)
+		{
+			ScriptCommandMetadata commandMetadata = callContext.CommandMetadata;
+			string callerAddress = (string)commandMetadata.CommandsContainerAddress;
+			SandboxCallStackItem call = new SandboxCallStackItem(callerAddress);
+			using(ScenarioContext scenarioContext = new ScenarioContext(this.GetType().Name + "-ExecuteCommand[" + callerAddress + "]-" + System.Guid.NewGuid().ToString(), this))
+			{
+				SandboxTemporaryEnvironment temporaryEnvironment = this.CreateTemporaryEnvironment(scenarioContext, call);
+				IScriptEngineSanboxService sandboxedEngine = (IScriptEngineSanboxService)scriptEngineService.CreateSanboxService(temporaryEnvironment);
+				using(ScriptCommandContainerInstance container = sandboxedEngine.CreateScriptCommandContainerProxy(commandMetadata.ContainerMetadata))
+				{
+					object[] arguments = new object[commandMetadata.GetParameters().Length];
+					for(int i = arguments.Length - 1; i >= 0; i--)
+					{
+						arguments[i] = callContext.ExecutionStack.Pop().ParameterValue;
+					}
+					object result = commandMetadata.BindInvoke(container.ContainerInstance, arguments);
+					if(commandMetadata.MethodInfo.ReturnType != typeof(void))
+					{
+						callContext.ExecutionStack.Push(ScriptValueContainer.Create(result, commandMetadata.MethodInfo.ReturnType));
+					}
+				}
+			}
+		}
 	}
 }
