@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using CorLib.GenericWebServices;
 using LorreNor.GenericPlatform;
+using LorreNor.GenericPlatform.GenericServiceModel;
 
 namespace LorreNor.DocumentFlow
 {
@@ -28,12 +29,17 @@ namespace LorreNor.DocumentFlow
         bool TryGetDocumentToken(DocumentRecordNumber recordNumber, out DocumentToken token);
     }
 
-    /// <summary>Веб-сервис доступа к файлам вложений документооборота.</summary>
-    [GenericContract]
+    /// <summary>
+    /// Веб-сервис доступа к файлам вложений документооборота (его реализация помечена [GenericWebService], поэтому контракт —
+    /// контракт обобщенного веб-сервиса): GET DocumentFlowAttach/attach?token=..., POST DocumentFlowAttach/discovery-token (тело — JSON описателя вложения).
+    /// </summary>
+    [GenericContract, GenericWebServiceContract(Name = "DocumentFlowAttach", Version = "1.0")]
     public interface IDocumentFlowAttachWebService
     {
+        [WebOperation("GET", "attach?token={token}")]
         Stream DownloadAttach(string token);
 
+        [WebOperation("POST", "discovery-token")]
         TokenPair CreateDiscoveryToken(AttachToken token);
     }
 }

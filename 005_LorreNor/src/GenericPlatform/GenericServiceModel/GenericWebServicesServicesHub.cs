@@ -22,6 +22,8 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 			HostContainer = new GenericWebServiceHostContainer(this);
 			this.genericServicesHub.RegisterExternalService<IGenericWebServiceHostContainer>(HostContainer);
 			this.genericServicesHub.RegisterExternalService<IGenericWebServiceClientDispatcherFactory>(HostContainer);
+			// The catalog's [GenericWebService] services, served through the unified communications server provider.
+			RegisterService<IGenericWebRequestHandlerService>(new GenericWebRequestHandlerService(this));
 
 			// Discovery catalog workers are created only when a catalog configuration is supplied;
 			// the plain web service worker is always registered.
