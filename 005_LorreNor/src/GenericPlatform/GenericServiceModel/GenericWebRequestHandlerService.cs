@@ -129,7 +129,14 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 				Method = method;
 				Attribute = attribute;
 				Template = template;
+				// "key={variable}" pairs of the template's query
+				var query = attribute.UriTemplate.IndexOf('?');
+				QueryKeys = (query < 0 ? new string[0] : attribute.UriTemplate.Substring(query + 1).Split('&'))
+					.Select(p => p.Split('=')).Where(p => p.Length == 2 && p[1].StartsWith("{") && p[1].EndsWith("}"))
+					.ToDictionary(p => p[1].Trim('{', '}'), p => p[0], StringComparer.OrdinalIgnoreCase);
 			}
+
+			public Dictionary<string, string> QueryKeys { get; }
 
 			public MethodInfo Method { get; }
 			public WebOperationAttribute Attribute { get; }
@@ -194,7 +201,10 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 							arguments[i] = JsonConvert.DeserializeObject(reader.ReadToEnd(), type);
 						continue;
 					}
-					var text = UriTemplateMatch.BoundVariables[parameters[i].Name] ?? UriTemplateMatch.QueryParameters[parameters[i].Name];
+					// A query variable is read from the request's query by its key (Mono's template match cuts a value at its first '=').
+					var text = operation.QueryKeys.TryGetValue(parameters[i].Name, out var key)
+						? System.Web.HttpUtility.ParseQueryString(RequestUri.Query)[key]
+						: UriTemplateMatch.BoundVariables[parameters[i].Name];
 					arguments[i] = text == null ? null : type == typeof(string) ? text : Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				return arguments;
