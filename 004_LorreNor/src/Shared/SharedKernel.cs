@@ -59,8 +59,9 @@ namespace LorreNor.Shared
 		IServiceCollection CreateChildServiceCollection();
 	}
 
-	/// <summary>Forwards every member to the wrapped <see cref="IServiceCollection"/>; derived adapters add to it.</summary>
-	public class ServiceCollectionAdapter : IServiceCollection, IServiceProvider
+	/// <summary>Forwards every member to the wrapped <see cref="IServiceCollection"/> (with the exports of an environment's
+	/// collection, which environments built on it take); derived adapters add to it.</summary>
+	public class ServiceCollectionAdapter : IServiceCollection, IServiceProvider, CompositeEnvironment.IExportLocator
 	{
 		private readonly IServiceCollection inner;
 		public ServiceCollectionAdapter(IServiceCollection serviceCollection)
@@ -89,6 +90,12 @@ namespace LorreNor.Shared
 		public object Resolve(Type serviceType) { return inner.Resolve(serviceType); }
 		public TService Resolve<TService>() { return inner.Resolve<TService>(); }
 		object IServiceProvider.GetService(Type serviceType) { object s; return inner.TryGet(serviceType, out s) ? s : null; }
+		System.Collections.Generic.IEnumerable<System.ComponentModel.Composition.Primitives.Export> CompositeEnvironment.IExportLocator.GetExports(System.ComponentModel.Composition.Primitives.ImportDefinition definition)
+		{
+			var locator = inner as CompositeEnvironment.IExportLocator;
+			if (locator == null) throw new InvalidOperationException("Коллекция сервисов [" + inner.GetType().FullName + "] не является коллекцией сервисов среды.");
+			return locator.GetExports(definition);
+		}
 	}
 
 	/// <summary>Creates and builds up objects by type name or type.</summary>

@@ -53,7 +53,10 @@ namespace LorreNor.GenericPlatform.Automation
 			var response = new ScriptTransportResponse(nps.ToArray(), ps.ToArray());
 			var body = new MemoryStream();
 			using (var writer = new JsonTextWriter(new StreamWriter(body)) { CloseOutput = false })
+			{
 				HttpInvoker.CreateJsonSerializer().Serialize(writer, response, typeof(ScriptTransportResponse));
+				writer.Flush();
+			}
 			var result = new MemoryStream();
 			result.Write(BitConverter.GetBytes((int)body.Length), 0, 4);
 			body.Position = 0;
