@@ -136,6 +136,10 @@ namespace LorreNor.Host.Tests
 
         public void Unload() => host.Dispose();
 
+        /// <summary>Runs the job of another probe (a MarshalByRefObject with Job(object engine, string job)) in the host's domain.</summary>
+        public string Run(Type probe, string job) => (string)probe.GetMethod("Job").Invoke(setup.HostDomain.CreateInstanceAndUnwrap(probe.Assembly.FullName, probe.FullName),
+            new object[] { ((HostEngineFactory.HostProxy)host).HostEngineService, job });
+
         public string Run(string job)
         {
             var probe = (Runner)setup.HostDomain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
