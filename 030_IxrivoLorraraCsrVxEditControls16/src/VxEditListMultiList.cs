@@ -77,7 +77,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         public override void SelectList(int index)
         {
-            if (index >= 0 && index < listBox.Items.Count && listBox.SelectedIndex != index) listBox.SelectedIndex = index;
+            if (index < 0 || index >= listBox.Items.Count) return;
+            if (listBox.SelectedIndex != index) listBox.SelectedIndex = index;
+            Panel.Visible = true; // the designers hide the sheet's panel until a list is shown
         }
 
         public virtual void listBox_SelectedIndexChanged(object sender, EventArgs e)

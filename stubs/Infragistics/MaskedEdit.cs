@@ -33,7 +33,8 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public Appearance Appearance { get => appearance.Get(); set => appearance.Set(value); }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public EditAsType EditAs { get; set; }
-        /// <summary>Whether <see cref="Text"/> keeps the mask's literals (Raw: only the characters typed).</summary>
+        /// <summary>Whether <see cref="Text"/> keeps all the mask's literals, also around places left empty
+        /// (an empty "99\.99\.99" reads ".."), or (Raw) only the characters typed.</summary>
         public MaskMode DataMode { get; set; } = MaskMode.IncludeLiterals;
         public char PromptChar { get; set; } = '_';
         /// <summary>False: a typed character replaces the one after the caret.</summary>
@@ -59,7 +60,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
         public override string Text
         {
-            get => DataMode == MaskMode.Raw && !numeric ? DataText(base.Text) : base.Text;
+            get => numeric ? base.Text : DataMode == MaskMode.Raw ? DataText(base.Text) : Format(DataText(base.Text), true);
             set => SetShown(Format(DataText(value ?? "")));
         }
 
@@ -138,13 +139,13 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             return frac ? ip + "." + fp : ip.ToString();
         }
 
-        /// <summary>The data characters laid into the mask: literals appear up to the last filled place.</summary>
-        string Format(string data)
+        /// <summary>The data characters laid into the mask: literals appear up to the last filled place (all of them).</summary>
+        string Format(string data, bool allLiterals = false)
         {
             if (inputMask.Length == 0 || numeric) return data;
             var sb = new StringBuilder(); int next = 0;
-            for (int pos = 0; pos < slots.Count && next < data.Length; pos++)
-                sb.Append(slots[pos] == '\0' ? literals[pos] : data[next++]);
+            for (int pos = 0; pos < slots.Count && (next < data.Length || allLiterals); pos++)
+                if (slots[pos] == '\0') sb.Append(literals[pos]); else if (next < data.Length) sb.Append(data[next++]);
             return sb.ToString();
         }
 

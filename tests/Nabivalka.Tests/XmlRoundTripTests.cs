@@ -56,15 +56,18 @@ public class XmlRoundTripTests
         foreach (Control child in c.Controls) HandIn(child);
     }
 
+    // a Р21001 5.03 with its person, FIAS address and ОКВЭД codes
+    static readonly string SoleTrader503 = "<Файл ИдФайл='F1' ВерсПрог='1' ВерсФорм='5.03'><Документ КНД='1112501' КодСФРД='Р21001' ДатаДок='01.02.2024'>"
+        + "<СвИП ИННФЛ='500100732259' Пол='1'><ФИО><Фамилия>ПЕТРОВ</Фамилия><Имя>ПЁТР</Имя><Отчество>ПЕТРОВИЧ</Отчество></ФИО>"
+        + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' />"
+        + "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' />"
+        + "<АдрМЖРФ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМЖРФ><E-mail>petrov@example.ru</E-mail></СвИП>"
+        + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД><E-mail>petrov@example.ru</E-mail><ВидВыдач>1</ВидВыдач></Документ></Файл>";
+
     [Fact]
     public void SoleTraderApplication503OpensSavesAndReopens()
     {
-        string inFile = File("<Файл ИдФайл='F1' ВерсПрог='1' ВерсФорм='5.03'><Документ КНД='1112501' КодСФРД='Р21001' ДатаДок='01.02.2024'>"
-            + "<СвИП ИННФЛ='500100732259' Пол='1'><ФИО><Фамилия>ПЕТРОВ</Фамилия><Имя>ПЁТР</Имя><Отчество>ПЕТРОВИЧ</Отчество></ФИО>"
-            + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' />"
-            + "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' />"
-            + "<АдрМЖРФ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМЖРФ><E-mail>petrov@example.ru</E-mail></СвИП>"
-            + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД><E-mail>petrov@example.ru</E-mail><ВидВыдач>1</ВидВыдач></Документ></Файл>");
+        string inFile = File(SoleTrader503);
         string outFile = Path.GetTempFileName();
         using (var w = Window())
         {
@@ -77,6 +80,19 @@ public class XmlRoundTripTests
             Assert.Equal(1, w.GVxod.IdVidIssue.Value);
             Assert.Equal(1, ip.IPFL[0].IdSex.Value);
             Assert.Equal(new[] { "62.01", "62.02" }, ip.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());
+        }
+    }
+
+    [Fact]
+    public void OpenedApplicationShowsItsOkvedSheetAndSaves()
+    {
+        using (var w = Window())
+        {
+            w.Open(File(SoleTrader503));
+            var form = (VxEditForm)w.EditForm;
+            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.Text == "Лист А");
+            HandIn(form);
+            Assert.Equal("", w.Save(Path.GetTempFileName()));
         }
     }
 
