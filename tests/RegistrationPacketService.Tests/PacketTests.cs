@@ -5,6 +5,7 @@ using System.Security.Cryptography.Pkcs;
 using System.Text;
 using ICSharpCode.SharpZipLib.Zip;
 using Ixrivo.Csr;
+using Ixrivo.Lorrara.Csr.SharedTypes.BLL.OnLineRegistration;
 using RegistrationPacketService;
 using SfoRegULIPLib;
 using Xunit;
@@ -74,5 +75,47 @@ public class PacketTests
         Assert.Equal("Не приложен устав ЮЛ", error);
         packet.PacketInfo.AppType = RegAppType.ChangeUL;
         Assert.True(packet.CheckPacket(out error), error);
+    }
+
+    [Fact]
+    public void PacketInventoriesAreReadByTheOnlineRegistration()
+    {
+        var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        try
+        {
+            var cert = TestCertificate.Person();
+            var application = Path.Combine(dir, "zayav.xml");
+            File.WriteAllText(application, "<Заявление/>", Encoding.GetEncoding(1251));
+            // A packet made and saved as 037's callers do; its inventory as the zip holds it.
+            string Inventory(PacketBase packet, string kodDok, string docRegCode, string email)
+            {
+                packet.VerPrg = "tests"; packet.ReceiverIdentifier = "7746"; packet.PacketPath = ""; packet.PacketName = Path.Combine(dir, Guid.NewGuid() + ".zip");
+                packet.PacketInfo = new RegistrationPacket { KodDok = kodDok, NaimP = "ООО Ромашка", AppType = RegAppType.ChangeUL, VidIssue = VidIssueType.Personally };
+                packet.PacketInfo.Declarants.Add(new DeclarantType { Fam = "Иванов", Nam = "Иван", INN = "771234567890", Email = email });
+                Assert.True(packet.Init(out var error), error);
+                packet.Sha1 = cert.Thumbprint;
+                packet.regULIPKey = new RegULIPKey(cert) { SignRole = SIGN_ROLE_TYPES.SIGN_ROLE_TYPE_APPLICANT };
+                Assert.True(packet.AddSign(packet.AddDoc(application, RegDocumentType.ЗаявлениеИП, docRegCode), cert.Thumbprint, true, out error), error);
+                Assert.True(packet.Save(out error), error);
+                using (var zip = new ZipFile(packet.PacketName))
+                    return Encoding.GetEncoding(1251).GetString(Read(zip, zip.Cast<ZipEntry>().Single(e => e.Name.StartsWith("07_") && e.Name.EndsWith(".xml"))));
+            }
+
+            var ip = new InventoryIp();
+            var xml = Inventory(new PacketIP(), "Р21001", "011011", "ip@mail.ru");
+            ip.Validate(xml);
+            ip.Load(xml);
+            Assert.Equal("ip@mail.ru", ip.SoleProprietor.Email);
+            var ul = new InventoryUl();
+            xml = Inventory(new PacketUL(), "Р14001", "010040", "ul@mail.ru");
+            ul.Validate(xml);
+            ul.Load(xml);
+            Assert.Equal("ul@mail.ru", ul.ApplicantsInfo.Single().Email);
+            Assert.Equal("Иванов", ul.DocumentsInfo.Single().SignatureUlInfo.Fio.LastName);
+            // A declarant without an e-mail: the attribute is left out, not written empty.
+            Assert.DoesNotContain("E-mail", Inventory(new PacketIP(), "Р21001", "011011", ""));
+        }
+        finally { Directory.Delete(dir, true); }
     }
 }

@@ -27,7 +27,7 @@ namespace OP_REGIP_2_702_02_09_03_01
     {
         [XmlAttribute] public string ИННФЛ { get; set; }
         [XmlAttribute] public string ОГРНИП { get; set; }
-        [XmlAttribute] public string Email { get; set; }
+        [XmlAttribute("E-mail")] public string Email { get; set; }
         public ФИОТип ФИО { get; set; }
     }
 

@@ -34,7 +34,7 @@ namespace OP_REGUL_2_702_01_09_02_01
     public class ФайлСвЗаявит
     {
         [XmlAttribute] public string ИННФЛ { get; set; }
-        [XmlAttribute] public string Email { get; set; }
+        [XmlAttribute("E-mail")] public string Email { get; set; }
         public ФИОТип ФИО { get; set; }
     }
 

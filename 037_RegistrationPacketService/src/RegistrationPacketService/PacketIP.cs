@@ -152,7 +152,11 @@ namespace RegistrationPacketService
       {
         file.СвИП.ОГРНИП = PacketInfo.OGRN;
       }
-      file.СвИП.Email = PacketInfo.Declarants[0].Email;
+      // A blank e-mail leaves Email null, so the attribute is omitted.
+      if (!string.IsNullOrWhiteSpace(PacketInfo.Declarants[0].Email))
+      {
+        file.СвИП.Email = PacketInfo.Declarants[0].Email;
+      }
       file.СвИП.ФИО = new ФИОТип();
       file.СвИП.ФИО.Фамилия = PacketInfo.Declarants[0].Fam;
       file.СвИП.ФИО.Имя = PacketInfo.Declarants[0].Nam;

@@ -148,13 +148,16 @@ namespace RegistrationPacketService
       foreach (var declarant in PacketInfo.Declarants)
       {
         file.СвЗаявит[i] = new ФайлСвЗаявит();
-        // INN and patronymic are set only when non-blank; Email, surname and name are copied as
+        // INN, Email and patronymic are set only when non-blank; surname and name are copied as
         // they are.
         if (!string.IsNullOrWhiteSpace(declarant.INN))
         {
           file.СвЗаявит[i].ИННФЛ = declarant.INN;
         }
-        file.СвЗаявит[i].Email = declarant.Email;
+        if (!string.IsNullOrWhiteSpace(declarant.Email))
+        {
+          file.СвЗаявит[i].Email = declarant.Email;
+        }
         file.СвЗаявит[i].ФИО = new ФИОТип();
         file.СвЗаявит[i].ФИО.Фамилия = declarant.Fam;
         file.СвЗаявит[i].ФИО.Имя = declarant.Nam;
