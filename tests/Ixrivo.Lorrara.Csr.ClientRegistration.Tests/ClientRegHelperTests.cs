@@ -33,6 +33,22 @@ public class ClientRegHelperTests
     }
 
     [Fact]
+    public void P21001NeedsTheIdentityDocumentOnlyFromAForeignSigner()
+    {
+        var application = App("Р21001");
+        var package = (PackageIp)ClientRegHelper.CreatePackage(application);
+        var docs = ClientRegHelper.GetDocList(application);
+        package.Documents.Add(new DocumentIp { CodeSvdreg = docs[0].КодСВДРЕГ });
+        ClientRegHelper.ValidatePackage(package, application, new Sign(TestCertificate.Person()));
+
+        var foreign = new Sign(TestCertificate.Create(TestCertificate.CN, "Jan Kowalski", TestCertificate.C, "PL"));
+        Assert.Equal("Не указан ни один из обязательных документов: Документ, удостоверяющий личность",
+            Assert.Throws<Exception>(() => ClientRegHelper.ValidatePackage(package, application, foreign)).Message);
+        package.Documents.Add(new DocumentIp { CodeSvdreg = "022011" });
+        ClientRegHelper.ValidatePackage(package, application, foreign);
+    }
+
+    [Fact]
     public void FileChecksRefuseMissingFilesAndUnfitTiff()
     {
         var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
