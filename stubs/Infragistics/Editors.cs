@@ -90,7 +90,22 @@ namespace Infragistics.Win.UltraWinEditors
         public bool ReadOnly { get; set; }
         protected override void OnKeyPress(KeyPressEventArgs e) { if (ReadOnly) e.Handled = true; else base.OnKeyPress(e); }
         protected override void OnKeyDown(KeyEventArgs e) { if (ReadOnly) e.Handled = e.SuppressKeyPress = true; else base.OnKeyDown(e); }
-        protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); if (ReadOnly) BeginInvoke((Action)(() => DroppedDown = false)); }
+        bool opening;
+        /// <summary>True while the list is open, and while the user opens an empty one (then the control is painted
+        /// dropped down, as the real control drops an empty list; WinForms' combo box does not open it).</summary>
+        public new bool DroppedDown { get => opening || base.DroppedDown; set => base.DroppedDown = value; }
+        protected override void OnDropDown(EventArgs e)
+        {
+            base.OnDropDown(e);
+            if (ReadOnly) BeginInvoke((Action)(() => DroppedDown = false));
+            else if (base.Items.Count == 0)
+                BeginInvoke((Action)(() =>
+                {
+                    opening = true;
+                    try { using (var g = CreateGraphics()) OnPaint(new PaintEventArgs(g, ClientRectangle)); }
+                    finally { opening = false; }
+                }));
+        }
         /// <summary>True while the user works in the edit (it has the focus), false while code sets it.</summary>
         public bool IsInEditMode => ContainsFocus;
         public event EventHandler SelectionChanged;

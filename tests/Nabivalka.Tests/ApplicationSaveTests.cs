@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -109,24 +108,38 @@ public class ApplicationSaveTests
         }
     }
 
-    [Fact]
-    public void AddressTypedInAFormIsLookedUpInTheFiasRegistry()
+    // picks the entry of an address element (region, street, building) from the list it loads, as the user does
+    static void Pick(Control block, string element, string text)
     {
-        var settings = (SettingsBase)typeof(MainForm).Assembly.GetType("Nabivalka.Properties.Settings").GetProperty("Default").GetValue(null);
-        settings["FiasData"] = "fias.xml";
-        try
+        var e = (AddressElementCombo)block.Controls.Find(element, true)[0];
+        e.LoadAddressParts();
+        var combo = e.Controls.Find("Combo", true).OfType<UltraComboEditor>().First();
+        combo.SelectedItem = combo.Items.First(i => i.DisplayText == text);
+    }
+
+    // With the program's defaults (the FIAS file shipped beside it) a new Р11001's address blocks list the registry.
+    [Fact]
+    public void NewApplicationsAddressIsPickedFromTheShippedRegistry()
+    {
+        using (var w = new MainForm(Dict))
         {
-            using (var w = new MainForm(Dict))
-            {
-                w.New(Kind(100001)); // Р11001: the legal entity's place of location
-                var mn = w.EditForm.Controls.Find("vxEditAdrFiasMN1", true).OfType<VxEditAdrFias2MN>().First();
-                var region = (AddressElementCombo)mn.Controls.Find("fiasRegion1", true)[0];
-                region.LoadAddressParts();
-                var combo = region.Controls.Find("Combo", true).OfType<UltraComboEditor>().First();
-                combo.SelectedItem = combo.Items.First(i => i.DisplayText == "Московская обл");
-                Assert.Equal(50, w.GVxod.UL[0].AdrMN[0].Adr.IdObject.Value);
-            }
+            w.New(Kind(100001)); // Р11001: the legal entity's place of location and address
+            Pick(w.EditForm.Controls.Find("vxEditAdrFiasMN1", true).OfType<VxEditAdrFias2MN>().First(), "fiasRegion1", "Москва г");
+            var block = w.EditForm.Controls.Find("vxEditAdrFias1", true).OfType<VxEditAdrFias2>().First();
+            Pick(block, "fiasRegion1", "Москва г");
+            Pick(block, "Street", "Тверская ул");
+            Pick(block, "House", "д. 13");
+            var ul = w.GVxod.UL[0];
+            Assert.Equal(77, ul.AdrMN[0].Adr.IdObject.Value);
+            var adr = ul.Adr[0];
+            Assert.Equal(770102, adr.Adr.IdObject.Value);
+            Assert.Equal("Тверская", adr.Adr.Street.Value);
+            Assert.Equal("13", adr.Adr.Dom.Value);
+            Assert.Equal("125032", adr.Adr.Indeks.Value);
+            Assert.Equal("7710", adr.SOUN.Value);
+            string mes = w.Save(Path.GetTempFileName());
+            Assert.DoesNotContain("Адрес юридического лица", mes);
+            Assert.DoesNotContain("Место нахождения ЮЛ", mes);
         }
-        finally { settings["FiasData"] = ""; }
     }
 }

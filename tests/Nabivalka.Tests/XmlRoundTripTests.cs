@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using CommonTaxServices.Classifiers.FIAS;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
 using Nabivalka;
@@ -15,12 +14,9 @@ public class XmlRoundTripTests
     static readonly string Dict = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SpVidReg.xml");
     static readonly Encoding Win1251 = Encoding.GetEncoding(1251);
 
-    // the address registry: a building with no korpus or stroenie (no Number1/Number2)
-    const string Fias = "<Fias><Object Id='77' Level='1' Name='Москва' Type='г' Region='77' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b4' Kladr='7700000000000' IfnsFl='7701' IfnsTFl='7701' IfnsUl='7746' IfnsTUl='7746' />"
-        + "<Object Id='7701' Parent='77' Level='8' Name='Тверская' Type='ул' />"
-        + "<Object Id='770101' Parent='7701' Level='10' Number='1' Type='д.' Guid='0c5b2444-70a0-4932-980c-b4dc0d3f02b5' /></Fias>";
-
-    const string Adr = "<Регион>77</Регион><ЭлУлДорСети Тип='ул' Наим='Тверская' /><Здание Тип='д.' Номер='1' />";
+    // an address in the FIAS file shipped beside the program (Москва, Тверская ул, д. 13) and its ids there
+    const string Adr = "<Регион>77</Регион><ЭлУлДорСети Тип='ул' Наим='Тверская' /><Здание Тип='д.' Номер='13' />";
+    const string Moscow = "00000000-0000-0000-0000-000000000077", Building = "00000000-0000-0000-0000-000000770102";
 
     static string File(string body)
     {
@@ -40,9 +36,7 @@ public class XmlRoundTripTests
             r.OKVED.Value = code; r.Name.Value = "Разработка " + code; r.Razdel.Value = "J";
             r.DtStart.Value = new DateTime(2014, 1, 1); r.DtEnd.Value = new DateTime(2099, 12, 31);
         }
-        string fias = Path.GetTempFileName();
-        System.IO.File.WriteAllText(fias, Fias);
-        return new MainForm(Dict) { Fias = new FiasFileProcessor(fias) };
+        return new MainForm(Dict);
     }
 
     // the documents handed in, typed into the form's document list (FNS files don't carry them)
@@ -61,7 +55,7 @@ public class XmlRoundTripTests
         + "<СвИП ИННФЛ='500100732259' Пол='1'><ФИО><Фамилия>ПЕТРОВ</Фамилия><Имя>ПЁТР</Имя><Отчество>ПЕТРОВИЧ</Отчество></ФИО>"
         + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' />"
         + "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' />"
-        + "<АдрМЖРФ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМЖРФ><E-mail>petrov@example.ru</E-mail></СвИП>"
+        + "<АдрМЖРФ ИдНом='" + Building + "'>" + Adr + "</АдрМЖРФ><E-mail>petrov@example.ru</E-mail></СвИП>"
         + "<КодОКВЭД ОснОКВЭД='62.01'><ДопОКВЭД>62.02</ДопОКВЭД></КодОКВЭД><E-mail>petrov@example.ru</E-mail><ВидВыдач>1</ВидВыдач></Документ></Файл>";
 
     [Fact]
@@ -79,6 +73,7 @@ public class XmlRoundTripTests
             var ip = w.GVxod.IP[0];
             Assert.Equal(1, w.GVxod.IdVidIssue.Value);
             Assert.Equal(1, ip.IPFL[0].IdSex.Value);
+            Assert.Equal(770102, ip.Adr[0].Adr.IdObject.Value); // the saved address found again in the shipped FIAS file
             Assert.Equal(new[] { "62.01", "62.02" }, ip.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());
         }
     }
@@ -104,7 +99,7 @@ public class XmlRoundTripTests
         const string dul = "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' />";
         string inFile = File("<Файл ИдФайл='F2' ВерсПрог='1' ВерсФорм='5.03'><Документ КНД='1111501' КодСФРД='Р11001' ДатаДок='01.02.2024'>"
             + "<СвЮЛ НаимЮЛПолн='ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"' НаимЮЛСокр='ООО \"РОМАШКА\"' ОКОПФ='12300'>"
-            + "<МНЮЛ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b4'><Регион>77</Регион></МНЮЛ><АдрМНЮЛ ИдНом='0c5b2444-70a0-4932-980c-b4dc0d3f02b5'>" + Adr + "</АдрМНЮЛ><E-mail>romashka@example.ru</E-mail>"
+            + "<МНЮЛ ИдНом='" + Moscow + "'><Регион>77</Регион></МНЮЛ><АдрМНЮЛ ИдНом='" + Building + "'>" + Adr + "</АдрМНЮЛ><E-mail>romashka@example.ru</E-mail>"
             + "<СвУстКап КодВидКап='1' РазмерРуб='10000' />"
             + "<УчрФЛ><СвФЛ ИННФЛ='500100732259'>" + person + "<СвГражд КодГражд='1' />" + dul + "</СвФЛ><ДоляУстКап НоминСтоимРуб='10000'><ДоляПроц>100</ДоляПроц></ДоляУстКап></УчрФЛ>"
             + "<СвЛицБезДов><СвФЛ ИННФЛ='500100732259' Пол='1' Должн='ГЕНЕРАЛЬНЫЙ ДИРЕКТОР'>" + person + "<СвГражд КодГражд='1' />" + dul + "</СвФЛ></СвЛицБезДов>"
@@ -131,7 +126,7 @@ public class XmlRoundTripTests
         string inFile = File("<Файл ИдФайл='F3' ВерсПрог='1' ВерсФорм='5.01'><Документ КНД='1112501' КодСФРД='Р21001' ДатаДок='01.02.2011'>"
             + "<СвИП ИННФЛ='500100732259' Пол='1'><ФИОРус Фамилия='ПЕТРОВ' Имя='ПЁТР' Отчество='ПЕТРОВИЧ' />"
             + "<СвРожд ДатаРожд='01.01.1980' МестоРожд='Г. МОСКВА' /><СвГражд КодГражд='1' />"
-            + "<АдрМЖРФ КодРегион='77'><Улица Тип='УЛ' Наим='ТВЕРСКАЯ' /><Дом Тип='Д' Номер='1' /></АдрМЖРФ>"
+            + "<АдрМЖРФ КодРегион='77'><Улица Тип='УЛ' Наим='ТВЕРСКАЯ' /><Дом Тип='Д' Номер='13' /></АдрМЖРФ>"
             + "<УдЛичнФЛ КодВидДок='21' СерНомДок='45 00 123456' ДатаДок='01.01.2010' ВыдДок='ОВД' КодВыдДок='770-001' /></СвИП>"
             + "<СвОКВЭД ОснОКВЭД='72.20' /><СпВыдДок>1</СпВыдДок></Документ></Файл>");
         using (var w = Window())

@@ -13,9 +13,9 @@ namespace Nabivalka.Properties
         public string Nabivalka_webfias_DownloadService => (string)this[nameof(Nabivalka_webfias_DownloadService)];
 
         /// <summary>File of FIAS address objects (the format of CommonTaxServices' FiasFileProcessor), relative to the
-        /// program's folder; empty: no address registry.</summary>
+        /// program's folder: by default the stand-in's registry shipped beside the program; empty: no address registry.</summary>
         [ApplicationScopedSetting]
-        [DefaultSettingValue("")]
+        [DefaultSettingValue("fias.xml")]
         public string FiasData => (string)this[nameof(FiasData)];
     }
 }
