@@ -119,6 +119,7 @@ public class XmlRoundTripTests
             Assert.Equal("", w.Save(outFile));
             w.Open(outFile);
             var ul = w.GVxod.UL[0];
+            Assert.Equal(12300L, ul.NameUL[0].OKOPF12.Value);
             Assert.Equal("romashka@example.ru", ul.ContactObj.Single(c => c.IdVidObj.Value == 703).Contact.EMail.Value);
             Assert.Equal(1, ul.Dolgn.Single(d => d.IdVidObj.Value == 103).FLObj[0].FL.IdSex.Value);
             Assert.Equal(new[] { "62.01", "62.02" }, ul.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());

@@ -114,6 +114,9 @@ namespace Export11001 {
                 if (!csrObj.UL[0].NameUL[0].NameC.IsEmpty()) {
                     НаимЮЛСокр = csrObj.UL[0].NameUL[0].NameC.Value;
                 }
+                if (!csrObj.UL[0].NameUL[0].OKOPF12.IsEmpty()) {
+                    ОКОПФ = csrObj.UL[0].NameUL[0].OKOPF12.AsString;
+                }
                 List<Ixrivo.Lorrara.Csr.CsrObjects.RecordNameCE> listNames = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordNameCE>();
                 listNames.AddRange(csrObj.UL[0].NameCE.Where(r => r.IdType.Value == 3 && r.Name.Value.Trim() != ""));
                 if (listNames.Any()) {
