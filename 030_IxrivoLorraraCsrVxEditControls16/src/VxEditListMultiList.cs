@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -88,10 +89,16 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         }
     }
 
-    /// <summary>A multi-list over the rows of a table (CSRRecordName): one list per record.</summary>
+    /// <summary>
+    /// A multi-list over the rows of a table (CSRRecordName): one list per record. Under a form's
+    /// list validator (TableListValidator, one row validator per record) rows are added, shown and
+    /// removed through it, so the rules of each row are the ones checked.
+    /// </summary>
     public class VxEditListTable : VxEditListMultiList
     {
         private bool _inFill;
+
+        private TableListValidator Rows { get { return Validator as TableListValidator; } }
 
         /// <summary>Raised after a new list's record is appended, before it is shown.</summary>
         public event AfterRecordAppendedEvent AfterRecordAppended;
@@ -143,9 +150,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             if (Table == null || index < 0 || index >= Table.RecordCount()) return;
             Record = Table.GetRecord(index);
-            if (Validator != null) Validator.Record = Record;
             Error = "";
-            SetChildGVxod();
+            if (Rows != null) Rows.SelectList(index);
+            else
+            {
+                if (Validator != null) Validator.Record = Record;
+                SetChildGVxod();
+            }
             FillListBox();
             Validate();
         }
@@ -154,7 +165,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         public override IValidator AddList()
         {
             if (Table == null || (MaxListCount > 0 && ListCount() >= MaxListCount)) return null;
-            Record record = AppendTable(CSRAutoIncrementField);
+            Record record = Rows != null ? Rows.AddList().Record : AppendTable(CSRAutoIncrementField);
             AfterRecordAppended?.Invoke(this, record);
             SelectList(ListCount() - 1);
             OnValueChanged(EventArgs.Empty);
@@ -166,10 +177,19 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             if (Table == null || index < 0 || index >= Table.RecordCount()) return;
             Record record = Table.GetRecord(index);
-            if (record.VxEditChildTables != null)
-                foreach (ITable t in record.VxEditChildTables) t.Clear();
-            if (record is CSRObject) ((CSRObject)record).ClearLinked();
-            Table.RemoveAt(index);
+            if (Rows != null)
+            {
+                Rows.DeleteList(index);
+                // the row validators stay in the rows' order: a dictionary refills a removed entry's place first
+                Rows.Controls = new Dictionary<string, Validator>(Rows.Controls);
+            }
+            else
+            {
+                if (record.VxEditChildTables != null)
+                    foreach (ITable t in record.VxEditChildTables) t.Clear();
+                if (record is CSRObject) ((CSRObject)record).ClearLinked();
+                Table.RemoveAt(index);
+            }
             if (Table.RecordCount() == 0) { Record = null; FillListBox(); }
             else SelectList(Math.Min(index, Table.RecordCount() - 1));
             OnValueChanged(EventArgs.Empty);
@@ -254,9 +274,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             set { _canBeEmptyPlat = value; platDocVxEditRecord.CanBeEmpty = value; }
         }
 
-        /// <summary>The editions come from the edition dictionary (when it is loaded).</summary>
+        /// <summary>The editions come from the edition dictionary, the document kinds from SpDokReg (when they are loaded).</summary>
         public override bool SetGVxod(CSRObjectGVxod gVxod, CommunicationContract.IVxInputService inputService, Record record)
         {
+            var kinds = (VxEditStringSpr)FindControl("eVidDok", true);
+            if (kinds.comboBox.Items.Count == 0)
+                foreach (var r in CSRDict.SpDokReg) kinds.AddRecord(r);
             if (redactionVxEditCase.Items.Count == 0)
                 for (int i = 0; i < CSRDict.SpVidRed.RecordCount(); i++)
                 {

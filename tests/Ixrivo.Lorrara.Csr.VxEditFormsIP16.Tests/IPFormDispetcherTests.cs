@@ -44,6 +44,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.Tests
         public void FormBindsEditsValidatesAndSaves()
         {
             VxEditDesign.InValidateTest = true;
+            DocumentKind();
             IValidator v;
             IPFormDispetcher.CreateVxEditForm(Kind("", 2202012), out v);
             var form = (VxEditForm)v;
@@ -67,8 +68,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.Tests
             ((VxEditDate)form.vxEditMainList.Controls.Find("vxEditDate5", true).Single()).textBox.Text = "10.01.2024";
             Assert.Equal(new DateTime(2024, 1, 10), ip.Taby.Single(t => t.IdVidTaby.Value == 2102010).DtStartTaby.Value);
             var docs = (VxEditListDoc)form.Controls.Find("vxEditListDoc1", true).Single();
-            docs.AddList();
-            ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Свидетельство о смерти";
+            HandIn(docs);
             Assert.Equal("", form.SaveAndValidate());
         }
     }

@@ -46,6 +46,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.Tests
         public void FormBindsEditsValidatesAndSaves()
         {
             VxEditDesign.InValidateTest = true;
+            DocumentKind();
             IValidator v;
             ULFormDispetcher.CreateVxEditForm(Kind("", 101019), out v);
             var form = (VxEditForm)v;
@@ -68,8 +69,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.Tests
             Assert.Equal("1027700132195", g.OGRN.Value);
 
             var docs = (VxEditListDoc)form.Controls.Find("vxEditListDoc1", true).Single();
-            docs.AddList();
-            ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Решение суда";
+            HandIn(docs);
             Assert.Equal("", form.SaveAndValidate());
         }
     }

@@ -48,6 +48,31 @@ public class ApplicationSaveTests
     }
 
     [Fact]
+    public void Р19002NotaryNeedsANameOnSave()
+    {
+        using (var w = new MainForm(Dict))
+        {
+            string file = Path.GetTempFileName();
+            w.New(Kind(141471)); // Р19002: the applicant (Лист А) added, its signature certified by a notary
+            w.GVxod.UL[0].OGRN.Value = "1027700132195";
+            var applicant = w.EditForm.Controls.Find("zayavitel190011", true).OfType<VxEditListTable>().Single();
+            applicant.AddList();
+            ((VxEditCase)applicant.Controls.Find("vxEditCase19001", true)[0]).CheckedIndex = 0; // 1 - учредитель - физическое лицо
+            var notary = applicant.Controls.Find("vxEditNotary1", true)[0];
+            Func<string, Control> box = name => notary.Controls.Find(name, true)[0];
+            ((VxEditCase)box("vxEditCase1")).CheckedIndex = 0; // 1 – нотариус
+            ((VxEditStringMask)box("vxEditStringMask1")).textBox.Text = "772800001280";
+            ((VxEditDate)box("vxEditDate1")).textBox.Text = "01.02.2024";
+            ((VxEditString)box("vxEditString7")).textBox.Text = "77/1-н/77-2024-1";
+            const string noName = "Данные нотариуса, засвидетельствовавшего подлинность подписи заявителя:Не заполнен";
+            Assert.Contains(noName, w.Save(file));
+            ((VxEditString)box("vxEditString3")).textBox.Text = "СИДОРОВ";
+            ((VxEditString)box("vxEditString4")).textBox.Text = "СИДОР";
+            Assert.DoesNotContain(noName, w.Save(file));
+        }
+    }
+
+    [Fact]
     public void CompleteApplicationSavesAndReopensWithItsValues()
     {
         string file = Path.GetTempFileName();

@@ -40,18 +40,30 @@ public class XmlRoundTripTests
             r.OKVED.Value = code; r.Name.Value = "Разработка " + code; r.Razdel.Value = "J";
             r.DtStart.Value = new DateTime(2014, 1, 1); r.DtEnd.Value = new DateTime(2099, 12, 31);
         }
+        DocumentKind();
         string fias = Path.GetTempFileName();
         System.IO.File.WriteAllText(fias, Fias);
         return new MainForm(Dict) { Fias = new FiasFileProcessor(fias) };
     }
 
-    // the documents handed in, typed into the form's document list (FNS files don't carry them)
-    static void HandIn(Control c)
+    // the document kind HandIn chooses, in the kinds the document lists offer (a SpDokReg.xml beside the program holds them)
+    internal static void DocumentKind()
+    {
+        if (CSRDict.SpDokReg.Any(r => r.IdVidDok.Value == 210001)) return;
+        var k = CSRDict.SpDokReg.AppendTyped();
+        k.IdVidDok.Value = 210001; k.NameK.Value = k.Name.Value = "Решение суда";
+    }
+
+    // the documents handed in, entered in the form's document lists (FNS files don't carry them): kind, sheets, date
+    internal static void HandIn(Control c)
     {
         if (c is VxEditListDoc docs)
         {
             docs.AddList();
-            ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Заявление";
+            var kind = (VxEditStringSpr)docs.Controls.Find("eVidDok", true).First();
+            kind.comboBox.SelectedIndex = kind.ItemIndexByKey("210001");
+            ((VxEditString)docs.Controls.Find("counListVxEditString", true).First()).textBox.Text = "1";
+            ((VxEditDate)docs.Controls.Find("datePrinDocVxEditDate", true).First()).textBox.Text = "01.02.2024";
         }
         foreach (Control child in c.Controls) HandIn(child);
     }
