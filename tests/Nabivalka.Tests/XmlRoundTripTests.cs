@@ -36,16 +36,28 @@ public class XmlRoundTripTests
             r.OKVED.Value = code; r.Name.Value = "Разработка " + code; r.Razdel.Value = "J";
             r.DtStart.Value = new DateTime(2014, 1, 1); r.DtEnd.Value = new DateTime(2099, 12, 31);
         }
+        DocumentKind();
         return new MainForm(Dict);
     }
 
-    // the documents handed in, typed into the form's document list (FNS files don't carry them)
-    static void HandIn(Control c)
+    // the document kind HandIn chooses, in the kinds the document lists offer (a SpDokReg.xml beside the program holds them)
+    internal static void DocumentKind()
+    {
+        if (CSRDict.SpDokReg.Any(r => r.IdVidDok.Value == 210001)) return;
+        var k = CSRDict.SpDokReg.AppendTyped();
+        k.IdVidDok.Value = 210001; k.NameK.Value = k.Name.Value = "Решение суда";
+    }
+
+    // the documents handed in, entered in the form's document lists (FNS files don't carry them): kind, sheets, date
+    internal static void HandIn(Control c)
     {
         if (c is VxEditListDoc docs)
         {
             docs.AddList();
-            ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Заявление";
+            var kind = (VxEditStringSpr)docs.Controls.Find("eVidDok", true).First();
+            kind.comboBox.SelectedIndex = kind.ItemIndexByKey("210001");
+            ((VxEditString)docs.Controls.Find("counListVxEditString", true).First()).textBox.Text = "1";
+            ((VxEditDate)docs.Controls.Find("datePrinDocVxEditDate", true).First()).textBox.Text = "01.02.2024";
         }
         foreach (Control child in c.Controls) HandIn(child);
     }
@@ -114,6 +126,7 @@ public class XmlRoundTripTests
             Assert.Equal("", w.Save(outFile));
             w.Open(outFile);
             var ul = w.GVxod.UL[0];
+            Assert.Equal(12300L, ul.NameUL[0].OKOPF12.Value);
             Assert.Equal("romashka@example.ru", ul.ContactObj.Single(c => c.IdVidObj.Value == 703).Contact.EMail.Value);
             Assert.Equal(1, ul.Dolgn.Single(d => d.IdVidObj.Value == 103).FLObj[0].FL.IdSex.Value);
             Assert.Equal(new[] { "62.01", "62.02" }, ul.OKVED.Select(o => o.OKVED2.Value).OrderBy(s => s).ToArray());
