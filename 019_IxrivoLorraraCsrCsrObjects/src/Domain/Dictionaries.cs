@@ -1654,6 +1654,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public RecordOKOPF12() : base(DescDictOKOPF12.Description)
         {
+            KeyField = Kod;
+            ValueField = Name;
             AddField(Kod);
             AddField(Name);
             AddField(NameSingle);
