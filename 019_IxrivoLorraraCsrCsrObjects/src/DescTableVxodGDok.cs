@@ -18,7 +18,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// Bounds of 0..999999999 with a default of 0 recur throughout this table, so 0 doubles as
         /// the value when no code is set.
         /// </summary>
-        public static readonly DescLongField IdVidDok = new DescLongField("idVidDok", "idVidDok", "", "", 0, 999999999, 0);  // Вид документа ( 19 – копия документа, удостоверяющего личность представителя заявителя) _
+        public static readonly DescLongFieldSpr IdVidDok = new DescLongFieldSpr("idVidDok", "idVidDok", "", "", 0, 999999999, 0, CSRDict.SpDokReg);  // Вид документа ( 19 – копия документа, удостоверяющего личность представителя заявителя) _
         public static readonly DescLongField Num = new DescLongField("Num", "Num", "", "", 0, 999999999, 0); // Порядковый номер документа в пакете _
         public static readonly DescStringField NumDok = new DescStringField("NumDok", "NumDok", "", "", 0, 50, ""); // Номер документа _
         /// <summary>

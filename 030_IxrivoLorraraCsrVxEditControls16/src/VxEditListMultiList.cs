@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
@@ -133,28 +134,58 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         public override bool SetGVxod(CSRObjectGVxod gVxod, CommunicationContract.IVxInputService inputService, Record record)
         {
             if (!base.SetGVxod(gVxod, inputService, record)) return false;
-            bool res = Record == null || SetChildGVxod();
+            bool res = true;
+            if (Record != null)
+            {
+                int shown = -1;
+                for (int i = 0; Rows != null && i < Table.RecordCount(); i++)
+                    if (Table.GetRecord(i) == Record) shown = i;
+                if (shown >= 0) Rows.SelectList(shown); // the record's own validator binds the controls
+                else res = SetChildGVxod();
+            }
             FillListBox();
             return res;
         }
 
-        /// <summary>Shows the record of list index: the sheet's controls are bound to it.</summary>
+        /// <summary>
+        /// The list validator the generated forms give a table sheet (TableListValidator): a validator of its
+        /// MainValidator's type for each record, which binds, lays out and validates that record; null when the sheet
+        /// has none (or its validators don't match the records), and the sheet binds its controls itself.
+        /// </summary>
+        private TableListValidator Rows
+        {
+            get
+            {
+                var rows = Validator as TableListValidator;
+                return rows != null && rows.MainValidator != null && Table != null && rows.Controls.Count == Table.RecordCount() ? rows : null;
+            }
+        }
+
+        /// <summary>Shows the record of list index: the sheet's controls are bound to it (through its own validator).</summary>
         public override void SelectList(int index)
         {
             if (Table == null || index < 0 || index >= Table.RecordCount()) return;
             Record = Table.GetRecord(index);
             if (Validator != null) Validator.Record = Record;
             Error = "";
-            SetChildGVxod();
+            if (Rows != null) Rows.SelectList(index);
+            else SetChildGVxod();
             FillListBox();
             Validate();
         }
 
-        /// <summary>Appends a record (with the auto-increment key) and shows it.</summary>
+        /// <summary>Appends a record (with the auto-increment key and, with Rows, its validator) and shows it.</summary>
         public override IValidator AddList()
         {
             if (Table == null || (MaxListCount > 0 && ListCount() >= MaxListCount)) return null;
-            Record record = AppendTable(CSRAutoIncrementField);
+            Record record;
+            if (Rows != null)
+            {
+                Rows.AddList();
+                record = Table.GetRecord(Table.RecordCount() - 1);
+            }
+            else
+                record = AppendTable(CSRAutoIncrementField);
             AfterRecordAppended?.Invoke(this, record);
             SelectList(ListCount() - 1);
             OnValueChanged(EventArgs.Empty);
@@ -169,7 +200,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             if (record.VxEditChildTables != null)
                 foreach (ITable t in record.VxEditChildTables) t.Clear();
             if (record is CSRObject) ((CSRObject)record).ClearLinked();
-            Table.RemoveAt(index);
+            if (Rows != null) Rows.DeleteList(index);
+            else Table.RemoveAt(index);
             if (Table.RecordCount() == 0) { Record = null; FillListBox(); }
             else SelectList(Math.Min(index, Table.RecordCount() - 1));
             OnValueChanged(EventArgs.Empty);
@@ -213,6 +245,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             Fields(Panel.ClientArea, "datePrinDocVxEditDate|5|Дата документа|DtDok|+", "numberDocVxEditString|4|Номер Документа|NumDok|+",
                 "counListVxEditString|3|Количество листов|KolList|+", "eVidDok|2|Вид документа|IdVidDok", "guidVxEditString|1|GUID документа|Guid");
             ((VxEditStringSpr)platDocVxEditRecord.FindControl("vxEditVidUSD", true)).CSRDictKodeField = "Kod";
+            // for a chosen kind the validator writes the document's name and form into the record: the block shows them
+            ((VxEditStringSpr)FindControl("eVidDok", true)).ValueChanged += (s, e) =>
+            {
+                foreach (var f in otherDocVxEditRecord.Controls.OfType<VxEditField>()) f.UpdateControl();
+            };
         }
 
         private VxEditRecord Block(string name, string caption)
@@ -263,7 +300,30 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     var r = (CSRDictRecordSpr)CSRDict.SpVidRed.GetRecord(i);
                     redactionVxEditCase.Items.Add(r.KeyField.AsString, r.ValueField.AsString);
                 }
+            OfferKinds(gVxod);
             return base.SetGVxod(gVxod, inputService, record);
+        }
+
+        /// <summary>A shown document offers the kinds of the application's kind of registration as it is then.</summary>
+        public override void SelectList(int index)
+        {
+            OfferKinds(GVxod);
+            base.SelectList(index);
+        }
+
+        /// <summary>
+        /// The document kinds (SpDokReg) are those SV_VidReg_VidDok links to the application's kind of registration, in
+        /// their IdSort order, or every kind when it links none.
+        /// </summary>
+        private void OfferKinds(CSRObjectGVxod gVxod)
+        {
+            var kinds = (VxEditStringSpr)FindControl("eVidDok", true);
+            kinds.comboBox.Items.Clear();
+            if (gVxod == null) return;
+            var linked = CSRDict.SV_VidReg_VidDok.Where(s => s.IdVidReg.Value == gVxod.IdVidReg.Value).OrderBy(s => s.IdSort.Value)
+                .Select(s => CSRDict.SpDokReg.GetRecordByKey(s.IdVidDok.Value)).Where(r => r != null).ToList();
+            foreach (var r in linked.Count > 0 ? linked : CSRDict.SpDokReg.Cast<CSRDictRecordSpr>().ToList())
+                kinds.AddRecord(r);
         }
     }
 }

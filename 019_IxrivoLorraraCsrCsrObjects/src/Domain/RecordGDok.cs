@@ -9,7 +9,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     [Serializable]
     public class RecordGDok : RecordRegObj
     {
-        public readonly IntField IdVidDok = new IntField(DescTableVxodGDok.IdVidDok);
+        public readonly IntFieldSpr IdVidDok = new IntFieldSpr(DescTableVxodGDok.IdVidDok);
         public readonly StringField NumDok = new StringField(DescTableVxodGDok.NumDok);
         public readonly StringField NameDok = new StringField(DescTableVxodGDok.NameDok);
         public readonly LongFieldSpr VidRed = new LongFieldSpr(DescTableVxodGDok.VidRed);
