@@ -68,6 +68,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.Tests
             Assert.Equal(new DateTime(2024, 1, 10), ip.Taby.Single(t => t.IdVidTaby.Value == 2102010).DtStartTaby.Value);
             var docs = (VxEditListDoc)form.Controls.Find("vxEditListDoc1", true).Single();
             docs.AddList();
+            // a row needs its kind (no kinds are loaded here: the row gets one) and its sheets
+            g.GDok[0].IdVidDok.Value = 210001; g.GDok[0].KolList.Value = 1;
+            docs.SelectList(0);
             ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Свидетельство о смерти";
             Assert.Equal("", form.SaveAndValidate());
         }

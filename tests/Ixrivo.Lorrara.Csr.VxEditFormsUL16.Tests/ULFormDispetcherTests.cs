@@ -69,6 +69,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.Tests
 
             var docs = (VxEditListDoc)form.Controls.Find("vxEditListDoc1", true).Single();
             docs.AddList();
+            // a row needs its kind (no kinds are loaded here: the row gets one) and its sheets
+            g.GDok[0].IdVidDok.Value = 210001; g.GDok[0].KolList.Value = 1;
+            docs.SelectList(0);
             ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Решение суда";
             Assert.Equal("", form.SaveAndValidate());
         }

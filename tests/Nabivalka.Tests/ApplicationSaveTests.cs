@@ -57,7 +57,7 @@ public class ApplicationSaveTests
             w.GVxod.OGRN.Value = "1027700132195";
             w.GVxod.NameFIO.Value = "ООО \"Ромашка\"";
             var d = w.GVxod.GDok.AppendTyped();
-            d.IdVidDok.Value = 100154; d.NameDok.Value = "Решение суда"; d.DtDok.Value = DateTime.Today; d.KolList.Value = 1; d.VidPost.Value = 1;
+            d.IdVidDok.Value = 1030072; d.NameDok.Value = "Решение суда"; d.DtDok.Value = DateTime.Today; d.KolList.Value = 1; d.VidPost.Value = 1;
             Assert.True(w.EditForm.SetGVxod(w.GVxod, w.InputService, null));
             Assert.Equal("", w.Save(file));
         }

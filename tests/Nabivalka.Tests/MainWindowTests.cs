@@ -69,7 +69,7 @@ public class MainWindowTests
             Assert.Equal("304500116000157", w.GVxod.IP[0].OGRNIP.Value);
             // the form checks its required lists on Save: the documents handed in are entered before saving
             var d = w.GVxod.GDok.AppendTyped();
-            d.IdVidDok.Value = 100154; d.NameDok.Value = "Заявление"; d.DtDok.Value = DateTime.Today; d.KolList.Value = 1; d.VidPost.Value = 1;
+            d.IdVidDok.Value = 210001; d.NameDok.Value = "Решение суда"; d.DtDok.Value = DateTime.Today; d.KolList.Value = 1; d.VidPost.Value = 1;
             Assert.True(w.EditForm.SetGVxod(w.GVxod, w.InputService, null));
             Assert.Equal("", w.Save(outFile));
             string saved = File.ReadAllText(outFile, Encoding.GetEncoding(1251));

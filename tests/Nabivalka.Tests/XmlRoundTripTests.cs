@@ -32,26 +32,21 @@ public class XmlRoundTripTests
     static MainForm Window()
     {
         VxEditDesign.InValidateTest = true;
-        // the ОКВЭД2 codes the files name (the classifier does not ship; a SpOKVED2.xml beside the program would hold them)
-        foreach (var code in new[] { "62.01", "62.02" })
-        {
-            if (CSRDict.SpOKVED2.Any(r => r.OKVED.Value == code)) continue;
-            var r = CSRDict.SpOKVED2.AppendTyped();
-            r.OKVED.Value = code; r.Name.Value = "Разработка " + code; r.Razdel.Value = "J";
-            r.DtStart.Value = new DateTime(2014, 1, 1); r.DtEnd.Value = new DateTime(2099, 12, 31);
-        }
         string fias = Path.GetTempFileName();
         System.IO.File.WriteAllText(fias, Fias);
         return new MainForm(Dict) { Fias = new FiasFileProcessor(fias) };
     }
 
-    // the documents handed in, typed into the form's document list (FNS files don't carry them)
+    // the documents handed in, entered in the form's document list (FNS files don't carry them): a kind the list offers
+    // (which names the document) and its sheets
     static void HandIn(Control c)
     {
         if (c is VxEditListDoc docs)
         {
             docs.AddList();
-            ((VxEditString)docs.Controls.Find("VxEditnameDoc", true).First()).textBox.Text = "Заявление";
+            var kinds = ((VxEditStringSpr)docs.Controls.Find("eVidDok", true).First()).comboBox;
+            kinds.SelectedItem = kinds.Items.First(i => i.DisplayText == "Решение суда");
+            ((VxEditString)docs.Controls.Find("counListVxEditString", true).First()).textBox.Text = "1";
         }
         foreach (Control child in c.Controls) HandIn(child);
     }
