@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
@@ -98,8 +99,6 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
     {
         private bool _inFill;
 
-        private TableListValidator Rows { get { return Validator as TableListValidator; } }
-
         /// <summary>Raised after a new list's record is appended, before it is shown.</summary>
         public event AfterRecordAppendedEvent AfterRecordAppended;
 
@@ -140,12 +139,34 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         public override bool SetGVxod(CSRObjectGVxod gVxod, CommunicationContract.IVxInputService inputService, Record record)
         {
             if (!base.SetGVxod(gVxod, inputService, record)) return false;
-            bool res = Record == null || SetChildGVxod();
+            bool res = true;
+            if (Record != null)
+            {
+                int shown = -1;
+                for (int i = 0; Rows != null && i < Table.RecordCount(); i++)
+                    if (Table.GetRecord(i) == Record) shown = i;
+                if (shown >= 0) Rows.SelectList(shown); // the record's own validator binds the controls
+                else res = SetChildGVxod();
+            }
             FillListBox();
             return res;
         }
 
-        /// <summary>Shows the record of list index: the sheet's controls are bound to it.</summary>
+        /// <summary>
+        /// The list validator the generated forms give a table sheet (TableListValidator): a validator of its
+        /// MainValidator's type for each record, which binds, lays out and validates that record; null when the sheet
+        /// has none (or its validators don't match the records), and the sheet binds its controls itself.
+        /// </summary>
+        private TableListValidator Rows
+        {
+            get
+            {
+                var rows = Validator as TableListValidator;
+                return rows != null && rows.MainValidator != null && Table != null && rows.Controls.Count == Table.RecordCount() ? rows : null;
+            }
+        }
+
+        /// <summary>Shows the record of list index: the sheet's controls are bound to it (through its own validator).</summary>
         public override void SelectList(int index)
         {
             if (Table == null || index < 0 || index >= Table.RecordCount()) return;
@@ -161,7 +182,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             Validate();
         }
 
-        /// <summary>Appends a record (with the auto-increment key) and shows it.</summary>
+        /// <summary>Appends a record (with the auto-increment key and, with Rows, its validator) and shows it.</summary>
         public override IValidator AddList()
         {
             if (Table == null || (MaxListCount > 0 && ListCount() >= MaxListCount)) return null;
@@ -233,6 +254,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             Fields(Panel.ClientArea, "datePrinDocVxEditDate|5|Дата документа|DtDok|+", "numberDocVxEditString|4|Номер Документа|NumDok|+",
                 "counListVxEditString|3|Количество листов|KolList|+", "eVidDok|2|Вид документа|IdVidDok", "guidVxEditString|1|GUID документа|Guid");
             ((VxEditStringSpr)platDocVxEditRecord.FindControl("vxEditVidUSD", true)).CSRDictKodeField = "Kod";
+            // for a chosen kind the validator writes the document's name and form into the record: the block shows them
+            ((VxEditStringSpr)FindControl("eVidDok", true)).ValueChanged += (s, e) =>
+            {
+                foreach (var f in otherDocVxEditRecord.Controls.OfType<VxEditField>()) f.UpdateControl();
+            };
         }
 
         private VxEditRecord Block(string name, string caption)
@@ -274,19 +300,39 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             set { _canBeEmptyPlat = value; platDocVxEditRecord.CanBeEmpty = value; }
         }
 
-        /// <summary>The editions come from the edition dictionary, the document kinds from SpDokReg (when they are loaded).</summary>
+        /// <summary>The editions come from the edition dictionary (when it is loaded), the document kinds from SpDokReg.</summary>
         public override bool SetGVxod(CSRObjectGVxod gVxod, CommunicationContract.IVxInputService inputService, Record record)
         {
-            var kinds = (VxEditStringSpr)FindControl("eVidDok", true);
-            if (kinds.comboBox.Items.Count == 0)
-                foreach (var r in CSRDict.SpDokReg) kinds.AddRecord(r);
             if (redactionVxEditCase.Items.Count == 0)
                 for (int i = 0; i < CSRDict.SpVidRed.RecordCount(); i++)
                 {
                     var r = (CSRDictRecordSpr)CSRDict.SpVidRed.GetRecord(i);
                     redactionVxEditCase.Items.Add(r.KeyField.AsString, r.ValueField.AsString);
                 }
+            OfferKinds(gVxod);
             return base.SetGVxod(gVxod, inputService, record);
+        }
+
+        /// <summary>A shown document offers the kinds of the application's kind of registration as it is then.</summary>
+        public override void SelectList(int index)
+        {
+            OfferKinds(GVxod);
+            base.SelectList(index);
+        }
+
+        /// <summary>
+        /// The document kinds (SpDokReg) are those SV_VidReg_VidDok links to the application's kind of registration, in
+        /// their IdSort order, or every kind when it links none.
+        /// </summary>
+        private void OfferKinds(CSRObjectGVxod gVxod)
+        {
+            var kinds = (VxEditStringSpr)FindControl("eVidDok", true);
+            kinds.comboBox.Items.Clear();
+            if (gVxod == null) return;
+            var linked = CSRDict.SV_VidReg_VidDok.Where(s => s.IdVidReg.Value == gVxod.IdVidReg.Value).OrderBy(s => s.IdSort.Value)
+                .Select(s => CSRDict.SpDokReg.GetRecordByKey(s.IdVidDok.Value)).Where(r => r != null).ToList();
+            foreach (var r in linked.Count > 0 ? linked : CSRDict.SpDokReg.Cast<CSRDictRecordSpr>().ToList())
+                kinds.AddRecord(r);
         }
     }
 }

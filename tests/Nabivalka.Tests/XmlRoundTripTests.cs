@@ -28,24 +28,7 @@ public class XmlRoundTripTests
     static MainForm Window()
     {
         VxEditDesign.InValidateTest = true;
-        // the ОКВЭД2 codes the files name (the classifier does not ship; a SpOKVED2.xml beside the program would hold them)
-        foreach (var code in new[] { "62.01", "62.02" })
-        {
-            if (CSRDict.SpOKVED2.Any(r => r.OKVED.Value == code)) continue;
-            var r = CSRDict.SpOKVED2.AppendTyped();
-            r.OKVED.Value = code; r.Name.Value = "Разработка " + code; r.Razdel.Value = "J";
-            r.DtStart.Value = new DateTime(2014, 1, 1); r.DtEnd.Value = new DateTime(2099, 12, 31);
-        }
-        DocumentKind();
         return new MainForm(Dict);
-    }
-
-    // the document kind HandIn chooses, in the kinds the document lists offer (a SpDokReg.xml beside the program holds them)
-    internal static void DocumentKind()
-    {
-        if (CSRDict.SpDokReg.Any(r => r.IdVidDok.Value == 210001)) return;
-        var k = CSRDict.SpDokReg.AppendTyped();
-        k.IdVidDok.Value = 210001; k.NameK.Value = k.Name.Value = "Решение суда";
     }
 
     // the documents handed in, entered in the form's document lists (FNS files don't carry them): kind, sheets, date
