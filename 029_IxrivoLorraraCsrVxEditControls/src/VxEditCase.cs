@@ -239,20 +239,17 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 
 
         /// <summary>
-        /// Установить GVxod и получить данные из Field-а
+        /// Получить данные из Field-а (проверка вызывает UpdateControl, когда привязывает контрол к GVxod)
         /// </summary>
-        /// <param name="gVxod"></param>
-        /// <param name="inputService"></param>
-        /// <param name="record"></param>
         /// <returns></returns>
-        public override bool SetGVxod(CSRObjectGVxod gVxod, IVxInputService inputService, Record record)
+        public override bool UpdateControl()
         {
             // BlockOnChange is set before anything is checked so that loading does not write back
             // into the field or raise ValueChanged.
             BlockOnChange = true;
             // The mask is reapplied from the current item count.
             VxEditCase_Load(null, null);
-            if (!base.SetGVxod(gVxod, inputService, record)) return false;
+            if (!base.UpdateControl()) return false;
             // The disabled list takes the control's background color.
             checkedListBox.Appearance.BackColorDisabled = this.BackColor;
 
@@ -275,7 +272,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             {
                 if (!DesignMode && !Field.IsEmpty())
                 {
-                    Error = "Значение " + Field.AsString + " не допустимо для поля " + record.ObjName + '.' + Field.ObjName;
+                    Error = "Значение " + Field.AsString + " не допустимо для поля " + Record.ObjName + '.' + Field.ObjName;
                     checkedListBox.CheckedIndex = -1;
                     return false;
                 }

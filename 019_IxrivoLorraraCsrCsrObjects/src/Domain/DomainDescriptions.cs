@@ -275,7 +275,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescStringField KPP = new DescStringField("KPP", "KPP", "", "КПП", 0, 9, "");
         public static readonly DescLongFieldSpr IdSOUN = new DescLongFieldSpr("IdSOUN", "IdSOUN", "", "Код налогового органа", 0, 999999999999999999, 0, CSRDict.SOUN1);
         public static readonly DescDateField DtPost = new DescDateField("DtPost", "DtPost", "", "Дата поступления", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
-        public static readonly DescStringField KodPrichPost = new DescStringField("KodPrichPost", "KodPrichPost", "", "Код причины постановки на учёт", 0, 10, "");
+        public static readonly DescStringFieldSpr KodPrichPost = new DescStringFieldSpr("KodPrichPost", "KodPrichPost", "", "Код причины постановки на учёт", 0, 10, "", CSRDict.SPPUNO);
         public static readonly DescDateField DtSn = new DescDateField("DtSn", "DtSn", "", "Дата снятия с учёта", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
         public static readonly DescStringField KodPrichSn = new DescStringField("KodPrichSn", "KodPrichSn", "", "Код причины снятия с учёта", 0, 10, "");
         public static readonly DescTable DescriptionIP = new DescTable("UchetNO", "UchetNO", "", "Учёт в налоговом органе", TablePrefix.IP);

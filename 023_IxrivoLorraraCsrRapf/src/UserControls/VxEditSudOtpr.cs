@@ -24,10 +24,10 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             InitializeComponent();
         }
 
-        public override bool SetGVxod(CSRObjectGVxod gVxod, IVxInputService inputService, Record record)
+        public override bool UpdateControl()
         {
-            // With a null gVxod the list is left untouched, but the base call still runs.
-            if (gVxod != null)
+            // With a null GVxod the list is left untouched, but the base call still runs.
+            if (GVxod != null)
             {
                 // The list is rebuilt on every call, so it is cleared first to avoid duplicate
                 // entries; BeginUpdate/EndUpdate keep the combo from redrawing for each added
@@ -46,8 +46,10 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
                 }
 
                 vxEditVidOtpr.comboBox.EndUpdate();
+                // the rebuilt list shows the field's value again
+                vxEditVidOtpr.UpdateControl();
             }
-            return base.SetGVxod(gVxod, inputService, record);
+            return base.UpdateControl();
         }
 
         /// <summary> 
