@@ -41,6 +41,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             vxEditNumPasp = Child(new VxEditStringMask(), "vxEditNumPasp", "1.2", "Серия и номер док.", "NumDok");
             eVidDok = Child(new VxEditStringSprKode(), "eVidDok", "1.1", "Вид документа", "IdDokFL");
             vxEditStringMask1.Mask = "###-###";
+            vxEditStringMask1.IncludeLiterals = false; // KodOrg holds the code's 6 digits, as the importers write it and the exports read it
             vxEditNumPasp.Mask = "nn nn nnnnnn";
             eVidDok.CSRDictKodeField = "Kod";
             eVidDok.CSRDictNoAutoLoad = true;

@@ -41,5 +41,12 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             ClosedSved = new LinkedTable<RecordClosedSved>(Num, IdVidObj, 0, DescTableClosedSved.Description.Name, DescTableClosedSved.Description, null);
             AddTable(ClosedSved);
         }
+
+        /// <summary>The name of its person or company (a sheet of such persons names its lists so); "" while none is entered.</summary>
+        public override string ToString()
+        {
+            if (FLObj.Count > 0) return (FLObj[0].FL.FamFL.AsString + " " + FLObj[0].FL.NameFL.AsString + " " + FLObj[0].FL.OtchFL.AsString).Trim();
+            return RULObj.Count > 0 ? RULObj[0].RUL.ToString() : IULObj.Count > 0 ? IULObj[0].ToString() : "";
+        }
     }
 }

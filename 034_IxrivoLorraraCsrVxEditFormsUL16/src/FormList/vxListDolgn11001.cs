@@ -64,12 +64,42 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			// value.
 			listLists = DTable.Select(r => r.Num.Value).Distinct().ToList();
 
-			return base.UpdateControl();
+			bool res = base.UpdateControl();
+			if (Lists != null)
+			{
+				listBox.Items.Clear();
+				for (int i = 0; i < Lists.ListCount(); i++) listBox.Items.Add(GetListName(i));
+			}
+			return res;
 		}
 
 		public override string GetListName(int index)
 		{
             return Validator.GetListName(index);
+		}
+
+		// The persons are the lists of the form's validator of the sheet (MultiValidatorDolgn, one per Num): where it has one,
+		// they are added, shown and deleted through it, so each is bound to its own records.
+		private MultiListValidator Lists { get { return Validator as MultiListValidator; } }
+
+		public override IValidator AddList()
+		{
+			if (Lists == null) return base.AddList();
+			Lists.AddList();
+			listBox.Items.Add(GetListName(ListCount()));
+			return this;
+		}
+
+		public override void SelectList(int index)
+		{
+			if (Lists != null && index >= 0 && index < ListCount()) Lists.SelectList(index);
+			base.SelectList(index);
+		}
+
+		public override void DeleteList(int index)
+		{
+			if (Lists != null && index >= 0 && index < ListCount()) Lists.DeleteList(index);
+			base.DeleteList(index);
 		}
 
 		/// <summary>
