@@ -167,4 +167,80 @@ public class ApplicationSaveTests
             Assert.DoesNotContain("Место нахождения ЮЛ", mes);
         }
     }
+
+    // types a person into the boxes of a sheet's person block: name, INN, sex and citizenship (where asked), birth, passport
+    static void TypePerson(Control person)
+    {
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        Func<string, Control[]> all = name => person.Controls.Find(name, true);
+        var fio = all("vxEditFIO16RL1").Concat(all("vxEditFIO1")).First();
+        box(fio, "vxEditString1").Text = "ИВАНОВ"; box(fio, "vxEditString2").Text = "ИВАН"; box(fio, "vxEditString3").Text = "ИВАНОВИЧ";
+        box(person, "vxEditINN").Text = "500100732259";
+        foreach (VxEditCase c in all("vxEditSex161").Concat(all("vxEditCitizen161").Select(c => box(c, "vxEditCase1")))) c.CheckedIndex = 0;
+        var birth = box(person, "vxEditBirtday1");
+        box(birth, "vxEditDate1").Text = "01.01.1980"; box(birth, "vxEditString4").Text = "Г. МОСКВА";
+        var doc = box(person, "vxEditFLDoc1");
+        ((VxEditStringSprKode)box(doc, "eVidDok")).textBox.Text = "21"; // passport of the RF
+        box(doc, "vxEditNumPasp").Text = "4500 123456"; box(doc, "vxEditDate1").Text = "01.01.2010";
+        box(doc, "vxEditString3").Text = "ОВД"; box(doc, "vxEditStringMask1").Text = "770-001";
+    }
+
+    // A new Р11001 typed sheet by sheet with the shipped dictionaries and FIAS file saves, and its file reopens with its values.
+    [Fact]
+    public void NewCompanyTypedSheetBySheetSavesAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(100001));
+            Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+            var main = box(w.EditForm, "vxEditMainList");
+            var name = box(main, "vxEditNameULRus1");
+            box(name, "EditNameUL").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            var opf = ((VxEditStringSpr)box(name, "vxEditOPFField1")).comboBox;
+            opf.SelectedItem = opf.Items.First(i => i.DisplayText == "Общества с ограниченной ответственностью");
+            Pick(box(main, "vxEditAdrFiasMN1"), "fiasRegion1", "Москва г");
+            var adr = box(main, "vxEditAdrFias1");
+            Pick(adr, "fiasRegion1", "Москва г"); Pick(adr, "Street", "Тверская ул"); Pick(adr, "House", "д. 13");
+            var capital = box(main, "vxEditRecord2");
+            ((VxEditCase)box(capital, "vxEditCase1")).CheckedIndex = 0; box(capital, "vxEditCapitalSize1").Text = "10000";
+            var founder = (VxEditListTable)box(w.EditForm, "vxListUchrFL110011"); // Лист Б
+            founder.AddList();
+            TypePerson(box(founder, "vxEditFL161"));
+            var share = box(founder, "vxCapitalPartUL1");
+            box(share, "vxEditStringMask2").Text = "100"; box(share, "vxEditCapitalSize1").Text = "10000";
+            var director = (VxEditListMultiList)box(w.EditForm, "vxEditMultiListDolgnFL110011"); // Лист Е: Добавить
+            director.AddList(); director.SelectList(0);
+            TypePerson(box(director, "vxEditFL161"));
+            box(director, "eDolgn").Text = "ГЕНЕРАЛЬНЫЙ ДИРЕКТОР";
+            var okved = (VxEditListMultiList)box(w.EditForm, "vxEditListOKVED1"); // Лист Ж
+            okved.AddList(); okved.SelectList(0);
+            box(okved, "ultraMaskedEdit69").Text = "62.01";
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav110011"); // Лист И: the founder, signature certified by a notary
+            applicant.AddList();
+            ((VxEditCase)box(applicant, "vxEditCase11001")).CheckedIndex = 0;
+            TypePerson(box(applicant, "vxEditFL1"));
+            box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            var notary = box(applicant, "vxEditNotary1");
+            ((VxEditCase)box(notary, "vxEditCase1")).CheckedIndex = 0;
+            box(notary, "vxEditStringMask1").Text = "772800001280"; box(notary, "vxEditDate1").Text = "01.02.2024";
+            box(notary, "vxEditString7").Text = "77/1-н/77-2024-1"; box(notary, "vxEditString3").Text = "СИДОРОВ"; box(notary, "vxEditString4").Text = "СИДОР";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            var ul = w.GVxod.UL[0];
+            Assert.Equal(12300L, ul.NameUL[0].OKOPF12.Value);
+            Assert.Equal(770102, ul.Adr[0].Adr.IdObject.Value);
+            Assert.Equal("62.01", ul.OKVED.Single().OKVED2.Value);
+            Assert.Equal("ИВАНОВ", ul.Uchr.Single().FLObj[0].FL.FamFL.Value);
+            var director = ul.Dolgn.Single(d => d.IdVidObj.Value == 103);
+            Assert.Equal("ГЕНЕРАЛЬНЫЙ ДИРЕКТОР", director.Dolgn.Value);
+            Assert.Equal("770001", director.FLObj[0].FL.KodOrg.Value); // the subdivision code's digits, as the export writes and the importer reads them
+            Assert.Equal("ИВАНОВ ИВАН ИВАНОВИЧ", ((VxEditListMultiList)w.EditForm.Controls.Find("vxEditMultiListDolgnFL110011", true)[0]).listBox.Items[0]);
+        }
+    }
 }
