@@ -38,7 +38,7 @@ namespace Infragistics.Win.Misc
         public UltraPanel()
         {
             appearance = new Appearance.Slot(this);
-            ClientArea = new Panel { Dock = DockStyle.Fill, Name = "ClientArea" };
+            ClientArea = new ClientPanel { Dock = DockStyle.Fill, Name = "ClientArea" };
             ClientArea.Paint += (s, e) => PaintClient?.Invoke(this, e);
             Controls.Add(ClientArea);
         }
@@ -52,6 +52,15 @@ namespace Infragistics.Win.Misc
         public UltraWinScrollBar.ScrollBarLook ScrollBarLook { get; set; } = new UltraWinScrollBar.ScrollBarLook();
         public void BeginInit() => SuspendLayout();
         public void EndInit() => ResumeLayout(true);
+
+        /// <summary>
+        /// The client area. Mono's ScrollableControl measures its scroll range before it docks the children (Windows after),
+        /// so a child grown or shown left the range as it was until the next layout: a scrolling one lays out once more.
+        /// </summary>
+        class ClientPanel : Panel
+        {
+            protected override void OnLayout(LayoutEventArgs levent) { base.OnLayout(levent); if (AutoScroll) base.OnLayout(levent); }
+        }
     }
 
     /// <summary>A push button (a WinForms button filling the control) with an appearance.</summary>
