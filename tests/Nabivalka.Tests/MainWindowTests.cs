@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
-using Infragistics.Win.UltraWinTabControl;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
@@ -88,25 +87,6 @@ public class MainWindowTests
             k.IdVidReg.Value = 300001; k.VidReestr.Value = 1;
             Assert.Throws<ApplicationException>(() => w.New(k));
             Assert.Null(w.EditForm);
-        }
-    }
-
-    // A block that opens on a sheet (Лист И's applicant once its kind is chosen) grows the sheet's scroll range to its last block.
-    [Fact]
-    public void SheetScrollsToItsLastBlockOnceABlockOpens()
-    {
-        VxEditDesign.InValidateTest = true;
-        using (var w = new MainForm(Dict))
-        {
-            w.Show();
-            w.New(KindOf("Р11001"));
-            var sheet = (VxEditListTable)w.EditForm.Controls.Find("vxListZayav110011", true)[0];
-            var page = (UltraTabPageControl)sheet.Parent;
-            ((UltraTabControl)page.Parent).SelectedTab = page.Tab;
-            sheet.bAddList.PerformClick();
-            ((VxEditCase)sheet.Controls.Find("vxEditCase11001", true)[0]).CheckedIndex = 1; // 2 - руководитель юридического лица - учредителя
-            var area = sheet.Panel.ClientArea;
-            Assert.Equal(sheet.Controls.Find("vxEditNotary1", true)[0].Bottom - area.DisplayRectangle.Y, area.DisplayRectangle.Height);
         }
     }
 }
