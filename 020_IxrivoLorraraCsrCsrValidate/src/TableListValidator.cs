@@ -61,6 +61,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
             }
             Table.RemoveAt(index);
             Controls.Remove(c.Key);
+            // Rebuilt so that a later AddList appends at the end (a dictionary refills a removed entry's place first).
+            Controls = new Dictionary<string, Validator>(Controls);
             // No entry stays selected after a delete.
             SelectedListIndex = -1;
         }

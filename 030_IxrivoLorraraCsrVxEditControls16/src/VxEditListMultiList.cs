@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -142,10 +141,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             bool res = true;
             if (Record != null)
             {
+                var rows = Rows;
                 int shown = -1;
-                for (int i = 0; Rows != null && i < Table.RecordCount(); i++)
+                for (int i = 0; rows != null && i < Table.RecordCount(); i++)
                     if (Table.GetRecord(i) == Record) shown = i;
-                if (shown >= 0) Rows.SelectList(shown); // the record's own validator binds the controls
+                if (shown >= 0) rows.SelectList(shown); // the record's own validator binds the controls
                 else res = SetChildGVxod();
             }
             FillListBox();
@@ -198,12 +198,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             if (Table == null || index < 0 || index >= Table.RecordCount()) return;
             Record record = Table.GetRecord(index);
-            if (Rows != null)
-            {
-                Rows.DeleteList(index);
-                // the row validators stay in the rows' order: a dictionary refills a removed entry's place first
-                Rows.Controls = new Dictionary<string, Validator>(Rows.Controls);
-            }
+            if (Rows != null) Rows.DeleteList(index);
             else
             {
                 if (record.VxEditChildTables != null)
