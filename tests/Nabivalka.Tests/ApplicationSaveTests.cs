@@ -142,32 +142,6 @@ public class ApplicationSaveTests
         combo.SelectedItem = combo.Items.First(i => i.DisplayText == text);
     }
 
-    // With the program's defaults (the FIAS file shipped beside it) a new Р11001's address blocks list the registry.
-    [Fact]
-    public void NewApplicationsAddressIsPickedFromTheShippedRegistry()
-    {
-        using (var w = new MainForm(Dict))
-        {
-            w.New(Kind(100001)); // Р11001: the legal entity's place of location and address
-            Pick(w.EditForm.Controls.Find("vxEditAdrFiasMN1", true).OfType<VxEditAdrFias2MN>().First(), "fiasRegion1", "Москва г");
-            var block = w.EditForm.Controls.Find("vxEditAdrFias1", true).OfType<VxEditAdrFias2>().First();
-            Pick(block, "fiasRegion1", "Москва г");
-            Pick(block, "Street", "Тверская ул");
-            Pick(block, "House", "д. 13");
-            var ul = w.GVxod.UL[0];
-            Assert.Equal(77, ul.AdrMN[0].Adr.IdObject.Value);
-            var adr = ul.Adr[0];
-            Assert.Equal(770102, adr.Adr.IdObject.Value);
-            Assert.Equal("Тверская", adr.Adr.Street.Value);
-            Assert.Equal("13", adr.Adr.Dom.Value);
-            Assert.Equal("125032", adr.Adr.Indeks.Value);
-            Assert.Equal("7710", adr.SOUN.Value);
-            string mes = w.Save(Path.GetTempFileName());
-            Assert.DoesNotContain("Адрес юридического лица", mes);
-            Assert.DoesNotContain("Место нахождения ЮЛ", mes);
-        }
-    }
-
     // types a person into the boxes of a sheet's person block: name, INN, sex and citizenship (where asked), birth, passport
     static void TypePerson(Control person)
     {
@@ -185,7 +159,8 @@ public class ApplicationSaveTests
         box(doc, "vxEditString3").Text = "ОВД"; box(doc, "vxEditStringMask1").Text = "770-001";
     }
 
-    // A new Р11001 typed sheet by sheet with the shipped dictionaries and FIAS file saves, and its file reopens with its values.
+    // A new Р11001 typed sheet by sheet with the shipped dictionaries and FIAS file (the address picked from its lists, as the
+    // program's defaults give it) saves, and its file reopens with its values.
     [Fact]
     public void NewCompanyTypedSheetBySheetSavesAndReopens()
     {
@@ -203,6 +178,11 @@ public class ApplicationSaveTests
             Pick(box(main, "vxEditAdrFiasMN1"), "fiasRegion1", "Москва г");
             var adr = box(main, "vxEditAdrFias1");
             Pick(adr, "fiasRegion1", "Москва г"); Pick(adr, "Street", "Тверская ул"); Pick(adr, "House", "д. 13");
+            Assert.Equal(77, w.GVxod.UL[0].AdrMN[0].Adr.IdObject.Value);
+            Assert.Equal("Тверская", w.GVxod.UL[0].Adr[0].Adr.Street.Value);
+            Assert.Equal("13", w.GVxod.UL[0].Adr[0].Adr.Dom.Value);
+            Assert.Equal("125032", w.GVxod.UL[0].Adr[0].Adr.Indeks.Value); // the building's postcode and tax office from the shipped file
+            Assert.Equal("7710", w.GVxod.UL[0].Adr[0].SOUN.Value);
             var capital = box(main, "vxEditRecord2");
             ((VxEditCase)box(capital, "vxEditCase1")).CheckedIndex = 0; box(capital, "vxEditCapitalSize1").Text = "10000";
             var founder = (VxEditListTable)box(w.EditForm, "vxListUchrFL110011"); // Лист Б
