@@ -169,8 +169,10 @@ public class ApplicationSaveTests
         using (var w = new MainForm(Dict))
         {
             w.New(Kind(100001));
+            Assert.Equal("Форма не заполнена", w.Save(file)); // saved at once to see what is missing
             Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
             var main = box(w.EditForm, "vxEditMainList");
+            box(main, "vxEditString2").Text = "romashka@example.ru"; // the ЮЛ's e-mail, typed after that Save
             var name = box(main, "vxEditNameULRus1");
             box(name, "EditNameUL").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
             var opf = ((VxEditStringSpr)box(name, "vxEditOPFField1")).comboBox;
@@ -187,6 +189,7 @@ public class ApplicationSaveTests
             ((VxEditCase)box(capital, "vxEditCase1")).CheckedIndex = 0; box(capital, "vxEditCapitalSize1").Text = "10000";
             var founder = (VxEditListTable)box(w.EditForm, "vxListUchrFL110011"); // Лист Б
             founder.AddList();
+            Assert.False(((VxEditRecord)box(founder, "vxEditFL161")).Colapsed); // the person block opens for typing
             TypePerson(box(founder, "vxEditFL161"));
             var share = box(founder, "vxCapitalPartUL1");
             box(share, "vxEditStringMask2").Text = "100"; box(share, "vxEditCapitalSize1").Text = "10000";
@@ -213,6 +216,7 @@ public class ApplicationSaveTests
         {
             w.Open(file);
             var ul = w.GVxod.UL[0];
+            Assert.Equal("romashka@example.ru", ul.ContactObj.Single(c => c.IdVidObj.Value == 703).Contact.EMail.Value);
             Assert.Equal(12300L, ul.NameUL[0].OKOPF12.Value);
             Assert.Equal(770102, ul.Adr[0].Adr.IdObject.Value);
             Assert.Equal("62.01", ul.OKVED.Single().OKVED2.Value);

@@ -168,6 +168,15 @@ namespace Nabivalka
         /// </summary>
         public string Save(string path)
         {
+            string mes = Write(path);
+            // проверка удаляет незаполненные записи, к которым привязаны блоки формы: блоки привязываются к заявлению заново,
+            // как при создании и открытии, уже после записи файла
+            EditForm.SetGVxod(GVxod, InputService, null);
+            return mes;
+        }
+
+        string Write(string path)
+        {
             string mes = EditForm.SaveAndValidate();
             if (mes != "") return mes;
             string code = Kind.KodDok.AsString;
