@@ -18,6 +18,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
     public class VxEditField : VxEditBase
     {
         private string _csrRecordFieldName;
+        private Control _box;
+        private int _boxWidth, _fitted;
 
         [Description("Имя поля с которым будет работать контрол")]
         [TypeConverter(typeof(CSRFieldTypeConverter))]
@@ -69,7 +71,22 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             box.TabIndex = 1;
             owner.Controls.Add(box);
             owner.Controls.SetChildIndex(box, 0);
+            owner._box = box;
+            owner._boxWidth = owner._fitted = width;
             return box;
+        }
+
+        /// <summary>
+        /// Each layout gives the box Place put in its width from the field's own: the width Place gave it, narrowed to the
+        /// field's width less 2 px (as VxEditBase_Resize leaves) when the field is narrower, whatever distance to the right
+        /// edge its anchor kept. A box a derived control sizes itself (its designer) is left to that control.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            int fit = _box == null ? 0 : Math.Max(0, Math.Min(_boxWidth, Width - _box.Left - 2));
+            if (_box != null && _box.Width != _fitted && _box.Width != fit) _box = null; // sized by a derived control: left to it
+            base.OnLayout(e);
+            if (_box != null) _box.Width = _fitted = fit;
         }
     }
 
@@ -156,12 +173,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         public VxEditStringSpr()
         {
-            comboBox = new UltraComboEditor { Name = "comboBox", Location = new Point(183, 3), Size = new Size(300, 24), TabIndex = 1, DropDownStyle = ComboBoxStyle.DropDownList };
+            comboBox = Place(this, new UltraComboEditor { DropDownStyle = ComboBoxStyle.DropDownList }, 300);
+            comboBox.Name = "comboBox"; comboBox.Height = 24;
             comboBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             comboBox.SelectionChanged += comboBox_SelectionChanged;
             comboBox.DropDown += (s, e) => BeforeSelectionChanged?.Invoke(this, e);
-            Controls.Add(comboBox);
-            Controls.SetChildIndex(comboBox, 0);
         }
 
         [ValidatorProperty]

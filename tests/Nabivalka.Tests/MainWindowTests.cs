@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabControl;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.FrameworkCut.Serialization;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
@@ -87,6 +89,32 @@ public class MainWindowTests
             k.IdVidReg.Value = 300001; k.VidReestr.Value = 1;
             Assert.Throws<ApplicationException>(() => w.New(k));
             Assert.Null(w.EditForm);
+        }
+    }
+
+    // The written fields' boxes are as wide on every sheet as the user sees it: Р11001 Лист Е's director after Добавить,
+    // Р21001 Лист Б's e-mail.
+    [Fact]
+    public void FieldBoxesOnAShownSheetCanBeTypedIn()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.Show();
+            Func<string, Control> sheet = name =>
+            {
+                var c = w.EditForm.Controls.Find(name, true)[0];
+                var page = (UltraTabPageControl)c.Parent;
+                ((UltraTabControl)page.Parent).SelectedTab = page.Tab;
+                return c;
+            };
+            Func<Control, string, string, int> width = (c, block, name) => ((VxEditString)c.Controls.Find(block, true)[0].Controls.Find(name, true)[0]).textBox.Width;
+            w.New(KindOf("Р11001"));
+            var director = (VxEditListMultiList)sheet("vxEditMultiListDolgnFL110011");
+            director.bAddList.PerformClick();
+            Assert.InRange(width(director, "vxEditFIO16RL1", "vxEditString1"), 100, 300); // the surname
+            w.New(KindOf("Р21001"));
+            Assert.InRange(width(sheet("vxEditListZayavitel2"), "vxEditIss161", "vxEditString1"), 100, 300); // the e-mail
         }
     }
 }
