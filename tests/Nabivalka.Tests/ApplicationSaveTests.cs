@@ -96,6 +96,20 @@ public class ApplicationSaveTests
     }
 
     [Fact]
+    public void SpecialOrderLiquidationTakesGrounds03And11()
+    {
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(170101));
+            var ground = (VxEditCase)w.EditForm.Controls.Find("vxEditCase1", true)[0]; // Форма, «Основание»
+            ground.CheckedIndex = 2;
+            Assert.Equal(211063, w.GVxod.IdVidReg.Value);
+            ground.CheckedIndex = 10;
+            Assert.Equal(170261, w.GVxod.IdVidReg.Value);
+        }
+    }
+
+    [Fact]
     public void EveryFormOfTheDispatchersHasAKind()
     {
         using (var w = new MainForm(Dict))
