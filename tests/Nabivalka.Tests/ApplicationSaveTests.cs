@@ -227,4 +227,43 @@ public class ApplicationSaveTests
             Assert.Equal("ИВАНОВ ИВАН ИВАНОВИЧ", ((VxEditListMultiList)w.EditForm.Controls.Find("vxEditMultiListDolgnFL110011", true)[0]).listBox.Items[0]);
         }
     }
+
+    // Р13014 Лист Л (branches), Добавить: the branch's blocks are bound to its records, so the former name typed in block 3 (the
+    // branch as the register holds it) is in the application and in the export Save writes, and the sheet can be left.
+    [Fact]
+    public void Р13014BranchTakesItsFormerNameAndTheSheetIsLeft()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(121011));
+            var form = (VxEditForm)w.EditForm;
+            var branches = (VxEditListTable)form.Controls.Find("vxListFil130141", true)[0];
+            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(branches));
+            branches.AddList();
+            ((VxEditCase)branches.Controls.Find("vxEditCase2", true)[0]).CheckedIndex = 2; // 3 – изменение сведений о филиале
+            branches.Controls.Find("nameOldFilVxEditText3_2", true)[0].Text = "ФИЛИАЛ В МИНСКЕ";
+            ((VxEditStringSprKode)branches.Controls.Find("vxEditStringSprKode3_2", true)[0]).textBox.Text = "112";
+            Assert.Equal("ФИЛИАЛ В МИНСКЕ", w.GVxod.UL[0].Fil[0].FilBef.NameP.Value);
+            form.tabControl.SelectedTab = form.tabControl.Tabs[0];
+            Assert.Equal(0, form.tabControl.SelectedTab.Index);
+            var g = w.GVxod; string err = "";
+            var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р13014
+            Assert.Contains("<ФилПредИн Наим=\"ФИЛИАЛ В МИНСКЕ\" ОКСМ=\"112\" />", Serializer.Serialize(f, Encoding.GetEncoding(1251)));
+        }
+    }
+
+    // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
+    [Fact]
+    public void Р18002BranchIsAdded()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(111041));
+            var branches = (VxEditListTable)w.EditForm.Controls.Find("vxListFil18002_221", true)[0];
+            branches.AddList();
+            Assert.Equal(1, w.GVxod.UL[0].Fil.Single().AdrObj.Count); // the country block's record, linked to the branch
+        }
+    }
 }

@@ -180,6 +180,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescStringField INNNZA = new DescStringField("INNNZA", "INNNZA", "", "ИНН по сведениям об аккредитации", 0, 10, "");
         public static readonly DescStringField KPPNZA = new DescStringField("KPPNZA", "KPPNZA", "", "КПП по сведениям об аккредитации", 0, 9, "");
         public static readonly DescTable FilBef = new DescTable("FilBef", "FilBef", "", "");
+        /// <summary>Вид: 100080 — филиал (по умолчанию), 100081 — представительство; связанные записи (адрес, ограничение доступа) создаются только при заданном виде.</summary>
+        public static readonly DescLongFieldSpr IdVidObj = new DescLongFieldSpr("IdVidObj", "IdVidObj", "", "Вид объекта", 0, 999999999999999999, 100080, CSRDict.SpVidObj);
     }
 
     public static class DescTableUchr

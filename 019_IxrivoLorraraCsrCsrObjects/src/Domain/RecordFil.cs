@@ -15,14 +15,14 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly DateField DtNZA = new DateField(DescTableFIL.DtNZA);
         public readonly StringField INNNZA = new StringField(DescTableFIL.INNNZA);
         public readonly StringField KPPNZA = new StringField(DescTableFIL.KPPNZA);
-        public RecordFilBef FilBef;
+        public RecordFilBef FilBef = new RecordFilBef();
         public LinkedTable<RecordAdrObj> AdrObj;
         public LinkedTable<RecordClosedSved> ClosedSved;
         public LinkedTable<RecordFilUchetNO> FilUchetNO;
 
         public RecordFil(CSRObject rootCSRObject) : this(DescTableFIL.Description, rootCSRObject) { }
 
-        public RecordFil(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
+        public RecordFil(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject, DescTableFIL.IdVidObj)
         {
             AddField(IdStatus);
             AddField(NameP);
@@ -30,6 +30,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(DtNZA);
             AddField(INNNZA);
             AddField(KPPNZA);
+            FilBef.IsSeparate = false;
+            AddRecord(FilBef);
             AdrObj = new LinkedTable<RecordAdrObj>(Num, IdVidObj, 0, DescTableAdr.DescriptionObjUl.Name, DescTableAdr.DescriptionObjUl, null);
             AddTable(AdrObj);
             ClosedSved = new LinkedTable<RecordClosedSved>(Num, IdVidObj, 0, DescTableClosedSved.Description.Name, DescTableClosedSved.Description, null);

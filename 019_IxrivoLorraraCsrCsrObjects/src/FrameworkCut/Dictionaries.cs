@@ -241,11 +241,15 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     public class RecordRegObj : RecordRegHist
     {
         public readonly IntField Num = new IntField(DescBase.Num);
-        public readonly IntFieldSpr IdVidObj = new IntFieldSpr(DescBase.IdVidObj);
+        public readonly IntFieldSpr IdVidObj;
         public bool Used;
 
-        public RecordRegObj(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
+        public RecordRegObj(DescTable table, CSRObject rootCSRObject) : this(table, rootCSRObject, DescBase.IdVidObj) { }
+
+        /// <summary>idVidObj — описание вида объекта таблицы: его значение по умолчанию получает новая запись (Validator.AppendTable).</summary>
+        public RecordRegObj(DescTable table, CSRObject rootCSRObject, DescLongFieldSpr idVidObj) : base(table, rootCSRObject)
         {
+            IdVidObj = new IntFieldSpr(idVidObj);
             AddField(Num);
             AddField(IdVidObj);
         }

@@ -419,7 +419,7 @@ namespace Export13014 {
         [XmlAttribute] public string Наим;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСод {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("ФилПредИн", typeof(ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)), XmlElement("ФилПредРФ", typeof(ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредРФ))] public object Item;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн {
         [XmlAttribute] public string Наим;
@@ -790,7 +790,7 @@ namespace Export13014_502 {
         [XmlAttribute] public string Наим;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСод {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("ФилПредИн", typeof(ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)), XmlElement("ФилПредРФ", typeof(ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредРФ))] public object Item;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн {
         [XmlAttribute] public string Наим;
@@ -1201,7 +1201,7 @@ namespace Export13014_503 {
         [XmlAttribute] public string Наим;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСод {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("ФилПредИн", typeof(ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)), XmlElement("ФилПредРФ", typeof(ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредРФ))] public object Item;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн {
         [XmlAttribute] public string Наим;
