@@ -243,7 +243,7 @@ public class ApplicationSaveTests
     }
 
     // Р13014 Лист Л (branches), Добавить: the branch's blocks are bound to its records, so the former name typed in block 3 (the
-    // branch as the register holds it) is in the application and in the export Save writes, and the sheet can be left.
+    // branch as the register holds it) is in the application and in the export Save writes, which reopens, and the sheet can be left.
     [Fact]
     public void Р13014BranchTakesItsFormerNameAndTheSheetIsLeft()
     {
@@ -263,7 +263,11 @@ public class ApplicationSaveTests
             Assert.Equal(0, form.tabControl.SelectedTab.Index);
             var g = w.GVxod; string err = "";
             var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р13014
-            Assert.Contains("<ФилПредИн Наим=\"ФИЛИАЛ В МИНСКЕ\" ОКСМ=\"112\" />", Serializer.Serialize(f, Encoding.GetEncoding(1251)));
+            string xml = Serializer.Serialize(f, Encoding.GetEncoding(1251)), file = Path.GetTempFileName();
+            Assert.Contains("<ФилПредИн Наим=\"ФИЛИАЛ В МИНСКЕ\" ОКСМ=\"112\" />", xml);
+            File.WriteAllText(file, xml, Encoding.GetEncoding(1251));
+            w.Open(file); // the 5.03 file reopens with its branch
+            Assert.Equal("ФИЛИАЛ В МИНСКЕ", w.GVxod.UL[0].Fil[0].FilBef.NameP.Value);
         }
     }
 

@@ -250,10 +250,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         }
                         break;
                     case "Р13014":
-                        // The form version decides between the two schemas and deserializers. The
+                        // The form version decides between the deserializers (5.03, 5.02 and 5.01). The
                         // test needs the attribute past position 0, which always holds for real
                         // XML because the root tag comes first.
-                        if (inputxml.IndexOf("ВерсФорм=\"5.02") > 0)
+                        if (inputxml.IndexOf("ВерсФорм=\"5.03") > 0)
+                        {
+                            if (!Des_13014_503.Deserialize_13014_503(inputxml, ref csrObj, ref errMes))
+                                errMes = "Форма 13014 не загрузилась: " + errMes;
+                        }
+                        else if (inputxml.IndexOf("ВерсФорм=\"5.02") > 0)
                         {
                             ms = new MemoryStream(System.Text.Encoding.GetEncoding(1251).GetBytes(inputxml));
                             Stream stream1_1 = Assembly.GetExecutingAssembly().GetManifestResourceStream("Ixrivo.Lorrara.Csr.VxConvXMLFormat16.XSD.RO_R13014_1_731_01_05_02_53.xsd");
