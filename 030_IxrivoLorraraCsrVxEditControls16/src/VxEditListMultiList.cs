@@ -121,7 +121,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 }
                 if (listBox.Items.Count == 0) listBox.Items.Add("Данные не заполнены");
                 else listBox.SelectedIndex = sel;
+                bool hidden = Visible && !Panel.Visible;
                 Panel.Visible = sel >= 0; // the designers hide the sheet's panel until a list is shown
+                // its blocks were sized while it was hidden (a block counts only shown children, and a sheet is bound before its tab
+                // shows): a width change lays them out again, as the form does for a shown tab
+                if (hidden && Panel.Visible) { Panel.Width++; Panel.Width--; }
                 bDeleteList.Enabled = CSRisEnabledButton && ListCount() > 0;
             }
             finally { _inFill = false; }

@@ -243,17 +243,20 @@ public class ApplicationSaveTests
     }
 
     // Р13014 Лист Л (branches), Добавить: the branch's blocks are bound to its records, so the former name typed in block 3 (the
-    // branch as the register holds it) is in the application and in the export Save writes, which reopens, and the sheet can be left.
+    // branch as the register holds it) is in the application and in the export Save writes, which reopens, and the sheet can be left;
+    // back on the sheet, the branch chosen shows its blocks laid out (they were measured while the sheet was hidden).
     [Fact]
     public void Р13014BranchTakesItsFormerNameAndTheSheetIsLeft()
     {
         VxEditDesign.InValidateTest = true;
         using (var w = new MainForm(Dict))
         {
+            w.Show();
             w.New(Kind(121011));
             var form = (VxEditForm)w.EditForm;
             var branches = (VxEditListTable)form.Controls.Find("vxListFil130141", true)[0];
-            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(branches));
+            var sheet = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(branches));
+            form.tabControl.SelectedTab = sheet;
             branches.AddList();
             ((VxEditCase)branches.Controls.Find("vxEditCase2", true)[0]).CheckedIndex = 2; // 3 – изменение сведений о филиале
             branches.Controls.Find("nameOldFilVxEditText3_2", true)[0].Text = "ФИЛИАЛ В МИНСКЕ";
@@ -261,6 +264,12 @@ public class ApplicationSaveTests
             Assert.Equal("ФИЛИАЛ В МИНСКЕ", w.GVxod.UL[0].Fil[0].FilBef.NameP.Value);
             form.tabControl.SelectedTab = form.tabControl.Tabs[0];
             Assert.Equal(0, form.tabControl.SelectedTab.Index);
+            form.tabControl.SelectedTab = sheet;
+            if (branches.listBox.SelectedIndex < 0) branches.listBox.SelectedIndex = 0;
+            var box = ((VxEditText)branches.Controls.Find("nameOldFilVxEditText3_2", true)[0]).textBox;
+            var seen = box.RectangleToScreen(box.ClientRectangle); // the part of the box its blocks show
+            for (Control c = box.Parent; c != branches.Panel.ClientArea; c = c.Parent) seen.Intersect(c.RectangleToScreen(c.ClientRectangle));
+            Assert.Equal(box.ClientSize.Height, seen.Height);
             var g = w.GVxod; string err = "";
             var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р13014
             string xml = Serializer.Serialize(f, Encoding.GetEncoding(1251)), file = Path.GetTempFileName();
