@@ -280,6 +280,30 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р13014 Лист П: a person typed on the first applicant is named in the second applicant's «история ввода ...» menu, and the
+    // second applicant's block, left empty, is not listed.
+    [Fact]
+    public void Р13014ApplicantHistoryNamesThePersonsTyped()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.Show();
+            w.New(Kind(121011));
+            var form = (VxEditForm)w.EditForm;
+            var applicants = (VxEditListTable)form.Controls.Find("vxListZayav130141", true)[0];
+            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(applicants));
+            applicants.AddList();
+            var fio = applicants.Controls.Find("vxEditFIO1", true)[0];
+            fio.Controls.Find("vxEditString1", true)[0].Text = "ПЕТРОВ"; fio.Controls.Find("vxEditString2", true)[0].Text = "ПЁТР"; fio.Controls.Find("vxEditString3", true)[0].Text = "ПЕТРОВИЧ";
+            applicants.AddList();
+            var person = applicants.Controls.Find("vxEditFL1", true)[0];
+            ((Button)person.Controls.Find("History", true)[0]).PerformClick();
+            var menu = (ContextMenuStrip)person.GetType().GetField("Menu1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(person);
+            Assert.Equal(new[] { "ПЕТРОВ ПЁТР ПЕТРОВИЧ" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

@@ -70,5 +70,13 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(INN);
             AddField(FID);
         }
+
+        /// <summary>Фамилия, имя и отчество через пробел; "" когда все три пусты.</summary>
+        public override string ToString()
+        {
+            if (string.IsNullOrEmpty(FamFL.AsString) && string.IsNullOrEmpty(NameFL.AsString) && string.IsNullOrEmpty(OtchFL.AsString))
+                return "";
+            return FamFL.AsString + " " + NameFL.AsString + " " + OtchFL.AsString;
+        }
     }
 }

@@ -36,5 +36,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             ContactObj = new LinkedTable<RecordContactObj>(Num, IdVidObj, 1000000, DescTableContact.DescriptionObjUl.Name, DescTableContact.DescriptionObjUl, null);
             AddTable(ContactObj);
         }
+
+        /// <summary>Справочная строка о лице: его ФИО.</summary>
+        public override string ToString()
+        {
+            return FL.ToString();
+        }
     }
 }
