@@ -78,10 +78,11 @@ public class ApplicationSaveTests
         using (var w = new MainForm(Dict))
         {
             w.New(Kind(170101)); // the special-order liquidation form edits the application's own OGRN and name
+            ((VxEditCase)w.EditForm.Controls.Find("vxEditCase1", true)[0]).CheckedIndex = 2; // «Основание» 03
             w.GVxod.OGRN.Value = "1027700132195";
             w.GVxod.NameFIO.Value = "ООО \"Ромашка\"";
             var d = w.GVxod.GDok.AppendTyped();
-            d.IdVidDok.Value = 1030072; d.NameDok.Value = "Решение суда"; d.DtDok.Value = DateTime.Today; d.KolList.Value = 1; d.VidPost.Value = 1;
+            d.IdVidDok.Value = 100179; d.NameDok.Value = "Решение суда"; d.DtDok.Value = DateTime.Today; d.KolList.Value = 1; d.VidPost.Value = 1;
             Assert.True(w.EditForm.SetGVxod(w.GVxod, w.InputService, null));
             Assert.Equal("", w.Save(file));
         }
@@ -89,6 +90,7 @@ public class ApplicationSaveTests
         {
             w.Open(file);
             Assert.IsType<LikvidationSpecialOrder>(w.EditForm);
+            Assert.Equal(211063, w.GVxod.IdVidReg.Value);
             Assert.Equal("1027700132195", w.GVxod.OGRN.Value);
             Assert.Equal("ООО \"Ромашка\"", w.GVxod.NameFIO.Value);
             Assert.Equal("Решение суда", w.GVxod.GDok[0].NameDok.Value);
@@ -277,6 +279,20 @@ public class ApplicationSaveTests
             File.WriteAllText(file, xml, Encoding.GetEncoding(1251));
             w.Open(file); // the 5.03 file reopens with its branch
             Assert.Equal("ФИЛИАЛ В МИНСКЕ", w.GVxod.UL[0].Fil[0].FilBef.NameP.Value);
+        }
+    }
+
+    // Р13014 Лист П, Добавить: the sixth applicant kind (ВидЗаявит 6) is chosen.
+    [Fact]
+    public void Р13014ApplicantOfKind6IsChosen()
+    {
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(121011));
+            var applicant = (VxEditListTable)w.EditForm.Controls.Find("vxListZayav130141", true)[0];
+            applicant.AddList();
+            ((VxEditCase)applicant.Controls.Find("vxEditCase13014", true)[0]).CheckedIndex = 5;
+            Assert.Equal(65, w.GVxod.UL[0].GOtpr[0].IdVidOtpr.Value);
         }
     }
 
