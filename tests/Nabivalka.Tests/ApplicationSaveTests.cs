@@ -280,6 +280,33 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р13014 Лист Н (convertible loan), Добавить: the lender's person block (3.2) is bound to the lender's own record, so the
+    // surname typed there is in the application, in the 5.03 export Save writes, and back when that file is opened.
+    [Fact]
+    public void Р13014LenderTakesItsSurname()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(121011));
+            var loans = (VxEditListTable)w.EditForm.Controls.Find("vxListZaim1", true)[0];
+            loans.AddList();
+            ((VxEditCase)loans.Controls.Find("vxEditCase1", true).Single(c => c.Parent.Name == "vxEditRecord1")).CheckedIndex = 0; // 1 – заключение договора
+            ((VxEditCase)loans.Controls.Find("vxEditCase2", true)[0]).CheckedIndex = 0; // the lender: 1 – внесение сведений
+            loans.Controls.Find("vxEditString2", true).Single(c => c.Parent.Name == "vxEditRecord3").Text = "СИДОРОВ"; // the notary, which Open asks for
+            var fio = loans.Controls.Find("vxEditFL16_22_FL", true)[0].Controls.Find("vxEditFIO16RL1", true)[0];
+            fio.Controls.Find("vxEditString1", true)[0].Text = "ЗАЙЦЕВ";
+            Assert.Equal("ЗАЙЦЕВ", w.GVxod.UL[0].UchrZalogDolya.Single().ZalogoDerjatel[0].FLObj[0].FL.FamFL.Value);
+            var g = w.GVxod; string err = "";
+            var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р13014
+            string xml = Serializer.Serialize(f, Encoding.GetEncoding(1251)), file = Path.GetTempFileName();
+            Assert.Contains("<ЗаймДавФЛВн><ФИО><Фамилия>ЗАЙЦЕВ</Фамилия>", xml);
+            File.WriteAllText(file, xml, Encoding.GetEncoding(1251));
+            w.Open(file);
+            Assert.Equal("ЗАЙЦЕВ", w.GVxod.UL[0].UchrZalogDolya.Single().ZalogoDerjatel[0].FLObj[0].FL.FamFL.Value);
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

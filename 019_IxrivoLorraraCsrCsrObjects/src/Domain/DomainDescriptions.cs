@@ -230,7 +230,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescStringField Srok = new DescStringField("Srok", "Srok", "", "Срок обременения", 0, 1000, "");
         public static readonly DescStringField NomDogovor = new DescStringField("NomDogovor", "NomDogovor", "", "Номер договора", 0, 255, "");
         public static readonly DescDateField DtDogovor = new DescDateField("DtDogovor", "DtDogovor", "", "Дата договора", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
-        public static readonly DescLongField VidObjDerj = new DescLongField("VidObjDerj", "VidObjDerj", "", "Вид объекта держателей", 0, 999999999999999999, 0, DescrFlags.NotStore);
+        public static readonly DescLongField VidObjDerj = new DescLongField("VidObjDerj", "VidObjDerj", "", "Вид объекта держателей", 0, 999999999999999999, 570, DescrFlags.NotStore);
         public static readonly DescTable DescriptionDerj = new DescTable("ZalogoDerjatel", "UchrZalogDolyaDerj", "", "Залогодержатели доли");
         public static readonly DescTable DescriptionUpr = new DescTable("ZalogUpr", "UchrZalogDolyaUpr", "", "Управляющие залогом доли");
     }

@@ -20,7 +20,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public LinkedTable<RecordRULObj> RULObj;
         public LinkedTable<RecordIULObj> IULObj;
         public LinkedTable<RecordUchrDolya> UchrDolya;
-        /// <summary>Вид объекта держателей (залогодержателей и управляющих залогом) этой записи; не хранится.</summary>
+        /// <summary>Вид объекта держателей (залогодержателей и управляющих залогом) этой записи; не хранится. По умолчанию 570 (залогодержатель, займодавец), у управляющих залогом 550: без вида их записи (ФЛ, ЮЛ) не создаются.</summary>
         public readonly IntField VidObjDerj = new IntField(DescTableUchrZalogDolya.VidObjDerj);
         public LinkedZalogoDerj ZalogoDerjatel;
         public LinkedUchrZalogUpr ZalogUpr;
@@ -31,6 +31,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public RecordUchrZalogDolya(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
         {
+            VidObjDerj.SetDefault();
             AddField(NumUchr);
             AddField(IdStatus);
             AddField(GRNZalog);
