@@ -1,10 +1,12 @@
 using Ixrivo.Lorrara.Csr.CsrObjects;
 
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using Ixrivo.Lorrara.Csr.CommunicationContract;
+using Ixrivo.Lorrara.Csr.CsrValidate;
 
 
 using Ixrivo.Lorrara.Csr.VxEditControls16;
@@ -158,15 +160,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 		#region Обработчики событий
 		void bDelete_Click(object sender, EventArgs e)
 		{
-			if (Table.RecordCount()>0) {
-				// Linked data is cleared while the record is still in the table.
-				if (Table.GetRecord(Table.RecordCount()-1) is CSRObject)
-					((CSRObject)(Table.GetRecord(Table.RecordCount()-1))).ClearLinked();
-				Table.RemoveAt(Table.RecordCount()-1);
-			}
-			if (Table.RecordCount()==0) bDelete.Hide();
-			Controls.RemoveAt(Controls.Count-1);
-			ChildResize();
+			// The validator removes the last record (with its linked data) and its block's validator; DeleteList its block.
+			int last = CsrControls.Count()-1;
+			if (last<0) return;
+			Validator.DeleteList(last);
+			DeleteList(last);
 		}
 		/// <summary>
 		/// Обработчик события нажатия кнопки "Добавить запись" (добавляет новый контрол для записи)
@@ -175,11 +173,30 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 		{
 			// Records cannot be added before the control is bound.
 			if (GVxod==null) return;
-			AppendTable(CSRAutoIncrementField);
-			// The new control is last in Controls, so it gets the last record, which is the one
-			// just appended.
+			// The validator appends the record and binds it a block, which it takes from AddList.
+			Validator.AddList();
+			ChildResize();
+		}
+		/// <summary>
+		/// Bound by its validator (a block per record): the template is taken out of the sheet.
+		/// </summary>
+		public override bool UpdateControl()
+		{
+			CheckMainControl();
+			return base.UpdateControl();
+		}
+		/// <summary>A new block for the record its validator appends: a copy of the template.</summary>
+		public override IValidator AddList()
+		{
+			if (!CheckMainControl()) return null;
 			AddControl();
-			((VxEditBase)Controls[Controls.Count-1]).SetGVxod(GVxod,InputService,(Record)Table.GetRecord(Table.RecordCount()-1));
+			return (IValidator)Controls[Controls.Count-1];
+		}
+		/// <summary>Removes the block of the record at index, which its validator removes.</summary>
+		public override void DeleteList(int index)
+		{
+			Controls.Remove((Control)CsrControls.ElementAt(index));
+			bDelete.Visible = CsrControls.Any();
 			ChildResize();
 		}
 		#endregion Обработчики событий

@@ -293,4 +293,40 @@ public class ApplicationSaveTests
             Assert.Equal(1, w.GVxod.UL[0].Fil.Single().AdrObj.Count); // the country block's record, linked to the branch
         }
     }
+    // Р11001 Лист В, Добавить, founder 1 (RF): the «+» of «Физическое лицо» (a record table) adds a block bound to a new record,
+    // whose surname is in the application and in the export, and «−» removes it; the «+» of 2501021 adds a ГРНИП row.
+    [Fact]
+    public void RecordTablePlusAddsABoundBlockAndMinusRemovesIt()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.Show();
+            w.New(Kind(100001));
+            var form = (VxEditForm)w.EditForm;
+            var sheet = (VxEditListTable)form.Controls.Find("vxListUchrRF110011", true)[0];
+            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(sheet));
+            sheet.bAddList.PerformClick();
+            ((VxEditCase)sheet.Controls.Find("vxEditCase5", true)[0]).CheckedIndex = 0; // 1 – Российская Федерация
+            var persons = sheet.Controls.Find("vxEditRecordTable2", true)[0];
+            Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+            ((Button)box(persons, "bAdd")).PerformClick();
+            var block = persons.Controls.OfType<VxEditRecord>().Single();
+            box(box(block, "vxEditFIO1"), "vxEditString1").Text = "ПЕТРОВ";
+            var founder = w.GVxod.UL[0].UchrRF[0].Uchr.Single();
+            Assert.Equal("ПЕТРОВ", founder.FLObj[0].FL.FamFL.Value);
+            var g = w.GVxod; string err = "";
+            var f = (Ixrivo.Lorrara.Csr.VxConvXMLFormat16.IxmlF)Activator.CreateInstance(typeof(Ixrivo.Lorrara.Csr.VxConvXMLFormat16.IxmlF).Assembly.GetType("Export11001.Файл"));
+            f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р11001
+            Assert.Contains("<Фамилия>ПЕТРОВ</Фамилия>", Serializer.Serialize(f, Encoding.GetEncoding(1251)));
+            ((Button)box(persons, "bDelete")).PerformClick();
+            Assert.Empty(persons.Controls.OfType<VxEditRecord>());
+            Assert.Empty(w.GVxod.UL[0].UchrRF[0].Uchr);
+            w.New(Kind(2501021));
+            var grnip = w.EditForm.Controls.Find("vxEditRecordTable1", true)[0];
+            ((Button)box(grnip, "bAdd")).PerformClick();
+            Assert.Single(grnip.Controls.OfType<Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls.VxSelectGRN>());
+            Assert.Equal(1, w.GVxod.GKorr.RecordCount());
+        }
+    }
 }
