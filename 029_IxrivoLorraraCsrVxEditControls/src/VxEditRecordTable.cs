@@ -178,12 +178,22 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			ChildResize();
 		}
 		/// <summary>
-		/// Bound by its validator (a block per record): the template is taken out of the sheet.
+		/// Bound by its validator, which then binds its records' validators to the blocks in order: the template is taken out
+		/// of the sheet and there is a block for each of them (the lists of a sheet share the control).
 		/// </summary>
 		public override bool UpdateControl()
 		{
-			CheckMainControl();
+			if (CheckMainControl() && Table!=null) {
+				int count = Validator.CsrControls.Count();
+				while (CsrControls.Count()>count) DeleteList(CsrControls.Count()-1);
+				while (CsrControls.Count()<count) AddControl();
+			}
 			return base.UpdateControl();
+		}
+		/// <summary>The template (out of the sheet) is still found by its name, for the validators of a sheet's next list.</summary>
+		public override IValidator FindControl(string name, bool mastPresent)
+		{
+			return _mainControl!=null && _mainControl.Name==name ? _mainControl : base.FindControl(name, mastPresent);
 		}
 		/// <summary>A new block for the record its validator appends: a copy of the template.</summary>
 		public override IValidator AddList()

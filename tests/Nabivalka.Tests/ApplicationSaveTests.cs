@@ -294,7 +294,8 @@ public class ApplicationSaveTests
         }
     }
     // Р11001 Лист В, Добавить, founder 1 (RF): the «+» of «Физическое лицо» (a record table) adds a block bound to a new record,
-    // whose surname is in the application and in the export, and «−» removes it; the «+» of 2501021 adds a ГРНИП row.
+    // whose surname is in the application and in the export; a second founder's list shows no block, the first one's its block
+    // again, and «−» removes it; the «+» of 2501021 adds a ГРНИП row.
     [Fact]
     public void RecordTablePlusAddsABoundBlockAndMinusRemovesIt()
     {
@@ -311,14 +312,17 @@ public class ApplicationSaveTests
             var persons = sheet.Controls.Find("vxEditRecordTable2", true)[0];
             Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
             ((Button)box(persons, "bAdd")).PerformClick();
-            var block = persons.Controls.OfType<VxEditRecord>().Single();
-            box(box(block, "vxEditFIO1"), "vxEditString1").Text = "ПЕТРОВ";
-            var founder = w.GVxod.UL[0].UchrRF[0].Uchr.Single();
-            Assert.Equal("ПЕТРОВ", founder.FLObj[0].FL.FamFL.Value);
+            Func<Control> surname = () => box(box(persons.Controls.OfType<VxEditRecord>().Single(), "vxEditFIO1"), "vxEditString1");
+            surname().Text = "ПЕТРОВ";
+            Assert.Equal("ПЕТРОВ", w.GVxod.UL[0].UchrRF[0].Uchr.Single().FLObj[0].FL.FamFL.Value);
             var g = w.GVxod; string err = "";
             var f = (Ixrivo.Lorrara.Csr.VxConvXMLFormat16.IxmlF)Activator.CreateInstance(typeof(Ixrivo.Lorrara.Csr.VxConvXMLFormat16.IxmlF).Assembly.GetType("Export11001.Файл"));
             f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р11001
             Assert.Contains("<Фамилия>ПЕТРОВ</Фамилия>", Serializer.Serialize(f, Encoding.GetEncoding(1251)));
+            sheet.bAddList.PerformClick(); // a second founder: no person yet
+            Assert.Empty(persons.Controls.OfType<VxEditRecord>());
+            sheet.SelectList(0);
+            Assert.Equal("ПЕТРОВ", surname().Text);
             ((Button)box(persons, "bDelete")).PerformClick();
             Assert.Empty(persons.Controls.OfType<VxEditRecord>());
             Assert.Empty(w.GVxod.UL[0].UchrRF[0].Uchr);
