@@ -243,8 +243,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 			//
 			// imageList1
 			//
-			// no resource file ships with the control: blank placeholder images
-			for (int i = 0; i < 2; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
+			// no resource file ships with the control: its plus and minus are drawn
+			for (int i = 0; i < 2; i++) {
+				System.Drawing.Bitmap sign = new System.Drawing.Bitmap(16, 16);
+				using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(sign)) {
+					g.FillRectangle(System.Drawing.Brushes.Black, 3, 7, 10, 2);
+					if (i == 0) g.FillRectangle(System.Drawing.Brushes.Black, 7, 3, 2, 10);
+				}
+				this.imageList1.Images.Add(sign);
+			}
 			this.imageList1.TransparentColor = System.Drawing.Color.Olive;
 			this.imageList1.Images.SetKeyName(0,"plus.bmp");
 			this.imageList1.Images.SetKeyName(1,"minus.bmp");
