@@ -11,11 +11,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 {
     /// <summary>
     /// OKVED sheet of the applicant form: one main code (IdTYPE 1) and lists of 17 additional codes
-    /// (IdTYPE 0, Num = 4 + 17 * list + row) of one status in the bound table (CSRRecordName).
+    /// (IdTYPE 0, Num = 3 + 17 * list + row, as the 14024 importer numbers them) of one status in the bound table (CSRRecordName).
     /// </summary>
     public abstract class VxEditListOkvedSheet : VxEditListMultiList
     {
-        protected const int RowsOnList = 17, FirstNum = 4;
+        protected const int RowsOnList = 17, FirstNum = 3;
         public VxEditRecord vxEditRecord1, vxEditRecord2, vxEditRecord4;
         protected DOLYA_OKVEDControl eMain;
         protected readonly DOLYA_OKVEDControl[] eRows = new DOLYA_OKVEDControl[RowsOnList];
@@ -127,6 +127,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             if (BaseTable != null)
             {
+                // the sheet's records are the codes typed: the row the list's validator binds for itself holds none
+                foreach (Record r in Codes().Where(r => string.IsNullOrEmpty(r.FieldByName("OKVED2", true).AsString)).ToList()) BaseTable.RemoveAt(IndexOf(r));
                 int last = Codes().Where(r => r.FieldByName("IdTYPE", true).AsInt == 0).Select(r => (int)r.FieldByName("Num", true).AsInt).DefaultIfEmpty(0).Max();
                 int lists = last >= FirstNum ? (last - FirstNum) / RowsOnList + 1 : Codes().Any() ? 1 : 0;
                 while (ListCount() < lists) base.AddList();

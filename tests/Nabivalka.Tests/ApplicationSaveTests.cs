@@ -293,4 +293,42 @@ public class ApplicationSaveTests
             Assert.Equal(1, w.GVxod.UL[0].Fil.Single().AdrObj.Count); // the country block's record, linked to the branch
         }
     }
+    // Р14024, Лист В: the sheets hold only the codes typed (no row without a code, which the first-commit check calls unlinked), so a
+    // new Р14024 saved at once is asked for what is missing; with the company's ОГРН/ИНН, a main and an additional code, the applicant
+    // and a document typed it saves, and the file reopens with the codes in their rows.
+    [Fact]
+    public void Р14024WithCodesAddedSavesAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        Func<MainForm, VxEditListOKVED_VG> added = w => (VxEditListOKVED_VG)box(w.EditForm, "vxEditListOKVED_VG1");
+        Func<MainForm, DOLYA_OKVEDControl> main = w => added(w).vxEditRecord1.Controls.OfType<DOLYA_OKVEDControl>().Single();
+        Func<MainForm, DOLYA_OKVEDControl> first = w => added(w).vxEditRecord2.Controls.OfType<DOLYA_OKVEDControl>().Single(r => r.CSRCaption == "1");
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(124201));
+            Assert.Contains("Лист Д:Не заполнен", w.Save(file));
+            var ul = (VxEditStringDouble)box(w.EditForm, "vxEditStringDouble1");
+            ul.textBox.Text = "1027700132195"; ul.textBox2.Text = "7721543214";
+            added(w).AddList(); added(w).SelectList(0);
+            main(w).meOKVED.Text = "47.11"; first(w).meOKVED.Text = "62.01";
+            var applicant = (VxEditListTable)box(w.EditForm, "zayavitel140241"); // Лист Д
+            applicant.AddList();
+            TypePerson(box(applicant, "vxEditFL1"));
+            box(applicant, "vxEditStringPhone").Text = "+74951234567"; box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            var notary = box(applicant, "vxEditNotary1"); // the export asks for it
+            ((VxEditCase)box(notary, "vxEditCase1")).CheckedIndex = 0;
+            box(notary, "vxEditStringMask1").Text = "772800001280"; box(notary, "vxEditDate1").Text = "01.02.2024";
+            box(notary, "vxEditString7").Text = "77/1-н/77-2024-1"; box(notary, "vxEditString3").Text = "СИДОРОВ"; box(notary, "vxEditString4").Text = "СИДОР";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            Assert.Equal("47.11", main(w).Okv);
+            Assert.Equal("62.01", first(w).Okv);
+        }
+    }
 }
