@@ -280,6 +280,31 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р13014 Лист Г (founders), Добавить, reason 2: the founder's former surname typed in block 2 (as the register holds it) is in
+    // the export Save writes; that file reopens with it in block 2, and a surname typed there then reaches the export.
+    [Fact]
+    public void Р13014FounderFormerSurnameReopensInBlock2()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            Func<VxEditListTable> founders = () => (VxEditListTable)w.EditForm.Controls.Find("vxListUchrFL140011", true)[0];
+            Func<Control> surname = () => founders().Controls.Find("vxEditRecord2", true)[0].Controls.Find("vxEditString1", true)[0];
+            Func<string> export = () => { var g = w.GVxod; string err = ""; var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); return Serializer.Serialize(f, Encoding.GetEncoding(1251)); };
+            w.New(Kind(121011));
+            founders().AddList();
+            ((VxEditCase)founders().Panel.ClientArea.Controls["vxEditRecord1"].Controls["vxEditCase1"]).CheckedIndex = 1; // 2 – прекращение прав
+            surname().Text = "СТАРОВ";
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, export(), Encoding.GetEncoding(1251));
+            w.Open(file);
+            if (founders().listBox.SelectedIndex < 0) founders().listBox.SelectedIndex = 0;
+            Assert.Equal("СТАРОВ", surname().Text);
+            surname().Text = "НОВИКОВ";
+            Assert.Contains("<Фамилия>НОВИКОВ</Фамилия>", export());
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()
