@@ -13,18 +13,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly IntFieldSpr IdVidDolg = new IntFieldSpr(DescTableDolgn.IdVidDolg);
         public readonly IntFieldSpr IdVidUpr = new IntFieldSpr(DescTableDolgn.IdVidUpr);
         public readonly StringField Dolgn = new StringField(DescTableDolgn.Dolgn);
-        /// <summary>The sub-records, the former data (FLBef, RULBef) being the ones the fields hold: the importers put a new record into
-        /// the field, which takes the place of the one registered under its name, so the blocks bind and Save writes the record
-        /// the exports read.</summary>
-        public override Dictionary<string, Record> Records
-        {
-            get
-            {
-                foreach (var r in new Record[] { FLBef, RULBef })
-                    if (base.Records.TryGetValue(r.ObjName, out Record old) && old != r) { r.IsSeparate = false; r.RootCSRObject = RootCSRObject; base.Records[r.ObjName] = r; }
-                return base.Records;
-            }
-        }
+        /// <summary>The sub-records, the former data (FLBef, RULBef) being the records the fields hold (see RecordsHeld).</summary>
+        public override Dictionary<string, Record> Records => RecordsHeld(FLBef, RULBef);
         public RecordFLBef FLBef = new RecordFLBef(DescTableUchr.FLBef);
         public RecordRULBef RULBef = new RecordRULBef(DescTableUchr.RULBef);
         public LinkedTable<RecordFLObj> FLObj;

@@ -15,17 +15,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly DateField DtNZA = new DateField(DescTableFIL.DtNZA);
         public readonly StringField INNNZA = new StringField(DescTableFIL.INNNZA);
         public readonly StringField KPPNZA = new StringField(DescTableFIL.KPPNZA);
-        /// <summary>The sub-records, the branch's former data (FilBef) being the one the field holds: the importers put a new record into
-        /// the field, which takes the place of the one registered under its name, so the blocks bind and Save writes the record
-        /// the exports read.</summary>
-        public override Dictionary<string, Record> Records
-        {
-            get
-            {
-                if (base.Records.TryGetValue(FilBef.ObjName, out Record old) && old != FilBef) { FilBef.IsSeparate = false; FilBef.RootCSRObject = RootCSRObject; base.Records[FilBef.ObjName] = FilBef; }
-                return base.Records;
-            }
-        }
+        /// <summary>The sub-records, the former data (FilBef) being the records the fields hold (see RecordsHeld).</summary>
+        public override Dictionary<string, Record> Records => RecordsHeld(FilBef);
         public RecordFilBef FilBef = new RecordFilBef();
         public LinkedTable<RecordAdrObj> AdrObj;
         public LinkedTable<RecordClosedSved> ClosedSved;

@@ -11,18 +11,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     {
         public readonly IntFieldSpr IdStatus = new IntFieldSpr(DescTableUchr.IdStatus);
         public readonly IntField NUchrRF = new IntField(DescTableUchr.NUchrRF);
-        /// <summary>The sub-records, the former data (FLBef, RULBef, IULBef) being the ones the fields hold: the importers put a new record into
-        /// the field, which takes the place of the one registered under its name, so the blocks bind and Save writes the record
-        /// the exports read.</summary>
-        public override Dictionary<string, Record> Records
-        {
-            get
-            {
-                foreach (var r in new Record[] { FLBef, RULBef, IULBef })
-                    if (base.Records.TryGetValue(r.ObjName, out Record old) && old != r) { r.IsSeparate = false; r.RootCSRObject = RootCSRObject; base.Records[r.ObjName] = r; }
-                return base.Records;
-            }
-        }
+        /// <summary>The sub-records, the former data (FLBef, RULBef, IULBef) being the records the fields hold (see RecordsHeld).</summary>
+        public override Dictionary<string, Record> Records => RecordsHeld(FLBef, RULBef, IULBef);
         public RecordFLBef FLBef = new RecordFLBef(DescTableUchr.FLBef);
         public RecordRULBef RULBef = new RecordRULBef(DescTableUchr.RULBef);
         public RecordIULBef IULBef = new RecordIULBef(DescTableUchr.IULBef);
