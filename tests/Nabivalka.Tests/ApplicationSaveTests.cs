@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -383,6 +384,7 @@ public class ApplicationSaveTests
             w.Open(file);
             Assert.Equal("47.11", main(w).Okv);
             Assert.Equal("62.01", first(w).Okv);
+            Assert.Equal(Color.White, main(w).meOKVED.BackColor); // not the error colour: Open gives the application its input date
         }
     }
 

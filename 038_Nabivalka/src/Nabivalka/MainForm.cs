@@ -132,12 +132,14 @@ namespace Nabivalka
                 if (kind == null)
                     throw new ApplicationException("Вид заявления " + code + " не найден в справочнике видов регистрации");
                 g.VidReestr.Value = kind.VidReestr.Value;
+                g.DtVx.Value = DateTime.Today; // дата входящего, как у нового: по ней загрузчики 027 выбирают ОКВЭД2, по ней листы проверяют коды
                 string err = "";
                 if (!SelectForm16.Sel(xml, ref g, ref err, Fias))
                 {
                     string err027 = "";
                     g = new CSRObjectGVxod();
                     g.VidReestr.Value = kind.VidReestr.Value;
+                    g.DtVx.Value = DateTime.Today;
                     if (!Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.SelectForm.Sel(xml, ref g, ref err027))
                         throw new ApplicationException(err + Environment.NewLine + err027);
                 }
