@@ -58,9 +58,10 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             }
         }
 
+        // While the box is re-laid, the text shown: Mono's TextBox setter skips a value equal to Text.
         public override string Text
         {
-            get => numeric ? base.Text : DataMode == MaskMode.Raw ? DataText(base.Text) : Format(DataText(base.Text), true);
+            get => numeric || reformatting ? base.Text : DataMode == MaskMode.Raw ? DataText(base.Text) : Format(DataText(base.Text), true);
             set => SetShown(Format(DataText(value ?? "")));
         }
 
