@@ -37,7 +37,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         public override string CSRCaption
         {
             get { return base.CSRCaption; }
-            set { base.CSRCaption = value; int top = pCaption.Height; listBox.Top = bAddList.Top = top; bDeleteList.Top = top + 34; pCaption.Height = top + 88; }
+            set
+            {
+                base.CSRCaption = value; int top = pCaption.Height; listBox.Top = bAddList.Top = top; bDeleteList.Top = top + 34; pCaption.Height = top + 88;
+                if (bAddList.Right <= pCaption.ClientSize.Width) return;
+                // buttons a designer put beyond the caption's width (Р13014 Лист Г: x 1346 in 1081) go right of the list box, and
+                // both keep to the caption's right edge as the sheet's width changes
+                bAddList.Left = bDeleteList.Left = listBox.Right + 6;
+                listBox.Anchor |= AnchorStyles.Right; bAddList.Anchor = bDeleteList.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            }
         }
 
         public delegate void AfterRecordAppendedEvent(object sender, Record record);

@@ -117,4 +117,26 @@ public class MainWindowTests
             Assert.InRange(width(sheet("vxEditListZayavitel2"), "vxEditIss161", "vxEditString1"), 100, 300); // the e-mail
         }
     }
+
+    // Р13014 Лист Г (founders, persons) and Лист И (persons acting without a power of attorney) in a 1280-px window: Добавить is
+    // within the window, where a user can click it, and adds a list.
+    [Fact]
+    public void Р13014PersonSheetsShowДобавитьInTheWindow()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict) { Width = 1280 })
+        {
+            w.Show();
+            w.New(CSRDict.SpVidReg.GetRecordByKey(121011));
+            foreach (var name in new[] { "vxListUchrFL140011", "vxListDolgn140011" })
+            {
+                var sheet = (VxEditListTable)w.EditForm.Controls.Find(name, true)[0];
+                var page = (UltraTabPageControl)sheet.Parent;
+                ((UltraTabControl)page.Parent).SelectedTab = page.Tab;
+                Assert.True(w.RectangleToScreen(w.ClientRectangle).Contains(sheet.bAddList.RectangleToScreen(sheet.bAddList.ClientRectangle)), name);
+                sheet.bAddList.PerformClick();
+                Assert.Equal(1, sheet.ListCount());
+            }
+        }
+    }
 }
