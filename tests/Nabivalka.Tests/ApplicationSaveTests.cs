@@ -411,6 +411,32 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р13014 Лист В (founders – companies), Добавить: a Russian company's OGRN and INN typed are in the 5.03 export Save writes
+    // (as УчУчрЮЛРос), and that file reopens with them.
+    [Fact]
+    public void Р13014CompanyFounderIsSavedAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(121011));
+            var founders = (VxEditListTable)w.EditForm.Controls.Find("vxListUchrUL140011", true)[0];
+            founders.AddList();
+            ((VxEditCase)founders.Controls.Find("vxEditCase0", true)[0]).CheckedIndex = 0; // 1 – Российское ЮЛ
+            ((VxEditCase)founders.Controls.Find("vxEditCase1", true)[0]).CheckedIndex = 0; // 1 – возникновение прав
+            var company = founders.Controls.Find("vxEditSvedULEGRUL3_1", true)[0];
+            company.Controls.Find("eOgrn", true)[0].Text = "1027700132195";
+            company.Controls.Find("eInn", true)[0].Text = "7721543214";
+            var g = w.GVxod; string err = "";
+            var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р13014
+            string xml = Serializer.Serialize(f, Encoding.GetEncoding(1251)), file = Path.GetTempFileName();
+            Assert.Contains("<УчУчрЮЛРос><УчУчрЮлРосВн ОГРН=\"1027700132195\" ИННЮЛ=\"7721543214\"", xml);
+            File.WriteAllText(file, xml, Encoding.GetEncoding(1251));
+            w.Open(file);
+            Assert.Equal("7721543214", w.GVxod.UL[0].Uchr.Single().RULObj[0].RUL.INN.Value);
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

@@ -328,7 +328,7 @@ namespace Export13014 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрПравУчХО { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДов {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("СвФЛБезДов", typeof(ФайлДокументСвЮЛСвЛицБезДовСвФЛБезДов)), XmlElement("СвЮЛБезДов", typeof(ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДов))] public object Item;
         [XmlAttribute] public global::Export13014.ФайлДокументСвЮЛСвЛицБезДовДосСв ДосСв;
         [XmlIgnore] public bool ДосСвSpecified;
         [XmlAttribute] public global::Export13014.ФайлДокументСвЮЛСвЛицБезДовПричВнСв ПричВнСв;
@@ -346,7 +346,7 @@ namespace Export13014 {
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвФЛБезДовСвФЛБезДовСодФИО { }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДов {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("СвЮЛБезДовВн", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.СвЮЛТип)), XmlElement("СвЮЛИнБезДовВн", typeof(ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛИнБезДовВн))] public object Item;
         [XmlElement("СвЮЛБезДовСод")] public ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛБезДовСод СвЮЛБезДовСод;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛБезДовСод {
@@ -415,7 +415,7 @@ namespace Export13014 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвФилПредПрФилПред { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвФилПредПричВнСв { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2, [XmlEnum("3")] Item3 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредВн {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("АдрМНРФ", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.АдрФИАСТип)), XmlElement("ОКСМ", typeof(string))] public object Item;
         [XmlAttribute] public string Наим;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСод {
@@ -513,7 +513,7 @@ namespace Export13014 {
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчУчрФЛСвОбъемПрав { }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛУчУчрФЛУчУчрФЛВнПол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчУчрЮЛ {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("УчУчрЮЛРос", typeof(ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛРос)), XmlElement("УчУчрЮЛИн", typeof(ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн))] public object Item;
         [XmlElement("ДоляУстКап")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ДоляУстКапТип ДоляУстКап;
         [XmlAttribute] public global::Export13014.ФайлДокументСвЮЛУчУчрЮЛДосСв ДосСв;
         [XmlIgnore] public bool ДосСвSpecified;
@@ -698,7 +698,7 @@ namespace Export13014_502 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрПравУчХО { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДов {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("СвФЛБезДов", typeof(ФайлДокументСвЮЛСвЛицБезДовСвФЛБезДов)), XmlElement("СвЮЛБезДов", typeof(ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДов))] public object Item;
         [XmlAttribute] public global::Export13014_502.ФайлДокументСвЮЛСвЛицБезДовДосСв ДосСв;
         [XmlIgnore] public bool ДосСвSpecified;
         [XmlAttribute] public global::Export13014_502.ФайлДокументСвЮЛСвЛицБезДовПричВнСв ПричВнСв;
@@ -716,7 +716,7 @@ namespace Export13014_502 {
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвФЛБезДовСвФЛБезДовСодФИО { }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДов {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("СвЮЛБезДовВн", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.СвЮЛТип)), XmlElement("СвЮЛИнБезДовВн", typeof(ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛИнБезДовВн))] public object Item;
         [XmlElement("СвЮЛБезДовСод")] public ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛБезДовСод СвЮЛБезДовСод;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛБезДовСод {
@@ -786,7 +786,7 @@ namespace Export13014_502 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвФилПредПрФилПред { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвФилПредПричВнСв { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2, [XmlEnum("3")] Item3 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредВн {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("АдрМНРФ", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.АдрФИАСТип)), XmlElement("ОКСМ", typeof(string))] public object Item;
         [XmlAttribute] public string Наим;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСод {
@@ -899,7 +899,7 @@ namespace Export13014_502 {
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчУчрФЛСвОбъемПрав { }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛУчУчрФЛУчУчрФЛВнПол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчУчрЮЛ {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("УчУчрЮЛРос", typeof(ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛРос)), XmlElement("УчУчрЮЛИн", typeof(ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн))] public object Item;
         [XmlElement("ДоляУстКап")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ДоляУстКапТип ДоляУстКап;
         [XmlAttribute] public global::Export13014_502.ФайлДокументСвЮЛУчУчрЮЛДосСв ДосСв;
         [XmlIgnore] public bool ДосСвSpecified;
@@ -1110,7 +1110,7 @@ namespace Export13014_503 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвКорпДогПрПравУчХО { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДов {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("СвФЛБезДов", typeof(ФайлДокументСвЮЛСвЛицБезДовСвФЛБезДов)), XmlElement("СвЮЛБезДов", typeof(ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДов))] public object Item;
         [XmlAttribute] public global::Export13014_503.ФайлДокументСвЮЛСвЛицБезДовДосСв ДосСв;
         [XmlIgnore] public bool ДосСвSpecified;
         [XmlAttribute] public global::Export13014_503.ФайлДокументСвЮЛСвЛицБезДовПричВнСв ПричВнСв;
@@ -1128,7 +1128,7 @@ namespace Export13014_503 {
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвФЛБезДовСвФЛБезДовСодФИО { }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДов {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("СвЮЛБезДовВн", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.СвЮЛТип)), XmlElement("СвЮЛИнБезДовВн", typeof(ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛИнБезДовВн))] public object Item;
         [XmlElement("СвЮЛБезДовСод")] public ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛБезДовСод СвЮЛБезДовСод;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвЛицБезДовСвЮЛБезДовСвЮЛБезДовСод {
@@ -1197,7 +1197,7 @@ namespace Export13014_503 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвФилПредПрФилПред { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвФилПредПричВнСв { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2, [XmlEnum("3")] Item3 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредВн {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("АдрМНРФ", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.АдрФИАСТип)), XmlElement("ОКСМ", typeof(string))] public object Item;
         [XmlAttribute] public string Наим;
     }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПредСвФилПредСод {
@@ -1310,7 +1310,7 @@ namespace Export13014_503 {
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчУчрФЛСвОбъемПрав { }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛУчУчрФЛУчУчрФЛВнПол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчУчрЮЛ {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("УчУчрЮЛРос", typeof(ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛРос)), XmlElement("УчУчрЮЛИн", typeof(ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн))] public object Item;
         [XmlElement("ДоляУстКап")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ДоляУстКапТип ДоляУстКап;
         [XmlAttribute] public global::Export13014_503.ФайлДокументСвЮЛУчУчрЮЛДосСв ДосСв;
         [XmlIgnore] public bool ДосСвSpecified;
@@ -1739,7 +1739,7 @@ namespace Export18004 {
     }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвУстКапКодВидКап { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2, [XmlEnum("3")] Item3, [XmlEnum("4")] Item4 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛСвФилПред {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("АдрМНРФ", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.АдрФИАСТип)), XmlElement("ОКСМ", typeof(string))] public object Item;
         [XmlAttribute] public string НаимФилПред;
         [XmlAttribute] public global::Export18004.ФайлДокументСвЮЛСвФилПредОгрДосСв ОгрДосСв;
         [XmlIgnore] public bool ОгрДосСвSpecified;
@@ -1786,7 +1786,7 @@ namespace Export18004 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛУчФЛОгрДосСвУч { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчФЛСвФЛ { }
     [XmlType(AnonymousType = true)] public partial class ФайлДокументСвЮЛУчЮЛ {
-        [XmlElement("Item")] public object Item;
+        [XmlElement("СвЮЛИн", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.СвЮЛИнТип)), XmlElement("СвЮЛРос", typeof(global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.СвЮЛТип))] public object Item;
         [XmlElement("ДоляУстКап")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ДоляУстКапТип ДоляУстКап;
         [XmlAttribute] public string ОбъемПрав;
         [XmlAttribute] public global::Export18004.ФайлДокументСвЮЛУчЮЛОгрДосСвУч ОгрДосСвУч;
