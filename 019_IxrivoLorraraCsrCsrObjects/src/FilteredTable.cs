@@ -307,13 +307,13 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public void Insert(int index, Record item)
         {
-            // When the index is past the last match, the record goes to base position _lastcount +
-            // 1, the match count. For example, with 3 matches it goes to base position 3.
+            // When the index is past the last match, the record goes to the end of the base table, so it is
+            // the last match (the base may hold other records after the matches, e.g. another founder's).
             var n = FilteredIndex(index);
             if (n > 0)
                 BaseTable.Insert(n, item);
             else
-                BaseTable.Insert(_lastcount+1, item);
+                BaseTable.Insert(BaseTable.RecordCount(), item);
         }
 
         public void RemoveAt(int index)

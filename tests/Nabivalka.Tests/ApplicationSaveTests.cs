@@ -490,6 +490,21 @@ public class ApplicationSaveTests
             ((Button)box(grnip, "bAdd")).PerformClick();
             Assert.Single(grnip.Controls.OfType<Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls.VxSelectGRN>());
             Assert.Equal(1, w.GVxod.GKorr.RecordCount());
+            w.New(Kind(121011)); // Р13014 Лист Д: founder 1, founder 2, founder 1 again take a person on «+»
+            form = (VxEditForm)w.EditForm;
+            sheet = (VxEditListTable)form.Controls.Find("vxListUchrRF140011", true)[0];
+            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(sheet));
+            Action<int> plus = founder => { if (founder > 0) { sheet.bAddList.PerformClick(); ((VxEditCase)box(sheet, "vxEditCase2_1")).CheckedIndex = 0; } else sheet.SelectList(0); ((Button)box(box(sheet, "vxEditRecordTable3_1"), "bAdd")).PerformClick(); };
+            plus(1); var first = w.GVxod.UL[0].UchrRF[0].Uchr.Single();
+            plus(1); plus(0);
+            ((Button)box(box(sheet, "vxEditRecordTable3_1"), "bDelete")).PerformClick(); // the last added goes
+            Assert.Same(first, w.GVxod.UL[0].UchrRF[0].Uchr.Single());
+            var trust = (VxEditRecordTable)box(sheet, "vxEditDovUpr130141"); // trust management (kind 680) is listed and removed
+            ((Button)box(trust, "bAdd")).PerformClick();
+            Assert.Equal(1, trust.Table.RecordCount());
+            Assert.Single(w.GVxod.UL[0].UchrRF[0].UchrUpr);
+            ((Button)box(trust, "bDelete")).PerformClick();
+            Assert.Empty(w.GVxod.UL[0].UchrUpr);
         }
     }
 }

@@ -200,6 +200,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public static readonly DescDateField DateDogovorBef = new DescDateField("DateDogovorBef", "DateDogovorBef", "", "Прежняя дата договора", new DateTime(1900, 1, 1), new DateTime(3900, 7, 1), null, DescrFlags.Nullable);
         public static readonly DescTable Notary = new DescTable("Notary", "Notary", "", "Сведения о лице, засвидетельствовавшем подпись");
         public static readonly DescTable DescriptionRF = new DescTable("UchrRF", "UchrRF", "", "Учредители - публичные образования", TablePrefix.UL);
+        public static readonly DescLongField VidObjUpr = new DescLongField("VidObjUpr", "VidObjUpr", "", "Вид объекта доверительного управления", 0, 999999999999999999, 680, DescrFlags.NotStore);
     }
 
     public static class DescTableUchrDolya

@@ -22,6 +22,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public LinkedTable<RecordClosedSved> ClosedSved;
         public LinkedUchr Uchr;
         public LinkedUchrZalogDolya UchrZalogDolya;
+        /// <summary>Вид объекта доверительного управления долей публичного образования (680); не хранится: под ним, а не под видом учредителя, ведутся его записи UchrUpr (Лист Д, пункт 7).</summary>
+        public readonly IntField VidObjUpr = new IntField(DescTableUchr.VidObjUpr);
         public LinkedUchrUprRF UchrUpr;
 
         public RecordUchrRF(CSRObject rootCSRObject) : this(DescTableUchr.DescriptionRF, rootCSRObject) { }
@@ -47,7 +49,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddTable(Uchr);
             UchrZalogDolya = new LinkedUchrZalogDolya(Num, IdVidObj);
             AddTable(UchrZalogDolya);
-            UchrUpr = new LinkedUchrUprRF(Num, IdVidObj);
+            VidObjUpr.SetDefault();
+            UchrUpr = new LinkedUchrUprRF(Num, VidObjUpr);
             AddTable(UchrUpr);
         }
     }
