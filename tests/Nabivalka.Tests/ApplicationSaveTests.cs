@@ -439,6 +439,50 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р12003: the company (Лист А) and the applicant (Лист В) typed, Save writes 028's export (an FNS file, not the object's XML,
+    // though 028 also holds a 5.03 schema type that is no export), and the file reopens with the ОГРН on Лист А, the surname on Лист В.
+    [Fact]
+    public void Р12003SavesAsAnFnsFileAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(123011));
+            var company = (VxEditListTable)box(w.EditForm, "vxListPreem120031"); // Лист А
+            company.AddList();
+            ((VxEditCase)box(company, "vxEditCase4")).CheckedIndex = 0; // access: 1 – ограничить
+            ((VxEditCase)box(company, "vxEditCase2")).CheckedIndex = 1; // 2 – юридическое лицо прекратится
+            var rul = (VxEditStringDouble)box(box(company, "vxEditSvedULEGRUL1"), "vxEditStringDouble1");
+            rul.textBox.Text = "1027700132195"; rul.textBox2.Text = "7707050129";
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav120031"); // Лист В
+            applicant.AddList();
+            ((VxEditCase)applicant.Panel.ClientArea.Controls["vxEditCase1"]).CheckedIndex = 0; // 1 – без доверенности
+            var notice = (VxEditStringDouble)box(box(applicant, "vxEditSvedULEGRUL3"), "vxEditStringDouble1"); // the company that gives notice
+            notice.textBox.Text = "1027700132195"; notice.textBox2.Text = "7707050129";
+            TypePerson(box(applicant, "vxEditFL1"));
+            box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            var notary = box(applicant, "vxEditNotary1");
+            ((VxEditCase)box(notary, "vxEditCase1")).CheckedIndex = 0;
+            box(notary, "vxEditStringMask1").Text = "772800001280"; box(notary, "vxEditDate1").Text = "01.02.2024";
+            box(notary, "vxEditString7").Text = "77/1-н/77-2024-1"; box(notary, "vxEditString3").Text = "СИДОРОВ"; box(notary, "vxEditString4").Text = "СИДОР";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        Assert.Contains("КодСФРД=\"Р12003\"", File.ReadAllText(file, Encoding.GetEncoding(1251)));
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            var company = (VxEditListTable)box(w.EditForm, "vxListPreem120031");
+            company.SelectList(0);
+            Assert.Equal("1027700132195", ((VxEditStringDouble)box(box(company, "vxEditSvedULEGRUL1"), "vxEditStringDouble1")).textBox.Text);
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav120031");
+            applicant.SelectList(0);
+            Assert.Equal("ИВАНОВ", box(box(applicant, "vxEditFL1"), "vxEditString1").Text);
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

@@ -182,9 +182,9 @@ namespace Nabivalka
             string mes = EditForm.SaveAndValidate();
             if (mes != "") return mes;
             string code = Kind.KodDok.AsString;
-            var export = code.Length > 1 ? typeof(IxmlF).Assembly.GetType("Export" + code.Substring(1) + "_503.Файл")
-                ?? typeof(IxmlF).Assembly.GetType("Export" + code.Substring(1) + ".Файл") : null;
-            if (export != null && typeof(IxmlF).IsAssignableFrom(export))
+            var export = code.Length > 1 ? new[] { "_503.Файл", ".Файл" }.Select(s => typeof(IxmlF).Assembly.GetType("Export" + code.Substring(1) + s))
+                .FirstOrDefault(t => t != null && typeof(IxmlF).IsAssignableFrom(t)) : null;
+            if (export != null)
             {
                 var file = (IxmlF)Activator.CreateInstance(export);
                 file.Fill(Path.GetFileNameWithoutExtension(path), Application.ProductVersion, ref GVxod, ref mes);
