@@ -439,6 +439,42 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р34002 (the address box ticked, ОГРН/ИНН, Лист Е's text, Лист Ж's applicant, a document) saves; opened again, Лист Е shows its
+    // text, and a text typed there is in the file Save writes.
+    [Fact]
+    public void Р34002ЛистЕTextReopensAndIsSaved()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        Func<MainForm, TextBox> text = w => ((VxEditText)box(box(w.EditForm, "vxListObjection1"), "vxEditText1")).textBox;
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(99906));
+            var ul = (VxEditStringDouble)box(box(w.EditForm, "vxEditMainList"), "vxEditStringDouble1");
+            ul.textBox.Text = "1027700132195"; ul.textBox2.Text = "7721543214";
+            ((VxEditCheckBox)box(w.EditForm, "vxEditCheckBox1")).Checked = true; // адресе юридического лица
+            text(w).Text = "ОРГАНИЗАЦИЯ НЕ НАХОДИТСЯ ПО АДРЕСУ";
+            var applicant = (VxEditListTable)box(w.EditForm, "zayavitel340021"); // Лист Ж
+            applicant.AddList();
+            ((VxEditCase)box(applicant, "vxEditCase3")).CheckedIndex = 0; // 1 – заинтересованное физическое лицо
+            TypePerson(box(applicant, "vxEditFL16Short1"));
+            box(applicant, "vxEditStringPhone").Text = "+74951234567"; box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            ((VxEditCase)box(applicant, "vxEditCase5")).CheckedIndex = 0; // по адресу электронной почты
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            Assert.Equal("ОРГАНИЗАЦИЯ НЕ НАХОДИТСЯ ПО АДРЕСУ", text(w).Text);
+            text(w).Text = "ПО АДРЕСУ НЕТ ВЫВЕСКИ";
+            XmlRoundTripTests.HandIn(w.EditForm); // the FNS file holds no documents
+            Assert.Equal("", w.Save(file));
+            Assert.Contains("<ОбстВозрТекст>ПО АДРЕСУ НЕТ ВЫВЕСКИ</ОбстВозрТекст>", File.ReadAllText(file, Encoding.GetEncoding(1251)));
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

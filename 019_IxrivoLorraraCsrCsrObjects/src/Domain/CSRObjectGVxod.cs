@@ -57,6 +57,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly TableGSost GSost = new TableGSost(DescTableGVxod.GSost);
         public readonly TableGSost GSostHist = new TableGSost(DescTableGVxod.GSostHist);
         public readonly TableComment Comment = new TableComment(DescTableGVxod.Comment);
+        /// <summary>The sub-records, the objection (Оbjection38001) being the record the field holds (see RecordsHeld).</summary>
+        public override Dictionary<string, Record> Records => RecordsHeld(base.Records, Оbjection38001);
         public RecordОbjection38001 Оbjection38001 = new RecordОbjection38001();
         public readonly RecordОbjection38001Ref Оbjection38001Ref = new RecordОbjection38001Ref(DescTableGVxod.Оbjection38001Ref);
         /// <summary>Признак ППДГР (подача через портал); не хранится.</summary>

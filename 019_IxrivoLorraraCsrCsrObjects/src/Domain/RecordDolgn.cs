@@ -14,7 +14,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly IntFieldSpr IdVidUpr = new IntFieldSpr(DescTableDolgn.IdVidUpr);
         public readonly StringField Dolgn = new StringField(DescTableDolgn.Dolgn);
         /// <summary>The sub-records, the former data (FLBef, RULBef) being the records the fields hold (see RecordsHeld).</summary>
-        public override Dictionary<string, Record> Records => RecordsHeld(FLBef, RULBef);
+        public override Dictionary<string, Record> Records => RecordsHeld(base.Records, FLBef, RULBef);
         public RecordFLBef FLBef = new RecordFLBef(DescTableUchr.FLBef);
         public RecordRULBef RULBef = new RecordRULBef(DescTableUchr.RULBef);
         public LinkedTable<RecordFLObj> FLObj;

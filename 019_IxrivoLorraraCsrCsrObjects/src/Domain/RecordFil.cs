@@ -16,7 +16,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly StringField INNNZA = new StringField(DescTableFIL.INNNZA);
         public readonly StringField KPPNZA = new StringField(DescTableFIL.KPPNZA);
         /// <summary>The sub-records, the former data (FilBef) being the records the fields hold (see RecordsHeld).</summary>
-        public override Dictionary<string, Record> Records => RecordsHeld(FilBef);
+        public override Dictionary<string, Record> Records => RecordsHeld(base.Records, FilBef);
         public RecordFilBef FilBef = new RecordFilBef();
         public LinkedTable<RecordAdrObj> AdrObj;
         public LinkedTable<RecordClosedSved> ClosedSved;

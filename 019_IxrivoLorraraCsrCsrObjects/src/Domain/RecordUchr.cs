@@ -12,7 +12,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public readonly IntFieldSpr IdStatus = new IntFieldSpr(DescTableUchr.IdStatus);
         public readonly IntField NUchrRF = new IntField(DescTableUchr.NUchrRF);
         /// <summary>The sub-records, the former data (FLBef, RULBef, IULBef) being the records the fields hold (see RecordsHeld).</summary>
-        public override Dictionary<string, Record> Records => RecordsHeld(FLBef, RULBef, IULBef);
+        public override Dictionary<string, Record> Records => RecordsHeld(base.Records, FLBef, RULBef, IULBef);
         public RecordFLBef FLBef = new RecordFLBef(DescTableUchr.FLBef);
         public RecordRULBef RULBef = new RecordRULBef(DescTableUchr.RULBef);
         public RecordIULBef IULBef = new RecordIULBef(DescTableUchr.IULBef);

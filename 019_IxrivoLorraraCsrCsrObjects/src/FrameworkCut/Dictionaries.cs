@@ -254,15 +254,6 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(IdVidObj);
         }
 
-        /// <summary>Подзаписи, где под именами записей held стоят те, что держат их поля сейчас: импортёры кладут в такое поле новую
-        /// запись, и она занимает место зарегистрированной, так что блоки привязываются к ней, а Save пишет то, что читает экспорт.</summary>
-        protected Dictionary<string, Record> RecordsHeld(params Record[] held)
-        {
-            foreach (var r in held)
-                if (base.Records.TryGetValue(r.ObjName, out Record old) && old != r) { r.IsSeparate = false; r.RootCSRObject = RootCSRObject; base.Records[r.ObjName] = r; }
-            return base.Records;
-        }
-
         /// <summary>Присваивает объекту новый номер (наследники переносят его и в связанные записи).</summary>
         public virtual void ChangeNum(int nyNum, int lev = 0)
         {

@@ -7,6 +7,15 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 {
     public partial class Record
     {
+        /// <summary>Подзаписи records (base.Records наследника), где под именами записей held стоят те, что держат их поля сейчас: импортёры
+        /// кладут в такое поле новую запись, и она занимает место зарегистрированной, так что блоки привязываются к ней, а Save пишет то, что читает экспорт.</summary>
+        protected Dictionary<string, Record> RecordsHeld(Dictionary<string, Record> records, params Record[] held)
+        {
+            foreach (var r in held)
+                if (records.TryGetValue(r.ObjName, out Record old) && old != r) { r.IsSeparate = false; r.RootCSRObject = RootCSRObject; records[r.ObjName] = r; }
+            return records;
+        }
+
         /// <summary>Выборка полей записи из её таблицы по ключевым полям fields.</summary>
         public virtual string GetDBQueryString(List<CSRField> fields)
         {
