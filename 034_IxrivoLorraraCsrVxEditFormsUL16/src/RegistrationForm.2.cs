@@ -122,7 +122,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord9.Name = "vxEditRecord9";
             this.vxEditRecord9.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord9);
+            this.vxEditCase9.CSRCaption = "";
             this.vxEditCase9.CanBeEmpty = false;
+            this.vxEditCase9.Items.Add("1|3", "1 - лица действуют совместно");
+            this.vxEditCase9.Items.Add("2", "2 - лица действуют независимо друг от друга");
             this.vxEditCase9.CSRRecordFieldName = "DolgnType";
             this.vxEditCase9.Name = "vxEditCase9";
             this.vxEditCase9.Dock = System.Windows.Forms.DockStyle.Top;
@@ -145,6 +148,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase2.CSRRecordName = "Charter";
             this.vxEditCase2.CanBeEmpty = false;
             this.vxEditCase2.CSRRecordFieldName = "CharterNum";
+            this.vxEditCase2.Items.Add("0", "1 - устав юридического лица");
+            this.vxEditCase2.Items.Add(string.Join("|", System.Linq.Enumerable.Range(1, 36)), "2 - типовой устав");
             this.vxEditCase2.Name = "vxEditCase2";
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditRecord4.Controls.Add(this.vxEditCase2);
@@ -192,8 +197,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCapitalSize2.Name = "vxEditCapitalSize2";
             this.vxEditCapitalSize2.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditRecord1.Controls.Add(this.vxEditCapitalSize2);
+            this.vxEditCase1.CSRCaption = "";
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CSRRecordFieldName = "IdVidKap";
+            this.vxEditCase1.Items.Add(1m, "1-уставного капитала");
+            this.vxEditCase1.Items.Add(2m, "2-складочного капитала");
+            this.vxEditCase1.Items.Add(3m, "3-уставного фонда");
+            this.vxEditCase1.Items.Add(5m, "4- паевого фонда");
             this.vxEditCase1.Name = "vxEditCase1";
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditRecord1.Controls.Add(this.vxEditCase1);
@@ -268,6 +278,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.EditNameUL.Name = "EditNameUL";
             this.EditNameUL.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditRecord3_2.Controls.Add(this.EditNameUL);
+            this.vxEditOKINList1.CSRCaption = "";
             this.vxEditOKINList1.CSRRecordType = "CSRObjectUL";
             this.vxEditOKINList1.CSRRecordFilterField = "IdType";
             this.vxEditOKINList1.CSRRecordFilterField2 = "IdStatus";

@@ -439,6 +439,82 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р18003, Форма: the capital kind (6), the charter form «2 – типовой устав» with the model charter's number typed under it (8)
+    // and how the persons act (9) are chosen from their options; the form completed (item 4's street and building are set in the
+    // application: the shipped FIAS file has none in regions 90–95), it saves and reopens with those choices.
+    [Fact]
+    public void Р18003WithItsChoicesSavesAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        Func<MainForm, string, string, VxEditCase> choice = (w, record, name) => (VxEditCase)box(box(w.EditForm, record), name);
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(111061));
+            var name = box(w.EditForm, "vxEditNameULRus2");
+            box(name, "EditNameUL").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            var opf = ((VxEditStringSpr)box(name, "vxEditOPFField1")).comboBox;
+            opf.SelectedItem = opf.Items.First(i => i.DisplayText == "Общества с ограниченной ответственностью");
+            Pick(box(w.EditForm, "vxEditAdrFiasMN4"), "fiasRegion1", "Донецкая Народная Респ");
+            Pick(box(w.EditForm, "vxEditAdrFias5"), "fiasRegion1", "Донецкая Народная Респ");
+            var adr = w.GVxod.UL[0].Adr[0].Adr;
+            adr.ObjectLvl.Value = 10; adr.Street.Value = "ЛЕНИНА"; adr.Dom.Value = "1"; adr.DomType.Value = "д.";
+            choice(w, "vxEditRecord1", "vxEditCase1").CheckedIndex = 0; // 1-уставного капитала
+            box(w.EditForm, "vxEditCapitalSize2").Text = "10000";
+            choice(w, "vxEditRecord4", "vxEditCase2").CheckedIndex = 1; // 2 - типовой устав
+            box(w.EditForm, "vxEditTypedCharter1").Text = "5";
+            choice(w, "vxEditRecord9", "vxEditCase9").CheckedIndex = 1; // 2 - лица действуют независимо друг от друга
+            var old = box(w.EditForm, "vxEditRecord11");
+            box(old, "vxEditText11_2").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            box(old, "vxEditText1").Text = "МИНЮСТ"; box(old, "vxEditString2").Text = "12345"; box(old, "vxEditDate1").Text = "01.02.2015";
+            var persons = (VxEditListMultiList)box(w.EditForm, "vxListDolgn110011"); // Лист Г: a director and a company
+            persons.AddList(); persons.SelectList(0);
+            TypePerson(box(persons, "vxEditFL161"));
+            box(persons, "eDolgn").Text = "ДИРЕКТОР";
+            persons.AddList(); persons.SelectList(1);
+            var company = (VxEditStringDouble)box(box(persons, "vxEditSvedULEGRUL1"), "vxEditStringDouble1");
+            company.textBox.Text = "1027700132195"; company.textBox2.Text = "7721543214";
+            var okved = (VxEditListMultiList)box(w.EditForm, "vxEditListOKVED1");
+            okved.AddList(); okved.SelectList(0);
+            box(okved, "ultraMaskedEdit69").Text = "62.01";
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav1516171");
+            applicant.AddList();
+            ((VxEditCase)box(applicant, "vxEditCase1501617001")).CheckedIndex = 0;
+            TypePerson(box(applicant, "vxEditFL1"));
+            box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            var ul = w.GVxod.UL[0];
+            Assert.Equal(new[] { 1, 5, 2 }, new[] { (int)ul.Capital[0].IdVidKap.Value, ul.Charter[0].CharterNum.Value, ul.CharterDolgnType[0].DolgnType.Value });
+            Assert.Equal(new[] { 0, 1, 1 }, new[] { choice(w, "vxEditRecord1", "vxEditCase1"), choice(w, "vxEditRecord4", "vxEditCase2"), choice(w, "vxEditRecord9", "vxEditCase9") }.Select(c => c.CheckedIndex));
+            Assert.Equal("5", box(w.EditForm, "vxEditTypedCharter1").Text);
+        }
+    }
+
+    // The reissue of an IP's certificate (2610100): its reason chosen, the certificate typed as a user types it saves.
+    [Fact]
+    public void IpCertificateReissueWithItsReasonSaves()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(2610100));
+            Func<string, Control> box = name => w.EditForm.Controls.Find(name, true)[0];
+            box("vxEditStringMask3").Text = "304500116000157";
+            var fio = box("vxEditFIO1");
+            fio.Controls.Find("vxEditString1", true)[0].Text = "ИВАНОВ"; fio.Controls.Find("vxEditString2", true)[0].Text = "ИВАН";
+            ((VxEditCase)box("vxEditCase1")).CheckedIndex = 1; // 2 - Свидетельство испорчено
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(Path.GetTempFileName()));
+            Assert.Equal(100036, w.GVxod.IP[0].Svid[0].IdSostSvid.Value);
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

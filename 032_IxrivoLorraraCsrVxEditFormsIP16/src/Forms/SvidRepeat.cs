@@ -27,6 +27,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditCase1.CSRRecordName = "Svid";
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CSRRecordFieldName = "IdSostSvid";
+            this.vxEditCase1.Items.Add("100035", "1 - Свидетельство утрачено");
+            this.vxEditCase1.Items.Add("100036", "2 - Свидетельство испорчено");
+            this.vxEditCase1.Items.Add("100037", "3 - Свидетельство утратило силу, в связи с внесением в него ошибочных данных");
             this.vxEditCase1.Name = "vxEditCase1";
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditCase1);

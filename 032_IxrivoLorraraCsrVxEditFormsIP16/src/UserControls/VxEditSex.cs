@@ -21,6 +21,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.CSRRecordName = "IPFL";
             this.CanBeEmpty = false;
             this.CSRRecordFieldName = "IdSex";
+            this.Items.Add("1", "1 – мужской");
+            this.Items.Add("2", "2 – женский");
             this.Name = "VxEditSex";
             this.ResumeLayout(false);
         }
