@@ -439,6 +439,47 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р13014 Лист Д, Добавить, founder 1 (RF), 7's «+», reason 1, 7.1's «+»: the trustee's status «1 – возложение полномочий» (an
+    // option of the first-commit block) opens 1.2, and a Russian company's OGRN and INN typed there (the trustee kind Лист Д shows)
+    // are in the 5.03 export Save writes and back when that file is opened.
+    [Fact]
+    public void Р13014TrusteeStatus1OpensItsBlockAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+            w.Show();
+            w.New(Kind(121011));
+            var form = (VxEditForm)w.EditForm;
+            var sheet = (VxEditListTable)box(form, "vxListUchrRF140011");
+            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(sheet));
+            sheet.bAddList.PerformClick();
+            ((VxEditCase)box(sheet, "vxEditCase2_1")).CheckedIndex = 0; // 1 – Российская Федерация
+            var trust = box(sheet, "vxEditDovUpr130141");
+            ((Button)box(trust, "bAdd")).PerformClick();
+            ((VxEditCase)box(trust, "vxEditCase2")).CheckedIndex = 0; // 1 – введение доверительного управления
+            ((Button)box(box(trust, "vxEditRecorderj"), "bAdd")).PerformClick();
+            var trustee = box(trust, "vxEditRecorderj").Controls.OfType<VxEditRecord>().Single();
+            var status = (VxEditCase)trustee.Controls["vxEditCase1"];
+            Assert.Equal(new[] { "1 – возложение полномочий", "2 – прекращение полномочий", "3 – изменение сведений о лице" }, status.Items.Cast<Infragistics.Win.ValueListItem>().Select(i => i.DisplayText));
+            status.CheckedIndex = 0;
+            Assert.False(((VxEditRecord)trustee.Controls["vxEditRecord3"]).Colapsed); // 1.2
+            var company = box(trustee.Controls["vxEditRecord3"], "vxEditSvedULEGRUL3_1");
+            company.Controls.Find("eOgrn", true)[0].Text = "1027700132195";
+            company.Controls.Find("eInn", true)[0].Text = "7721543214";
+            var g = w.GVxod; string err = "";
+            var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р13014
+            string xml = Serializer.Serialize(f, Encoding.GetEncoding(1251)), file = Path.GetTempFileName();
+            Assert.Contains("<СвДовУпр ПричВнСв=\"1\"><ДовУпрЮЛРос><ДовУпрЮЛРосВн ОГРН=\"1027700132195\" ИННЮЛ=\"7721543214\" />", xml);
+            File.WriteAllText(file, xml, Encoding.GetEncoding(1251));
+            w.Open(file);
+            var trusteeRead = w.GVxod.UL[0].UchrRF[0].UchrUpr.Single().Derjatel.Single();
+            Assert.Equal(1, trusteeRead.IdStatus.Value);
+            Assert.Equal("7721543214", trusteeRead.RULObj[0].RUL.INN.Value);
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

@@ -23,7 +23,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditDate1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditDate();
             this.vxEditCase2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase();
             this.vxEditRecorderj = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecordTable();
-            this.vxDovUprDerj1 = new VxDovUprDerj();
+            this.vxDovUprDerj1 = new TrustManagerForm();
             this.Menu1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.bSelectZalog = new System.Windows.Forms.Button();
             this.vxEditRecord1.SuspendLayout();
@@ -261,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditDate vxEditDate1;
         private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase vxEditCase2;
         private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecordTable vxEditRecorderj;
-        private VxDovUprDerj vxDovUprDerj1;
+        private TrustManagerForm vxDovUprDerj1;
         private System.Windows.Forms.ContextMenuStrip Menu1;
         private System.Windows.Forms.Button bSelectZalog;
     }

@@ -21,7 +21,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         private VxEditCase vxEditCase2;
         private VxEditRecordTable vxEditRecorderj;
         private VxEditRecordTable vxEditRecordTable2;
-        private VxZalogDerj vxZalogDerj1;
+        private PledgeeInfoForm vxZalogDerj1;
         private VxZalogDopUpr vxZalogDopUpr1;
         private System.Windows.Forms.Button bSelectZalog;
         private System.Windows.Forms.ContextMenuStrip Menu1;
@@ -206,7 +206,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString1 = new VxEditString();
             this.vxEditCase2 = new VxEditCase();
             this.vxEditRecorderj = new VxEditRecordTable();
-            this.vxZalogDerj1 = new VxZalogDerj();
+            this.vxZalogDerj1 = new PledgeeInfoForm();
             this.vxEditRecordTable2 = new VxEditRecordTable();
             this.vxZalogDopUpr1 = new VxZalogDopUpr();
             this.Menu1 = new System.Windows.Forms.ContextMenuStrip(this.components);
