@@ -52,10 +52,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects {
         public static readonly DescDateField DtNed = new DescDateField(
             "DtNed", "DtNed", "", "Дата признания недействительным", new System.DateTime(2002, 7, 1), new System.DateTime(3900, 7, 1), DateTimeExtension.MinDbDate, DescrFlags.Nullable);
 
-        /// <summary>
-        /// Carries the name "DtNed" like DtNed above while reading "Dtkorr" from the old database.
-        /// </summary>
-        public static readonly DescDateField DtKorr = new DescDateField("DtNed", "Dtkorr", "",
+        public static readonly DescDateField DtKorr = new DescDateField("DtKorr", "Dtkorr", "",
             "", new System.DateTime(2002, 7, 1), new System.DateTime(3900, 7, 1), DateTimeExtension.MinDbDate, DescrFlags.Nullable);
         public static readonly DescLongField IdRegOrg2 = new DescLongField("IdRegOrg2", "IdRegOrg2", "", "", 0,
             999999999999999999, 0);

@@ -576,9 +576,9 @@ public class ApplicationSaveTests
         }
     }
 
-    // The reissue of an IP's certificate (2610100): its reason chosen, the certificate typed as a user types it saves.
+    // The reissue of an IP's certificate (2610100): its reason chosen, the certificate typed as a user types it saves and reopens.
     [Fact]
-    public void IpCertificateReissueWithItsReasonSaves()
+    public void IpCertificateReissueWithItsReasonSavesAndReopens()
     {
         VxEditDesign.InValidateTest = true;
         using (var w = new MainForm(Dict))
@@ -590,7 +590,10 @@ public class ApplicationSaveTests
             fio.Controls.Find("vxEditString1", true)[0].Text = "ИВАНОВ"; fio.Controls.Find("vxEditString2", true)[0].Text = "ИВАН";
             ((VxEditCase)box("vxEditCase1")).CheckedIndex = 1; // 2 - Свидетельство испорчено
             XmlRoundTripTests.HandIn(w.EditForm);
-            Assert.Equal("", w.Save(Path.GetTempFileName()));
+            var file = Path.GetTempFileName();
+            Assert.Equal("", w.Save(file));
+            Assert.Equal(100036, w.GVxod.IP[0].Svid[0].IdSostSvid.Value);
+            w.Open(file);
             Assert.Equal(100036, w.GVxod.IP[0].Svid[0].IdSostSvid.Value);
         }
     }
