@@ -277,8 +277,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
     {
         public VxEditSex16()
         {
-            Items.Add("1", "Мужской");
-            Items.Add("2", "Женский");
+            Items.Add("1", "1 – мужской");
+            Items.Add("2", "2 – женский");
         }
     }
 

@@ -150,6 +150,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase2.CSRRecordFieldName = "CharterNum";
             this.vxEditCase2.Items.Add("0", "1 - устав юридического лица");
             this.vxEditCase2.Items.Add(string.Join("|", System.Linq.Enumerable.Range(1, 36)), "2 - типовой устав");
+            this.vxEditCase2.ValueChanged += (s, e) => this.vxEditTypedCharter1.UpdateControl(); // the choice writes CharterNum: its number box shows it
             this.vxEditCase2.Name = "vxEditCase2";
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditRecord4.Controls.Add(this.vxEditCase2);

@@ -543,6 +543,7 @@ public class ApplicationSaveTests
             choice(w, "vxEditRecord1", "vxEditCase1").CheckedIndex = 0; // 1-уставного капитала
             box(w.EditForm, "vxEditCapitalSize2").Text = "10000";
             choice(w, "vxEditRecord4", "vxEditCase2").CheckedIndex = 1; // 2 - типовой устав
+            Assert.Equal("1", box(w.EditForm, "vxEditTypedCharter1").Text); // the number the choice wrote
             box(w.EditForm, "vxEditTypedCharter1").Text = "5";
             choice(w, "vxEditRecord9", "vxEditCase9").CheckedIndex = 1; // 2 - лица действуют независимо друг от друга
             var old = box(w.EditForm, "vxEditRecord11");
@@ -555,6 +556,9 @@ public class ApplicationSaveTests
             persons.AddList(); persons.SelectList(1);
             var company = (VxEditStringDouble)box(box(persons, "vxEditSvedULEGRUL1"), "vxEditStringDouble1");
             company.textBox.Text = "1027700132195"; company.textBox2.Text = "7721543214";
+            persons.AddList(); persons.SelectList(2); // a second person, with his sex
+            TypePerson(box(persons, "vxEditFL161"));
+            box(persons, "eDolgn").Text = "ЗАМЕСТИТЕЛЬ ДИРЕКТОРА";
             var okved = (VxEditListMultiList)box(w.EditForm, "vxEditListOKVED1");
             okved.AddList(); okved.SelectList(0);
             box(okved, "ultraMaskedEdit69").Text = "62.01";
@@ -573,6 +577,8 @@ public class ApplicationSaveTests
             Assert.Equal(new[] { 1, 5, 2 }, new[] { (int)ul.Capital[0].IdVidKap.Value, ul.Charter[0].CharterNum.Value, ul.CharterDolgnType[0].DolgnType.Value });
             Assert.Equal(new[] { 0, 1, 1 }, new[] { choice(w, "vxEditRecord1", "vxEditCase1"), choice(w, "vxEditRecord4", "vxEditCase2"), choice(w, "vxEditRecord9", "vxEditCase9") }.Select(c => c.CheckedIndex));
             Assert.Equal("5", box(w.EditForm, "vxEditTypedCharter1").Text);
+            Assert.True(((CheckBox)box(box(w.EditForm, "vxEditTypedCharter1"), "InheritDolyaBySelf")).Checked); // model charter 5's
+            Assert.Equal(new[] { 1, 1 }, ul.FLObj.Take(2).Select(f => (int)f.FL.IdSex.Value)); // Лист Г's two persons
         }
     }
 

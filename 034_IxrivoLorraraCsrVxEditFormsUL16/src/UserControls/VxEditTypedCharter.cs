@@ -204,6 +204,18 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             return b;
         }
         /// <summary>
+        /// Показывает номер из поля и отмечает чекбоксы его устава (SetGVxod не вызывается, когда контрол привязывает валидатор)
+        /// </summary>
+        public override bool UpdateControl()
+        {
+            bool b = base.UpdateControl();
+            if (this.Field != null)
+            {
+                this.OnValueChanged(null);
+            }
+            return b;
+        }
+        /// <summary>
         /// Обновление  чекбоксов выбора
         /// </summary>
         public void UpdateCases()
