@@ -28,6 +28,8 @@ namespace Export18004
         public void Fill(ref RecordFL fl, ref string err)
         {
             if (ChFL.ChINN(fl)) ИННФЛ = fl.INN.Value;
+            if (ChFL.ChPol(fl)) Пол = fl.IdSex.Value == 1 ? ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.Item1 : ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.Item2;
+            else err += "Не введен Пол ФЛ, имеющего право действовать без доверенности от имени ЮЛ" + Environment.NewLine;
             if (ChFL.ChFIO(fl)) { ФИО = new ФИОПрТип(); ФИО.Fill(ref fl, ref err, true); }
             else err += "Не введено ФИО ФЛ, имеющего право действовать без доверенности от имени ЮЛ" + Environment.NewLine;
             if (ChFL.ChMR(fl)) { СвРожд = new СведРождТип(); СвРожд.Fill(ref fl, ref err); }

@@ -1701,13 +1701,14 @@ namespace Export18004 {
         [XmlAttribute] public string ИННФЛ;
         [XmlAttribute] public global::Export18004.ФайлДокументСвЮЛСвЛицБезДовСвФЛОгрДосСв ОгрДосСв;
         [XmlIgnore] public bool ОгрДосСвSpecified;
-        [XmlElement("Пол")] public object Пол;
+        [XmlAttribute] public global::Export18004.ФайлДокументСвЮЛСвЛицБезДовСвФЛПол Пол;
         [XmlElement("СвГражд")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ГражданТип СвГражд;
         [XmlElement("СвРожд")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.СведРождТип СвРожд;
         [XmlElement("УдЛичнФЛ")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.УдЛичнФЛТип УдЛичнФЛ;
         [XmlElement("ФИО")] public global::Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ФИОПрТип ФИО;
     }
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвЛицБезДовСвФЛОгрДосСв { [XmlEnum("1")] Item1 }
+    [XmlType(AnonymousType = true)] public enum ФайлДокументСвЮЛСвЛицБезДовСвФЛПол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
     public partial class ФайлДокументСвЮЛСвЛицБезДовСвЮЛ {
         [XmlAttribute] public string ИННЮЛ;
         [XmlAttribute] public string ОГРН;
