@@ -352,10 +352,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             else
             {
                 // The expanded height is at least 20 pixels below the caption and grows to the
-                // lowest visible child plus a 3-pixel margin.
+                // lowest visible child plus a 3-pixel margin. A block's child counts by its own
+                // IsVisible: Visible is false for every child while the block itself is hidden.
                 int h = lCaption.Top + lCaption.Height + 20;
                 for (int i = 0; i < Controls.Count; i++)
-                    if (Controls[i].Visible && (h < (Controls[i].Top + Controls[i].Height+3))) 
+                    if ((Controls[i] is VxEditBaseControl ? ((VxEditBaseControl)Controls[i]).IsVisible : Controls[i].Visible) && (h < (Controls[i].Top + Controls[i].Height+3))) 
                         h = Controls[i].Top + Controls[i].Height + 3;
                 Height = h;
             }

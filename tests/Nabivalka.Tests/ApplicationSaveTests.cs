@@ -636,6 +636,36 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р13014 Лист Г, Добавить, 6's «+», the pledgee's «+», status «1 – возникновение прав залогодержателя»: 1.2's person block
+    // (bound while hidden, its blocks nested three deep) holds its name boxes, and the surname typed there is the pledgee's.
+    [Fact]
+    public void Р13014PledgeeStatus1ShowsThePersonsNameBoxes()
+    {
+        VxEditDesign.InValidateTest = true;
+        using (var w = new MainForm(Dict))
+        {
+            Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+            w.Show();
+            w.New(Kind(121011));
+            var form = (VxEditForm)w.EditForm;
+            var sheet = (VxEditListTable)box(form, "vxListUchrFL140011");
+            form.tabControl.SelectedTab = form.tabControl.Tabs.Cast<Infragistics.Win.UltraWinTabControl.UltraTab>().Single(t => t.TabPage.Contains(sheet));
+            sheet.bAddList.PerformClick();
+            ((Button)box(box(sheet, "vxZalogNew1"), "bAdd")).PerformClick();
+            var derj = box(sheet, "vxEditRecorderj");
+            ((Button)box(derj, "bAdd")).PerformClick();
+            var pledgee = derj.Controls.OfType<VxEditRecord>().Single();
+            ((VxEditCase)pledgee.Controls["vxEditCase1"]).CheckedIndex = 0;
+            var person = box(pledgee, "vxEditRecord22_FL");
+            var surname = box(box(person, "vxEditFIO16RL1"), "vxEditString1");
+            int bottom = surname.Height;
+            for (Control c = surname; c != person; c = c.Parent) bottom += c.Top;
+            Assert.True(bottom <= person.Height, bottom + " > " + person.Height);
+            surname.Text = "ЗАЙЦЕВ";
+            Assert.Equal("ЗАЙЦЕВ", w.GVxod.UL[0].UchrZalogDolya.Single().ZalogoDerjatel.Single().FLObj[0].FL.FamFL.Value);
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()
