@@ -645,8 +645,9 @@ public class ApplicationSaveTests
         }
     }
 
-    // Р13014 Лист Г, Добавить, 6's «+», the pledgee's «+», status «1 – возникновение прав залогодержателя»: 1.2's person block
-    // (bound while hidden, its blocks nested three deep) holds its name boxes, and the surname typed there is the pledgee's.
+    // Р13014 Лист Г, Добавить, 6's «+», reason «1 – возникновение залога», the pledgee's «+», status «1 – возникновение прав
+    // залогодержателя»: 1.2's person block (bound while hidden, its blocks nested three deep) holds its name boxes, and the surname
+    // typed there is the pledgee's; it is in the 5.03 export Save writes and back, with the sex chosen, when that file is opened.
     [Fact]
     public void Р13014PledgeeStatus1ShowsThePersonsNameBoxes()
     {
@@ -662,6 +663,7 @@ public class ApplicationSaveTests
             sheet.bAddList.PerformClick();
             ((Button)box(box(sheet, "vxZalogNew1"), "bAdd")).PerformClick();
             var derj = box(sheet, "vxEditRecorderj");
+            ((VxEditCase)derj.Parent.Controls["vxEditCase2"]).CheckedIndex = 0; // the pledge's reason: 1 – возникновение залога
             ((Button)box(derj, "bAdd")).PerformClick();
             var pledgee = derj.Controls.OfType<VxEditRecord>().Single();
             ((VxEditCase)pledgee.Controls["vxEditCase1"]).CheckedIndex = 0;
@@ -671,7 +673,17 @@ public class ApplicationSaveTests
             for (Control c = surname; c != person; c = c.Parent) bottom += c.Top;
             Assert.True(bottom <= person.Height, bottom + " > " + person.Height);
             surname.Text = "ЗАЙЦЕВ";
-            Assert.Equal("ЗАЙЦЕВ", w.GVxod.UL[0].UchrZalogDolya.Single().ZalogoDerjatel.Single().FLObj[0].FL.FamFL.Value);
+            ((VxEditCase)box(person, "vxEditSex161")).CheckedIndex = 0; // 1 – мужской
+            Func<RecordFL> fl = () => w.GVxod.UL[0].UchrZalogDolya.Single().ZalogoDerjatel.Single().FLObj[0].FL;
+            Assert.Equal("ЗАЙЦЕВ", fl().FamFL.Value);
+            var g = w.GVxod; string err = "";
+            var f = new Export13014_503.Файл(); f.Fill("ID1", "1.0", ref g, ref err); // the export Save writes for a Р13014
+            string xml = Serializer.Serialize(f, Encoding.GetEncoding(1251)), file = Path.GetTempFileName();
+            Assert.Contains("<СвЗалДер ПричВнСв=\"1\"><ЗалДерФЛ><ЗалДерФЛВн Пол=\"1\"><ФИО><Фамилия>ЗАЙЦЕВ</Фамилия>", xml);
+            File.WriteAllText(file, xml, Encoding.GetEncoding(1251));
+            w.Open(file);
+            Assert.Equal("ЗАЙЦЕВ", fl().FamFL.Value);
+            Assert.Equal(1, fl().IdSex.Value);
         }
     }
 

@@ -2,7 +2,7 @@
 // members and enum values are those the code reads and writes. The forms' XSDs are not in the repository, so
 // ФайлВерсФорм follows the XSD version SelectForm names for the form and ФайлДокументКНД holds the form's KND code
 // as far as known (to check against the XSDs when they come). Where callers name one code twice (ВидВыдач Item1/_1,
-// Пол Item1/Мужской), the second name is an alias of the first.
+// Пол Item1/Мужской or М), the second name is an alias of the first.
 using System.Xml.Serialization;
 namespace Export11001 {
     [XmlType(AnonymousType = true)] public enum ФайлВерсФорм { [XmlEnum("5.03")] Item503 }
@@ -2201,7 +2201,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11 {
     [XmlType(AnonymousType = true)] public enum СвЗапЕГРЮЛТипОгрДосСв { [XmlEnum("1")] Item1 }
     [XmlType(AnonymousType = true)] public enum СвФЛИнБезТипПол { М, Ж }
     [XmlType(AnonymousType = true)] public enum СвФЛИнТипПол { М, Ж }
-    [XmlType(AnonymousType = true)] public enum СвФЛНИнТипПол { М, [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
+    [XmlType(AnonymousType = true)] public enum СвФЛНИнТипПол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2, М = Item1 }
 }
 namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_21 {
     [XmlType(AnonymousType = true)] public enum ФайлДокументСвИППол { [XmlEnum("1")] Item1, [XmlEnum("2")] Item2 }
