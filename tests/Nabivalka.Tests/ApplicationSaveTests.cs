@@ -675,6 +675,59 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р18004 filled as its Форма asks (item 5 picked from the shipped FIAS file, Донецк), a person on Лист Г: it saves (the
+    // export writes his sex and citizenship) and reopens with that person's surname, sex and citizenship.
+    [Fact]
+    public void Р18004WithAPersonOnЛистГSavesAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(111071));
+            var ogrn = (VxEditStringDouble)box(w.EditForm, "vxEditStringDouble2"); // item 1: Open (Des_18004) asks for both
+            ogrn.textBox.Text = "1027700132195"; ogrn.textBox2.Text = "7721543214";
+            var name = box(w.EditForm, "vxEditNameULRus2");
+            box(name, "EditNameUL").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            var opf = ((VxEditStringSpr)box(name, "vxEditOPFField1")).comboBox;
+            opf.SelectedItem = opf.Items.First(i => i.DisplayText == "Общества с ограниченной ответственностью");
+            Pick(box(w.EditForm, "vxEditAdrFiasMN4"), "fiasRegion1", "Донецкая Народная Респ");
+            var adr = box(w.EditForm, "vxEditAdrFias5");
+            Pick(adr, "fiasRegion1", "Донецкая Народная Респ"); Pick(adr, "City", "Донецк г"); Pick(adr, "Street", "Артема ул"); Pick(adr, "House", "д. 1");
+            ((VxEditCase)box(box(w.EditForm, "vxEditRecord1"), "vxEditCase1")).CheckedIndex = 0; // 1-уставного капитала
+            box(w.EditForm, "vxEditCapitalSize2").Text = "10000";
+            ((VxEditCase)box(box(w.EditForm, "vxEditRecord4"), "vxEditCase2")).CheckedIndex = 1; // 2 - типовой устав
+            var old = box(w.EditForm, "vxEditRecord11");
+            box(old, "vxEditText11_2").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            box(old, "vxEditText1").Text = "МИНЮСТ"; box(old, "vxEditString2").Text = "12345"; box(old, "vxEditDate1").Text = "01.02.2015";
+            var persons = (VxEditListMultiList)box(w.EditForm, "vxListDolgn110011"); // Лист Г
+            persons.AddList(); persons.SelectList(0);
+            TypePerson(box(persons, "vxEditFL161"));
+            box(persons, "eDolgn").Text = "ДИРЕКТОР";
+            var okved = (VxEditListMultiList)box(w.EditForm, "vxEditListOKVED1");
+            okved.AddList(); okved.SelectList(0);
+            box(okved, "ultraMaskedEdit69").Text = "62.01";
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav1516171");
+            applicant.AddList();
+            ((VxEditCase)box(applicant, "vxEditCase1501617001")).CheckedIndex = 0;
+            TypePerson(box(applicant, "vxEditFL1"));
+            box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            var notary = box(applicant, "vxEditNotary1"); // the export asks for the applicant's notary
+            ((VxEditCase)box(notary, "vxEditCase1")).CheckedIndex = 0;
+            box(notary, "vxEditStringMask1").Text = "772800001280"; box(notary, "vxEditDate1").Text = "01.02.2024";
+            box(notary, "vxEditString7").Text = "77/1-н/77-2024-1"; box(notary, "vxEditString3").Text = "СИДОРОВ"; box(notary, "vxEditString4").Text = "СИДОР";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            var fl = w.GVxod.UL[0].Dolgn.Single(d => d.IdVidObj.Value == 103).FLObj[0].FL; // Лист Г's person
+            Assert.Equal(new object[] { "ИВАНОВ", 1, 1 }, new object[] { fl.FamFL.Value, (int)fl.IdSex.Value, (int)fl.IdVidCitizen.Value });
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()

@@ -33,6 +33,7 @@ namespace Export18004
             if (ChFL.ChFIO(fl)) { ФИО = new ФИОПрТип(); ФИО.Fill(ref fl, ref err, true); }
             else err += "Не введено ФИО ФЛ, имеющего право действовать без доверенности от имени ЮЛ" + Environment.NewLine;
             if (ChFL.ChMR(fl)) { СвРожд = new СведРождТип(); СвРожд.Fill(ref fl, ref err); }
+            if (ChFL.ChGrazh(fl)) { СвГражд = new ГражданТип(); СвГражд.Fill(ref fl, ref err); }
             if (ChFL.ChDUL(fl)) { УдЛичнФЛ = new УдЛичнФЛТип(); УдЛичнФЛ.Fill(ref fl, ref err); }
         }
     }
