@@ -5,7 +5,7 @@ using Ixrivo.Lorrara.Csr.VxEditFormsIP16.FormList;
 
 namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
 {
-    public partial class VxEditSex : VxEditCase
+    public partial class VxEditSex : VxEditSex16
     {
         public VxEditSex()
         {
@@ -21,8 +21,6 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.CSRRecordName = "IPFL";
             this.CanBeEmpty = false;
             this.CSRRecordFieldName = "IdSex";
-            this.Items.Add("1", "1 – мужской");
-            this.Items.Add("2", "2 – женский");
             this.Name = "VxEditSex";
             this.ResumeLayout(false);
         }
