@@ -232,10 +232,8 @@ CSRControlName = "Лист Г", CSRCaptionPoint = "", CSRCaption = "Сведен
 };
 vxEditMultiListPIF110011M.MainValidator = vxEditMultiListPIF110011;
 
-// Sheet Д is the only participant sheet with CanBeEmpty set to false. Sheets A, Б, В and Г may be
-// left empty.
 vxListInvestTov110011M = new TableListValidator(control?.FindControl("vxListInvestTov110011", true), this){
-CSRControlName = "Лист Д", CSRCaptionPoint = "", CSRCaption = "Сведения о включении доли в уставном/складочном капитале юридического лица \r\nв состав общего имущества участников договора инвестиционного товарищества ", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "IdVidObj", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 8, CSRRecordFilterValue2 = "", CSRRecordName = "UchrRF", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxListInvestTov110011", CSRAutoIncrementField = "Num", VxInfo = "", VxForm = "Форма Р17001", VxList = "Лист Д", CaptionPointStart = 0
+CSRControlName = "Лист Д", CSRCaptionPoint = "", CSRCaption = "Сведения о включении доли в уставном/складочном капитале юридического лица \r\nв состав общего имущества участников договора инвестиционного товарищества ", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "IdVidObj", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 8, CSRRecordFilterValue2 = "", CSRRecordName = "UchrRF", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxListInvestTov110011", CSRAutoIncrementField = "Num", VxInfo = "", VxForm = "Форма Р17001", VxList = "Лист Д", CaptionPointStart = 0
 };
 Controls.Add("vxListInvestTov110011",vxListInvestTov110011M);
 
@@ -300,9 +298,9 @@ CSRControlName = "Документы", CSRCaptionPoint = "", CSRCaption = "Св�
 };
 vxEditListDoc1M.MainValidator = vxEditListDoc1;
 
-// The comments sheet has no record name or type, but CanBeEmpty is still false.
+// The comments sheet has no record name or type.
 vxEditList2 = new VxEditList_(control?.FindControl("vxEditList2", true), this){
-CSRControlName = "Комментарии", CSRCaptionPoint = "", CSRCaption = "Комментарии к входящему", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditList2", VxInfo = "", VxForm = "Форма Р17001", VxList = "Комментарии", CaptionPointStart = 0
+CSRControlName = "Комментарии", CSRCaptionPoint = "", CSRCaption = "Комментарии к входящему", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditList2", VxInfo = "", VxForm = "Форма Р17001", VxList = "Комментарии", CaptionPointStart = 0
 };
 Controls.Add("vxEditList2",vxEditList2);
 

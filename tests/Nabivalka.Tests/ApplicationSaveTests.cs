@@ -740,6 +740,67 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р17001 (a company registered before 1 July 2002) as a user fills it: item 2's authority chosen from the list the box offers
+    // for 15.05.1998 (the shipped SPRO1.xml), a founder, a director, 47.11, the applicant and a document; it saves (Лист Д and
+    // «Комментарии» may be left empty) and reopens with its authority and registration number.
+    [Fact]
+    public void Р17001WithItsAuthoritySavesAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        using (var w = new MainForm(Dict))
+        {
+            w.Show();
+            w.New(Kind(100006));
+            var main = box(w.EditForm, "vxEditMainList");
+            var name = box(main, "vxEditNameULRus1");
+            box(name, "EditNameUL").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            var opf = ((VxEditStringSpr)box(name, "vxEditOPFField1")).comboBox;
+            opf.SelectedItem = opf.Items.First(i => i.DisplayText == "Общества с ограниченной ответственностью");
+            Pick(box(main, "vxEditAdrFiasMN1"), "fiasRegion1", "Москва г");
+            var adr = box(main, "vxEditAdrFias1");
+            Pick(adr, "fiasRegion1", "Москва г"); Pick(adr, "Street", "Тверская ул"); Pick(adr, "House", "д. 13");
+            box(main, "vxEditString2").Text = "romashka@example.ru";
+            var capital = box(main, "vxEditRecord1");
+            ((VxEditCase)box(capital, "vxEditCase2")).CheckedIndex = 0; box(capital, "vxEditCapitalSize1").Text = "10000";
+            ((VxEditCase)box(main, "vxEditCase1")).CheckedIndex = 0; // 1 – создание
+            box(main, "vxEditINN1").Text = "7707050129";
+            var old = box(main, "vxEditRecord2");
+            box(old, "vxEditDate1").Text = "15.05.1998"; box(old, "vxEditString1").Text = "Р-1234.16";
+            var spro = (VxEditStringSpr)box(old, "vxEditSpro");
+            spro.comboBox.Focus(); // entering the box lists the authorities of the registration date
+            spro.comboBox.SelectedItem = spro.comboBox.Items.First(i => i.DisplayText == "Московская регистрационная палата");
+            var founder = (VxEditListTable)box(w.EditForm, "vxListUchrFL110011"); // Лист Б
+            founder.AddList();
+            TypePerson(box(founder, "vxEditFL161"));
+            var share = box(founder, "vxCapitalPartUL1");
+            box(share, "vxEditStringMask2").Text = "100"; box(share, "vxEditCapitalSize1").Text = "10000";
+            var director = (VxEditListMultiList)box(w.EditForm, "vxEditMultiListDolgnFL110011"); // Лист Е
+            director.AddList(); director.SelectList(0);
+            TypePerson(box(director, "vxEditFL161"));
+            box(director, "eDolgn").Text = "ГЕНЕРАЛЬНЫЙ ДИРЕКТОР";
+            var okved = (VxEditListMultiList)box(w.EditForm, "vxEditListOKVED1"); // Лист З
+            okved.AddList(); okved.SelectList(0);
+            box(okved, "ultraMaskedEdit69").Text = "47.11";
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav1516171"); // Лист И
+            applicant.AddList();
+            ((VxEditCase)box(applicant, "vxEditCase1501617001")).CheckedIndex = 0;
+            TypePerson(box(applicant, "vxEditFL1"));
+            box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            Assert.IsType<PreJuly2002EntityForm>(w.EditForm);
+            var old = w.GVxod.UL[0].OldReg[0];
+            Assert.Equal("Р-1234.16", old.RegNum.Value);
+            Assert.Equal("Московская регистрационная палата", ((RecordSPRO1)CSRDict.SPRO1.GetRecordByKey(old.IdRegOrg.Value)).NAIM.Value);
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()
