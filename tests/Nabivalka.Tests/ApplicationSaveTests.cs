@@ -740,6 +740,71 @@ public class ApplicationSaveTests
         }
     }
 
+    // Р18002, reason «1» (an international company, 111041) placed in Калининград (picked from the shipped FIAS file), its English
+    // name under language 016 (the shipped ОКИН), the foreign company of item 11: it saves in its FNS format and reopens with its
+    // name, place and foreign company.
+    [Fact]
+    public void Р18002InternationalCompanyInKaliningradSavesAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(111041));
+            var main = box(w.EditForm, "vxEditMainList"); // Титульный лист
+            var reason = box(main, "vxEditRecord1");
+            ((VxEditCase)box(reason, "vxEditCase1")).CheckedIndex = 0;
+            ((VxEditCase)box(reason, "vxEditCase2")).CheckedIndex = 0;
+            var name = box(main, "vxEditNameULRus2");
+            box(name, "EditNameUL").Text = "МЕЖДУНАРОДНАЯ КОМПАНИЯ ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"ОСТРОВ\"";
+            box(name, "vEsSortName").Text = "МКООО \"ОСТРОВ\"";
+            var opf = ((VxEditStringSpr)box(name, "vxEditOPFField1")).comboBox;
+            opf.SelectedItem = opf.Items.First(i => i.DisplayText == "Общества с ограниченной ответственностью");
+            var eng = box(main, "vxEditRecord3");
+            box(box(eng, "vxEditOKINList1"), "panel1").Controls[0].Text = "016";
+            box(box(eng, "vxEditRecord3_2"), "EditNameUL").Text = "INTERNATIONAL LIMITED LIABILITY COMPANY OSTROV";
+            box(box(eng, "vxEditRecord3_2"), "vEsSortName").Text = "IC OSTROV LLC";
+            var place = box(main, "vxEditAdrFiasMN4");
+            Pick(place, "fiasRegion1", "Калининградская обл"); Pick(place, "City", "Калининград г");
+            var adr = box(main, "vxEditAdrFias5");
+            Pick(adr, "fiasRegion1", "Калининградская обл"); Pick(adr, "City", "Калининград г"); Pick(adr, "Street", "Победы пл"); Pick(adr, "House", "д. 1");
+            box(main, "vxEditString6").Text = "ostrov@example.ru";
+            box(main, "vxEditCapitalSize1").Text = "10000";
+            var foreign = box(main, "vxEditRecord11");
+            box(foreign, "vxEditText11_2").Text = "ОСТРОВ ЛИМИТЕД";
+            box(foreign, "vxEditText11_3").Text = "OSTROV LIMITED";
+            ((VxEditStringSprKode)box(foreign, "vxEditStringSprKode1")).textBox.Text = "196";
+            box(foreign, "vxEditString2").Text = "HE123456"; box(foreign, "vxEditDate1").Text = "01.02.2015";
+            var persons = (VxEditListMultiList)box(w.EditForm, "vxListDolgn110011"); // Лист В
+            persons.AddList(); persons.SelectList(0);
+            TypePerson(box(persons, "vxEditFL161"));
+            box(persons, "eDolgn").Text = "ДИРЕКТОР";
+            var okved = (VxEditListMultiList)box(w.EditForm, "vxEditListOKVED1");
+            okved.AddList(); okved.SelectList(0);
+            box(okved, "ultraMaskedEdit69").Text = "64.19";
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav18002_221");
+            applicant.AddList();
+            ((VxEditCase)applicant.Controls.Find("vxEditCase1", true).First(c => c.Parent.Name != "vxEditNotary1")).CheckedIndex = 0;
+            TypePerson(box(applicant, "vxEditFL1"));
+            var notary = box(applicant, "vxEditNotary1");
+            ((VxEditCase)box(notary, "vxEditCase1")).CheckedIndex = 0;
+            box(notary, "vxEditStringMask1").Text = "772800001280"; box(notary, "vxEditDate1").Text = "01.02.2024";
+            box(notary, "vxEditString7").Text = "77/1-н/77-2024-1"; box(notary, "vxEditString3").Text = "СИДОРОВ"; box(notary, "vxEditString4").Text = "СИДОР";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+            Assert.Contains("<МНЮЛ><Регион>39</Регион><НаселенПункт Вид=\"г\" Наим=\"Калининград\" /></МНЮЛ>", File.ReadAllText(file, Encoding.GetEncoding(1251)));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            var ul = w.GVxod.UL[0];
+            Assert.Equal("МЕЖДУНАРОДНАЯ КОМПАНИЯ ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"ОСТРОВ\"", ul.NameUL[0].NameP.Value);
+            Assert.Equal(634949, ul.AdrMN[0].Adr.IdObject.Value);
+            Assert.Equal(new object[] { "ОСТРОВ ЛИМИТЕД", 196 }, new object[] { ul.IULObj[0].IUL.NameP.Value, ul.IULObj[0].IUL.IdOKSM.Value });
+        }
+    }
+
     // Р18002 Лист Д (a branch of a foreign company), Добавить: its country block is bound and checked without an exception.
     [Fact]
     public void Р18002BranchIsAdded()
