@@ -150,11 +150,11 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     mn.IdObject.Value = (long)AoNP.IdObject;
                     IdObject = AoNP.IdObject;
                     mn.ObjectLvl.Value = (int)AoNP.AddressLevel;
-                    if (AoNP.AddressDetails?.CladrCode != null)
+                    if (AoNP.AddressDetails.CladrCode != null)
                         mn.Kod_kl23.Value = CsrBaseBisnessRules.GetKladr23ByKladr(AoNP.AddressDetails.CladrCode);
-                    if (AoNP.AddressDetails?.IfnsCodeFl != null)
+                    if (AoNP.AddressDetails.IfnsCodeFl != null)
                         cno.CodeFL = AoNP.AddressDetails.IfnsCodeFl;
-                    if (AoNP.AddressDetails?.IfnsCodeUl != null)
+                    if (AoNP.AddressDetails.IfnsCodeUl != null)
                         cno.CodeUL = AoNP.AddressDetails.IfnsCodeUl;
                 }
 
