@@ -186,7 +186,7 @@ public class ApplicationSaveTests
         using (var w = new MainForm(Dict))
         {
             w.New(Kind(100001));
-            Assert.Equal("Форма не заполнена", w.Save(file)); // saved at once to see what is missing
+            Assert.Contains("1 Наименование юридического лица на русском языке:Не заполнен", w.Save(file)); // saved at once to see what is missing
             Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
             var main = box(w.EditForm, "vxEditMainList");
             box(main, "vxEditString2").Text = "romashka@example.ru"; // the ЮЛ's e-mail, typed after that Save
@@ -737,6 +737,55 @@ public class ApplicationSaveTests
             w.Open(file);
             var fl = w.GVxod.UL[0].Dolgn.Single(d => d.IdVidObj.Value == 103).FLObj[0].FL; // Лист Г's person
             Assert.Equal(new object[] { "ИВАНОВ", 1, 1 }, new object[] { fl.FamFL.Value, (int)fl.IdSex.Value, (int)fl.IdVidCitizen.Value });
+        }
+    }
+
+    // Р18003, Форма, item 8: «1 - устав юридического лица» (CharterNum 0, the company's own charter) chosen instead of a model
+    // charter: the application saves (0 is a choice, not an empty field) and reopens with «1» chosen.
+    [Fact]
+    public void Р18003WithItsOwnCharterSavesAndReopens()
+    {
+        VxEditDesign.InValidateTest = true;
+        string file = Path.GetTempFileName();
+        Func<Control, string, Control> box = (c, name) => c.Controls.Find(name, true)[0];
+        Func<MainForm, VxEditCase> charter = w => (VxEditCase)box(box(w.EditForm, "vxEditRecord4"), "vxEditCase2");
+        using (var w = new MainForm(Dict))
+        {
+            w.New(Kind(111061));
+            var name = box(w.EditForm, "vxEditNameULRus2");
+            box(name, "EditNameUL").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            var opf = ((VxEditStringSpr)box(name, "vxEditOPFField1")).comboBox;
+            opf.SelectedItem = opf.Items.First(i => i.DisplayText == "Общества с ограниченной ответственностью");
+            Pick(box(w.EditForm, "vxEditAdrFiasMN4"), "fiasRegion1", "Донецкая Народная Респ");
+            Pick(box(w.EditForm, "vxEditAdrFias5"), "fiasRegion1", "Донецкая Народная Респ");
+            var adr = w.GVxod.UL[0].Adr[0].Adr;
+            adr.ObjectLvl.Value = 10; adr.Street.Value = "ЛЕНИНА"; adr.Dom.Value = "1"; adr.DomType.Value = "д.";
+            ((VxEditCase)box(box(w.EditForm, "vxEditRecord1"), "vxEditCase1")).CheckedIndex = 0; // 1-уставного капитала
+            box(w.EditForm, "vxEditCapitalSize2").Text = "10000";
+            charter(w).CheckedIndex = 0; // 1 - устав юридического лица
+            var old = box(w.EditForm, "vxEditRecord11");
+            box(old, "vxEditText11_2").Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"РОМАШКА\"";
+            box(old, "vxEditText1").Text = "МИНЮСТ"; box(old, "vxEditString2").Text = "12345"; box(old, "vxEditDate1").Text = "01.02.2015";
+            var persons = (VxEditListMultiList)box(w.EditForm, "vxListDolgn110011"); // Лист Г: the director
+            persons.AddList(); persons.SelectList(0);
+            TypePerson(box(persons, "vxEditFL161"));
+            box(persons, "eDolgn").Text = "ДИРЕКТОР";
+            var okved = (VxEditListMultiList)box(w.EditForm, "vxEditListOKVED1");
+            okved.AddList(); okved.SelectList(0);
+            box(okved, "ultraMaskedEdit69").Text = "62.01";
+            var applicant = (VxEditListTable)box(w.EditForm, "vxListZayav1516171");
+            applicant.AddList();
+            ((VxEditCase)box(applicant, "vxEditCase1501617001")).CheckedIndex = 0;
+            TypePerson(box(applicant, "vxEditFL1"));
+            box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
+            XmlRoundTripTests.HandIn(w.EditForm);
+            Assert.Equal("", w.Save(file));
+        }
+        using (var w = new MainForm(Dict))
+        {
+            w.Open(file);
+            Assert.Equal(0, w.GVxod.UL[0].Charter[0].CharterNum.Value);
+            Assert.Equal(0, charter(w).CheckedIndex);
         }
     }
 

@@ -472,7 +472,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     {
         public static readonly DescTable DescriptionCorp = new DescTable("CharterCorp", "CharterCorp", "", "", TablePrefix.UL);
         public static readonly DescTable DescriptionDolgnType = new DescTable("CharterDolgnType", "CharterDolgnType", "", "", TablePrefix.UL);
-        public static readonly DescLongField CharterNum = new DescLongField("CharterNum", "CharterNum", "", "Номер устава", 0, 999999999999999999, 0);
+        public static readonly DescLongField CharterNum = new DescLongField("CharterNum", "CharterNum", "", "Номер устава", 0, 999999999999999999, 0, DescrFlags.ZeroBasedDict); // 0: the company's own charter
         public static readonly DescTable Description = new DescTable("Charter", "Charter", "", "", TablePrefix.UL);
         public static readonly DescLongField DolgnType = new DescLongField("DolgnType", "DolgnType", "", "Тип должности", 0, 999999999999999999, 0);
         public static readonly DescLongFieldSpr IdStatus = new DescLongFieldSpr("IdStatus", "IdStatus", "", "Состояние записи", 0, 999999999999999999, 0, CSRDict.SpStatUch);
