@@ -24,7 +24,7 @@ namespace LorreNor.Cache
             if (claims == null)
                 throw new ArgumentNullException(nameof(claims));
 
-            this.TTL = TimeSpan.Zero;
+            this.TTL = claims.Length == 0 ? TimeSpan.Zero : TimeSpan.MaxValue;
             this.Mask = new CacheClaimTypesMask();
 
             // The claims are copied into a list, so later changes to the caller's array do not
@@ -38,7 +38,7 @@ namespace LorreNor.Cache
                 if (claim == null)
                     throw new ArgumentException("Claim element is null.");
                 
-                // The TTL is kept as the minimum of the claim TTLs, starting from TimeSpan.Zero.
+                // The TTL is kept as the minimum of the claim TTLs.
                 if (claim.TTL < this.TTL)
                     this.TTL = claim.TTL;
 
@@ -57,12 +57,12 @@ namespace LorreNor.Cache
             if (claims == null)
                 throw new ArgumentNullException(nameof(claims));
 
-            this.TTL = TimeSpan.Zero;
             this.Mask = new CacheClaimTypesMask();
 
             // The sequence is materialised once, so a lazy source is enumerated only a single
             // time.
             this.Claims = claims.ToList();
+            this.TTL = this.Claims.Any() ? TimeSpan.MaxValue : TimeSpan.Zero;
 
             foreach (var claim in this.Claims)
             {
