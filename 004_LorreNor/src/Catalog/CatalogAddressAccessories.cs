@@ -356,7 +356,7 @@ namespace LorreNor.Catalog {
       if(!string.IsNullOrEmpty(typeFilter)) {
         sb.Append(TypeFilterPropertyName);
         sb.Append("='");
-        sb.Append(typeFilter.Replace("'", @"\'"));
+        sb.Append(typeFilter.Replace(@"\", @"\\").Replace("'", @"\'"));
         sb.Append("'");
         sb.Append(QueryFilterSeparator);
       }
@@ -379,6 +379,8 @@ namespace LorreNor.Catalog {
             for(int J = 0; J < item.Value.Length; ++J) {
               if(item.Value[J] == '\'')
                 sb.Append(@"\'");
+              else if(item.Value[J] == '\\')
+                sb.Append(@"\\");
               else
                 sb.Append(item.Value[J]);
             }
@@ -886,7 +888,7 @@ namespace LorreNor.Catalog {
         ch = urlChars[startPos];
         if(ch != QuerySegmentSeparator) return this.SetParseErrorCode(CatalogAddressParseCode.ParserError, startPos);
       }
-      if(this.firstSegmentType == CatalogAddressSegmentType.Undefined)
+      if(this.firstSegmentType == CatalogAddressSegmentType.Undefined && this.segments == null)
         this.firstSegmentType = CatalogAddressSegmentType.Query;
       // Set as soon as '?' is seen, so it stays true even when the filters then fail to parse.
       this.hasQuerySegment = true; //  Указывать нужно всегда
