@@ -75,13 +75,13 @@ namespace CorLib.GenericWebServices
         }
 
         /// <summary>
-        /// The key is the static type argument, not token.GetType(), so a token passed as
-        /// AbstractToken is stored under typeof(AbstractToken), and two tokens of the same static
-        /// type collide with ArgumentException.
+        /// The key is token.GetType() (the static type argument for a null token), so a token
+        /// passed as AbstractToken is stored under its real type, and two tokens of the same
+        /// runtime type collide with ArgumentException.
         /// </summary>
         protected ITokenValue RegisterToken<TToken>(TToken token) where TToken : AbstractToken
         {
-            Type type = typeof(TToken);
+            Type type = token == null ? typeof(TToken) : token.GetType();
             this.tokens.Add(type, token);
             return new TokenValue(type, this.tokens);
         }
@@ -201,9 +201,8 @@ namespace CorLib.GenericWebServices
             if (primaryToken is ServiceToken)
                 throw new ArgumentException("Сервисные токены не допустимо указывать в составе композитного токена");
 
-            // Each call is keyed by the static type of its argument: the service token goes under
-            // typeof(ServiceToken), the primary and advanced tokens under typeof(AbstractToken),
-            // so a second AbstractToken-typed entry throws on the duplicate key.
+            // Each call is keyed by the runtime type of its argument, so two component tokens of
+            // the same type throw on the duplicate key.
             RegisterToken(serviceToken);
             RegisterToken(primaryToken);
 
