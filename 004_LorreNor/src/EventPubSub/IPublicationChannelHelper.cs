@@ -34,9 +34,9 @@ namespace LorreNor.EventPubSub
         public static EventMessage PublishEvent(this IPublicationChannel channel, string name, DateTime createTime, EventScope scope, IDictionary<string, object> otherAttributes)
         {
             if (channel == null) throw new ArgumentNullException("channel", "channel is null.");
-            // A channel registered with local scope may not publish GlobalNonTransitive events.
+            // A channel registered with local scope may not publish GlobalNonTransitive or GlobalTransitive events.
             // All other combinations are allowed.
-            if (scope == EventScope.GlobalNonTransitive && channel.Scope == EventScope.Local)
+            if ((scope == EventScope.GlobalNonTransitive || scope == EventScope.GlobalTransitive) && channel.Scope == EventScope.Local)
                 throw new ArgumentException(string.Format("Publisher with id {{{0}}} is registered with local scope can't publish global messages!", channel.PubID.ToString()), "scope");
 
             var attrs = new Dictionary<string, object>(otherAttributes);
