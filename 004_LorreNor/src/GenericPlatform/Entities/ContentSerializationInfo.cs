@@ -62,9 +62,9 @@ namespace LorreNor.GenericPlatform.Entities
 
         private void SerializeInternal(ContentSerializationContext context, IContetSerializationWriter writer)
         {
-            // A second visit writes only a reference to the id. This also ends cycles between
-            // objects.
-            if (this.isStartSerialize)
+            // A second visit of an object writes only a reference to its id. This also ends cycles
+            // between objects.
+            if (this.isStartSerialize && !this.IsPrimitive && !this.IsArray)
             {
                 this.WriteReference(context, writer);
                 return;
@@ -72,7 +72,7 @@ namespace LorreNor.GenericPlatform.Entities
 
             // The flag is set before children are visited, so a child that points back to this
             // object becomes a reference, not endless recursion. The flag is never reset, so an
-            // info serializes in full only once.
+            // object serializes in full only once.
             this.isStartSerialize = true;
             
             if (this.IsPrimitive)
