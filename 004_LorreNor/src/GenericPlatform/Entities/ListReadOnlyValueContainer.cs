@@ -107,13 +107,14 @@ namespace LorreNor.GenericPlatform.Entities
 			var storeValue = store2PresentConverter.One2Two(item);
 
 			int index = -1;
-			// The loop does not stop at a match, so the last equal item is removed, not the first.
+			// The loop stops at the first match, so the first equal item is removed.
 			for (int ai = 0; ai < typedValues.Count; ai++)
 			{
 				var vl = typedValues[ai];
 				if (object.Equals(storeValue, vl))
 				{
 					index = ai;
+					break;
 				}
 			}
 
@@ -289,13 +290,14 @@ namespace LorreNor.GenericPlatform.Entities
 			var storeValue = store2PresentConverter.One2Two(presentValue);
 
 			int index = -1;
-			// As in the typed Remove, the last equal item is removed.
+			// As in the typed Remove, the first equal item is removed.
 			for (int ai = 0; ai < typedValues.Count; ai++)
 			{
 				var vl = typedValues[ai];
 				if (object.Equals(storeValue, vl))
 				{
 					index = ai;
+					break;
 				}
 			}
 
