@@ -3,7 +3,7 @@ namespace LorreNor.GenericPlatform.Entities
     using System.Diagnostics;
 
     /// <summary>
-    /// Factory for value containers. Both variants report CanSet as false.
+    /// Factory for value containers. Only the read-write variant reports CanSet as true.
     /// </summary>
     internal abstract class ValueContainer : IValueContainer
     {
@@ -65,7 +65,7 @@ namespace LorreNor.GenericPlatform.Entities
             }
 
             public override bool CanSet
-                => false;
+                => true;
 
             TValue IReadOnlyValueContainer<TValue>.PropertyValue
                 => this.storedValue;
