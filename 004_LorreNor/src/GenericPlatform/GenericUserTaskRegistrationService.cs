@@ -176,13 +176,13 @@ namespace LorreNor.GenericPlatform
         #region IDisposable
 
         /// <summary>
-        /// The known nodes are freed before the flag is raised, so a call that overlaps Dispose can
-        /// still pass the disposed check.
+        /// The flag is raised before the known nodes are freed, and only the first call frees them.
         /// </summary>
         public void Dispose()
         {
+            if (Interlocked.Exchange(ref this.disposing, 1) != 0)
+                return;
             this.lifetimeContext.FreeKnownNodes(this.knownNodes);
-            Interlocked.Increment(ref this.disposing);
         }
 
         #endregion
