@@ -75,11 +75,13 @@ namespace LorreNor.GenericPlatform
         /// <typeparam name="TValue">Тип значения свойства.</typeparam>
         /// <exception cref="ArgumentNullException"><paramref name="key"/>; <paramref name="value"/> is <see langword="null" />.</exception>
         /// <exception cref="NotSupportedException"><see cref="ResourceContext.Empty"/>не поддерживает дополнительные аспекты.</exception>
+        /// <exception cref="ReadOnlyException">Объект находится в режиме "только для чтения".</exception>
         public void AddAspect<TValue>(string key, TValue value)
         {
             // Only Empty can have a null name, since the public constructor rejects blank names.
             // This check therefore refuses aspects on Empty alone.
             if (ResourceName == null) throw new NotSupportedException("Ресурсный контекст по умолчанию не поддерживает дополнительные аспекты.");
+            if (this.IsReadOnly) throw new ReadOnlyException("Данный объект доступен только по чтению.");
 
             // Creating the dictionary on demand is not synchronized. Concurrent first calls may
             // each create one, and only the last one is kept.
@@ -112,13 +114,12 @@ namespace LorreNor.GenericPlatform
         /// </summary>
         /// <param name="key">Ключ аспекта.</param>
         /// <returns>Упорядоченный по времени добавления список аспектов.</returns>
-        /// <exception cref="ReadOnlyException">Объект находится в режиме "только для чтения".</exception>
         /// <exception cref="ArgumentNullException"><paramref name="key"/> is <see langword="null" />.</exception>
-        public IReadOnlyList<IAspect> GetAspects(string key) { if (key == null) throw new ArgumentNullException(nameof(key)); if (this.IsReadOnly) throw new ReadOnlyException("Данный объект доступен только по чтению."); return this.aspects == null ? EmptyAspectList : this.aspects.GetAspect(key); }
+        public IReadOnlyList<IAspect> GetAspects(string key) { if (key == null) throw new ArgumentNullException(nameof(key)); return this.aspects == null ? EmptyAspectList : this.aspects.GetAspect(key); }
 
         /// <summary>
-        /// Once set, GetAspects throws ReadOnlyException. AddAspect does not check the flag and
-        /// keeps accepting aspects.
+        /// Once set, AddAspect throws ReadOnlyException. GetAspects does not check the flag and
+        /// keeps returning aspects.
         /// </summary>
         internal void SetReadonly() => Interlocked.Exchange(ref this.isReadOnly, 1);
         

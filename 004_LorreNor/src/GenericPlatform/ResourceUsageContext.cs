@@ -100,11 +100,13 @@ namespace LorreNor.GenericPlatform
         /// <typeparam name="TValue">Тип значения свойства.</typeparam>
         /// <exception cref="ArgumentNullException"><paramref name="key"/>; <paramref name="value"/> is <see langword="null" />.</exception>
         /// <exception cref="NotSupportedException"><see cref="ResourceUsageContext.Empty"/>не поддерживает дополнительные аспекты.</exception>
+        /// <exception cref="ReadOnlyException">Объект находится в режиме "только для чтения".</exception>
         public void AddAspect<TValue>(string key, TValue value)
         {
             // Empty is recognised by reference here, because a public instance may also have a
             // null subsystem. The == here compares references, since no operator is defined.
             if (this == Empty) throw new NotSupportedException("Ресурсный контекст по умолчанию не поддерживает дополнительные аспекты.");
+            if (this.IsReadOnly) throw new ReadOnlyException("Данный объект доступен только по чтению.");
 
             // Not synchronized. Concurrent first calls can each create a dictionary, and aspects
             // added to the one that is replaced are lost.
@@ -137,12 +139,11 @@ namespace LorreNor.GenericPlatform
         /// </summary>
         /// <param name="key">Ключ аспекта.</param>
         /// <returns>Упорядоченный по времени добавления список аспектов.</returns>
-        /// <exception cref="ReadOnlyException">Объект находится в режиме "только для чтения".</exception>
         /// <exception cref="ArgumentNullException"><paramref name="key"/> is <see langword="null" />.</exception>
-        public IReadOnlyList<IAspect> GetAspects(string key) { if (key == null) throw new ArgumentNullException(nameof(key)); if (this.IsReadOnly) throw new ReadOnlyException("Данный объект доступен только по чтению."); return this.aspects == null ? EmptyAspectList : this.aspects.GetAspect(key); }
+        public IReadOnlyList<IAspect> GetAspects(string key) { if (key == null) throw new ArgumentNullException(nameof(key)); return this.aspects == null ? EmptyAspectList : this.aspects.GetAspect(key); }
 
         /// <summary>
-        /// After this call GetAspects throws. AddAspect and the internal RecommendedTimeout setter
+        /// After this call AddAspect throws. GetAspects and the internal RecommendedTimeout setter
         /// ignore the flag.
         /// </summary>
         internal void SetReadonly() => Interlocked.Exchange(ref this.isReadOnly, 1);
