@@ -135,13 +135,15 @@ namespace LorreNor.Instrumentation
 		public override Int32 GetHashCode()
 		{
 			var result = baseHashCode;
-			// Labels is a HashSet, so the order of iteration is not fixed. Two equal sets could
-			// yield different hashes when their order differs. Do not mutate Labels while the
+			// Labels is a HashSet, so the order of iteration is not fixed. Label hashes are
+			// combined in an order-independent way. Do not mutate Labels while the
 			// counter is used as a key.
+			var labelsHash = 0;
 			foreach (var label in Labels)
 			{
-				result = (result << 5) + result ^ label.GetHashCode();
+				labelsHash ^= label.GetHashCode();
 			}
+			result = (result << 5) + result ^ labelsHash;
 
 			var counterValue = CounterValue;
 			if (counterValue != null)
