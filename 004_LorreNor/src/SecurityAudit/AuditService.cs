@@ -675,7 +675,7 @@ namespace LorreNor.SecurityAudit
 			public static EntryEventType Session = new EntryEventType(3, "Session");
 			public static EntryEventType Export = new EntryEventType(4, "Export");
 			public static EntryEventType Request = new EntryEventType(5, "Request");
-			public static EntryEventType Update = new EntryEventType(5, "Update");
+			public static EntryEventType Update = new EntryEventType(6, "Update");
 		}
 
 		#endregion
