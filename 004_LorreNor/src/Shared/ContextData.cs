@@ -31,14 +31,20 @@ namespace LorreNor.Shared
             if (parentContext != null)
             {
                 // The parent chain runs from newest to oldest, and each copy is pushed onto the
-                // front, so inherited members end up in reverse order.
+                // front, so inherited members are copied oldest first to keep their order.
+                var inherited = new System.Collections.Generic.Stack<IMemberContextModel>();
                 for (IMemberContextModel member = parentContext.member; member != null; member = member.Parent)
                 {
                     if (member.Inherit)
                     {
                         // наследуем только отмеченные member-ы
-                        this.AddMember(member.Key, member.Value, true);
+                        inherited.Push(member);
                     }
+                }
+                while (inherited.Count > 0)
+                {
+                    IMemberContextModel member = inherited.Pop();
+                    this.AddMember(member.Key, member.Value, true);
                 }
             }
         }
