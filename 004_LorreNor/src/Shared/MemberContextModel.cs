@@ -145,14 +145,15 @@ namespace LorreNor.Shared
         /// <returns>Результат сравнения.</returns>
         public bool Equals(MemberContextModel other)
         {
-            // Equality compares only the hash codes, so two different members with colliding
-            // hashes are treated as equal.
+            // Equality checks the hash codes first, then the key, value and parent themselves.
             if (this.hashCode != other.hashCode)
             {
                 return false;
             }
 
-            return true;
+            return StringComparer.OrdinalIgnoreCase.Equals(this.key, other.key)
+                && StringComparer.OrdinalIgnoreCase.Equals(this.value, other.value)
+                && object.Equals(this.parent, other.parent);
         }
 
         /// <summary>
