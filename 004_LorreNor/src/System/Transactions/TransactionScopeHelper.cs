@@ -33,8 +33,10 @@ namespace System.Transactions
         {
             const IsolationLevel preferredLevel = IsolationLevel.ReadCommitted;
             // Required joins an ambient transaction whose isolation level must match the options;
-            // taking the level from GetMinimumIsolationLevel keeps them equal.
-            return new TransactionScope( TransactionScopeOption.Required, new TransactionOptions() { IsolationLevel = GetMinimumIsolationLevel( preferredLevel ) } );
+            // taking the ambient level when there is one keeps them equal.
+            Transaction currentTransaction = Transaction.Current;
+            IsolationLevel level = currentTransaction != null ? currentTransaction.IsolationLevel : GetMinimumIsolationLevel( preferredLevel );
+            return new TransactionScope( TransactionScopeOption.Required, new TransactionOptions() { IsolationLevel = level } );
         }
     }
 }
