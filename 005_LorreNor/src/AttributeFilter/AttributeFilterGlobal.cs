@@ -377,12 +377,19 @@ namespace LorreNor.AttributeFilter
             // A null params array is treated as no extra filters.
             filters = filters ?? new AttributeFilterGlobal[0];
 
-            resultPredicates.AddRange(Predicates);
+            if (BoolOperation == operationType || BoolOperation == BoolOperationType.None)
+            {
+                resultPredicates.AddRange(Predicates);
+            }
+            else
+            {
+                resultFilters.Add(this);
+            }
 
-            // The other filters come first, then filter1, then this instance's nested filters;
-            // Union uses default equality, which here is reference equality through GetHashCode,
-            // so only the same instance is dropped as a duplicate.
-            foreach (var filter in filters.Union(new[] { filter1 }).Union(Filters))
+            // The other filters come first, then filter1, then this instance's nested filters when
+            // it uses the same operation; Union uses default equality, which here is structural
+            // through Equals and GetHashCode, so equal filters are dropped as duplicates.
+            foreach (var filter in filters.Union(new[] { filter1 }).Union(BoolOperation == operationType ? Filters : new AttributeFilterGlobal[0]))
             {
                 if (filter.BoolOperation == BoolOperationType.None)
                 {
@@ -406,32 +413,32 @@ namespace LorreNor.AttributeFilter
 
         public override bool Equals(object obj)
         {
-            // Unlike the usual Equals contract, null or another type throws instead of returning
-            // false.
+            // Null or another type is not equal to this instance.
             if (obj == null)
             {
-                throw new ArgumentNullException("obj");
+                return false;
             }
 
             var filter = obj as AttributeFilterGlobal;
             if (filter == null)
             {
-                throw new ArgumentException("obj");
+                return false;
             }
 
-            // Equality compares counts of intersections against this instance only, so a filter
-            // whose operands are a superset also compares as equal from this side; operand order
-            // does not matter.
+            // Equality compares the distinct operands of both instances as sets; operand order
+            // and repetition do not matter.
             return this.BoolOperation == filter.BoolOperation
-                && this.Filters.Intersect(filter.Filters, new AttributeFilterEqualityComparer()).Count() == this.Filters.Count()
-                && this.Predicates.Intersect(filter.Predicates, new AttributePredicateEqualityComparer()).Count() == this.Predicates.Count();
+                && this.Filters.Intersect(filter.Filters, new AttributeFilterEqualityComparer()).Count() == this.Filters.Distinct(new AttributeFilterEqualityComparer()).Count()
+                && filter.Filters.Distinct(new AttributeFilterEqualityComparer()).Count() == this.Filters.Distinct(new AttributeFilterEqualityComparer()).Count()
+                && this.Predicates.Intersect(filter.Predicates, new AttributePredicateEqualityComparer()).Count() == this.Predicates.Distinct(new AttributePredicateEqualityComparer()).Count()
+                && filter.Predicates.Distinct(new AttributePredicateEqualityComparer()).Count() == this.Predicates.Distinct(new AttributePredicateEqualityComparer()).Count();
         }
 
         public override int GetHashCode()
         {
-            // The hash code is by reference and does not follow the structural Equals above, so
-            // equal filters can hash differently in dictionaries and sets.
-            return base.GetHashCode();
+            // The hash code depends only on the operation, so filters equal under Equals above
+            // hash the same in dictionaries and sets.
+            return BoolOperation.GetHashCode();
         }
     }
 }
