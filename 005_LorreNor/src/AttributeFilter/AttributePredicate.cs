@@ -236,21 +236,14 @@ namespace LorreNor.AttributeFilter
         /// <returns>
         /// True if two compared objects are equal, false otherwise.
         /// </returns>
-        /// <exception cref="ArgumentNullException">
-        /// Compared object is not set.
-        /// </exception>
-        /// <exception cref="ArgumentException">
-        /// Compared object is not of type AttributePredicate.
-        /// </exception>
         public override bool Equals(object obj)
         {
-            // Unlike the usual Equals contract, a null or a non-predicate argument throws instead
-            // of returning false.
+            // A null or a non-predicate argument is not equal to this instance.
             if (obj == null)
-                throw new ArgumentNullException("obj");
+                return false;
             AttributePredicate predicate = obj as AttributePredicate;
             if (predicate == null)
-                throw new ArgumentException("Compared object is not of type AttributePredicate!", "obj");
+                return false;
             // Names are compared with CompareTo, which is culture-sensitive, while the typed
             // Equals overload below uses ordinal string Equals.
             return
@@ -271,11 +264,11 @@ namespace LorreNor.AttributeFilter
         /// </returns>
         public bool Equals(AttributePredicate other)
         {
-            // This overload compares value hash codes rather than values, and calls GetHashCode on
-            // both values, so a null AttributeValue on either side throws NullReferenceException.
-            return this.PredicateType == other.PredicateType &&
+            // This overload compares values with object.Equals, so a null AttributeValue on either
+            // side is compared rather than dereferenced.
+            return other != null && this.PredicateType == other.PredicateType &&
                 this.AttributeName.Equals(other.AttributeName) &&
-                this.AttributeValue.GetHashCode().Equals(other.AttributeValue.GetHashCode());
+                object.Equals(this.AttributeValue, other.AttributeValue);
         }
 
 
@@ -287,9 +280,10 @@ namespace LorreNor.AttributeFilter
         /// </returns>
         public override int GetHashCode()
         {
-            // Reference-based hash while Equals compares by content, so two equal predicates can
-            // hash differently in a dictionary or set.
-            return base.GetHashCode();
+            // Content-based hash over the predicate type and value, so equal predicates hash alike;
+            // the name is left out because Equals compares it culture-sensitively.
+            int valueHash = this.AttributeValue == null ? 0 : this.AttributeValue.GetHashCode();
+            return ((int) this.PredicateType * 397) ^ valueHash;
         }
 
 
