@@ -29,7 +29,7 @@ namespace LorreNor.AttributeFilter
 
             string name = me.Member.Name;
             
-            if (me.Expression.NodeType != ExpressionType.Constant)
+            if (me.Expression == null || me.Expression.NodeType != ExpressionType.Constant)
                 return false;
 
             var ce = me.Expression as ConstantExpression;
@@ -137,9 +137,9 @@ namespace LorreNor.AttributeFilter
                 return false;
 
             // A constant whose runtime type has TypeCode.Object is rejected, so only primitives,
-            // strings, decimals and DateTime count as constants; a null constant makes GetType
-            // throw.
-            if (Type.GetTypeCode(c.Value.GetType()) == TypeCode.Object)
+            // strings, decimals and DateTime count as constants; a null constant is rejected as
+            // well.
+            if (c.Value == null || Type.GetTypeCode(c.Value.GetType()) == TypeCode.Object)
                 return false;
 
             value = (TConstant)c.Value;
