@@ -102,6 +102,7 @@ namespace LorreNor.Cache {
             if(func == null)
                 throw new ArgumentNullException("func");
 
+            object result = null;
             try {
                 var profiling =
                     this.instrumentationService
@@ -109,7 +110,7 @@ namespace LorreNor.Cache {
                         .AddMonitoringItem("key", key);
 
                 var storage = this.cacheRuleService.GetCacheProvider(key);
-                var result = storage.Get(key);
+                result = storage.Get(key);
                 // The value is produced and stored only on a miss. Concurrent callers may each run
                 // func.
                 if(result == null) {
@@ -133,8 +134,8 @@ namespace LorreNor.Cache {
                 warningMessage.MessageText = string.Format("Ошибка получения данных из кэша по ключу \"{0}\".", key);
 
                 this.instrumentationService.Write(warningMessage);
-                // On any failure null is returned, even if func had already produced a value.
-                return null;
+                // On failure the value obtained so far is returned, or null if there is none.
+                return result;
             }
         }
 
