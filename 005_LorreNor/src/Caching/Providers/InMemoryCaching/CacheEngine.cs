@@ -37,7 +37,7 @@ namespace LorreNor.Caching.Providers.InMemoryCaching
     #region - Взятие кэша -
 
     /// <summary>
-    /// Double-checked creation: the first lookup runs without the lock, the second under it, so two
+    /// Double-checked creation: both lookups run under the lock, so two
     /// callers racing on the same name get one shared MemoryCache.
     /// </summary>
     internal MemoryCache AquireCache(string name)
@@ -46,10 +46,11 @@ namespace LorreNor.Caching.Providers.InMemoryCaching
 
       MemoryCache cache;
 
-      // This read runs outside the lock while Add or Remove may be changing the Dictionary on
+      // This read takes the lock, since Add or Remove may be changing the Dictionary on
       // another thread.
-      if(caches.TryGetValue(name, out cache))
-        return cache;
+      lock(lockObject)
+        if(caches.TryGetValue(name, out cache))
+          return cache;
 
       lock(lockObject)
       {
@@ -80,13 +81,14 @@ namespace LorreNor.Caching.Providers.InMemoryCaching
 
       MemoryCache cache;
 
-      if(!caches.TryGetValue(name, out cache))
-        return false;
+      lock(lockObject)
+        if(!caches.TryGetValue(name, out cache))
+          return false;
 
       lock(lockObject)
       {
         // Checked again under the lock, since another thread may have removed the entry after the
-        // unlocked lookup.
+        // first lookup.
         if(!caches.TryGetValue(name, out cache))
           return false;
 
@@ -100,14 +102,15 @@ namespace LorreNor.Caching.Providers.InMemoryCaching
     #endregion // - Удаление кэша -
 
     /// <summary>
-    /// Reads the dictionary without the lock, so the answer may already be stale when the caller
+    /// Reads the dictionary under the lock, but the answer may already be stale when the caller
     /// acts on it.
     /// </summary>
     internal bool Contains(string name)
     {
       Contract.Assert(!string.IsNullOrEmpty(name));
 
-      return caches.ContainsKey(name);
+      lock(lockObject)
+        return caches.ContainsKey(name);
     }
 
     #endregion // Методы : StructureLocks
