@@ -267,9 +267,9 @@ namespace LorreNor.Caching.Providers.InMemoryCaching
         case "ByAllTags":
           var allTags = policy.Value.GetValue<string[]>();
 
-          // "ByAllTags" keeps items whose every tag is in the filter, so an item with no tags
-          // always matches. Example: filter {a,b} matches tags {a} and {} but not {a,c}.
-          query = cache.Where(i => ((CacheEngineItem)i.Value).Tags.All(t => allTags.Any(tp => tp == t)));
+          // "ByAllTags" keeps items that carry every tag in the filter, so an item with no tags
+          // never matches. Example: filter {a,b} matches tags {a,b} and {a,b,c} but not {a}.
+          query = cache.Where(i => allTags.All(tp => ((CacheEngineItem)i.Value).Tags.Any(t => t == tp)));
           break;
 
         case "ByAnyTags":
