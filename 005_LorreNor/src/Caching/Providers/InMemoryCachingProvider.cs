@@ -67,10 +67,13 @@ namespace LorreNor.Caching.Providers
         {
             CacheEngine cacheEngine;
 
-            // Unlocked read, double-checked under the lock, so that only one engine is ever
+            // Reads and the creation are all done under the lock, so that only one engine is ever
             // created for each name.
-            if(cacheEngines.TryGetValue(cacheName, out cacheEngine))
-                return cacheEngine;
+            lock(lockObject)
+            {
+                if(cacheEngines.TryGetValue(cacheName, out cacheEngine))
+                    return cacheEngine;
+            }
 
             lock(lockObject)
             {
