@@ -25,8 +25,7 @@ namespace LorreNor.Caching.Services
         private readonly IBuilderService builder;
         private readonly ICachingConfigurationService configService;
         /// <summary>
-        /// Guards writes to the providers map. Reads before the lock are not synchronized with
-        /// those writes.
+        /// Guards reads and writes of the providers map.
         /// </summary>
         private readonly object lockObject = new object();
 
@@ -79,10 +78,13 @@ namespace LorreNor.Caching.Services
         private ICachingProvider AquireCachingProvider(CacheContextSettings contextSettings)
         {
             ICachingProvider cachingProvider;
-            // Fast path without the lock. The check is repeated under the lock so that two threads
+            // Fast path under the lock. The check is repeated under the lock so that two threads
             // cannot both create and add a provider.
-            if(providers.TryGetValue(contextSettings.ContextName, out cachingProvider))
-                return cachingProvider;
+            lock(lockObject)
+            {
+                if(providers.TryGetValue(contextSettings.ContextName, out cachingProvider))
+                    return cachingProvider;
+            }
 
             lock(lockObject)
             {
