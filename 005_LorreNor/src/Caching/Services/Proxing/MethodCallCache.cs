@@ -38,7 +38,10 @@ namespace LorreNor.Caching.Services.Proxing
             string key;
             // A known argument set whose item has been evicted or expired from the cache is
             // recomputed and stored again under the same key.
-            if(argsKeys.TryGetValue(argsContainer, out key))
+            bool knownArgs;
+            lock(argsKeys)
+                knownArgs = argsKeys.TryGetValue(argsContainer, out key);
+            if(knownArgs)
             {
                 if(cache.TryGet(key, out returnValue))
                     return returnValue;
@@ -56,7 +59,8 @@ namespace LorreNor.Caching.Services.Proxing
             // them as well.
             cache.Add(key, returnValue);
 
-            argsKeys[argsContainer] = key;
+            lock(argsKeys)
+                argsKeys[argsContainer] = key;
             return returnValue;
         }
 
