@@ -67,18 +67,19 @@ namespace LorreNor.Catalog
 				{
 					try
 					{
+						Boolean assemblyScanValid;
 						using (IValidationScope assemblyIndexationScope = root.CreateChild("Индексация сборок"))
 						{
 							AnalyzeIndexationResult(assemblyIndexationResult, assemblyIndexationScope);
 							// The optimization result is analysed only if the indexation result
 							// has no errors. Both results are reported in the same child scope, so
 							// its validity covers both.
-							if (!assemblyIndexationScope.IsValid) return -1;
-							AnalyzeOptimizeIndexResult(assemblyOptimizationResult, assemblyIndexationScope);
-							if (!assemblyIndexationScope.IsValid) return -1;
+							if (assemblyIndexationScope.IsValid)
+								AnalyzeOptimizeIndexResult(assemblyOptimizationResult, assemblyIndexationScope);
+							assemblyScanValid = assemblyIndexationScope.IsValid;
 						}
 						// Indexing starts only after both checks of the assembly scan have passed.
-						res = MakeIndexInternal(parameters, catalogsPath, root);
+						res = assemblyScanValid ? MakeIndexInternal(parameters, catalogsPath, root) : -1;
 					}
 					catch (Exception ex)
 					{
