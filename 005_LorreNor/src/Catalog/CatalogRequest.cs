@@ -45,6 +45,7 @@ namespace LorreNor.Catalog
 
 		public CatalogRequest()
 		{
+			filters = ZeroLengthFilterArray;
 		}
 
 		/// <summary>
