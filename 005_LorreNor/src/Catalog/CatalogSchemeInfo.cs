@@ -62,9 +62,10 @@ namespace LorreNor.Catalog
         /// <returns>Хэш-код объекта.</returns>
         public override int GetHashCode()
         {
-            // Uses case-sensitive hash codes while Equals ignores case, and dereferences RoleName,
+            // Uses case-insensitive hash codes like Equals, and hashes RoleName directly,
             // so a catalog built without a role throws here because RoleName is then null...
-            return  !string.IsNullOrEmpty(this.Catalog.Version) ? this.Catalog.Name.GetHashCode() ^ this.Name.GetHashCode() ^ this.Catalog.Version.GetHashCode() ^ this.Catalog.RoleName.GetHashCode() : this.Catalog.Name.GetHashCode() ^ this.Name.GetHashCode() ^ this.Catalog.RoleName.GetHashCode();
+            StringComparer cmp = StringComparer.OrdinalIgnoreCase;
+            return  !string.IsNullOrEmpty(this.Catalog.Version) ? cmp.GetHashCode(this.Catalog.Name) ^ cmp.GetHashCode(this.Name) ^ cmp.GetHashCode(this.Catalog.Version) ^ cmp.GetHashCode(this.Catalog.RoleName) : cmp.GetHashCode(this.Catalog.Name) ^ cmp.GetHashCode(this.Name) ^ cmp.GetHashCode(this.Catalog.RoleName);
         }
 
         /// <summary>
