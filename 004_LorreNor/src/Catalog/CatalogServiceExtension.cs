@@ -27,9 +27,16 @@ namespace LorreNor.Catalog
 						address), searchingResult.SearchExceptions);
 			}
 
-			// The single-item rule is not checked: extra items are ignored, and a successful
-			// search with no items makes First throw InvalidOperationException.
-			return searchingResult.FoundItems.First();
+			// At most two items are read, so that "exactly one" can be checked. Zero matches and
+			// several matches are reported with different CatalogErrorCode values.
+			ICatalogItem[] items = searchingResult.FoundItems.Take(2).ToArray();
+			if (items.Length != 1)
+			{
+				CatalogErrorCode errorCode = items.Length == 0 ? CatalogErrorCode.NoMatchingCatalogItemsFound : CatalogErrorCode.Internal;
+				throw new CatalogException(errorCode, string.Format("Ошибка поиска единственного элемента каталога по адресу [{0}]: {1}",
+					address, CatalogException.GetDefaultErrorCodeMessage(errorCode)));
+			}
+			return items[0];
 		}
 
 		/// <summary>

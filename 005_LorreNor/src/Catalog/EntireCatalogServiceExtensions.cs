@@ -38,9 +38,24 @@ namespace LorreNor.Catalog
 						"Ошибка поиска элемента каталога по адресу \"{0}\". Детальная информация находится во вложенных исключениях.",
 						address),
 					searchResult.SearchExceptions);
-			// Only the first found item is returned. Apart from the success flag of the search,
-			// nothing here checks how many items were found.
-			return searchResult.FoundItems.First();
+			// At most two items are read, so that "exactly one" can be checked. Zero matches and
+			// several matches are reported with different CatalogErrorCode values.
+			IEntireCatalogItem[] items = searchResult.FoundItems.Take(2).ToArray();
+			if(items.Length == 0)
+				throw new CatalogException(
+					CatalogErrorCode.NoMatchingCatalogItemsFound,
+					String.Format(
+						"Ошибка поиска единственного элемента каталога по адресу [{0}]: {1}",
+						address,
+						CatalogException.GetDefaultErrorCodeMessage(CatalogErrorCode.NoMatchingCatalogItemsFound)));
+			if(items.Length > 1)
+				throw new CatalogException(
+					CatalogErrorCode.Internal,
+					String.Format(
+						"Ошибка поиска единственного элемента каталога по адресу [{0}]: {1}",
+						address,
+						CatalogException.GetDefaultErrorCodeMessage(CatalogErrorCode.Internal)));
+			return items[0];
 		}
 
 		/// <summary>
