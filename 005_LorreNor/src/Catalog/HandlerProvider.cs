@@ -846,6 +846,8 @@ namespace LorreNor.Catalog
 
 			private IValidationScope validationScope;
 
+			private string currentCatalogName;
+
 			/// <summary>
 			/// Перечень атрибутов, индексируемых в рамках текущего контейнера.
 			/// </summary>
@@ -869,6 +871,7 @@ namespace LorreNor.Catalog
 			public void StartCatalogIndex(ICatalogItemFactory newCatalog, IValidationScope newValidationScope)
 			{
 				string catalogName = newCatalog.CatalogName;
+				currentCatalogName = catalogName;
 
 				validationScope = newValidationScope;
 				// Сохраняем значение имени индексируемого каталога в разделяемом свойстве для всех атрибутов
@@ -940,6 +943,7 @@ namespace LorreNor.Catalog
 								// Instance used for every later phase of that type, including
 								// OnEndContainerIndex and OnEndIndex.
 								attrContext = new AttributeIndexationContext(provider, attrType, attr);
+								attrContext.IndexedCatalogName = currentCatalogName;
 								allAttributes.Add(attrContext);
 								// Appears to keep a spare slot after each Add; the same pairing
 								// follows every Add into these arrays.
