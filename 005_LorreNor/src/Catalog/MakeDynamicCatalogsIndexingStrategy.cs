@@ -69,9 +69,11 @@ namespace LorreNor.Catalog
                     if (signalService.IsIndexationRequested || !File.Exists(pathToBinaryIndex))
                     {
                         MakeDynamicCatalogIndex(dbManagement, dynamicCatalogIndexPath, strPlugins, metadataService, interactionBus, policies, builderService, validationResult, profilingEntry);
-                        // The request flag is cleared only after a rebuild that did not throw, so
-                        // a failed rebuild leaves the request pending for the next start.
-                        signalService.IsIndexationRequested = false;
+                        // The request flag is cleared only after a rebuild that did not throw and
+                        // left the validation result valid, so a failed rebuild leaves the request
+                        // pending for the next start.
+                        if (validationResult.IsValid)
+                            signalService.IsIndexationRequested = false;
                     }
                     else
                     {
