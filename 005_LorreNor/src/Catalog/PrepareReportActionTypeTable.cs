@@ -66,9 +66,9 @@ namespace LorreNor.Catalog
 
 			base.AddProperty<string>(0, "Description", "Таблица типов действий по подготовке отчетов.", "");
 
-			// PKey is namespace plus type name only, so two types that differ just in
-			// DeclaringTypeNames would collide on PKey even though UqKey tells them apart.
-			base.AddKey("PKey", "", new KeyColumnInfo[] { new KeyColumnInfo(0, "TypeNamespace", ""), new KeyColumnInfo(1, "TypeName", ""), });	//PKey
+			// PKey is namespace, declaring type names and type name, so types that differ just in
+			// DeclaringTypeNames stay distinct on PKey as they do on UqKey.
+			base.AddKey("PKey", "", new KeyColumnInfo[] { new KeyColumnInfo(0, "TypeNamespace", ""), new KeyColumnInfo(1, "DeclaringTypeNames", ""), new KeyColumnInfo(2, "TypeName", ""), });	//PKey
 			base.AddKey("UqKey", "", new KeyColumnInfo[] { new KeyColumnInfo(0, "TypeNamespace", ""), new KeyColumnInfo(1, "DeclaringTypeNames", ""), new KeyColumnInfo(2, "TypeName", ""), });	//UqKey
 		}
 
