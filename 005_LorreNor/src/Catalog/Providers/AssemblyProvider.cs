@@ -609,7 +609,7 @@ namespace LorreNor.Catalog.Providers
             if (request.HasCatalog) conditions.Add(assemblyTable.CatalogIdColumn.CreateInCondition(request.Catalog.CatalogId));
             if (request.HasDomain) conditions.Add(assemblyTable.DomainIdColumn.CreateInCondition(request.Domain.DomainId));
             if (request.HasItemPath) conditions.Add(assemblyTable.AssemblyNameColumn.CreateInCondition(request.ItemPath));
-            var attributeConditions = new List<ColumnCondition>();
+            var attributeConditions = new List<ColumnCondition[]>();
             if (request.HasFilters)
             {
                 for (int len = request.Filters.Length, i = 0; i < len; i++)
@@ -621,8 +621,11 @@ namespace LorreNor.Catalog.Providers
                         conditions.Add(assemblyTable.AssemblyNameColumn.CreateInCondition(item.Value));
                     else
                     {
-                        attributeConditions.Add(assemblyAttributeTable.AttributeNameColumn.CreateInCondition(item.Key));
-                        attributeConditions.Add(assemblyAttributeTable.AttributeValueColumn.CreateInCondition(item.Value));
+                        attributeConditions.Add(new[]
+                            {
+                                assemblyAttributeTable.AttributeNameColumn.CreateInCondition(item.Key),
+                                assemblyAttributeTable.AttributeValueColumn.CreateInCondition(item.Value)
+                            });
                     }
                 }
             }
@@ -633,9 +636,15 @@ namespace LorreNor.Catalog.Providers
 
             // Уточняем условие запроса
             //
-            var filteredAssemblyIdArray = this.assemblyAttributeTable.GetRowCursorWhere(attributeConditions)
-                .Select(cur => this.assemblyAttributeTable.GetAssemblyIdValue(cur.TableRowPartId, cur.TableRowInPartIndex))
-                .ToArray();
+            IEnumerable<int> filteredAssemblyIds = null;
+            foreach (var attributeCondition in attributeConditions)
+            {
+                var ids = this.assemblyAttributeTable.GetRowCursorWhere(attributeCondition)
+                    .Select(cur => this.assemblyAttributeTable.GetAssemblyIdValue(cur.TableRowPartId, cur.TableRowInPartIndex))
+                    .ToArray();
+                filteredAssemblyIds = filteredAssemblyIds == null ? ids : filteredAssemblyIds.Intersect(ids).ToArray();
+            }
+            var filteredAssemblyIdArray = filteredAssemblyIds.ToArray();
 
             if (filteredAssemblyIdArray.Length < 1) return CreateConditionsResult.NoResults;
             // Attribute filters are resolved first into a set of library ids, which then narrows
