@@ -326,9 +326,9 @@ namespace LorreNor.Catalog.Providers
 					return true;
 				}
 
-				// Any type assignable to DataUnits is created from the row's own type, whatever
+				// Object and any type assignable to DataUnits are created from the row's own type, whatever
 				// the requested type is. The arguments are passed through unchanged.
-				if (TypeOfDataUnits.IsAssignableFrom(typeToBuild))
+				if (typeToBuild == CoreTypeConstants.TypeOfObject || TypeOfDataUnits.IsAssignableFrom(typeToBuild))
 				{
 					instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);
 					exception = null;

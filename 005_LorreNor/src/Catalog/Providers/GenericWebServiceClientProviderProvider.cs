@@ -586,9 +586,8 @@ namespace LorreNor.Catalog.Providers
 		private class WebProxyFactory : ItemFactoryBase, IWebProxyFactory, IGenericWebServiceClientProviderDescriptor
 		{
 			/// <summary>
-			/// Descriptor, Type and object are listed as creatable. TryCreate serves object through
-			/// the IsAssignableFrom branch, since IGenericWebServiceClientProvider is assigned from
-			/// object by no type check; other requests go to the base.
+			/// Descriptor, Type and object are listed as creatable. TryCreate serves object in the
+			/// same branch as IGenericWebServiceClientProvider requests; other requests go to the base.
 			/// </summary>
 			private static readonly ReadOnlyCollection<Type> PrivateCreatableTypes = new ReadOnlyCollection<Type>(new Type[]
 				{
@@ -679,7 +678,7 @@ namespace LorreNor.Catalog.Providers
 						return true;
 					}
 				}
-				else if (GenericWebServiceClientProviderProvider.TypeOfIGenericWebServiceClientProvider.IsAssignableFrom(typeToBuild))
+				else if (typeToBuild == CoreTypeConstants.TypeOfObject || GenericWebServiceClientProviderProvider.TypeOfIGenericWebServiceClientProvider.IsAssignableFrom(typeToBuild))
 				{
 					// Creation errors are not caught here and reach the caller as exceptions, not
 					// through the out parameter.

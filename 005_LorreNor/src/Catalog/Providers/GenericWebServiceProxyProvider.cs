@@ -259,7 +259,7 @@ namespace LorreNor.Catalog.Providers
                     exception = null;
                     return true;
                 }
-                else if (TypeOfIGenericWebServiceServerContract.IsAssignableFrom(typeToBuild) ||
+                else if (typeToBuild == CoreTypeConstants.TypeOfObject || TypeOfIGenericWebServiceServerContract.IsAssignableFrom(typeToBuild) ||
                     TypeOfIGenericWebProxyContract.IsAssignableFrom(typeToBuild))
                 {
                     instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);

@@ -493,7 +493,7 @@ namespace LorreNor.Catalog.Providers
 
       /// <summary>
       /// Requests are handled in order: the descriptor interface returns this factory itself; Type
-      /// returns the loaded type, optionally reflection-only; a type assignable to the provider
+      /// returns the loaded type, optionally reflection-only; object or a type assignable to the provider
       /// interface creates an instance from the raw arguments; anything else goes to the base.
       /// </summary>
       public override bool TryCreate(Type typeToBuild, IServiceProvider environment, CreationParameters parameters, out object instance, out Exception exception)
@@ -522,7 +522,7 @@ namespace LorreNor.Catalog.Providers
           exception = null;
           return true;
         }
-        else if (TypeOfIGenericWebServiceServerProvider.IsAssignableFrom(typeToBuild))
+        else if (typeToBuild == CoreTypeConstants.TypeOfObject || TypeOfIGenericWebServiceServerProvider.IsAssignableFrom(typeToBuild))
         {
           // parameters.Arguments is cast to object[]. A value of another type throws
           // InvalidCastException here, and that exception is not turned into a false return.

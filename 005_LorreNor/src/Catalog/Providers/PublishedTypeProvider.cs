@@ -86,9 +86,9 @@ namespace LorreNor.Catalog.Providers
 					exception = null;
 					return true;
 				}
-				if (typeof(LorreNor.GenericPlatform.Entities.AbstractPublishingType).IsAssignableFrom(typeToBuild))
+				if (typeToBuild == CoreTypeConstants.TypeOfObject || typeof(LorreNor.GenericPlatform.Entities.AbstractPublishingType).IsAssignableFrom(typeToBuild))
 				{
-					// Any type assignable to AbstractPublishingType is satisfied by creating an
+					// Object and any type assignable to AbstractPublishingType are satisfied by creating an
 					// instance of the indexed type itself; Arguments is cast to object[] and
 					// passed on.
 					instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);
