@@ -132,10 +132,10 @@ namespace LorreNor.Catalog.Providers
                             {
                                 while (xmlReader.Read())
                                 {
-                                    // Skips the XML declaration and whitespace so the first
-                                    // meaningful node read is the root element whose namespace
-                                    // names the serialized type.
-                                    if (xmlReader.NodeType == XmlNodeType.XmlDeclaration || xmlReader.NodeType == XmlNodeType.Whitespace) continue;
+                                    // Skips every node before the root element, such as the XML
+                                    // declaration, comments and whitespace, so the node read is
+                                    // the root element whose namespace names the serialized type.
+                                    if (xmlReader.NodeType != XmlNodeType.Element) continue;
 
                                     // Контекстный префикс пространства имён верхнего Xaml (корневого) элемента будет равен
                                     // префиксу пространства имён Xaml по умолчанию.
