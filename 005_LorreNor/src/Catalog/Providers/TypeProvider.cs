@@ -536,9 +536,9 @@ namespace LorreNor.Catalog.Providers
             }
 
 
-            // With no plain types collected, nothing further runs, including the base-type
-            // definition and cross-catalog steps below.
-            if (descriptorsLength < 1) return;
+            // With no plain types, base types or base-type definitions collected, nothing further
+            // runs, including the base-type definition and cross-catalog steps below.
+            if (descriptorsLength < 1 && baseTypeDescriptors.Count < 1 && baseTypeDefinitions.Count < 1) return;
 
             // After a validation error nothing is written to the tables for this catalog.
             if (!validationScope.IsValid) return;
