@@ -141,18 +141,18 @@ namespace LorreNor.Catalog.Providers
                     return true;
                 }
 
-                // Any type assignable to AbstractToken is built by the type factory from the raw
-                // creation arguments. The exact type requested is not compared with the indexed
-                // type here.
-                if (TypeOfAbstractToken.IsAssignableFrom(typeToBuild))
+                // A request for object or for a type assignable to AbstractToken is built by the
+                // type factory from the raw creation arguments, provided the indexed type is
+                // assignable to the requested type.
+                if ((typeToBuild == CoreTypeConstants.TypeOfObject || TypeOfAbstractToken.IsAssignableFrom(typeToBuild))
+                    && typeToBuild.IsAssignableFrom(GetTypeFactory().CreateCorrespondingType(false)))
                 {
                     instance = GetTypeFactory().CreateTypeInstance(environment, parameters.Arguments);
                     exception = null;
                     return true;
                 }
 
-                // All remaining types, including the object entry in CreatableTypes, are handled
-                // by the base factory logic.
+                // All remaining types are handled by the base factory logic.
                 return TryToCreateBase(typeToBuild, environment, parameters, out instance, out exception);
             }
 
