@@ -43,7 +43,7 @@ namespace LorreNor.CompositeEnvironment.Configuration
         /// <summary>
         /// Получает коллекцию с каталогами.
         /// </summary>
-        [ConfigurationProperty("catalogs")]
+        [ConfigurationProperty("catalogs", IsDefaultCollection = true)]
         public EnvironmentCatalogElementCollection Catalogs
         {
             get { return (EnvironmentCatalogElementCollection)base[PropCatalogs]; }
