@@ -69,20 +69,20 @@ namespace LorreNor.CompositeEnvironment
 		}
 
 		/// <summary>
-		/// The list is filled on first access and kept; an exception thrown midway leaves it partly
-		/// filled and cached.
+		/// The list is filled on first access and kept; an exception thrown midway leaves nothing
+		/// cached.
 		/// </summary>
 		private List<ComposablePartDefinition> GetParts()
 		{
 			if (parts != null)
 				return parts;
 			
-			parts = new List<ComposablePartDefinition>();
+			var newParts = new List<ComposablePartDefinition>();
 			// With no names given, every compatible section is exported; with names, each must
 			// exist and none is filtered by IsCompatibleSection.
 			if (!sectionNames.Any())
 			{
-				parts.AddRange(from ConfigurationSection s in configuration.Sections 
+				newParts.AddRange(from ConfigurationSection s in configuration.Sections 
 				               where IsCompatibleSection(s)
 							   select new ConfigSectionComposablePartDefinition(s));
 			}
@@ -93,16 +93,17 @@ namespace LorreNor.CompositeEnvironment
 					// A missing named section stops the whole build instead of being skipped.
 					if (configurationSection == null)
 						throw new ConfigurationErrorsException(string.Format("Ожидаемая секция: [{0}] не обнаружена.", sectionName), configuration.FilePath, 0);
-					parts.Add(new ConfigSectionComposablePartDefinition(configurationSection));
+					newParts.Add(new ConfigSectionComposablePartDefinition(configurationSection));
 				}
 			}
 
 
 			// The configuration and its wrapper are always exported, whichever way the sections
 			// were chosen.
-			parts.Add(new ConfigurationComposablePartDefinition(configuration));
-			parts.Add(new ConfigurationWrapperComposablePartDefinition(this.configurationWrapper));
+			newParts.Add(new ConfigurationComposablePartDefinition(configuration));
+			newParts.Add(new ConfigurationWrapperComposablePartDefinition(this.configurationWrapper));
 			
+			parts = newParts;
 			return parts;
 		}
 
