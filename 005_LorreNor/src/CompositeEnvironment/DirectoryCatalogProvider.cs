@@ -41,10 +41,10 @@ namespace LorreNor.CompositeEnvironment
 				throw new System.NotSupportedException(string.Format("Ошибка создания каталога фабрикой \"{0}\". Директория \"{1}\" не найдена.", GetType().FullName, path));
 
 			string searchPattern;
-			// When no pattern is given the value stays null and is passed on as such.
+			// When no pattern is given the catalog's default pattern is used.
 			list.TryGetValue(searchPatternParamName, out searchPattern);
 
-			var catalog = new DirectoryCatalog(path, searchPattern);
+			var catalog = searchPattern == null ? new DirectoryCatalog(path) : new DirectoryCatalog(path, searchPattern);
 			return catalog;
 		}
 	}
