@@ -552,7 +552,7 @@ namespace LorreNor.CompositeEnvironment
 			// The service is stored inside a wrapper, so an ordinary lookup by the service type
 			// does not return it.
 			var container = ServiceContainer.CreatePrivate(serviceType, serviceInstance);
-			Add(serviceType, container);
+			Add(ServiceContainer.MakePrivateType(serviceType), container);
 		}
 
 		void IPrivateServiceCollection.AddPrivate<TService>(TService serviceInstance)
@@ -598,7 +598,7 @@ namespace LorreNor.CompositeEnvironment
 
 			if (export != null)
 			{
-				serviceInstance = export.Value;
+				serviceInstance = ((ServiceContainer)export.Value).GetService();
 				return true;
 			}
 
