@@ -47,12 +47,12 @@ namespace LorreNor.CompositeEnvironment
 				// ends up empty.
 				string[] specifiedParts = new string[]{};
 				if (parts.Length > 1)
-					specifiedParts = parts[1].Split(new[]{','}, StringSplitOptions.RemoveEmptyEntries);
+					specifiedParts = parts[1].Split(new[]{','}, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Trim()).Where(p => p.Length > 0).ToArray();
 
 				// The assembly is loaded by its short name; a load failure ends the whole build.
 				var assembly = Assembly.Load(shortAssemblyName);
-				// Catalog names are matched exactly and case-sensitively, including surrounding
-				// spaces such as in "Asm: Cat1".
+				// Catalog names are matched exactly and case-sensitively, after surrounding
+				// spaces such as in "Asm: Cat1" are trimmed.
 				IList<TypeCatalogBase> lookupResult = ((IFillFactoryService)FactoryService.Default).LookupTypeCatalogs(assembly).Where(tc => specifiedParts.Length == 0 || specifiedParts.Contains(tc.Name)).ToList();
 
 				var result = new List<System.Type>(lookupResult.SelectMany(tc => tc.TypeFactories).Select(tf => tf.OriginatingType));				
