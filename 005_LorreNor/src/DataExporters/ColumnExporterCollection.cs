@@ -202,7 +202,7 @@ namespace LorreNor.DataExporters
 		/// </summary>
 		/// <param name="index">Индекс элемента.</param>
 		/// <returns>Элемент по указанному индексу в коллекции.</returns>
-		public ColumnExporter this[int index] { get => source[index]; set => source[index] = value; }
+		public ColumnExporter this[int index] { get => source[index]; set { source[index] = value; isGrouped = source.Any(c => c?.HeaderRow > 0); } }
 		#endregion
 	}
 }
