@@ -781,7 +781,12 @@ namespace LorreNor.DataExporters
                 else
                 {
                     Type colType = colValue.GetType();
-                    if (colType == typeof(byte[]))
+                    if (colType == typeof(byte[]) && ((byte[])colValue).Length != 16)
+                    {
+                        // Массив байтов другой длины выводится в шестнадцатеричном виде
+                        this.AddStringCell(BitConverter.ToString((byte[])colValue), OdsDataExporter.DefaultCellStyleName);
+                    }
+                    else if (colType == typeof(byte[]))
                     {
                         // Массив байтов выводится как Guid
 	                    var g = new Guid((byte[])colValue);
