@@ -56,10 +56,10 @@ namespace LorreNor.DistributedTasks
             // called only after ContinueWith.
             var task = new Task<DtsResultInfo<TResult>>(funcToExecute);
 
-            // If the function throws, t.Result rethrows inside the continuation, so SetComplete is
-            // not reached and isCompleted stays false.
+            // If the function throws, t.Result is not read, so SetComplete still runs and records
+            // the exception.
             task
-                .ContinueWith(t => SetComplete(t.Result, t.Exception));
+                .ContinueWith(t => SetComplete(t.Exception == null ? t.Result : null, t.Exception));
 
             task.Start();
         }
