@@ -104,6 +104,7 @@ namespace LorreNor.EventPubSub
                 if (innerCollection.Any(info => info.ServerEventPubSubServiceKey.Equals(serverEventPubSubService)))
                 {
                     existingInfo = innerCollection.First(info => info.ServerEventPubSubServiceKey.Equals(serverEventPubSubService));
+                    innerCollection.Remove(existingInfo);
                     newInfo = new GlobalDirectionInfo(
                         existingInfo.ChannelNames.Union(oldInfo.ChannelNames).ToArray(),
                         lastBucketTime,
