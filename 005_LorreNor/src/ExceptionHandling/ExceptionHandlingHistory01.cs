@@ -35,22 +35,16 @@ namespace LorreNor.ExceptionHandling
         /// </summary>
         public int RegisterEvent(string eventKey, DateTime eventTime)
         {
-            return
-                System.Threading.Interlocked.Exchange
-                    (
-                        ref lastHistoricalItem,
-                        history.GetOrAdd(eventKey, new ExceptionHandlingHistoryItem(eventTime))
-                    ).RegisterEvent(eventTime);
+            var item = history.GetOrAdd(eventKey, new ExceptionHandlingHistoryItem(eventTime));
+            System.Threading.Interlocked.Exchange(ref lastHistoricalItem, item);
+            return item.RegisterEvent(eventTime);
         }
 
         public int ResetCounter(string eventKey, DateTime eventTime)
         {
-            return
-                System.Threading.Interlocked.Exchange
-                    (
-                        ref lastHistoricalItem,
-                        history.GetOrAdd(eventKey, new ExceptionHandlingHistoryItem(eventTime))
-                    ).ResetCounter(eventTime);
+            var item = history.GetOrAdd(eventKey, new ExceptionHandlingHistoryItem(eventTime));
+            System.Threading.Interlocked.Exchange(ref lastHistoricalItem, item);
+            return item.ResetCounter(eventTime);
         }
 
         public IExceptionHandlingHistoryItem GetItem(string eventKey)
