@@ -345,8 +345,17 @@ namespace GalveBex.BlobInfrastructure
 
         private void OnTimer(object stateInfo)
         {
-            if (cancellationTokenSource == null) return;
-            CancellationToken token = cancellationTokenSource.Token;
+            CancellationTokenSource tokenSource = cancellationTokenSource;
+            if (tokenSource == null) return;
+            CancellationToken token;
+            try
+            {
+                token = tokenSource.Token;
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
             if (token.IsCancellationRequested) return;
 
             object state = log.IterationStart();
@@ -410,7 +419,15 @@ namespace GalveBex.BlobInfrastructure
             if (selectedNextAt < nextIterationAt) selectedNextAt = nextIterationAt;
 
             int nextIterationDueMs = Math.Max(0, (int)selectedNextAt.Subtract(now).TotalMilliseconds);
-            timer.Change(nextIterationDueMs, Timeout.Infinite);
+            Timer localTimer = timer;
+            if (localTimer == null) return;
+            try
+            {
+                localTimer.Change(nextIterationDueMs, Timeout.Infinite);
+            }
+            catch (ObjectDisposedException)
+            {
+            }
         }
 
         private void MaintainServiceDirectories(Dictionary<string, string> localServices,
