@@ -26,7 +26,7 @@ public sealed class ProviderOperationSettingsCollection : ConfigurationElementCo
         }
         else
         {
-            BaseAdd(index, element);
+            base.BaseAdd(index, element);
         }
     }
 
@@ -183,7 +183,7 @@ public sealed class ProviderSettingsCollection : ConfigurationElementCollection
         }
         else
         {
-            BaseAdd(index, element);
+            base.BaseAdd(index, element);
         }
     }
 
