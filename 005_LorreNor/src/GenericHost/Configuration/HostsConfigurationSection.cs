@@ -68,7 +68,7 @@ namespace LorreNor.GenericHost.Configuration
 		{
 			// When hostConfiguration is absent, the name with ".config" is used; for name
 			// "Billing" this yields "Billing.config".
-			get => (string)base[PropHostConfiguration] ?? $"{Name}.config";
+			get => string.IsNullOrEmpty((string)base[PropHostConfiguration]) ? $"{Name}.config" : (string)base[PropHostConfiguration];
 			set => base[PropHostConfiguration] = value;
 		}
 
