@@ -120,7 +120,7 @@ public sealed class ServicesSettingsCollection : ConfigurationElementCollection
         }
         else
         {
-            BaseAdd(index, element);
+            base.BaseAdd(index, element);
         }
     }
 
