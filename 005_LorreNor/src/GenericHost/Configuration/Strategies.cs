@@ -129,7 +129,7 @@ public sealed class ChainSettingsCollection : ConfigurationElementCollection
         }
         else
         {
-            BaseAdd(index, element);
+            base.BaseAdd(index, element);
         }
     }
 
@@ -237,7 +237,7 @@ public sealed class EventSettingsCollection : ConfigurationElementCollection
         }
         else
         {
-            BaseAdd(index, element);
+            base.BaseAdd(index, element);
         }
     }
 
@@ -550,7 +550,7 @@ public sealed class StrategySettingsCollection : ConfigurationElementCollection
         }
         else
         {
-            BaseAdd(index, element);
+            base.BaseAdd(index, element);
         }
     }
 
