@@ -99,6 +99,7 @@ namespace LorreNor.GenericHost
       catch
       {
       }
+      instanceSemaphore.Close();
       instanceSemaphore = null;
     }
   }
