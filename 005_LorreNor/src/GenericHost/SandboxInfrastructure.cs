@@ -392,7 +392,6 @@ namespace LorreNor.GenericHost
             }
             catch
             {
-                shell.Dispose();
                 // Environments registered so far are unregistered and disposed from the newest to
                 // the oldest before the error is rethrown.
                 while (environmentsCollection.TryUnregisterLast(out shell))
@@ -426,7 +425,7 @@ namespace LorreNor.GenericHost
                     continue;
                 Tuple<Int32, SandboxPluginController, SandboxPluginSerializableFactory> source = new Tuple<Int32, SandboxPluginController, SandboxPluginSerializableFactory>(i, controller, pluginFactory);
                 preparedPluginFactories.Add(source);
-                pluginFactory.PreInitializeSandboxPrivateEnvironment(sandboxDomainConfig, sandboxBaseEnvironment.ServiceCollection);
+                pluginFactory.PreInitializeSandboxPrivateEnvironment(sandboxDomainConfig, sandboxPrivateEnvironment.ServiceCollection);
             }
             // Post-initialization runs over the same factories in reverse order, so the first
             // factory to pre-initialize is the last to post-initialize.
@@ -434,7 +433,7 @@ namespace LorreNor.GenericHost
             {
                 Tuple<Int32, SandboxPluginController, SandboxPluginSerializableFactory> source = preparedPluginFactories[i];
                 SandboxPluginSerializableFactory pluginFactory = source.Item3;
-                pluginFactory.PostInitializeSandboxPrivateEnvironment(sandboxDomainConfig, sandboxBaseEnvironment.ServiceCollection);
+                pluginFactory.PostInitializeSandboxPrivateEnvironment(sandboxDomainConfig, sandboxPrivateEnvironment.ServiceCollection);
             }
 
             String sandboxDomainEnvironmentKey = "Domain-" + sandboxDomainConfig.DomainSettings.DomainName + "-" + sandboxDomainConfig.DomainSettings.DomainId;
