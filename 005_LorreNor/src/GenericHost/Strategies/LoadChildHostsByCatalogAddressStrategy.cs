@@ -68,9 +68,8 @@ namespace LorreNor.GenericHost.Strategies
 				HostEngineSetup setup = HostConfigToSetupConverters.ConvertHostItemSettings(hostItem, template, basePath);
 				var childHostEngine = hostEngine.LoadChildHost(setup);
 				loadedEngines.Add(childHostEngine);
-				// This adds the parent's published services on every pass, not those of the child
-				// that was just loaded.
-				loadedServices.Add(hostEngine.HostPublishedServices);
+				// This adds the published services of the child that was just loaded.
+				loadedServices.Add(childHostEngine.HostPublishedServices);
 			}
 			// Добавляем информацию о загруженных службах хоста, чтобы их найти через контекст целей при вызове Deactivate.
 			context.Policies.SetPolicy<List<IHostEngineService>>(loadedEngines);
