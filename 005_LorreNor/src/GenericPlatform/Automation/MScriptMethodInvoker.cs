@@ -300,7 +300,7 @@ namespace LorreNor.GenericPlatform.Automation
                 if (isMObject)
                     return mObject;
 
-                return mObject.ToObject();
+                return mObject != null ? mObject.ToObject() : null;
             }
 
             /// <summary>
