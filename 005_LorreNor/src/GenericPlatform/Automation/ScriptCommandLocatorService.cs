@@ -95,8 +95,14 @@ namespace LorreNor.GenericPlatform.Automation
 		public bool TryGetModuleContainer(string moduleName, out ScriptModuleContainer moduleContainer)
 		{
 			ScriptModuleContainer container;
+			bool found;
 
-			if (modules.TryGetValue(moduleName, out container))
+			lock (modules)
+			{
+				found = modules.TryGetValue(moduleName, out container);
+			}
+
+			if (found)
 			{
 				moduleContainer = container;
 				return true;
@@ -339,9 +345,13 @@ namespace LorreNor.GenericPlatform.Automation
 							}
 
 							string domainName = unitDescriptor.GetUnitAddress().Domain;
-							if (!this.modules.TryGetValue(containerName, out var module))
+							ScriptModuleContainer module;
+							lock (this.modules)
 							{
-								this.modules.Add(containerName, module = new ScriptModuleContainer(containerName, domainName));
+								if (!this.modules.TryGetValue(containerName, out module))
+								{
+									this.modules.Add(containerName, module = new ScriptModuleContainer(containerName, domainName));
+								}
 							}
 
 							// The first domain seen for a module name wins; containers with the
