@@ -141,13 +141,11 @@ namespace LorreNor.GenericPlatform.Automation
             if (!commands.TryGetValue(methodName, out commandOverloads))
                 throw new System.MissingMethodException("Команда с именем [" + methodName + "] не зарегестрирована в модуле [" + Name + "]");
 
-            context = null;
+            context = BindContext.Bad();
             selectedCommand = null;
             
             foreach (var commandMetadataGroup in commandOverloads.GroupBy(c => c.ContainerMetadata))
             {
-                context = BindContext.Bad();
-
                 foreach (var commandMetadata in commandMetadataGroup)
                 {
                     var newContext = new BindContext();
