@@ -198,7 +198,7 @@ namespace LorreNor.GenericPlatform.Automation
 		private ScriptNamedParameter DeserializeForClone()
 		{
 			// Transport-supported types are re-created around the same value reference.
-			if (ScriptTransportSupportedTypes.Contains(parameterType))
+			if (isNull || ScriptTransportSupportedTypes.Contains(parameterType))
 			{
 				return Create(parameterName, parameterValue, parameterType);
 			}
