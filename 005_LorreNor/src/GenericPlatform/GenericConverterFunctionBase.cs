@@ -83,12 +83,11 @@ namespace LorreNor.GenericPlatform
 
 		private bool TryConvertWithCheck(object inValue, Type outType, out object outValue)
 		{
-			// A null input converts to null only for reference types, including Nullable<T> is not
-			// covered here: Nullable<T> is a value type, so null to int? reports failure.
+			// A null input converts to null for reference types and for Nullable<T>.
 			if (inValue == null)
 			{
 				outValue = null;
-				return !outType.IsValueType;
+				return !outType.IsValueType || Nullable.GetUnderlyingType(outType) != null;
 			}
 
 			// Implementations are only ever called with a non-null value.
