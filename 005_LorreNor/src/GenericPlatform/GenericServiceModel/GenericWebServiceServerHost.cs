@@ -134,9 +134,10 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 				{
 					if (!implementedContracts.TryGetValue(configurationContract, out contractDescription))
 					{
-						// An unmatched contract name falls back to the first contract that has a
-						// name; the error below is raised only when no such contract exists.
-						contractDescription = implementedContracts.Values.FirstOrDefault(c => !String.IsNullOrEmpty(c.Name));
+						// An unmatched configuration name falls back to a contract with the same
+						// short name or channel name; the error below is raised when no such contract exists.
+						contractDescription = implementedContracts.Values.FirstOrDefault(c => !String.IsNullOrEmpty(c.Name) && (String.Equals(c.Name, configurationContract)
+							|| String.Equals((Attribute.GetCustomAttribute(c.ContractType, typeof(GenericWebServiceChannelContractAttribute)) as GenericWebServiceChannelContractAttribute)?.Name, configurationContract)));
 					}
 					if (contractDescription == null)
 					{
