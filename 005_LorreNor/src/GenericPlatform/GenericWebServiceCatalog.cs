@@ -534,11 +534,13 @@ namespace LorreNor.GenericPlatform
 					var serviceId = si.ServiceId;
 					var serviceToken = si.ServiceToken;
 					var domainName = serviceToken.DomainName;
-					var metadata = serviceMetadatas[serviceId];
-					// A service known by token but with no instances has a null list here, so the
-					// foreach would throw.
+					if (!services.TryGetValue(CreateWebServiceToken(domainName, attribute.Name, attribute.Version), out var webServiceId) || webServiceId != serviceId)
+						continue;
+					var metadata = serviceId < serviceMetadatas.Length ? serviceMetadatas[serviceId] : null;
+					// A service known by token but with no instances has a null list here, which is
+					// treated as empty.
 					var instances = serviceInstances[serviceId];
-					foreach (var instance in instances)
+					foreach (var instance in instances ?? Enumerable.Empty<DiscoveryCatalogUpdate.ServiceInstance>())
 					{
 						var service = CreateServiceDescription(domainName, instance, attribute.Name, attribute.Version);
 						if (service != null)
@@ -563,7 +565,7 @@ namespace LorreNor.GenericPlatform
 					yield break;
 
 				var instances = serviceInstances[serviceId];
-				foreach (var instance in instances)
+				foreach (var instance in instances ?? Enumerable.Empty<DiscoveryCatalogUpdate.ServiceInstance>())
 				{
 					var service = CreateServiceDescription(domainName, instance, attribute.Name, attribute.Version);
 					if (service != null)
@@ -581,9 +583,9 @@ namespace LorreNor.GenericPlatform
 					var serviceToken = si.ServiceToken;
 					var serviceId = si.ServiceId;
 					var domainName = serviceToken.DomainName;
-					var metadata = serviceMetadatas[serviceId];
+					var metadata = serviceId < serviceMetadatas.Length ? serviceMetadatas[serviceId] : null;
 					var instances = serviceInstances[serviceId];
-					foreach (var instance in instances)
+					foreach (var instance in instances ?? Enumerable.Empty<DiscoveryCatalogUpdate.ServiceInstance>())
 					{
 						var service = CreateServiceDescription(domainName, instance, serviceToken.ServiceName, serviceToken.ServiceVersion);
 						if (service != null)
@@ -600,7 +602,7 @@ namespace LorreNor.GenericPlatform
 					yield break;
 
 				var instances = serviceInstances[serviceId];
-				foreach (var instance in instances)
+				foreach (var instance in instances ?? Enumerable.Empty<DiscoveryCatalogUpdate.ServiceInstance>())
 				{
 					var service = CreateServiceDescription(domainName, instance, serviceName, version);
 					if (service != null)
@@ -617,7 +619,7 @@ namespace LorreNor.GenericPlatform
 					return null;
 
 				var instances = serviceInstances[serviceId];
-				if (instances.Count > 0)
+				if (instances != null && instances.Count > 0)
 				{
 					// Picks one instance at random to spread load across instances. A description
 					// that fails to build yields null rather than a retry with another instance.
