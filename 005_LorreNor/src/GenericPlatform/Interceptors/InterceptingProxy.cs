@@ -41,10 +41,13 @@ namespace LorreNor.GenericPlatform.Interceptors
 			TypeOfT = typeof(T);
 
 			// Получить информацию о методах контракта.
-			var methodInfos = TypeOfT.GetMethods(BindingFlags.Public | BindingFlags.Instance);
+			var methodList = new List<MethodInfo>(TypeOfT.GetMethods(BindingFlags.Public | BindingFlags.Instance));
 			// GetMethods on an interface does not include methods of inherited interfaces, so
-			// calls to those methods reach Invoke with no forwarder and throw
-			// NotSupportedException.
+			// those are collected from each inherited interface separately.
+			if (TypeOfT.IsInterface)
+				foreach (var baseInterface in TypeOfT.GetInterfaces())
+					methodList.AddRange(baseInterface.GetMethods(BindingFlags.Public | BindingFlags.Instance));
+			var methodInfos = methodList.ToArray();
 			var methodQueueLength = methodInfos.Length;
 
 			// Создать коллекцию инвокеров.
@@ -105,8 +108,8 @@ namespace LorreNor.GenericPlatform.Interceptors
 
 			// Получить информацию о целевом методе и значения его аргументов.
 			Func<object, object[], object> invoker;
-			// The key is the exact MethodBase from the call message, so only methods returned by
-			// GetMethods on T itself will match.
+			// The key is the exact MethodBase from the call message, so only methods collected for
+			// T and its inherited interfaces will match.
 			if (!MethodInvokers.TryGetValue(message.MethodBase, out invoker))
 				throw new NotSupportedException(string.Concat("Вызываемый метод [", message.MethodName, "] контракта [", TypeOfT.AssemblyQualifiedName, "] не поддерживается."));
 
