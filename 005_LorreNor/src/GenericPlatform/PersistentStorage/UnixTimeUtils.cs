@@ -10,7 +10,7 @@ namespace LorreNor.GenericPlatform.PersistentStorage
         /// </summary>
         public static long ToUnixTime(this DateTime dateTimeUtc)
         {
-            return new DateTimeOffset(dateTimeUtc, TimeSpan.Zero).ToUnixTimeSeconds();
+            return new DateTimeOffset(DateTime.SpecifyKind(dateTimeUtc, DateTimeKind.Utc), TimeSpan.Zero).ToUnixTimeSeconds();
         }
 
         /// <summary>
