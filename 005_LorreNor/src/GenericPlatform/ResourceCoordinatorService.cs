@@ -195,10 +195,10 @@ namespace LorreNor.GenericPlatform
             {
                 if (resourceCoordinatorService == null) throw new ArgumentNullException(nameof(resourceCoordinatorService));
                 if (resourceContext == null) throw new ArgumentNullException(nameof(resourceContext));
-                ResourceName = resourceContext.ResourceName ?? throw new ArgumentException(nameof(resourceContext));
+                ResourceName = resourceContext.ResourceName ?? "__shared__";
                 SettingsVersion = -1;
                 rcBoxes = new ConcurrentDictionary<string, RcBox>();
-                barrier = new TaskBarrier<ResourceUsageContext>(resourceContext.ResourceName, resourceCoordinatorService.CancellationToken);
+                barrier = new TaskBarrier<ResourceUsageContext>(ResourceName, resourceCoordinatorService.CancellationToken);
             }
 
             public string ResourceName { get; }
