@@ -55,12 +55,19 @@ namespace LorreNor.GenericPlatform
             ExecutingContext item;
             // A slot is checked before dequeueing so a woken task is not left without capacity;
             // with threshold 0 nothing queued is ever released by this path.
-            if (!CanExecuteImmediately() || !globalWaitQueue.TryDequeue(out item))
+            while (CanExecuteImmediately() && globalWaitQueue.TryDequeue(out item))
+            {
+                if (item.IsDisposed || item.IsCanceled)
+                {
+                    Interlocked.Decrement(ref queueCount);
+                    continue;
+                }
+                item.Pulse();
+                // The queue counter drops only after the pulse, so a reader may briefly see a count
+                // one higher than the queue holds.
+                Interlocked.Decrement(ref queueCount);
                 return;
-            item.Pulse();
-            // The queue counter drops only after the pulse, so a reader may briefly see a count
-            // one higher than the queue holds.
-            Interlocked.Decrement(ref queueCount);
+            }
         }
 
         /// <summary>
@@ -218,7 +225,7 @@ namespace LorreNor.GenericPlatform
                     {
                         // Waits in 100 ms steps so cancellation of the shared token is noticed
                         // even without a pulse.
-                        canContinue = WaitPulse(syncObject, 100, canContinue);
+                        if (WaitPulse(syncObject, 100, canContinue)) canContinue = true;
                     }
                     else
                     {
@@ -227,13 +234,13 @@ namespace LorreNor.GenericPlatform
                         {
                             // One last zero-length check so a pulse arriving right at the deadline
                             // is still honoured.
-                            canContinue = WaitPulse(syncObject, 0, canContinue);
+                            if (WaitPulse(syncObject, 0, canContinue)) canContinue = true;
                             IsTimeout = true;
                             break;
                         }
                         // For timeout 250 and 180 elapsed this waits min(100, 70) = 70 ms.
                         int wait = Math.Min(100, (int) (timeout - elapsed));
-                        canContinue = WaitPulse(syncObject, wait, canContinue);
+                        if (WaitPulse(syncObject, wait, canContinue)) canContinue = true;
                         if (stopwatch.ElapsedMilliseconds > timeout)
                         {
                             IsTimeout = true;
