@@ -257,10 +257,14 @@ namespace LorreNor.Instrumentation
 				this.writer.AddAttribute("n", name);
 				if (!String.IsNullOrEmpty(itemType))
 					this.writer.AddAttribute("t", itemType);
-				// For a null dictionary the record is left open without "c" or EndRecord.
+				// For a null dictionary the record is ended without "c".
 				if (values == null)
+				{
+					this.writer.EndRecord();
 					return;
+				}
 				this.writer.AddAttribute("c", values.Count.ToString());
+				this.writer.EndRecord();
 				foreach (var item in values)
 				{
 					// Each pair gets an empty record of its own under the dictionary, and key and
@@ -317,10 +321,14 @@ namespace LorreNor.Instrumentation
 				this.writer.AddAttribute("n", name);
 				if (!String.IsNullOrEmpty(itemType))
 					this.writer.AddAttribute("t", itemType);
-				// For a null list the record is left open, as in WriteDictionary.
+				// For a null list the record is ended without "c", as in WriteDictionary.
 				if (values == null)
+				{
+					this.writer.EndRecord();
 					return;
+				}
 				this.writer.AddAttribute("c", values.Count.ToString());
+				this.writer.EndRecord();
 				foreach (var item in values)
 				{
 					var serilableItem = item as IInternalProfilingRecord;
