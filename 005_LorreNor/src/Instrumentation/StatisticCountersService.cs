@@ -226,21 +226,23 @@ namespace LorreNor.Instrumentation
 
             public bool TryGetHostMetadata(long currentVersion, out HostMetadata metadata)
             {
-                // Read without the lock, so a caller can see a slightly stale version; the
-                // snapshot below can then include entries added after this check.
-                if (this.version <= currentVersion)
+                lock (this.syncObj)
                 {
-                    metadata = null;
-                    return false;
-                }
+                    // Read under the lock, so the version always matches the snapshot below.
+                    if (this.version <= currentVersion)
+                    {
+                        metadata = null;
+                        return false;
+                    }
 
-                metadata = new HostMetadata()
-                {
-                    Counters = counters.ToArray(),
-                    Commands = commands.ToArray(),
-                    Version = this.version
-                };
-                return true;
+                    metadata = new HostMetadata()
+                    {
+                        Counters = counters.ToArray(),
+                        Commands = commands.ToArray(),
+                        Version = this.version
+                    };
+                    return true;
+                }
             }
 
             private readonly object syncObj = new object();
