@@ -126,7 +126,7 @@ namespace LorreNor.Management
 			public static readonly TypeDefinition<DateTime> DateTimeConverter =
 				new TypeDefinition<DateTime>("datetime",
 					(s, t) => DateTime.ParseExact(s, DateTimeFormat, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite | DateTimeStyles.RoundtripKind), o => o.ToString(DateTimeFormat, DateTimeFormatInfo.InvariantInfo),
-					(string s, Type t, out DateTime r) => DateTime.TryParseExact(s, DateTimeFormat, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out r));
+					(string s, Type t, out DateTime r) => DateTime.TryParseExact(s, DateTimeFormat, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.RoundtripKind, out r));
 
 			public static readonly TypeDefinition<TimeSpan> TimeSpanConverter =
 				new TypeDefinition<TimeSpan>("timespan",
@@ -336,8 +336,8 @@ namespace LorreNor.Management
 				if (value == null)
 					return null;
 
-				// An empty list serializes to an empty string, which reads back as a one-element
-				// list holding an empty item, so empty numeric lists do not round-trip.
+				// An empty list serializes to an empty string, which reads back as an empty
+				// list.
 				return string.Join(separator, value.Select(v => baseTypeConverter.SerializeValue(v)));
 			}
 
@@ -345,6 +345,8 @@ namespace LorreNor.Management
 			{
 				if (value == null)
 					return null;
+				if (value.Length == 0)
+					return new List<TType>();
 
 				// Splitting with StringSplitOptions.None keeps empty pieces, so "1;;2" gives three
 				// elements and the empty one fails to parse for numeric types.
@@ -361,6 +363,11 @@ namespace LorreNor.Management
 
 				if (value == null)
 					return true;
+				if (value.Length == 0)
+				{
+					result = new List<TType>();
+					return true;
+				}
 
 				var strings = value.Split(new[] { separator }, StringSplitOptions.None);
 				var vals = new List<TType>(strings.Length);
