@@ -192,9 +192,17 @@ namespace LorreNor.RealtimeMonitor
 
         public bool Equals(ProcessInfo other)
         {
-            // Equality uses only Name and Id. StartTime and TimeId are ignored, and GetHashCode is
-            // not overridden to match.
+            // Equality uses only Name and Id. StartTime and TimeId are ignored, and GetHashCode
+            // uses the same fields to match.
             return other != null && string.Equals(Name, other.Name) && Id == other.Id;
+        }
+
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                return ((Name != null ? Name.GetHashCode() : 0) * 397) ^ Id;
+            }
         }
 
         public object Clone()
