@@ -18,5 +18,15 @@ namespace LorreNor.RealtimeMonitor
             // Ordinal string comparison. Two null ids count as equal.
             return other != null && Id == other.Id;
         }
+
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as ThreadInfo);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id == null ? 0 : Id.GetHashCode();
+        }
     }
 }
