@@ -128,10 +128,14 @@ namespace LorreNor.RealtimeMonitoring
 			}
 			catch (WebException wex)
 			{
-				// The error response is disposed so its connection is released. Only WebException
-				// is caught here.
+				// The error response is disposed so its connection is released. Other errors are
+				// logged below.
 				DisposeHelpers.SafeDispose(wex.Response);
 				Debug.WriteLine("Realtime message skipped by exception reason: " + wex.Message, category: "Error");
+			}
+			catch (Exception ex)
+			{
+				Debug.WriteLine("Realtime message skipped by exception reason: " + ex.Message, category: "Error");
 			}
 		}
 
