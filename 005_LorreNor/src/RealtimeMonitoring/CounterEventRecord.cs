@@ -37,8 +37,9 @@ namespace LorreNor.RealtimeMonitoring
 
         private static long ToUnixTimeMs(DateTime dateTimeValue)
         {
-            // The DateTime is taken as UTC whatever its Kind.
-            return new DateTimeOffset(dateTimeValue, TimeSpan.Zero).ToUnixTimeMilliseconds();
+            // A local DateTime is converted to UTC; any other Kind is taken as UTC.
+            DateTime utcValue = dateTimeValue.Kind == DateTimeKind.Local ? dateTimeValue.ToUniversalTime() : dateTimeValue;
+            return new DateTimeOffset(utcValue, TimeSpan.Zero).ToUnixTimeMilliseconds();
         }
 
         private sealed class LocalEventController : ProfilingEventController<CounterEventRecord>
