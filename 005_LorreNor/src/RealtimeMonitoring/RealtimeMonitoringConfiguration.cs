@@ -102,12 +102,12 @@ namespace LorreNor.RealtimeMonitoring
                     var sourceKind = container.SourceKind;
                     if (!containersBySourceKind.TryGetValue(sourceKind, out var existingContainer))
                     {
-                        containersBySourceKind.Add(sourceKind, new Tuple<int, RealtimeMonitoringConfiguration>(priority, config));
+                        containersBySourceKind.Add(sourceKind, new Tuple<int, RealtimeMonitoringConfiguration>(container.Priority, config));
                     }
                     else
                     {
                         if (container.Priority > existingContainer.Item1)
-                            containersBySourceKind[container.SourceKind] = new Tuple<int, RealtimeMonitoringConfiguration>(priority, config);
+                            containersBySourceKind[container.SourceKind] = new Tuple<int, RealtimeMonitoringConfiguration>(container.Priority, config);
                     }
                     // Only a strictly higher priority replaces the current result. With equal
                     // priorities the first container in array order wins.
@@ -866,8 +866,7 @@ namespace LorreNor.RealtimeMonitoring
                 String value = null;
 
                 // ReadElementContentAsString moves past the Item, so the loop handles consecutive
-                // Item siblings without another Read. An Item with no attributes is not advanced
-                // by the loop.
+                // Item siblings without another Read.
                 while (reader.IsStartElement("Item"))
                 {
                     if (reader.MoveToFirstAttribute())
@@ -887,9 +886,9 @@ namespace LorreNor.RealtimeMonitoring
                         while (reader.MoveToNextAttribute());
 
                         reader.MoveToElement();
-
-                        value = reader.ReadElementContentAsString();
                     }
+
+                    value = reader.ReadElementContentAsString();
 
                     Debug.WriteLine("<Item name='{0}' type='{1}'>{2}", name, type, value);
 
