@@ -439,7 +439,7 @@ namespace LorreNor.RealtimeMonitoring
                                    : string.Empty;
 
             var className = sourceType.FullName;
-            Add(new RealtimeMonitoringScalar("CallingMethod", $"{sourceType.FullName}:{className}.{sourceFrame.GetMethod()} {positionInfo}"));
+            Add(new RealtimeMonitoringScalar(snapshotName, $"{sourceType.FullName}:{className}.{sourceFrame.GetMethod()} {positionInfo}"));
         }
     }
 }
