@@ -22,9 +22,14 @@ namespace LorreNor.RealtimeMonitoring
 		}
 
 		/// <summary>
-		/// Only the attributes overload is overridden here; the extra attributes passed in are not
+		/// Both overloads write the same element; the extra attributes passed in are not
 		/// written.
 		/// </summary>
+		protected override void WriteXmlInternal(XmlWriter writer)
+		{
+			WriteXmlInternal(writer, new KeyValuePair<string, string>[0]);
+		}
+
 		protected override void WriteXmlInternal(XmlWriter writer, params KeyValuePair<string, string>[] attributes)
 		{
 			writer.WriteStartElement(Name);
