@@ -127,7 +127,7 @@ namespace LorreNor.RealtimeMonitoring
 				{
 					// A label without its own name or value falls back to this item's name or its
 					// value as text; a duplicate key overwrites the earlier entry.
-					labels[label.Name ?? Name] = label.Value ?? Value.ToString();
+					labels[label.Name ?? Name] = label.Value ?? Value?.ToString();
 				}
 			}
 		}
@@ -141,7 +141,7 @@ namespace LorreNor.RealtimeMonitoring
 			{
 				if (attr is RtmLabelAttribute label)
 				{
-					labels[label.Name ?? Name] = label.Value ?? Value.ToString();
+					labels[label.Name ?? Name] = label.Value ?? Value?.ToString();
 				}
 			}
 
