@@ -306,7 +306,8 @@ namespace LorreNor.RealtimeMonitoring
                     lock (this.needSendPulsar)
                         Monitor.Wait(this.needSendPulsar, this.timeout);
 
-                    this.SendBufferedQueue();
+                    lock (this.sendQueue)
+                        this.SendBufferedQueue();
                 }
                 // ReSharper disable once CatchAllClause
                 catch (ThreadAbortException)
@@ -648,11 +649,13 @@ namespace LorreNor.RealtimeMonitoring
             // when no provider accepted it.
             if (hasResult)
             {
-                this.serviceStatistics.Counters.IncrementSentEventsCount(this.sendQueue.Sum(x => (long?)x?.Len ?? 0));
+                for (var i = 0; i < sendCount; i++)
+                    this.serviceStatistics.Counters.IncrementSentEventsCount((long?)this.sendQueue[i]?.Len ?? 0);
             }
             else
             {
-                this.serviceStatistics.Counters.IncrementLostEventsCount(this.sendQueue.Sum(x => (long?)x?.Len ?? 0));
+                for (var i = 0; i < sendCount; i++)
+                    this.serviceStatistics.Counters.IncrementLostEventsCount((long?)this.sendQueue[i]?.Len ?? 0);
                 Interlocked.CompareExchange(ref this.rmLatestHostInfo, contextInfo, null);
                 System.Diagnostics.Debug.WriteLine($"[{nameof(RealtimeMonitoringService)}] Buffered queue is lost.");
             }
@@ -973,7 +976,8 @@ namespace LorreNor.RealtimeMonitoring
 
         public void Flush()
         {
-            this.SendBufferedQueue();
+            lock (this.sendQueue)
+                this.SendBufferedQueue();
         }
 
         /// <summary>
