@@ -8,8 +8,8 @@ using System.Text;
 namespace LorreNor.RealtimeMonitoring
 {
     /// <summary>
-    /// Reads one named configuration and caches the result, rereading only when the ticket file
-    /// write time changes.
+    /// Reads one named configuration and caches the result, rereading when the ticket file
+    /// write time changes or a successful result's lease has expired.
     /// </summary>
     internal class SharedFileConfigurationReader : SharedFileConfiguration
     {
@@ -43,7 +43,8 @@ namespace LorreNor.RealtimeMonitoring
                 TicketFileInfo fileInfo = GetTicketFileInfo();
                 // Write-time comparison only; two writes with the same timestamp are seen as
                 // unchanged and the cached result is returned.
-                bool isStateChanged = fileInfo.TicketFileModifiedTime != lastTicketInfo.TicketFileModifiedTime;
+                bool isStateChanged = fileInfo.TicketFileModifiedTime != lastTicketInfo.TicketFileModifiedTime
+                                      || (cachedResult.GettingResult && DateTime.Now > cachedResult.LeasingTime);
                 results = isStateChanged ? ReadConfiguration() : cachedResult;
             }
 
@@ -61,7 +62,8 @@ namespace LorreNor.RealtimeMonitoring
             lock (TicketFile)
             {
                 TicketFileInfo fileInfo = GetTicketFileInfo();
-                bool isStateChanged = fileInfo.TicketFileModifiedTime != lastTicketInfo.TicketFileModifiedTime;
+                bool isStateChanged = fileInfo.TicketFileModifiedTime != lastTicketInfo.TicketFileModifiedTime
+                                      || (cachedResult.GettingResult && DateTime.Now > cachedResult.LeasingTime);
                 result = isStateChanged ? ReadConfiguration() : cachedResult;
             }
 
