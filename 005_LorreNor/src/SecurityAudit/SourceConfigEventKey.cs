@@ -31,7 +31,7 @@ namespace LorreNor.SecurityAudit
         {
             // The multiply binds tighter than ^, so this is (typeHash * 397) ^ nameHash. That
             // keeps type and name order significant.
-            return StringComparer.OrdinalIgnoreCase.GetHashCode(EventType) * 397 ^ StringComparer.OrdinalIgnoreCase.GetHashCode(EventName);
+            return (EventType == null ? 0 : StringComparer.OrdinalIgnoreCase.GetHashCode(EventType)) * 397 ^ StringComparer.OrdinalIgnoreCase.GetHashCode(EventName);
         }
     }
 }
