@@ -197,7 +197,8 @@ namespace LorreNor.Shared {
 						xmlWriter.WriteStartElement("m");
 						xmlWriter.WriteAttributeString("i", string.Format("{0}", counter++));
 						xmlWriter.WriteAttributeString("n", serializedItem.Name);
-						xmlWriter.WriteAttributeString("v", serializedItem.Value);
+						// A null value is written without "v", so it reads back as null.
+						if(serializedItem.Value != null) xmlWriter.WriteAttributeString("v", serializedItem.Value);
 						xmlWriter.WriteAttributeString("t", string.Format("{0}", serializedItem.ContextItemType));
 						xmlWriter.WriteAttributeString("p", string.Format("{0}", serializedItem.ValueType));
 						if(serializedItem.IsReadOnly) xmlWriter.WriteAttributeString("r", "1");
@@ -353,8 +354,12 @@ namespace LorreNor.Shared {
 				addValue = GetSerializationContextItem(contextItem.ItemValue as IDataContextItem, contexts, contextItems, so);
 			}
 
-			// A null ItemValue makes addValue null, and GetType then throws a
-			// NullReferenceException.
+			// A null ItemValue makes addValue null, and it is stored with a null Value
+			// without going through a converter.
+			if(addValue == null) {
+				serializedItem.Value = null;
+				return so.ContextItems.IndexOf(serializedItem);
+			}
 			TypeConverter converter = TypeDescriptor.GetConverter(addValue.GetType());
 			string sValue = converter.ConvertToInvariantString(addValue);
 			// A converter with no real conversion returns the type's full name. That is taken as a

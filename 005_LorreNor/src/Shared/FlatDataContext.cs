@@ -178,8 +178,13 @@ namespace LorreNor.Shared
             // непосредственное значение
             object value = null;
 
+            // A null value is stored without text and stays null.
+            if (contextItem.Value == null)
+            {
+            }
+
             // элемент-контекст
-            if (valueType.GetInterface(typeof(IDataContext).FullName) != null || valueType == typeof(IDataContext))
+            else if (valueType.GetInterface(typeof(IDataContext).FullName) != null || valueType == typeof(IDataContext))
             {
                 // For context and item values, Value holds an index into Contexts or ContextItems.
                 // A non-numeric string throws FormatException.
