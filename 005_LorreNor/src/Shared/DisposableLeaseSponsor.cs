@@ -90,7 +90,7 @@ namespace LorreNor.Shared
             lease.Unregister(this);
             // myLease is set only once the runtime calls InitializeLifetimeService, which happens
             // when this object is marshaled; before that it is null.
-            myLease.Unregister(this);
+            if (myLease != null) myLease.Unregister(this);
 
             lease = null;
             myLease = null;
