@@ -112,6 +112,9 @@ namespace LorreNor.Shared
             if (context.Parent >= 0)
             {
                 parentContext = Deserialize(context.Parent, contexts, items);
+                // Building the parent may already have built this context through one of its items.
+                if (contexts.ContainsKey(index))
+                    return contexts[index];
             }
 
             // непосредственный контекст
