@@ -54,11 +54,12 @@ namespace LorreNor.Shared
 
         private void Dispose(bool disposing)
         {
-            // The flag makes repeated Dispose calls no-ops. The disposing argument is not
-            // consulted, so both paths remove the entry.
+            // The flag makes repeated Dispose calls no-ops. Only an explicit Dispose removes the
+            // entry; the finalizer runs on another thread and leaves the dictionaries alone.
             if (!disposed)
             {
-                SharedDataContext.CurrentContexts.Remove(ContextName);
+                if (disposing)
+                    SharedDataContext.CurrentContexts.Remove(ContextName);
                 disposed = true;
             }
         }
