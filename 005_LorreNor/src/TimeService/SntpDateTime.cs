@@ -51,10 +51,10 @@ namespace LorreNor.TimeService
                 var now = new DateTime((long)(Stopwatch.GetTimestamp() * Frequency + this.clientTimeStampOffset),
                                        DateTimeKind.Local);
 
-                // The anchor time is local, but the correction comes from UTC-based arithmetic.
-                // Adding UtcOffset, which is fixed once at type load, shifts the result before the
-                // correction is applied.
-                return new DateTimeOffset(now + UtcOffset + SntpCorrection);
+                // The anchor comes from DateTime.UtcNow, so the value is UTC although marked Local.
+                // The corrected value is converted to local time with the offset in effect at the
+                // moment of reading.
+                return new DateTimeOffset(DateTime.SpecifyKind(now + SntpCorrection, DateTimeKind.Utc)).ToLocalTime();
             }
         }
 
@@ -67,6 +67,5 @@ namespace LorreNor.TimeService
         /// Frequency converts one Stopwatch tick into DateTime ticks of 100 ns.
         /// </summary>
         private static readonly double Frequency = Stopwatch.IsHighResolution ? 10000000.0 / Stopwatch.Frequency : 1;
-        private static readonly TimeSpan UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
     }
 }
