@@ -29,9 +29,8 @@ namespace LorreNor.TimeService
         {
             get
             {
-                // 24 is the originate-timestamp offset, not the transmit offset that the
-                // constructor writes.
-                return this.GetMilliSeconds(24);
+                // Reads the transmit timestamp that the constructor writes.
+                return this.GetMilliSeconds(OffTransmitTime);
             }
         }
     }
