@@ -132,7 +132,7 @@ namespace LorreNor.TimeService
 
             // The custom zone takes its base offset from the passed zone, evaluated at the current
             // UTC time, but its daylight rules from the Moscow zone.
-            var timeZoneInfo = TimeZoneInfo.CreateCustomTimeZone("Id", zone.GetUtcOffset(utcNow), "Name", "Name", "Name", this.moscowTimeZoneInfo.GetAdjustmentRules());
+            var timeZoneInfo = TimeZoneInfo.CreateCustomTimeZone("Id", zone.GetUtcOffset(zone.ToLocalTime(utcNow)), "Name", "Name", "Name", this.moscowTimeZoneInfo.GetAdjustmentRules());
 
             // The ticks are re-wrapped as Unspecified so that DateTimeOffset accepts an offset
             // other than the machine's own.
