@@ -105,11 +105,15 @@ namespace UniversalPlatform.LogFormatter
         if (!string.IsNullOrEmpty(itemType))
           writer.AddAttribute("t", itemType);
 
-        // A null dictionary leaves the record open with no count and no end.
+        // A null dictionary ends the record with no count.
         if (values == null)
+        {
+          writer.EndRecord();
           return;
+        }
 
         writer.AddAttribute("c", values.Count.ToString());
+        writer.EndRecord();
 
         foreach (var entry in values)
         {
@@ -163,11 +167,15 @@ namespace UniversalPlatform.LogFormatter
         if (!string.IsNullOrEmpty(itemType))
           writer.AddAttribute("t", itemType);
 
-        // A null list leaves the record open with no count and no end.
+        // A null list ends the record with no count.
         if (values == null)
+        {
+          writer.EndRecord();
           return;
+        }
 
         writer.AddAttribute("c", values.Count.ToString());
+        writer.EndRecord();
 
         foreach (var value in values)
         {
