@@ -287,6 +287,10 @@ namespace UniversalPlatform.LogFormatter
 				{
 					Interlocked.CompareExchange(ref lastChunk, curNextChunk, curLastChunk);
 					curLastChunk = lastChunk;
+					if (curLastChunk == null)
+					{
+						break;
+					}
 				}
 				if (cell == null)
 				{
@@ -340,9 +344,14 @@ namespace UniversalPlatform.LogFormatter
 					else
 					{
 						// An exhausted chunk goes back to the pool before the read head moves past
-						// it, and CompareExchange lets only one reader advance the head.
-						var nextGetChunk = getChunkCopy.Free();
-						Interlocked.CompareExchange(ref getChunk, nextGetChunk, getChunkCopy);
+						// it, and the lock lets only one reader free it and advance the head.
+						lock (syncObject)
+						{
+							if (getChunk == getChunkCopy)
+							{
+								getChunk = getChunkCopy.Free();
+							}
+						}
 					}
 				}
 			}
