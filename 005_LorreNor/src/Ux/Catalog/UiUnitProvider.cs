@@ -120,9 +120,8 @@ namespace LorreNor.Ux.Catalog
 					try
 					{
 						Type unitType = unitTypeFactory.CreateCorrespondingType( false );
-						// Every UiUnitMarkerAttribute on the type is read, including attributes
-						// other than the one currently being processed, so a type carrying several
-						// markers can yield one record per attribute on each outer pass.
+						// Every UiUnitMarkerAttribute on the type is read, but only attributes of
+						// exactly the type currently being processed are indexed on this pass.
 						var unitAttrs = unitType.GetCustomAttributes( TypeOfUiUnitMarkerAttribute, false );
 						if( unitAttrs.Length < 1 )
 						{
@@ -134,6 +133,8 @@ namespace LorreNor.Ux.Catalog
 						{
 							UiUnitMarkerAttribute markerAttr = (UiUnitMarkerAttribute)unitAttrs[ j ];
 							Type markerAttrType = markerAttr.GetType();
+							if( markerAttrType != markerAttrDescriptor.AttributeType )
+								continue;
 
 							var record = new UiUnitIndexationRecord( this.indexationContext, unitType, unitTypeFactory, markerAttrDescriptor.AttributeType )
 							{
