@@ -142,7 +142,10 @@ namespace LorreNor.Validation
 				return;
 
 			// Each fragment ends with a line break, so the message ends with one too.
-			subjectValidationResultMessageBuilder.AppendLine(fragment);
+			lock (locker)
+			{
+				subjectValidationResultMessageBuilder.AppendLine(fragment);
+			}
 		}
 
 		#endregion
