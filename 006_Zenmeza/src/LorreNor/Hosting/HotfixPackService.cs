@@ -1122,7 +1122,7 @@ namespace LorreNor.Hosting
 						catch
 						{ }
 					}
-					catch
+					catch (Exception e)
 					{
 						if (Directory.Exists(distribPath))
 						{
@@ -1133,6 +1133,9 @@ namespace LorreNor.Hosting
 							catch
 							{ }
 						}
+
+						resultMessage = e.Message;
+						return false;
 					}
 					finally
 					{
