@@ -178,11 +178,12 @@ namespace Zenmeza.Communication.EzCom
 			#region Ловим исключения метода и возвращаем, в случае если методо отработал некорректно. либо возвращаем результат ...
 
 			object rv;
+			object si = null;
 			try
 			{
 				// GetServiceInstance is inside the try, so exceptions it throws are also reported
 				// as MethodException.
-				rv = mk.Invoke( sh.GetServiceInstance(), request.ParameterValues );
+				rv = mk.Invoke( ( si = sh.GetServiceInstance() ), request.ParameterValues );
 				// The contract's return code is sent along with the value. For a void method, the
 				// Missing.Value from the invoker is dropped.
 				if ( m.IsVoid == false ) return ( MethodInvokeResult.SuccessValue( rv, m.ReturnType ) );
@@ -198,6 +199,10 @@ namespace Zenmeza.Communication.EzCom
 						"Exception of type [" + ex.GetType().FullName + "] with message [" + ex.Message + "] when invoking method."
 					)
 				);
+			}
+			finally
+			{
+				if ( si != null ) sh.RecycleServiceInstance( si );
 			}
 
 			#endregion
@@ -266,14 +271,19 @@ namespace Zenmeza.Communication.EzCom
 
 			#region Ловим исключения метода ...
 
+			object si = null;
 			try
 			{
 				// Exceptions from the instance lookup or the call are swallowed below for the same
 				// reason.
-				mk.Invoke( sh.GetServiceInstance(), request.ParameterValues );
+				mk.Invoke( ( si = sh.GetServiceInstance() ), request.ParameterValues );
 			}
 			catch ( Exception )
 			{
+			}
+			finally
+			{
+				if ( si != null ) sh.RecycleServiceInstance( si );
 			}
 
 			#endregion
