@@ -218,6 +218,8 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
                 {
                     // A new client stream is made on every round; a broken stream is never reused.
                     stream = new(serverName, pipeName, PipeDirection.InOut, PipeOptions.Asynchronous);
+                    Thread.MemoryBarrier();
+                    if (stopEvent.IsSet) return;
                     stream.Connect(connectTimeoutMs);
 
                     while (true)
