@@ -123,6 +123,13 @@ namespace LorreNor.DocumentFlow {
 			recordId = (GlobalRecordId)info.GetValue("ri", typeof(GlobalRecordId));
 			// The array is wrapped as read-only, and a null array makes ReadOnlyCollection throw.
 			signatures = new ReadOnlyCollection<SignatureData>((SignatureData[])info.GetValue("sg", typeof(SignatureData[])));
+			// Data written before these keys existed has neither of them.
+			foreach (SerializationEntry entry in info) {
+				if (entry.Name == "ar")
+					attachRecordNumber = (AttachRecordNumber)info.GetValue("ar", typeof(AttachRecordNumber));
+				else if (entry.Name == "ln")
+					length = info.GetInt64("ln");
+			}
 		}
 
 		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -145,6 +152,8 @@ namespace LorreNor.DocumentFlow {
 			info.AddValue("ri", recordId);
 			// ToArray writes a copy of the signatures as they are at serialization time.
 			info.AddValue("sg", signatures.ToArray(), typeof(SignatureData[])); // Тип SignatureData[]
+			info.AddValue("ar", attachRecordNumber, typeof(AttachRecordNumber)); // Тип LorreNor.DocumentFlow.AttachRecordNumber
+			info.AddValue("ln", length); // Тип System.Int64
 		}
 
 		#endregion
