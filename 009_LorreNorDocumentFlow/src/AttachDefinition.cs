@@ -42,8 +42,8 @@ namespace LorreNor.DocumentFlow
 			this.FileCreateDateUtc = content.BlobInfo.CreateDateUtc;
 			this.FileModifyDateUtc = content.BlobInfo.ModifyDateUtc;
 			var extension = content.BlobInfo.Extension;
-			// The extension is stored without a leading dot. MimeType and FormatTypeName stay null
-			// when there is no extension, even when a mimeType argument was passed.
+			// The extension is stored without a leading dot. FormatTypeName stays null when there is
+			// no extension, and MimeType then takes only the mimeType argument.
 			if (!string.IsNullOrWhiteSpace(extension))
 			{
 				if (extension[0] == '.')
@@ -60,6 +60,7 @@ namespace LorreNor.DocumentFlow
 			else
 			{
 				this.fileName = content.BlobInfo.BlobName;
+				this.MimeType = mimeType;
 			}
 			this.attachKind = attachKind;
 			// The domain key always comes from the attach kind in this constructor.
@@ -99,10 +100,10 @@ namespace LorreNor.DocumentFlow
 				this.FormatTypeName = extension;
 				this.MimeType = mimeType ?? MimeTypesHelper.GetMimeTypeOrDefault(extension);
 			}
-			// This constructor never sets the content length or hash, so both keep their default
-			// values.
 			this.attachKind = attachKind;
 			this.domainKey = domainKey;
+			this.contentLength = this.content.GetLength();
+			this.hash = this.content.GetHash();
 		}
 
 		/// <summary>Содержимое вложения.</summary>
