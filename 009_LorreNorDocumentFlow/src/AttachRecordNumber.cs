@@ -187,8 +187,8 @@ namespace LorreNor.DocumentFlow
         /// <returns> Результат. </returns>
         public bool IsUndefined
         {
-            // A number with a non-empty Guid but no key is still reported as undefined.
-            get { return Undefined.Equals(this) || attachKey == 0; }
+            // Only a number with an empty Guid is reported as undefined.
+            get { return Undefined.Equals(this); }
         }
 
         #endregion

@@ -146,8 +146,7 @@ namespace LorreNor.DocumentFlow
         /// <returns> Результат. </returns>
         public bool IsUndefined
         {
-            // An empty Guid means undefined whatever the key is; this differs from attach and
-            // signature numbers, which test the key instead.
+            // An empty Guid means undefined whatever the key is.
             get { return Undefined.Equals(this) || System.Guid.Empty.Equals(recordNumber); }
         }
         #endregion

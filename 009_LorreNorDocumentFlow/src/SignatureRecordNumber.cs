@@ -34,7 +34,7 @@ namespace LorreNor.DocumentFlow
             var bytes = this.recordNumber.ToByteArray();
             var k = System.BitConverter.ToInt64(bytes, 0);
             // Any Guid whose first eight bytes are not all zero has no key, so signatureKey stays
-            // 0 and IsUndefined reports true for it.
+            // 0.
             this.signatureKey = (k == 0) ? System.BitConverter.ToInt64(bytes, 8) : 0;
         }
         /// <summary> Создает объект <see cref="SignatureRecordNumber" />. </summary>
@@ -199,8 +199,8 @@ namespace LorreNor.DocumentFlow
         /// <returns> Результат. </returns>
         public bool IsUndefined
         {
-            // Any number without a key counts as undefined, even when its Guid is non-empty.
-            get { return Undefined.Equals(this) || signatureKey == 0; }
+            // Only a number with an empty Guid is reported as undefined.
+            get { return Undefined.Equals(this); }
         }
 
         #endregion
