@@ -86,6 +86,7 @@ namespace LorreNor.DocumentFlow {
 			// The document number is written and read as DocumentToken, so both ends must agree on
 			// that type.
 			documentRecordNumber = (DocumentToken)info.GetValue("dt", typeof(DocumentToken));
+			fileName = GetOptionalString(info, "fn");
 			formatTypeName = info.GetString("ft");
 			mimeType = info.GetString("mt");
 			checkDateUtc = info.GetDateTime("cd");
@@ -97,6 +98,7 @@ namespace LorreNor.DocumentFlow {
 
 			// This is read under "ri", the same key GetObjectData uses for globalRecordId.
 			globalRecordId = (GlobalRecordId)info.GetValue("ri", typeof(GlobalRecordId));
+			signatureKind = GetOptionalString(info, "sk");
 		}
 
 		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context) {
@@ -105,6 +107,7 @@ namespace LorreNor.DocumentFlow {
 			info.AddValue("si", signatureRecordNumber.RecordNumber, typeof(Guid)); // Тип System.Guid
 			info.AddValue("sh", signatureHash); // Тип System.String
 			info.AddValue("dt", documentRecordNumber, typeof(DocumentToken)); // Тип LorreNor.DocumentFlow.DocumentToken (может быть унаследованым)
+			info.AddValue("fn", fileName); // Тип System.String
 			info.AddValue("ft", formatTypeName); // Тип System.String
 			info.AddValue("mt", mimeType); // Тип System.String
 			info.AddValue("cd", checkDateUtc); // Тип System.DateTime
@@ -115,6 +118,15 @@ namespace LorreNor.DocumentFlow {
 			info.AddValue("sr", signatoryRole); // Тип System.String
 
 			info.AddValue("ri", globalRecordId); // Тип GalveBex.Integration.GlobalRecordId (может быть унаследованым)
+			info.AddValue("sk", signatureKind); // Тип System.String
+		}
+
+		static string GetOptionalString(SerializationInfo info, string name) {
+			foreach (SerializationEntry entry in info) {
+				if (entry.Name == name)
+					return (string)entry.Value;
+			}
+			return null;
 		}
 
 		#endregion
