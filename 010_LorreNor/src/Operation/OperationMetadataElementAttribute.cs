@@ -47,6 +47,7 @@ namespace LorreNor.Operation
 			// after construction.
 			Type = elementType;
 			Name = elementName;
+			Version = elementVersion;
 		}
 
 		/// <summary>
@@ -60,5 +61,11 @@ namespace LorreNor.Operation
 		/// </summary>
 		/// <value>The element name.</value>
 		public string Name { get; private set; }
+
+		/// <summary>
+		/// Gets the element version.
+		/// </summary>
+		/// <value>The element version.</value>
+		public Version Version { get; private set; }
 	}
 }
