@@ -638,7 +638,7 @@ namespace LorreNor.ProcessFlow
                     "datetime",
                     (s, t) => DateTime.ParseExact(s, DateTimeFormat, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite | DateTimeStyles.RoundtripKind),
                     o => o.ToString(DateTimeFormat, DateTimeFormatInfo.InvariantInfo),
-                    (string s, Type t, out DateTime r) => DateTime.TryParseExact(s, DateTimeFormat, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.None, out r));
+                    (string s, Type t, out DateTime r) => DateTime.TryParseExact(s, DateTimeFormat, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.RoundtripKind, out r));
 
             #endregion // DateTime
 
@@ -671,7 +671,7 @@ namespace LorreNor.ProcessFlow
             /// <summary>Конвертер типа <see cref="Uri"/>.</summary>
             public static readonly TypeDefinition<Uri> UriConverter =
                 new TypeDefinition<Uri>(
-                    "uri", (s, t) => s == null ? null : new Uri(s), o => o == null ? null : o.ToString(), (string s, Type t, out Uri r) => { if (s == null) { r = null; return true; } return Uri.TryCreate(s, UriKind.RelativeOrAbsolute, out r); });
+                    "uri", (s, t) => s == null ? null : new Uri(s, UriKind.RelativeOrAbsolute), o => o == null ? null : o.ToString(), (string s, Type t, out Uri r) => { if (s == null) { r = null; return true; } return Uri.TryCreate(s, UriKind.RelativeOrAbsolute, out r); });
             #endregion // Uri
 
             #region Version
