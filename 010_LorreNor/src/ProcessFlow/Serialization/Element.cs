@@ -65,7 +65,7 @@ namespace LorreNor.ProcessFlow.Serialization
 		/// <exception cref="InvalidOperationException">Не удается создать тип по указанному имени или не удается привести созданный тип к виду <see cref="ISupportsSerialization"/>.</exception>
 		public ISupportsSerialization DeserializeTarget()
 		{
-			System.Type type = System.Type.GetType(Type);
+			System.Type type = ResolveType(Type);
 			if (ReferenceEquals(type, null))
 				throw new InvalidOperationException(string.Format("Невозможно выполнить восстановление элемента из сериализационного: не удалось создать тип [{0}]", Type));
 
@@ -79,6 +79,22 @@ namespace LorreNor.ProcessFlow.Serialization
 			target.ImposeFromSerializationElement(this);
 
 			return target;
+		}
+
+		private static System.Type ResolveType(string typeName)
+		{
+			System.Type type = System.Type.GetType(typeName);
+			if (!ReferenceEquals(type, null) || string.IsNullOrEmpty(typeName))
+				return type;
+
+			foreach (System.Reflection.Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+			{
+				type = assembly.GetType(typeName);
+				if (!ReferenceEquals(type, null))
+					return type;
+			}
+
+			return null;
 		}
 
 		#endregion
