@@ -55,7 +55,11 @@ namespace LorreNor.ProcessFlow.Serialization
 
         public override void WriteGetObject()
         {
-            if (substituteDepth > 0) return;
+            if (substituteDepth > 0)
+            {
+                substituteDepth++;
+                return;
+            }
 
             base.WriteGetObject();
         }
