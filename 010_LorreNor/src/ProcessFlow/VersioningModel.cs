@@ -95,7 +95,7 @@ namespace LorreNor.ProcessFlow
                 var tmpList = new List<ModelVersion>();
                 foreach (var v in versionsToSearch)
                 {
-                    tmpList.AddRange(v.DescendantVersions);
+                    tmpList.AddRange(v.DescendantVersions.Where(d => versions.Contains(d)));
                     versions.Remove(v);
                 }
                 if (versions.Count != 0 && tmpList.Count == 0)

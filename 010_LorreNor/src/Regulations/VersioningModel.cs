@@ -97,7 +97,7 @@ namespace LorreNor.Regulations
 
                 foreach (var version in linkedVersions)
                 {
-                    nextVersionsLevel.AddRange(version.DescendantVersions);
+                    nextVersionsLevel.AddRange(version.DescendantVersions.Where(d => allVersionsList.Contains(d)));
                     allVersionsList.Remove(version);
                 }
 
