@@ -413,12 +413,14 @@ namespace LorreNor.ProcessFlow
 		{
 			if (ReferenceEquals(child, null))
 				throw new ArgumentNullException("child");
-			// SetSingleTypedChild and GetOrCreateSingleTypedChild add directly to the list without
-			// setting Parent, so these children do not see this element as their parent.
 			var oldChild = (TChild)children.FirstOrDefault(c => c is TChild);
 			if (!ReferenceEquals(oldChild, null))
+			{
 				children.Remove(oldChild);
+				oldChild.ClearParent();
+			}
 			children.Add(child);
+			child.Parent = this;
 		}
 
 		protected TChild GetSingleTypedChild<TChild>()
@@ -439,6 +441,7 @@ namespace LorreNor.ProcessFlow
 
 			child = factory();
 			children.Add(child);
+			child.Parent = this;
 			return child;
 		}
 

@@ -324,9 +324,13 @@ namespace LorreNor.Regulations
             var correspondingChild = (TChild)this.children.FirstOrDefault(c => c is TChild);
 
             if (!object.ReferenceEquals(correspondingChild, null))
+            {
                 this.children.Remove(correspondingChild);
+                correspondingChild.Parent = null;
+            }
 
             this.children.Add(child);
+            child.Parent = this;
         }
 
         protected TChild GetSingleTypedChild<TChild>() where TChild : MetadataElement
@@ -350,6 +354,7 @@ namespace LorreNor.Regulations
 
             existedChild = factory();
             this.children.Add(existedChild);
+            existedChild.Parent = this;
             return existedChild;
         }
 
