@@ -130,9 +130,9 @@ namespace LorreNor.ProcessFlow
 			if (GetTypedChilds<Model>(ScanScope.InCurrent).Count() != 1)
 				exList.Add(new MetadataValidationException(this, "Версия модели должна содержать единственный вложенный элемент модели."));
 
-			int descendantVersionsCount = DescendantVersions.Count();
+			int descendantVersionsCount = DescendantVersions.Count() + VersionsMergedFromCurrent.Count();
 			// A Target version must be a leaf of the version graph: any version naming it as
-			// ancestor is an error.
+			// ancestor or merge source is an error.
 			if (descendantVersionsCount > 0 && VersionType == ModelVersionType.Target)
 				exList.Add(new MetadataValidationException(this, "Версия модели, помеченная как целевая, не должна иметь версий-преемников."));
 		}

@@ -170,7 +170,7 @@ namespace LorreNor.Regulations
             if (GetTypedChilds<RegulationModel>(ScanScope.InCurrent).Count() != 1)
                 exList.Add(new RegulationValidationException(this, "Версия модели должна содержать единственный вложенный элемент модели."));
 
-            var descendantCount = DescendantVersions.Count();
+            var descendantCount = DescendantVersions.Count() + VersionsMergedFromCurrent.Count();
 
             // A target version must end its chain: any successor is an error.
             if (descendantCount > 0 && VersionType == ModelVersionType.Target)
