@@ -213,8 +213,8 @@ namespace Nabivalka.Import.KLADR
     public struct SocrType
     {
         /// <summary>
-        /// Ida is set only when rows come from TABBR; entries loaded from socrbase.dbf keep the
-        /// value of the reused struct, which is 0 unless something else sets it.
+        /// Ida is the IDA stored in TABBR: KOD_T_ST as a number, whether the entry comes from
+        /// socrbase.dbf or from TABBR.
         /// </summary>
         public long Ida;
         /// <summary>

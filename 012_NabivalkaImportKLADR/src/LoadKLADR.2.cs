@@ -288,6 +288,7 @@ namespace Nabivalka.Import.KLADR
                     socr.SName = rec[rec.FindColumn("SCNAME")].Trim();
                     socr.FName = rec[rec.FindColumn("SOCRNAME")].Trim();
                     socr.Kodtst = rec[rec.FindColumn("KOD_T_ST")].Trim();
+                    socr.Ida = Convert.ToInt32(socr.Kodtst);
                     // SocrType is a struct, so Add stores a copy, and reusing socr on the next
                     // iteration does not change entries already added.
                     _socrDict.Items.Add(socr);
