@@ -349,7 +349,7 @@ namespace Nabivalka.Import.KLADR
 
         /// <summary>
         /// In add mode with a region list, only rows whose CODE begins with a listed region are
-        /// deleted. For example, "77;50" gives "DELETE FROM CT WHERE LEFT(CODE,2) IN (77,50)".
+        /// deleted. For example, "77;50" gives "DELETE FROM CT WHERE LEFT(CODE,2) IN ('77','50')".
         /// Entries that are not all digits are dropped from the IN list.
         /// </summary>
         protected override void ClearTable(OleDbConnection con, OleDbTransaction trans, string tablename)
@@ -360,7 +360,7 @@ namespace Nabivalka.Import.KLADR
             {
                 // An empty entry passes the All(char.IsDigit) test, because All returns true on an
                 // empty sequence.
-                sql = string.Format("{0} WHERE LEFT({1},2) IN ({2})", sql, idfield, _regions.Where(s => s.All(char.IsDigit)).Aggregate("", (current, s) => current == "" ? s : current + "," + s));
+                sql = string.Format("{0} WHERE LEFT({1},2) IN ({2})", sql, idfield, _regions.Where(s => s.All(char.IsDigit)).Aggregate("", (current, s) => current == "" ? "'" + s + "'" : current + ",'" + s + "'"));
             }
             OleDbCommand cmd = new OleDbCommand(sql, con, trans);
             cmd.ExecuteNonQuery();

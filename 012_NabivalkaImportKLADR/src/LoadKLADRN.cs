@@ -581,11 +581,11 @@ namespace Nabivalka.Import.KLADR
             {
                 // Region entries are trimmed, and anything empty or not all digits is dropped
                 // before being written into the SQL text. For example, reglist "01; 77;x" on
-                // KLN_ST gives "DELETE FROM KLN_ST WHERE LEFT(CODE,2) IN (01,77)".
+                // KLN_ST gives "DELETE FROM KLN_ST WHERE LEFT(CODE,2) IN ('01','77')".
                 sql = string.Format("{0} WHERE LEFT({1},2) IN ({2})", sql, idfield,
                     _regions.Select(s => s.Trim())
                             .Where(s => s.Length > 0 && s.All(ch => ch >= '0' && ch <= '9'))
-                            .Aggregate("", (current, s) => current == "" ? s : current + "," + s));
+                            .Aggregate("", (current, s) => current == "" ? "'" + s + "'" : current + ",'" + s + "'"));
             }
 
             var ocomm = new OleDbCommand(sql, con, trans);
