@@ -23,7 +23,7 @@ namespace LorreNor.PygmyDatabase
         /// </summary>
         public override void WriteToBinary(BinaryBlob blob, DatabaseBinaryWriter binaryWriter)
         {
-            var bytes = blob.GetBytes();
+            var bytes = blob == null || blob.IsNull ? null : blob.GetBytes();
             if (bytes == null)
             {
                 binaryWriter.Write(-1);
