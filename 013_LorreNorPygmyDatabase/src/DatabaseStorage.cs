@@ -108,7 +108,10 @@ namespace LorreNor.PygmyDatabase
 		{
 			using (var writer = new DatabaseBinaryWriter(this))
 			{
-				SaveBinary(writer);
+				lock (locker)
+				{
+					SaveBinary(writer);
+				}
 			}
 		}
 
