@@ -98,13 +98,14 @@ namespace LorreNor.PygmyDatabase
         }
 
         /// <summary>
-        /// Count is not set here. The list holds the given rows, for example count defaults for a
-        /// runtime part.
+        /// Count is set to the number of given rows. The list holds the given rows, for example
+        /// count defaults for a runtime part.
         /// </summary>
         public PartialDataColumn(PartitioningColumn<TType> owner, IEnumerable<TType> data)
             : base(owner)
         {
             dynamicPartData = new List<TType>(data);
+            Count = dynamicPartData.Count;
         }
 
         public static PartialDataColumn<TType> CreateRuntimeColumn(PartitioningColumn<TType> owner, int count)
