@@ -37,10 +37,10 @@ namespace LorreNor.PygmyDatabase
             this.partId = reader.ReadByte();
             capacity = reader.ReadInt32();
 
-            // Fixed arrays are used after loading, so later Add calls on a loaded part go through
-            // IList.Add on an array.
-            this.dynamicPartIndexData = new int[capacity];
-            this.dynamicPartData = new int[capacity];
+            // Lists pre-filled to the loaded size are used, so later Add calls on a loaded part
+            // can grow them.
+            this.dynamicPartIndexData = new List<int>(new int[capacity]);
+            this.dynamicPartData = new List<int>(new int[capacity]);
 
             // The stream holds, for each position i, its external index; both maps are rebuilt
             // from that one sequence. Example: stored 2,0,1 gives dynamicPartData [1,2,0] and
@@ -371,7 +371,7 @@ namespace LorreNor.PygmyDatabase
 
                     int index = openedPart.dynamicPartIndexData[externalIndex];
 
-                    return new CompiledValueCondition(this.DataColumn, partId, index);
+                    return new CompiledValueCondition(this.DataColumn, partId, externalIndex);
                 }
                 else
                 {
@@ -401,7 +401,7 @@ namespace LorreNor.PygmyDatabase
 
                         int index = openedPart.dynamicPartIndexData[externalIndex];
 
-                        return new CompiledValueCondition(this.DataColumn, partId, index);
+                        return new CompiledValueCondition(this.DataColumn, partId, externalIndex);
                     }
 
                     partsCount = this.DataColumn.PartsCount;
