@@ -59,8 +59,8 @@ namespace LorreNor.PygmyDatabase
                 Count = 0;
             else
             {
-                // The flags after the intervals are only read when size is nonzero, matching the
-                // writer only if it also writes them; an empty part keeps every flag false.
+                // The flags after the intervals are read for every part, since the writer always
+                // writes them.
                 int count = 0;
                 for (int i = 0; i < size; i++)
                 {
@@ -74,15 +74,15 @@ namespace LorreNor.PygmyDatabase
                 // Count is the highest interval end plus one, so runs need not be read in order;
                 // for example ends 2, 5 and 9 give Count 10.
                 Count = count + 1;
-                isUniqData = reader.ReadBoolean();
-                isSortedData = reader.ReadBoolean();
-                partCountInData = reader.ReadByte();
-                singlePartId = reader.ReadByte();
-                // The flags are recomputed from the stored part count rather than stored, so a
-                // part holding references to at most one table part can be skipped by part id
-                // during group scans.
-                isOptimisedForGroupScan =  partCountInData <= 1;
             }
+            isUniqData = reader.ReadBoolean();
+            isSortedData = reader.ReadBoolean();
+            partCountInData = reader.ReadByte();
+            singlePartId = reader.ReadByte();
+            // The flags are recomputed from the stored part count rather than stored, so a
+            // part holding references to at most one table part can be skipped by part id
+            // during group scans.
+            isOptimisedForGroupScan =  partCountInData <= 1;
         }
 
         /// <summary>
@@ -469,6 +469,8 @@ namespace LorreNor.PygmyDatabase
                 if (container == null)
                     return false;
 
+                if (container.Values.Length != container.Count)
+                    Array.Resize(ref container.Values, container.Count);
                 SearchValues = container.Values;
                 return true;
             }
