@@ -125,10 +125,10 @@ namespace LorreNor.PygmyDatabase
                 }
             }
 
-            // Sized by the table part count, so it can hold each distinct part id at most once; a
+            // Sized for every possible part id, so it can hold each distinct part id at most once; a
             // part id repeated in the data is found by the linear search below and not added
             // again.
-            var uniqPartId = new byte[owner.Table.ActualPartsCount];
+            var uniqPartId = new byte[byte.MaxValue + 1];
             byte partCountInData = 0;
 
             writer.Write(dynamicPartDataCount);
@@ -309,6 +309,7 @@ namespace LorreNor.PygmyDatabase
         /// </summary>
         protected override int AddInternal(int value)
         {
+            isOptimisedForGroupScan = false;
             // The first value opens a run covering row 0.
             if (dynamicPartInterval.Count == 0)
             {

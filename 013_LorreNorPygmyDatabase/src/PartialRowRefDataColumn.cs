@@ -49,7 +49,7 @@ namespace LorreNor.PygmyDatabase
         {
             this.owner = owner;
             int dynamicPartLen = reader.ReadInt32();
-            dynamicPartData = new int[dynamicPartLen];
+            dynamicPartData = new List<int>(new int[dynamicPartLen]);
             for (int i = 0; i < dynamicPartLen; i++)
             {
                 // The order of the reads after the values must match SaveBinaryInternal: uniq
@@ -97,7 +97,7 @@ namespace LorreNor.PygmyDatabase
             }
             // Holds the distinct partition ids seen so far; the linear search over it is fine
             // because the count is bounded by the number of partitions.
-            int[] parts = new int[owner.Table.ActualPartsCount];
+            int[] parts = new int[byte.MaxValue + 1];
             byte partCountInData = 0;
             writer.Write(dynamicPartLen);
             for (int i = 0; i < dynamicPartLen; i++)
@@ -154,6 +154,7 @@ namespace LorreNor.PygmyDatabase
         protected sealed override int AddInternal(int value)
         {
             dynamicPartData.Add(value);
+            isOptimisedForGroupScan = false;
             return value;
         }
 
@@ -165,6 +166,7 @@ namespace LorreNor.PygmyDatabase
         protected sealed override int SetItemInternal(int index, int value)
         {
             dynamicPartData[index] = value;
+            isOptimisedForGroupScan = false;
             return value;
         }
 
@@ -402,6 +404,7 @@ namespace LorreNor.PygmyDatabase
                 var g = groupedValues[currentPart.singlePartId];
                 if (g == null)
                     return false;
+                Array.Resize(ref g.Values, g.Count);
                 SearchValues = g.Values;
                 return true;
             }
