@@ -34,9 +34,15 @@ namespace LorreNor.PygmyDatabase
 			byte[] buffer = new byte[Size];
 			using (Stream reader = OpenReader())
 			{
-				// A single Read may return fewer bytes than asked for; its result is not checked
-				// here.
-				reader.Read(buffer, 0, buffer.Length);
+				// A single Read may return fewer bytes than asked for, so reading repeats until
+				// the buffer is full.
+				int offset = 0;
+				while (offset < buffer.Length)
+				{
+					int read = reader.Read(buffer, offset, buffer.Length - offset);
+					if (read <= 0) throw new PigmyDatabaseException("Поток данных закончился раньше ожидаемого размера.");
+					offset += read;
+				}
 				reader.Close();
 			}
 			return buffer;
