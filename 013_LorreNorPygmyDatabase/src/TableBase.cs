@@ -206,6 +206,7 @@ namespace LorreNor.PygmyDatabase
             for (var l = 0; l < this.partsCount; l++)
             {
                 var part = this.parts[l];
+                if (part == null) continue;
                 var partId = part.PartId;
                 var partRowCount = part.Count;
                 for (var i = 0; i < partRowCount; i++)
@@ -547,9 +548,9 @@ namespace LorreNor.PygmyDatabase
             Boolean isActive;
             if (!RowId.TryParse(rowId, out isActive, out partId, out inPartIndex))
                 return false;
-            // A part number below partsCount can still belong to an unfilled slot; only the number
-            // range is checked here.
-            if (partId >= partsCount)
+            // A part number below partsCount can still belong to an unfilled slot; such slots are
+            // rejected as well.
+            if (partId >= partsCount || this.parts[partId] == null)
                 return false;
 
             if (inPartIndex >= this.parts[partId].Count)
@@ -1175,6 +1176,8 @@ namespace LorreNor.PygmyDatabase
                         // one.
                         if (this.iterationEndIndex >= 0 && !this.MoveNextPart())
                             return false;
+                        while (this.partEndIndex < this.rowIndex)
+                            if (!this.MoveNextPart()) return false;
                         this.iterationStartIndex = this.rowIndex;
                         this.iterationEndIndex = this.partEndIndex;
                     }
@@ -1232,7 +1235,7 @@ namespace LorreNor.PygmyDatabase
                                     {
                                         // The window reached the end of the part, so the next part
                                         // is tried.
-                                        if (this.iterationEndIndex + 1 >= this.partEndIndex)
+                                        if (this.iterationEndIndex >= this.partEndIndex)
                                         {
                                             if (!this.MoveNextPart())
                                                 return false;
@@ -1508,6 +1511,8 @@ namespace LorreNor.PygmyDatabase
                         {
                             if (this.iterationEndIndex >= 0 && !this.MoveNextPart())
                                 return false;
+                            while (this.partEndIndex < this.rowIndex)
+                                if (!this.MoveNextPart()) return false;
                             this.iterationStartIndex = this.rowIndex;
                             this.iterationEndIndex = this.partEndIndex;
                         }
@@ -1566,7 +1571,7 @@ namespace LorreNor.PygmyDatabase
                                         }
                                         else
                                         {
-                                            if (this.iterationEndIndex + 1 >= this.partEndIndex)
+                                            if (this.iterationEndIndex >= this.partEndIndex)
                                             {
                                                 if (!this.MoveNextPart())
                                                     return false;
@@ -1833,7 +1838,7 @@ namespace LorreNor.PygmyDatabase
         /// Drives duplicate detection through Array.Sort's own comparisons. Whenever two rows
         /// compare equal on every key column, both get the same group marker in the duplicates
         /// array. The marker is the smaller of the two indices, or an earlier marker if that one is
-        /// smaller and greater than zero. Example: rows 7 and 3 compare equal, so duplicates[7] and
+        /// smaller and not negative. Example: rows 7 and 3 compare equal, so duplicates[7] and
         /// duplicates[3] both become 3; if row 9 later matches row 7, row 9 also gets 3.
         /// </summary>
         private class InPartCheckUniqRowComparer : IComparer<Int32>
@@ -1867,8 +1872,8 @@ namespace LorreNor.PygmyDatabase
                 // Only reached when all key columns compare equal, so x and y belong to the same
                 // duplicate group.
                 var start = x < y ? x : y;
-                if (duplicates[x] > 0 && duplicates[x] < start) start = duplicates[x];
-                if (duplicates[y] > 0 && duplicates[y] < start) start = duplicates[y];
+                if (duplicates[x] >= 0 && duplicates[x] < start) start = duplicates[x];
+                if (duplicates[y] >= 0 && duplicates[y] < start) start = duplicates[y];
 
                 // Both sides are written so that whichever row the sort visits later still points
                 // at the group marker.
