@@ -33,9 +33,9 @@ namespace LorreNor.PygmyDatabase
         public override TimeSpan ReadFromBinary(DatabaseBinaryReader reader)
         {
             double valueRead = reader.ReadDouble();
-            // FromMilliseconds may not return the exact tick count for sub-millisecond parts, so
-            // the binary round trip is not tick-exact for every value.
-            return TimeSpan.FromMilliseconds(valueRead);
+            // The stored milliseconds are converted back to the nearest tick count, so
+            // sub-millisecond parts are kept.
+            return TimeSpan.FromTicks(checked((long)Math.Round(valueRead * TimeSpan.TicksPerMillisecond)));
         }
         #endregion
     }
