@@ -213,7 +213,7 @@ namespace Ixrivo.Lorrara.Csr.ElectronicArchive
                 DocCodeFromDirectory = string.IsNullOrEmpty(docCodeFromDirectory) ? "020002" : docCodeFromDirectory,
                 RepresentationTypeCode = representationType.ToDescriptionString(),
                 ReceiveDate = receiveDate,
-                DocPageCount = attachPageCount,
+                AttachPageCount = attachPageCount,
                 TaxAuthorityCode = taxAuthorityCode,
                 TaxAuthorityName = taxAuthorityName,
                 DescriptionTask = descriptionTask.ToDescriptionString(),
