@@ -179,9 +179,10 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
                 return string.Empty;
             }
 
+            Image image = null;
             try
             {
-                var image = Image.FromFile(filename);
+                image = Image.FromFile(filename);
                 // The file's real format must also be TIFF. A non-TIFF image with a .tif extension
                 // is accepted without the resolution and bit-depth checks.
                 if (!ImageFormat.Tiff.Equals(image.RawFormat))
@@ -209,6 +210,10 @@ namespace Ixrivo.Lorrara.Csr.ClientRegistration
             catch (Exception)
             {
                 //Ошибка чтения файла
+            }
+            finally
+            {
+                image?.Dispose();
             }
 
             // A file that cannot be read as an image falls into the catch block and is reported as
