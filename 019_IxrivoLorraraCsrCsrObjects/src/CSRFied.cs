@@ -395,9 +395,15 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
                 return DateTime.Parse(this.Value, ci);
             }
-            // The setter uses the current culture's DateTime.ToString, which may not be in the
-            // dd.MM.yyyy form the getter expects.
-            set { this.Value = value.ToString(); }
+            // The setter writes with the same Russian culture and dd.MM.yyyy pattern the getter
+            // expects.
+            set
+            {
+                System.Globalization.CultureInfo ci =
+                      System.Globalization.CultureInfo.CreateSpecificCulture("ru-RU");
+                ci.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+                this.Value = value.ToString(ci);
+            }
         }
         public override Boolean IsDefault()
         {
