@@ -403,7 +403,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             // NUMPOST
             NUMPOST = new DescStringField("NUMPOST",
                                 "НомПост",  //OldName
-                                "НомПрот",  //Name
+                                "НомПост",  //Name
                                 "Номер постановления",  //Comment
                                 0, 50, "");
 
