@@ -665,6 +665,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         using (XmlTextWriter xw = new XmlTextWriter(ms, System.Text.Encoding.UTF8) { Formatting = Formatting.Indented })
         {
           Serialize(xw);
+          xw.Flush();
           // The stream is rewound so the reader starts from the first byte that was written.
           ms.Position = 0;
 
