@@ -920,7 +920,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                     w |= 1; //есть свед об уч в реестре
                 if (ul.ClosedSved.Any(r=>r.IdVidObj.Value>0 && r.IdVidObj.Value<31))
                     w |= 2;//есть св об организ
-                if (ul.ClosedSved.Any(r=>r.IdVidObj.Value>100000 && r.IdVidObj.Value>=100999
+                if (ul.ClosedSved.Any(r=>r.IdVidObj.Value>100000 && r.IdVidObj.Value<100999
                     && r.IdVidObj.Value != 100080
                     && r.IdVidObj.Value != 100081
                     && r.IdVidObj.Value != 100082))
@@ -946,7 +946,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 if ((w & 2) == 0)
                 {
                     if (ClosedSved.Any(r => r.IdVidObj.Value > 0 && r.IdVidObj.Value < 31 && r.IdKorr.Value == 0 && r.IdStatus.Value == 3))
-                        z &= ~3;//есть св об организ
+                        z &= ~2;//есть св об организ
 
                 }
                 if ((w & 12) == 0)
