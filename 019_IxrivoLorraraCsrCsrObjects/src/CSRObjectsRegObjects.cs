@@ -143,7 +143,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public override string ToString()
         {
             if (string.IsNullOrEmpty(FamFL.AsString) && string.IsNullOrEmpty(OtchFL.AsString) && string.IsNullOrEmpty(NameFL.AsString)) return "";
-            return NameFL.AsString + " " + OtchFL.AsString + " " + FamFL.AsString.Substring(0, 1);
+            return NameFL.AsString + " " + OtchFL.AsString + " " + (string.IsNullOrEmpty(FamFL.AsString) ? "" : FamFL.AsString.Substring(0, 1));
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         public string ToDescObj()
         {
             if (string.IsNullOrEmpty(FamFL.AsString) && string.IsNullOrEmpty(OtchFL.AsString) && string.IsNullOrEmpty(NameFL.AsString)) return "";
-            return NameFL.AsString + " " + OtchFL.AsString + " " + FamFL.AsString.Substring(0, 1);
+            return NameFL.AsString + " " + OtchFL.AsString + " " + (string.IsNullOrEmpty(FamFL.AsString) ? "" : FamFL.AsString.Substring(0, 1));
         }
         public RecordRmoFL(CSRObject rootCSRObject)
             : base(DescTableRmoFL.DescriptionObjMN, rootCSRObject)
