@@ -11,7 +11,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// <summary>
         /// G00901 - БИК участника расчетов.
         /// </summary>
-        public static readonly DescStringField G00901 = new DescStringField(nameof(G00901), nameof(G00901), "", "", 0, 8, "", DescrFlags.PrimaryKey);
+        public static readonly DescStringField G00901 = new DescStringField(nameof(G00901), nameof(G00901), "", "", 0, 9, "", DescrFlags.PrimaryKey);
         /// <summary>
         /// G00902 - Коротко о назначении участника СМЭВ.
         /// </summary>
