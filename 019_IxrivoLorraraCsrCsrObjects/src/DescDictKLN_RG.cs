@@ -31,7 +31,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// <summary>
         /// OCATD -
         /// </summary>
-        public static readonly DescStringField OCATD = new DescStringField("OCATD", "O", "", "", 0, 13, "");
+        public static readonly DescStringField OCATD = new DescStringField("OCATD", "", "", "", 0, 13, "");
         /// <summary>
         /// OKTMO - код муниципального образвания
         /// </summary>
@@ -43,7 +43,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// <summary>
         /// тип деления
         /// </summary>
-        public static readonly DescStringField DivType = new DescStringField("Status", "", "", "", 0, 13, "");
+        public static readonly DescStringField DivType = new DescStringField("DivType", "", "", "", 0, 13, "");
         /// <summary>
         /// Признак закрытия
         /// </summary>
