@@ -26,6 +26,6 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             comment: "Справочник статусов записей в журнале сведений о недостоверности",
             key: "ID_STATUS",
             readOnly: false,
-            lookupField: nameof(Name));
+            lookupField: "NAME_STATUS");
     }
 }
