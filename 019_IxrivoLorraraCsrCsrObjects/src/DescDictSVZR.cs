@@ -85,6 +85,6 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// дескриптор словаря СВЗР
         /// </summary>
         public static readonly DescDict Description = new DescDict("SVZR", "SVZR", @"",
-			"Справочник видов записей, вносимых в ЕГРЮЛ и ЕГРИП (СВЗР) (входит в архив EGRUIN.ARJ)", "VIDR", false, "Naim", "Kod");
+			"Справочник видов записей, вносимых в ЕГРЮЛ и ЕГРИП (СВЗР) (входит в архив EGRUIN.ARJ)", "Kod", false, "Naim", "Kod");
     }
 }
