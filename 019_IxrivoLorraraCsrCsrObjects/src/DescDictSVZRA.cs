@@ -25,7 +25,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             );
         public static readonly DescStringField Kod_SPVZRA = new DescStringField(
             name:               "Kod_SPVZRA",
-            alias:              "  ",
+            alias:              "KOD_SPVZRA",
             userAlias:          "",
             comment:            "",
             minLength:          0,
