@@ -17,6 +17,6 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// values 0 and 1.
         /// </summary>
         public static readonly DescLongField PrzAutoResh = new DescLongField("PRZ_AUTO_RESH", "", "", "Признак формирования авторешения(0-запрещено, 1-разрешено)", 0L, 3L, 0L);
-        public static readonly DescDict Description = new DescDict("SP_TEXTRESH_OTKAZ", "", "", "Справочник текста решения об отказе", "ID", false, "NameTextResh");
+        public static readonly DescDict Description = new DescDict("SP_TEXTRESH_OTKAZ", "", "", "Справочник текста решения об отказе", "ID", false, "NAME_TEXT_RESH");
     }
 }
