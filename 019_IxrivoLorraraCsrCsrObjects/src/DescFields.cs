@@ -96,9 +96,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                     // 0 instead of failing the conversion.
                     if (o is string && (string)o == "")
                         o = null;
-                    // A DBNull value is not null, so it reaches Convert.ChangeType and is reported
-                    // through the catch below.
-                    Value = o == null ? 0: (int)Convert.ChangeType(o, typeof(int));
+                    // A DBNull value is treated like null and becomes 0.
+                    Value = o == null || o is DBNull ? 0: (int)Convert.ChangeType(o, typeof(int));
                 }
                 // -1 falls through to success without touching Value, so the previous value is
                 // kept.
@@ -365,7 +364,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                     object o = reader.GetValue(i);
                     // No empty-string mapping here, unlike IntField, so "" fails conversion and is
                     // reported through the catch below.
-                    Value = o == null ? 0 : (long)Convert.ChangeType(o, typeof(long));
+                    Value = o == null || o is DBNull ? 0 : (long)Convert.ChangeType(o, typeof(long));
                 }
                 if (i >= -1)
                 {
@@ -706,9 +705,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 {
                     object o = reader.GetValue(i);
  
-                    // DBNull is not null, so it fails conversion and is reported through the
-                    // catch.
-                    Value = o == null ? 0 : (decimal)Convert.ChangeType(o, typeof(decimal));
+                    // DBNull is treated like null.
+                    Value = o == null || o is DBNull ? 0 : (decimal)Convert.ChangeType(o, typeof(decimal));
                 }
                 if (i >= -1)
                 {
@@ -913,7 +911,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 {
                     object o = reader.GetValue(i);
                     // A null read gives the description default, not null.
-                    Value = o == null ? ((DescDateField)Description).DefaultValue : (DateTime?)Convert.ChangeType(o, typeof(DateTime));
+                    Value = o == null || o is DBNull ? ((DescDateField)Description).DefaultValue : (DateTime?)Convert.ChangeType(o, typeof(DateTime));
                 }
                 if (i >= -1)
                 {
