@@ -186,7 +186,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects {
 		/// <summary>
 		/// Тип акта гражданского состояния (1 - рождении, 2 - смерть, 3 - заключении брака, 4 - расторжении брака, 5 - изменении ФИО)
 		/// </summary>
-		public static readonly DescLongField AktType = new DescLongField("AktType", "", "Тип акта ЗАГС", "Тип акта гражданского состояния", 2, 6, 0, DescrFlags.NotStore);
+		public static readonly DescLongField AktType = new DescLongField("AktType", "", "Тип акта ЗАГС", "Тип акта гражданского состояния", 1, 5, 0, DescrFlags.NotStore);
 
 		/// <summary>
 		/// Номер записи акта гражданского состояния
