@@ -30,10 +30,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
       new DescLongField("IdReg_Ny", "Idreg", "", "Идентификатор события о регистрации", 0L, 9000000000000000000L, 0L, DescrFlags.Index);
 
     /// <summary>
-    /// Processing status is limited to 0..100 and, like IdReg_Ny, is given the second name Idreg.
+    /// Processing status is limited to 0..100 and has no second name.
     /// </summary>
     public static readonly DescLongField IdKladrChStatus = // IdKladrChStatus
-      new DescLongField("IdKladrChStatus", "Idreg", "", "  Статус обработки записи ", 0L, 100L, 0L, DescrFlags.None);
+      new DescLongField("IdKladrChStatus", "", "", "  Статус обработки записи ", 0L, 100L, 0L, DescrFlags.None);
 
     public static readonly DescStringField NumResh = // NumResh
       new DescStringField("NumResh", "", "", "Решение о смене адреса", 0, 255, "");
