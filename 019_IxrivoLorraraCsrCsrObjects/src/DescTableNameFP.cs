@@ -13,7 +13,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// At least 1 character is required and the field is not nullable, so the full name is
         /// mandatory.
         /// </summary>
-        public static readonly DescStringField NameP = new DescStringField("NameP", "", "0000004", "Полное наименование филиала/представительства иностранного юридического лица", 1, 1000, "", DescrFlags.None);
+        public static readonly DescStringField NameP = new DescStringField("NameP", "", "НаимЮЛПолн", "Полное наименование филиала/представительства иностранного юридического лица", 1, 1000, "", DescrFlags.None);
         /// <summary>
         /// The short name is nullable and limited to 510 characters, while the full name allows
         /// 1000.
