@@ -37,7 +37,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// <summary>
         /// Дата окончания действия
         /// </summary>
-        public static readonly DescDateField DateEnd = new DescDateField("DateEnd", "", "ДатаОкончания", "Дата окончания действия", new DateTime(2000, 01, 01), DateTime.Now, null, DescrFlags.Nullable);
+        public static readonly DescDateField DateEnd = new DescDateField("DateEnd", "", "ДатаОкончания", "Дата окончания действия", new DateTime(2000, 01, 01), DateTime.MaxValue.Date, null, DescrFlags.Nullable);
 
         /// <summary>
         /// Признак включения записи (1-новая, 2-изменена, 3-исключена)
