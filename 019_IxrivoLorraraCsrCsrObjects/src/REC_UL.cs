@@ -742,13 +742,13 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			base.InbringTableKorr(idZap, idReg, table);
 			// After a correction, this step looks at open-ended, uncorrected rows with IdTYPE 0
 			// when there is more than one of them. The rows that start before the latest start
-			// date get IdTYPE set to 0, which it already is.
+			// date get IdTYPE set to 1.
 			if (this.Count(r => r.IdTYPE.Value == 0 && r.GetDtEnd() > DateTime.Now && r.IdKorr.Value == 0) > 1)
 			{
 				var maxDt = this.Where(r => r.IdTYPE.Value == 0 && r.GetDtEnd() > DateTime.Now && r.IdKorr.Value == 0).Max(r => r.DtStart.AsDate);
 				foreach (var p in this.Where(r => r.IdTYPE.Value == 0 && r.GetDtEnd() > DateTime.Now && r.IdKorr.Value == 0 && r.DtStart.AsDate < maxDt))
 				{
-					p.IdTYPE.Value = 0;
+					p.IdTYPE.Value = 1;
 				}
 			}
 		}
