@@ -120,6 +120,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             {
                 var writer = new XmlTextWriter(stream, Encoding.UTF8) { Formatting = System.Xml.Formatting.Indented };
                 Serialize(writer);
+                writer.Flush();
                 // The writer leaves the stream at its end, so the reader would see nothing without
                 // rewinding to the start.
                 stream.Position = 0;
