@@ -340,7 +340,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 				prefix = Description.DbName;
 
 			foreach (var field in Fields)
-				if (field.Description.DbName != "" && field.Description.Flags != DescrFlags.NotStore)
+				if (field.Description.DbName != "" && (field.Description.Flags & DescrFlags.NotStore) == 0)
 				{
 					string f = field.Description.DbName;
 					string us = f;
@@ -527,10 +527,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
 		public virtual void Serialize(Stream s)
 		{
-			// The writer is neither flushed nor disposed here, so buffered output may stay in the
-			// writer.
+			// The writer is flushed but not disposed here, so the caller's stream stays open.
 			XmlWriter w = new XmlTextWriter(s, System.Text.Encoding.UTF8);
 			Serialize(w);
+			w.Flush();
 		}
 
 		public virtual bool DeSerializeFromDB(XmlReader r)
@@ -744,7 +744,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		{
 			// Columns of an embedded sub-record are named "<subrecord>_<field>" so they do not
 			// collide with parent columns.
-			string sqlf = string.Format("\"{0}{1}\"", string.IsNullOrEmpty(prefixNameFields) ? string.Empty : prefixNameFields + "_", f.ObjName); 
+			string colName = string.Format("\"{0}{1}\"", string.IsNullOrEmpty(prefixNameFields) ? string.Empty : prefixNameFields + "_", f.ObjName);
+			string sqlf = colName;
 			if (f is IntField) sqlf = sqlf + " NUMBER(10)";
 			if (f is LongField) sqlf = sqlf + " NUMBER(38)";
 			if (f is FloatField) sqlf = sqlf + " NUMBER(38,24)";
@@ -770,14 +771,14 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			if (f.ObjName != key && f.ObjName != key2 && (f.Description.Flags & DescrFlags.ReadOnly) > 0)
 			{
 				if (ui != "") ui = ui + ",";
-				ui = ui + "\"" + f.ObjName + "\"";
+				ui = ui + colName;
 			}
 			// Primary-key fields, and any field called ID in any case, make up the Oracle primary
 			// key.
 			if ((f.Description.Flags & DescrFlags.PrimaryKey) > 0 || f.ObjName.Equals("ID", StringComparison.CurrentCultureIgnoreCase))
 			{
 				if (pk != "") pk = pk + ",";
-				pk = pk + "\"" + f.ObjName + "\"";
+				pk = pk + colName;
 			}
 		}
 
@@ -948,7 +949,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		{
 			var fieldFileZap = new LongField(new DescLongField("file_zap", "file_zap", "", "ид файла", 0, 9999999999999, 0));
 			fieldFileZap.Value = fileZapId;
-			return GetInsertScriptOraLastDB(new List<CSRField> { fieldFileZap });
+			return GetInsertScriptOraLastDB(new List<CSRField> { fieldFileZap }, closedInformation);
 		}
 
 		public virtual List<string> GetMergeScriptOra(bool oldDb)
@@ -1088,7 +1089,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			if (keyValueList == null)
 				keyValueList = new List<CSRField>();
 
-			var fieldsInsertList = GetFieldsInsertListOraLastDB(keyValueList);
+			var fieldsInsertList = GetFieldsInsertListOraLastDB(keyValueList, closedInformation);
 			if (!string.IsNullOrEmpty(fieldsInsertList))
 				result.Add(fieldsInsertList);
 
@@ -1285,7 +1286,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
 			foreach (var record in Records)
 				if (!record.Value.IsSeparate)
-					record.Value.GetFieldsInsertListOra(null, ref fieldNames, ref fieldValues, oldDb, record.Value.ObjName);
+					record.Value.GetFieldsInsertListOra(null, ref fieldNames, ref fieldValues, oldDb, record.Value.ObjName, closedInformation);
 		}
 
 		protected void GetFieldsInsertListOraforMerge(List<CSRField> keyValueList, ref StringBuilder fieldNamesIn, ref StringBuilder fieldNamesOut, ref StringBuilder fieldNamesUpdate, ref StringBuilder fieldValuesNames, ref string pk_where, bool oldDb, string prefixNameField)
@@ -1443,7 +1444,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			StringBuilder fieldNames = new StringBuilder();
 			StringBuilder fieldValues = new StringBuilder();
 			string result = string.Empty;
-			GetFieldsInsertListOra(keyValueList, ref fieldNames, ref fieldValues, true, string.Empty);
+			GetFieldsInsertListOra(keyValueList, ref fieldNames, ref fieldValues, true, string.Empty, closedInformation);
 
 			// A record without a legacy name produces no last-DB insert.
 			if (fieldValues.Length != 0 && !string.IsNullOrEmpty(Description.OldName))
@@ -1626,7 +1627,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 				if (!oldRecord.Records.ContainsKey(subRecord.Key))
 					result.AddRange(subRecord.Value.GetInsertScript(keyValueList, false));
 				else
-					result.AddRange(subRecord.Value.GetUpdateScript(oldRecord.Records[subRecord.Key]));
+					result.AddRange(subRecord.Value.GetUpdateScript(oldRecord.Records[subRecord.Key], new List<CSRField>(keyValueList)));
 			}
 
 			return result;
@@ -1638,16 +1639,17 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			// Only fields that are stored are counted. Only changed columns are written, so an
 			// unchanged record produces no UPDATE.
 			List<CSRField> curfields = Fields.Where(c => (c.Description.Flags & DescrFlags.NotStore) == 0).ToList();
+			List<CSRField> oldfields = oldRecord.Fields.Where(c => (c.Description.Flags & DescrFlags.NotStore) == 0).ToList();
 
 			for (int i = 0; i < curfields.Count; i++)
 			{
 				// Fields are compared by position, so this relies on oldRecord having the same
 				// field layout and order as this record.
-				if (Fields[i].AsString != oldRecord.Fields[i].AsString)
+				if (curfields[i].AsString != oldfields[i].AsString)
 				{
 					if (fieldNameValues.Length != 0) fieldNameValues.Append(", ");
 
-					fieldNameValues.Append(string.Format("[{0}]={1}", Fields[i].Description.Name, Fields[i].AsDBString));
+					fieldNameValues.Append(string.Format("[{0}]={1}", curfields[i].Description.Name, curfields[i].AsDBString));
 				}
 			}
 
