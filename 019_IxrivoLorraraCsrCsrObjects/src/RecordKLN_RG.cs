@@ -40,6 +40,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             AddField(Socr);
             AddField(OCATD);
             AddField(OKTMO);
+            AddField(Status);
             AddField(DivType);
             AddField(Is_Closed);
         }
