@@ -33,7 +33,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 // is -1.
                 int num = 0;
                 if (root.Uchr.Any())
-                    num = root.Uchr.Min(rr => rr.Num.Value);
+                    num = System.Math.Min(0, root.Uchr.Min(rr => rr.Num.Value));
                 r.Num.Value = num - 1;
                 // IdVidObj is set only when the root is a CSRObjectUL; otherwise Num and IdVidObj
                 // keep their defaults and TestFilter may reject the row.
@@ -84,11 +84,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             var root = r.RootCSRObject as CSRObjectUL;
             if (root != null)
             {
-                // Same numbering as LinkedZalogoDerj, drawn from root.Uchr: the minimum existing
-                // Num, or 0 when there are none, minus one.
+                // Same numbering as LinkedZalogoDerj, drawn from root.Uchr: the lower of 0 and the
+                // minimum existing Num, minus one.
                 var num = 0;
                 if (root.Uchr.Any())
-                    num = root.Uchr.Min(rr => rr.Num.Value);
+                    num = System.Math.Min(0, root.Uchr.Min(rr => rr.Num.Value));
                 r.Num.Value = num - 1;
                 r.IdVidObj.Value = FVid.Value;
             }
