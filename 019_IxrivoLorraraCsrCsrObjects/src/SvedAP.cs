@@ -54,10 +54,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		public static readonly DescStringField NAMEPOST = new DescStringField(
 			"NAMEPOST", "NAMEPOST", "NAMEPOST", "Вид (наименование) постановления", 0, 250, "");
 		/// <summary>
-		/// The third name here matches the one NUMPROT uses.
+		/// The third name here is its own and differs from the one NUMPROT uses.
 		/// </summary>
 		public static readonly DescStringField NUMPOST = new DescStringField(
-			"NUMPOST", "НомПост", "НомПрот", "Номер постановления (документа)", 0, 50, "");
+			"NUMPOST", "НомПост", "НомПост", "Номер постановления (документа)", 0, 50, "");
 		/// <summary>
 		/// Same bound rule as DTPROT: Today and Now are fixed when the type is initialised.
 		/// </summary>
