@@ -68,7 +68,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
                 var d = this.Where(r => r.IdTYPE.Value == 0 && r.GetDtEnd() > DateTime.Now && r.IdKorr.Value == 0).Max(r => r.DtStart.AsDate);
                     foreach (var el in this.Where(r => r.IdTYPE.Value == 0 && r.GetDtEnd() > DateTime.Now && r.IdKorr.Value == 0 && r.DtStart.AsDate < d))
-                        el.IdTYPE.Value = 0;
+                        el.IdTYPE.Value = 1;
                     
             }
 
