@@ -1,6 +1,8 @@
+using System;
 using Ixrivo.Lorrara.Csr.FrameworkCut;
 namespace Ixrivo.Lorrara.Csr.CsrObjects
 {
+    [Serializable]
     public class TableKfxIP : TableHist<RecordKfxIP>
     {
         public TableKfxIP(DescTable table) : base(table) { }
