@@ -86,7 +86,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 						RecordDolgn record3 = (RecordDolgn)InbrTable.GetRecord(index);
 						// A previous row qualifies when it covers the new start date (its end is
 						// strictly after it), and it has no correction id.
-						if (record3.DtEnd.Value > record2.DtStart.Value && record3.DtStart.Value <= record2.DtStart.Value && record3.IdKorr.Value == 0)
+						if (record3.GetDtEnd() > record2.DtStart.Value && record3.DtStart.Value <= record2.DtStart.Value && record3.IdKorr.Value == 0)
 							recordDolgn = record3;
 					}
 					if (recordDolgn != null)
@@ -349,7 +349,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 				for (int index = 0; index < InbrTable.RecordCount(); ++index)
 				{
 					RecordRULObj record2 = (RecordRULObj)InbrTable.GetRecord(index);
-					if ((record2.DtEnd.Value > recordRul.DtStart.Value) && (record2.DtStart.Value <= recordRul.DtStart.Value) && record2.IdKorr.Value == 0)
+					if ((record2.GetDtEnd() > recordRul.DtStart.Value) && (record2.DtStart.Value <= recordRul.DtStart.Value) && record2.IdKorr.Value == 0)
 						recFrom = record2;
 				}
 				// Kind 202 is never back-filled. Other kinds copy missing fields only when the
@@ -408,7 +408,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 					for (int index = 0; index < InbrTable.RecordCount(); ++index)
 					{
 						RecordFLObj record2 = (RecordFLObj)InbrTable.GetRecord(index);
-						if ((record2.DtEnd.Value > recordFL.DtStart.Value) && (record2.DtStart.Value <= recordFL.DtStart.Value) && record2.IdKorr.Value == 0)
+						if ((record2.GetDtEnd() > recordFL.DtStart.Value) && (record2.DtStart.Value <= recordFL.DtStart.Value) && record2.IdKorr.Value == 0)
 							recFrom = record2;
 					}
 					if (recFrom != null)
@@ -503,7 +503,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 				for (int index = 0; index < InbrTable.RecordCount(); ++index)
 				{
 					RecordIULObj record2 = (RecordIULObj)InbrTable.GetRecord(index);
-					if ((record2.DtEnd.Value > recordIUL.DtStart.Value) && (record2.DtStart.Value <= recordIUL.DtStart.Value) && record2.IdKorr.Value == 0)
+					if ((record2.GetDtEnd() > recordIUL.DtStart.Value) && (record2.DtStart.Value <= recordIUL.DtStart.Value) && record2.IdKorr.Value == 0)
 						recFrom = record2;
 				}
 				if (recFrom != null)

@@ -54,7 +54,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             for (int i = 0; i < InbrTable.RecordCount(); i++)
             {
                 var rec = (RecordUchrUpr)InbrTable.GetRecord(i);
-                if (rec.DtEnd.Value > recUchrUpr.DtStart.Value && rec.DtStart.Value <= recUchrUpr.DtStart.Value && rec.IdKorr.Value == 0)
+                if (rec.GetDtEnd() > recUchrUpr.DtStart.Value && rec.DtStart.Value <= recUchrUpr.DtStart.Value && rec.IdKorr.Value == 0)
                     tmp = rec;
             }
             // A management start date already present on the incoming record is never overwritten.
