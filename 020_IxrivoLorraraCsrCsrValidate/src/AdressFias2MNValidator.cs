@@ -22,6 +22,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
         public override bool AfterSetGVxod()
         {
             if (!base.AfterSetGVxod()) return false;
+            _adrrec = null;
 
             if (Record.GetDirectRecord() is RecordULAdrMN)
             {
@@ -37,13 +38,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
             {
                 _adrrec = ((RecordAdrMining) Record.GetDirectRecord()).Adr;
             }
-            // Success depends only on a child keyed "Adr" of type RecordAdr. When present it
-            // replaces the address picked above; otherwise the call fails.
+            // A child keyed "Adr" of type RecordAdr, when present, replaces the address picked
+            // above; the call fails only when no address was found at all.
             if (Record.Records.Any(r => r.Key == "Adr") && Record.Records["Adr"] is RecordAdr)
             {
                 _adrrec = (RecordAdr) Record.Records["Adr"];
             }
-            else
+            else if (_adrrec == null)
             {
                 Error = "Элемент может принимать только запись типа RecordAdr/RecorAdrObj/RecordAdrIP/RecorAdrUL/RecordAdrMining";
                 return false;

@@ -23,6 +23,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
         public override bool AfterSetGVxod()
         {
             if (!base.AfterSetGVxod()) return false;
+            _adrrec = null;
 
             if (Record.GetDirectRecord() is RecordULAdr)
             {
@@ -57,14 +58,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
                 _adrrec = ((RecordAdrMining) Record.GetDirectRecord()).Adr;
                 ShowSounAdr = false;
             }    
-            // Only a child keyed "Adr" of type RecordAdr lets the call pass. It takes the address
-            // and sets ShowSounAdr to false, whatever was set above.
+            // A child keyed "Adr" of type RecordAdr, when present, takes the address and sets
+            // ShowSounAdr to false; the call fails only when no address was found at all.
             if (Record.Records.Any(r=>r.Key=="Adr") && Record.Records["Adr"] is RecordAdr)
             {
                 _adrrec = (RecordAdr)Record.Records["Adr"];
                 ShowSounAdr = false;
             }
-            else
+            else if (_adrrec == null)
             {
                 Error = "Элемент может принимать только запись типа RecordAdr/RecorAdrObj/RecordAdrIP/RecorAdrUL/RecordAdrMining";
                 return false;
