@@ -121,5 +121,53 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
             Assert.Contains("UPDATE [IP_.Status] SET [OGRNIP]='304500116000165'", upd);
             Assert.All(st.GetDeleteScript(), s => Assert.StartsWith(" DELETE FROM [IP_.Status]", s));
         }
+
+        [Fact]
+        public void DateInTextFieldReadsBackUnderAnyCulture()
+        {
+            var saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var f = new StringField(new DescStringField("Dt", "", "", "", 0, 30, ""));
+                f.AsDate = new DateTime(2020, 3, 5);
+                Assert.Equal(new DateTime(2020, 3, 5), f.AsDate);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
+        }
+
+        [Fact]
+        public void BeneficiaryWithoutSurnameIsShown()
+        {
+            var r = new RecordRmoFL();
+            r.NameFL.Value = "ИВАН";
+            Assert.Equal("ИВАН  ", r.ToString());
+            Assert.Equal("ИВАН  ", r.ToDescObj());
+        }
+
+        [Fact]
+        public void UpdateScriptSkipsUnstoredFieldsAndKeepsParentKeys()
+        {
+            Func<Record> make = () =>
+            {
+                var r = new Record(new DescTable("Main", "", "", "", TablePrefix.IP));
+                r.AddField(new StringField(new DescStringField("Calc", "", "", "", 0, 10, "", DescrFlags.NotStore)));
+                r.AddField(new LongField(new DescLongField("Id", "", "", "", 0, 99, 0, DescrFlags.PrimaryKey)) { Value = 5 });
+                r.AddField(new StringField(new DescStringField("Name", "", "", "", 0, 10, "")));
+                var sub = new Record(new DescTable("Sub", "", "", "", TablePrefix.IP));
+                sub.AddField(new StringField(new DescStringField("Note", "", "", "", 0, 10, "")));
+                r.AddRecord(sub);
+                return r;
+            };
+            Record old = make(), cur = make();
+            cur.FieldByName("Name", true).AsString = "Б";
+            cur.RecordByName("Sub").FieldByName("Note", true).AsString = "В";
+            var upd = cur.GetUpdateScript(old);
+            Assert.Contains(" UPDATE [IP_.Main] SET [Name]='Б' WHERE [Id]=5 ", upd);
+            Assert.Contains(" UPDATE [IP_.Sub] SET [Note]='В' WHERE [Id]=5 ", upd);
+        }
     }
 }

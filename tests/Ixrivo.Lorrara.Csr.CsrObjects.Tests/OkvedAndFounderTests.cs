@@ -50,5 +50,34 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
             Assert.Equal(1, uchr.RULObj.Count);
             Assert.Equal(2, uchr.RULObj.First().IdVidObj.Value);
         }
+
+        [Fact]
+        public void OlderMainActivityIsDemotedAfterCorrection()
+        {
+            var ul = new CSRObjectUL();
+            foreach (var year in new[] { 2020, 2021 })
+            {
+                var o = ul.OKVED.AppendTyped();
+                o.OKVED2.Value = "62.0" + (year - 2019);
+                o.DtStart.Value = new System.DateTime(year, 1, 1);
+                var d = ul.DOLYA_OKVED.AppendTyped();
+                d.OKVED2.Value = "62.0" + (year - 2019);
+                d.DtStart.Value = new System.DateTime(year, 1, 1);
+            }
+            ul.OKVED.InbringTableKorr(99, 99, new CSRObjectUL().OKVED);
+            ul.DOLYA_OKVED.InbringTableKorr(99, 99, new CSRObjectUL().DOLYA_OKVED);
+            Assert.Equal(new[] { 1, 0 }, ul.OKVED.Select(r => r.IdTYPE.Value));
+            Assert.Equal(new[] { 1, 0 }, ul.DOLYA_OKVED.Select(r => r.IdTYPE.Value));
+        }
+
+        [Fact]
+        public void NewHolderRowGetsNumberBelowZero()
+        {
+            var ul = new CSRObjectUL();
+            ul.Uchr.AppendTyped().Num.Value = 1;
+            var upr = (RecordUchr)ul.UchrUpr.AppendTyped().Derjatel.CreateRecord();
+            var zalog = (RecordUchr)ul.UchrZalogDolya.AppendTyped().ZalogoDerjatel.CreateRecord();
+            Assert.Equal(new[] { -1, -1 }, new[] { upr.Num.Value, zalog.Num.Value });
+        }
     }
 }

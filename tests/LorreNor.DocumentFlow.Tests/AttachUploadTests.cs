@@ -115,4 +115,26 @@ public class AttachUploadTests
         definition.ReplaceIfExists = true;
         Assert.IsType<DocumentFlowException>(scope.MakeDiagnosticException());
     }
+
+    [Fact]
+    public void AttachDataKeepsRecordNumberLengthAndSignatureDetailsWhenSerialized()
+    {
+        var document = new DocumentToken(DocumentRecordNumber.Parse(Guid.NewGuid()), DocumentKind.Undefined);
+        var signature = new SignatureData(new byte[] { 1 }, SignatureRecordNumber.Parse(Guid.NewGuid()), "h", document, "scan.sig", "sig", "application/pkcs7-signature",
+            DateTime.UtcNow, "ok", "Анна", "Иванова", "Петровна", "заявитель", default(GlobalRecordId), "detached");
+        var number = AttachRecordNumber.Parse(Guid.NewGuid());
+        var data = new AttachData("obj-42", 3, number, Guid.NewGuid(), document, "application/pdf", "scan.pdf", "dn", "pn", "Unstructured",
+            DateTime.UtcNow, DateTime.UtcNow, default(GlobalRecordId), new[] { signature }, 1234);
+
+        var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+        var stream = new System.IO.MemoryStream();
+        formatter.Serialize(stream, data);
+        stream.Position = 0;
+        var copy = (AttachData)formatter.Deserialize(stream);
+
+        Assert.Equal(number, copy.AttachRecordNumber);
+        Assert.Equal(1234, copy.Length);
+        Assert.Equal("scan.sig", copy.Signatures.Single().FileName);
+        Assert.Equal("detached", copy.Signatures.Single().SignatureKind);
+    }
 }

@@ -148,5 +148,15 @@ namespace LorreNor.PygmyDatabase.Tests
         private static string Row(PersonTable t, int rowId) =>
             string.Join("|", t.GetValue<int>(PersonTable.GroupInfo, rowId), t.GetValue<string>(PersonTable.NameInfo, rowId), t.GetValue<string>(PersonTable.CodeInfo, rowId),
                 t.GetValue<long>(PersonTable.AmountInfo, rowId), t.GetValue<int>(PersonTable.ManagerInfo, rowId), t.GetValue<TextBlob>(PersonTable.NoteInfo, rowId).GetText() ?? "<null>");
+
+        [Fact]
+        public void DuplicateGroupOfThreeKeepsRowZeroAsStandard()
+        {
+            NewDatabase(out var table);
+            table.AddRow(2, "BOB", "B3", 50, "");
+            var group = table.FindDuplicates(0, "PKey").ToArray();
+            Assert.Equal(new[] { 0, 2, 4 }, group.Select(d => d.DuplicateRowIndex).OrderBy(i => i));
+            Assert.All(group, d => Assert.Equal(0, d.StandardRowIndex));
+        }
     }
 }

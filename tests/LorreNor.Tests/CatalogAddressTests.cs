@@ -69,5 +69,16 @@ namespace LorreNor.Tests
 			rw.Item = "x";
 			Assert.Equal("x", rw.Item);
 		}
+
+		[Fact]
+		public void BackslashValuesAndPlainSegmentsBeforeAQueryAreWrittenBack()
+		{
+			var a = new CatalogAddress(CatalogAddressSchemas.LogicalCatalog, "Main", "Billing", "Tasks", "Close") { QueryTypeFilter = @"A\B" };
+			a.SetQueryFilter("Path", @"C:\temp\");
+			var back = CatalogAddress.Parse(a.ToString());
+			Assert.Equal(@"A\B", back.QueryTypeFilter);
+			Assert.Equal(@"C:\temp\", back.GetQueryFiltersCopy()[0].Value);
+			Assert.Equal("Reports/Year?Type='File'", CatalogAddressAccessories.Parse("Reports/Year?Type='File'").ToString());
+		}
 	}
 }

@@ -11,6 +11,9 @@ using LorreNor.Shared;
 using LorreNor.Validation;
 using Xunit;
 
+[assembly: AssemblyCatalogAttribute("CatalogTestKind", "contracts")]
+[assembly: AssemblyCatalogAttribute("CatalogTestLevel", "2")]
+
 namespace LorreNor.Tests
 {
     /// <summary>
@@ -138,6 +141,9 @@ namespace LorreNor.Tests
             File.WriteAllBytes(Path.Combine(dir, "B", Path.GetFileName(assembly)), File.ReadAllBytes(assembly).Concat(new byte[] { 0 }).ToArray());
             var assemblies = AssemblyCacheIndexationResult.Index(dir);
             var log = new FileInfo(Path.Combine(dir, "log.xml"));
+            // the run's log names the program, whose command line a start sets up (here as the other tests set it)
+            if (AppDomain.CurrentDomain.GetData("LorreNor.Hosting.TorrilioApplicationHosting.Arguments") == null)
+                AppDomain.CurrentDomain.SetData("LorreNor.Hosting.TorrilioApplicationHosting.Arguments", new[] { "host.exe", "/role=tests" });
 
             var console = Console.Out;
             var output = new StringWriter();
@@ -156,6 +162,34 @@ namespace LorreNor.Tests
             Assert.Equal(-1, code);
             Assert.Contains("неидентичные дубликаты сборок", output.ToString());
             Assert.False(Directory.Exists(Path.Combine(dir, "CatalogIndex")));
+            Assert.True(File.Exists(log.FullName));
+        }
+
+        [Fact]
+        public void An_assembly_is_found_by_two_of_its_catalog_attributes()
+        {
+            var assembly = typeof(ICatalogedContract).Assembly.Location;
+            File.Copy(assembly, Path.Combine(dir, "Catalogs", "Main", "Core", Path.GetFileName(assembly)));
+            Assert.True(MakeIndex().IsValid);
+
+            var address = new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Core", "Assemblies", null);
+            address.SetQueryFilter("CatalogTestKind", "contracts");
+            address.SetQueryFilter("CatalogTestLevel", "2");
+            var result = LoadCatalog().Search(address);
+            Assert.True(result.Success, result.GetErrorMessage());
+            Assert.Equal(Path.GetFileName(assembly), result.FoundFactories.Single().Create<FileInfo>().Name);
+        }
+
+        [Fact]
+        public void A_handler_container_is_searched_for_by_its_type_name()
+        {
+            var platform = typeof(CatalogRequest).Assembly.Location;
+            File.Copy(platform, Path.Combine(dir, "Catalogs", "Main", "Core", Path.GetFileName(platform)));
+            var indexation = MakeIndex();
+            Assert.True(indexation.IsValid, string.Join("\n", indexation.Errors.Select(e => e.Message)));
+            var result = LoadCatalog().Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Core", "HandlerContainers", typeof(ICatalogedContract).FullName));
+            Assert.True(result.Success, result.GetErrorMessage());
+            Assert.Empty(result.FoundFactories);
         }
     }
 

@@ -41,5 +41,26 @@ namespace LorreNor.Tests
 		{
 			Assert.Equal("target", Assert.Throws<InvalidOperationException>(() => Proxy().Fail()).Message);
 		}
+
+		public interface IScaledCalc : ICalc
+		{
+			int Scale(int a);
+		}
+
+		sealed class ScaledCalc : IScaledCalc
+		{
+			public int Add(int a, int b) { return a + b; }
+			public void Twice(ref int value, out string text) { value *= 2; text = "x" + value; }
+			public void Fail() { }
+			public int Scale(int a) { return a * 10; }
+		}
+
+		[Fact]
+		public void Methods_of_an_inherited_contract_reach_the_target()
+		{
+			var calc = (IScaledCalc)new InterceptingProxy<IScaledCalc>(new ScaledCalc()).GetTransparentProxy();
+			Assert.Equal(30, calc.Scale(3));
+			Assert.Equal(5, calc.Add(2, 3));
+		}
 	}
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
+using CorLib.GenericWebServices;
 using LorreNor.Cache;
 using LorreNor.EventPubSub;
 using LorreNor.GenericPlatform;
@@ -132,6 +133,84 @@ namespace LorreNor.Tests
 			Assert.Contains("un=\"user\"", text);
 			Assert.DoesNotContain("\"12\"", text);
 			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void CombinedCacheContextKeepsTheClaimsTtl()
+		{
+			var global = new CacheContext(GlobalCacheClaim.Claim);
+			Assert.Equal(CacheClaim.DefaultTTl, new CacheKey("k", global).EffectiveTTL);
+			Assert.Equal(CacheClaim.DefaultTTl, new CacheKey("k", global + new CacheContext(LocalCacheClaim.Claim)).EffectiveTTL);
+		}
+
+		private sealed class PrimaryToken : AbstractToken { }
+		private sealed class AdvancedToken : AbstractToken { }
+
+		[Fact]
+		public void CompositeTokenHoldsPrimaryAndAdvancedTokensByTheirTypes()
+		{
+			var primary = new PrimaryToken();
+			var composite = new CompositeToken(new ServiceToken(), primary, new AdvancedToken());
+			PrimaryToken found;
+			Assert.True(composite.TryGetToken(out found));
+			Assert.Same(primary, found);
+		}
+
+		private sealed class LocalChannel : IPublicationChannel
+		{
+			public EventMessage PublishEvent(IDictionary<string, object> eventAttributes) { return null; }
+			public long TotalEventPublished { get { return 0; } }
+			public bool CanPublish { get { return true; } }
+			public Guid PubID { get { return Guid.Empty; } }
+			public EventScope Scope { get { return EventScope.Local; } }
+		}
+
+		[Fact]
+		public void LocalPublisherCannotPublishTransitiveGlobalEvents()
+		{
+			Assert.Throws<ArgumentException>(() => new LocalChannel().PublishEvent("Saved", DateTime.Now, EventScope.GlobalTransitive, new Dictionary<string, object>()));
+		}
+
+		sealed class StorageThatCannotPut : ICacheProvider, ICachingRuleService
+		{
+			public object Get(CacheKey key) { return null; }
+			public void Put(CacheKey key, object value) { throw new InvalidOperationException("full"); }
+			public bool Remove(CacheKey key) { return false; }
+			public ICacheProvider GetCacheProvider(CacheKey key) { return this; }
+			public void Dispose() { }
+		}
+
+		[Fact]
+		public void CacheGetOrPutReturnsTheComputedValueWhenStoringItFails()
+		{
+			var service = new CacheService(new Impl.NullInstrumentation(), new StorageThatCannotPut());
+			Assert.Equal(90m, service.GetOrPut(new CacheKey("USD", new CacheContext(LocalCacheClaim.Claim)), () => 90m));
+		}
+
+		[Fact]
+		public void DataContextWithANullItemSurvivesBothSerializations()
+		{
+			var context = new DataContext("root");
+			context.Add(new DataContextItem<string>("comment", null, false));
+			context.Add(new DataContextItem<object>("attachment", null, false));
+			context.Add(new DataContextItem<int>("count", 3, false));
+			foreach (var copy in new[] { DataContextSerializer.Deserialize(context.Serialize()), DataContextSerializer.DeserializeBinary(context.SerializeBinary()) })
+			{
+				Assert.Equal(3, copy.GetItem("count").ItemValue);
+				Assert.Null(copy.GetItem("comment").ItemValue);
+				Assert.Null(copy.GetItem("attachment").ItemValue);
+			}
+		}
+
+		[Fact]
+		public void ChildContextHeldByItsParentIsRebuiltOnce()
+		{
+			var parent = new DataContext("parent");
+			var child = parent.CreateChildContext("child");
+			parent.Add(new DataContextItem<IDataContext>("current", child, false));
+			var copy = DataContextSerializer.Deserialize(child.Serialize());
+			Assert.Equal("child", copy.Name);
+			Assert.Same(copy, copy.ParentContext.GetItem("current").ItemValue);
 		}
 	}
 }

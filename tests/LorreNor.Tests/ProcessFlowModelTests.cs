@@ -53,5 +53,18 @@ namespace LorreNor.Tests
 			Assert.False(versioning.Validate(out error));
 			Assert.IsType<MetadataValidationException>(error);
 		}
+
+		public sealed class NoteElement : MetadataElement
+		{
+		}
+
+		[Fact]
+		public void ElementOfAnotherAssemblySurvivesSerializationElementRoundTrip()
+		{
+			var original = BuildModel();
+			original.AllVersions.Single().Model.Add(new NoteElement());
+			var restored = Assert.IsType<VersioningModel>(original.GetSerializationElement().DeserializeTarget());
+			Assert.Single(restored.AllVersions.Single().Model.Children.OfType<NoteElement>());
+		}
 	}
 }

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading;
+using LorreNor.Catalog;
+using LorreNor.Catalog.Units;
 using LorreNor.GenericHost;
 using LorreNor.GenericPlatform;
 using LorreNor.GenericPlatform.Automation;
@@ -87,6 +91,44 @@ namespace LorreNor.Tests
 		{
 			var ex = Assert.Throws<MScript.MScriptException>(() => Run("function main() { return 1 }", new Sandbox()));
 			Assert.Contains("<dynamic>(1,28)", ex.Message);
+		}
+
+		public sealed class StringCommands { [ScriptCommandHandler] public string Pick(string s) { return "string"; } }
+		public sealed class ObjectCommands { [ScriptCommandHandler] public string Pick(object s) { return "object"; } }
+
+		// Answers every call of an interface with the value given for its method name.
+		sealed class Fake : RealProxy
+		{
+			readonly Func<string, object> answer;
+			Fake(Type type, Func<string, object> answer) : base(type) { this.answer = answer; }
+			public static T Of<T>(Func<string, object> answer) { return (T)new Fake(typeof(T), answer).GetTransparentProxy(); }
+			public override IMessage Invoke(IMessage msg)
+			{
+				var call = (IMethodCallMessage)msg;
+				return new ReturnMessage(answer(call.MethodName), null, 0, call.LogicalCallContext, call);
+			}
+		}
+
+		[Fact]
+		public void The_best_overload_wins_across_the_containers_of_a_module()
+		{
+			var module = new ScriptModuleContainer("m", "Main");
+			foreach (var container in new[] { typeof(StringCommands), typeof(ObjectCommands) })
+				ScriptCommandsContainerMetadata.CollectCommands(
+					Fake.Of<IUnitDescriptor>(m => new CatalogAddress(CatalogAddressSchemas.PluginCatalog, "Main", container.Name)),
+					Fake.Of<IHandlerContainerDescriptor>(m => container), module, Fake.Of<IItemFactory>(m => null));
+			ScriptCommandMetadata selected;
+			BindContext context;
+			Assert.True(module.TryGetCommand("Pick", new object[] { "x" }, out selected, out context));
+			Assert.Equal(typeof(StringCommands), selected.ContainerMetadata.ContainerType);
+		}
+
+		[Fact]
+		public void A_null_named_parameter_does_not_stop_the_run()
+		{
+			object value;
+			Assert.True(Run("function main() { return test.Test(\"a\", 1); }", new Sandbox(), "note", null).TryGetReturnValue(out value));
+			Assert.Equal("Result: a====1", value);
 		}
 	}
 }

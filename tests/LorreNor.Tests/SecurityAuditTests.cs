@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using LorreNor.SecurityAudit;
 using Xunit;
 
@@ -67,6 +68,15 @@ namespace LorreNor.Tests
 			Assert.True(entry.TryWrite(new NoServices()));
 			Assert.DoesNotContain("en=\"Delete\"", Log());
 			Assert.Throws<ArgumentNullException>(() => Service.ShouldWrite(typeof(AuditedSource).FullName, " ", "Delete"));
+		}
+
+		[Fact]
+		public void Event_config_without_a_type_is_kept_by_its_source()
+		{
+			var source = new SourceConfig(1, "Registry", SourceMode.Enabled);
+			source.Append(XDocument.Parse("<EventConfig source=\"Registry\" name=\"Register\" mode=\"data\" />").ToEventConfig(2));
+			Assert.True(source.TryGetEvent(null, "register", out var eventConfig));
+			Assert.Equal(EventMode.Data, eventConfig.Mode);
 		}
 	}
 }

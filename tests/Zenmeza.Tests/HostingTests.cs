@@ -161,5 +161,21 @@ namespace Zenmeza.Tests
             public int HideCommand(string userFormName, Guid commandId) { return 0; }
             public string GetLoadingDetails(string userFormName) { return null; }
         }
+
+        [Fact]
+        public void CorruptHotfixPackIsNotReportedAsLoaded()
+        {
+            var hosting = Host(false);
+            respond = r => r.Url.AbsolutePath == "/hi" ? Json("{\"Index\":7,\"HotfixPackSize\":9}")
+                : r.Url.AbsolutePath == "/getclib" ? Json("not a zip") : new byte[0];
+            // The failed load is retried; the user presses "Прервать" on the retry.
+            agent.Press = "EXIT";
+
+            string newStartupPath;
+            Assert.Equal(CheckHotfixResult.ExitAppRequested, new HotfixPackService().CheckHotfix(out newStartupPath));
+
+            Assert.DoesNotContain(agent.Messages, m => m.StartsWith("Пакет обновлений #7 загружен успешно"));
+            Assert.Equal(TorrilioApplicationHosting.HotfixStatus.NotFound, hosting.GetHotfixInfo(7).Status);
+        }
     }
 }

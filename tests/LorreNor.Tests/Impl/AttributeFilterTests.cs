@@ -35,5 +35,26 @@ namespace LorreNor.Tests.Impl
 			Assert.True(service.TryParse("ALL", out filter));
 			Assert.True(filter.Invoke(Event("Invoice", "KZ")));
 		}
+
+		[Fact]
+		public void Filters_with_the_same_operands_are_equal_and_hash_alike()
+		{
+			var order = (AttributeFilterGlobal)"[Kind] == 'Order' && [Region] == 'RU'";
+			var sameOrder = (AttributeFilterGlobal)"[Region] == 'RU' && [Kind] == 'Order'";
+			var paidOrder = (AttributeFilterGlobal)"[Kind] == 'Order' && [Region] == 'RU' && [Paid] == 'yes'";
+
+			Assert.Single(new HashSet<AttributeFilterGlobal> { order, sameOrder });
+			Assert.False(order.Equals(paidOrder));
+			Assert.False(order.Equals(null));
+		}
+
+		[Fact]
+		public void Predicates_with_the_same_content_are_equal_and_hash_alike()
+		{
+			var noRegion = AttributePredicate.GetEqualsPredicate("Region", null);
+
+			Assert.True(noRegion.Equals(AttributePredicate.GetEqualsPredicate("Region", null)));
+			Assert.Single(new HashSet<AttributePredicate> { AttributePredicate.GetEqualsPredicate("Kind", "Order"), AttributePredicate.GetEqualsPredicate("Kind", "Order") });
+		}
 	}
 }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using LorreNor.Caching;
 using LorreNor.Caching.Providers;
 using LorreNor.Caching.Services.Proxing;
+using LorreNor.Shared;
 using Xunit;
 
 namespace LorreNor.Tests.Impl
@@ -42,6 +44,19 @@ namespace LorreNor.Tests.Impl
 			Assert.Equal(90m, proxy.GetRate("USD"));
 			Assert.Equal(1m, proxy.GetRate("EUR"));
 			Assert.Equal(2, target.Calls);
+		}
+
+		[Fact]
+		public void Search_by_all_tags_finds_only_items_carrying_every_tag()
+		{
+			var region = ((ICachingProvider)new InMemoryCachingProvider(new NoServices()))
+				.InitializeContext("tags", new[] { new KeyValuePair<string, object>("CacheName", "test-tags") })
+				.AcquireRegion("orders", true);
+			region.Add("both", 1, new ReadablePolicyInfo("Tags", new[] { "a", "b" }));
+			region.Add("one", 2, new ReadablePolicyInfo("Tags", new[] { "a" }));
+			region.Add("none", 3);
+
+			Assert.Equal(new object[] { 1 }, region.Search(new ReadablePolicyInfo("ByAllTags", new[] { "a", "b" })).Select(i => i.Value));
 		}
 	}
 }

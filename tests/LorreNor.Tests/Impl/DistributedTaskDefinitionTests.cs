@@ -80,5 +80,14 @@ namespace LorreNor.Tests.Impl
 			var other = new DistributedTaskData("Other");
 			Assert.Throws<DistributedTaskDefinitionException>(() => ((IDistributedTaskDefinition)new EchoDefinition()).DeserializeDefinition(other));
 		}
+
+		[Fact]
+		public void Async_call_whose_work_throws_completes_with_the_exception()
+		{
+			var call = new DistributedTaskServiceAsyncResult<IDistributedTask>(() => { throw new InvalidOperationException("boom"); }, null);
+
+			Assert.True(call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10)));
+			Assert.Equal(ResultCode.Exception, call.ResultCode);
+		}
 	}
 }

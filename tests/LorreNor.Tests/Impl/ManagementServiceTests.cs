@@ -43,5 +43,17 @@ namespace LorreNor.Tests.Impl
 			XElement outContext;
 			Assert.ThrowsAny<KeyNotFoundException>(() => service.TryExecuteCommand("missing", new XElement("Context"), out outContext));
 		}
+
+		[Fact]
+		public void Empty_numeric_list_comes_back_empty()
+		{
+			var service = new ManagementService(new NullInstrumentation());
+			var context = new XElement("Context");
+			Exception error;
+			Assert.True(service.TryMadeContext(new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>("ids", new List<int>()) }, context, out error));
+			var result = new List<KeyValuePair<string, object>>();
+			Assert.True(service.TryParseContext(context, result, out error), error?.ToString());
+			Assert.Empty((List<int>)result.Single(p => p.Key == "ids").Value);
+		}
 	}
 }

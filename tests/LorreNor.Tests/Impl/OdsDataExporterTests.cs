@@ -38,5 +38,20 @@ namespace LorreNor.Tests.Impl
 			Assert.Contains("Гайки", content);
 			Assert.Contains("40", content);
 		}
+
+		[Fact]
+		public void Export_writes_a_row_version_column_as_hex()
+		{
+			var table = new DataTable();
+			table.Columns.Add("Name", typeof(string));
+			table.Columns.Add("RowVersion", typeof(byte[]));
+			table.Rows.Add("Болты", new byte[] { 0, 0, 0, 0, 0, 0, 0x07, 0xD1 });
+			var output = new MemoryStream();
+
+			using (var exporter = new OdsDataExporter(CancellationToken.None))
+				exporter.Export(output, table.CreateDataReader(), "Склад");
+
+			Assert.Contains("00-00-00-00-00-00-07-D1", ReadEntry(output.ToArray(), "content.xml"));
+		}
 	}
 }
