@@ -59,8 +59,8 @@ namespace LorreNor.PygmyDatabase
                 Count = 0;
             else
             {
-                // The flags after the intervals are only read when size is nonzero, matching the
-                // writer only if it also writes them; an empty part keeps every flag false.
+                // The flags after the intervals are read for every part, since the writer always
+                // writes them.
                 int count = 0;
                 for (int i = 0; i < size; i++)
                 {
@@ -74,15 +74,15 @@ namespace LorreNor.PygmyDatabase
                 // Count is the highest interval end plus one, so runs need not be read in order;
                 // for example ends 2, 5 and 9 give Count 10.
                 Count = count + 1;
-                isUniqData = reader.ReadBoolean();
-                isSortedData = reader.ReadBoolean();
-                partCountInData = reader.ReadByte();
-                singlePartId = reader.ReadByte();
-                // The flags are recomputed from the stored part count rather than stored, so a
-                // part holding references to at most one table part can be skipped by part id
-                // during group scans.
-                isOptimisedForGroupScan =  partCountInData <= 1;
             }
+            isUniqData = reader.ReadBoolean();
+            isSortedData = reader.ReadBoolean();
+            partCountInData = reader.ReadByte();
+            singlePartId = reader.ReadByte();
+            // The flags are recomputed from the stored part count rather than stored, so a
+            // part holding references to at most one table part can be skipped by part id
+            // during group scans.
+            isOptimisedForGroupScan =  partCountInData <= 1;
         }
 
         /// <summary>
@@ -125,10 +125,10 @@ namespace LorreNor.PygmyDatabase
                 }
             }
 
-            // Sized by the table part count, so it can hold each distinct part id at most once; a
+            // Sized for every possible part id, so it can hold each distinct part id at most once; a
             // part id repeated in the data is found by the linear search below and not added
             // again.
-            var uniqPartId = new byte[owner.Table.ActualPartsCount];
+            var uniqPartId = new byte[byte.MaxValue + 1];
             byte partCountInData = 0;
 
             writer.Write(dynamicPartDataCount);
@@ -309,6 +309,7 @@ namespace LorreNor.PygmyDatabase
         /// </summary>
         protected override int AddInternal(int value)
         {
+            isOptimisedForGroupScan = false;
             // The first value opens a run covering row 0.
             if (dynamicPartInterval.Count == 0)
             {
@@ -469,6 +470,8 @@ namespace LorreNor.PygmyDatabase
                 if (container == null)
                     return false;
 
+                if (container.Values.Length != container.Count)
+                    Array.Resize(ref container.Values, container.Count);
                 SearchValues = container.Values;
                 return true;
             }

@@ -112,6 +112,9 @@ namespace LorreNor.Shared
             if (context.Parent >= 0)
             {
                 parentContext = Deserialize(context.Parent, contexts, items);
+                // Building the parent may already have built this context through one of its items.
+                if (contexts.ContainsKey(index))
+                    return contexts[index];
             }
 
             // непосредственный контекст
@@ -178,8 +181,13 @@ namespace LorreNor.Shared
             // непосредственное значение
             object value = null;
 
+            // A null value is stored without text and stays null.
+            if (contextItem.Value == null)
+            {
+            }
+
             // элемент-контекст
-            if (valueType.GetInterface(typeof(IDataContext).FullName) != null || valueType == typeof(IDataContext))
+            else if (valueType.GetInterface(typeof(IDataContext).FullName) != null || valueType == typeof(IDataContext))
             {
                 // For context and item values, Value holds an index into Contexts or ContextItems.
                 // A non-numeric string throws FormatException.
