@@ -41,20 +41,16 @@ namespace LorreNor.Catalog
 			// At most two items are read, so that "exactly one" can be checked. Zero matches and
 			// several matches are reported with different CatalogErrorCode values.
 			IEntireCatalogItem[] items = searchResult.FoundItems.Take(2).ToArray();
-			if(items.Length == 0)
+			if(items.Length != 1)
+			{
+				CatalogErrorCode errorCode = items.Length == 0 ? CatalogErrorCode.NoMatchingCatalogItemsFound : CatalogErrorCode.Internal;
 				throw new CatalogException(
-					CatalogErrorCode.NoMatchingCatalogItemsFound,
+					errorCode,
 					String.Format(
 						"Ошибка поиска единственного элемента каталога по адресу [{0}]: {1}",
 						address,
-						CatalogException.GetDefaultErrorCodeMessage(CatalogErrorCode.NoMatchingCatalogItemsFound)));
-			if(items.Length > 1)
-				throw new CatalogException(
-					CatalogErrorCode.Internal,
-					String.Format(
-						"Ошибка поиска единственного элемента каталога по адресу [{0}]: {1}",
-						address,
-						CatalogException.GetDefaultErrorCodeMessage(CatalogErrorCode.Internal)));
+						CatalogException.GetDefaultErrorCodeMessage(errorCode)));
+			}
 			return items[0];
 		}
 
