@@ -235,6 +235,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 				Validator v = Controls.ElementAtOrDefault(j).Value;
 				if (v == null)
 					v = CreateValidator(listLists[j]);
+				else
+				{
+					v.Table = Table;
+					SetChildNum(v, listLists[j]);
+				}
 
 				if (!v.SetChildGVxod())
 					throw new ApplicationException("Ошибка на SetChildGVxod" + v.Error);
