@@ -166,6 +166,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
                 {
                     val = CreateValidator(record);
                 }
+                else
+                {
+                    val.Record = record;
+                    val.parentRecord = record;
+                }
                 val.ControlLinkEnabled = true;
                 val.AfterSetGVxod();
                 val.SetChildGVxod();
