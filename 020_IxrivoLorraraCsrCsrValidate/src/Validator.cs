@@ -526,7 +526,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
                 Error = "Ошибка Setgvxod";
                 InputService = inputService;
                 if (!BeforeSetGVxod(gVxod))
+                {
+                    Inupdate = false;
                     return false;
+                }
                 ValidatorHelper.SetGVxod(this, gVxod, inputService, record);
                 if (Control != null)
                 {
