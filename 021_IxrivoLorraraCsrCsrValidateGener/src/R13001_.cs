@@ -1727,13 +1727,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				case 2:
 				case 3:
 				// For values 2 and 3 the size field is hidden and cleared only when PrzPPDGR is
-				// set. Otherwise its visibility and emptiness rule stay whatever they were before,
-				// because this branch changes nothing else.
+				// set. Otherwise it is shown as optional.
 				if(GVxod.PrzPPDGR)
 				{ 
 				vxEditCapitalSize4.IsVisible = false;
 				vxEditCapitalSize4.CanBeEmpty = true;
 				vxEditCapitalSize4.Clear();
+				}
+				else
+				{
+				vxEditCapitalSize4.IsVisible = true;
+				vxEditCapitalSize4.CanBeEmpty = true;
 				}
 				break;
 				// Value 4 is the only one that requires a capital size. vxEditRecord4_ValidateCSR
