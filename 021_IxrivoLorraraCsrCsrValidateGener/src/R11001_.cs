@@ -1193,6 +1193,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 this.vxListZayav110011.ShowNotary = false;
             }
+            else
+            {
+                this.vxListZayav110011.ShowNotary = true;
+            }
 
             return true;
         }

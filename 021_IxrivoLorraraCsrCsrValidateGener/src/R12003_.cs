@@ -385,6 +385,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 this.vxListZayav120031.ShowNotary = false;
             }
+            else
+            {
+                this.vxListZayav120031.ShowNotary = true;
+            }
             // comput end
 			this.vxEditSvedReshDok1.CanBeEmpty = true;
 			this.vxEditSvedReshDok1.IsVisibleEnabled = false;

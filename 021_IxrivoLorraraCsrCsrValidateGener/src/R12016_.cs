@@ -347,6 +347,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			{
 				vxListZayav120161.ShowNotary = false;
 			}
+			else
+			{
+				vxListZayav120161.ShowNotary = true;
+			}
 			return true;
 		}
 		private void vxEditRazd1_ValueChanged(object sender)

@@ -1785,10 +1785,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (!baseRes) return baseRes;
 
 			// When PrzPPDGR is set, the notary part of Лист Н is hidden before the filing is
-			// bound. If the flag is not set, ShowNotary is left as it was, not set to true.
+			// bound. If the flag is not set, ShowNotary is set back to true.
 			if(gVxod.PrzPPDGR)
 			{
 			vxListZayav130141.ShowNotary = false;
+			}
+			else
+			{
+			vxListZayav130141.ShowNotary = true;
 			}
             return true;
         }

@@ -2012,9 +2012,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!base.BeforeSetGVxod(gVxod)) return false;
 
 			// The notary part of the applicant sheet is turned off only when PrzPPDGR is set.
-			// Nothing here turns it back on for a record without the flag.
+			// For a record without the flag it is turned back on.
 			if (gVxod.PrzPPDGR)
 				vxListZayav130141.ShowNotary = false;
+			else
+				vxListZayav130141.ShowNotary = true;
 			return true;
 		}
 

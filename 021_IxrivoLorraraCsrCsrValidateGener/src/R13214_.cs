@@ -1664,9 +1664,10 @@ default:Mail8.IsVisible = true;
 protected override bool BeforeSetGVxod(CSRObjectGVxod gVxod)
 {
 if(!base.BeforeSetGVxod(gVxod)){return false;}
-// The notary section on the applicant sheet is hidden only when PrzPPDGR is set. Nothing in this
-// method turns it back on when the flag is clear.
+// The notary section on the applicant sheet is hidden only when PrzPPDGR is set, and shown again
+// when the flag is clear.
 if (gVxod.PrzPPDGR) {vxListZayav130141.ShowNotary=false;}
+else {vxListZayav130141.ShowNotary=true;}
 return true;
 }
 

@@ -721,13 +721,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     this.zayavitel140241.vxEditVidIssue.IsVisible = true;
                 }
             }
-            // Notary details are hidden on both applicant variants when PrzPPDGR is set. This
-            // method never sets them back to shown, so they stay hidden for later records on the
-            // same form.
+            // Notary details are hidden on both applicant variants when PrzPPDGR is set, and shown
+            // again for a record without the flag.
             if (gVxod.PrzPPDGR)
             {
                 this.zayavitel140241.ShowNotary = false;
                 this.zayavitel14024IP1.ShowNotary = false;
+            }
+            else
+            {
+                this.zayavitel140241.ShowNotary = true;
+                this.zayavitel14024IP1.ShowNotary = true;
             }
             return true;
         }

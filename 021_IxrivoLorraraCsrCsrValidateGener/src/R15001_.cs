@@ -486,6 +486,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // With PrzPPDGR set, the applicant sheet hides its notary part.
             if (gVxod.PrzPPDGR)
                 vxListZayav1516171.ShowNotary = false;
+            else
+                vxListZayav1516171.ShowNotary = true;
 
             // Both blocks start hidden and disabled on every load. Their caption text ("for values
             // 1 and 3") ties them to the reason code, but nothing in this class turns them back

@@ -1286,6 +1286,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				return false;
 			if(gVxod.PrzPPDGR)
 				vxListZayav180021.ShowNotary = false;
+			else
+				vxListZayav180021.ShowNotary = true;
 			return true;
 		}
 		

@@ -1469,6 +1469,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 vxListZayav18002_221.ShowNotary = false;
                 vxEditNameULRus2.vxEditOPFField1.Is18002 = true;
             }
+            else
+            {
+                vxListZayav18002_221.ShowNotary = true;
+            }
 
             return true;
 

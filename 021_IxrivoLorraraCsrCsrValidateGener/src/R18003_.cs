@@ -1324,6 +1324,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 vxListZayav1516171.ShowNotary = false;
             }
+            else
+            {
+                vxListZayav1516171.ShowNotary = true;
+            }
             return true;
         }
 

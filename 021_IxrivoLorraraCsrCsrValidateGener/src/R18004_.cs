@@ -1506,6 +1506,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 vxListZayav1516171.ShowNotary = false;
             }
+            else
+            {
+                vxListZayav1516171.ShowNotary = true;
+            }
             return true;
         }
 

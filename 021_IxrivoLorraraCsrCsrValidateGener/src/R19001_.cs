@@ -363,10 +363,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 			if (!base.BeforeSetGVxod(gVxod)) {
 				return false;
 			}
-			// When PrzPPDGR is set, the notary part of the applicant sheet is hidden. This method
-			// never sets ShowNotary back to true.
+			// When PrzPPDGR is set, the notary part of the applicant sheet is hidden. Without the
+			// flag ShowNotary is set back to true.
 			if (gVxod.PrzPPDGR) {
 				zayavitel190011.ShowNotary = false;
+			} else {
+				zayavitel190011.ShowNotary = true;
 			}
 			return true;
 		}

@@ -352,10 +352,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 			if (!base.BeforeSetGVxod(gVxod)) {
 				return false;
 			}
-			// A set PrzPPDGR hides the applicant's notary part. This method never sets ShowNotary
+			// A set PrzPPDGR hides the applicant's notary part. Without the flag ShowNotary is set
 			// back to true.
 			if (gVxod.PrzPPDGR) {
 				zayavitel190011.ShowNotary = false;
+			} else {
+				zayavitel190011.ShowNotary = true;
 			}
 			return true;
 		}

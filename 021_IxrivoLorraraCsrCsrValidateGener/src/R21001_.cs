@@ -648,6 +648,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 vxEditListZayavitel2.ShowNotary = false;
                 vxEditListZayavitel2.ShowKudaPredst = false;
             }
+            else
+            {
+                vxEditListZayavitel2.ShowNotary = true;
+            }
             // Both document checks are attached only when the base step succeeds. If it returns
             // false, this form runs no citizenship or date checks on the documents.
             vxEditFLDoc1.ValidateCSR = vxEditFLDoc1_ValidateCSR;

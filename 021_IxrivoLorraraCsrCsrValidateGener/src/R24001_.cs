@@ -709,6 +709,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (GVxod.PrzPPDGR) {
 				vxEditListZayavitel1.ShowNotary = false;
 				vxEditListZayavitel1.ShowKudaPredst = false;
+			} else {
+				vxEditListZayavitel1.ShowNotary = true;
 			}
 
 			// Captions are set on the OKVED sub-validators, and also on their controls when a UI

@@ -457,6 +457,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 	            vxEditListZayavitel1.ShowNotary = false;
 	            vxEditListZayavitel1.ShowKudaPredst = false;
 	        }
+	        else
+	        {
+	            vxEditListZayavitel1.ShowNotary = true;
+	        }
 	        // Captions are set both on the validator and, if one is bound, on its control, because
 	        // the control keeps its own copy; the null check covers validators built without a
 	        // control.

@@ -215,13 +215,18 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 	    protected override bool BeforeSetGVxod(CSRObjectGVxod gVxod)
 	    {
 	        // PrzPPDGR records hide the notary and "where submitted" parts, show the issue-type
-	        // part and keep ShowRec1 hidden; other records keep the constructor settings.
+	        // part and keep ShowRec1 hidden; other records show the notary part again and keep the
+	        // other constructor settings.
 	        if (gVxod.PrzPPDGR)
 	        {
 	            vxEditZayavitel1.ShowNotary = false;
 	            vxEditZayavitel1.ShowKudaPredst = false;
 	            vxEditZayavitel1.ShowVidIssue = true;
 	            vxEditZayavitel1.ShowRec1 = false;
+	        }
+	        else
+	        {
+	            vxEditZayavitel1.ShowNotary = true;
 	        }
 	        return true;
 	    }

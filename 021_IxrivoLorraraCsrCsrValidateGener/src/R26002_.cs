@@ -268,14 +268,18 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		protected override bool BeforeSetGVxod(CSRObjectGVxod gVxod)
 		{
   			// Only when PrzPPDGR is set are the notary and "where submitted" options hidden and
-  			// the issue-type option shown; otherwise the applicant block keeps the flags it
-  			// already has.
+  			// the issue-type option shown; otherwise the notary option is shown again and the
+  			// other flags stay as they are.
   			if (gVxod.PrzPPDGR)
   			{
   			    this.vxEditZayavitel1.ShowNotary = false;
   			    this.vxEditZayavitel1.ShowKudaPredst = false;
   			    this.vxEditZayavitel1.ShowVidIssue = true;
   			    this.vxEditZayavitel1.ShowRec1 = false;
+			}
+			else
+			{
+			    this.vxEditZayavitel1.ShowNotary = true;
 			}
 			// Set regardless of PrzPPDGR, so the farm-enterprise fields stay visible in both
 			// cases.

@@ -269,11 +269,15 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred{
             // A null record is still accepted, but no default rows are added to it.
             if(gVxod != null)
             {
-                // When this flag is set, the notary part of the applicant sheet is hidden. Nothing
-                // here turns it back on for a later record where the flag is false.
+                // When this flag is set, the notary part of the applicant sheet is hidden. For a
+                // later record where the flag is false it is turned back on.
                 if(gVxod.PrzPPDGR == true)
                 {
                     vxListZayav340011.ShowNotary = false;
+                }
+                else
+                {
+                    vxListZayav340011.ShowNotary = true;
                 }
                 // The form needs at least one entity row, because the next step indexes UL[0]
                 // directly and would fail on an empty list.

@@ -482,11 +482,15 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         protected override bool BeforeSetGVxod(CSRObjectGVxod gVxod)
         {
             if (!base.BeforeSetGVxod(gVxod)) return false;
-            // When PrzPPDGR is set, the notary part of Sheet D is hidden. The flag is only ever
-            // cleared here, never set back to true.
+            // When PrzPPDGR is set, the notary part of Sheet D is hidden; without it the part is
+            // shown again.
             if (gVxod.PrzPPDGR)
             {
                 zayavitel380011.ShowNotary = false;
+            }
+            else
+            {
+                zayavitel380011.ShowNotary = true;
             }
             // Sheet C's text caption is overwritten at bind time, and the same value is copied to
             // the bound UI control. Both copies are kept in step so the validator caption and the
