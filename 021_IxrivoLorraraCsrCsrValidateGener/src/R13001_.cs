@@ -1808,6 +1808,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// The capital size may only be filled when Idvidizm is 4. For example, Idvidizm 2 with
 			// a sum of 10000 gives ErrorField. This mirrors vxEditCase4_ValueChanged, where 4 is
 			// the only choice that makes the field required.
+			if(vxEditCase4.Field == null)  return res;
 			if(vxEditCase4.Field.AsInt != 4 && !vxEditCapitalSize4.IsEmpty())
 			{
 			 mes += "Размер уставного/складочного капитала, уставного/паевого фонда указывается только при выборе «3» в причинах ; ";

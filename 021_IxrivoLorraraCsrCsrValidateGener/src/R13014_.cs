@@ -2044,6 +2044,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// A capital size is allowed only for capital kinds 4 and 5. For any other kind, a
 			// filled size is an error. An empty size with kind 4 or 5 is left to the field's own
 			// CanBeEmpty rule set in vxEditCase4_ValueChanged.
+			if (vxEditCase4.Field == null) return Result;
 			if (vxEditCase4.Field.AsInt != 4 && vxEditCase4.Field.AsInt != 5)
 				if (!vxEditCapitalSize4.IsEmpty())
 				{

@@ -1693,6 +1693,7 @@ ValidateRes res = ValidateRes.Ok;
 // subtracting 2. Any other choice with a non-empty capital size is reported as an error. This runs
 // even when the handler hid the size field, so a hidden field that still holds a value will fail
 // here.
+if (vxEditCase4.Field==null){return res;}
 if((vxEditCase4.Field.AsInt!=4)&&(vxEditCase4.Field.AsInt!=5)&&(!vxEditCapitalSize4.IsEmpty()))
 {
 mes +="Размер уставного/складочного капитала, уставного/паевого фонда указывается только при выборе «3» или «4» в причинах ; ";
