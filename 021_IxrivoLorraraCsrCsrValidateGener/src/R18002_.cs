@@ -1309,7 +1309,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		}
 
 		/// <summary>
-		/// Makes capital (point 7) required for every legal form for which IsNeCom is false, and
+		/// Makes capital (point 7) required under reason 111041 for every legal form for which
+		/// IsNeCom is false, and
 		/// the registry holder (point 8) required only for AO forms. With no legal form selected,
 		/// the current settings are left unchanged.
 		/// </summary>
@@ -1320,7 +1321,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		        long opf1 = vxEditNameULRus2.vxEditOPFField1.Field.AsInt;
 		        // This runs after the reason handler at setup, so its requirement for point 7
 		        // overrides the one the reason handler set.
-		        if (!BasicChecks.IsNeCom(opf1))
+		        if (!BasicChecks.IsNeCom(opf1) && vxEditCase1.Field.AsInt == 111041)
 		        {
 		            vxEditRecord7.CanBeEmpty = false;
 		        }
