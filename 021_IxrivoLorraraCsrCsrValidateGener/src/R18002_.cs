@@ -1413,9 +1413,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		                vxListUchrUL110011M.Enabled = false;
 		                vxListUchrFL110011M.Enabled = false;
 		                vxListDolgn110011M.Enabled = false;
-		                // The activity-code sheet is cleared through its Control rather than
+		                // The activity-code sheet is cleared through its Control, when one is bound, rather than
 		                // through the validator, unlike the other sheets cleared below.
-		                vxEditListOKVED1.Control.Clear();
+		                vxEditListOKVED1.Control?.Clear();
 		                vxEditListOKVED1.Enabled = false;
 		                vxListFil180021M.Enabled = false;
 		                vxListObjection1.Enabled = false;

@@ -1626,7 +1626,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         vxListDolgn110011M.Enabled = false;
                         // The OKVED control is cleared before the list is disabled. The other
                         // sheets are cleared through their validators after being disabled.
-                        vxEditListOKVED1.Control.Clear();
+                        vxEditListOKVED1.Control?.Clear();
                         vxEditListOKVED1.Enabled = false;
                         vxListFil18002_221M.Enabled = false;
                         vxListObjection1.Enabled = false;
@@ -1854,6 +1854,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             else 
             {
                 CSRObjectUL ul = GetUL();
+                if (null == ul)
+                    return res;
                 if (!vxEditRecord9.IsEmpty())
                 {
                     // A sheet В row counts as a person when its first Russian entity, foreign
