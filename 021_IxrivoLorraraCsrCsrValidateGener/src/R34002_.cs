@@ -674,9 +674,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // The point-2 section passes if any one of three conditions holds: an Invalidity entry
             // with IdVidObj 101111 on the first UL record, the United flag equal to 1, or the
             // InbringingOrder flag equal to 1. Only when none of them holds is the error raised,
-            // so ticking a single box is enough. Only UL[0] is examined, and indexing it assumes
-            // the UL collection has at least one entry by the time this check runs.
-            if (!GVxod.UL[0].Invalidity.Any(i =>  i.IdVidObj.Value  == 101111) && GVxod.United.Value != 1 && GVxod.InbringingOrder.Value != 1)
+            // so ticking a single box is enough. Only UL[0] is examined, and an empty UL
+            // collection counts as having no such Invalidity entry.
+            if (!(GVxod.UL.Any() && GVxod.UL[0].Invalidity.Any(i =>  i.IdVidObj.Value  == 101111)) && GVxod.United.Value != 1 && GVxod.InbringingOrder.Value != 1)
             {
                 mes = "В пункте 2 нужно проставить хотя бы 1 галочку";
                 // Error_CanShowLater is returned rather than a hard stop, and stopValidate stays
