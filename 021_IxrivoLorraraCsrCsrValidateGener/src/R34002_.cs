@@ -652,14 +652,16 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxListObjection1.vxEditText1.CSRCaption = "Указываются обстоятельства (в том числе обстоятельства, указывающие на заинтересованность лица), на которых основано заявление заинтересованного лица о недостоверности сведений  \r\nв Едином государственном реестре юридических лиц, и подтверждающие эти обстоятельства доказательства" ;
 
-            // Both the validator and its underlying Control receive the same caption and point.
+            // Both the validator and its underlying Control, if one is bound, receive the same caption and point.
             // Setting only one of them would leave the displayed text and the validation message
             // out of step.
-            vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
             // A single space is used rather than an empty string, and it is set on both objects in
             // the same way.
             vxListObjection1.vxEditText1.CSRCaptionPoint = " ";
-            vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
             return true;
         }
 

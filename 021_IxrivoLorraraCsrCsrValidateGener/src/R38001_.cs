@@ -496,10 +496,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // the bound UI control. Both copies are kept in step so the validator caption and the
             // displayed caption match.
             vxListObjection1.vxEditText1.CSRCaption = "Указываются обстоятельства, на которых основано возражение заинтересованного лица относительно предстоящей государственной регистрации изменений устава юридического лица или \r\nпредстоящего внесения сведений в Единый государственный реестр юридических лиц, и подтверждающие эти обстоятельства доказательства";
-            vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
             // A single space as the point label, on both the validator and the control.
             vxListObjection1.vxEditText1.CSRCaptionPoint = " ";
-            vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
             return true;
         }
 
