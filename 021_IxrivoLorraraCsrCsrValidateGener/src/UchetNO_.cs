@@ -246,9 +246,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditINN1.CSRControlName = @"3.1 ИНН";
             vxEditINN1.CSRCaptionPoint = (@"3.1"); 
             vxEditINN1.CSRCaption = @"ИНН"; 
-            // Unlike its siblings, the ИНН has its own record type CSRObjectIP and record name
-            // "UchetNO".
-            vxEditINN1.CSRRecordType = "CSRObjectIP";
+            // Like its siblings, the ИНН binds to the record of block 3.
+            vxEditINN1.CSRRecordType = (""); 
             vxEditINN1.CSRRecordFilterByParent = false;
             vxEditINN1.CSRRecordFilterByParent2 = false;
             vxEditINN1.CSRRecordFilterField = (""); 
@@ -256,7 +255,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditINN1.CSRRecordFilterValue = 0;
             vxEditINN1.CSRRecordFilterValue1 = 0;
             vxEditINN1.CSRRecordFilterValue2 = (""); 
-            vxEditINN1.CSRRecordName = (@"UchetNO"); 
+            vxEditINN1.CSRRecordName = (""); 
             vxEditINN1.CSRScipGVxod = false;
             vxEditINN1.IsVisible = true;
             vxEditINN1.CSRSkipValidate = false;
