@@ -97,6 +97,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
                     if ((this.Record.FieldByName("SerDok", false).AsString!="")&&(this.Record.FieldByName("NumDok", false) != null)){
                         this.Record.FieldByName("NumDok", false).AsString = this.Record.FieldByName("SerDok", false).AsString+" "+this.Record.FieldByName("NumDok", false).AsString;
                         this.Record.FieldByName("SerDok", false).AsString = "";
+                        A = this.Record.FieldByName(this.vxEditNumPasp.CSRRecordFieldName, true).AsString;
                     }
                 }
                 
@@ -114,7 +115,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
             bool res = base.SetChildGVxod();
             if (this.Record!=null){
                 this.ChangeMask();            
-                // The value saved at the start is restored after the mask change and then pushed
+                // The value saved before base loading is restored after the mask change and then pushed
                 // to the control.
                 this.Record.FieldByName(this.vxEditNumPasp.CSRRecordFieldName, true).AsString = A;
                 this.vxEditNumPasp.UpdateControl();
