@@ -195,9 +195,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
  				return _ShowFIO;
 
 			}
-			// This setter sends its value to the control under the key "ShowINN", not "ShowFIO".
+			// This setter sends its value to the control under the key "ShowFIO".
 			set{
-				SetControlProperty("ShowINN", value);
+				SetControlProperty("ShowFIO", value);
 				_ShowFIO = value;
 				
 							// Visibility and enabled state are switched together through one
