@@ -1126,9 +1126,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 this.guidVxEditString.IsVisible = UserInformation.TaxOrgan.TaxOrganNastrs.AvailabilityNalogCodTogetherUdEa
                                                     == enumYesNo.Yes 
                                                     && UserInformation.TaxOrgan.TaxOrganNastrs.PrinterZebra == enumYesNo.No
-                                                    && (this.GVxod.IdVidPost.Value > 110000 //заявка 13308
-                                                        || this.GVxod.IdVidPost.Value == 100034 //заявка 15849
-                                                        || this.GVxod.IdVidPost.Value == 100036);
+                                                    && gVxod != null
+                                                    && (gVxod.IdVidPost.Value > 110000 //заявка 13308
+                                                        || gVxod.IdVidPost.Value == 100034 //заявка 15849
+                                                        || gVxod.IdVidPost.Value == 100036);
             }
 
             return true;
