@@ -237,7 +237,7 @@ public class VxEditListOKVED_AB_: VxEditListMultiList_
 					okved.OKVED2.Value = okved.OKVED2.Value.Remove(okved.OKVED2.Value.Length - 1);
 				// Codes shorter than five characters are rejected, and all of them are listed in
 				// one message.
-				if (okved.IdStatus.Value == OkvedFilter && okved.OKVED2.Value.Length < 5)
+				if (okved.IdStatus.Value == OkvedFilter && (okved.OKVED2.Value ?? string.Empty).Length < 5)
 				{
 					err = true;
 					if (notif5 == string.Empty) notif5 = "Добавляемый код имеет недостаточное количество знаков: ";
@@ -249,10 +249,11 @@ public class VxEditListOKVED_AB_: VxEditListMultiList_
 						{
 							DateTime? a = o.DtEnd.Value;
 							DateTime? b = DtVx;
-							// A classifier entry without an end date, or a missing entry date,
-							// never matches, so such a code is reported as absent from the
-							// classifier.
-							if (a == null || b == null)
+							// A classifier entry without an end date is still current and
+							// matches; a missing entry date never matches.
+							if (a == null)
+								return true;
+							if (b == null)
 								return false;
 							// A code is valid only while its end date is on or after the entry
 							// date.

@@ -253,14 +253,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					ErrorVidIskl = ErrorVidIskl + " \"" + okved.OKVED2.Value + "\"";
 				}
 				
-				// Added codes must exist in the reference list with DtEnd on or after DtVx, so a
-				// code that has expired by the form date counts as missing. Removed codes are
-				// looked up without that date test.
+				// Added codes must exist in the reference list with no DtEnd or one on or after
+				// DtVx, so a code that has expired by the form date counts as missing. Removed
+				// codes are looked up without that date test.
 				if (okved.IdStatus.Value == intAddOkved && _CSRIsList_V)
 				{
 					// Добавляемый код отсутствует в справочнике
 					if (CSRDict.SpOKVED2.Where(o => o.OKVED.Value == okved.OKVED2.Value &&
-					                               o.DtEnd.Value >= DtVx).Count() == 0)
+					                               (o.DtEnd.Value == null || o.DtEnd.Value >= DtVx)).Count() == 0)
 					{
 						ValidateOk = true;
 
