@@ -252,6 +252,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         // The exception is recorded in Error rather than rethrown.
                         this.Error = this.CSRControlName + "Record: Ошибка добавления записи в таблицу " + e.ToString();
+                        return false;
                     }
                 }
                 else

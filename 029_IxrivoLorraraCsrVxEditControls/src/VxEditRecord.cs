@@ -262,6 +262,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     catch (Exception er)
                     {
                         Error = CSRControlName + "Record: Ошибка добавления записи в таблицу " + er.ToString();
+                        return false;
                     }
                 }
                 else
