@@ -21,7 +21,7 @@ public class VxEditSvedUL_ :VxEditRecord_{
 		  Controls.Add("vxEditAdrRus1",vxEditAdrRus1);
 	// The INN mask allows 10 characters, the length used for a company's INN.
 	vxEditInnKpp1	=	new VxEditInnKpp_((control == null ? null : control.FindControl("vxEditInnKpp1", true)), this)  
-		{CSRControlName = "1.3 ИНН", CSRCaptionPoint = "1.3", CSRCaption = "ИНН", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditInnKpp1", Mask = "nnnnnnnnnn", CSRRecordFieldName = "INN", CSRCaptionInvisible = false, }; 
+		{CSRControlName = "1.3 ИНН", CSRCaptionPoint = "1.3", CSRCaption = "ИНН", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "Uchr.RUL", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditInnKpp1", Mask = "nnnnnnnnnn", CSRRecordFieldName = "INN", CSRCaptionInvisible = false, }; 
 		  Controls.Add("vxEditInnKpp1",vxEditInnKpp1);
 	// The OGRN mask allows 13 characters. The CSRControlName value keeps trailing spaces and the
 	// caption keeps line breaks as given.

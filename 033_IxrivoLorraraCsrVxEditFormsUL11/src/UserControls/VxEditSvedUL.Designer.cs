@@ -82,7 +82,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             this.vxEditInnKpp1.CSRRecordFilterValue = 0;
             this.vxEditInnKpp1.CSRRecordFilterValue1 = 0;
             this.vxEditInnKpp1.CSRRecordFilterValue2 = "";
-            this.vxEditInnKpp1.CSRRecordName = "";
+            this.vxEditInnKpp1.CSRRecordName = "Uchr.RUL";
             this.vxEditInnKpp1.CSRRecordType = null;
             this.vxEditInnKpp1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditInnKpp1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));

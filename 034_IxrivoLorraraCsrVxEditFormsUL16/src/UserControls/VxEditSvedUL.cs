@@ -95,7 +95,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditInnKpp1.CSRRecordFilterField2 = "";
             this.vxEditInnKpp1.CSRRecordFilterValue1 = ((long)(0));
             this.vxEditInnKpp1.CSRRecordFilterValue2 = "";
-            this.vxEditInnKpp1.CSRRecordName = "";
+            this.vxEditInnKpp1.CSRRecordName = "Uchr.RUL";
             this.vxEditInnKpp1.CSRRecordType = null;
             this.vxEditInnKpp1.CSRScipGVxod = false;
             this.vxEditInnKpp1.CSRSkipValidate = false;
