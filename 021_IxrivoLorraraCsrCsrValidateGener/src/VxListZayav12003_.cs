@@ -242,9 +242,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			var ogrn = vxEditSvedULEGRUL3.vxEditStringDouble1.Field.AsString;
 			var inn = vxEditSvedULEGRUL3.vxEditStringDouble1.Field2.AsString;
 			var ogrnequ = false;
-			// UL[0] is indexed without checking that UL has items, and the comparison runs only
+			// UL[0] is indexed only when UL has items, and the comparison runs only
 			// when there are participants and the numbers have 13 and 10 characters.
-			if (GVxod != null && GVxod.UL[0] != null && GVxod.UL[0].Preem.Any() && ogrn.Length == 13 && inn.Length == 10)
+			if (GVxod != null && GVxod.UL.Any() && GVxod.UL[0] != null && GVxod.UL[0].Preem.Any() && ogrn.Length == 13 && inn.Length == 10)
 			{
 				// ищем по совпадению заявителя если ОГРН и ИНН
 				foreach (CsrObjects.RecordPreem recPreem in GVxod.UL[0].Preem)
