@@ -166,6 +166,11 @@ namespace Ixrivo.Lorrara.Csr.Rapf
                             }
                             // The edit form type is chosen by the registration kind of the entry
                             // being corrected.
+                            if (_korrForm != null)
+                            {
+                                tabKorr.Controls.Remove(_korrForm);
+                                _korrForm.Dispose();
+                            }
                             RafpFormDispetcher.CreateVxEditForm(vr, out _korrForm);
 
                             _korrForm.Dock = DockStyle.Fill;
