@@ -60,8 +60,8 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
 
         private void MenuItem1_Click(object sender, EventArgs e)
         {
-            // Copies the whole item text, number and kind together, into the field.
-            this.textBox.Text = ((ToolStripItem)sender).Text;
+            // Copies only the number, the part of the item text before the first space, into the field.
+            this.textBox.Text = ((ToolStripItem)sender).Text.Split(' ')[0];
         }
 
         private void bSelect_Click(object sender, EventArgs e)
@@ -79,6 +79,10 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
                 {
                     this.FP = this.InputService.GetFP(n);
                 }
+            }
+            else if (this.FP != null && this.GVxod.FP.Any() && this.FP.NZA.Value != this.GVxod.FP[0].NZA.Value)
+            {
+                this.FP = null;
             }
 
             if (this.FP == null) return;
