@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
 
             // Captions and tabs are set before the base call, so the base class works with the
             // form already adjusted to this kind.
-            return base.SetGVxod(value, inputService, null);
+            return base.SetGVxod(value, inputService, record);
         }
 
         protected override void Dispose(bool disposing)
