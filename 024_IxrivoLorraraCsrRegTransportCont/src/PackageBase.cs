@@ -676,7 +676,7 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         {
             // The folder comes first: Prepare writes the signature files into it. An empty folder
             // path is passed on as given.
-            if (!Directory.Exists(folderPath))
+            if (!string.IsNullOrEmpty(folderPath) && !Directory.Exists(folderPath))
             {
                 Directory.CreateDirectory(folderPath);
             }
@@ -723,7 +723,7 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
 
         public string SaveUved(string sounRO, string ogrn, Guid guid, string folderPath = "")
         {
-            if (!Directory.Exists(folderPath))
+            if (!string.IsNullOrEmpty(folderPath) && !Directory.Exists(folderPath))
             {
                 Directory.CreateDirectory(folderPath);
             }

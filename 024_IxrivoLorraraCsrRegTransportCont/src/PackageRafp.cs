@@ -106,9 +106,9 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
             // the description file is built, and the schema check runs on the written file before
             // anything is archived.
             // The folder comes first: PrepareDocuments writes the signature files into it.
-            // With the default empty folderPath, Directory.Exists returns false and
-            // CreateDirectory throws ArgumentException.
-            if (!Directory.Exists(folderPath))
+            // With the default empty folderPath, no directory is created and the package is
+            // written relative to the current directory.
+            if (!string.IsNullOrEmpty(folderPath) && !Directory.Exists(folderPath))
             {
                 Directory.CreateDirectory(folderPath);
             }
