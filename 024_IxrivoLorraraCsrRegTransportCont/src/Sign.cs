@@ -254,9 +254,8 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
                     }
                 }
 
-                // This path requires a CN entry; without one the indexer throws
-                // KeyNotFoundException.
-                DisplayName = SubjectFields["CN"];
+                // DisplayName stays null when there is no CN entry.
+                if (SubjectFields.ContainsKey("CN")) DisplayName = SubjectFields["CN"];
 
                 #region Заменяем в словаре SubjectFields ключи "альтернативными" идентификаторами
                 ReplaceKey("ОГРН", new[] { "OID.1.2.643.100.1", "OGRN" });
