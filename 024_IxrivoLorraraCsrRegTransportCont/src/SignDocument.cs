@@ -48,7 +48,7 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
 
         /// <summary>
         /// Builds "role first-name patronymic" from the SN text, read as comma-separated key=value
-        /// pairs. Example: "T=Ivan, O=Petrovich" with role заявитель gives "заявитель Ivan
+        /// pairs. Example: "G=Ivan Petrovich" with role заявитель gives "заявитель Ivan
         /// Petrovich". Throws if SN or Role is null.
         /// </summary>
         public string GetRoleSignature()
@@ -64,13 +64,13 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
                 // used as the value.
                 if (s.Count() <= 1) continue;
                 var typeS = s[0].Trim().ToUpper();
-                if (typeS == "T")
+                if (typeS == "G")
                 {
-                    name = s[1].Trim();
-                }
-                else if (typeS == "O")
-                {
-                    patronym = s[1].Trim();
+                    var gs = s[1].Trim().Split(" ".ToCharArray());
+                    if (gs.Count() > 0)
+                        name = gs[0];
+                    if (gs.Count() > 1)
+                        patronym = gs[1];
                 }
             }
 
