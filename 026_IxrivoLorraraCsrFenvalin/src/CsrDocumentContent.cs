@@ -165,7 +165,7 @@ namespace Ixrivo.Lorrara.Csr.Fenvalin
         public int VidReestr
         {
             get { return _vidReestr.PropertyValue.TypedValue; }
-            set { _vidReestr.PropertyValue.TypedValue = value; }
+            set { _vidReestr.PropertyValue.TypedValue = value; _applicantType = null; }
         }
         /// <summary>
         /// Read-only mapping from VidReestr: 1 gives "UL", 2 gives "IP", 4 gives "FP". Any other
@@ -175,8 +175,8 @@ namespace Ixrivo.Lorrara.Csr.Fenvalin
         {
             get
             {
-                // The result is cached on the first successful read. Changing VidReestr afterwards
-                // does not change the returned value.
+                // The result is cached on the first successful read. Setting VidReestr clears the
+                // cache, so the next read maps the new value.
                 if (string.IsNullOrWhiteSpace(_applicantType))
                 {
                     switch (VidReestr)
