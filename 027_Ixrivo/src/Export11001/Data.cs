@@ -132,6 +132,10 @@ namespace Export11001
                                         Заявитель[i].СведЗаяв.СвФЛЗаяв.Fill(ref csrObj.UL[0].GOtpr[i].FLObj[0].FL, ref errMes, null);
                                     }
                                 }
+                                else
+                                {
+                                    Заявитель[i].СведЗаяв.СвФЛЗаяв.Fill(ref csrObj.UL[0].GOtpr[i].FLObj[0].FL, ref errMes, null);
+                                }
                                 if (csrObj.UL[0].GOtpr[i].FLObj[0].ContactObj.Count() > 0)
                                 {
                                     if (!csrObj.UL[0].GOtpr[i].FLObj[0].ContactObj[0].Contact.IsEmptyOrDefault())

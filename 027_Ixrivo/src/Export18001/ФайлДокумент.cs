@@ -26,8 +26,8 @@ namespace Export18001
                     default: errMes += "Не выбран вид заявителя" + Environment.NewLine; break;
                 }
                 z.СведЗаяв = new Common_RO_R.СведЗаявТип { СвФЛЗаяв = new Common_RO_R.СведЗаявТипСвФЛЗаяв() };
-                if (otpr[i].FLObj.Count() > 0 && otpr[i].FLObj[0].AdrObj.Count() > 0)
-                    z.СведЗаяв.СвФЛЗаяв.Fill(ref otpr[i].FLObj[0].FL, ref errMes, otpr[i].FLObj[0].AdrObj[0]);
+                if (otpr[i].FLObj.Count() > 0)
+                    z.СведЗаяв.СвФЛЗаяв.Fill(ref otpr[i].FLObj[0].FL, ref errMes, otpr[i].FLObj[0].AdrObj.Count() > 0 ? otpr[i].FLObj[0].AdrObj[0] : null);
                 if (i == 0 && csrObj.IdVidIssue.Value > 0)
                 {
                     z.СпВыдДок = Common_RO_R.FillSmth.FillIss(csrObj.IdVidIssue.Value, ref errMes);
