@@ -214,7 +214,7 @@ namespace Export11001
                         var listA1 = new List<RecordUchrDolya>();
                         listA1.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listB[i].Num.Value
                             && r.IdVidObj.Value == 3));
-                        if (listA1.Count() > 0)
+                        if (listA1.Count() > 0 && УчрФЛ[i] != null)
                         {
                             if (!listA1[0].IsEmptyOrDefault())
                             {
@@ -410,7 +410,7 @@ namespace Export11001
 
             if (csrObj.UL[0].Preem.Count() > 0)
             {
-                СвКФХ = new ФайлДокументСвЮЛСвКФХ[1];
+                СвКФХ = new ФайлДокументСвЮЛСвКФХ[csrObj.UL[0].Preem.Count()];
                 for (int i = 0; i < csrObj.UL[0].Preem.Count(); i++)
                 {
                     СвКФХ[i] = new ФайлДокументСвЮЛСвКФХ();
