@@ -271,7 +271,7 @@ namespace Export11001old {
                                 string f = csrObj.UL[0].GOtpr[i].FLObj[0].FL.FamFL.Value.Trim();
                                 string im = csrObj.UL[0].GOtpr[i].FLObj[0].FL.NameFL.Value.Trim();
                                 string o = csrObj.UL[0].GOtpr[i].FLObj[0].FL.OtchFL.Value.Trim();
-                                if (csrObj.UL[0].GOtpr.Where(r => r.IdVidOtpr.Value == 3 && r.FLObj != null && r.FLObj[0].FL.FamFL.Value.Trim() == f && r.FLObj[0].FL.NameFL.Value.Trim() == im && r.FLObj[0].FL.OtchFL.Value.Trim() == o).Count() > 1)
+                                if (csrObj.UL[0].GOtpr.Where(r => r.IdVidOtpr.Value == 3 && r.FLObj != null && r.FLObj.Count() > 0 && r.FLObj[0].FL.FamFL.Value.Trim() == f && r.FLObj[0].FL.NameFL.Value.Trim() == im && r.FLObj[0].FL.OtchFL.Value.Trim() == o).Count() > 1)
                                 {
                                     if (!(csrObj.UL[0].GOtpr[i].FLObj[0].FL.Birthday.IsEmpty() & csrObj.UL[0].GOtpr[i].FLObj[0].FL.Birthplace.IsEmpty()))
                                     {
