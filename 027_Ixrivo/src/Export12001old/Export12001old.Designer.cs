@@ -436,7 +436,7 @@ namespace Export12001old {
                         }
                         var listDolya = new List<RecordUchrDolya>();
                         listDolya.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == tmp.listB[i].Num.Value && r.IdVidObj.Value == 3));
-                        if (listDolya.Count() > 0 && !listDolya[0].IsEmptyOrDefault())
+                        if (УчрФЛ[i] != null && listDolya.Count() > 0 && !listDolya[0].IsEmptyOrDefault())
                         {
                             УчрФЛ[i].ДоляУстКап = new ДоляУстКапТип();
                             УчрФЛ[i].ДоляУстКап.Fill(listDolya[0], ref errMes);
