@@ -79,6 +79,10 @@ namespace Export12001
                                 errMes += "Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + Environment.NewLine;
                             }
                         }
+                        else
+                        {
+                            errMes += "Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + Environment.NewLine;
+                        }
                         if (csrObj.UL[0].GOtpr[i].FLObj[0].ContactObj.Count() > 0 && !csrObj.UL[0].GOtpr[i].FLObj[0].ContactObj[0].Contact.IsEmptyOrDefault())
                         {
                             Заявитель[i].СведЗаяв.Контакт = new Common_RO_R.КонтактТип();

@@ -391,6 +391,10 @@ namespace Export12001old {
                                 errMes += "Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + System.Environment.NewLine;
                             }
                         }
+                        else
+                        {
+                            errMes += "Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + System.Environment.NewLine;
+                        }
 
                         if (csrObj.UL[0].GOtpr[j].FLObj[0].ContactObj.Count() > 0 && !csrObj.UL[0].GOtpr[j].FLObj[0].ContactObj[0].Contact.IsEmptyOrDefault())
                         {

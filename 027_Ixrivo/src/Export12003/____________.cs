@@ -262,6 +262,8 @@ namespace Export12003 {
                             else
                                 errMes += "Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + System.Environment.NewLine;
                         }
+                        else
+                            errMes += "Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + System.Environment.NewLine;
 
                         if (csrObj.UL[0].GOtpr[i].FLObj[0].ContactObj.Count() > 0 && !csrObj.UL[0].GOtpr[i].FLObj[0].ContactObj[0].Contact.IsEmptyOrDefault())
                         {

@@ -62,6 +62,10 @@ namespace Export13001
                         errMes = errMes + @"Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + Environment.NewLine;
                     }
                 }
+                else
+                {
+                    errMes = errMes + @"Ошибка выгрузки - отсутствует адрес ФЛ заявителя." + Environment.NewLine;
+                }
 
                 if (otpr.FLObj[0].ContactObj.Count()>0)
                 if (!otpr.FLObj[0].ContactObj[0].Contact.IsEmptyOrDefault())

@@ -89,6 +89,10 @@ namespace Export17001 {
                             errMes += "Отсутствует адрес ФЛ - заявителя" + Environment.NewLine;
                         }
                     }
+                    else
+                    {
+                        errMes += "Отсутствует адрес ФЛ - заявителя" + Environment.NewLine;
+                    }
                     if (csrObj.UL[0].GOtpr[0].FLObj[0].ContactObj.Count() > 0 &&
                         !csrObj.UL[0].GOtpr[0].FLObj[0].ContactObj[0].Contact.IsEmptyOrDefault())
                     {
