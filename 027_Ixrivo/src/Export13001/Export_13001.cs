@@ -481,7 +481,7 @@ namespace Export13001
                                         if (listФЛ[j].FLObj.Count() > 0 && !listФЛ[j].FLObj[0].IsEmptyOrDefault())
                                         {
                                             УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвФЛНТип();
-                                            УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref listФЛ[j].FLObj[0].FL, ref errMes, listФЛ[j].FLObj[0].AdrObj[0]);
+                                            УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref listФЛ[j].FLObj[0].FL, ref errMes, listФЛ[j].FLObj[0].AdrObj.Count() > 0 ? listФЛ[j].FLObj[0].AdrObj[0] : null);
                                         }
                                         break;
                                     case 3:
@@ -510,7 +510,7 @@ namespace Export13001
                                         if (listФЛ[j].FLObj.Count() > 0 && !listФЛ[j].FLObj[0].IsEmptyOrDefault())
                                         {
                                             УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвФЛНТип();
-                                            УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref listФЛ[j].FLObj[0].FL, ref errMes, listФЛ[j].FLObj[0].AdrObj[0]);
+                                            УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref listФЛ[j].FLObj[0].FL, ref errMes, listФЛ[j].FLObj[0].AdrObj.Count() > 0 ? listФЛ[j].FLObj[0].AdrObj[0] : null);
                                         }
                                         break;
                                     default:

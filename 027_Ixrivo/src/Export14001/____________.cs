@@ -677,7 +677,7 @@ namespace Export14001
                                         if (UChr[j].FLObj.Count() > 0 && !UChr[j].FLObj[0].IsEmptyOrDefault())
                                         {
                                             this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвФЛНТип();
-                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref UChr[j].FLObj[0].FL, ref errMes, UChr[j].FLObj[0].AdrObj[0]);
+                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref UChr[j].FLObj[0].FL, ref errMes, (UChr[j].FLObj[0].AdrObj.Count() > 0 && !UChr[j].FLObj[0].AdrObj[0].IsEmptyOrDefault()) ? UChr[j].FLObj[0].AdrObj[0] : null);
                                         }
 
                                         break;
@@ -703,7 +703,7 @@ namespace Export14001
                                         if (UChr[j].FLObj.Count() > 0 && !UChr[j].FLObj[0].IsEmptyOrDefault())
                                         {
                                             this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвФЛНТип();
-                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref UChr[j].FLObj[0].FL, ref errMes, UChr[j].FLObj[0].AdrObj[0]);
+                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref UChr[j].FLObj[0].FL, ref errMes, (UChr[j].FLObj[0].AdrObj.Count() > 0 && !UChr[j].FLObj[0].AdrObj[0].IsEmptyOrDefault()) ? UChr[j].FLObj[0].AdrObj[0] : null);
                                         }
 
                                         break;
