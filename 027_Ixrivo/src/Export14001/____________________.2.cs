@@ -180,6 +180,10 @@ namespace Export14001 {
                                 {
                                     ПредИнЮЛ.СвФЛ.Fill(ref dl.FLObj[0].FL, ref err, dl.FLObj[0].AdrObj[0]);
                                 }
+                                else
+                                {
+                                    ПредИнЮЛ.СвФЛ.Fill(ref dl.FLObj[0].FL, ref err, null);
+                                }
         
                             }
 

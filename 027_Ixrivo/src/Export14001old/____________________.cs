@@ -161,6 +161,10 @@ namespace Export14001old
                    	            {
                    	                ПредИнЮЛ.СвФЛ.Fill(ref dl.FLObj[0].FL, ref err, dl.FLObj[0].AdrObj[0]);
                    	            } 
+                   	            else
+                   	            {
+                   	                ПредИнЮЛ.СвФЛ.Fill(ref dl.FLObj[0].FL, ref err, null);
+                   	            }
                    	        }    
                    	    }
                    }
