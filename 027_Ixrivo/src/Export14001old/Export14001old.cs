@@ -611,7 +611,7 @@ namespace Export14001old {
                                         if (tmp3[j].FLObj.Count > 0 && !tmp3[j].FLObj[0].IsEmptyOrDefault())
                                         {
                                             this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн = new СвФЛНТип();
-                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref tmp3[j].FLObj[0].FL, ref errMes, tmp3[j].FLObj[0].AdrObj[0]);
+                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref tmp3[j].FLObj[0].FL, ref errMes, tmp3[j].FLObj[0].AdrObj.Count > 0 ? tmp3[j].FLObj[0].AdrObj[0] : null);
                                         }
                                         break;
                                     case 3:
@@ -642,7 +642,7 @@ namespace Export14001old {
                                         if (tmp3[j].FLObj.Count > 0 && !tmp3[j].FLObj[0].IsEmptyOrDefault())
                                         {
                                             this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн = new СвФЛНТип();
-                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref tmp3[j].FLObj[0].FL, ref errMes, tmp3[j].FLObj[0].AdrObj[0]);
+                                            this.УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн.Fill(ref tmp3[j].FLObj[0].FL, ref errMes, tmp3[j].FLObj[0].AdrObj.Count > 0 ? tmp3[j].FLObj[0].AdrObj[0] : null);
                                         }
                                         break;
                                     default:
