@@ -371,14 +371,14 @@ namespace Export17001 {
                         }
                         List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya> list = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya>();
                         list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listB[i].Num.Value && r.IdVidObj.Value == 3));
-                        if (list.Count() > 0 && !list[0].IsEmptyOrDefault())
+                        if (УчрФЛ[i] != null && list.Count() > 0 && !list[0].IsEmptyOrDefault())
                         {
                             УчрФЛ[i].ДоляУстКап = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ДоляУстКапТип();
                             УчрФЛ[i].ДоляУстКап.Fill(list[0], ref errMes);
                         }
                         List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> list2 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
                         list2.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listB[i].Num.Value && r.IdVidObj.Value == 3 && !r.IsEmptyOrDefault()));
-                        if (list2.Count() > 0)
+                        if (УчрФЛ[i] != null && list2.Count() > 0)
                         {
                             УчрФЛ[i].СвЗалог = new СвЗалогТип[list2.Count()];
                             for (int j = 0; j < list2.Count(); j++)
