@@ -179,7 +179,7 @@ namespace Export18001 {
                         }
                         var UchrDolya = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya>();
                         UchrDolya.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listB[i].Num.Value && r.IdVidObj.Value == 3));
-                        if (UchrDolya.Count() > 0 && !UchrDolya[0].IsEmptyOrDefault())
+                        if (УчрФЛ[i] != null && UchrDolya.Count() > 0 && !UchrDolya[0].IsEmptyOrDefault())
                         {
                             УчрФЛ[i].ДоляУстКап = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ДоляУстКапТип();
                             УчрФЛ[i].ДоляУстКап.Fill(UchrDolya[0], ref errMes);
