@@ -19,6 +19,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R
         {
             if (!dl.Dolgn.IsEmpty()) { Должн = dl.Dolgn.Value; }
             else { err = err + "Не указана должность ФЛ, имеющего право без доверенности действовать от имени ЮЛ" + System.Environment.NewLine; }
+            if (dl.FLObj.Count() == 0) { err = err + "Отсутствуют сведения о ФЛ, имеющем право без доверенности действовать от имени ЮЛ" + System.Environment.NewLine; return; }
 
             if (dl.FLObj[0].ContactObj.Count() > 0)
             {
