@@ -477,7 +477,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R {
 
             НоминСтоим = (double)uchrDolyaObj.Summa.Value.Value;
            
-            if ((uchrDolyaObj.DoliaProc.Value > 0) || (uchrDolyaObj.DoliaDes.Value > 0) || !(uchrDolyaObj.DoliaChisl.Value <= 0 && uchrDolyaObj.DoliaZnam.Value <= 0))
+            if ((uchrDolyaObj.DoliaProc.Value > 0) || (uchrDolyaObj.DoliaDes.Value > 0) || (uchrDolyaObj.DoliaChisl.Value > 0 && uchrDolyaObj.DoliaZnam.Value > 0))
             {
                 if (uchrDolyaObj.DoliaProc.Value > 0)
                 {

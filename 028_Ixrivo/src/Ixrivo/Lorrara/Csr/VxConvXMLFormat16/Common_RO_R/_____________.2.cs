@@ -49,7 +49,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
                 }
             }
 
-            if (uchrDolyaObj.DoliaProc.Value > 0 || (uchrDolyaObj.DoliaChisl.Value > 0 || uchrDolyaObj.DoliaZnam.Value > 0))
+            if (uchrDolyaObj.DoliaProc.Value > 0 || (uchrDolyaObj.DoliaChisl.Value > 0 && uchrDolyaObj.DoliaZnam.Value > 0))
             {
                 if (uchrDolyaObj.DoliaProc.Value > 0)
                 {
