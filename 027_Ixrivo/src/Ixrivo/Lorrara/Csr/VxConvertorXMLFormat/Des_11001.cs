@@ -57,9 +57,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             else
             {
                 rNameUL = (x.NameUL)[0];
-                // If the stored full name or the XML full name is null, Trim throws here, because
-                // neither side is guarded.
-                if (rNameUL.NameP.Value.Trim() != xmlF.Документ.СвЮЛ.НаимЮЛПолн.Trim())
+                // A null stored full name is compared as empty. If the XML full name is null,
+                // Trim throws here, because that side is not guarded.
+                if ((rNameUL.NameP.Value ?? "").Trim() != xmlF.Документ.СвЮЛ.НаимЮЛПолн.Trim())
                     errMes += " Значение реквизита Полное наименование, введённое на приёме входящего, не совпадает с введёнными в АИС-3 «Налог-ЦОД»; ";
             }
 
@@ -87,50 +87,49 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // Капитал - в форме 11001 одно вхождение есть
             if ((xmlF.Документ.СвЮЛ.СвУстКап) != null)
             {
-                ((Table<RecordCapital>)(x.Capital)).AppendTyped();
+                RecordCapital rCap = ((Table<RecordCapital>)(x.Capital)).AppendTyped();
                 // Capital kinds Item1..Item3 map to 1..3, and any other code falls into 4.
-                // Capital[0] is addressed on the assumption that the table was empty before the
-                // append, so a pre-filled capital row would receive these values instead of the
-                // new one.
+                // The values go to the row just appended, so a pre-filled capital row is left
+                // as it was.
                 if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Common_RO_R.СвУстКапТипКодВидКап.Item1)
-                    ((IntField)(x.Capital[0].IdVidKap)).Value = 1;
+                    ((IntField)(rCap.IdVidKap)).Value = 1;
                 else
                 {
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Common_RO_R.СвУстКапТипКодВидКап.Item2)
-                        ((IntField)(x.Capital[0].IdVidKap)).Value = 2;
+                        ((IntField)(rCap.IdVidKap)).Value = 2;
                     else
                     {
                         if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Common_RO_R.СвУстКапТипКодВидКап.Item3)
-                            ((IntField)(x.Capital[0].IdVidKap)).Value = 3;
+                            ((IntField)(rCap.IdVidKap)).Value = 3;
                         else
-                            ((IntField)(x.Capital[0].IdVidKap)).Value = 4;
+                            ((IntField)(rCap.IdVidKap)).Value = 4;
                     }
                 }
                 // The amount is converted to double before decimal?, so values carrying more than
                 // about 15 significant digits lose precision on the way in.
-                x.Capital[0].Summa.Value
+                rCap.Summa.Value
                   = ((decimal?)(Double)xmlF.Документ.СвЮЛ.СвУстКап.Размер);
             }
 
             // Держатель реестра акционеров - в форме 11001 одно вхождение есть
             if ((xmlF.Документ.СвЮЛ.ДержРстрАО) != null)
             {
-                ((Table<RecordRDA>)(x.RDA)).AppendTyped();
+                RecordRDA rRda = ((Table<RecordRDA>)(x.RDA)).AppendTyped();
                 // Item1 means the company keeps its own register (201) and needs no holder record.
                 // Every other value is treated as an external legal-entity holder (202), whose
                 // details are copied only when they are present.
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО.ПрДержРстрАО == ФайлДокументСвЮЛДержРстрАОПрДержРстрАО.Item1)
-                    ((IntField)(x.RDA[0].IdVidObj)).Value = 201;
+                    ((IntField)(rRda.IdVidObj)).Value = 201;
                 else
                 {
                     // Заполнение
-                    ((IntField)(x.RDA[0].IdVidObj)).Value = 202; // ЮЛ
+                    ((IntField)(rRda.IdVidObj)).Value = 202; // ЮЛ
                     if ((xmlF.Документ.СвЮЛ.ДержРстрАО.СвРегистр) != null)
                     {
-                        x.RDA[0].RULObj.AppendTyped();
+                        rRda.RULObj.AppendTyped();
                         // RULObj[0] is used directly after the append, which assumes RULObj was
                         // empty on a freshly appended RDA row.
-                        Des_СвЮЛТип.Des(xmlF.Документ.СвЮЛ.ДержРстрАО.СвРегистр, ref x.RDA[0].RULObj[0].RUL);
+                        Des_СвЮЛТип.Des(xmlF.Документ.СвЮЛ.ДержРстрАО.СвРегистр, ref rRda.RULObj[0].RUL);
                     }
                 }
             }

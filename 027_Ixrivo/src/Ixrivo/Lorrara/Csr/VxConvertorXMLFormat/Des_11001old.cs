@@ -64,7 +64,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 rname = objUL.NameUL[0];
 
-                if (rname.NameP.Value.Trim() != xmlF.Документ.СвЮЛ.НаимЮЛПолн.Trim())
+                if ((rname.NameP.Value ?? "").Trim() != xmlF.Документ.СвЮЛ.НаимЮЛПолн.Trim())
                     errMes += " Значение реквизита Полное наименование, введённое на приёме входящего, не совпадает с введёнными в АИС-3 «Налог-ЦОД»; ";
             }
             
@@ -91,47 +91,46 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 Des_АдрРФТипР.Check(xmlF.Документ.СвЮЛ.АдрМНЮЛ, ref objUL.Adr[0].Adr, ref errMes);
             }
 
-            // Capital kinds Item1..Item3 map to 1..3, and any other code maps to 4. Capital[0] is
-            // addressed after the append, so this assumes the record had no capital row before;
-            // otherwise the values land on the older first row.
+            // Capital kinds Item1..Item3 map to 1..3, and any other code maps to 4. The values go
+            // to the row just appended, so a capital row the record already had is left as it was.
             if (xmlF.Документ.СвЮЛ.СвУстКап != null)
             {
-                objUL.Capital.AppendTyped();
+                RecordCapital cap = objUL.Capital.AppendTyped();
                 if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == СвУстКапТипКодВидКап.Item1)
                 {
-                    objUL.Capital[0].IdVidKap.Value = 1;
+                    cap.IdVidKap.Value = 1;
                 }
                 else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == СвУстКапТипКодВидКап.Item2)
                 {
-                    objUL.Capital[0].IdVidKap.Value = 2;
+                    cap.IdVidKap.Value = 2;
                 }
                 else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == СвУстКапТипКодВидКап.Item3)
                 {
-                    objUL.Capital[0].IdVidKap.Value = 3;
+                    cap.IdVidKap.Value = 3;
                 }
                 else
                 {
-                    objUL.Capital[0].IdVidKap.Value = 4;
+                    cap.IdVidKap.Value = 4;
                 }
-                objUL.Capital[0].Summa.Value = (decimal?)xmlF.Документ.СвЮЛ.СвУстКап.Размер;
+                cap.Summa.Value = (decimal?)xmlF.Документ.СвЮЛ.СвУстКап.Размер;
             }
 
             // Item1 stores 201 with no registrar details. Any other flag stores 202 and attaches
             // the registrar's entity data when present.
             if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
             {
-                objUL.RDA.AppendTyped();
+                RecordRDA rda = objUL.RDA.AppendTyped();
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО.ПрДержРстрАО == ДержРстрАОТипПрДержРстрАО.Item1)
                 {
-                    objUL.RDA[0].IdVidObj.Value = 201;
+                    rda.IdVidObj.Value = 201;
                 }
                 else
                 {
-                    objUL.RDA[0].IdVidObj.Value = 202;
+                    rda.IdVidObj.Value = 202;
                     if (xmlF.Документ.СвЮЛ.ДержРстрАО.СвРегистр != null)
                     {
-                        objUL.RDA[0].RULObj.AppendTyped();
-                        Des_СвЮЛТип.Des(xmlF.Документ.СвЮЛ.ДержРстрАО.СвРегистр, ref objUL.RDA[0].RULObj[0].RUL);
+                        rda.RULObj.AppendTyped();
+                        Des_СвЮЛТип.Des(xmlF.Документ.СвЮЛ.ДержРстрАО.СвРегистр, ref rda.RULObj[0].RUL);
                     }
                 }
             }

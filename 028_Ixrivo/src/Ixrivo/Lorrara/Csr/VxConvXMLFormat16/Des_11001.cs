@@ -57,7 +57,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 else
                 {
                     recNameUL = recUL.NameUL[0];
-                    if (recNameUL.NameP.Value.Trim() != xmlF.Документ.СвЮЛ.НаимЮЛПолн.Trim())
+                    if ((recNameUL.NameP.Value ?? "").Trim() != xmlF.Документ.СвЮЛ.НаимЮЛПолн.Trim())
                     {
                         // тут не обновляем, типа всегда только новые
                     }
@@ -161,33 +161,33 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 // СвЮЛ.СвУстКап
                 if (xmlF.Документ.СвЮЛ.СвУстКап != null)
                 {
-                    // Capital[0] is used just below, so the record appended here only becomes the
-                    // one filled when the list was empty before the call.
-                    recUL.Capital.AppendTyped();
+                    // The values below go to the record appended here, so a capital record the
+                    // list already held is left as it was.
+                    RecordCapital recCapital = recUL.Capital.AppendTyped();
 
                     // Capital kinds 1 to 3 map straight across. Every other enum value is stored
                     // as 5.
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Export11001.ФайлДокументСвЮЛСвУстКапКодВидКап.Item1)
                     {
-                        recUL.Capital[0].IdVidKap.Value = 1;
+                        recCapital.IdVidKap.Value = 1;
                     }
                     else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Export11001.ФайлДокументСвЮЛСвУстКапКодВидКап.Item2)
                     {
-                        recUL.Capital[0].IdVidKap.Value = 2;
+                        recCapital.IdVidKap.Value = 2;
                     }
                     else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Export11001.ФайлДокументСвЮЛСвУстКапКодВидКап.Item3)
                     {
-                        recUL.Capital[0].IdVidKap.Value = 3;
+                        recCapital.IdVidKap.Value = 3;
                     }
                     else
                     {
-                        recUL.Capital[0].IdVidKap.Value = 5;
+                        recCapital.IdVidKap.Value = 5;
                     }
 
                     // Rubles and kopecks are parsed together into a sum and a fraction. A code
                     // above zero is reported in errMes with both raw values, and the code goes on.
-                    int regimeErr = DesSmth.DesCapitalOrDolya(xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб, xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп, out recUL.Capital[0].Summa.Value,
-                                                               out recUL.Capital[0].SummaChisl.Value, out recUL.Capital[0].SummaZnam.Value);
+                    int regimeErr = DesSmth.DesCapitalOrDolya(xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб, xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп, out recCapital.Summa.Value,
+                                                               out recCapital.SummaChisl.Value, out recCapital.SummaZnam.Value);
                     if (regimeErr > 0)
                         errMes += "Значения " + xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб + " и " +
                                   xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп + " не удалось корректно разобрать. Код: " +
@@ -198,21 +198,21 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 //СвЮЛ.ДержРстрАО
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
                 {
-                    recUL.RDA.AppendTyped();
+                    RecordRDA recRDA = recUL.RDA.AppendTyped();
 
                     // The registry-holder record is always kind 202 and holds a single Russian
                     // legal entity with its OGRN and INN.
-                    recUL.RDA[0].IdVidObj.Value = 202;
-                    recUL.RDA[0].RULObj.AppendTyped();
-                    recUL.RDA[0].RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
-                    recUL.RDA[0].RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
+                    recRDA.IdVidObj.Value = 202;
+                    recRDA.RULObj.AppendTyped();
+                    recRDA.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
+                    recRDA.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
 
                     // A restricted-access flag adds a status-1 record to the object it belongs to.
                     // The same rule is used below for founders and managers.
                     if (xmlF.Документ.СвЮЛ.ДержРстрАО.ОгрДосСвSpecified)
                     {
-                        recUL.RDA[0].ClosedSved.AppendTyped();
-                        recUL.RDA[0].ClosedSved[0].IdStatus.Value = 1;
+                        recRDA.ClosedSved.AppendTyped();
+                        recRDA.ClosedSved[0].IdStatus.Value = 1;
                     }
                 }
 
