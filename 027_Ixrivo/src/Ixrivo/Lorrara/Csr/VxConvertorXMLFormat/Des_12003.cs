@@ -59,10 +59,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                             rec = ul.Status.AppendTyped();
                             rec.CountReorg.AsString = exp.Документ.КолСоздЮЛ;
                         }
-                        else
+                        else if (ul.Status.Count > 0)
                         {
                             // Runs only when КолСоздЮЛ is null, so it writes null into the first
-                            // existing Status record. This throws or indexes out of range if
+                            // existing Status record. It is skipped when
                             // ul.Status is empty.
                             ul.Status[0].CountReorg.AsString = exp.Документ.КолСоздЮЛ;
                         }
