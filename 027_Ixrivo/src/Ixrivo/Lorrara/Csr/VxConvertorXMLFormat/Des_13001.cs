@@ -86,40 +86,39 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             //Размер уставного капитала
             if (xmlF.Документ.СвУстКап != null)
             {
-                // Another capital row is appended, but all fields below are written to Capital[0].
-                // On a record that already has capital, the first row gets the new values and the
-                // appended row stays empty.
-                ul.Capital.AppendTyped();
+                // Another capital row is appended, and all fields below are written to that
+                // appended row.
+                var rCap = ul.Capital.AppendTyped();
                 //Код вида капитала
                 if ((int)xmlF.Документ.СвУстКап.КодВидКап == 0)
-                    ul.Capital[0].IdVidKap.Value = 1;
+                    rCap.IdVidKap.Value = 1;
                 else if (xmlF.Документ.СвУстКап.КодВидКап == ФайлДокументСвУстКапКодВидКап.Item2)
-                    ul.Capital[0].IdVidKap.Value = 2;
+                    rCap.IdVidKap.Value = 2;
                 else if (xmlF.Документ.СвУстКап.КодВидКап == ФайлДокументСвУстКапКодВидКап.Item3)
-                    ul.Capital[0].IdVidKap.Value = 3;
+                    rCap.IdVidKap.Value = 3;
                 else
-                    ul.Capital[0].IdVidKap.Value = 5;
+                    rCap.IdVidKap.Value = 5;
                 //Код вида изменений
                 if ((int)xmlF.Документ.СвУстКап.КодВидИзм == 0)
-                    ul.Capital[0].Idvidizm.Value = 1;
+                    rCap.Idvidizm.Value = 1;
                 else
-                    ul.Capital[0].Idvidizm.Value = 2;
+                    rCap.Idvidizm.Value = 2;
 
                 // The size is cast to decimal for the Summa field.
-                ul.Capital[0].Summa.Value = (decimal)xmlF.Документ.СвУстКап.Размер;
+                rCap.Summa.Value = (decimal)xmlF.Документ.СвУстКап.Размер;
 
                 // Optional decision and publication dates are set only when present, so absent
-                // ones leave whatever Capital[0] already held.
+                // ones stay empty on the appended row.
                 if (xmlF.Документ.СвУстКап.ДатаРешУмУК != null)
-                    ul.Capital[0].DtResh.AsString = xmlF.Документ.СвУстКап.ДатаРешУмУК;
+                    rCap.DtResh.AsString = xmlF.Документ.СвУстКап.ДатаРешУмУК;
                 if (xmlF.Документ.СвУстКап.ПублРешУмУК != null)
                 {
                     // The two publication dates go to separate fields, DtPubl and DtPubl2, and
                     // each is optional on its own.
                     if (xmlF.Документ.СвУстКап.ПублРешУмУК.Публик1 != null)
-                        ul.Capital[0].DtPubl.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик1;
+                        rCap.DtPubl.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик1;
                     if (xmlF.Документ.СвУстКап.ПублРешУмУК.Публик2 != null)
-                        ul.Capital[0].DtPubl2.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик2;
+                        rCap.DtPubl2.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик2;
                 }
             }
 
@@ -753,15 +752,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         if (xmlF.Документ.СвФилПред[g].СвАдрФилПредВн != null)
                         {
                             //Наименование филиала, представительства
-                            if (xmlF.Документ.СвФилПред[g].НаимФилПред != null)
+                            if (xmlF.Документ.СвФилПред[g].СвАдрФилПредВн.НаимФилПред != null)
                                 rFil.NameP.Value = xmlF.Документ.СвФилПред[g].СвАдрФилПредВн.НаимФилПред;
 
-                            // The new address is written into AdrObj[0].
-                            rFil.AdrObj.AppendTyped();
                             // The new address is read only when Item is present.
                             if (xmlF.Документ.СвФилПред[g].СвАдрФилПредВн.Item != null)
                             {
-                                // Another AdrObj row is appended before the address is filled.
+                                // One AdrObj row is appended, and the new address is written into it.
                                 rFil.AdrObj.AppendTyped();
                                 // A Russian new address goes through Des_АдрРФТипР, and a foreign
                                 // one through Des_АдрМЖИн.
