@@ -946,7 +946,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         {
                             Des_УдЛичн.Des(xmlF.Документ.СвУпр[i].СвУпрВн.УдЛичнФЛ, "Лист М: Сведения об управляющем ", ref Dolgn.FLObj[0].FL, ref errMes);
                         }
-                        if (xmlF.Документ.СвУпр[i].СвУпрВн.УдЛичнФЛ != null)
+                        if (xmlF.Документ.СвУпр[i].СвУпрВн.АдрМЖРФ != null)
                         {
                             Dolgn.FLObj[0].AdrObj.AppendTyped();
 
