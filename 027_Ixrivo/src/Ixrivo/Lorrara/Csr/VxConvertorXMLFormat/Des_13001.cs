@@ -852,21 +852,21 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     }
 
                     // Excluded additional codes start at 59, right after the first page of added
-                    // ones. Entries 0..111 get 59..170.
+                    // ones. Entries 0..55 get 59..114.
                     if (xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД != null)
                     {
-                        // n counts pages passed, starting from the second page.
+                        // n counts pages passed.
                         int n = 0;
                         // Each excluded code gets its own OKVED row.
                         for (int i = 0; i < xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД.Count(); i++)
                         {
-                            // This page step is offset by one page from the added codes, so it
-                            // first happens at i = 112.
-                            if (i > (n + 2) * 56 - 1)
+                            // The page step comes every 56 codes, as for the added codes, so it
+                            // first happens at i = 56.
+                            if (i > (n + 1) * 56 - 1)
                                 n += 1;
                             // A new OKVED row is appended for each code.
                             var r = ul.OKVED.AppendTyped();
-                            // For example, i = 0 gives 59 and i = 111 gives 170.
+                            // For example, i = 0 gives 59, i = 55 gives 114 and i = 56 gives 171.
                             r.Num.Value = i + 3 + 56 + n * 56;
                             // IdTYPE 0 marks an additional code.
                             r.IdTYPE.Value = 0;

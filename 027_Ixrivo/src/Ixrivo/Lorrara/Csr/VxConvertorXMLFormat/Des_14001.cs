@@ -1022,13 +1022,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         int i1 = 0;
                         for (int i = 0; i < xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД.Count(); i++)
                         {
-                            // Excluded additional codes start at 3 + 56 = 59. The first step comes
-                            // after 112 codes rather than 56, because the threshold is (i1 + 2) *
-                            // 56 - 1 = 111. For example, i = 0 gives 59 and i = 111 gives 170. At
-                            // i = 112, i1 becomes 1, so the number is 112 + 59 + 56 = 227. Compare
-                            // with the added-code numbering above before changing either formula:
-                            // the two ranges can overlap once lists are long.
-                            if (i > (i1 + 2) * 56 - 1) { i1++; }
+                            // Excluded additional codes start at 3 + 56 = 59 and, as for added
+                            // ones, jump ahead by another 56 every 56 codes. For example, i = 0
+                            // gives 59 and i = 55 gives 114. At i = 56, i1 becomes 1, so the number
+                            // is 56 + 59 + 56 = 171. The result is numbers 59..114, then 171..226,
+                            // which stay clear of the added codes.
+                            if (i > (i1 + 1) * 56 - 1) { i1++; }
                                 RecordOKVED OKVED = UL.OKVED.AppendTyped();
                             OKVED.Num.Value = i + 3 + 56 + i1 * 56;
                             OKVED.IdTYPE.Value = 0;
@@ -1143,7 +1142,6 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         }
                         if (xmlF.Документ.СвФилПред[i].СвАдрФилПредВн != null)
                         {
-                            fil.AdrObj.AppendTyped();
                             if (xmlF.Документ.СвФилПред[i].СвАдрФилПредВн.Item != null)
                             {
                                 fil.AdrObj.AppendTyped();

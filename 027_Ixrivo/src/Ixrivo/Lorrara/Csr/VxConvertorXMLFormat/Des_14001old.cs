@@ -709,10 +709,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat {
 						if(xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД!=null) {
 							Int32 k=0;
 							for(Int32 i=0; i<xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД.Count(); i++) {
-								// The numbering of removed additional codes starts at 59. Entry 0
-								// gets 59, entry 111 gets 170, and entry 112 gets 227, since the
-								// shift applies only from index 112.
-								if(i>(k+2)*56-1)
+								// The numbering of removed additional codes starts at 59 and moves
+								// forward by 56 extra slots every 56 entries. Entries 0–55 get
+								// numbers 59–114, entry 56 gets 171, and entry 111 gets 226.
+								if(i>(k+1)*56-1)
 									k=k+1;
 								RecordOKVED okved = uL.OKVED.AppendTyped();
 								okved.Num.Value=i+3+56+k*56;
@@ -756,7 +756,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat {
 						if(xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД!=null) {
 							Int32 k=0;
 							for(Int32 i=0; i<xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД.Count(); i++) {
-								if(i>(k+2)*56-1)
+								if(i>(k+1)*56-1)
 									k=k+1;
 								RecordOKVED okved = uL.OKVED.AppendTyped();
 								okved.Num.Value=i+3+56+k*56;
@@ -829,7 +829,6 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat {
 							}
 						}
 						if (xmlF.Документ.СвФилПред[i].СвАдрФилПредВн!=null) {
-							fil.AdrObj.AppendTyped();
 							if (xmlF.Документ.СвФилПред[i].СвАдрФилПредВн.Item!=null) {
 								fil.AdrObj.AppendTyped();
 								if (xmlF.Документ.СвФилПред[i].СвАдрФилПредВн.Item is АдрРФТипР) {
