@@ -36,10 +36,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 ip = csrObj.IP[0];
             }
             // Name fields are compared only when a person record already exists; a newly appended
-            // record is left for the fields below to fill.
+            // record takes the names from the file.
             if (ip.IPFL.Count == 0)
             {
                 ip.IPFL.AppendTyped();
+                ip.IPFL[0].FamFL.Value = src.Документ.СвИП.ФИОРус.Фамилия;
+                ip.IPFL[0].NameFL.Value = src.Документ.СвИП.ФИОРус.Имя;
+                if (src.Документ.СвИП.ФИОРус.Отчество != null) ip.IPFL[0].OtchFL.Value = src.Документ.СвИП.ФИОРус.Отчество;
             }
             else
             {
