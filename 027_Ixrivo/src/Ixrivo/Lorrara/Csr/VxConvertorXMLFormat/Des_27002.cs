@@ -106,11 +106,11 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             }
             Des_ОКВЭД.Des(file27002.Документ.СвОКВЭД, ref ip,mode);
             Des_СпВыдДок.Des(file27002.Документ.СпВыдДок, ref csrObj);
-            // A new contact entry is appended each time but only entry [0] is filled, so with
-            // earlier contacts the XML data lands in the first one.
+            // The contact goes into the first contact entry, reusing it when one exists.
             if (file27002.Документ.Контакт != null)
             {
-                ip.Contact.AppendTyped();
+                if (ip.Contact.Count == 0)
+                    ip.Contact.AppendTyped();
                 Des_Контакт.Des(file27002.Документ.Контакт, ref ip.Contact[0].Contact);
             }
             // The signer goes into the first notary record, reusing it when one exists.
