@@ -136,9 +136,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     int k = 0;
                     for (int i = 0; i < ОК.СвОКВЭДИскл.ДопОКВЭД.Count(); i++)
                     {
-                        // With (k + 2) here, the first step comes at index 112, not 56: indexes
-                        // 0..111 give 59..170 and index 112 gives 227.
-                        if (i > (k + 2) * 56 - 1) k++;
+                        // k goes up after every 56 removed codes, as for added ones: indexes
+                        // 0..55 give 59..114 and index 56 gives 171.
+                        if (i > (k + 1) * 56 - 1) k++;
                         RecordOKVED o = ip.OKVED.AppendTyped();
                         // The extra 56 moves removed additional codes past the first block of
                         // added ones, which runs from 3 to 58.
