@@ -177,7 +177,7 @@ namespace Export11001 {
                     СвУстКап.РазмерРуб = СвУстКап.РазмерРуб + " " + csrObj.UL[0].Capital[0].SummaChisl + "/" + csrObj.UL[0].Capital[0].SummaZnam;
                 decimal Kop = csrObj.UL[0].Capital[0].Summa.AsFloat % 1m;
                 if (Kop != 0m) {
-                    string dec = Kop.ToString();
+                    string dec = Math.Truncate(Kop * 100m).ToString("00");
                     if (dec.Length > 2)
                         dec = dec.Substring(2);
                     СвУстКап.РазмерКоп = dec;

@@ -40,7 +40,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
                 decimal fractionalPart = uchrDolyaObj.Summa.AsFloat % 1;
                 if (fractionalPart != 0)
                 {
-                    string stringFractional = fractionalPart.ToString();
+                    string stringFractional = (System.Math.Truncate(fractionalPart * 100) / 100).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                     if (stringFractional.Length > 2)
                     {
                         stringFractional = stringFractional.Substring(2);
@@ -78,7 +78,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
                 decimal fractionalPart = CapObj.Summa.AsFloat % 1;
                 if (fractionalPart != 0)
                 {
-                    string stringFractional = fractionalPart.ToString();
+                    string stringFractional = (System.Math.Truncate(fractionalPart * 100) / 100).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                     if (stringFractional.Length > 2)
                     {
                         stringFractional = stringFractional.Substring(2);
