@@ -36,7 +36,7 @@ namespace Export12016
             }
             
             if (ul.ClosedSved.Where(r=>r.IdVidObj.Value == 100469).Any())
-                if (ul.ClosedSved[0].IdStatus.Value == 1)
+                if (ul.ClosedSved.Where(r=>r.IdVidObj.Value == 100469).First().IdStatus.Value == 1)
                 {
                     СвРеоргЮЛ.ОгрДосСвSpecified = true;
                     СвРеоргЮЛ.ОгрДосСв = ФайлДокументСвРеоргЮЛПрисСвРеоргЮЛОгрДосСв.Item1;
