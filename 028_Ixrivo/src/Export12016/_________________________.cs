@@ -162,7 +162,7 @@ namespace Export12016
                 }
             }
 
-            if (Common_RO_R.ChAdr.ChAdrRf(ul.AdrMN[0].Adr))
+            if (ul.AdrMN.Any() && Common_RO_R.ChAdr.ChAdrRf(ul.AdrMN[0].Adr))
             {
                 МНЮЛ = new Common_11.МестоФИАСТип();
                 МНЮЛ.Fill(ref ul.AdrMN[0].Adr, ref errMes, false);
@@ -172,7 +172,7 @@ namespace Export12016
                 errMes += "Ошибка преобразования адреса. Код #000. Свяжитесь с разработчиками." + Environment.NewLine;
             }
 
-            if (Common_RO_R.ChAdr.ChAdrRf(ul.Adr[0].Adr))
+            if (ul.Adr.Any() && Common_RO_R.ChAdr.ChAdrRf(ul.Adr[0].Adr))
             {
                 АдрМНЮЛ = new Common_RO_R.АдрФИАСТип();
                 АдрМНЮЛ.Fill(ref ul.Adr[0].Adr, ref errMes, false);
@@ -225,7 +225,7 @@ namespace Export12016
                 decimal K = ul.Capital[0].Summa.AsFloat % 1;
                 if (K != 0)
                 {
-                    string razm = K.ToString();
+                    string razm = Math.Truncate(K * 100).ToString("00");
                     if (razm.Length > 2)
                         razm = razm.Substring(2);
                     СвУстКап.РазмерКоп = razm;
@@ -393,13 +393,13 @@ namespace Export12016
                     {
                         УчрЮЛ[i] = new ФайлДокументСвРеоргЮЛПродУчрЮЛ();
 
-                        if (listB[i].IdVidObj.Value == 1)
+                        if (listB[i].IdVidObj.Value == 1 && listB[i].RULObj.Any())
                         {
                             Common_11.СвЮЛТип cvYul11 = new Common_11.СвЮЛТип();
                             cvYul11.Fill(ref listB[i].RULObj[0].RUL, ref errMes);
                             УчрЮЛ[i].Item = cvYul11;
                         }
-                        else
+                        else if (listB[i].IdVidObj.Value == 2 && listB[i].IULObj.Any())
                         {
                             Common_11.СвЮЛИнТип cvYul11 = new Common_11.СвЮЛИнТип();
                             cvYul11.Fill(ref listB[i].IULObj[0].IUL, ref errMes);
