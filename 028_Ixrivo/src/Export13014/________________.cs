@@ -189,7 +189,7 @@ public class ФайлДокументСвЮЛ {
                     {
                         String sCoin = coins.ToString();
                         if (sCoin.Length > 2)
-                            sCoin = sCoin.Substring(2);
+                            sCoin = sCoin.Substring(2).PadRight(2, '0');
                         СвУстКап.РазмерКоп = sCoin;
                     }
                     break;
@@ -354,7 +354,7 @@ public class ФайлДокументСвЮЛ {
             if (csrULObj.NameUL.Count > 0 || csrULObj.NameCE.Any(r => r.IdType.Value == 2 && (r.Name.Value.Trim() != "" || r.IdStatus.Value != 0)))
             {
                 СвНаимЮЛ.НаимЮЛРус = new ФайлДокументСвЮЛСвНаимЮЛНаимЮЛРус();
-                if (!csrULObj.NameUL[0].NameP.IsEmpty())
+                if (csrULObj.NameUL.Count > 0 && !csrULObj.NameUL[0].NameP.IsEmpty())
                 {
                     СвНаимЮЛ.НаимЮЛРус.НаимЮЛПолнР = csrULObj.NameUL[0].NameP.Value;
                 }
@@ -458,16 +458,16 @@ public class ФайлДокументСвЮЛ {
                 }
             }
         }
-        if (Common_RO_R.ChAdr.ChAdrRf(csrULObj.AdrMN[0].Adr) ||
-            Common_RO_R.ChAdr.ChAdrRf(csrULObj.Adr[0].Adr))
+        if ((csrULObj.AdrMN.Any() && Common_RO_R.ChAdr.ChAdrRf(csrULObj.AdrMN[0].Adr)) ||
+            (csrULObj.Adr.Any() && Common_RO_R.ChAdr.ChAdrRf(csrULObj.Adr[0].Adr)))
         {
             СвАдрМНЮЛ = new ФайлДокументСвЮЛСвАдрМНЮЛ();
-            if (Common_RO_R.ChAdr.ChAdrRf(csrULObj.AdrMN[0].Adr))
+            if (csrULObj.AdrMN.Any() && Common_RO_R.ChAdr.ChAdrRf(csrULObj.AdrMN[0].Adr))
             {
                 СвАдрМНЮЛ.МНЮЛ = new Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.МестоФИАСТип();
                 СвАдрМНЮЛ.МНЮЛ.Fill(ref csrULObj.AdrMN[0].Adr, ref errMes, false);
             }
-            if (Common_RO_R.ChAdr.ChAdrRf(csrULObj.Adr[0].Adr))
+            if (csrULObj.Adr.Any() && Common_RO_R.ChAdr.ChAdrRf(csrULObj.Adr[0].Adr))
             {
                 СвАдрМНЮЛ.АдрМНЮЛ = new Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.АдрФИАСТип();
                 СвАдрМНЮЛ.АдрМНЮЛ.Fill(ref csrULObj.Adr[0].Adr, ref errMes, false);
