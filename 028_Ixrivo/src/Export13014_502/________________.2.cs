@@ -137,7 +137,7 @@ namespace Export13014_502 {
                     // two characters leaves "25" in РазмерКоп.
                     var fl1 = csrObjUL.Capital[0].Summa.AsFloat % 1;
                     if (fl1 != 0) {
-                        var pr = fl1.ToString();
+                        var pr = ((decimal)fl1).ToString("0.00");
                         // The length check keeps Substring(2) from throwing when the remainder's
                         // text is two characters or shorter. In that case the text is written as
                         // it is.
@@ -157,7 +157,7 @@ namespace Export13014_502 {
                     // then everything after the first two characters.
                     var fl2 = csrObjUL.Capital[0].Summa.AsFloat % 1;
                     if (fl2 != 0) {
-                        var up = fl2.ToString();
+                        var up = ((decimal)fl2).ToString("0.00");
                         if (up.Length > 2)
                             up = up.Substring(2);
                         СвУстКап.РазмерКоп = up;
@@ -342,7 +342,7 @@ namespace Export13014_502 {
                 if (csrObjUL.NameUL.Count > 0 || csrObjUL.NameCE.Any(r => r.IdType.Value == 2 && (r.Name.Value.Trim() != "" || r.IdStatus.Value != 0))) {
                     СвНаимЮЛ.НаимЮЛРус = new ФайлДокументСвЮЛСвНаимЮЛНаимЮЛРус();
                     // The full Russian name is taken from the first NameUL record.
-                    if (!csrObjUL.NameUL[0].NameP.IsEmpty())
+                    if (csrObjUL.NameUL.Count > 0 && !csrObjUL.NameUL[0].NameP.IsEmpty())
                         СвНаимЮЛ.НаимЮЛРус.НаимЮЛПолнР = csrObjUL.NameUL[0].NameP.Value;
 
                     listNCE.AddRange(csrObjUL.NameCE.Where(r => r.IdType.Value == 2 && (r.Name.Value.Trim() != "" || r.IdStatus.Value != 0)));
@@ -456,15 +456,15 @@ namespace Export13014_502 {
             // The address block is created when at least one of the two addresses passes the
             // ChAdrRf check. Each address is then filled on its own, so it is possible to export
             // only one of them.
-            if (Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr) || Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr)) {
+            if ((csrObjUL.AdrMN.Any() && Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr)) || (csrObjUL.Adr.Any() && Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr))) {
                 СвАдрМНЮЛ = new ФайлДокументСвЮЛСвАдрМНЮЛ();
-                if (Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr)) {
+                if (csrObjUL.AdrMN.Any() && Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr)) {
                     СвАдрМНЮЛ.МНЮЛ = new Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.МестоФИАСТип();
                     // The false argument is passed the same way in every address Fill call in this
                     // method.
                     СвАдрМНЮЛ.МНЮЛ.Fill(ref csrObjUL.AdrMN[0].Adr, ref errMes, false);
                 }
-                if (Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr)) {
+                if (csrObjUL.Adr.Any() && Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr)) {
                     СвАдрМНЮЛ.АдрМНЮЛ = new Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.АдрФИАСТип();
                     СвАдрМНЮЛ.АдрМНЮЛ.Fill(ref csrObjUL.Adr[0].Adr, ref errMes, false);
                 }
@@ -1104,11 +1104,10 @@ namespace Export13014_502 {
                             ДогИнвТов[i].СвИнПрДогСод = new ФайлДокументСвЮЛДогИнвТовСвИнПрДогСод();
                             ДогИнвТов[i].СвИнПрДогСод.Fill(listJ[i], ref errMes);
                             // New data is written unless the name is empty and both the kind 12
-                            // and kind 13 participants are missing or empty. FirstOrDefault
-                            // returns null when no participant of that kind exists, and that null
-                            // is then dereferenced.
-                            if (!(listJ[i].SobstvName.IsEmpty() && (listJ[i].Uchr.Count() == 0 || (listJ[i].Uchr.Count() > 0 && (listJ[i].Uchr.Where(r => r.IdVidObj.Value == 12).FirstOrDefault().RULObj.Count() == 0 || (listJ[i].Uchr.Where(r => r.IdVidObj.Value == 12).FirstOrDefault().RULObj.Count() > 0 && listJ[i].Uchr.Where(r => r.IdVidObj.Value == 12).FirstOrDefault().RULObj[0].RUL.IsEmptyOrDefault()))) && 
-                                    (listJ[i].Uchr.Count() == 0 || (listJ[i].Uchr.Count() > 0 && (listJ[i].Uchr.Where(r => r.IdVidObj.Value == 13).FirstOrDefault().IULObj.Count() == 0 || (listJ[i].Uchr.Where(r => r.IdVidObj.Value == 13).FirstOrDefault().IULObj.Count() > 0 && listJ[i].Uchr.Where(r => r.IdVidObj.Value == 13).FirstOrDefault().IULObj[0].IUL.IsEmptyOrDefault()))))))) {
+                            // and kind 13 participants are missing or empty. A kind with no
+                            // participant at all counts as missing.
+                            if (!(listJ[i].SobstvName.IsEmpty() && (listJ[i].Uchr.Count() == 0 || (listJ[i].Uchr.Count() > 0 && ((listJ[i].Uchr.Where(r => r.IdVidObj.Value == 12).FirstOrDefault()?.RULObj.Count() ?? 0) == 0 || (listJ[i].Uchr.Where(r => r.IdVidObj.Value == 12).FirstOrDefault().RULObj.Count() > 0 && listJ[i].Uchr.Where(r => r.IdVidObj.Value == 12).FirstOrDefault().RULObj[0].RUL.IsEmptyOrDefault()))) && 
+                                    (listJ[i].Uchr.Count() == 0 || (listJ[i].Uchr.Count() > 0 && ((listJ[i].Uchr.Where(r => r.IdVidObj.Value == 13).FirstOrDefault()?.IULObj.Count() ?? 0) == 0 || (listJ[i].Uchr.Where(r => r.IdVidObj.Value == 13).FirstOrDefault().IULObj.Count() > 0 && listJ[i].Uchr.Where(r => r.IdVidObj.Value == 13).FirstOrDefault().IULObj[0].IUL.IsEmptyOrDefault()))))))) {
                                 ДогИнвТов[i].СвИнПрДогВн = new ФайлДокументСвЮЛДогИнвТовСвИнПрДогВн();
                                 ДогИнвТов[i].СвИнПрДогВн.Fill(listJ[i], ref errMes);
                             }

@@ -327,8 +327,8 @@ namespace Export13014_503
                 }
             }
 
-            // This accesses AdrMN[0] only when the list is non-empty. The address block further
-            // down reads AdrMN[0] without this guard.
+            // This accesses AdrMN[0] only when the list is non-empty, as does the address block
+            // further down.
             if (csrObjUL.AdrMN.Any())
             {
                 // PrzMNCh values 1 and 2 both map to decision kind Item1, and 3 maps to Item2. Any
@@ -670,14 +670,14 @@ namespace Export13014_503
             }
 
             // блок АдрМНЮЛ
-            if (Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr) || Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr))
+            if ((csrObjUL.AdrMN.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr)) || (csrObjUL.Adr.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr)))
             {
-                // The address block reads AdrMN[0] and Adr[0] unchecked. The block is created when
+                // AdrMN[0] and Adr[0] are read only when present. The block is created when
                 // either address passes the Russian-address check, and each part is filled only
                 // for the address that passed.
                 СвАдрМНЮЛ = new ФайлДокументСвЮЛСвАдрМНЮЛ();
                 // место нахождения постоянно
-                if (Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr))
+                if (csrObjUL.AdrMN.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr))
                 {
                     СвАдрМНЮЛ.МНЮЛ = new Common_11.МестоФИАСТип();
                     // The trailing false is passed through to the address type's Fill. It is the
@@ -685,7 +685,7 @@ namespace Export13014_503
                     СвАдрМНЮЛ.МНЮЛ.Fill(ref csrObjUL.AdrMN[0].Adr, ref errMes, false);
                 }
                 // адрес юридического лица
-                if (Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr))
+                if (csrObjUL.Adr.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr))
                 {
                     СвАдрМНЮЛ.АдрМНЮЛ = new Common_RO_R.АдрФИАСТип();
                     СвАдрМНЮЛ.АдрМНЮЛ.Fill(ref csrObjUL.Adr[0].Adr, ref errMes, false);
