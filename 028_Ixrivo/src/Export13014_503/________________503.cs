@@ -220,14 +220,12 @@ namespace Export13014_503
                             decimal dec = csrObjUL.Capital[0].Summa.AsFloat % 1m;
                             if (dec != 0)
                             {
-                                // dec.ToString() uses the current culture, so the decimal
-                                // separator depends on the machine the code runs on.
-                                string str = dec.ToString();
+                                // The absolute value is formatted with the invariant culture and
+                                // at least two fractional digits.
+                                string str = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
                                 // The first two characters, "0" and the separator, are removed so
-                                // that only the digits remain. 0.75 becomes "75", but 0.5 becomes
-                                // "5", not "50". A negative amount would give a string starting
-                                // with "-0", and the same cut would leave the separator in the
-                                // result.
+                                // that only the digits remain. 0.75 becomes "75", and 0.5 becomes
+                                // "50".
                                 if (str.Length > 2)
                                     str = str.Substring(2);
                                 СвУстКап.РазмерКоп = str;
@@ -245,7 +243,7 @@ namespace Export13014_503
                             decimal dec = csrObjUL.Capital[0].Summa.AsFloat % 1m;
                             if (dec != 0)
                             {
-                                string str = dec.ToString();
+                                string str = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
                                 if (str.Length > 2)
                                     str = str.Substring(2);
                                 СвУстКап.РазмерКоп = str;
@@ -1618,19 +1616,18 @@ namespace Export13014_503
                                     ДогИнвТов[i].СвИнПрДогСод = new ФайлДокументСвЮЛДогИнвТовСвИнПрДогСод();
                                     ДогИнвТов[i].СвИнПрДогСод.Fill(listInv[i], ref errMes);
                                     // FirstOrDefault returns null when there is no kind-12 or
-                                    // kind-13 participant. The condition below dereferences both
-                                    // results.
+                                    // kind-13 participant. The condition below checks both
+                                    // results for null before reading them.
                                     RecordUchr uchrRul = listInv[i].Uchr.FirstOrDefault(r => r.IdVidObj.Value == 12);
                                     RecordUchr uchrIul = listInv[i].Uchr.FirstOrDefault(r => r.IdVidObj.Value == 13);
                                     // && binds tighter than ||, so this is three alternatives: a
                                     // name, a kind-12 entity with data, or a kind-13 foreign
-                                    // entity with data. The kind-13 alternative has no count guard
-                                    // before reading uchrIul.
+                                    // entity with data.
                                     if (!listInv[i].SobstvName.IsEmpty()
                                         || listInv[i].Uchr.Count() > 0
-                                           && uchrRul.RULObj.Count() > 0
+                                           && uchrRul != null && uchrRul.RULObj.Count() > 0
                                            && !uchrRul.RULObj[0].RUL.IsEmptyOrDefault()
-                                        || uchrIul.IULObj.Count() > 0
+                                        || uchrIul != null && uchrIul.IULObj.Count() > 0
                                            && !uchrIul.IULObj[0].IUL.IsEmptyOrDefault())
                                     {
                                         ДогИнвТов[i].СвИнПрДогВн = new ФайлДокументСвЮЛДогИнвТовСвИнПрДогВн();
