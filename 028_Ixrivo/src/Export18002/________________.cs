@@ -240,7 +240,7 @@ namespace Export18002
                 decimal kop = csrObj.UL[0].Capital[0].Summa.AsFloat % 1;
                 if (kop != 0)
                 {
-                    string Kop = kop.ToString();
+                    string Kop = Math.Truncate(kop * 100).ToString("00");
                     if (Kop.Length > 2) Kop = Kop.Substring(2);
                     СвУстКап.РазмерКоп = Kop;
                 }

@@ -229,7 +229,7 @@ namespace Export18002_502
                 decimal ost = csrObj.UL[0].Capital[0].Summa.AsFloat % 1;
                 if (ost != 0)
                 {
-                    string kop = ost.ToString();
+                    string kop = (System.Math.Truncate(ost * 100) / 100).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                     if (kop.Length > 2) kop = kop.Substring(2);
                     СвУстКап.РазмерКоп = kop;
                 }
