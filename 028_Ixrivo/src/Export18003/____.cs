@@ -177,6 +177,7 @@ namespace Export18003
                 {
                     string helpStr = amount_dec.ToString();
                     if (helpStr.Length > 2) helpStr = helpStr.Substring(2);
+                    if (helpStr.Length == 1) helpStr += "0";
                     СвУстКап.РазмерКоп = helpStr;
                 }
             }
