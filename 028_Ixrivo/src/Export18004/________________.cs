@@ -191,7 +191,7 @@ namespace Export18004
                 Decimal frac = csrObj.UL[0].Capital[0].Summa.AsFloat % 1;
                 if (frac != 0)
                 {
-                    string kopOnly = frac.ToString();
+                    string kopOnly = Decimal.Truncate(frac * 100).ToString("00");
                     if (kopOnly.Length > 2)
                         kopOnly = kopOnly.Substring(2);
                     this.СвУстКап.РазмерКоп = kopOnly;
