@@ -212,12 +212,14 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R {
                         if (not.FamFL.Value.Trim() != "") this.ФИОНотариус.Фамилия = not.FamFL.Value; else err += "Не указана Фамилия нотариуса" + Environment.NewLine;
                         if (not.NameFL.Value.Trim() != "") this.ФИОНотариус.Имя = not.NameFL.Value; else err += "Не указано Имя нотариуса" + Environment.NewLine;
                         if (not.OtchFL.Value.Trim() != "") this.ФИОНотариус.Отчество = not.OtchFL.Value;
-                    } else if ((not.FamFLVrio.Value + not.NameFLVrio.Value).Trim() != "") {
+                    }
+                    if ((not.FamFLVrio.Value + not.NameFLVrio.Value).Trim() != "") {
                         this.ФИОВрИО = new ФИОТип();
                         if (not.FamFLVrio.Value.Trim() != "") this.ФИОВрИО.Фамилия = not.FamFLVrio.Value; else err += "Не указана Фамилия ВрИО нотариуса" + Environment.NewLine;
                         if (not.NameFLVrio.Value.Trim() != "") this.ФИОВрИО.Имя = not.NameFLVrio.Value; else err += "Не указано Имя ВрИО нотариуса" + Environment.NewLine;
                         if (not.OtchFLVrio.Value.Trim() != "") this.ФИОВрИО.Отчество = not.OtchFLVrio.Value;
-                    } else if (not.DocRegNum.Value.Trim() != "") this.РегНомер = not.DocRegNum.Value; else err += "Не указан регистрационный номер" + Environment.NewLine;
+                    }
+                    if (not.DocRegNum.Value.Trim() != "") this.РегНомер = not.DocRegNum.Value; else err += "Не указан регистрационный номер" + Environment.NewLine;
                     break;
                 case 3:
                     this.ВидПодпис = ПодписТипВидПодпис.Item3;//лицом
