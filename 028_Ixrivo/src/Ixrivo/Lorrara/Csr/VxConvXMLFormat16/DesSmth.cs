@@ -111,9 +111,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 						cursor = 6;
 						summa = decimal.Parse(sourub.Substring(0, sourub.IndexOf(' ')).Trim());
 						cursor = 7;
-						chisl = int.Parse(sourub.Substring(sourub.IndexOf(' ') + 1, sourub.IndexOf('/') - sourub.IndexOf(' ') - 1).Trim());
+						chisl = long.Parse(sourub.Substring(sourub.IndexOf(' ') + 1, sourub.IndexOf('/') - sourub.IndexOf(' ') - 1).Trim());
 						cursor = 8;
-						znam = int.Parse(sourub.Substring(sourub.IndexOf('/') + 1).Trim());
+						znam = long.Parse(sourub.Substring(sourub.IndexOf('/') + 1).Trim());
 					}
 					else
 					{//нет дробной части
