@@ -524,7 +524,7 @@ public static class Des_12016
                                         recordPreem.VidReorg.Value = 4;
                                         break;
                                     default:
-                                        errMes += " &&& " + xmlF.Документ.СвРеоргЮЛПрод[Num12].СвТипУстав.НомТипУстав + "; ";
+                                        errMes += " &&& " + xmlF.Документ.СвРеоргЮЛПрод[Num12].СвРеоргЮЛ[Num12_20].КодФормРеоргСоч + "; ";
                                         break;
                                 }
                             }
@@ -1052,8 +1052,8 @@ public static class Des_12016
                                 // The address is written into the branch's own AdrObj record
                                 // through ref.
                                 CNO cno = Des_FIAS.Des((Common_RO_R.АдрФИАСТип)xmlF.Документ.СвРеоргЮЛПрод[Num12].СвФилПред[Num12_43].Item, ref adrObj.Adr, ref errMes);
-                                adr.SOUN.Value = cno.CodeUL;
-                                adr.UNO.Value = cno.CodeUL_T;
+                                adrObj.SOUN.Value = cno.CodeUL;
+                                adrObj.UNO.Value = cno.CodeUL_T;
 
                             }
                         }
