@@ -63,10 +63,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 }
                 else errMes += "Отсутствует Причина представления заявления; ";
 
-                // Dereferences ПрПредЗаяв again without the null guard above. When the element is
-                // absent, the message is appended first and then this access throws into the catch
-                // below, which returns false.
-                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДокSpecified)
+                // Dereferences ПрПредЗаяв again, so the null guard above is repeated here. When the
+                // element is absent, only the message above is appended.
+                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв != null && xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДокSpecified)
                 {
                     if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДок == ФайлДокументСвЮЛПрПредЗаявВидИзмУчДок.Item1)
                     {
@@ -78,7 +77,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     }
                 }
 
-                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомТипУстав != null)
+                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв != null && xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомТипУстав != null)
                 {
                     int charterNum = 0;
                     int.TryParse(xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомТипУстав, out charterNum);
@@ -86,11 +85,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // stays 0 and is reported here as incorrect.
                     if (charterNum > 0 && charterNum <= 36)
                     {
-                        // Writes into Charter[0], so the appended record is only the target when
-                        // Charter was empty beforehand. The same pattern is used for
+                        // Writes into the record just appended. The same is done for
                         // CharterDolgnType, Capital and RDA.
-                        ul.Charter.AppendTyped();
-                        ul.Charter[0].CharterNum.Value = charterNum;
+                        RecordCharter charter = ul.Charter.AppendTyped();
+                        charter.CharterNum.Value = charterNum;
                     }
                     else
                     {
@@ -100,73 +98,73 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                 if (xmlF.Документ.СвЮЛ.ИзмПолБезДов != null)
                 {
-                    ul.CharterDolgnType.AppendTyped();
+                    RecordCharterDolgnType charterDolgnType = ul.CharterDolgnType.AppendTyped();
 
                     if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item1)
                     {
-                        ul.CharterDolgnType[0].IdStatus.Value = 1;
+                        charterDolgnType.IdStatus.Value = 1;
                     }
                     else if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item2)
                     {
-                        ul.CharterDolgnType[0].IdStatus.Value = 3;
+                        charterDolgnType.IdStatus.Value = 3;
                     }
 
                     if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛицSpecified)
                     {
                         if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛиц == ФайлДокументСвЮЛИзмПолБезДовВидДейстЛиц.Item1)
                         {
-                            ul.CharterDolgnType[0].DolgnType.Value = 1;
+                            charterDolgnType.DolgnType.Value = 1;
                         }
                         else if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛиц == ФайлДокументСвЮЛИзмПолБезДовВидДейстЛиц.Item2)
                         {
-                            ul.CharterDolgnType[0].DolgnType.Value = 2;
+                            charterDolgnType.DolgnType.Value = 2;
                         }
                     }
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУстКап != null)
                 {
-                    ul.Capital.AppendTyped();
+                    RecordCapital capital = ul.Capital.AppendTyped();
 
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item1)
                     {
-                        ul.Capital[0].Idvidizm.Value = 2;
+                        capital.Idvidizm.Value = 2;
                     }
                     else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item2)
                     {
-                        ul.Capital[0].Idvidizm.Value = 3;
+                        capital.Idvidizm.Value = 3;
                     }
                     else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item3)
                     {
-                        ul.Capital[0].Idvidizm.Value = 4;
+                        capital.Idvidizm.Value = 4;
                     }
 
                     // Rubles and kopecks are converted into a sum plus a numerator/denominator. A
                     // positive return code means parsing failed and is reported; the out values
                     // are still written.
-                    int code = DesSmth.DesCapitalOrDolya(xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб, xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп, out ul.Capital[0].Summa.Value, out ul.Capital[0].SummaChisl.Value, out ul.Capital[0].SummaZnam.Value);
+                    int code = DesSmth.DesCapitalOrDolya(xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб, xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп, out capital.Summa.Value, out capital.SummaChisl.Value, out capital.SummaZnam.Value);
                     if (code > 0)
                         errMes += "Значения " + xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб + " и " + xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп + " не удалось корректно разобрать. Код: " + code.ToString();
                 }
 
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
                 {
-                    ul.RDA.AppendTyped();
-                    ul.RDA[0].IdVidObj.Value = 202;
-                    ul.RDA[0].RULObj.AppendTyped();
-                    ul.RDA[0].RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
-                    ul.RDA[0].RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
+                    RecordRDA rda = ul.RDA.AppendTyped();
+                    rda.IdVidObj.Value = 202;
+                    rda.RULObj.AppendTyped();
+                    rda.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
+                    rda.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
 
                     if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСвSpecified)
                     {
-                        ul.RDA[0].ClosedSved.AppendTyped();
+                        rda.ClosedSved.AppendTyped();
                         if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв == ФайлДокументСвЮЛДержРстрАОДосСв.Item1)
                         {
-                            ul.RDA[0].ClosedSved[0].IdStatus.Value = 1;
+                            rda.ClosedSved[0].IdStatus.Value = 1;
                         }
                         else if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв == ФайлДокументСвЮЛДержРстрАОДосСв.Item2)
                         {
-                            ul.RDA[0].ClosedSved[0].IdStatus.Value = 3;
+                            rda.ClosedSved[0].IdStatus.Value = 3;
                         }
 
                     }

@@ -91,10 +91,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // numbers, adds a message, and no charter record is appended.
                     if (NomTypUstav > 0 && NomTypUstav <= 36)
                     {
-                        // The value is written to index 0 right after the append. This assumes the
-                        // Charter list was empty before.
-                        ulRecord.Charter.AppendTyped();
-                        ulRecord.Charter[0].CharterNum.Value = NomTypUstav;
+                        // The value is written into the record just appended.
+                        var charterRecord = ulRecord.Charter.AppendTyped();
+                        charterRecord.CharterNum.Value = NomTypUstav;
                     }
                     else
                     {
@@ -106,15 +105,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 if (xmlF.Документ.СвЮЛ.ИзмПолБезДов != null)
                 {
                     // Status 1 means added and 3 means removed. Item2 gives 3, not 2.
-                    ulRecord.CharterDolgnType.AppendTyped();
+                    var dolgnTypeRecord = ulRecord.CharterDolgnType.AppendTyped();
                     if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == Export13014_502.ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item1)
                     {
-                        ulRecord.CharterDolgnType[0].IdStatus.Value = 1;
+                        dolgnTypeRecord.IdStatus.Value = 1;
                     }
                     else if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм ==
                              Export13014_502.ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item2)
                     {
-                        ulRecord.CharterDolgnType[0].IdStatus.Value = 3;
+                        dolgnTypeRecord.IdStatus.Value = 3;
                     }
 
                     if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛицSpecified)
@@ -122,47 +121,47 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛиц ==
                             Export13014_502.ФайлДокументСвЮЛИзмПолБезДовВидДейстЛиц.Item1)
                         {
-                            ulRecord.CharterDolgnType[0].DolgnType.Value = 1;
+                            dolgnTypeRecord.DolgnType.Value = 1;
                         }
                         else if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛиц ==
                                  Export13014_502.ФайлДокументСвЮЛИзмПолБезДовВидДейстЛиц.Item2)
                         {
-                            ulRecord.CharterDolgnType[0].DolgnType.Value = 2;
+                            dolgnTypeRecord.DolgnType.Value = 2;
                         }
                     }
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУстКап != null)
                 {
-                    ulRecord.Capital.AppendTyped();
+                    var capitalRecord = ulRecord.Capital.AppendTyped();
                     // The change kinds Item1 to Item4 map to codes 2 to 5. An unknown value
                     // appends the capital record without a change kind.
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == Export13014_502.ФайлДокументСвЮЛСвУстКапКодВидИзм.Item1)
                     {
-                        ulRecord.Capital[0].Idvidizm.Value = 2;
+                        capitalRecord.Idvidizm.Value = 2;
                     }
                     else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм ==
                              Export13014_502.ФайлДокументСвЮЛСвУстКапКодВидИзм.Item2)
                     {
-                        ulRecord.Capital[0].Idvidizm.Value = 3;
+                        capitalRecord.Idvidizm.Value = 3;
                     }
                     else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм ==
                              Export13014_502.ФайлДокументСвЮЛСвУстКапКодВидИзм.Item3)
                     {
-                        ulRecord.Capital[0].Idvidizm.Value = 4;
+                        capitalRecord.Idvidizm.Value = 4;
                     }
                     else if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм ==
                              Export13014_502.ФайлДокументСвЮЛСвУстКапКодВидИзм.Item4)
                     {
-                        ulRecord.Capital[0].Idvidizm.Value = 5;
+                        capitalRecord.Idvidizm.Value = 5;
                     }
 
                     // The rouble and kopeck text is split into an amount and a
                     // numerator/denominator pair. A return value above 0 means the parse failed,
                     // and the code is added to the message.
                     int Err = DesSmth.DesCapitalOrDolya(xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб,
-                        xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп, out ulRecord.Capital[0].Summa.Value,
-                        out ulRecord.Capital[0].SummaChisl.Value, out ulRecord.Capital[0].SummaZnam.Value);
+                        xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп, out capitalRecord.Summa.Value,
+                        out capitalRecord.SummaChisl.Value, out capitalRecord.SummaZnam.Value);
                     if (Err > 0)
                         errMes += "Значения " + xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб + " и " +
                                   xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп + " не удалось корректно разобрать. Код: " +
@@ -171,24 +170,24 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
                 {
-                    ulRecord.RDA.AppendTyped();
+                    var rdaRecord = ulRecord.RDA.AppendTyped();
                     // 202 fixes the object kind for the register holder. RULObj[0] is written
                     // right after the append.
-                    ulRecord.RDA[0].IdVidObj.Value = 202;
-                    ulRecord.RDA[0].RULObj.AppendTyped();
-                    ulRecord.RDA[0].RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
-                    ulRecord.RDA[0].RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
+                    rdaRecord.IdVidObj.Value = 202;
+                    rdaRecord.RULObj.AppendTyped();
+                    rdaRecord.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
+                    rdaRecord.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
                     if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСвSpecified)
                     {
-                        ulRecord.RDA[0].ClosedSved.AppendTyped();
+                        rdaRecord.ClosedSved.AppendTyped();
                         if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв == Export13014_502.ФайлДокументСвЮЛДержРстрАОДосСв.Item1)
                         {
-                            ulRecord.RDA[0].ClosedSved[0].IdStatus.Value = 1;
+                            rdaRecord.ClosedSved[0].IdStatus.Value = 1;
                         }
                         else if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв ==
                                  Export13014_502.ФайлДокументСвЮЛДержРстрАОДосСв.Item2)
                         {
-                            ulRecord.RDA[0].ClosedSved[0].IdStatus.Value = 3;
+                            rdaRecord.ClosedSved[0].IdStatus.Value = 3;
                         }
                     }
                 }
