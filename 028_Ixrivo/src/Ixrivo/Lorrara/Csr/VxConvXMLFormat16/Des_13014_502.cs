@@ -69,7 +69,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                 
 
-                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДокSpecified)
+                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв != null && xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДокSpecified)
                 {
                     if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДок == Export13014_502.ФайлДокументСвЮЛПрПредЗаявВидИзмУчДок.Item1)
                     {
@@ -81,7 +81,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     }
                 }
 
-                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомТипУстав != null)
+                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв != null && xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомТипУстав != null)
                 {
                     int NomTypUstav = 0;
                     // If TryParse fails, NomTypUstav stays 0, so unparsable text is reported like
