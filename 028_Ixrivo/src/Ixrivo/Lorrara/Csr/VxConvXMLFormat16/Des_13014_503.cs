@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                 // VidCharter is set only when the flag is specified: Item1→1, Item2→2; other
                 // values leave it unchanged.
-                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДокSpecified)
+                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв != null && xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДокSpecified)
                 {
                     if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидИзмУчДок == ФайлДокументСвЮЛПрПредЗаявВидИзмУчДок.Item1)
                     {
@@ -96,7 +96,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     }
                 }
 
-                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомТипУстав != null)
+                if (xmlF.Документ.СвЮЛ.ПрПредЗаяв != null && xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомТипУстав != null)
                 {
                     int iCharter = 0;
                     // A failed parse leaves iCharter at 0, which the range check treats as
@@ -106,8 +106,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // create no charter record.
                     if (iCharter > 0 && iCharter <= 36)
                     {
-                        ((Table<RecordCharter>)ul.Charter).AppendTyped();
-                        ((List<RecordCharter>)ul.Charter)[0].CharterNum.Value = iCharter;
+                        RecordCharter recCharter = ((Table<RecordCharter>)ul.Charter).AppendTyped();
+                        recCharter.CharterNum.Value = iCharter;
 
                     }
                     else
@@ -120,15 +120,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 // any other value leaves the status unset.
                 if (xmlF.Документ.СвЮЛ.ИзмПолБезДов != null)
                 {
-                    ((Table<RecordCharterDolgnType>)ul.CharterDolgnType).AppendTyped();
+                    RecordCharterDolgnType recDolgnType = ((Table<RecordCharterDolgnType>)ul.CharterDolgnType).AppendTyped();
                     if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item1)
                     {
-                        ((IntField)((List<RecordCharterDolgnType>)ul.CharterDolgnType)[0].IdStatus).Value = 1;
+                        ((IntField)recDolgnType.IdStatus).Value = 1;
                     }
                     else
                         if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item2)
                     {
-                        ((IntField)((List<RecordCharterDolgnType>)ul.CharterDolgnType)[0].IdStatus).Value = 3;
+                        ((IntField)recDolgnType.IdStatus).Value = 3;
                     }
 
                     // The kind of acting persons is written only when specified: Item1→1, Item2→2.
@@ -136,12 +136,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     {
                         if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛиц == ФайлДокументСвЮЛИзмПолБезДовВидДейстЛиц.Item1)
                         {
-                            ((List<RecordCharterDolgnType>)ul.CharterDolgnType)[0].DolgnType.Value = 1;
+                            recDolgnType.DolgnType.Value = 1;
                         }
                         else
                             if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидДейстЛиц == ФайлДокументСвЮЛИзмПолБезДовВидДейстЛиц.Item2)
                         {
-                            ((List<RecordCharterDolgnType>)ul.CharterDolgnType)[0].DolgnType.Value = 2;
+                            recDolgnType.DolgnType.Value = 2;
                         }
                     }
 
@@ -151,27 +151,27 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 if (xmlF.Документ.СвЮЛ.СвУстКап != null)
                 {
 
-                    ((Table<RecordCapital>)ul.Capital).AppendTyped();
+                    RecordCapital recCapital = ((Table<RecordCapital>)ul.Capital).AppendTyped();
                     // Codes are shifted by one: Item1→2, Item2→3, Item3→4, Item4→5. Any other
                     // value leaves Idvidizm unset.
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item1)
                     {
-                        ((List<RecordCapital>)ul.Capital)[0].Idvidizm.Value = 2;
+                        recCapital.Idvidizm.Value = 2;
                     }
                     else
                         if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item2)
                     {
-                        ((List<RecordCapital>)ul.Capital)[0].Idvidizm.Value = 3;
+                        recCapital.Idvidizm.Value = 3;
                     }
                     else
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item3)
                     {
-                        ((List<RecordCapital>)ul.Capital)[0].Idvidizm.Value = 4;
+                        recCapital.Idvidizm.Value = 4;
                     }
                     else
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item4)
                     {
-                        ((List<RecordCapital>)ul.Capital)[0].Idvidizm.Value = 5;
+                        recCapital.Idvidizm.Value = 5;
                     }
 
                     // Summa.Value, SummaChisl.Value and SummaZnam.Value are passed as out
@@ -179,9 +179,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // compile if it becomes a property. A return above zero means the roubles and
                     // kopecks could not be parsed; the code is copied into errMes.
                     int ires = DesSmth.DesCapitalOrDolya(xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб, xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп,
-                out ((List<RecordCapital>)ul.Capital)[0].Summa.Value,
-                out ((List<RecordCapital>)ul.Capital)[0].SummaChisl.Value,
-                out ((List<RecordCapital>)ul.Capital)[0].SummaZnam.Value);
+                out recCapital.Summa.Value,
+                out recCapital.SummaChisl.Value,
+                out recCapital.SummaZnam.Value);
 
                     if (ires > 0)
                         errMes += "Значения " + xmlF.Документ.СвЮЛ.СвУстКап.РазмерРуб + " и " + xmlF.Документ.СвЮЛ.СвУстКап.РазмерКоп + " не удалось корректно разобрать. Код: " + ires.ToString();
@@ -191,25 +191,25 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 // ИННЮЛ.
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
                 {
-                    ((Table<RecordRDA>)ul.RDA).AppendTyped();
-                    ((IntField)((List<RecordRDA>)ul.RDA)[0].IdVidObj).Value = 202;
-                    ((List<RecordRDA>)ul.RDA)[0].RULObj.AppendTyped();
-                    ((List<RecordRDA>)ul.RDA)[0].RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
-                    ((List<RecordRDA>)ul.RDA)[0].RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
+                    RecordRDA recRDA = ((Table<RecordRDA>)ul.RDA).AppendTyped();
+                    ((IntField)recRDA.IdVidObj).Value = 202;
+                    recRDA.RULObj.AppendTyped();
+                    recRDA.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
+                    recRDA.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
                     // The closed-information record is added only when ДосСв is specified:
                     // Item1→1, Item2→3.
                     if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСвSpecified)
                     {
-                        ((List<RecordRDA>)ul.RDA)[0].ClosedSved.AppendTyped();
+                        recRDA.ClosedSved.AppendTyped();
 
                         if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв == ФайлДокументСвЮЛДержРстрАОДосСв.Item1)
                         {
-                            ((IntField)((List<RecordRDA>)ul.RDA)[0].ClosedSved[0].IdStatus).Value = 1;
+                            ((IntField)recRDA.ClosedSved[0].IdStatus).Value = 1;
                         }
                         else
                             if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв == ФайлДокументСвЮЛДержРстрАОДосСв.Item2)
                         {
-                            ((IntField)((List<RecordRDA>)ul.RDA)[0].ClosedSved[0].IdStatus).Value = 3;
+                            ((IntField)recRDA.ClosedSved[0].IdStatus).Value = 3;
                         }
                     }
 
