@@ -108,9 +108,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     XmlExport15016_502.Документ.СвПрПредЗаяв.ОгрДосСвSpecified)
                 {
                     //В связи с утратой юридическим лицом государственной регистрации (обстоятельства, вытекающие из федерального закона)
-                    UL.ClosedSved.AppendTyped();
-                    UL.ClosedSved[0].IdStatus.Value = 1;
-                    UL.ClosedSved[0].IdVidObj.Value = 100998;
+                    var recClosedSved = UL.ClosedSved.AppendTyped();
+                    recClosedSved.IdStatus.Value = 1;
+                    recClosedSved.IdVidObj.Value = 100998;
                 }
 
                 // Сведения о юридическом лице ############### Лист Б #################################
