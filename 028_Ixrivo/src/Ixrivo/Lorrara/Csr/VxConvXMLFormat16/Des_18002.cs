@@ -201,43 +201,41 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     recordContactObj.Num.Value = 1;
                 }
 
-                // This appends a new Capital record but always writes into Capital[0]. On a
-                // correction that already has capital, the old first record is overwritten and the
-                // new one stays empty. A nonzero ErCode is reported, and loading carries on.
+                // This appends a new Capital record and writes the amount into that record. A
+                // nonzero ErCode is reported, and loading carries on.
                 if (root.Документ.СвЮЛ.СвУстКап != null)
                 {
-                    UpUL.Capital.AppendTyped();
-                    var ErCode = DesSmth.DesCapitalOrDolya(root.Документ.СвЮЛ.СвУстКап.РазмерРуб, root.Документ.СвЮЛ.СвУстКап.РазмерКоп, out UpUL.Capital[0].Summa.Value, out UpUL.Capital[0].SummaChisl.Value, out UpUL.Capital[0].SummaZnam.Value);
+                    var capital = UpUL.Capital.AppendTyped();
+                    var ErCode = DesSmth.DesCapitalOrDolya(root.Документ.СвЮЛ.СвУстКап.РазмерРуб, root.Документ.СвЮЛ.СвУстКап.РазмерКоп, out capital.Summa.Value, out capital.SummaChisl.Value, out capital.SummaZnam.Value);
                     if (ErCode > 0)
                         errMes += "Значения " + root.Документ.СвЮЛ.СвУстКап.РазмерРуб + " и " + root.Документ.СвЮЛ.СвУстКап.РазмерКоп + " не удалось корректно разобрать. Код: " + ErCode;
                 }
 
 
-                // The same [0]-index pattern is used here. Once a record has been appended, index
-                // 0 points at the first record, which is not necessarily the new one.
+                // Here too the data is written into the record that was just appended.
                 if (root.Документ.СвЮЛ.ДержРстрАО != null)
                 {
-                    UpUL.RDA.AppendTyped();
-                    UpUL.RDA[0].IdVidObj.Value = 202;
-                    UpUL.RDA[0].RULObj.AppendTyped();
-                    UpUL.RDA[0].RULObj[0].RUL.OGRN.Value = root.Документ.СвЮЛ.ДержРстрАО.ОГРН;
-                    UpUL.RDA[0].RULObj[0].RUL.INN.Value = root.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
+                    var rda = UpUL.RDA.AppendTyped();
+                    rda.IdVidObj.Value = 202;
+                    rda.RULObj.AppendTyped();
+                    rda.RULObj[0].RUL.OGRN.Value = root.Документ.СвЮЛ.ДержРстрАО.ОГРН;
+                    rda.RULObj[0].RUL.INN.Value = root.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
                     if (root.Документ.СвЮЛ.ДержРстрАО.ОгрДосСвSpecified)
                     {
-                        UpUL.RDA[0].ClosedSved.AppendTyped();
-                        UpUL.RDA[0].ClosedSved[0].IdStatus.Value = 1;
+                        rda.ClosedSved.AppendTyped();
+                        rda.ClosedSved[0].IdStatus.Value = 1;
                     }
                 }
 
                 if (root.Документ.СвЮЛ.ДокПолУчрЮЛ != null)
                 {
-                    UpUL.CharterDolgnType.AppendTyped();
+                    var charterDolgnType = UpUL.CharterDolgnType.AppendTyped();
                     // Only Item1 maps to 1. Any other value, including one added to the enum
                     // later, maps to 2.
                     if (root.Документ.СвЮЛ.ДокПолУчрЮЛ.ВидДейстЛиц == ФайлДокументСвЮЛДокПолУчрЮЛВидДейстЛиц.Item1)
-                        UpUL.CharterDolgnType[0].DolgnType.Value = 1;
+                        charterDolgnType.DolgnType.Value = 1;
                     else
-                        UpUL.CharterDolgnType[0].DolgnType.Value = 2;
+                        charterDolgnType.DolgnType.Value = 2;
                 }
 
                 // The two flags are independent, so the file can produce zero, one or two

@@ -227,14 +227,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 }
                 if (файл18002.Документ.СвЮЛ.СвУстКап != null)
                 {
-                    // The new capital record is appended, but the values below are written into
-                    // Capital[0]. If a capital record already existed, the old one is overwritten
-                    // and the appended one stays empty.
-                    recUL.Capital.AppendTyped();
+                    // The new capital record is appended and the values below are written into it.
+                    var capital = recUL.Capital.AppendTyped();
                     var kodец = DesSmth.DesCapitalOrDolya(файл18002.Документ.СвЮЛ.СвУстКап.РазмерРуб, файл18002.Документ.СвЮЛ.СвУстКап.РазмерКоп,
-                        out recUL.Capital[0].Summa.Value,
-                        out recUL.Capital[0].SummaChisl.Value,
-                        out recUL.Capital[0].SummaZnam.Value);
+                        out capital.Summa.Value,
+                        out capital.SummaChisl.Value,
+                        out capital.SummaZnam.Value);
                     // A positive return code means the roubles and kopecks could not be parsed;
                     // the code is appended to errMes and loading continues.
                     if (kodец > 0)
@@ -242,34 +240,32 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 }
                 if (файл18002.Документ.СвЮЛ.ДержРстрАО != null)
                 {
-                    // As with capital, a record is appended but index 0 is filled, so this is
-                    // correct only when RDA was empty.
-                    recUL.RDA.AppendTyped();
-                    recUL.RDA[0].IdVidObj.Value = 202;
-                    recUL.RDA[0].RULObj.AppendTyped();
-                    recUL.RDA[0].RULObj[0].RUL.OGRN.Value = файл18002.Документ.СвЮЛ.ДержРстрАО.ОГРН;
-                    recUL.RDA[0].RULObj[0].RUL.INN.Value = файл18002.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
+                    // As with capital, a record is appended and filled.
+                    var rda = recUL.RDA.AppendTyped();
+                    rda.IdVidObj.Value = 202;
+                    rda.RULObj.AppendTyped();
+                    rda.RULObj[0].RUL.OGRN.Value = файл18002.Документ.СвЮЛ.ДержРстрАО.ОГРН;
+                    rda.RULObj[0].RUL.INN.Value = файл18002.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
                     // Only the presence flag is checked, not the value; any value given marks the
                     // data as closed access with status 1.
                     if (файл18002.Документ.СвЮЛ.ДержРстрАО.ОгрДосСвSpecified)
                     {
                         //ОгрДосСв 	1 	Сведения в закрытом доступе 
-                        recUL.RDA[0].ClosedSved.AppendTyped();
-                        recUL.RDA[0].ClosedSved[0].IdStatus.Value = 1;
+                        rda.ClosedSved.AppendTyped();
+                        rda.ClosedSved[0].IdStatus.Value = 1;
                     }
                 }
                 if (файл18002.Документ.СвЮЛ.ДокПолУчрЮЛ != null)
                 {
-                    // Appended record, index 0 written; this holds only while CharterDolgnType
-                    // starts empty. Only Item1 gives 1, every other value gives 2.
-                    recUL.CharterDolgnType.AppendTyped();
+                    // The appended record is written. Only Item1 gives 1, every other value gives 2.
+                    var charterDolgnType = recUL.CharterDolgnType.AppendTyped();
                     if (файл18002.Документ.СвЮЛ.ДокПолУчрЮЛ.ВидДейстЛиц == ФайлДокументСвЮЛДокПолУчрЮЛВидДейстЛиц.Item1)
                     {
-                        recUL.CharterDolgnType[0].DolgnType.Value = 1;
+                        charterDolgnType.DolgnType.Value = 1;
                     }
                     else
                     {
-                        recUL.CharterDolgnType[0].DolgnType.Value = 2;
+                        charterDolgnType.DolgnType.Value = 2;
                     }
                 }
                 if (файл18002.Документ.СвЮЛ.СвКорпДог != null)
