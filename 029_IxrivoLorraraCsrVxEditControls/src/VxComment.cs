@@ -62,10 +62,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
           if (!VxEditDesign.InDesign && !DesignMode)
           {
             var r1 = vxEditComment.Record as RecordComment;
-            if (r1 != null)
+            if (r1 != null && r1.Text.IsEmpty())
             {
-              // Author and time are stamped after binding, overwriting stored values with the
-              // current user and DateTime.Now on every load.
+              // Author and time are stamped after binding with the current user and DateTime.Now,
+              // only while the user's comment has no text yet.
               r1.FIODL.Value = inputService.GetCurrentUser().FIO.ToString();
               r1.DtComment.Value = DateTime.Now;
             }
