@@ -116,7 +116,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
                         return false;
                     }
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    _adrrec.Fields.Remove(OKTMOG); _adrrec.Fields.Remove(OKTMOR);
+                    throw;
+                }
 
                 _adrrec.Fields.Remove(OKTMOG); _adrrec.Fields.Remove(OKTMOR);
 
@@ -445,7 +449,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             // Falls back to OCATD when the region has no OKTMO code.
             if (string.IsNullOrEmpty(oktmo)) oktmo = r.OCATD.Value;
             string k1 = r.Code.Value;
-            if (k1.Length > 2) k1 = k1.Remove(1);
+            if (k1.Length > 2) k1 = k1.Remove(2);
             // The OKTMO prefix is the first 2 characters, zero-padded when shorter.
             oktmo = (oktmo + "000").Remove(2);
             // Region codes 89 and 86 use a fixed 3-character OKTMO prefix instead.
@@ -471,8 +475,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
 
         private void eAdrPos_Enter(object sender, EventArgs e)
         {
-            // This needs a stored OKTMO of at least 5 characters, otherwise Remove throws. It
-            // lists the entries under that district whose characters 7-8 are not "00".
+            // With a stored OKTMO of fewer than 5 characters (a region change clears it) nothing
+            // is listed. Otherwise it lists the entries under that district whose characters 7-8
+            // are not "00".
+            if (_adrrec.OKTMO.AsString.Length < 5) return;
             string oktmo = _adrrec.OKTMO.Value.Remove(5);
             CSRDict.OKTMO.Loader.LoadPart("Code", oktmo + "%");
             eAdrPos.comboBox.BeginUpdate();
