@@ -288,11 +288,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             set
             {
                 _isegrip = value;
-                // This walks Panel.Controls, not Panel.ClientArea.Controls as the other members
-                // do.
-                for (int i = 0; i < this.Panel.Controls.Count; i++)
-                    if (Panel.Controls[i] is VxEditBase)
-                        ((VxEditBase)Panel.Controls[i]).CSRisEgrip = value;
+                // This walks Panel.ClientArea.Controls, as the other members do.
+                for (int i = 0; i < this.Panel.ClientArea.Controls.Count; i++)
+                    if (Panel.ClientArea.Controls[i] is VxEditBase)
+                        ((VxEditBase)Panel.ClientArea.Controls[i]).CSRisEgrip = value;
             }
         }
 
