@@ -173,8 +173,8 @@ public class VxEditListControl : VxEditBase
         {
             var index = 0;
             var str = "Лист " + CSRList[0];
-            // The last tab is never tested, and with no match the first tab (index 0) is returned.
-            for (var i = 0; i < vxEditForm.tabControl.Tabs.Count - 1; ++i)
+            // With no match the first tab (index 0) is returned.
+            for (var i = 0; i < vxEditForm.tabControl.Tabs.Count; ++i)
             {
                 if (vxEditForm.tabControl.Tabs[i].Text.IndexOf(str) > -1)
                     index = i;
@@ -208,10 +208,15 @@ public class VxEditListControl : VxEditBase
             // is unchecking.
             if (Table.RecordCount() > 0)
             {
-                // Rows are cleared only on Yes or during a validation test, but the tab is
-                // disabled either way; with no tab found, the uncheck is cancelled.
+                // Rows are cleared only on Yes or during a validation test, otherwise the uncheck
+                // is cancelled; with no tab found, the uncheck is cancelled.
                 if (VxEditDesign.InValidateTest || MessageBox.Show("Удалить введённые " + CSRCaption, "Подтвердите", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     Table.Clear();
+                else
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 if (listTab() != null)
                     listTab()!.Enabled = false;
                 else
