@@ -63,12 +63,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 foreach (RecordOKVED okved in (TableOKVED)BaseTable)
                 {
                     //убираем случайные точки
-                    if (okved.OKVED2.Value[okved.OKVED2.Value.Length - 1] == '.')
+                    if (okved.OKVED2.Value.EndsWith("."))
                     {
                         okved.OKVED2.Value = okved.OKVED2.Value.Remove(okved.OKVED2.Value.Length - 1);
                     }
 
-                    if (okved.OKVED2.Value[okved.OKVED2.Value.Length - 1] == '.')
+                    if (okved.OKVED2.Value.EndsWith("."))
                     {
                         okved.OKVED2.Value = okved.OKVED2.Value.Remove(okved.OKVED2.Value.Length - 1);
                     }
@@ -133,12 +133,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 foreach (RecordOKVED okved in (TableOKVED)BaseTable)
                 {
                     //убираем случайные точки
-                    if (okved.OKVED.Value[okved.OKVED.Value.Length - 1] == '.')
+                    if (okved.OKVED.Value.EndsWith("."))
                     {
                         okved.OKVED.Value = okved.OKVED.Value.Remove(okved.OKVED.Value.Length - 1);
                     }
 
-                    if (okved.OKVED.Value[okved.OKVED.Value.Length - 1] == '.')
+                    if (okved.OKVED.Value.EndsWith("."))
                     {
                         okved.OKVED.Value = okved.OKVED.Value.Remove(okved.OKVED.Value.Length - 1);
                     }
