@@ -287,7 +287,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
             // The Num values of every later page drop by 112 so the pages after the deleted one
             // close the gap and keep their band layout.
-            int lastOkvedOld = (listBox.Items.Count - 1) * 112 + 56;
+            int lastOkvedOld = (listBox.Items.Count - 1) * 112 + 58;
             for (int numberOkved = lastOkvedAdd + 1; numberOkved <= lastOkvedOld; numberOkved++)
             {
                 RecordOKVED okvedDel = ((TableOKVED)BaseTable)
@@ -295,7 +295,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 if (okvedDel != null)
                     okvedDel.Num.Value -= 112;
             }
-            int lastOkvedOld2 = (listBox.Items.Count - 1) * 112 + 112;
+            int lastOkvedOld2 = (listBox.Items.Count - 1) * 112 + 115;
             for (int numberOkved = lastOkvedIskl + 1; numberOkved <= lastOkvedOld2; numberOkved++)
             {
                 RecordOKVED okvedDel = ((TableOKVED)BaseTable)
