@@ -101,13 +101,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 						AddControl();
 					}
 				}
-				// Pairs controls and records in reverse order. With 3 records, the control at
-				// _MainControlIndex+0 gets record 2 and the one at +2 gets record 0.
+				// Pairs controls and records in the same order. With 3 records, the control at
+				// _MainControlIndex+0 gets record 0 and the one at +2 gets record 2.
 				for (int i=objCount-1;i>=0;i--) {
 					if (!((VxEditBase)Controls[_MainControlIndex+i]).SetGVxod(
 						GVxod,
 						InputService,
-						(Record)Table.GetRecord(Table.RecordCount()-1-i))
+						(Record)Table.GetRecord(i))
 						)
 					return false;
 				}
