@@ -102,7 +102,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             get
             {
                 string str = meOKVED.Text;
-                if (str[str.Length - 1] == '.')
+                if (str.Length > 0 && str[str.Length - 1] == '.')
                     str = str.Remove(str.Length - 1);
                 return str;
             }
@@ -220,9 +220,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             var OKVED = new StringFieldSpr(DescTableDolyaOKVED.OKVED2);
             OKVED.Value = ((UltraMaskedEdit)sender).Text;
-            if (OKVED.Value[OKVED.Value.Length - 1] == '.')
+            if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.')
                 OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
-            if (OKVED.Value[OKVED.Value.Length - 1] == '.')
+            if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.')
                 OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
             // Проверка значения кода на аткуальность по справочнику классификатора
             if (CSRDict.SpOKVED2.Where(o => o.OKVED.Value == OKVED.Value && o.DtEnd.Value >= _dtVx).Count() == 0 || OKVED.Value.Length < 5)

@@ -60,7 +60,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             {
                 string text = this.meOKVED.Text;
                 // Only one trailing dot is removed, so an empty field ".." returns ".".
-                if (text[text.Length - 1] == '.')
+                if (text.Length > 0 && text[text.Length - 1] == '.')
                 {
                     text = text.Remove(text.Length - 1);
                 }
