@@ -30,10 +30,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 CsrObjects.StringFieldSpr OKVED = new CsrObjects.StringFieldSpr(DescTableOKVED.OKVED2);
                 OKVED.Value = ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)sender).Text;
                 // The mask can leave up to two trailing separators, so the strip runs twice. For
-                // example, "62.01.." becomes "62.01" before the lookup. This line reads the last
-                // character, so it expects the text to be non-empty.
-                if (OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
-                if (OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
+                // example, "62.01.." becomes "62.01" before the lookup.
+                if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
+                if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
 
                 // A main code is valid only if some reference record has DtEnd on or after DtVx
                 // and the stripped code has at least 5 characters. Either failing condition marks
@@ -62,8 +61,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             {
                 CsrObjects.StringFieldSpr OKVED = new CsrObjects.StringFieldSpr(DescTableOKVED.OKVED);
                 OKVED.Value = ((Infragistics.Win.UltraWinMaskedEdit.UltraMaskedEdit)sender).Text;
-                if (OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
-                if (OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
+                if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
+                if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.') OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
 
                 // In the old edition, validity comes from the field's own Validate call rather
                 // than a date filter. The 5-character minimum still applies.

@@ -203,11 +203,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             OKVED.Value = ((UltraMaskedEdit)sender).Text;
             // The mask adds literal dots, so up to two trailing dots are stripped. An empty field
             // ".." becomes "" and is then treated as no code, not as an error.
-            if (OKVED.Value[OKVED.Value.Length-1] == '.')
+            if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length-1] == '.')
             {
                 OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
             }
-            if (OKVED.Value[OKVED.Value.Length - 1] == '.')
+            if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.')
             {
                 OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
             }
