@@ -47,10 +47,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             {
                 Combo.Text = Item.MakeMunAddress(true, true);
                 var details = Item.AddressDetails;
-                // With no details, or with the panel hidden, all three fields are cleared so
-                // values from a previously shown item do not remain.
+                var unknownPart = Item.GetAddressPartByLevel(AddressLevel.Unknown9);
+                if (details == null && unknownPart != null)
+                    details = unknownPart.AddressDetails;
+                // With no details on the item or its Unknown9 part, or with the panel hidden, all
+                // three fields are cleared so values from a previously shown item do not remain.
                 if (details == null || !ShowSounAdr)
                 {
+                    pSoun.Enabled = unknownPart != null && unknownPart.IdObject == 0;
                     Soun.Text = "";
                     Torm.Text = "";
                     lsoun.Text = "";
@@ -173,8 +177,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             if (InUpdate)
                 return;
             // When the item has no details of its own, the codes are stored on the Unknown9 part,
-            // creating its details on first edit. That part must exist here, since member is
-            // dereferenced without a check.
+            // creating its details on first edit. That part exists here: RefreshValue enables the
+            // panel only when it does.
             var details = Item.AddressDetails;
             if (details == null)
             {
