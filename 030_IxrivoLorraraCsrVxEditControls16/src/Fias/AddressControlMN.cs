@@ -181,6 +181,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
                 Item.AddressParts.Clear();
                 Item.AddressDetails = null;
             }
+            if (ai == null)
+            {
+                InUpdate = false;
+                return;
+            }
           
             // Stored in upper case so it matches GetSerchString once RefreshValue puts this
             // address in the box, and Paint then starts no new search.
