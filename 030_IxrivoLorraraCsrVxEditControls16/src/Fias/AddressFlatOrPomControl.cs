@@ -50,7 +50,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
 			this.lСaption.Visible = !this.cbCastomForP.Checked;
 			this.addressFlatControl1.Visible = this.cbCastomForP.Checked;
 			this.OnResize();
-			((AddressControlMN)this.Parent).ChildResize();
+			if (this.Parent is AddressControlMN)
+			{
+				((AddressControlMN)this.Parent).ChildResize();
+			}
+			else
+			{
+				((AddressControlMN)this.Parent.Parent).ChildResize();
+			}
 		}
 
 		private void cbCastomForP_Click(object sender, EventArgs e)
