@@ -108,8 +108,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             h.ShortTypeDop2 = ComboT3.Text;
             h.NumberDop2 = textBox3.Text;
 
-            ((AddressControlMN)Parent).RefreshValue();
-            ((AddressControlMN)Parent).OnValueChanged(null);
+            ParentAddressControl().RefreshValue();
+            ParentAddressControl().OnValueChanged(null);
+        }
+
+        // The control may sit directly in AddressControlMN or one container deeper.
+        private AddressControlMN ParentAddressControl()
+        {
+            return Parent as AddressControlMN ?? (AddressControlMN)Parent.Parent;
         }
 
         public override void RefreshValue()
@@ -180,7 +186,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             ultraLabel7.Visible = cbCastomHouse.Checked;
 
             OnResize();
-            ((AddressControlMN)Parent).ChildResize();
+            ParentAddressControl().ChildResize();
 
             // Switching to manual entry drops the register details of the item.
             if (cbCastomHouse.Checked)
