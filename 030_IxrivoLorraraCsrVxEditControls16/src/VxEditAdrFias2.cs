@@ -548,12 +548,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     step = 8;
 
                     // Object-address records keep SOUN/UNO only in the record; the other record
-                    // kinds also push them to GVxod. Which typed record is written depends on
-                    // vidReestr(), so the matching record field must have been set in
-                    // UpdateControl or a null reference is raised.
+                    // kinds also push them to GVxod when it is set. Which typed record is written
+                    // depends on vidReestr() (the legal-entity record when GVxod is not set), so the
+                    // matching record field must have been set in UpdateControl or a null reference
+                    // is raised.
                     if (ifns != null && _adrobjrec == null)
                     {
-                        if (GVxod.vidReestr() == 2)
+                        if (GVxod != null && GVxod.vidReestr() == 2)
                         {
                             addressObject = Item.AddressParts.Where(r => r.AddressDetails != null &&
                                                                          !String.IsNullOrEmpty(
@@ -570,7 +571,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                                 GVxod.IdSOUNUNO.AsString = ifns.IfnsCodeTFl;
                             }
                         }
-                        else if (GVxod.vidReestr() == 4)
+                        else if (GVxod != null && GVxod.vidReestr() == 4)
                         {
                             _adrFPrec.SOUN.Value = ifns.IfnsCodeUl;
                             _adrFPrec.UNO.Value = ifns.IfnsCodeTUl;
@@ -583,8 +584,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                             step = 9;
                             _adrULrec.SOUN.Value = ifns.IfnsCodeUl;
                             _adrULrec.UNO.Value = ifns.IfnsCodeTUl;
-                            GVxod.IdSOUN.AsString = ifns.IfnsCodeUl;
-                            GVxod.IdSOUNUNO.AsString = ifns.IfnsCodeTUl;
+                            if (GVxod != null)
+                            {
+                                GVxod.IdSOUN.AsString = ifns.IfnsCodeUl;
+                                GVxod.IdSOUNUNO.AsString = ifns.IfnsCodeTUl;
+                            }
                         }
                     }
                     else if (ifns != null)
