@@ -41,7 +41,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // top control and (0,0) is returned.
             Control cntr = Parent;
             while (!(cntr is Infragistics.Win.Misc.UltraPanel) && cntr.Parent != null) cntr = cntr.Parent;
-            if (cntr is Infragistics.Win.Misc.UltraPanel) return ((Infragistics.Win.Misc.UltraPanel)cntr).ClientArea.AutoScrollOffset;
+            if (cntr is Infragistics.Win.Misc.UltraPanel) { Point p = ((Infragistics.Win.Misc.UltraPanel)cntr).ClientArea.AutoScrollPosition; return new Point(-p.X, -p.Y); }
             else return new Point(0, 0);
         }
 
@@ -49,7 +49,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             Control cntr = Parent;
             while (!(cntr is Infragistics.Win.Misc.UltraPanel) && cntr.Parent != null) cntr = cntr.Parent;
-            if (cntr is Infragistics.Win.Misc.UltraPanel) ((Infragistics.Win.Misc.UltraPanel)cntr).ClientArea.AutoScrollOffset = point;
+            if (cntr is Infragistics.Win.Misc.UltraPanel) ((Infragistics.Win.Misc.UltraPanel)cntr).ClientArea.AutoScrollPosition = point;
         }
 
         /// <summary>
