@@ -864,7 +864,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 VxEditBase vxEdit = this as VxEditBase;
                 if (vxEdit != null)
                 {
-                    return vxEdit.CSRCaptionPoint + " " + CSRCaption.Replace(Environment.NewLine, " ");
+                    return vxEdit.CSRCaptionPoint + " " + (CSRCaption ?? "").Replace(Environment.NewLine, " ");
                 }
 
                 return CSRCaption;
@@ -960,7 +960,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 {
                     mes = Environment.NewLine + mes;
                 }
-                mes = CSRControlName.Replace(Environment.NewLine, " ") + ":" + mes;
+                mes = (CSRControlName ?? "").Replace(Environment.NewLine, " ") + ":" + mes;
             }
 
             return res;
