@@ -274,6 +274,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                 {
                     Error = "Значение " + Field.AsString + " не допустимо для поля " + Record.ObjName + '.' + Field.ObjName;
                     checkedListBox.CheckedIndex = -1;
+                    BlockOnChange = false;
                     return false;
                 }
 

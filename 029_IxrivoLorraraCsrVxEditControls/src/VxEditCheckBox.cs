@@ -110,6 +110,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                     BlockOnChange = false;
                 }
                 catch (Exception) {
+                    BlockOnChange = false;
                     Error = "Значение "+Field.AsString+" не допустимо для поля "+
 						record.ObjName+'.'+Field.ObjName;
                     return false;

@@ -338,11 +338,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16  {
             catch
             {
                 // If the lookup throws for a non-empty field, an error is set and false returned;
-                // BlockOnChange is left set on this path.
+                // BlockOnChange is cleared on this path after the choice is reset.
                 if (!DesignMode && ! Field.IsEmpty())
                 {
                     Error = $"Значение {Field.AsString} не допустимо для поля {Record.ObjName}.{Field.ObjName}";
                     checkedListBox.CheckedIndex = -1;
+                    BlockOnChange = false;
                     return false;
                 }
             }
