@@ -300,9 +300,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
         /// </summary>
         public override void SetTestValue()
         {
-            for (int i = 0; i < this.Panel.Controls.Count; i++)
-                if (Panel.Controls[i] is VxEditBase)
-                    ((VxEditBase)Panel.Controls[i]).SetTestValue();
+            for (int i = 0; i < this.Panel.ClientArea.Controls.Count; i++)
+                if (Panel.ClientArea.Controls[i] is VxEditBase)
+                    ((VxEditBase)Panel.ClientArea.Controls[i]).SetTestValue();
         }
 
         #region Properties
@@ -460,11 +460,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
                     {
                         VxEditBase newVx = (VxEditBase)e.Control;
                         if (this.GVxod != null) newVx.SetGVxod(this.GVxod, this.InputService, this.Record);
-                        for (int i = 0; i < Panel.Controls.Count; i++)
+                        for (int i = 0; i < Panel.ClientArea.Controls.Count; i++)
                         {
-                            if (Panel.Controls[i] is VxEditBase)
+                            if (Panel.ClientArea.Controls[i] is VxEditBase)
                             {
-                                VxEditBase vxCtrloll = (VxEditBase)Panel.Controls[i];
+                                VxEditBase vxCtrloll = (VxEditBase)Panel.ClientArea.Controls[i];
                                 if (vxCtrloll.Visible && vxCtrloll.CSRCaption != "" && vxCtrloll.CSRCaptionPoint != " " && vxCtrloll.CSRCaptionPoint != "")
                                     nextNumId++;
                             }

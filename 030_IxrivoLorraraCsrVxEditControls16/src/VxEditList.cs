@@ -239,11 +239,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         /// </summary>
         public override void SetTestValue()
         {
-            for (int n = 0; n < this.Panel.Controls.Count; n++)
+            for (int n = 0; n < this.Panel.ClientArea.Controls.Count; n++)
             {
-                if (this.Panel.Controls[n] is VxEditBase)
+                if (this.Panel.ClientArea.Controls[n] is VxEditBase)
                 {
-                    ((VxEditBase)this.Panel.Controls[n]).SetTestValue();
+                    ((VxEditBase)this.Panel.ClientArea.Controls[n]).SetTestValue();
                 }
             }
         }
@@ -356,7 +356,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     {
                         VxEditBase newBase = (VxEditBase)e.Control;
 
-                        foreach (Control c in this.Panel.Controls)
+                        foreach (Control c in this.Panel.ClientArea.Controls)
                         {
                             if (c is VxEditBase)
                             {
