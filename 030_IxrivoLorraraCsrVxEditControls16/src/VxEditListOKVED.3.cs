@@ -94,6 +94,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			this.ultraMaskedEdit57.Size = new System.Drawing.Size(65, 22);
 			this.ultraMaskedEdit57.TabIndex = 31;
 			this.ultraMaskedEdit57.Text = "..";
+			this.ultraMaskedEdit57.ValueChanged += new System.EventHandler(this.ultraMaskedEdit1_ValueChanged);
 			this.ultraMaskedEdit57.Enter += new System.EventHandler(this.TextBox_Enter);
 			this.ultraMaskedEdit57.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ultraMaskedEdit49_KeyDown);
 			this.ultraMaskedEdit57.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ultraMaskedEdit1_MouseDoubleClick);
