@@ -19,6 +19,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         int _firstLen;
         int _secondLen;
+
+        bool _parseError1;
+        bool _parseError2;
         bool inUpdate;
 
         private IContainer components;
@@ -122,9 +125,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         private void textBox_TextChanged(object sender, EventArgs e)
         {
-            // ParseError is cleared only here, so a failed parse from the second box stays set
-            // until the first box's text changes.
-            ParseError = false;
+            // Each box keeps its own parse flag, and ParseError is set when either box failed.
+            _parseError1 = false;
 
             if (Field != null)
             {
@@ -136,11 +138,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 }
                 catch (Exception)
                 {
-                    ParseError = true;
+                    _parseError1 = true;
                 }
             }
             else
                 Error = "Не присвоено поле ";
+
+            ParseError = _parseError1 || _parseError2;
 
             OnValueChanged(e);
         }
@@ -188,6 +192,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 
         private void ultraTextEditor1_TextChanged(object sender, EventArgs e)
         {
+            _parseError2 = false;
+
             if (Field2 != null)
             {
                 try
@@ -196,13 +202,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 }
                 catch (Exception)
                 {
-                    ParseError = true;
+                    _parseError2 = true;
                 }
 
 
             }
             else
                 Error = "Не присвоено поле ";
+
+            ParseError = _parseError1 || _parseError2;
 
             OnValueChanged(e);
 
