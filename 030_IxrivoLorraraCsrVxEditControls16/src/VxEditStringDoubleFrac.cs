@@ -75,7 +75,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 mes = "Поле " + CSRCaptionPoint + "." + CSRCaption + " значение дроби больше единицы";
             }
 
-            return locRes;
+            return locRes == ValidateRes.Ok ? res : locRes;
         }
 
         protected override void Dispose(bool disposing)
