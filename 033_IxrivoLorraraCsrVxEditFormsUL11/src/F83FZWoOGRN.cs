@@ -31,10 +31,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
           
             // The mask "nn.nn.nn" includes literals, so a partly typed code like "62.01." ends in
             // dots; trimming up to two lets "62.01" and "62" match dictionary entries. Empty text
-            // throws here, as index -1 is read.
-            if (OKVED.Value[OKVED.Value.Length - 1] == '.')
+            // is left as it is.
+            if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.')
                 OKVED.Value=OKVED.Value.Remove(OKVED.Value.Length - 1);
-            if (OKVED.Value[OKVED.Value.Length - 1] == '.')
+            if (OKVED.Value.Length > 0 && OKVED.Value[OKVED.Value.Length - 1] == '.')
                 OKVED.Value = OKVED.Value.Remove(OKVED.Value.Length - 1);
             // Codes shorter than five characters after trimming, such as "62", are marked invalid
             // even if the dictionary would accept them.
