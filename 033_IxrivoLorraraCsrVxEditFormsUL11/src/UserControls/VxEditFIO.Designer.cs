@@ -94,7 +94,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
 			// 
 			this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.vxEditString3.BackColor = System.Drawing.Color.LightYellow;
-			this.vxEditString3.CanBeEmpty = false;
+			this.vxEditString3.CanBeEmpty = true;
 			this.vxEditString3.CSRCaption = "Отчество (при наличии)";
 			this.vxEditString3.CSRCaptionPoint = "1.2";
 			this.vxEditString3.CSRRecordFieldName = "OtchFL";
