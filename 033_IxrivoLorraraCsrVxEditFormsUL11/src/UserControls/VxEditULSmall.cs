@@ -55,7 +55,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             vxEditString1.CSRRecordFilterValue = 0L;
             vxEditString1.CSRRecordFilterValue1 = 0L;
             vxEditString1.CSRRecordFilterValue2 = "";
-            vxEditString1.CSRRecordName = "Uchr";
+            vxEditString1.CSRRecordName = "";
             vxEditString1.CSRRecordType = null;
             vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
             vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
