@@ -907,7 +907,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                         fls.RemoveAll(r => r.NameP.AsString.ToUpper().IndexOf(rec.FilBef.NameP.Value.ToUpper()) < 0);
 
                     if (rec != null && !rec.FilBef.KPP.IsEmpty())
-                        fls.RemoveAll(r => r.FilUchetNO.Any(r2 => r2.KPP.Value.IndexOf(rec.FilBef.KPP.Value) != 0));
+                        fls.RemoveAll(r => r.FilUchetNO.Any() && !r.FilUchetNO.Any(r2 => r2.KPP.Value.IndexOf(rec.FilBef.KPP.Value) == 0));
                     
                     if (rec != null && !rec.FilBef.IdOKSM.IsEmpty())
                         fls.RemoveAll(r => r.AdrObj.Any() && r.AdrObj[0].IdOKSM.Value != rec.FilBef.IdOKSM.Value);
