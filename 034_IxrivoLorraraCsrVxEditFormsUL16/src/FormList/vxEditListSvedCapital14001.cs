@@ -44,7 +44,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
         }
 
         /// <summary>
-        /// Both capital-size fields bind "Summa" and four controls bind no field.
+        /// One capital-size field binds "Summa" and five controls bind no field.
         /// </summary>
         private void InitializeComponent()
         {
@@ -392,7 +392,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCapitalSize2.CSRCaptionInvisible = false;
             this.vxEditCapitalSize2.CSRCaptionPoint = "2.1";
             this.vxEditCapitalSize2.CSRReadOnly = false;
-            this.vxEditCapitalSize2.CSRRecordFieldName = "Summa";
+            this.vxEditCapitalSize2.CSRRecordFieldName = null;
             this.vxEditCapitalSize2.CSRRecordFilterByParent = false;
             this.vxEditCapitalSize2.CSRRecordFilterByParent2 = false;
             this.vxEditCapitalSize2.CSRRecordFilterField = "";
