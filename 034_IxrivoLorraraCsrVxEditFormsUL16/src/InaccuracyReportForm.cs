@@ -52,10 +52,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
 
     public override bool UpdateControl() {
       _inLoad = true;
-      // _inLoad suppresses the change handlers while the checkbox is restored from loaded data, so
+      // _inLoad suppresses the change handlers while the checkboxes are restored from loaded data, so
       // loading never adds or removes Invalidity records or clears lists.
       if (GVxod != null && GVxod.UL.Any() && GVxod.UL[0].Invalidity.Any(i => i.IdVidObj.Value == 101111)) {
         vxEditCheckBox1.Checked = true;
+      }
+      if (GVxod != null) {
+        vxEditCheckBox2.Checked = GVxod.United.Value == 1;
+        vxEditCheckBox3.Checked = GVxod.InbringingOrder.Value == 1;
       }
 
       _inLoad = false;
