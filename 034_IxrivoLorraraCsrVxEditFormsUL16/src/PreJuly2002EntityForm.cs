@@ -106,8 +106,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             base.Validate(out mes);
 
             // The comparison is strict, so 01.07.2002 itself is accepted and 02.07.2002 is
-            // rejected. This reads the first UL and its first OldReg, so both must already exist.
-            if (GVxod.UL[0].OldReg[0].DtReg.AsDate.CompareTo(DateTime.ParseExact("01.07.2002", "dd.MM.yyyy", null)) > 0)
+            // rejected. It is skipped when there is no UL record; otherwise the first OldReg of the
+            // first UL must already exist.
+            if (GVxod.UL.Count > 0 && GVxod.UL[0].OldReg[0].DtReg.AsDate.CompareTo(DateTime.ParseExact("01.07.2002", "dd.MM.yyyy", null)) > 0)
             {
                 mes += " Дата регистрации должна быть до 01 июля 2002 года; ";
                 // The pink highlight marks the date field. It is cleared again on the next
