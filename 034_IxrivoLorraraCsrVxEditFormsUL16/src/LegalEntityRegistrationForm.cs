@@ -42,7 +42,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
                 GVxod.NameFIO.Value = GVxod.UL[0].NameUL[0].NameP.Value;
                 GVxod.UL[0].NameP.Value = GVxod.UL[0].NameUL[0].NameP.Value;
             }
-            GVxod.UL[0].SetGotprFromUchr();
+            if (GVxod.UL.Count > 0)
+                GVxod.UL[0].SetGotprFromUchr();
             return base.Validate(out mes);
         }
 
