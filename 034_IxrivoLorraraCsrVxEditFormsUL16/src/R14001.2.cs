@@ -90,7 +90,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
                             if (!this.GVxod.UL.Any() || !this.GVxod.UL[0].GosReg.Any() || 
                                 this.GVxod.UL[0].GosReg[0].IdReg.Value != vxSelectGRN1.Field.AsInt)
                             {
-                                CSRObjectUL old = this.GVxod.UL[0];
+                                CSRObjectUL old = this.GVxod.UL.FirstOrDefault();
 
                                 // If the selector has not loaded its entry yet, its drop-down
                                 // handler is called directly before ul is copied.
@@ -138,10 +138,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
                                 ul.AdrObj.RemoveAll(r => r.IdVidObj.Value == 303);
                                 ul.ContactObj.RemoveAll(r => r.IdVidObj.Value == 303);
 
-                                ul.GOtpr.AddRange(old.GOtpr);
-                                ul.FLObj.AddRange(old.FLObj.Where(r => r.IdVidObj.Value == 303));
-                                ul.AdrObj.AddRange(old.AdrObj.Where(r => r.IdVidObj.Value == 303));
-                                ul.ContactObj.AddRange(old.ContactObj.Where(r => r.IdVidObj.Value == 303));
+                                if (old != null)
+                                {
+                                    ul.GOtpr.AddRange(old.GOtpr);
+                                    ul.FLObj.AddRange(old.FLObj.Where(r => r.IdVidObj.Value == 303));
+                                    ul.AdrObj.AddRange(old.AdrObj.Where(r => r.IdVidObj.Value == 303));
+                                    ul.ContactObj.AddRange(old.ContactObj.Where(r => r.IdVidObj.Value == 303));
+                                }
 
                                 base.SetGVxod(this.GVxod, InputService);
                             }
