@@ -24,9 +24,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
                 GVxod.NameFIO.Value = GVxod.UL[0].NameUL[0].NameP.Value;
                 GVxod.UL[0].NameP.Value = GVxod.UL[0].NameUL[0].NameP.Value;
             }
-            // Runs even when the name guard above fails; indexing UL[0] here assumes at least one
+            // Runs even when the name guard above fails, as long as at least one
             // UL record exists.
-            GVxod.UL[0].SetGotprFromUchr();
+            if (GVxod.UL.Count > 0)
+                GVxod.UL[0].SetGotprFromUchr();
             return base.Validate(out mes);
         }
     }
