@@ -87,9 +87,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
                             menuItem.Font = new System.Drawing.Font(menuItem.Font, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline);
                         }
                         // A registry entry whose Num, IdVidObj and NumUchr match a record in
-                        // UL[0].UchrZalogDolya is listed but disabled and gets no click handler,
+                        // UL[0].UchrUpr is listed but disabled and gets no click handler,
                         // so it cannot be picked.
-                        menuItem.Enabled = !this.GVxod.UL[0].UchrZalogDolya.Any(r => r.Num.Value == fl.Num.Value && r.IdVidObj.Value == fl.IdVidObj.Value && r.NumUchr.Value == fl.NumUchr.Value);
+                        menuItem.Enabled = !this.GVxod.UL[0].UchrUpr.Any(r => r.Num.Value == fl.Num.Value && r.IdVidObj.Value == fl.IdVidObj.Value && r.NumUchr.Value == fl.NumUchr.Value);
                         if (menuItem.Enabled)
                         {
                             menuItem.Click += new EventHandler(MenuItemSelectFromEgrul_Click);
