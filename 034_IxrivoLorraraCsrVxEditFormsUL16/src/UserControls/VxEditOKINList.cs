@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
                     panel1.Controls[i].BackColor = Color.White;
             }
             // Bad codes only raise a Warning, so the form can still be saved with them.
-            if (mes != "") res = ValidateRes.Warning;
+            if (mes != "" && res != ValidateRes.Error) res = ValidateRes.Warning;
             return res;
         }
 
