@@ -92,7 +92,9 @@ namespace IT.LORRARA.Barcode
             heightBarc = CentimeterToPixel(ticketHeightCM);
             widthBarc = CentimeterToPixel(ticketWidthCM);
 
-            PrintImage(new List<Bitmap> { AddLabel(DrawBarc_PDF417lib(guidDoc), guidDoc) }, false, false);
+            List<Bitmap> ticketList = new List<Bitmap> { AddLabel(DrawBarc_PDF417lib(guidDoc), guidDoc) };
+            PrintImage(ticketList, false, false);
+            ticketList.ForEach(bmp => bmp.Dispose());
         }
 
 
@@ -136,6 +138,7 @@ namespace IT.LORRARA.Barcode
             }
 
             PrintImage(barcodeList, A4print, Strict10x4);
+            barcodeList.ForEach(bmp => bmp.Dispose());
 
             Cursor.Current = Cursors.Arrow;
         }
@@ -176,19 +179,25 @@ namespace IT.LORRARA.Barcode
             // hex digits.
             Bitmap labelText = DrawText(guidDoc.Substring(0, 8), new Font("Verdana", 13 * DPI / 72f, GraphicsUnit.Pixel), Color.Black, Color.White);
             labelText = RemoveBorder(labelText, CentimeterToPixel(0.1));
-            labelText = ResizeBitmap(labelText, CentimeterToPixel(topLabelWidthCM), CentimeterToPixel(topLabelHeightCM));
+            Bitmap croppedText = labelText;
+            labelText = ResizeBitmap(croppedText, CentimeterToPixel(topLabelWidthCM), CentimeterToPixel(topLabelHeightCM));
+            croppedText.Dispose();
 
             // A 32-character identifier becomes eight 4-character groups joined by single spaces,
             // 39 characters in total.
             Bitmap labelText2 = DrawText(SplitStringByCharCount(guidDoc, 4).ToString(), new Font("Verdana", 13 * DPI / 72f, GraphicsUnit.Pixel), Color.Black, Color.White);
             labelText2 = RemoveBorder(labelText2, CentimeterToPixel(0.08));
-            labelText2 = ResizeBitmap(labelText2, CentimeterToPixel(bottomLabelWidthCM), CentimeterToPixel(0.30));
+            Bitmap croppedText2 = labelText2;
+            labelText2 = ResizeBitmap(croppedText2, CentimeterToPixel(bottomLabelWidthCM), CentimeterToPixel(0.30));
+            croppedText2.Dispose();
 
 
 
             // All three parts are forced to fixed physical sizes, so the layout below does not
             // depend on the identifier length or on the font metrics.
-            barcode = ResizeBitmap(barcode, CentimeterToPixel(barcWidthCM), CentimeterToPixel(barcHeightCM));
+            Bitmap sourceBarcode = barcode;
+            barcode = ResizeBitmap(sourceBarcode, CentimeterToPixel(barcWidthCM), CentimeterToPixel(barcHeightCM));
+            sourceBarcode.Dispose();
 
             int width = CentimeterToPixel(ticketWidthCM);     //width of ticket
             int height = CentimeterToPixel(ticketHeightCM);   //height of ticket
@@ -209,6 +218,9 @@ namespace IT.LORRARA.Barcode
             // The 5-pixel frame marks the cut line. Half of its width falls outside the bitmap.
             g.DrawRectangle(new Pen(Brushes.Black, 5), 0, 0, width, height);
             g.Save();
+            labelText.Dispose();
+            labelText2.Dispose();
+            barcode.Dispose();
             return bitmapTicket;
         }
 
@@ -283,6 +295,7 @@ namespace IT.LORRARA.Barcode
             {
                 g.DrawImage(middle, 0, 0, width, height);
             }
+            middle.Dispose();
             return result;
         }
 
@@ -435,10 +448,10 @@ namespace IT.LORRARA.Barcode
         {
             if (bitmapImageListPrinted != null && bitmapImageListPrinted.Count > 0)
             {
-                // PaperSize is in hundredths of an inch. Multiplying by device DPI / 100 gives
+                // The area inside the margins is in hundredths of an inch. Multiplying by device DPI / 100 gives
                 // device pixels, for example 827 × 600 / 100 = 4962.
-                int pageWidth = (int)(e.PageSettings.PaperSize.Width * e.Graphics.DpiX / 100f);
-                int pageHeight = (int)(e.PageSettings.PaperSize.Height * e.Graphics.DpiY / 100f);
+                int pageWidth = (int)(e.MarginBounds.Width * e.Graphics.DpiX / 100f);
+                int pageHeight = (int)(e.MarginBounds.Height * e.Graphics.DpiY / 100f);
 
                 // Pixel units make the bitmap sizes below map one-to-one to printer dots.
                 e.Graphics.PageUnit = GraphicsUnit.Pixel;
@@ -460,7 +473,7 @@ namespace IT.LORRARA.Barcode
                         Bitmap increased = ResizeBitmap(bitmapImageListPrinted[i], width, height);
                         increased.SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
 
-                        shape = System.Drawing.Image.FromHbitmap(increased.GetHbitmap());
+                        shape = increased;
                         shape.SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
                     }
                     // In free mode a new row starts when the next ticket would overflow the page
@@ -480,12 +493,16 @@ namespace IT.LORRARA.Barcode
                         // The index of the ticket that did not fit is stored, so the next
                         // PrintPage call resumes with that ticket.
                         barcIndexByPage = i;
+                        if (shape != bitmapImageListPrinted[i])
+                            shape.Dispose();
                         return;
                         //Break if page is full
                     }
                     // The gap is always 0 here, so tickets touch and their frames form shared cut
                     // lines.
                     e.Graphics.DrawImage(shape, widthIterCntr * (shape.Width + gapIntervalCntr), heightIterCntr * (shape.Height + gapIntervalCntr));
+                    if (shape != bitmapImageListPrinted[i])
+                        shape.Dispose();
                     widthIterCntr++;
                 }
             }
