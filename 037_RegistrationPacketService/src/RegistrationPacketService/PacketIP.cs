@@ -180,7 +180,7 @@ namespace RegistrationPacketService
         file.Документ[i].ИмяФайла = doc.FileName;
 
         // заполнить информацию о ЭП
-        if (doc.Signs != null)
+        if (doc.Signs != null && doc.Signs.Any())
         {
           // Only the first signature is recorded, because this schema's document element holds a
           // single Подпись. Null Signs leaves it out.
