@@ -24,7 +24,7 @@ namespace RegistrationPacketService
       // so the two change together.
       XsdSchema = RegistrationPacketService.Properties.Resources.OP_REGUL_2_702_01_09_02_01;
 
-      InventoryType = RegDocumentType.ОписьДокументовИП;
+      InventoryType = RegDocumentType.ОписьДокументовЮЛ;
       // The name is the date as yyyyMMdd plus an upper-case GUID. Inventories made on the same day
       // still get distinct names, and the name is fixed once per instance.
       InventoryName = string.Format("OP_REGUL_{0}_{1}.xml", DateTime.Now.ToString("yyyyMMdd"), Guid.NewGuid().ToString().ToUpper());
