@@ -740,8 +740,8 @@ namespace RegistrationPacketService
 		}
 		
     /// <summary>
-    /// Splits a distinguished name on commas and equals signs. A value containing a comma, an entry
-    /// without "=" or a repeated key throws, and the catch turns that into an empty string. Keys
+    /// Splits a distinguished name on commas and equals signs. An entry without "=", such as the
+    /// tail of a value containing a comma, is skipped, and a repeated key keeps its first value. Keys
     /// are not trimmed, so " CN" after a space does not match.
     /// </summary>
     protected string PGetCertIssueCN(string issue)
@@ -753,9 +753,11 @@ namespace RegistrationPacketService
           issue.Split(',');
           zagolovok = 
           (from item in splt
-           select item.Split('='))
+           select item.Split(new[] { '=' }, 2))
+           .Where(item => item.Length > 1)
+           .GroupBy(item => item[0])
            .ToDictionary( 
-            item => item[0], item => item[1]
+            item => item.Key, item => item.First()[1]
           );
 				foreach (KeyValuePair<string, string> valuePair in zagolovok)
 				{
