@@ -53,6 +53,81 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred.Tests
         }
 
         [Fact]
+        public void R11001SheetsFollowTheRowsLeftWhenBoundAgain()
+        {
+            var g = new CSRObjectGVxod();
+            var ul = (CSRObjectUL)g.UL.Append();
+            for (int i = 1; i <= 2; i++)
+            {
+                var u = (RecordUchr)ul.Uchr.Append(); u.IdVidObj.Value = 3; u.Num.Value = i;
+                var d = (RecordDolgn)ul.Dolgn.Append(); d.IdVidObj.Value = 103; d.Num.Value = i;
+            }
+            var f = new R11001_(null, null);
+            f.SetGVxod(g, null, null);
+            // the first founder and the first officer are removed, and the form is bound again, as after a save
+            ul.Uchr.RemoveAt(0);
+            foreach (var d in ul.Dolgn.Where(d => d.Num.Value == 1).ToList()) ul.Dolgn.Remove(d);
+            f.SetGVxod(g, null, null);
+            Assert.Equal(2L, (long)((RecordUchr)f.vxListUchrFL110011M.Controls.Values.First().Record).Num.Value);
+            var officer = (vxListDolgn11001_)f.vxEditMultiListDolgnFL110011M.Controls.Values.First();
+            Assert.Equal(2L, (long)((RecordDolgn)officer.vxEditRecord1.Record).Num.Value);
+            Assert.DoesNotContain(ul.Dolgn, d => d.Num.Value == 1);
+        }
+
+        [Fact]
+        public void R13001CapitalSizeIsOptionalAgainAfterLeavingKindFour()
+        {
+            var g = new CSRObjectGVxod();
+            var f = new R13001_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            f.vxEditCase4.Field.AsInt = 4;
+            f.vxEditCase4.OnValueChanged(EventArgs.Empty);
+            f.vxEditCase4.Field.AsInt = 2;
+            f.vxEditCase4.OnValueChanged(EventArgs.Empty);
+            Assert.Equal(ValidateRes.Ok, f.vxEditRecord4.Validate());
+        }
+
+        [Fact]
+        public void R18002CapitalIsOptionalForACommercialFormUnderReason112021()
+        {
+            var g = new CSRObjectGVxod();
+            g.IdVidReg.Value = 112021;
+            var f = new R18002_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            f.vxEditNameULRus2.vxEditOPFField1.Field.AsInt = 12300;
+            f.vxEditNameULRus2.vxEditOPFField1.OnValueChanged(EventArgs.Empty);
+            Assert.Equal(ValidateRes.Ok, f.vxEditRecord7.Validate());
+        }
+
+        [Fact]
+        public void FormsBuiltWithoutControlsBind()
+        {
+            foreach (var f in new Validator[] { new R38001_(null, null), new R34002_(null, null) })
+                Assert.True(f.SetGVxod(new CSRObjectGVxod(), null, null), f.Error);
+            // reason 125011 with PrzPPDGR clears the activity codes while binding
+            foreach (var f in new Validator[] { new R18002_(null, null), new R18002_22_(null, null) })
+            {
+                var g = new CSRObjectGVxod { PrzPPDGR = true };
+                g.IdVidReg.Value = 125011;
+                Assert.True(f.SetGVxod(g, null, null), f.Error);
+            }
+        }
+
+        [Fact]
+        public void R21001KeepsTheSeriesOfAnOlderDocumentRecord()
+        {
+            var g = new CSRObjectGVxod();
+            var f = new R21001_(null, null);
+            f.SetGVxod(g, null, null);
+            var doc = f.vxEditFLDoc1.Record;
+            doc.FieldByName("SerDok", true).AsString = "45 06";
+            doc.FieldByName("NumDok", true).AsString = "123456";
+            f.SetGVxod(g, null, null);
+            Assert.Equal("45 06 123456", doc.FieldByName("NumDok", true).AsString);
+            Assert.Equal("", doc.FieldByName("SerDok", true).AsString);
+        }
+
+        [Fact]
         public void ErrorListGradesAndLabelsResults()
         {
             var l = new FormErrorList();

@@ -67,3 +67,46 @@ public class ImportExportTests
         Assert.Equal("Попытка повторной загрузки XML", again);
     }
 }
+
+public class ChangeExportTests
+{
+    // a change of the charter fund (kind 4) to 10000 roubles 50 kopecks, the entity's address unchanged (no address records)
+    [Fact]
+    public void CapitalChangeWithoutAddressExportsTwoDigitKopecks()
+    {
+        var g = new CSRObjectGVxod();
+        var ul = g.UL.AppendTyped();
+        ul.OGRN.AsString = "1027700132195"; ul.INN.AsString = "7707083893";
+        var capital = ul.Capital.AppendTyped();
+        capital.Idvidizm.Value = 4; capital.Summa.Value = 10000.5m;
+        string err = "";
+        var file = new Export13014_503.Файл();
+        file.Fill("ID", "1.0", ref g, ref err);
+        Assert.Equal("10000", file.Документ.СвЮЛ.СвУстКап.РазмерРуб);
+        Assert.Equal("50", file.Документ.СвЮЛ.СвУстКап.РазмерКоп);
+        Assert.Null(file.Документ.СвЮЛ.СвАдрМНЮЛ);
+    }
+
+    // the applicant's signature certified by a temporary acting notary (kind 2): the notary, the acting one and the registration number
+    [Fact]
+    public void SignatureOfATemporaryNotaryKeepsBothNamesAndTheNumber()
+    {
+        var g = new CSRObjectGVxod();
+        var ul = g.UL.AppendTyped();
+        ul.OGRN.AsString = "1027700132195"; ul.INN.AsString = "7707083893";
+        var applicant = ul.GOtpr.AppendTyped();
+        applicant.Num.Value = 1; applicant.IdVidOtpr.Value = 6;
+        var notary = g.Notary.AppendTyped();
+        notary.Num.Value = 1; notary.IdVidNotary.Value = 2;
+        notary.FamFL.Value = "СИДОРОВ"; notary.NameFL.Value = "СИДОР";
+        notary.FamFLVrio.Value = "ПЕТРОВА"; notary.NameFLVrio.Value = "АННА";
+        notary.DocRegNum.Value = "77/1-н/77-2024-1";
+        string err = "";
+        var file = new Export13014_503.Файл();
+        file.Fill("ID", "1.0", ref g, ref err);
+        var signature = file.Документ.Заявитель[0].Подпис;
+        Assert.Equal("СИДОРОВ", signature.ФИОНотариус.Фамилия);
+        Assert.Equal("ПЕТРОВА", signature.ФИОВрИО?.Фамилия);
+        Assert.Equal("77/1-н/77-2024-1", signature.РегНомер);
+    }
+}

@@ -121,5 +121,20 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Tests
                 Assert.True(fl.IdDokFL.IsEmpty());
             }
         }
+
+        // A comment the current user stored keeps its author and time when the document is opened again.
+        [Fact]
+        public void CommentKeepsStoredAuthorAndTimeOnLoad()
+        {
+            var g = NewVxod();
+            var stored = g.Comment.AppendTyped();
+            stored.Text.Value = "ДОКУМЕНТЫ ПРОВЕРЕНЫ"; stored.FIODL.Value = "ИВАНОВА А.А."; stored.DtComment.Value = new DateTime(2023, 5, 6, 10, 30, 0);
+            using (var c = new VxComment())
+            {
+                Assert.True(c.SetGVxod(g, CsrServer.VxInputServiceStandIn.Create(null), null), c.Error);
+                Assert.Equal("ИВАНОВА А.А.", stored.FIODL.Value);
+                Assert.Equal(new DateTime(2023, 5, 6, 10, 30, 0), stored.DtComment.Value);
+            }
+        }
     }
 }
