@@ -1727,13 +1727,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				case 2:
 				case 3:
 				// For values 2 and 3 the size field is hidden and cleared only when PrzPPDGR is
-				// set. Otherwise its visibility and emptiness rule stay whatever they were before,
-				// because this branch changes nothing else.
+				// set. Otherwise it is shown as optional.
 				if(GVxod.PrzPPDGR)
 				{ 
 				vxEditCapitalSize4.IsVisible = false;
 				vxEditCapitalSize4.CanBeEmpty = true;
 				vxEditCapitalSize4.Clear();
+				}
+				else
+				{
+				vxEditCapitalSize4.IsVisible = true;
+				vxEditCapitalSize4.CanBeEmpty = true;
 				}
 				break;
 				// Value 4 is the only one that requires a capital size. vxEditRecord4_ValidateCSR
@@ -1781,10 +1785,14 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             if (!baseRes) return baseRes;
 
 			// When PrzPPDGR is set, the notary part of Лист Н is hidden before the filing is
-			// bound. If the flag is not set, ShowNotary is left as it was, not set to true.
+			// bound. If the flag is not set, ShowNotary is set back to true.
 			if(gVxod.PrzPPDGR)
 			{
 			vxListZayav130141.ShowNotary = false;
+			}
+			else
+			{
+			vxListZayav130141.ShowNotary = true;
 			}
             return true;
         }
@@ -1800,6 +1808,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// The capital size may only be filled when Idvidizm is 4. For example, Idvidizm 2 with
 			// a sum of 10000 gives ErrorField. This mirrors vxEditCase4_ValueChanged, where 4 is
 			// the only choice that makes the field required.
+			if(vxEditCase4.Field == null)  return res;
 			if(vxEditCase4.Field.AsInt != 4 && !vxEditCapitalSize4.IsEmpty())
 			{
 			 mes += "Размер уставного/складочного капитала, уставного/паевого фонда указывается только при выборе «3» в причинах ; ";

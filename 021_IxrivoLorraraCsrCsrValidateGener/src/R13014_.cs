@@ -2012,9 +2012,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!base.BeforeSetGVxod(gVxod)) return false;
 
 			// The notary part of the applicant sheet is turned off only when PrzPPDGR is set.
-			// Nothing here turns it back on for a record without the flag.
+			// For a record without the flag it is turned back on.
 			if (gVxod.PrzPPDGR)
 				vxListZayav130141.ShowNotary = false;
+			else
+				vxListZayav130141.ShowNotary = true;
 			return true;
 		}
 
@@ -2042,6 +2044,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// A capital size is allowed only for capital kinds 4 and 5. For any other kind, a
 			// filled size is an error. An empty size with kind 4 or 5 is left to the field's own
 			// CanBeEmpty rule set in vxEditCase4_ValueChanged.
+			if (vxEditCase4.Field == null) return Result;
 			if (vxEditCase4.Field.AsInt != 4 && vxEditCase4.Field.AsInt != 5)
 				if (!vxEditCapitalSize4.IsEmpty())
 				{

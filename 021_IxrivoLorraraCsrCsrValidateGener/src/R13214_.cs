@@ -1664,9 +1664,10 @@ default:Mail8.IsVisible = true;
 protected override bool BeforeSetGVxod(CSRObjectGVxod gVxod)
 {
 if(!base.BeforeSetGVxod(gVxod)){return false;}
-// The notary section on the applicant sheet is hidden only when PrzPPDGR is set. Nothing in this
-// method turns it back on when the flag is clear.
+// The notary section on the applicant sheet is hidden only when PrzPPDGR is set, and shown again
+// when the flag is clear.
 if (gVxod.PrzPPDGR) {vxListZayav130141.ShowNotary=false;}
+else {vxListZayav130141.ShowNotary=true;}
 return true;
 }
 
@@ -1692,6 +1693,7 @@ ValidateRes res = ValidateRes.Ok;
 // subtracting 2. Any other choice with a non-empty capital size is reported as an error. This runs
 // even when the handler hid the size field, so a hidden field that still holds a value will fail
 // here.
+if (vxEditCase4.Field==null){return res;}
 if((vxEditCase4.Field.AsInt!=4)&&(vxEditCase4.Field.AsInt!=5)&&(!vxEditCapitalSize4.IsEmpty()))
 {
 mes +="Размер уставного/складочного капитала, уставного/паевого фонда указывается только при выборе «3» или «4» в причинах ; ";

@@ -1286,6 +1286,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				return false;
 			if(gVxod.PrzPPDGR)
 				vxListZayav180021.ShowNotary = false;
+			else
+				vxListZayav180021.ShowNotary = true;
 			return true;
 		}
 		
@@ -1307,7 +1309,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		}
 
 		/// <summary>
-		/// Makes capital (point 7) required for every legal form for which IsNeCom is false, and
+		/// Makes capital (point 7) required under reason 111041 for every legal form for which
+		/// IsNeCom is false, and
 		/// the registry holder (point 8) required only for AO forms. With no legal form selected,
 		/// the current settings are left unchanged.
 		/// </summary>
@@ -1318,7 +1321,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		        long opf1 = vxEditNameULRus2.vxEditOPFField1.Field.AsInt;
 		        // This runs after the reason handler at setup, so its requirement for point 7
 		        // overrides the one the reason handler set.
-		        if (!BasicChecks.IsNeCom(opf1))
+		        if (!BasicChecks.IsNeCom(opf1) && vxEditCase1.Field.AsInt == 111041)
 		        {
 		            vxEditRecord7.CanBeEmpty = false;
 		        }
@@ -1410,9 +1413,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		                vxListUchrUL110011M.Enabled = false;
 		                vxListUchrFL110011M.Enabled = false;
 		                vxListDolgn110011M.Enabled = false;
-		                // The activity-code sheet is cleared through its Control rather than
+		                // The activity-code sheet is cleared through its Control, when one is bound, rather than
 		                // through the validator, unlike the other sheets cleared below.
-		                vxEditListOKVED1.Control.Clear();
+		                vxEditListOKVED1.Control?.Clear();
 		                vxEditListOKVED1.Enabled = false;
 		                vxListFil180021M.Enabled = false;
 		                vxListObjection1.Enabled = false;

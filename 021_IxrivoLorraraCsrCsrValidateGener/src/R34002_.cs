@@ -652,14 +652,16 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             vxListObjection1.vxEditText1.CSRCaption = "Указываются обстоятельства (в том числе обстоятельства, указывающие на заинтересованность лица), на которых основано заявление заинтересованного лица о недостоверности сведений  \r\nв Едином государственном реестре юридических лиц, и подтверждающие эти обстоятельства доказательства" ;
 
-            // Both the validator and its underlying Control receive the same caption and point.
+            // Both the validator and its underlying Control, if one is bound, receive the same caption and point.
             // Setting only one of them would leave the displayed text and the validation message
             // out of step.
-            vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
             // A single space is used rather than an empty string, and it is set on both objects in
             // the same way.
             vxListObjection1.vxEditText1.CSRCaptionPoint = " ";
-            vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
             return true;
         }
 
@@ -674,9 +676,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // The point-2 section passes if any one of three conditions holds: an Invalidity entry
             // with IdVidObj 101111 on the first UL record, the United flag equal to 1, or the
             // InbringingOrder flag equal to 1. Only when none of them holds is the error raised,
-            // so ticking a single box is enough. Only UL[0] is examined, and indexing it assumes
-            // the UL collection has at least one entry by the time this check runs.
-            if (!GVxod.UL[0].Invalidity.Any(i =>  i.IdVidObj.Value  == 101111) && GVxod.United.Value != 1 && GVxod.InbringingOrder.Value != 1)
+            // so ticking a single box is enough. Only UL[0] is examined, and an empty UL
+            // collection counts as having no such Invalidity entry.
+            if (!(GVxod.UL.Any() && GVxod.UL[0].Invalidity.Any(i =>  i.IdVidObj.Value  == 101111)) && GVxod.United.Value != 1 && GVxod.InbringingOrder.Value != 1)
             {
                 mes = "В пункте 2 нужно проставить хотя бы 1 галочку";
                 // Error_CanShowLater is returned rather than a hard stop, and stopValidate stays

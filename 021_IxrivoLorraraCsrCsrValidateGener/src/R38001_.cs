@@ -482,20 +482,26 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         protected override bool BeforeSetGVxod(CSRObjectGVxod gVxod)
         {
             if (!base.BeforeSetGVxod(gVxod)) return false;
-            // When PrzPPDGR is set, the notary part of Sheet D is hidden. The flag is only ever
-            // cleared here, never set back to true.
+            // When PrzPPDGR is set, the notary part of Sheet D is hidden; without it the part is
+            // shown again.
             if (gVxod.PrzPPDGR)
             {
                 zayavitel380011.ShowNotary = false;
+            }
+            else
+            {
+                zayavitel380011.ShowNotary = true;
             }
             // Sheet C's text caption is overwritten at bind time, and the same value is copied to
             // the bound UI control. Both copies are kept in step so the validator caption and the
             // displayed caption match.
             vxListObjection1.vxEditText1.CSRCaption = "Указываются обстоятельства, на которых основано возражение заинтересованного лица относительно предстоящей государственной регистрации изменений устава юридического лица или \r\nпредстоящего внесения сведений в Единый государственный реестр юридических лиц, и подтверждающие эти обстоятельства доказательства";
-            vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaption = vxListObjection1.vxEditText1.CSRCaption;
             // A single space as the point label, on both the validator and the control.
             vxListObjection1.vxEditText1.CSRCaptionPoint = " ";
-            vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
+            if (vxListObjection1.vxEditText1.Control != null)
+                vxListObjection1.vxEditText1.Control.CSRCaptionPoint = " ";
             return true;
         }
 

@@ -220,14 +220,12 @@ namespace Export13014_503
                             decimal dec = csrObjUL.Capital[0].Summa.AsFloat % 1m;
                             if (dec != 0)
                             {
-                                // dec.ToString() uses the current culture, so the decimal
-                                // separator depends on the machine the code runs on.
-                                string str = dec.ToString();
+                                // The absolute value is formatted with the invariant culture and
+                                // at least two fractional digits.
+                                string str = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
                                 // The first two characters, "0" and the separator, are removed so
-                                // that only the digits remain. 0.75 becomes "75", but 0.5 becomes
-                                // "5", not "50". A negative amount would give a string starting
-                                // with "-0", and the same cut would leave the separator in the
-                                // result.
+                                // that only the digits remain. 0.75 becomes "75", and 0.5 becomes
+                                // "50".
                                 if (str.Length > 2)
                                     str = str.Substring(2);
                                 СвУстКап.РазмерКоп = str;
@@ -245,7 +243,7 @@ namespace Export13014_503
                             decimal dec = csrObjUL.Capital[0].Summa.AsFloat % 1m;
                             if (dec != 0)
                             {
-                                string str = dec.ToString();
+                                string str = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
                                 if (str.Length > 2)
                                     str = str.Substring(2);
                                 СвУстКап.РазмерКоп = str;
@@ -327,8 +325,8 @@ namespace Export13014_503
                 }
             }
 
-            // This accesses AdrMN[0] only when the list is non-empty. The address block further
-            // down reads AdrMN[0] without this guard.
+            // This accesses AdrMN[0] only when the list is non-empty, as does the address block
+            // further down.
             if (csrObjUL.AdrMN.Any())
             {
                 // PrzMNCh values 1 and 2 both map to decision kind Item1, and 3 maps to Item2. Any
@@ -670,14 +668,14 @@ namespace Export13014_503
             }
 
             // блок АдрМНЮЛ
-            if (Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr) || Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr))
+            if ((csrObjUL.AdrMN.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr)) || (csrObjUL.Adr.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr)))
             {
-                // The address block reads AdrMN[0] and Adr[0] unchecked. The block is created when
+                // AdrMN[0] and Adr[0] are read only when present. The block is created when
                 // either address passes the Russian-address check, and each part is filled only
                 // for the address that passed.
                 СвАдрМНЮЛ = new ФайлДокументСвЮЛСвАдрМНЮЛ();
                 // место нахождения постоянно
-                if (Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr))
+                if (csrObjUL.AdrMN.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.AdrMN[0].Adr))
                 {
                     СвАдрМНЮЛ.МНЮЛ = new Common_11.МестоФИАСТип();
                     // The trailing false is passed through to the address type's Fill. It is the
@@ -685,7 +683,7 @@ namespace Export13014_503
                     СвАдрМНЮЛ.МНЮЛ.Fill(ref csrObjUL.AdrMN[0].Adr, ref errMes, false);
                 }
                 // адрес юридического лица
-                if (Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr))
+                if (csrObjUL.Adr.Any() && Common_RO_R.ChAdr.ChAdrRf(csrObjUL.Adr[0].Adr))
                 {
                     СвАдрМНЮЛ.АдрМНЮЛ = new Common_RO_R.АдрФИАСТип();
                     СвАдрМНЮЛ.АдрМНЮЛ.Fill(ref csrObjUL.Adr[0].Adr, ref errMes, false);
@@ -1618,19 +1616,18 @@ namespace Export13014_503
                                     ДогИнвТов[i].СвИнПрДогСод = new ФайлДокументСвЮЛДогИнвТовСвИнПрДогСод();
                                     ДогИнвТов[i].СвИнПрДогСод.Fill(listInv[i], ref errMes);
                                     // FirstOrDefault returns null when there is no kind-12 or
-                                    // kind-13 participant. The condition below dereferences both
-                                    // results.
+                                    // kind-13 participant. The condition below checks both
+                                    // results for null before reading them.
                                     RecordUchr uchrRul = listInv[i].Uchr.FirstOrDefault(r => r.IdVidObj.Value == 12);
                                     RecordUchr uchrIul = listInv[i].Uchr.FirstOrDefault(r => r.IdVidObj.Value == 13);
                                     // && binds tighter than ||, so this is three alternatives: a
                                     // name, a kind-12 entity with data, or a kind-13 foreign
-                                    // entity with data. The kind-13 alternative has no count guard
-                                    // before reading uchrIul.
+                                    // entity with data.
                                     if (!listInv[i].SobstvName.IsEmpty()
                                         || listInv[i].Uchr.Count() > 0
-                                           && uchrRul.RULObj.Count() > 0
+                                           && uchrRul != null && uchrRul.RULObj.Count() > 0
                                            && !uchrRul.RULObj[0].RUL.IsEmptyOrDefault()
-                                        || uchrIul.IULObj.Count() > 0
+                                        || uchrIul != null && uchrIul.IULObj.Count() > 0
                                            && !uchrIul.IULObj[0].IUL.IsEmptyOrDefault())
                                     {
                                         ДогИнвТов[i].СвИнПрДогВн = new ФайлДокументСвЮЛДогИнвТовСвИнПрДогВн();

@@ -86,40 +86,39 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             //Размер уставного капитала
             if (xmlF.Документ.СвУстКап != null)
             {
-                // Another capital row is appended, but all fields below are written to Capital[0].
-                // On a record that already has capital, the first row gets the new values and the
-                // appended row stays empty.
-                ul.Capital.AppendTyped();
+                // Another capital row is appended, and all fields below are written to that
+                // appended row.
+                var rCap = ul.Capital.AppendTyped();
                 //Код вида капитала
                 if ((int)xmlF.Документ.СвУстКап.КодВидКап == 0)
-                    ul.Capital[0].IdVidKap.Value = 1;
+                    rCap.IdVidKap.Value = 1;
                 else if (xmlF.Документ.СвУстКап.КодВидКап == ФайлДокументСвУстКапКодВидКап.Item2)
-                    ul.Capital[0].IdVidKap.Value = 2;
+                    rCap.IdVidKap.Value = 2;
                 else if (xmlF.Документ.СвУстКап.КодВидКап == ФайлДокументСвУстКапКодВидКап.Item3)
-                    ul.Capital[0].IdVidKap.Value = 3;
+                    rCap.IdVidKap.Value = 3;
                 else
-                    ul.Capital[0].IdVidKap.Value = 5;
+                    rCap.IdVidKap.Value = 5;
                 //Код вида изменений
                 if ((int)xmlF.Документ.СвУстКап.КодВидИзм == 0)
-                    ul.Capital[0].Idvidizm.Value = 1;
+                    rCap.Idvidizm.Value = 1;
                 else
-                    ul.Capital[0].Idvidizm.Value = 2;
+                    rCap.Idvidizm.Value = 2;
 
                 // The size is cast to decimal for the Summa field.
-                ul.Capital[0].Summa.Value = (decimal)xmlF.Документ.СвУстКап.Размер;
+                rCap.Summa.Value = (decimal)xmlF.Документ.СвУстКап.Размер;
 
                 // Optional decision and publication dates are set only when present, so absent
-                // ones leave whatever Capital[0] already held.
+                // ones stay empty on the appended row.
                 if (xmlF.Документ.СвУстКап.ДатаРешУмУК != null)
-                    ul.Capital[0].DtResh.AsString = xmlF.Документ.СвУстКап.ДатаРешУмУК;
+                    rCap.DtResh.AsString = xmlF.Документ.СвУстКап.ДатаРешУмУК;
                 if (xmlF.Документ.СвУстКап.ПублРешУмУК != null)
                 {
                     // The two publication dates go to separate fields, DtPubl and DtPubl2, and
                     // each is optional on its own.
                     if (xmlF.Документ.СвУстКап.ПублРешУмУК.Публик1 != null)
-                        ul.Capital[0].DtPubl.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик1;
+                        rCap.DtPubl.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик1;
                     if (xmlF.Документ.СвУстКап.ПублРешУмУК.Публик2 != null)
-                        ul.Capital[0].DtPubl2.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик2;
+                        rCap.DtPubl2.AsString = xmlF.Документ.СвУстКап.ПублРешУмУК.Публик2;
                 }
             }
 
@@ -753,15 +752,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         if (xmlF.Документ.СвФилПред[g].СвАдрФилПредВн != null)
                         {
                             //Наименование филиала, представительства
-                            if (xmlF.Документ.СвФилПред[g].НаимФилПред != null)
+                            if (xmlF.Документ.СвФилПред[g].СвАдрФилПредВн.НаимФилПред != null)
                                 rFil.NameP.Value = xmlF.Документ.СвФилПред[g].СвАдрФилПредВн.НаимФилПред;
 
-                            // The new address is written into AdrObj[0].
-                            rFil.AdrObj.AppendTyped();
                             // The new address is read only when Item is present.
                             if (xmlF.Документ.СвФилПред[g].СвАдрФилПредВн.Item != null)
                             {
-                                // Another AdrObj row is appended before the address is filled.
+                                // One AdrObj row is appended, and the new address is written into it.
                                 rFil.AdrObj.AppendTyped();
                                 // A Russian new address goes through Des_АдрРФТипР, and a foreign
                                 // one through Des_АдрМЖИн.
@@ -855,21 +852,21 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     }
 
                     // Excluded additional codes start at 59, right after the first page of added
-                    // ones. Entries 0..111 get 59..170.
+                    // ones. Entries 0..55 get 59..114.
                     if (xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД != null)
                     {
-                        // n counts pages passed, starting from the second page.
+                        // n counts pages passed.
                         int n = 0;
                         // Each excluded code gets its own OKVED row.
                         for (int i = 0; i < xmlF.Документ.КодОКВЭД.СвОКВЭДИскл.ДопОКВЭД.Count(); i++)
                         {
-                            // This page step is offset by one page from the added codes, so it
-                            // first happens at i = 112.
-                            if (i > (n + 2) * 56 - 1)
+                            // The page step comes every 56 codes, as for the added codes, so it
+                            // first happens at i = 56.
+                            if (i > (n + 1) * 56 - 1)
                                 n += 1;
                             // A new OKVED row is appended for each code.
                             var r = ul.OKVED.AppendTyped();
-                            // For example, i = 0 gives 59 and i = 111 gives 170.
+                            // For example, i = 0 gives 59, i = 55 gives 114 and i = 56 gives 171.
                             r.Num.Value = i + 3 + 56 + n * 56;
                             // IdTYPE 0 marks an additional code.
                             r.IdTYPE.Value = 0;
