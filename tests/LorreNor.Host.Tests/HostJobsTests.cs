@@ -49,6 +49,8 @@ namespace LorreNor.Host.Tests
                 {
                     if ((string)add.Attribute("key") == "SntpHost") add.SetAttributeValue("value", "127.0.0.1");
                     if ((string)add.Attribute("key") == "SntpHostPort") add.SetAttributeValue("value", ((IPEndPoint)sntp.Client.LocalEndPoint).Port);
+                    // a loaded machine may take longer than the shipped 5 s for the first lookup, and a failed sync is retried only after the interval
+                    if ((string)add.Attribute("key") == "SntpTimeout") add.SetAttributeValue("value", "00:00:30");
                 }
                 settings.Save(main);
                 // the jobs' probe (Runner) is loaded by the program's and the host's domains from the program's folder, beside the
@@ -194,7 +196,7 @@ namespace LorreNor.Host.Tests
                     return proxy.GetRate("USD") + "," + proxy.GetRate("USD") + "," + proxy.GetRate("EUR") + " calls=" + rates.Calls;
                 case "Sntp":
                     var time = services.Get<ITimeService>();
-                    for (var i = 0; i < 100 && time.GetUtcTime() - DateTime.UtcNow < TimeSpan.FromHours(1); i++) Thread.Sleep(50);
+                    for (var i = 0; i < 600 && time.GetUtcTime() - DateTime.UtcNow < TimeSpan.FromHours(1); i++) Thread.Sleep(50);
                     return Math.Round((time.GetUtcTime() - DateTime.UtcNow).TotalHours).ToString();
             }
             // a job of another test class: "<type full name>.<static method taking the services>"

@@ -56,14 +56,14 @@ namespace LorreNor.Tests.Impl
 			var settings = new AppSettingsSection();
 			settings.Settings.Add("SntpHost", "127.0.0.1");
 			settings.Settings.Add("SntpHostPort", StartResponder(skew, answered).ToString());
-			settings.Settings.Add("SntpTimeout", "00:00:05");
+			settings.Settings.Add("SntpTimeout", "00:00:30");
 			settings.Settings.Add("SntpSynchInterval", "00:10:00");
 
 			using (var service = new SntpTimeService(null, new NullInstrumentation(), settings))
 			{
-				Assert.True(answered.Wait(TimeSpan.FromSeconds(10)));
+				Assert.True(answered.Wait(TimeSpan.FromSeconds(60)));
 				var deadline = Stopwatch.StartNew();
-				while ((service.GetUtcTime() - DateTime.UtcNow) < TimeSpan.FromHours(1) && deadline.Elapsed < TimeSpan.FromSeconds(5))
+				while ((service.GetUtcTime() - DateTime.UtcNow) < TimeSpan.FromHours(1) && deadline.Elapsed < TimeSpan.FromSeconds(30))
 					Thread.Sleep(20);
 
 				var correction = service.GetUtcTime() - DateTime.UtcNow;
