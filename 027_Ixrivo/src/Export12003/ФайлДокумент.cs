@@ -211,11 +211,11 @@ namespace Export12003 {
 
             //Заявитель [1..N]
 
-            if (((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordGOtpr>)csrObj.UL[0].GOtpr).Count > 0)
+            if (csrObj.UL[0].GOtpr.Count > 0)
             {
-                this.Заявитель = new ФайлДокументЗаявитель[((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordGOtpr>)csrObj.UL[0].GOtpr).Count];
+                this.Заявитель = new ФайлДокументЗаявитель[csrObj.UL[0].GOtpr.Count];
 
-                for (int i = 0; i < ((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordGOtpr>)csrObj.UL[0].GOtpr).Count; i++ )
+                for (int i = 0; i < csrObj.UL[0].GOtpr.Count; i++ )
                 {
                     this.Заявитель[i] = new ФайлДокументЗаявитель();
 

@@ -53,7 +53,7 @@ namespace Export13001
         public void Fill(ref Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectGVxod csrObj, ref System.String errMes)
         {
 
-            if (((Ixrivo.Lorrara.Csr.CsrObjects.IntField) csrObj.IdVidReg).Value == 121031)
+            if (csrObj.IdVidReg.Value == 121031)
             {
                 ИзмУстав = ФайлДокументИзмУстав.Item1;
             }
@@ -97,7 +97,7 @@ namespace Export13001
             if (csrObj.UL[0].Capital.Count > 0 && !csrObj.UL[0].Capital[0].IsEmptyOrDefault())
             {
                 СвУстКап = new ФайлДокументСвУстКап();
-                int intTmpIdVid = ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)(csrObj.UL[0].Capital[0].IdVidKap)).Value;
+                int intTmpIdVid = csrObj.UL[0].Capital[0].IdVidKap.Value;
                 switch (intTmpIdVid)
                 {
                     case 1:
@@ -189,7 +189,7 @@ namespace Export13001
                                 break;
                         }
                         var list = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya>();
-                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listV[i].Num.Value && ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 1));
+                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listV[i].Num.Value && r.IdVidObj.Value == 1));
                         if (list.Count() > 0 && !list[0].IsEmptyOrDefault())
                         {
                             УчастЮЛРос[i].ДоляУстКап =
@@ -236,7 +236,7 @@ namespace Export13001
                                 break;
                         }
                         var list = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya>();
-                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listG[i].Num.Value && ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 2));
+                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listG[i].Num.Value && r.IdVidObj.Value == 2));
                         if (list.Count() > 0 && !list[0].IsEmptyOrDefault())
                         {
                             УчастЮЛИн[i].ДоляУстКап =
@@ -283,7 +283,7 @@ namespace Export13001
                                 break;
                         }
                         var list = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya>();
-                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listD[i].Num.Value && ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 3));
+                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listD[i].Num.Value && r.IdVidObj.Value == 3));
                         if (list.Count() > 0 && !list[0].IsEmptyOrDefault())
                         {
                             УчастФЛ[i].ДоляУстКап =
@@ -406,7 +406,7 @@ namespace Export13001
                         }
                         var list = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya>();
                         list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == (listE[i]).Num.Value
-                            && ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value ==
+                            && r.IdVidObj.Value ==
                                ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)(listE[i]).IdVidObj).Value));
                         if (list.Count() > 0 && !list[0].IsEmptyOrDefault())
                         {
@@ -416,7 +416,7 @@ namespace Export13001
                         }
 
                         var listR = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
-                        listR.AddRange(csrObj.UL[0].Uchr.Where(r => ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 21
+                        listR.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 21
                                                                 && r.NUchrRF.Value == (listE[i]).Num.Value));
                         var iCount = listR.Count();
                         if (iCount > 0)
@@ -464,7 +464,7 @@ namespace Export13001
                         }
 
                         var listФЛ = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
-                        listФЛ.AddRange(csrObj.UL[0].Uchr.Where(r => ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 23
+                        listФЛ.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 23
                                                                 && r.NUchrRF.Value == (listE[i]).Num.Value));
                         var iCountФЛ = listФЛ.Count();
                         if (iCountФЛ > 0)
@@ -524,7 +524,7 @@ namespace Export13001
                 }
 
                 var listZ = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrRF>();
-                listZ.AddRange(csrObj.UL[0].UchrRF.Where(r => ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 7));
+                listZ.AddRange(csrObj.UL[0].UchrRF.Where(r => r.IdVidObj.Value == 7));
                 if (listZ.Count() > 0)
                 {
                     СвПИФ = new ФайлДокументСвПИФ[listZ.Count];
@@ -558,7 +558,7 @@ namespace Export13001
                                 break;
                         }
                         var list = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrDolya>();
-                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listZ[i].Num.Value && ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 7));
+                        list.AddRange(csrObj.UL[0].UchrDolya.Where(r => r.Num.Value == listZ[i].Num.Value && r.IdVidObj.Value == 7));
                         if (list.Count() > 0 && !list[0].IsEmptyOrDefault())
                         {
                             СвПИФ[i].ДоляУстКап =
@@ -578,19 +578,19 @@ namespace Export13001
                 СвДоляУстКап = new ФайлДокументСвДоляУстКап();
                 СвДоляУстКап.СведПогаш = new ФайлДокументСвДоляУстКапСведПогаш();
                 Ixrivo.Lorrara.Csr.CsrObjects.RecordCapitalSelf rCapSelf = csrObj.UL[0].CapitalSelf.Where(r =>
-                           ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IDDDUL).Value == 51 ||
-                           ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IDDDUL).Value == 52).FirstOrDefault();
+                           r.IDDDUL.Value == 51 ||
+                           r.IDDDUL.Value == 52).FirstOrDefault();
                 if (rCapSelf != null)
                 {
                     //есть действия
-                    if (((Ixrivo.Lorrara.Csr.CsrObjects.IntField)rCapSelf.IDDDUL).Value == 52)
+                    if (rCapSelf.IDDDUL.Value == 52)
                     {//есть сведения о сделках
                         СвДоляУстКап.СведПогаш.ПрПогашДоля = ФайлДокументСвДоляУстКапСведПогашПрПогашДоля.Item2;
                         СвДоляУстКап.СведПогаш.НоминСтоимSpecified = true;
                         СвДоляУстКап.СведПогаш.НоминСтоим = (double)rCapSelf.Summa.Value.Value;
                         //смотрим размер доли уставного капитала
                         rCapSelf = csrObj.UL[0].CapitalSelf.Where(r =>
-                            ((Ixrivo.Lorrara.Csr.CsrObjects.IntField) r.IDDDUL).Value == 90).
+                            r.IDDDUL.Value == 90).
                             FirstOrDefault();
                         if (rCapSelf != null)
                         {
@@ -628,7 +628,7 @@ namespace Export13001
                 for (int i = 0; i < (csrObj.UL[0].Fil).Count; i++)
                 {
                     СвФилПред[i] = new ФайлДокументСвФилПред();
-                    int IntIDVid = ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)(csrObj.UL[0].Fil[i].IdVidObj)).Value;
+                    int IntIDVid = csrObj.UL[0].Fil[i].IdVidObj.Value;
                     switch (IntIDVid)
                     {
                         case 100080:
@@ -642,7 +642,7 @@ namespace Export13001
                             break;
                     }
 
-                    int intTmpIdVid = ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)(csrObj.UL[0].Fil[i].IdStatus)).Value;
+                    int intTmpIdVid = csrObj.UL[0].Fil[i].IdStatus.Value;
                     switch (intTmpIdVid)
                     {
                         case 0:
@@ -653,7 +653,7 @@ namespace Export13001
                             }
                             if ((csrObj.UL[0].Fil[i].AdrObj).Count() > 0)
                             {
-                                if (((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)(csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM)).IsDefault() || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM).IsEmpty())
+                                if (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsDefault() || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM).IsEmpty())
                                 {
                                     var addrmo = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.АдрРФТипР();
                                     addrmo.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
@@ -681,7 +681,7 @@ namespace Export13001
                             }
                             else
                             {
-                                if (!((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)(csrObj.UL[0].Fil[i].FilBef.IdOKSM)).IsDefault() && !(csrObj.UL[0].Fil[i].FilBef.InAdr).IsEmpty())
+                                if (!csrObj.UL[0].Fil[i].FilBef.IdOKSM.IsDefault() && !(csrObj.UL[0].Fil[i].FilBef.InAdr).IsEmpty())
                                 {
                                     var addrin = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.АдрИнТип();
                                     addrin.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
@@ -703,7 +703,7 @@ namespace Export13001
                             }
                             else
                             {
-                                if (!((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)(csrObj.UL[0].Fil[i].FilBef.IdOKSM)).IsDefault() && !(csrObj.UL[0].Fil[i].FilBef.InAdr).IsEmpty())
+                                if (!csrObj.UL[0].Fil[i].FilBef.IdOKSM.IsDefault() && !(csrObj.UL[0].Fil[i].FilBef.InAdr).IsEmpty())
                                 {
                                     var addrin = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.АдрИнТип();
                                     addrin.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
@@ -717,7 +717,7 @@ namespace Export13001
                             }
                             if ((csrObj.UL[0].Fil[i].AdrObj).Count() > 0 && !csrObj.UL[0].Fil[i].AdrObj[0].IsEmptyOrDefault())
                             {
-                                if (((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)(csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM)).IsDefault() || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM).IsEmpty())
+                                if (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsDefault() || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM).IsEmpty())
                                 { //Adr as AdrRF
                                     var addrmo = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.АдрРФТипР();
                                     addrmo.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);

@@ -425,7 +425,7 @@ namespace Export13002
                 for (int i = 0; i < csrObj.UL[0].Fil.Count; i++)
                 {
                     this.СвФилПред[i] = new ФайлДокументСвФилПред();
-                    switch (((IntField)csrObj.UL[0].Fil[i].IdVidObj).Value)
+                    switch (csrObj.UL[0].Fil[i].IdVidObj.Value)
                     {
                         case 100080:
                             this.СвФилПред[i].ПрФилПред = ФайлДокументСвФилПредПрФилПред.Item1;
@@ -438,7 +438,7 @@ namespace Export13002
                             break;
                     }
 
-                    switch (((IntField)csrObj.UL[0].Fil[i].IdStatus).Value)
+                    switch (csrObj.UL[0].Fil[i].IdStatus.Value)
                     {
                         case 0:
                             this.СвФилПред[i].ПричВнесСв = ФайлДокументСвФилПредПричВнесСв.Item1;

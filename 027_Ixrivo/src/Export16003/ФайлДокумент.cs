@@ -118,34 +118,34 @@ public class ФайлДокумент
     public void Fill(ref Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectGVxod csrObj, ref string errMes)
     {
         this.СвЮЛ = new ФайлДокументСвЮЛ();
-        this.СвЮЛ.ИННЮЛ = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].INN).AsString;
-        this.СвЮЛ.НаимЮЛПолн = ((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].NameP.Value;
-        this.СвЮЛ.ОГРН = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].OGRN).AsString;
-        if (((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status).Any<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>())
+        this.СвЮЛ.ИННЮЛ = csrObj.UL[0].INN.AsString;
+        this.СвЮЛ.НаимЮЛПолн = csrObj.UL[0].NameP.Value;
+        this.СвЮЛ.ОГРН = csrObj.UL[0].OGRN.AsString;
+        if (csrObj.UL[0].Status.Any<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>())
         {
             this.СвЮЛ.СвЗапНачРеорг = new СвЗапЕГРЮЛ();
-            this.СвЮЛ.СвЗапНачРеорг.ГРН = ((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status)[0].Grn12003.Value;
-            this.СвЮЛ.СвЗапНачРеорг.ДатаВнЗап = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status)[0].DtGrn12003).AsString;
+            this.СвЮЛ.СвЗапНачРеорг.ГРН = csrObj.UL[0].Status[0].Grn12003.Value;
+            this.СвЮЛ.СвЗапНачРеорг.ДатаВнЗап = csrObj.UL[0].Status[0].DtGrn12003.AsString;
         }
         else
             errMes += "Системный сбой (отсутствует Status)" + Environment.NewLine;
 
         System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordRULObj> Roids1 = new System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordRULObj>();
-        Roids1.AddRange(((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordRULObj>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].RULObj).Where<Ixrivo.Lorrara.Csr.CsrObjects.RecordRULObj>
-            (r => ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)r.IdVidObj).Value == 100469));
+        Roids1.AddRange(csrObj.UL[0].RULObj.Where<Ixrivo.Lorrara.Csr.CsrObjects.RecordRULObj>
+            (r => r.IdVidObj.Value == 100469));
 
         if (Roids1.Count() > 0 && !Roids1[0].IsEmptyOrDefault())
         {
             this.СвРеоргЮЛ = new ФайлДокументСвРеоргЮЛ();
-            this.СвРеоргЮЛ.ИННЮЛ = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)Roids1[0].RUL.INN).AsString;
+            this.СвРеоргЮЛ.ИННЮЛ = Roids1[0].RUL.INN.AsString;
             this.СвРеоргЮЛ.НаимЮЛПолн = Roids1[0].RUL.NameP.Value;
-            this.СвРеоргЮЛ.ОГРН = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)Roids1[0].RUL.OGRN).AsString;
+            this.СвРеоргЮЛ.ОГРН = Roids1[0].RUL.OGRN.AsString;
 
-            if (((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordPreem>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Preem).Any<Ixrivo.Lorrara.Csr.CsrObjects.RecordPreem>())
+            if (csrObj.UL[0].Preem.Any<Ixrivo.Lorrara.Csr.CsrObjects.RecordPreem>())
             {
                 this.СвРеоргЮЛ.СвЗапНачРеорг = new СвЗапЕГРЮЛ();
-                this.СвРеоргЮЛ.СвЗапНачРеорг.ГРН = ((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordPreem>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Preem)[0].Grn12003.Value;
-                this.СвРеоргЮЛ.СвЗапНачРеорг.ДатаВнЗап = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordPreem>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Preem)[0].DtGrn12003).AsString;
+                this.СвРеоргЮЛ.СвЗапНачРеорг.ГРН = csrObj.UL[0].Preem[0].Grn12003.Value;
+                this.СвРеоргЮЛ.СвЗапНачРеорг.ДатаВнЗап = csrObj.UL[0].Preem[0].DtGrn12003.AsString;
             }
             else
                 errMes += "Системный сбой (отсутствует Preem)" + Environment.NewLine;
@@ -153,23 +153,23 @@ public class ФайлДокумент
         else
             errMes += "Системный сбой (отсутствует RULObj)" + Environment.NewLine;
 
-        if (((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status).Count > 0 && !((Ixrivo.Lorrara.Csr.CsrObjects.CSRBaseObject)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status)[0].DtPubl12003_1).IsEmpty())
+        if (csrObj.UL[0].Status.Count > 0 && !csrObj.UL[0].Status[0].DtPubl12003_1.IsEmpty())
         {
             this.ПублРешРеорг = new ФайлДокументПублРешРеорг();
-            this.ПублРешРеорг.Публик1 = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status)[0].DtPubl12003_1).AsString;
-			if (!((Ixrivo.Lorrara.Csr.CsrObjects.CSRBaseObject)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status)[0].DtPubl12003_2).IsEmpty())
+            this.ПублРешРеорг.Публик1 = csrObj.UL[0].Status[0].DtPubl12003_1.AsString;
+			if (!csrObj.UL[0].Status[0].DtPubl12003_2.IsEmpty())
             {
-                this.ПублРешРеорг.Публик2 = ((Ixrivo.Lorrara.Csr.CsrObjects.CSRField)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordStatusUL>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].Status)[0].DtPubl12003_2).AsString;
+                this.ПублРешРеорг.Публик2 = csrObj.UL[0].Status[0].DtPubl12003_2.AsString;
             }
         }
 
         Ixrivo.Lorrara.Csr.CsrObjects.RecordNotary not;
-        if (((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordGOtpr>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].GOtpr).Count > 0)
+        if (csrObj.UL[0].GOtpr.Count > 0)
         {
-            int nn = ((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordGOtpr>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].GOtpr)[0].Num.Value;
+            int nn = csrObj.UL[0].GOtpr[0].Num.Value;
             not = csrObj.Notary.Where(r => r.Num.Value == nn).FirstOrDefault();
             this.Заявитель = new ФайлДокументЗаявитель();
-            this.Заявитель.Fill(((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.RecordGOtpr>)((System.Collections.Generic.List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL)[0].GOtpr)[0], ref errMes, ((Ixrivo.Lorrara.Csr.CsrObjects.IntField)csrObj.IdVidIssue).Value, not);
+            this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref errMes, csrObj.IdVidIssue.Value, not);
         }
     }
 

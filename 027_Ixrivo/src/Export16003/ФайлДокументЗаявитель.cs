@@ -84,7 +84,7 @@ public class ФайлДокументЗаявитель
 
     public void Fill(Ixrivo.Lorrara.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Ixrivo.Lorrara.Csr.CsrObjects.RecordNotary not)
     {
-        switch (((Ixrivo.Lorrara.Csr.CsrObjects.IntField)otpr.IdVidOtpr).Value)
+        switch (otpr.IdVidOtpr.Value)
         {
             case 2: this.ВидЗаявит = ФайлДокументЗаявительВидЗаявит.Item1; break;
             case 6: this.ВидЗаявит = ФайлДокументЗаявительВидЗаявит.Item2; break;

@@ -65,7 +65,7 @@ namespace Export34002
             ЗаявНеСвед.ПризнУчрЮЛ = ФайлДокументЗаявНеСведПризнУчрЮЛ.Item0;
             if (csrObj.UL[0].Uchr.Any())
             {
-                if (csrObj.UL[0].Uchr.Any(r => ((IntField)r.IdVidObj).Value == 23 || ((IntField)r.IdVidObj).Value == 12))
+                if (csrObj.UL[0].Uchr.Any(r => r.IdVidObj.Value == 23 || r.IdVidObj.Value == 12))
                 {
                     ЗаявНеСвед.ПризнЛицБезДов = ФайлДокументЗаявНеСведПризнЛицБезДов.Item1;
                 }
@@ -73,7 +73,7 @@ namespace Export34002
                 {
                     ЗаявНеСвед.ПризнЛицБезДов = ФайлДокументЗаявНеСведПризнЛицБезДов.Item0;
                 }
-                if (csrObj.UL[0].Uchr.Any(r => ((IntField)r.IdVidObj).Value == 3 || ((IntField)r.IdVidObj).Value == 1 || ((IntField)r.IdVidObj).Value == 2))
+                if (csrObj.UL[0].Uchr.Any(r => r.IdVidObj.Value == 3 || r.IdVidObj.Value == 1 || r.IdVidObj.Value == 2))
                 {
                     ЗаявНеСвед.ПризнУчрЮЛ = ФайлДокументЗаявНеСведПризнУчрЮЛ.Item1;
                 }
@@ -82,7 +82,7 @@ namespace Export34002
             {
                 ЗаявНеСвед.ПризнУчрЮЛ = ФайлДокументЗаявНеСведПризнУчрЮЛ.Item1;
             }
-            if (csrObj.UL[0].Invalidity.Any(i => ((IntField)i.IdVidObj).Value == 101111))
+            if (csrObj.UL[0].Invalidity.Any(i => i.IdVidObj.Value == 101111))
             {
                 ЗаявНеСвед.ПризнАдрЮЛ = ФайлДокументЗаявНеСведПризнАдрЮЛ.Item1;
             }
@@ -95,7 +95,7 @@ namespace Export34002
             {
                 #region UchrFL
                 var uchrFL = new System.Collections.Generic.List<RecordUchr>();
-                uchrFL.AddRange(csrObj.UL[0].Uchr.Where(r => ((IntField)r.IdVidObj).Value == 3 || ((IntField)r.IdVidObj).Value == 23));
+                uchrFL.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 3 || r.IdVidObj.Value == 23));
                 if (uchrFL.Count() > 0)
                 {
                     СвФЛНед = new ФайлДокументСвФЛНед[uchrFL.Count()];
@@ -104,7 +104,7 @@ namespace Export34002
                         if (uchrFL[i].FLObj.Count() > 0)
                         {
                             СвФЛНед[i] = new ФайлДокументСвФЛНед();
-                            switch (((IntField)uchrFL[i].IdVidObj).Value)
+                            switch (uchrFL[i].IdVidObj.Value)
                             {
                                 case 3:
                                     СвФЛНед[i].ВидУчФЛ = ФайлДокументСвФЛНедВидУчФЛ.Item1;
@@ -134,7 +134,7 @@ namespace Export34002
 
                 #region UchrULRU
                 var uchrULRU = new System.Collections.Generic.List<RecordUchr>();
-                uchrULRU.AddRange(csrObj.UL[0].Uchr.Where(r => ((IntField)r.IdVidObj).Value == 1 || ((IntField)r.IdVidObj).Value == 2 || ((IntField)r.IdVidObj).Value == 12));
+                uchrULRU.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 1 || r.IdVidObj.Value == 2 || r.IdVidObj.Value == 12));
                 if (uchrULRU.Count() > 0)
                 {
                     СвЮЛНед = new ФайлДокументСвЮЛНед[uchrULRU.Count()];
@@ -143,7 +143,7 @@ namespace Export34002
                         if (uchrULRU[i].IULObj.Count() > 0)
                         {
                             СвЮЛНед[i] = new ФайлДокументСвЮЛНед();
-                            switch (((IntField)uchrULRU[i].IdVidObj).Value)
+                            switch (uchrULRU[i].IdVidObj.Value)
                             {
                                 case 1:
                                     СвЮЛНед[i].ВидУчЮЛ = ФайлДокументСвЮЛНедВидУчЮЛ.Item1;
@@ -169,7 +169,7 @@ namespace Export34002
                             СвЮЛНед[i].НаимЮЛПолн = uchrULRU[i].IULObj[0].IUL.NameP.Value;
                             if (!uchrULRU[i].IULObj[0].IUL.IdOKSM.IsEmpty())
                             {
-                                var country = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((IntField)uchrULRU[i].IULObj[0].IUL.IdOKSM).Value);
+                                var country = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(uchrULRU[i].IULObj[0].IUL.IdOKSM.Value);
                                 if (country != null)
                                     СвЮЛНед[i].ОКСМ = country.Kod.ToString();
                                 else
@@ -189,14 +189,14 @@ namespace Export34002
 
                 #region UchrRF
                 var uchrRF = new System.Collections.Generic.List<RecordUchrRF>();
-                uchrRF.AddRange(csrObj.UL[0].UchrRF.Where(r => ((IntField)r.IdVidObj).Value == 4 || ((IntField)r.IdVidObj).Value == 5 || ((IntField)r.IdVidObj).Value == 6));
+                uchrRF.AddRange(csrObj.UL[0].UchrRF.Where(r => r.IdVidObj.Value == 4 || r.IdVidObj.Value == 5 || r.IdVidObj.Value == 6));
                 if (uchrRF.Count() > 0)
                 {
                     СвУчрРФСубМОНед = new ФайлДокументСвУчрРФСубМОНед[uchrRF.Count()];
                     for (int i = 0; i < uchrRF.Count(); i++)
                     {
                         СвУчрРФСубМОНед[i] = new ФайлДокументСвУчрРФСубМОНед();
-                        switch (((IntField)uchrRF[i].IdVidObj).Value)
+                        switch (uchrRF[i].IdVidObj.Value)
                         {
                             case 4:
                                 {
@@ -226,7 +226,7 @@ namespace Export34002
 
                 #region PIF
                 var uchrPIF = new System.Collections.Generic.List<RecordUchrRF>();
-                uchrPIF.AddRange(csrObj.UL[0].UchrRF.Where(r => ((IntField)r.IdVidObj).Value == 7));
+                uchrPIF.AddRange(csrObj.UL[0].UchrRF.Where(r => r.IdVidObj.Value == 7));
                 if (uchrPIF.Count() > 0)
                 {
                     СвПИФНед = new ФайлДокументСвПИФНед[uchrPIF.Count()];
@@ -247,7 +247,7 @@ namespace Export34002
 
                 #region Inv
                 var uchrInv = new System.Collections.Generic.List<RecordUchrRF>();
-                uchrInv.AddRange(csrObj.UL[0].UchrRF.Where(r => ((IntField)r.IdVidObj).Value == 8));
+                uchrInv.AddRange(csrObj.UL[0].UchrRF.Where(r => r.IdVidObj.Value == 8));
                 if (uchrInv.Count() > 0)
                 {
                     СвИнТовДолУКНед = new ФайлДокументСвИнТовДолУКНед[uchrInv.Count()];
@@ -281,7 +281,7 @@ namespace Export34002
             {
                 Заявитель = new ФайлДокументЗаявитель();
                 // предствитель заявителя
-                switch (((IntField)csrObj.UL[0].GOtpr[0].IdVidOtpr).Value)
+                switch (csrObj.UL[0].GOtpr[0].IdVidOtpr.Value)
                 {
                     case 99:
                         {
@@ -342,7 +342,7 @@ namespace Export34002
                 {
                     Заявитель.СпВыдДок = ФайлДокументЗаявительСпВыдДок.Item1;
 
-                    switch (((IntField)csrObj.IdVidIssue).Value)
+                    switch (csrObj.IdVidIssue.Value)
                     {
                         case 34:
                             {

@@ -26,7 +26,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // Whether activity codes are read under the newer OKVED2 classifier depends on the
             // incoming document date (DtVx), not on the XML content. It is computed before parsing
             // so that Des_ОКВЭД later receives a fixed flag.
-            fNewOKVED2 = ((CSRField)csrObj.DtVx).AsDate >= DescTableOKVED.DtOkved2Start;
+            fNewOKVED2 = csrObj.DtVx.AsDate >= DescTableOKVED.DtOkved2Start;
 
             Export11001.Файл xmlF = new Export11001.Файл();
             // The payload is decoded as code page 1251. Passing a string in another encoding
@@ -36,8 +36,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
             // A registration kind of 0 means unset and defaults to 100001. A non-zero kind already
             // set by the caller is left untouched.
-            if (((IntField)csrObj.IdVidReg).Value == 0)
-                ((IntField)csrObj.IdVidReg).Value = 100001;
+            if (csrObj.IdVidReg.Value == 0)
+                csrObj.IdVidReg.Value = 100001;
 
             // засовываем UL
             CSRObjectUL x =
@@ -92,17 +92,17 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 // The values go to the row just appended, so a pre-filled capital row is left
                 // as it was.
                 if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Common_RO_R.СвУстКапТипКодВидКап.Item1)
-                    ((IntField)(rCap.IdVidKap)).Value = 1;
+                    rCap.IdVidKap.Value = 1;
                 else
                 {
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Common_RO_R.СвУстКапТипКодВидКап.Item2)
-                        ((IntField)(rCap.IdVidKap)).Value = 2;
+                        rCap.IdVidKap.Value = 2;
                     else
                     {
                         if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == Common_RO_R.СвУстКапТипКодВидКап.Item3)
-                            ((IntField)(rCap.IdVidKap)).Value = 3;
+                            rCap.IdVidKap.Value = 3;
                         else
-                            ((IntField)(rCap.IdVidKap)).Value = 4;
+                            rCap.IdVidKap.Value = 4;
                     }
                 }
                 // The amount is converted to double before decimal?, so values carrying more than
@@ -119,11 +119,11 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 // Every other value is treated as an external legal-entity holder (202), whose
                 // details are copied only when they are present.
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО.ПрДержРстрАО == ФайлДокументСвЮЛДержРстрАОПрДержРстрАО.Item1)
-                    ((IntField)(rRda.IdVidObj)).Value = 201;
+                    rRda.IdVidObj.Value = 201;
                 else
                 {
                     // Заполнение
-                    ((IntField)(rRda.IdVidObj)).Value = 202; // ЮЛ
+                    rRda.IdVidObj.Value = 202; // ЮЛ
                     if ((xmlF.Документ.СвЮЛ.ДержРстрАО.СвРегистр) != null)
                     {
                         rRda.RULObj.AppendTyped();
@@ -147,7 +147,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 {
                     RecordUchr rUchr = ((Table<RecordUchr>)(x.Uchr)).AppendTyped();
                     rUchr.Num.Value = -(x.Uchr).Count;
-                    ((IntField)(rUchr.IdVidObj)).Value = 1; // ЮЛ РФ
+                    rUchr.IdVidObj.Value = 1; // ЮЛ РФ
                     // A Russian founder with no entity details still gets a row of kind 1,
                     // carrying only its capital share if one is given.
                     if (xmlF.Документ.СвЮЛ.УчрЮЛРос[i].СвЮЛ != null)
@@ -170,7 +170,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 {
                     RecordUchr rUchr = ((Table<RecordUchr>)(x.Uchr)).AppendTyped();
                     rUchr.Num.Value = -(x.Uchr).Count;
-                    ((IntField)(rUchr.IdVidObj)).Value = 2; // Иностранное юр. лицо
+                    rUchr.IdVidObj.Value = 2; // Иностранное юр. лицо
                     // Index access on an element, followed by a null check, protects only the
                     // entity part. The capital-share check below dereferences the same element
                     // without a guard.
@@ -206,7 +206,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 {
                     RecordUchr rUchr = ((Table<RecordUchr>)(x.Uchr)).AppendTyped();
                     rUchr.Num.Value = -(x.Uchr).Count;
-                    ((IntField)(rUchr.IdVidObj)).Value = 3; // Физическое лицо
+                    rUchr.IdVidObj.Value = 3; // Физическое лицо
                     if (xmlF.Документ.СвЮЛ.УчрФЛ[i] != null)
                     {
                         rUchr.FLObj.AppendTyped();
@@ -238,13 +238,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
                     // Заполняем вид объекта
                     if (xmlF.Документ.СвЮЛ.УчрРФСубМО[i].КодВидУчр == Common_RO_R.ФайлДокументСвЮЛУчрРФСубМОКодВидУчр.Item1)
-                        ((IntField)(rUchr.IdVidObj)).Value = 4;
+                        rUchr.IdVidObj.Value = 4;
                     else
                       if (xmlF.Документ.СвЮЛ.УчрРФСубМО[i].КодВидУчр == Common_RO_R.ФайлДокументСвЮЛУчрРФСубМОКодВидУчр.Item2)
-                        ((IntField)(rUchr.IdVidObj)).Value = 5;
+                        rUchr.IdVidObj.Value = 5;
                     else
                       if (xmlF.Документ.СвЮЛ.УчрРФСубМО[i].КодВидУчр == Common_RO_R.ФайлДокументСвЮЛУчрРФСубМОКодВидУчр.Item3)
-                        ((IntField)(rUchr.IdVidObj)).Value = 6;
+                        rUchr.IdVidObj.Value = 6;
                     // Регион
                     if (xmlF.Документ.СвЮЛ.УчрРФСубМО[i].КодРегион != null)
                     {
@@ -279,8 +279,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                                 // Authority bodies (21) and individuals (23) are nested under the
                                 // public founder row itself, not in the top-level founder table.
                                 RecordUchr rOrg = rUchr.Uchr.AppendTyped();
-                                ((IntField)(rOrg.IdStatus)).Value = j;
-                                ((IntField)(rOrg.IdVidObj)).Value = 21; // Орган, осуществляющий полномочия
+                                rOrg.IdStatus.Value = j;
+                                rOrg.IdVidObj.Value = 21; // Орган, осуществляющий полномочия
                                 rOrg.RULObj.AppendTyped();
                                 Des_СвЮЛНТип.Des(xmlF.Документ.СвЮЛ.УчрРФСубМО[i].СвОргОсущПр[g], ref rOrg.RULObj[0].RUL);
                             }
@@ -295,8 +295,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                             if (xmlF.Документ.СвЮЛ.УчрРФСубМО[i].СвФЛОсущПр[g] != null)
                             {
                                 RecordUchr rUchrFL = rUchr.Uchr.AppendTyped();
-                                ((IntField)(rUchrFL.IdStatus)).Value = j;
-                                ((IntField)(rUchrFL.IdVidObj)).Value = 23;
+                                rUchrFL.IdStatus.Value = j;
+                                rUchrFL.IdVidObj.Value = 23;
                                 rUchrFL.FLObj.AppendTyped();
                                 Des_ФЛ.Des(xmlF.Документ.СвЮЛ.УчрРФСубМО[i].СвФЛОсущПр[g],
                                     "Лист Г: Сведения о ФЛ, осуществляющем права учредителя – Российской Федерации, субъекта Российской Федерации, муниципального образования ", ref rUchrFL.FLObj[0].FL, ref errMes);
@@ -319,12 +319,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // follow.
                     RecordUchrRF rUchrRF = ((Table<RecordUchrRF>)(x.UchrRF)).AppendTyped();
                     rUchrRF.Num.Value = -(x.UchrRF).Count;
-                    ((IntField)(rUchrRF.IdVidObj)).Value = 7; // Паевой инвестиционный фонд
+                    rUchrRF.IdVidObj.Value = 7; // Паевой инвестиционный фонд
                     if (xmlF.Документ.СвЮЛ.СвПИФ[i] != null)
                     {
                         RecordUchr rUchrPIF = rUchrRF.Uchr.AppendTyped();
-                        ((IntField)(rUchrPIF.IdStatus)).Value = 0;
-                        ((IntField)(rUchrPIF.IdVidObj)).Value = 12; // Управляющая организация
+                        rUchrPIF.IdStatus.Value = 0;
+                        rUchrPIF.IdVidObj.Value = 12; // Управляющая организация
 
                         if (xmlF.Документ.СвЮЛ.СвПИФ[i].НаимПИФ != null)
                             rUchrRF.SobstvName.Value
@@ -353,7 +353,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // share one negative Num sequence.
                     RecordDolgn rdl = ((Table<RecordDolgn>)(x.Dolgn)).AppendTyped();
                     rdl.Num.Value = -(x.Dolgn).Count;
-                    ((IntField)(rdl.IdVidObj)).Value = 103; // Физ лицо без доверенности
+                    rdl.IdVidObj.Value = 103; // Физ лицо без доверенности
                     if (xmlF.Документ.СвЮЛ.СвФЛБезДов[i] != null)
                     {
                         if (xmlF.Документ.СвЮЛ.СвФЛБезДов[i].Должн != null)
@@ -385,11 +385,11 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         ||
                         xmlF.Документ.СвЮЛ.СвУпрОрг[i].СвРегИн != null)
                     {
-                        ((IntField)(rdl.IdVidObj)).Value = 102; // ИНЮЛ
+                        rdl.IdVidObj.Value = 102; // ИНЮЛ
                         rdl.IULObj.AppendTyped();
                     }
                     else
-                        ((IntField)(rdl.IdVidObj)).Value = 101; // РФ ЮЛ
+                        rdl.IdVidObj.Value = 101; // РФ ЮЛ
                     // A RUL row is always appended, even for foreign organisations, because OGRN,
                     // the representative's name and the Russian address are always stored there.
                     rdl.RULObj.AppendTyped();
@@ -398,12 +398,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         rdl.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг[i].ОГРН;
                     if (xmlF.Документ.СвЮЛ.СвУпрОрг[i].ИННЮЛ != null)
                     {
-                        if (((IntField)(rdl.IdVidObj)).Value == 101)
+                        if (rdl.IdVidObj.Value == 101)
                             rdl.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг[i].ИННЮЛ;
                         else
                             rdl.IULObj[0].IUL.INN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг[i].ИННЮЛ;
                     }
-                    if (((IntField)(rdl.IdVidObj)).Value == 101)
+                    if (rdl.IdVidObj.Value == 101)
                         rdl.RULObj[0].RUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг[i].НаимЮЛПолн;
                     else
                         rdl.IULObj[0].IUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг[i].НаимЮЛПолн;
@@ -413,7 +413,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         rdl.RULObj[0].RUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг[i].НаимПредЮЛ;
                     if (xmlF.Документ.СвЮЛ.СвУпрОрг[i].НомТел != null)
                     {
-                        if (((IntField)(rdl.IdVidObj)).Value == 102)
+                        if (rdl.IdVidObj.Value == 102)
                         {
                             rdl.IULObj[0].ContactObj.AppendTyped();
                             rdl.IULObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпрОрг[i].НомТел;
@@ -460,7 +460,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 {
                     RecordDolgn rdl = ((Table<RecordDolgn>)(x.Dolgn)).AppendTyped();
                     rdl.Num.Value = -(x.Dolgn).Count;
-                    ((IntField)(rdl.IdVidObj)).Value = 113; // Руководитель
+                    rdl.IdVidObj.Value = 113; // Руководитель
                     rdl.FLObj.AppendTyped();
                     if (xmlF.Документ.СвЮЛ.СвУпр[i].ОГРНИП != null)
                         rdl.FLObj[0].FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.СвУпр[i].ОГРНИП;
@@ -495,7 +495,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // Farm successors have no null guards: a missing СвГлКФХ throws here.
                     RecordPreem rPreem = ((Table<RecordPreem>)(x.Preem)).AppendTyped();
                     rPreem.Num.Value = -(x.Preem).Count;
-                    ((IntField)(rPreem.IdVidObj)).Value = 100079; // Преемник КФХ
+                    rPreem.IdVidObj.Value = 100079; // Преемник КФХ
                     rPreem.FLObj.AppendTyped();
                     rPreem.FLObj[0].FL.OGRNIP.Value
                       = xmlF.Документ.СвЮЛ.СвКФХ[i].ОГРНИП;
@@ -522,13 +522,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     switch (xmlF.Документ.Заявитель[i].ВидЗаявит)
                     {
                         case ФайлДокументЗаявительВидЗаявит.Item1:// Лицо, действующее от имени ЮЛ без доверенности
-                            ((IntField)(rOtpr.IdVidOtpr)).Value = 3;
+                            rOtpr.IdVidOtpr.Value = 3;
                             break;
                         case ФайлДокументЗаявительВидЗаявит.Item2:// ЮЛ, действующее от имени юр. лица на основании доверенности
-                            ((IntField)(rOtpr.IdVidOtpr)).Value = 4;
+                            rOtpr.IdVidOtpr.Value = 4;
                             break;
                         case ФайлДокументЗаявительВидЗаявит.Item3:// ФЛ, действующее на основании доверенности
-                            ((IntField)(rOtpr.IdVidOtpr)).Value = 22;
+                            rOtpr.IdVidOtpr.Value = 22;
                             break;
                         default:
                             errMes += "Лист Н: сбой в реквизите вид заявителя; ";

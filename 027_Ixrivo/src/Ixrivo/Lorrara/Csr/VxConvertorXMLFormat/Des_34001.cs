@@ -20,8 +20,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
             // A registration kind already set by the caller is kept; 170221 is used only when it
             // is still 0.
-            if (((IntField)(csrObj.IdVidReg)).Value == 0)
-                ((IntField)(csrObj.IdVidReg)).Value = 170221;
+            if (csrObj.IdVidReg.Value == 0)
+                csrObj.IdVidReg.Value = 170221;
 
             CSRObjectUL ul;
 
