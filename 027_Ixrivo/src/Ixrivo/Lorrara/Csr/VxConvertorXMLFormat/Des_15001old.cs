@@ -18,9 +18,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
         /// </summary>
         public static bool Deserialize_15001(string str, ref CSRObjectGVxod csrObj, ref string errMes)
         {
-            Файл _ = new Файл();
+            Файл doc = new Файл();
             // The payload is decoded as Windows-1251. The instance created above is discarded.
-            _ = Serializer.Deserialize<Файл>(str, System.Text.Encoding.GetEncoding(1251));
+            doc = Serializer.Deserialize<Файл>(str, System.Text.Encoding.GetEncoding(1251));
             CSRObjectUL RegObj;
             
             // Reuses the first UL record when one exists, so repeated loads overwrite it instead
@@ -28,16 +28,16 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             if (csrObj.UL.Count == 0) { RegObj = csrObj.UL.AppendTyped(); } else RegObj = csrObj.UL[0];
             bool Решение, РешениеОФормированииЛК, СостилБаланс, ОтменаРешения;
             // Each flag is true only for Item1. Any other value counts as not set.
-            Решение = (_.Документ.ПрПредУвед.РешЛиквЮЛ == ФайлДокументПрПредУведРешЛиквЮЛ.Item1);
-            РешениеОФормированииЛК = (_.Документ.ПрПредУвед.ФормирЛК == ФайлДокументПрПредУведФормирЛК.Item1);
-            СостилБаланс = (_.Документ.ПрПредУвед.СостЛиквБаланс == ФайлДокументПрПредУведСостЛиквБаланс.Item1);
-            ОтменаРешения = (_.Документ.ПрПредУвед.ОтмРешЛиквЮЛ == ФайлДокументПрПредУведОтмРешЛиквЮЛ.Item1);
+            Решение = (doc.Документ.ПрПредУвед.РешЛиквЮЛ == ФайлДокументПрПредУведРешЛиквЮЛ.Item1);
+            РешениеОФормированииЛК = (doc.Документ.ПрПредУвед.ФормирЛК == ФайлДокументПрПредУведФормирЛК.Item1);
+            СостилБаланс = (doc.Документ.ПрПредУвед.СостЛиквБаланс == ФайлДокументПрПредУведСостЛиквБаланс.Item1);
+            ОтменаРешения = (doc.Документ.ПрПредУвед.ОтмРешЛиквЮЛ == ФайлДокументПрПредУведОтмРешЛиквЮЛ.Item1);
             bool LK, Ling;
             LK = false; Ling = false;
-            if (_.Документ.СвФормирЛК != null)
+            if (doc.Документ.СвФормирЛК != null)
             {
-                LK = (_.Документ.СвФормирЛК.ВидДолжнЛиц == ФайлДокументСвФормирЛКВидДолжнЛиц.Item1);
-                Ling = (_.Документ.СвФормирЛК.ВидДолжнЛиц == ФайлДокументСвФормирЛКВидДолжнЛиц.Item2);
+                LK = (doc.Документ.СвФормирЛК.ВидДолжнЛиц == ФайлДокументСвФормирЛКВидДолжнЛиц.Item1);
+                Ling = (doc.Документ.СвФормирЛК.ВидДолжнЛиц == ФайлДокументСвФормирЛКВидДолжнЛиц.Item2);
             }
             int vr = 0;
             // The chain is first-match-wins, so the longer flag combinations must stay above their
@@ -96,13 +96,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // contradiction (vr still 0), are both registered as 100010.
             if ((vr == 141011) || (vr == 0)) { vr = 100010; }//Уведомление о начале реорганизации
             csrObj.IdVidReg.Value = vr;
-            if (_.Документ.ПрПредУвед.ДатаРешЛиквЮЛ != null)
+            if (doc.Документ.ПрПредУвед.ДатаРешЛиквЮЛ != null)
             {
                 RecordStatusUL IRegStat;
                 if (RegObj.Status.Count == 0) { IRegStat = RegObj.Status.AppendTyped(); } else IRegStat = RegObj.Status[0];
-                IRegStat.DtReshLikv.AsString = _.Документ.ПрПредУвед.ДатаРешЛиквЮЛ;
+                IRegStat.DtReshLikv.AsString = doc.Документ.ПрПредУвед.ДатаРешЛиквЮЛ;
             }
-            if (_.Документ.СвФормирЛК != null)
+            if (doc.Документ.СвФормирЛК != null)
             {
                 RecordDolgn IDol;
                 if (RegObj.Dolgn.Count == 0) { IDol = RegObj.Dolgn.AppendTyped(); } else IDol = (RecordDolgn)RegObj.Dolgn[0];
@@ -111,29 +111,29 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 IDol.Num.Value = -(RegObj.Dolgn.Count);
                 IDol.IdVidObj.Value = 103;
                 // Item1 maps to 4. Every other value, Item2 included, maps to 5.
-                IDol.IdVidDolg.Value = (_.Документ.СвФормирЛК.ВидДолжнЛиц == ФайлДокументСвФормирЛКВидДолжнЛиц.Item1) ? 4 : 5;
-                IDol.DtStart.AsString = _.Документ.СвФормирЛК.ДатаФормирЛК;
+                IDol.IdVidDolg.Value = (doc.Документ.СвФормирЛК.ВидДолжнЛиц == ФайлДокументСвФормирЛКВидДолжнЛиц.Item1) ? 4 : 5;
+                IDol.DtStart.AsString = doc.Документ.СвФормирЛК.ДатаФормирЛК;
 
                 // A new FL entry is appended on every call, but data is written into index 0. That
                 // is the existing entry when a Dolgn record was reused.
                 IDol.FLObj.AppendTyped();
-                Des_ФЛ.Des(_.Документ.СвФормирЛК.СвФЛ, "Лист А: Сведения о физическом лице ", ref IDol.FLObj[0].FL, ref errMes);
+                Des_ФЛ.Des(doc.Документ.СвФормирЛК.СвФЛ, "Лист А: Сведения о физическом лице ", ref IDol.FLObj[0].FL, ref errMes);
                 IDol.FLObj[0].AdrObj.AppendTyped();
-                Des_Адр.Des(_.Документ.СвФормирЛК.СвФЛ, "Лист А: Сведения о физическом лице ", IDol.FLObj[0].AdrObj[0], ref errMes);
-                if (_.Документ.СвФормирЛК.НомТел != null)
+                Des_Адр.Des(doc.Документ.СвФормирЛК.СвФЛ, "Лист А: Сведения о физическом лице ", IDol.FLObj[0].AdrObj[0], ref errMes);
+                if (doc.Документ.СвФормирЛК.НомТел != null)
                 {
                     IDol.FLObj[0].ContactObj.AppendTyped();
-                    IDol.FLObj[0].ContactObj[0].Contact.Telefon.Value = _.Документ.СвФормирЛК.НомТел;
+                    IDol.FLObj[0].ContactObj[0].Contact.Telefon.Value = doc.Документ.СвФормирЛК.НомТел;
                 }
             }
-            if (_.Документ.Заявитель != null)
+            if (doc.Документ.Заявитель != null)
             {
                 // Clearing first leaves exactly one applicant record, so its number below is
                 // always -1.
                 if (RegObj.GOtpr.Any()) { RegObj.GOtpr.Clear(); }
                 RecordGOtpr OtpObj = RegObj.GOtpr.AppendTyped(); ;
                 OtpObj.Num.Value = -(RegObj.GOtpr.Count);
-                switch (_.Документ.Заявитель.ВидЗаявит)
+                switch (doc.Документ.Заявитель.ВидЗаявит)
                 {
                     case ФайлДокументЗаявительВидЗаявит.Item1: OtpObj.IdVidOtpr.Value = 3; break;
                     case ФайлДокументЗаявительВидЗаявит.Item2: OtpObj.IdVidOtpr.Value = 9; break;
@@ -145,34 +145,34 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 }
                 // Organisation details take precedence. The bare decision-body name is used only
                 // when they are absent.
-                if (_.Документ.Заявитель.СвЮЛУчр != null)
-                    Des_СвЮЛНТип.Des(_.Документ.Заявитель.СвЮЛУчр, ref OtpObj);
+                if (doc.Документ.Заявитель.СвЮЛУчр != null)
+                    Des_СвЮЛНТип.Des(doc.Документ.Заявитель.СвЮЛУчр, ref OtpObj);
                 else
-                    if (_.Документ.Заявитель.НаимОргРеш != null)
-                        OtpObj.NameP.Value = _.Документ.Заявитель.НаимОргРеш;
+                    if (doc.Документ.Заявитель.НаимОргРеш != null)
+                        OtpObj.NameP.Value = doc.Документ.Заявитель.НаимОргРеш;
 
-                if (_.Документ.Заявитель.СвУпрОрг != null)
-                    Des_СвЮЛНТип.Des(_.Документ.Заявитель.СвУпрОрг, ref OtpObj.UprUL);
+                if (doc.Документ.Заявитель.СвУпрОрг != null)
+                    Des_СвЮЛНТип.Des(doc.Документ.Заявитель.СвУпрОрг, ref OtpObj.UprUL);
 
-                if (_.Документ.Заявитель.СведЗаяв != null)
+                if (doc.Документ.Заявитель.СведЗаяв != null)
                 {
                     if (OtpObj.FLObj[0] == null) OtpObj.FLObj.AppendTyped();
-                    Des_ФЛ.Des(_.Документ.Заявитель.СведЗаяв.СвФЛ, "Лист Б: Сведения о заявителе ", ref OtpObj.FLObj[0].FL, ref errMes);
+                    Des_ФЛ.Des(doc.Документ.Заявитель.СведЗаяв.СвФЛ, "Лист Б: Сведения о заявителе ", ref OtpObj.FLObj[0].FL, ref errMes);
                     OtpObj.FLObj[0].AdrObj.AppendTyped();
-                    Des_Адр.Des(_.Документ.Заявитель.СведЗаяв.СвФЛ, "Лист Б: Сведения о заявителе", OtpObj.FLObj[0].AdrObj[0], ref errMes);
+                    Des_Адр.Des(doc.Документ.Заявитель.СведЗаяв.СвФЛ, "Лист Б: Сведения о заявителе", OtpObj.FLObj[0].AdrObj[0], ref errMes);
 
-                    if (_.Документ.Заявитель.СведЗаяв.Контакт != null)
+                    if (doc.Документ.Заявитель.СведЗаяв.Контакт != null)
                     {
                         OtpObj.FLObj[0].ContactObj.AppendTyped();
-                        Des_Контакт.Des(_.Документ.Заявитель.СведЗаяв.Контакт, ref OtpObj.FLObj[0].ContactObj[0].Contact);
+                        Des_Контакт.Des(doc.Документ.Заявитель.СведЗаяв.Контакт, ref OtpObj.FLObj[0].ContactObj[0].Contact);
                     }
                 }
 
                 // The delivery method is written to csrObj itself, not to the applicant, and only
                 // when a Заявитель block exists.
-                Des_СпВыдДок.Des((_.Документ.Заявитель.СпВыдДок), ref csrObj);
+                Des_СпВыдДок.Des((doc.Документ.Заявитель.СпВыдДок), ref csrObj);
 
-                if (_.Документ.Заявитель.Подпис != null)
+                if (doc.Документ.Заявитель.Подпис != null)
                 {
                     RecordNotary tNotary;
                     if (csrObj.Notary.Count == 0) { tNotary = csrObj.Notary.AppendTyped(); } else tNotary = csrObj.Notary[0];
@@ -180,7 +180,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // linked to that applicant.
                     tNotary.Num.Value = OtpObj.Num.Value;
 
-                    Des_Подпис.Des(_.Документ.Заявитель.Подпис, tNotary);
+                    Des_Подпис.Des(doc.Документ.Заявитель.Подпис, tNotary);
                 }
             }
             return true;

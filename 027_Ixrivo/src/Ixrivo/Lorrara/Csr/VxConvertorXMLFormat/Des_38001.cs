@@ -51,10 +51,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 rec38001 = csrObj.Оbjection38001;
             }
 
-            var _ = exp.Документ.ПредмВозр;
             // The 0/1-style codes from the filing are stored as 1/2: value 0 maps to 1 and any
             // other value maps to 2. Reason and DistinctUL below follow the same rule.
-            rec38001.Object.Value = _ == 0 ? 1 : 2;
+            rec38001.Object.Value = exp.Документ.ПредмВозр == 0 ? 1 : 2;
 
             // Optional enum elements are read only when their *Specified flag is set, because an
             // unset enum would otherwise look like its default member.
