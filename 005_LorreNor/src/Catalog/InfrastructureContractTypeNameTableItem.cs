@@ -1,17 +1,39 @@
+using LorreNor.PygmyDatabase;
+
 namespace LorreNor.Catalog
 {
-    /// <summary>
-    /// Описание строковых данных, используемых для поиска контракта инфраструктурного сервиса обобщенной платформы по имени типа.
-    /// </summary>
-    public sealed class InfrastructureContractTypeNameTableItem
-    {
-        /// <summary>Возвращает или задает имя контракта инфраструктурного сервиса обобщенной платформы.</summary>
-        public string TypeName { get; set; }
 
-        /// <summary>Возвращает или задает имя пространства имен контракта инфраструктурного сервиса обобщенной платформы.</summary>
-        public string TypeNamespace { get; set; }
+	/// <summary>
+	/// Mutable data holder for a type-name record; its Id and strings get the stored values once
+	/// the record is added.
+	/// </summary>
+	public class InfrastructureContractTypeNameTableItem : IInfrastructureContractTypeNameTableItem
+	{
 
-        /// <summary>Возвращает или задает идентификатор контракта для инфраструктурного сервиса обобщенной платформы.</summary>
-        public int ContractId { get; set; }
-    }
+
+
+		public int Id
+		{
+			get; set;
+		}
+
+
+		public string TypeNamespace
+		{
+			get; set;
+		}
+
+
+		public string TypeName
+		{
+			get; set;
+		}
+
+
+		public int ContractId
+		{
+			get; set;
+		}
+
+	}
 }
