@@ -71,7 +71,7 @@ namespace LorreNor
         {
             // System values live under "s_" keys. User properties are always stored under "p_", so
             // the two can never collide.
-            get { return (int)this.command.Acquire<int>("s_Action").ContextItemValue; }
+            get { return this.command.Acquire<int>("s_Action").ContextItemValue; }
             internal set { this.command.Acquire<int>("s_Action").ContextItemValue = value; }
         }
 

@@ -71,7 +71,7 @@ namespace LorreNor.Catalog
 		{
 			get
 			{
-				return (string)base.GetProperty<string>(0).Value;
+				return base.GetProperty<string>(0).Value;
 			}
 		}
 

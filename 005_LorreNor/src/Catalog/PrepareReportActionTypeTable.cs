@@ -76,7 +76,7 @@ namespace LorreNor.Catalog
 		{
 			get
 			{
-				return (string)base.GetProperty<string>(0).Value;
+				return base.GetProperty<string>(0).Value;
 			}
 		}
 

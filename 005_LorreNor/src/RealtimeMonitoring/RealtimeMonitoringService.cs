@@ -113,7 +113,7 @@ namespace LorreNor.RealtimeMonitoring
             this.currentConfiguration = RealtimeMonitoringConfiguration.GetCurrentConfiguration();
 
             var appSettings = ConfigurationManager.AppSettings;
-            var enableCapturingMonitor = (string)appSettings["EnableCapturingMonitor"];
+            var enableCapturingMonitor = appSettings["EnableCapturingMonitor"];
             var enableRealtimeMonitor = appSettings["EnableRealtimeMonitor"];
             var enableFileRealtimeMonitor = appSettings["EnableFileRealtimeMonitor"];
             var enableHttpMonitor = appSettings["EnableHttpMonitor"];

@@ -406,8 +406,8 @@ namespace LorreNor.Catalog.Providers
             else
             {
                 // Подключение таблиц для режима выполнения
-                this.unitTable = (UnitTable)database.GetTable<UnitTable>();
-                this.unitFactoryTable = (UnitInstanceFactoryTable)database.GetTable<UnitInstanceFactoryTable>();
+                this.unitTable = database.GetTable<UnitTable>();
+                this.unitFactoryTable = database.GetTable<UnitInstanceFactoryTable>();
             }
 
         }

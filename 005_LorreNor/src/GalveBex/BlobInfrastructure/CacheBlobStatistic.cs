@@ -98,7 +98,7 @@ namespace GalveBex.BlobInfrastructure
 
         public void IncrementDisposeStream(CachedBlob.Scape blobInstance, long streamIndex, long elapsedTime)
         {
-            Interlocked.Add(ref allStreamsLifetime, (long)elapsedTime);
+            Interlocked.Add(ref allStreamsLifetime, elapsedTime);
             Interlocked.Increment(ref disposeStreamCounter);
         }
 
