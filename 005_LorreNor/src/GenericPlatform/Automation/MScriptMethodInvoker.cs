@@ -69,13 +69,12 @@ namespace LorreNor.GenericPlatform.Automation
             if (maxRank < 0)
                 return null; // NULL - Нужно отдавать обратно null, так как на основании него передается контроль обработчику на уровне среды
 
-            var method0 = invokeMethod;
             if (profilingEntry.IsEnabled)
             {
-                method0.ProfileMethodSignature(profilingEntry);
+                invokeMethod.ProfileMethodSignature(profilingEntry);
             }
 
-            var bindings = method0.MBindings;
+            var bindings = invokeMethod.MBindings;
             var parameters = new object[bindings.Length];
             // Bindings and args have equal length here, because GetRank rejects any other count.
             for (var i = 0; i < parameters.Length; i++)
@@ -84,9 +83,9 @@ namespace LorreNor.GenericPlatform.Automation
                 parameters[i] = bind.ToObject(args[i]);
             }
 
-            var result = method0.Invoke(parameters);
+            var result = invokeMethod.Invoke(parameters);
 
-            var mResult = method0.ResultBinding.FromObject(host, result);
+            var mResult = invokeMethod.ResultBinding.FromObject(host, result);
 
             return mResult;
         }
