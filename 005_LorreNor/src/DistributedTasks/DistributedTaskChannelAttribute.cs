@@ -40,12 +40,12 @@ namespace LorreNor.DistributedTasks
             }
             else
             {
-                int num = definitionTypes.Length;
+                int extraTypeCount = definitionTypes.Length;
                 // The first type always goes to index 0. Example: (A, B, C) gives DefinitionTypes
                 // [A, B, C].
-                var types = new Type[num + 1];
+                var types = new Type[extraTypeCount + 1];
                 types[0] = definitionType;
-                Array.Copy(definitionTypes, 0, types, 1, num);
+                Array.Copy(definitionTypes, 0, types, 1, extraTypeCount);
                 DefinitionTypes = types;
             }
         }
@@ -77,10 +77,10 @@ namespace LorreNor.DistributedTasks
             }
             else
             {
-                int num = definitionTypes.Length;
-                var types = new Type[num + 1];
+                int extraTypeCount = definitionTypes.Length;
+                var types = new Type[extraTypeCount + 1];
                 types[0] = definitionType;
-                Array.Copy(definitionTypes, 0, types, 1, num);
+                Array.Copy(definitionTypes, 0, types, 1, extraTypeCount);
                 DefinitionTypes = types;
             }
         }

@@ -209,7 +209,7 @@ namespace LorreNor.Instrumentation
             // forward-only cursor.
             for (var i = 0; i < this.currentRowId; ++i)
             {
-                var flag = false;
+                var anyColumnDrawn = false;
                 foreach (var columnItem in columns.Values)
                 {
                     var columnWidth = columnItem.DataWidth;
@@ -221,11 +221,11 @@ namespace LorreNor.Instrumentation
                         value = string.Empty;
 
                     WriteValue(sb, value, columnItem.ActualWidth, columnItem.Alignment);
-                    flag = true;
+                    anyColumnDrawn = true;
                 }
 
                 // A row is terminated only if at least one column was drawn.
-                if (flag) sb.AppendLine(" |");
+                if (anyColumnDrawn) sb.AppendLine(" |");
             }
 
             sb.Append('-', stampLength);

@@ -418,20 +418,20 @@ namespace LorreNor.ProcessFlow
                 if (value == null) return true;
                 var strings = new List<string>();
                 var buf = new StringBuilder();
-                // flag is true while outside quotes and false while inside a quoted item.
-                bool flag = true;
+                // True while outside quotes and false while inside a quoted item.
+                bool outsideQuotes = true;
                 int i = 0;
                 // An empty input never enters the loop and gives an empty list, not null.
                 while (i < value.Length)
                 {
                     char c = value[i];
-                    if (flag)
+                    if (outsideQuotes)
                     {
                         // An opening quote starts a new item and clears anything left in the
                         // buffer.
                         if (c == '\"')
                         {
-                            flag = false;
+                            outsideQuotes = false;
                             buf.Length = 0;
                         }
                         else if (c == separator)
@@ -462,7 +462,7 @@ namespace LorreNor.ProcessFlow
                                 ++i;
                             }
                             else
-                                flag = true;
+                                outsideQuotes = true;
                         }
                         else
                         {

@@ -154,15 +154,15 @@ namespace LorreNor.Catalog.Providers
       }
 
       int length = itemPath.Length;
-      int num1 = 0;
-      while (num1 < length && itemPath[num1] != '/' && itemPath[num1] != '\\')
+      int separatorIndex = 0;
+      while (separatorIndex < length && itemPath[separatorIndex] != '/' && itemPath[separatorIndex] != '\\')
       {
-        num1++;
+        separatorIndex++;
       }
 
       // A separator at the last index would leave an empty second part, so it is treated as
       // malformed.
-      if (num1 == 0 || num1 == (length - 1))
+      if (separatorIndex == 0 || separatorIndex == (length - 1))
       {
         part2 = null;
         part1 = null;
@@ -170,15 +170,15 @@ namespace LorreNor.Catalog.Providers
       }
 
       // No separator found, so the whole path is the first part.
-      if (num1 >= length)
+      if (separatorIndex >= length)
       {
         part1 = itemPath;
         part2 = null;
         return 1;
       }
 
-      part1 = itemPath.Substring(0, num1);
-      part2 = itemPath.Substring(num1 + 1);
+      part1 = itemPath.Substring(0, separatorIndex);
+      part2 = itemPath.Substring(separatorIndex + 1);
       return 2;
     }
 

@@ -86,19 +86,19 @@ namespace LorreNor.GenericPlatform.Communication {
 			// Interface maps list generic method definitions, so a closed generic method is
 			// matched by its definition and then closed again with the same type arguments.
 			if (contractMethod.IsGenericMethod) {
-				int num = Array.IndexOf(methods, contractMethod.GetGenericMethodDefinition());
-				if (num == -1) {
+				int definitionIndex = Array.IndexOf(methods, contractMethod.GetGenericMethodDefinition());
+				if (definitionIndex == -1) {
 					throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, "Невозможно вызвать операцию сервиса. Метод \"{0}\" контракта \"{1}\" не реализован.",
 							contractMethod.Name, serviceMethodInvokeInfo.GetContractType().FullName));
 				}
-				return interfaceMap.TargetMethods[num].MakeGenericMethod(contractMethod.GetGenericArguments());
+				return interfaceMap.TargetMethods[definitionIndex].MakeGenericMethod(contractMethod.GetGenericArguments());
 			}
-			int num2 = Array.IndexOf(methods, contractMethod);
-			if (num2 == -1) {
+			int methodIndex = Array.IndexOf(methods, contractMethod);
+			if (methodIndex == -1) {
 				throw new InvalidOperationException(String.Format(CultureInfo.CurrentCulture, "Невозможно вызвать операцию сервиса. Метод \"{0}\" контракта \"{1}\" не реализован.",
 						contractMethod.Name, serviceMethodInvokeInfo.GetContractType().FullName));
 			}
-			return interfaceMap.TargetMethods[num2];
+			return interfaceMap.TargetMethods[methodIndex];
 		}
 	}
 }

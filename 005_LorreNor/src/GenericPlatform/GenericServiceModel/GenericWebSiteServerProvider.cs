@@ -243,13 +243,13 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 				// extension "css" is used. A path with no dot, or one ending in a dot, keeps
 				// text/html.
 				char[] filenameChars = new char[path.Length];
-				Int32 ii1 = filenameChars.Length - 1;
+				Int32 lastIndex = filenameChars.Length - 1;
 
-				for (Int32 ii = ii1; ii >= 0; ii--)
+				for (Int32 ii = lastIndex; ii >= 0; ii--)
 				{
 					if ( path[ii] == '.' )
 					{
-						Int32 extensionLength = ii1 - ii;
+						Int32 extensionLength = lastIndex - ii;
 
 						if ( extensionLength > 0 )
 							contentType = GenericWebServiceMimeTypes.GetMimeType(new String(filenameChars, ii + 1, extensionLength));
