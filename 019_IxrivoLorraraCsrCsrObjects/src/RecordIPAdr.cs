@@ -1,38 +1,46 @@
-using System;
 using Ixrivo.Lorrara.Csr.FrameworkCut;
 namespace Ixrivo.Lorrara.Csr.CsrObjects
-{
-    public static class DescTableAdrIP
-    {
-        /// <summary>
-        /// Address data is flagged as closed information, like the identity document fields.
-        /// </summary>
-        public static readonly DescTable Description = new DescTable("Adr", "IPAdr", "СведАдрес", "", DescrFlags.ClosedInformation, TablePrefix.IP);
-        /// <summary>
-        /// Both codes hold exactly four characters when present; Nullable lets them be absent.
-        /// </summary>
-        public static readonly DescStringField SOUN = new DescStringField("SOUN", "GNIMB", "", "Код инспекции учёта по адресу", 4, 4, "", DescrFlags.Nullable);
-        /// <summary>
-        /// Shares the source name with SOUN, so the two read the same column.
-        /// </summary>
-        public static readonly DescStringField UNO = new DescStringField("UNO", "GNIMB", "", "Код ТОРМ инспекции учёта учёта по адресу", 4, 4, "", DescrFlags.Nullable);
-    }
+{	
+	/// <summary>
+	/// Address of a sole trader with territory codes and tax-office codes, nesting an address and a
+	/// contact.
+	/// </summary>
+	public class RecordIPAdr : RecordRegHist
+	{
+		public readonly StringField OKATO = new StringField(DescGR.OKATO);
+		public readonly StringField KTMOB = new StringField(DescGR.KTMOB);
+		public readonly StringFieldSpr SOUN = new StringFieldSpr(DescTableULAdr.SOUN);
+		public readonly StringFieldSpr UNO = new StringFieldSpr(DescTableULAdr.UNO);
+		public RecordAdr Adr = new RecordAdr();
+		public RecordContact Contact = new RecordContact();
 
-    /// <summary>
-    /// Сведения о адресе индивидуального предпринимателя (главы КФХ)
-    /// </summary>
-    [Serializable]
-    public class TableAdrIP : TableHist<RecordIPAdr>
-    {
-
-        public TableAdrIP(DescTable table) : base(table) { }
-
-        /// <summary>
-        /// Creates a new address record for this table.
-        /// </summary>
-        public override RecordIPAdr GetNewRec()
-        {
-            return new RecordIPAdr(Description, RootCSRObject);
-        }
-    }
+		/// <summary>
+		/// Without a table description, the standard sole-trader address table is used.
+		/// </summary>
+		public RecordIPAdr(CSRObject rootCSRObject) : this(DescTableAdrIP.Description, rootCSRObject)
+		{
+		}
+		
+		public RecordIPAdr(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
+		{
+			AddRecord(Adr);
+			AddRecord(Contact);
+			// Only the address is stored inline; the nested contact keeps its default
+			// separateness.
+			Adr.IsSeparate = false;
+			AddField(OKATO);
+			AddField(KTMOB);
+			AddField(SOUN);
+			AddField(UNO);
+		}
+		
+		/// <summary>
+		/// Emptiness depends only on the address; filled codes or contacts alone still count as
+		/// empty.
+		/// </summary>
+		public override bool IsEmpty()
+		{			
+			return Adr.IsEmpty();
+		}
+	}
 }

@@ -1,70 +1,64 @@
-using System;
+using System.Collections.Generic;
 using Ixrivo.Lorrara.Csr.FrameworkCut;
+
 namespace Ixrivo.Lorrara.Csr.CsrObjects
 {
-    /// <summary>
-    ///  Сведения о ФЛ
-    /// </summary>
-    public static class DescTableIPFL
-    {
-        /// <summary>
-        /// Table description for personal data; every field below belongs to this table.
-        /// </summary>
-        public static readonly DescTable                     Description = new DescTable("IPFL", "IPFL", "СведФЛ", "", DescrFlags.None, TablePrefix.IP);
+	/// <summary>
+	/// ИП ФЛ
+	/// </summary>
+	public class RecordIPFL: RecordRegHist
+	{
+		/// <summary>
+		/// Personal data of the individual; Birthplace and BirthRegion come from the general
+		/// individual table, not the sole-trader one.
+		/// </summary>
+		public readonly StringField FamFL = new StringField(DescTableIPFL.FamFL);
+		public readonly StringField NameFL  = new StringField(DescTableIPFL.NameFL);
+		public readonly StringField OtchFL = new StringField(DescTableIPFL.OtchFL);
+		public readonly StringField FamLat = new StringField(DescTableIPFL.FamLat);
+		public readonly StringField NameLat  = new StringField(DescTableIPFL.NameLat);
+		public readonly StringField OtchLat = new StringField(DescTableIPFL.OtchLat);
+		public readonly IntFieldSpr IdSex = new IntFieldSpr(DescTableIPFL.IdSex);
+		public readonly DateField Birthday = new DateField(DescTableIPFL.Birthday);
+		public readonly StringField Birthplace = new StringField(DescTableFL.Birthplace);
+		public readonly StringField BirthRegion = new StringField(DescTableFL.BirthRegion);
+		public readonly StringField INN = new StringField(DescGR.INNFL);
+		public readonly LongField FID = new LongField(DescBase.FID);
+		
+		public RecordIPFL(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
+		{
+			AddField(FamFL);
+			AddField(NameFL);
+			AddField(OtchFL);
+			AddField(FamLat);
+			AddField(NameLat);
+			AddField(OtchLat);
+			AddField(IdSex);
+			AddField(Birthday);
+			AddField(Birthplace);
+			AddField(INN);
+			// BirthRegion is added last, after FID, even though it is declared next to Birthplace,
+			// so field order differs from declaration order.
+			AddField(FID);
+			AddField(BirthRegion);
+		}
+		/// <summary>
+		/// Adds error 208 when surname, name and patronymic are all empty, unless reference-book
+		/// checks are switched off.
+		/// </summary>
+		public override ValidateRes Validate(List<ValidateError> errors, string path, bool oldNames)
+		{
+			ValidateRes res = base.Validate(errors, path, oldNames);
+			// Any one non-empty name part is enough to pass; base errors are still returned as
+			// they came.
+			if (NotValidateSpr || !(FamFL.IsEmpty() && NameFL.IsEmpty() && OtchFL.IsEmpty()))
+			{
+				return res;
+			}
 
-        public static readonly DescStringField              FamFL       = new DescStringField("FamFL", "FamFL", "Фамилия", "Фамилия", 0, 120, "", DescrFlags.RusCharOnly);
-                                                            
-        public static readonly DescStringField              NameFL      = new DescStringField("NameFL", "NameFL", "Имя", "Имя", 0, 120, "", DescrFlags.RusCharOnly);
-                                                            
-        public static readonly DescStringField              OtchFL      = new DescStringField("OtchFL", "OtchFL", "Отчество", "Отчество", 0, 120, "", DescrFlags.RusCharOnly);
-
-        public static readonly DescStringField              FamLat      = new DescStringField("FamLat", "FamLat", "ФамилияЛат", "Фамилия латинскими буквами", 0, 60, "", DescrFlags.OnlyLatChar);
-
-        public static readonly DescStringField              NameLat     = new DescStringField("NameLat", "NameLat", "ИмяЛат", "Имя латинскими буквами", 0, 60, "", DescrFlags.OnlyLatChar);
-
-        public static readonly DescStringField              OtchLat     = new DescStringField("OtchLat", "OtchLat", "ОтчествоЛат", "Отчество латинскими буквами", 0, 60, "", DescrFlags.OnlyLatChar);
-
-        public static readonly DescLongFieldSpr             IdSex       = new DescLongFieldSpr("IdSex", "IdSex", "Пол", "Пол физического лица", 1, 2, 0, CSRDict.SpSex);
-
-        /// <summary>
-        /// The upper bound is taken once from DateTime.Now when the class loads, so it does not
-        /// move during a long run.
-        /// </summary>
-        public static readonly DescDateField                Birthday    = new DescDateField("Birthday", "Birthday", "ДатаРожд", "Дата рождения", new DateTime(1900, 1, 1), DateTime.Now.AddYears(-14), null);        
-        
-        /// <summary>
-        /// Document type must be 1 or more, so a zero value fails the range check.
-        /// </summary>
-        public static readonly DescLongFieldSpr              IdDokFL     = new DescLongFieldSpr("IdDokFL", "IdDokFL", "КодВидДок", "ИД вида документа, удостоверяющего личность по справочнику СПДУЛ", 1, 999999999, 0, CSRDict.SpDUL, DescrFlags.ClosedInformation);
-
-        public static readonly DescStringField               SerDok      = new DescStringField("SerDok", "SerDok", "СерДок", "Серия документа, удостоверяющего личность", 0, 50, "", DescrFlags.ClosedInformation);
-
-        /// <summary>
-        /// Minimum length 1 makes the document number required, while the series may stay empty.
-        /// </summary>
-        public static readonly DescStringField               NumDok      = new DescStringField("NumDok", "NumDok", "НомДок", "Номер документа, удостоверяющего личность", 1, 50, "", DescrFlags.ClosedInformation);
-                                                            
-        /// <summary>
-        /// Issue date may run as late as 2090, unlike the birth date bound.
-        /// </summary>
-        public static readonly DescDateField                DtDok       = new DescDateField("DtDok", "DtDok", "ДатаДок", "Дата выдачи документа, удостоверяющего личность", new DateTime(1900, 7, 1), new DateTime(2090, 1, 1), null, DescrFlags.ClosedInformation);
-    }
-
-    /// <summary>
-    /// Сведения о ФЛ
-    /// </summary>
-    [Serializable]
-    public class TableIPFL : TableHist<RecordIPFL>
-    {
-        public TableIPFL(DescTable table) : base(table) { }
-
-        /// <summary>
-        /// Creates a new personal-data record for this table.
-        /// </summary>
-        public override RecordIPFL GetNewRec()
-        {
-            return new RecordIPFL(Description, RootCSRObject);
-        }
-    }
-
+			errors.Add(new ValidateError(Description.ErrorName(oldNames), 208));
+			// The base result is replaced by Error even if the base check had passed.
+			return ValidateRes.Error;
+		}
+	}
 }
