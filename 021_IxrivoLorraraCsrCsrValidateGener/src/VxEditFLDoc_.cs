@@ -127,20 +127,20 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
             if (this.eVidDok.Field!=null){
                 // Document kinds 2 and 4, 21, 22, 9 and 27 must fill the mask exactly: text length
                 // equal to mask length, so a partly typed number is rejected.
-                if ((((this.eVidDok.Field.AsInt<(long)5)&&(this.eVidDok.Field.AsInt!=(long)3))&&(this.eVidDok.Field.AsInt!=(long)1))||(((this.eVidDok.Field.AsInt==(long)21)||(this.eVidDok.Field.AsInt==(long)22))||(this.eVidDok.Field.AsInt==(long)9))||(this.eVidDok.Field.AsInt==(long)27)){
+                if ((((this.eVidDok.Field.AsInt<5)&&(this.eVidDok.Field.AsInt!=3))&&(this.eVidDok.Field.AsInt!=1))||(((this.eVidDok.Field.AsInt==21)||(this.eVidDok.Field.AsInt==22))||(this.eVidDok.Field.AsInt==9))||(this.eVidDok.Field.AsInt==27)){
                     if (this.vxEditNumPasp.Text.Length!=this.vxEditNumPasp.Mask.Length){mes = ("№ документа не соответствует маске");return ValidateRes.Error;}
                 }
                 // Kind 1 is excluded from the length rule above and checked here instead: fewer
                 // than 2 trimmed characters counts as unfilled, fewer than 11 as not matching the
                 // mask.
-                if (this.eVidDok.Field.AsInt==(long)1){
+                if (this.eVidDok.Field.AsInt==1){
                     if (this.vxEditNumPasp.Text.Trim().Length<2){mes = ("Не заполнено: "+"Серия и номер док.");return ValidateRes.Error;}
                     if (this.vxEditNumPasp.Text.Trim().Length<11){mes = "Серия и номер документа не соответствуют маске";return ValidateRes.Error;}
                 }
                 // For kind 21 series and number must be all digits once spaces are removed;
                 // TryParse into a long also rejects values longer than a long can hold.
-                if (this.eVidDok.Field.AsInt==(long)21){
-                    long tmp = (long)0;
+                if (this.eVidDok.Field.AsInt==21){
+                    long tmp = 0;
                     if (!long.TryParse(this.vxEditNumPasp.Text.Replace(" ",""), out tmp)){mes = "Серия и номер документа не соответствуют маске";return ValidateRes.Error;}
                 }
             }
