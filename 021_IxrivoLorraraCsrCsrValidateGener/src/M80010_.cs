@@ -403,7 +403,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				if (!CsrControls.All(R2 => R2.CSRRecordType != recordType))
 					continue;
 
-				TableListValidator list1 = new TableListValidator(null, this)
+				TableListValidator list = new TableListValidator(null, this)
 				{
 					CSRControlName = "Майнеры",
 					CSRCaptionPoint = "",
@@ -424,12 +424,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					Enabled = true,
 					Name = "m80001Miner1",
 				};
-				list1.VxInfo = "";
-				list1.VxForm = " Форма М80010";
-				list1.VxList = "Майнеры";
-				list1.CaptionPointStart = 0;
-
-				TableListValidator list = list1;
+				list.VxInfo = "";
+				list.VxForm = " Форма М80010";
+				list.VxList = "Майнеры";
+				list.CaptionPointStart = 0;
 
 				// The record type set in the initializer is replaced here by the per-object key.
 				// This key is what the duplicate check above compares against, so it must be set

@@ -234,12 +234,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		private void vxEditCase2_ValueChanged(object sender)
 		{
 			long asInt = this.vxEditCase2.Field.AsInt;
-			long num = asInt;
 			// The unsigned cast also sends negative values past the switch, so any value outside 0
 			// to 3 leaves the layout untouched but still refreshes it.
 			if ((ulong)asInt <= 3UL)
 			{
-				switch ((uint)num)
+				switch ((uint)asInt)
 				{
 				// Statuses 0 and 3 collapse and clear the trustee table and make it optional, and
 				// they also clear and hide the inheritance date.
