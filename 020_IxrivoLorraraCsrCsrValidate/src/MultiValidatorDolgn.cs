@@ -75,7 +75,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 		public override void DeleteList(int index)
 		{
 			KeyValuePair<string, Validator> k = Controls.ElementAtOrDefault(index);
-			Validator v = (Validator)k.Value;
+			Validator v = k.Value;
 			if (v == null)
 				throw new ApplicationException("Индекс элемента вне диапазона");
 			else
@@ -106,7 +106,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 		{
 			
 			var k = Controls.ElementAtOrDefault(index);
-			Validator v = (Validator)k.Value;
+			Validator v = k.Value;
 			if (v == null)
 			{
 				throw new ApplicationException("Индекс элемента вне диапазона");

@@ -2159,7 +2159,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// The address record is cast through object because RecordULAdrMN is not assigned from
 			// the record's static type directly. PrzMNCh equal to 1 with an empty FIAS location is
 			// an error.
-			if (vxListAddress1.vxEditAdrFiasMN1.IsEmpty() && ((RecordULAdrMN)(object)vxListAddress1.vxEditAdrFiasMN1.Record).PrzMNCh.Value == 1)
+			if (vxListAddress1.vxEditAdrFiasMN1.IsEmpty() && ((RecordULAdrMN)vxListAddress1.vxEditAdrFiasMN1.Record).PrzMNCh.Value == 1)
 			{
 				msg += "При указании в п.6 Листа Форма значения «1», в Листе Б должен быть заполнен п.1";
 				// The text is appended to the base message, so earlier messages stay. The result

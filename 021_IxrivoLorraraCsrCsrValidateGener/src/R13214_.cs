@@ -1782,7 +1782,7 @@ string res = ValidateMessage;
 // Sheet B point 1 is required whenever point 6 holds 1. The cast assumes the address control's
 // record is a RecordULAdrMN. The new message is appended to the base validation message, not
 // written over it.
-if (vxListAddress1.vxEditAdrFiasMN1.IsEmpty() && ((RecordULAdrMN)(object)vxListAddress1.vxEditAdrFiasMN1.Record).PrzMNCh.Value == 1) {
+if (vxListAddress1.vxEditAdrFiasMN1.IsEmpty() && ((RecordULAdrMN)vxListAddress1.vxEditAdrFiasMN1.Record).PrzMNCh.Value == 1) {
 	res += "При указании в п.6 Листа Форма значения «1», в Листе Б должен быть заполнен п.1";
 	Res = ValidateRes.Error;
 }
