@@ -123,33 +123,33 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			if (!this.vxEditCheckBox1.IsEmpty())
 			{
 				CSRObjectUL ul = base.GetUL();
-				long num = 0L;
+				long okopf = 0L;
 				// Uses OKOPF12 of the first name record; with no name records the form code stays
 				// 0 and the check passes.
 				if (ul.NameUL.Any<RecordNameUL>())
 				{
-					num = ul.NameUL[0].OKOPF12.Value;
+					okopf = ul.NameUL[0].OKOPF12.Value;
 				}
-				if (num == 0L)
+				if (okopf == 0L)
 				{
 					result = ValidateRes.Ok;
 				}
 				else
 				{
 					// For an ООО, fewer than two Uchr participant sheets gives a warning.
-					if (BasicChecks.IsOOO(num) && ul.Uchr.Count<RecordUchr>() < 2)
+					if (BasicChecks.IsOOO(okopf) && ul.Uchr.Count<RecordUchr>() < 2)
 					{
 						mes += "Для заполнения первого признака в п.10 у ООО должно быть заполнено не менее двух листов с Участниками";
 						result = ValidateRes.Warning;
 					}
-					if (BasicChecks.IsAO(num))
+					if (BasicChecks.IsAO(okopf))
 					{
 						// For an АО, only Uchr rows with IdVidObj below 4 are counted, plus all
 						// UchrRF rows; a total of exactly 1 warns, while 0 or 2 or more pass.
-						int num2 = ul.Uchr.Count((RecordUchr r) => r.IdVidObj.AsInt < 4L);
+						int uchrCount = ul.Uchr.Count((RecordUchr r) => r.IdVidObj.AsInt < 4L);
 						// Both warnings add to mes, so an organisation matching both form checks
 						// gets both messages.
-						if (num2 + ul.UchrRF.Count<RecordUchrRF>() == 1)
+						if (uchrCount + ul.UchrRF.Count<RecordUchrRF>() == 1)
 						{
 							mes += "Для заполнения первого признака в п.10 у АО должно быть несколько участников. В таком случае листы с Участниками не заполняются";
 							result = ValidateRes.Warning;
