@@ -280,7 +280,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     // The lookup is attempted only for a 13-character OGRN, when PrzPPDGR is false
                     // and the registration kind's document code is "Р13014". In every other case,
                     // IsOOO comes from the entered data below.
-                    if(GVxod.OGRN.Value.Length == 13 && !GVxod.PrzPPDGR)
+                    if(GVxod.OGRN.Value.Length == ULConstants.OgrnLength && !GVxod.PrzPPDGR)
                     {
                         RecordSpVidReg pr = GVxod.IdVidReg.GetDictRecord() as RecordSpVidReg;
                         if (pr != null && pr.KodDok.AsString == "Р13014")

@@ -1,6 +1,7 @@
 using System;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
+using Ixrivo.Lorrara.Csr.SharedTypes;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
@@ -179,7 +180,7 @@ public class VxEditSvedULEGRULName_ :VxEditRecord_{
     {
       // A 13-character OGRN together with a name is rejected, since the two belong to different
       // kinds of company.
-      if (eOgrn.Field.AsString != "" && (eOgrn.Field.AsString.Length == 13 && eNamep.Field.AsString != ""))
+      if (eOgrn.Field.AsString != "" && (eOgrn.Field.AsString.Length == ULConstants.OgrnLength && eNamep.Field.AsString != ""))
       {
         mes += "Для российских ЮЛ наименование не указывается, а для иностранных ЮЛ - не указывается ОГРН; ";
         res = ValidateRes.Error;
@@ -191,7 +192,7 @@ public class VxEditSvedULEGRULName_ :VxEditRecord_{
         res = ValidateRes.Error;
       }
       // A 13-character OGRN requires an INN.
-      if (eOgrn.Field.AsString != "" && (eOgrn.Field.AsString.Length == 13 && eInn.Field.AsString == ""))
+      if (eOgrn.Field.AsString != "" && (eOgrn.Field.AsString.Length == ULConstants.OgrnLength && eInn.Field.AsString == ""))
       {
         mes += "Для российских ЮЛ необходимо указать ИНН; ";
         res = ValidateRes.Error;

@@ -1,5 +1,6 @@
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrValidate;
+using Ixrivo.Lorrara.Csr.SharedTypes;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
@@ -260,12 +261,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			var namep = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
 			// A 13-character registration number marks a Russian entity, which must not carry a
 			// name; any other registration number length skips this rule.
-			if (ogrn != "" && ogrn.Length == 13 && namep != "")
+			if (ogrn != "" && ogrn.Length == ULConstants.OgrnLength && namep != "")
 			{
 				mes += "Для российских ЮЛ наименование не указывается, а для иностранных ЮЛ - не указывается ОГРН; ";
 				return CsrObjects.ValidateRes.Error;
 			}
-			if (ogrn != "" && ogrn.Length == 13 && inn == "")
+			if (ogrn != "" && ogrn.Length == ULConstants.OgrnLength && inn == "")
 			{
 				mes += "Для российских ЮЛ необходимо указать ИНН; ";
 				return CsrObjects.ValidateRes.Error;
@@ -274,7 +275,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// 10 characters, and the first entity has founders; with no founders, or other
 			// lengths, nothing is compared.
 			var ogrnequ = false;
-			if (GVxod != null && GVxod.UL.Any() && ogrn.Length == 13 && inn.Length == 10 && GVxod.UL[0].Uchr.Any())
+			if (GVxod != null && GVxod.UL.Any() && ogrn.Length == ULConstants.OgrnLength && inn.Length == 10 && GVxod.UL[0].Uchr.Any())
 			{
 				// ищем по совпадению заявителя если ОГРН и ИНН
 				foreach (CsrObjects.RecordUchr recUchr in GVxod.UL[0].Uchr)

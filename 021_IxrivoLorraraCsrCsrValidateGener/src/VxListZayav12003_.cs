@@ -1,5 +1,6 @@
 using System.Linq;
 using Ixrivo.Lorrara.Csr.CsrValidate;
+using Ixrivo.Lorrara.Csr.SharedTypes;
 
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
@@ -244,7 +245,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			var ogrnequ = false;
 			// UL[0] is indexed only when UL has items, and the comparison runs only
 			// when there are participants and the numbers have 13 and 10 characters.
-			if (GVxod != null && GVxod.UL.Any() && GVxod.UL[0] != null && GVxod.UL[0].Preem.Any() && ogrn.Length == 13 && inn.Length == 10)
+			if (GVxod != null && GVxod.UL.Any() && GVxod.UL[0] != null && GVxod.UL[0].Preem.Any() && ogrn.Length == ULConstants.OgrnLength && inn.Length == 10)
 			{
 				// ищем по совпадению заявителя если ОГРН и ИНН
 				foreach (CsrObjects.RecordPreem recPreem in GVxod.UL[0].Preem)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ixrivo.Lorrara.Csr.CsrValidate;
+using Ixrivo.Lorrara.Csr.SharedTypes;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using System.Linq;
 
@@ -313,11 +314,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             var OGRN = vxEditSvedULEGRUL3.eOgrn.Field.AsString.Trim();
             var INN = vxEditSvedULEGRUL3.eInn.Field.AsString.Trim();
             var Naimenovanie = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
-            if (OGRN!="" && OGRN.Length == 13 && Naimenovanie != ""){
+            if (OGRN!="" && OGRN.Length == ULConstants.OgrnLength && Naimenovanie != ""){
                 mes += "Для российских ЮЛ наименование не указывается, а для иностранных ЮЛ - не указывается ОГРН; ";
                 return ValidateRes.Error;
             }
-            if (OGRN!="" && OGRN.Length == 13 && INN == "")
+            if (OGRN!="" && OGRN.Length == ULConstants.OgrnLength && INN == "")
             {
                 mes += "Для российских ЮЛ необходимо указать ИНН; ";
                 return ValidateRes.Error;
@@ -325,7 +326,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // Compared only against the first company in GVxod.UL, and only when both sides have a
             // 10-digit INN and a 13-digit OGRN. Example: the same OGRN with a different INN gives
             // the OGRN message only. The same OGRN and INN give the combined message.
-            if (base.GVxod != null && base.GVxod.UL.Any() && ((List<CSRObjectUL>)base.GVxod.UL)[0].INN.Value.Length == 10 && ((List<CSRObjectUL>)base.GVxod.UL)[0].OGRN.Value.Length == 13 && OGRN.Length == 13 && INN.Length == 10)
+            if (base.GVxod != null && base.GVxod.UL.Any() && ((List<CSRObjectUL>)base.GVxod.UL)[0].INN.Value.Length == 10 && ((List<CSRObjectUL>)base.GVxod.UL)[0].OGRN.Value.Length == ULConstants.OgrnLength && OGRN.Length == ULConstants.OgrnLength && INN.Length == 10)
             {
                 var OGRNORGANIZACII = ((List<CSRObjectUL>)base.GVxod.UL)[0].OGRN.Value;
                 var INNORGANIZACII = ((List<CSRObjectUL>)base.GVxod.UL)[0].INN.Value;

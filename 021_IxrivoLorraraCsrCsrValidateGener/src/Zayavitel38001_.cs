@@ -338,7 +338,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// A 13-character OGRN is taken as the mark of a Russian entity; such an entity must
 			// leave the name empty, so a filled name is rejected. Any other OGRN length, or none,
 			// skips both checks here.
-			if(ogrn!="" && ogrn.Length == 13 && namep!="")
+			if(ogrn!="" && ogrn.Length == ULConstants.OgrnLength && namep!="")
 			{
 				// The message is appended to mes so the wording stays consistent with other
 				// checks, but each rule returns at once, so only one message is ever produced per
@@ -351,7 +351,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// Second rule for the same 13-character OGRN case: the tax number (INN) becomes
 			// mandatory. The name check runs first, so a Russian entity with both a name and no
 			// INN gets only the name message.
-			if(ogrn!="" && ogrn.Length == 13 && inn=="")
+			if(ogrn!="" && ogrn.Length == ULConstants.OgrnLength && inn=="")
 			{
 				mes=mes+"Для российских ЮЛ необходимо указать ИНН; ";
 				return ValidateRes.Error;
