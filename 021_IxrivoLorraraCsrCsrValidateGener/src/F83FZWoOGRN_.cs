@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
     /// <summary>
-    /// Validation layout of 033's F83FZWoOGRN (entry into the register of a legal entity created before 01.07.2002,
+    /// Validation layout of VxEditFormsUL11's F83FZWoOGRN (entry into the register of a legal entity created before 01.07.2002,
     /// from the tax offices' data), as its designer lays it out: on the title sheet (a Dolgn record of the UL) the
     /// name, the main OKVED code, the address and the person acting for the entity.
     /// </summary>

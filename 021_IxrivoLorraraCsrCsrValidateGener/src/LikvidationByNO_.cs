@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// LikvidationByNO (023) - решение о прекращении аккредитации на основании данных налоговых органов.
+	/// LikvidationByNO (Rapf) - решение о прекращении аккредитации на основании данных налоговых органов.
 	/// </summary>
 	public class LikvidationByNO_ : VxEditForm_
 	{

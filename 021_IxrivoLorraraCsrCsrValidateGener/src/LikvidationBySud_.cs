@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// LikvidationBySud (023) - решение судебных и иных компетентных органов о прекращении аккредитации.
+	/// LikvidationBySud (Rapf) - решение судебных и иных компетентных органов о прекращении аккредитации.
 	/// </summary>
 	public class LikvidationBySud_ : VxEditForm_
 	{
@@ -109,7 +109,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			#endregion
 
 			#region 3 Сведения о судебном или ином компетентном органе (vxEditOtpr1)
-			// 023's VxEditSudOtpr (not 030's, whose VxEditSudOtpr_ has a name block): its four fields are listed here.
+			// Rapf's VxEditSudOtpr (not VxEditControls16's, whose VxEditSudOtpr_ has a name block): its four fields are listed here.
 			vxEditOtpr1 = new VxEditRecord_(control?.FindControl("vxEditMainList", true).FindControl("vxEditOtpr1", true), vxEditMainList)
 			{
 				CSRControlName = @"3 Сведения о судебном или ином компетентном органе",

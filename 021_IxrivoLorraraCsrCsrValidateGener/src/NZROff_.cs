@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// NZROff (023) - признание ранее внесенной записи недействительной в связи с технической ошибкой.
+	/// NZROff (Rapf) - признание ранее внесенной записи недействительной в связи с технической ошибкой.
 	/// </summary>
 	public class NZROff_ : VxEditForm_
 	{

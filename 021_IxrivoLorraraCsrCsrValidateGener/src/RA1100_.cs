@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// RA1100 (023) - открытие представительства иностранного юридического лица (вид 11000).
+	/// RA1100 (Rapf) - открытие представительства иностранного юридического лица (вид 11000).
 	/// </summary>
 	public class RA1100_ : VxEditForm_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// RA1101 (023) - аккредитация филиала, представительства иностранного юридического лица (виды 11010, 11020).
+	/// RA1101 (Rapf) - аккредитация филиала, представительства иностранного юридического лица (виды 11010, 11020).
 	/// </summary>
 	public class RA1101_ : VxEditForm_
 	{

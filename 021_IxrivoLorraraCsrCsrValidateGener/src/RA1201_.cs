@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// RA1201 (023) - внесение изменений в сведения о филиале, представительстве (вид 12010).
+	/// RA1201 (Rapf) - внесение изменений в сведения о филиале, представительстве (вид 12010).
 	/// </summary>
 	public class RA1201_ : VxEditForm_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// RA1301 (023) - прекращение аккредитации филиала, представительства (виды 13010, 13011).
+	/// RA1301 (Rapf) - прекращение аккредитации филиала, представительства (виды 13010, 13011).
 	/// </summary>
 	public class RA1301_ : VxEditForm_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// CorrectZap (023) - внесение изменений в РАФП в связи с ошибками; 021's CorrectZap_ is the IP form of that name, so 023's form builds this one by name.
+	/// CorrectZap (Rapf) - внесение изменений в РАФП в связи с ошибками; this assembly's CorrectZap_ is the IP form of that name, so Rapf's form builds this one by name.
 	/// </summary>
 	public class RafpCorrectZap_ : VxEditForm_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// SvidRepeat (023) - повторная выдача свидетельства об аккредитации (вид 60001); 021's SvidRepeat_ is the IP form of that name, so 023's form builds this one by name.
+	/// SvidRepeat (Rapf) - повторная выдача свидетельства об аккредитации (вид 60001); this assembly's SvidRepeat_ is the IP form of that name, so Rapf's form builds this one by name.
 	/// </summary>
 	public class RafpSvidRepeat_ : VxEditForm_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// UchetNO (023) - сведения об учете филиала, представительства в налоговом органе (вид 42010); 021's UchetNO_ is the IP form of that name, so 023's form builds this one by name.
+	/// UchetNO (Rapf) - сведения об учете филиала, представительства в налоговом органе (вид 42010); this assembly's UchetNO_ is the IP form of that name, so Rapf's form builds this one by name.
 	/// </summary>
 	public class RafpUchetNO_ : VxEditForm_
 	{

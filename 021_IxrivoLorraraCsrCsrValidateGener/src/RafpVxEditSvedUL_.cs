@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditSvedUL (023, namespace Rafp.UserControls) - иностранное юридическое лицо, запись IUL объекта FP; 021's VxEditSvedUL_ is the UL forms' block of that name.
+	/// VxEditSvedUL (Rapf, namespace Rafp.UserControls) - иностранное юридическое лицо, запись IUL объекта FP; this assembly's VxEditSvedUL_ is the UL forms' block of that name.
 	/// </summary>
 	public class RafpVxEditSvedUL_ : VxEditRecord_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VO_Sved (023) - сведения об аккредитации, внесении изменений, прекращении аккредитации (виды 31000-33011).
+	/// VO_Sved (Rapf) - сведения об аккредитации, внесении изменений, прекращении аккредитации (виды 31000-33011).
 	/// </summary>
 	public class VO_Sved_ : VxEditForm_
 	{

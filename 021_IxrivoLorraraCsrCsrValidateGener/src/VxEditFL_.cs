@@ -4,7 +4,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
     /// <summary>
-    /// Validator of the v11 person block VxEditFL (034): the tree of VxEditFL16_ plus the person's OGRNIP field,
+    /// Validator of the v11 person block VxEditFL (VxEditFormsUL16): the tree of VxEditFL16_ plus the person's OGRNIP field,
     /// the address in the Russian Federation (AdrObj.Adr), the address abroad (AdrObj), the phone and the contact
     /// block (ContactObj.Contact), each shown and required as the control's flags say; a hidden block is neither
     /// bound nor checked (so it adds no address or contact row).

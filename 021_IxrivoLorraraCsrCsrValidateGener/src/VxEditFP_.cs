@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditFP (023) - филиал/представительство из РАФП: НЗА и полное наименование записи FP.
+	/// VxEditFP (Rapf) - филиал/представительство из РАФП: НЗА и полное наименование записи FP.
 	/// </summary>
 	public class VxEditFP_ : VxEditRecord_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditIUL (023) - наименования иностранного юридического лица, запись FP.IUL: полное обязательно, сокращенное - нет.
+	/// VxEditIUL (Rapf) - наименования иностранного юридического лица, запись FP.IUL: полное обязательно, сокращенное - нет.
 	/// </summary>
 	public class VxEditIUL_ : VxEditRecord_
 	{

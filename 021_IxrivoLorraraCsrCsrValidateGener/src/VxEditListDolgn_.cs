@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditListDolgn (023) - лист "Руководитель": запись FLObj объекта FP.
+	/// VxEditListDolgn (Rapf) - лист "Руководитель": запись FLObj объекта FP.
 	/// </summary>
 	public class VxEditListDolgn_ : VxEditList_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditListZayav (023) - лист "Заявитель": запись GOtpr объекта FP.
+	/// VxEditListZayav (Rapf) - лист "Заявитель": запись GOtpr объекта FP.
 	/// </summary>
 	public class VxEditListZayav_ : VxEditList_
 	{

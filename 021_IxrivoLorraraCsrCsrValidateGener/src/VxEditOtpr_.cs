@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditOtpr (023) - организация (орган), запись GOtpr объекта FP: наименование, ОГРН, ИНН, КПП и адрес в Российской Федерации (таблица AdrObj объекта FP).
+	/// VxEditOtpr (Rapf) - организация (орган), запись GOtpr объекта FP: наименование, ОГРН, ИНН, КПП и адрес в Российской Федерации (таблица AdrObj объекта FP).
 	/// </summary>
 	public class VxEditOtpr_ : VxEditRecord_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditSvedBnk (023) - обслуживающий банк, запись Bank объекта FP.
+	/// VxEditSvedBnk (Rapf) - обслуживающий банк, запись Bank объекта FP.
 	/// </summary>
 	public class VxEditSvedBnk_ : VxEditRecord_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditSvedFUL (023) - филиал/представительство, сама запись FP: наименования, адрес, дата решения о создании (запись Start).
+	/// VxEditSvedFUL (Rapf) - филиал/представительство, сама запись FP: наименования, адрес, дата решения о создании (запись Start).
 	/// </summary>
 	public class VxEditSvedFUL_ : VxEditRecord_
 	{

@@ -3,7 +3,7 @@ using Ixrivo.Lorrara.Csr.CsrValidate;
 namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 {
 	/// <summary>
-	/// VxEditUchetNO (023) - учет филиала, представительства в налоговом органе, запись UchetNO объекта FP.
+	/// VxEditUchetNO (Rapf) - учет филиала, представительства в налоговом органе, запись UchetNO объекта FP.
 	/// </summary>
 	public class VxEditUchetNO_ : VxEditRecord_
 	{

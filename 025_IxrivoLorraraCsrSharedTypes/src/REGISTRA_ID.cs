@@ -1,8 +1,8 @@
 namespace Ixrivo.Lorrara.Csr.SharedTypes
 {
     /// <summary>
-    /// Виды регистрации (IdVidReg, справочник SpVidReg), с которыми сверяется код (021 R470_).
-    /// Коды — те, по которым 034 ULFormDispetcher открывает Form470, в том же порядке.
+    /// Виды регистрации (IdVidReg, справочник SpVidReg), с которыми сверяется код (R470_ в CsrValidateGeneratred).
+    /// Коды — те, по которым ULFormDispetcher (VxEditFormsUL16) открывает Form470, в том же порядке.
     /// </summary>
     public enum REGISTRA_ID
     {

@@ -9,8 +9,8 @@ using SfoRegULIPLib;
 using Xunit;
 
 // A packet saved into PacketPath lands in that folder, and its transport description is the one the
-// transport-container library (024) reads. 024's Open then stops at the inventory: 037 writes inventories of
-// format 9.03 (IP) and 9.02 (UL), 024 reads 9.04 and 9.03.
+// transport-container library (RegTransportContainer) reads. Its Open then stops at the inventory: RegistrationPacketService writes inventories of
+// format 9.03 (IP) and 9.02 (UL), RegTransportContainer reads 9.04 and 9.03.
 public class PacketPathTests
 {
     [Fact]

@@ -87,7 +87,7 @@ public class PacketTests
             var cert = TestCertificate.Person();
             var application = Path.Combine(dir, "zayav.xml");
             File.WriteAllText(application, "<Заявление/>", Encoding.GetEncoding(1251));
-            // A packet made and saved as 037's callers do; its inventory as the zip holds it.
+            // A packet made and saved as RegistrationPacketService's callers do; its inventory as the zip holds it.
             string Inventory(PacketBase packet, string kodDok, string docRegCode, string email)
             {
                 packet.VerPrg = "tests"; packet.ReceiverIdentifier = "7746"; packet.PacketPath = ""; packet.PacketName = Path.Combine(dir, Guid.NewGuid() + ".zip");

@@ -317,7 +317,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.GroupCheck
     }
 }
 
-// Пространства имён модели, на которые ссылаются директивы using конвертеров (028) и форм (034);
+// Пространства имён модели, на которые ссылаются директивы using конвертеров (VxConvXMLFormat16) и форм (VxEditFormsUL16);
 // их типы объявлены в Ixrivo.Lorrara.Csr.CsrObjects.
 namespace Ixrivo.Lorrara.Csr.CsrObjects.Format16 { }
 namespace Ixrivo.Lorrara.Csr.CsrObjects.Objects { }

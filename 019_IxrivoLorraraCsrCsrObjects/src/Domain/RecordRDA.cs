@@ -14,7 +14,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public RecordRDA(CSRObject rootCSRObject) : this(DescTableRDA.Description, rootCSRObject) { }
 
-        /// <summary>Одна запись выпусков на ЮЛ: её записи связаны по виду объекта (загрузчики 028 добавляют их, не задавая Num).</summary>
+        /// <summary>Одна запись выпусков на ЮЛ: её записи связаны по виду объекта (загрузчики VxConvXMLFormat16 добавляют их, не задавая Num).</summary>
         public RecordRDA(DescTable table, CSRObject rootCSRObject) : base(table, rootCSRObject)
         {
             RULObj = new LinkedTable<RecordRULObj>(null, IdVidObj, 0, DescTableRUL.DescriptionObj.Name, DescTableRUL.DescriptionObj, null);
