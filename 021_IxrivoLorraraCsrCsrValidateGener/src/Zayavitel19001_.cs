@@ -326,10 +326,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // Compared only against the first company in GVxod.UL, and only when both sides have a
             // 10-digit INN and a 13-digit OGRN. Example: the same OGRN with a different INN gives
             // the OGRN message only. The same OGRN and INN give the combined message.
-            if (base.GVxod != null && base.GVxod.UL.Any() && ((List<CSRObjectUL>)base.GVxod.UL)[0].INN.Value.Length == 10 && ((List<CSRObjectUL>)base.GVxod.UL)[0].OGRN.Value.Length == ULConstants.OgrnLength && OGRN.Length == ULConstants.OgrnLength && INN.Length == 10)
+            if (base.GVxod != null && base.GVxod.UL.Any() && base.GVxod.UL[0].INN.Value.Length == 10 && base.GVxod.UL[0].OGRN.Value.Length == ULConstants.OgrnLength && OGRN.Length == ULConstants.OgrnLength && INN.Length == 10)
             {
-                var OGRNORGANIZACII = ((List<CSRObjectUL>)base.GVxod.UL)[0].OGRN.Value;
-                var INNORGANIZACII = ((List<CSRObjectUL>)base.GVxod.UL)[0].INN.Value;
+                var OGRNORGANIZACII = base.GVxod.UL[0].OGRN.Value;
+                var INNORGANIZACII = base.GVxod.UL[0].INN.Value;
                 if (OGRNORGANIZACII == OGRN && INNORGANIZACII == INN)
                 {
                     mes += "ОГРН и ИНН заявителя не могут совпадать с ИНН и ОГРН ЮЛ, исключаемого из реестра; ";
