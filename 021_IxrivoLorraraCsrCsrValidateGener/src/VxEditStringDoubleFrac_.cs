@@ -15,8 +15,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         public override ValidateRes AfterValidate()
         {
             var result = base.AfterValidate();
-            // Base results at 2 or above in the enum order are returned unchanged.
-            if((int)result >= 2) return result;
+            // Base results at Error or above in the enum order are returned unchanged.
+            if(result >= ValidateRes.Error) return result;
 
             // An entirely empty pair skips the fraction rules.
             if (IsEmpty()) return result;

@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 return ValidateRes.Error;
             }
             var result = base.AfterValidate();
-            if ((int)result >= 2) return result;
+            if (result >= ValidateRes.Error) return result;
             if (IsEmpty()) return result;
 
             // One side may be empty only if its CanBeEmpty flag allows it; a pair with both sides
