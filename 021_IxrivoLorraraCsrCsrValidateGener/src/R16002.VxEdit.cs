@@ -49,7 +49,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
             // Each child control is looked up inside "vxEditMainList" when a control tree is
             // given; with a null control every child gets a null control and only the validation
             // rules are built.
-            vxEditNotary1 = new vxEditNotary_(control==null ? (IValidator)null : control.FindControl("vxEditMainList", true).FindControl("vxEditNotary1", true),vxEditMainList) {
+            vxEditNotary1 = new vxEditNotary_(control==null ? null : control.FindControl("vxEditMainList", true).FindControl("vxEditNotary1", true),vxEditMainList) {
 	CSRControlName = "5 Свидетельствование подлинности подписи заявителя в нотариальном порядке",
 	CSRCaptionPoint = "5",
 	CSRCaption = "Свидетельствование подлинности подписи заявителя в нотариальном порядке",
@@ -77,7 +77,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred {
 vxEditMainList.Controls.Add("vxEditNotary1",vxEditNotary1);
 // Section 4 skips its caption point but keeps the number "4" in its name, so the heading and the
 // numbering both rely on the text set here.
-vxEditRecordFictiv = new VxEditRecord_(control==null ? (IValidator)null : control.FindControl("vxEditMainList", true).FindControl("vxEditRecordFictiv", true),vxEditMainList) {
+vxEditRecordFictiv = new VxEditRecord_(control==null ? null : control.FindControl("vxEditMainList", true).FindControl("vxEditRecordFictiv", true),vxEditMainList) {
 	CSRControlName = "4 Документы, связанные с предоставлением государственной услуги по государственной регистрации юридического лица, ",
 	CSRCaptionPoint = "4",
 	CSRCaption = "Документы, связанные с предоставлением государственной услуги по государственной регистрации юридического лица, ",
@@ -104,7 +104,7 @@ vxEditRecordFictiv = new VxEditRecord_(control==null ? (IValidator)null : contro
 vxEditMainList.Controls.Add("vxEditRecordFictiv",vxEditRecordFictiv);
 // This is the one child built under vxEditRecordFictiv rather than the title sheet, so both its
 // control lookup and its Controls.Add go through that record instead of "vxEditMainList".
-vxEditVidIssue = new VxEditIss_(control==null ? (IValidator)null : control.FindControl("vxEditRecordFictiv", true).FindControl("vxEditVidIssue", true),vxEditRecordFictiv) {
+vxEditVidIssue = new VxEditIss_(control==null ? null : control.FindControl("vxEditRecordFictiv", true).FindControl("vxEditVidIssue", true),vxEditRecordFictiv) {
 	CSRControlName = "",
 	CSRCaptionPoint = "",
 	CSRCaption = "\r\n",
@@ -132,7 +132,7 @@ vxEditVidIssue = new VxEditIss_(control==null ? (IValidator)null : control.FindC
 vxEditRecordFictiv.Controls.Add("vxEditVidIssue",vxEditVidIssue);
 // The applicant block filters the legal-entity record by Num and IdVidObj with the value "303";
 // FilterValue1 of -1 here differs from the 0 used by the unfiltered sections.
-vxEditFL1 = new VxEditFL16Short_(control==null ? (IValidator)null : control.FindControl("vxEditMainList", true).FindControl("vxEditFL1", true),vxEditMainList) {
+vxEditFL1 = new VxEditFL16Short_(control==null ? null : control.FindControl("vxEditMainList", true).FindControl("vxEditFL1", true),vxEditMainList) {
 	CSRControlName = "Сведения о заявителе",
 	CSRCaptionPoint = " ",
 	CSRCaption = "Сведения о заявителе",
@@ -160,7 +160,7 @@ vxEditFL1 = new VxEditFL16Short_(control==null ? (IValidator)null : control.Find
 vxEditMainList.Controls.Add("vxEditFL1",vxEditFL1);
 // Section 3 reads and writes the applicant kind through the IdVidOtpr field of the GOtpr record;
 // section 2 below uses IdVidReg with no record name, so the two choices live in different places.
-vxEditCase16002 = new VxEditCase_(control==null ? (IValidator)null : control.FindControl("vxEditMainList", true).FindControl("vxEditCase16002", true),vxEditMainList) {
+vxEditCase16002 = new VxEditCase_(control==null ? null : control.FindControl("vxEditMainList", true).FindControl("vxEditCase16002", true),vxEditMainList) {
 	CSRControlName = "3 Заявителем является",
 	CSRCaptionPoint = "3",
 	CSRCaption = "Заявителем является",
@@ -182,7 +182,7 @@ vxEditCase16002 = new VxEditCase_(control==null ? (IValidator)null : control.Fin
 	CSRRecordFieldName = "IdVidOtpr",
 	CSRCaptionInvisible = false};
 vxEditMainList.Controls.Add("vxEditCase16002",vxEditCase16002);
-vxEditCase1 = new VxEditCase_(control==null ? (IValidator)null : control.FindControl("vxEditMainList", true).FindControl("vxEditCase1", true),vxEditMainList) {
+vxEditCase1 = new VxEditCase_(control==null ? null : control.FindControl("vxEditMainList", true).FindControl("vxEditCase1", true),vxEditMainList) {
 	CSRControlName = "2 Основание прекращения",
 	CSRCaptionPoint = "2",
 	CSRCaption = "Основание прекращения",
@@ -204,7 +204,7 @@ vxEditCase1 = new VxEditCase_(control==null ? (IValidator)null : control.FindCon
 	CSRRecordFieldName = "IdVidReg",
 	CSRCaptionInvisible = false};
 vxEditMainList.Controls.Add("vxEditCase1",vxEditCase1);
-vxEditSvedULEGRULName1 = new VxEditSvedULEGRULName_(control==null ? (IValidator)null : control.FindControl("vxEditMainList", true).FindControl("vxEditSvedULEGRULName1", true),vxEditMainList) {
+vxEditSvedULEGRULName1 = new VxEditSvedULEGRULName_(control==null ? null : control.FindControl("vxEditMainList", true).FindControl("vxEditSvedULEGRULName1", true),vxEditMainList) {
 	CSRControlName = "1 Сведения о юридическом лице, содержащиеся в ЕГРЮЛ",
 	CSRCaptionPoint = "1",
 	CSRCaption = "Сведения о юридическом лице, содержащиеся в ЕГРЮЛ",
@@ -231,7 +231,7 @@ vxEditSvedULEGRULName1 = new VxEditSvedULEGRULName_(control==null ? (IValidator)
 vxEditMainList.Controls.Add("vxEditSvedULEGRULName1",vxEditSvedULEGRULName1);
 // The documents list hangs off the form itself rather than the title sheet, so its control is
 // looked up from the root control and not inside "vxEditMainList".
-vxEditListDoc1M = new TableListValidator(control==null ? (IValidator)null : control.FindControl("vxEditListDoc1", true),this) {
+vxEditListDoc1M = new TableListValidator(control==null ? null : control.FindControl("vxEditListDoc1", true),this) {
 	CSRControlName = "Документы",
 	CSRCaptionPoint = "",
 	CSRCaption = "Сведения о документах,\r\nпредставленных при регистрации\r\n",
@@ -260,7 +260,7 @@ vxEditListDoc1M = new TableListValidator(control==null ? (IValidator)null : cont
 Controls.Add("vxEditListDoc1",vxEditListDoc1M);
 // Same filter as the table holder: the record name, the VidPost field and the value set "1|2|3|4"
 // must stay equal in both, or the table and its rows would check different document sets.
-vxEditListDoc1 = new VxEditListDoc_(control==null ? (IValidator)null : control.FindControl("vxEditListDoc1", true),this) {
+vxEditListDoc1 = new VxEditListDoc_(control==null ? null : control.FindControl("vxEditListDoc1", true),this) {
 	CSRControlName = "Документы",
 	CSRCaptionPoint = "",
 	CSRCaption = "Сведения о документах,\r\nпредставленных при регистрации\r\n",
@@ -286,7 +286,7 @@ vxEditListDoc1 = new VxEditListDoc_(control==null ? (IValidator)null : control.F
 // The table holder and the list validator are two objects for one control name; linking them here
 // makes the table delegate its row checks to the list validator built just above.
 vxEditListDoc1M.MainValidator = vxEditListDoc1;
-vxComment1 = new VxComment_(control==null ? (IValidator)null : control.FindControl("vxComment1", true),this) {
+vxComment1 = new VxComment_(control==null ? null : control.FindControl("vxComment1", true),this) {
 	CSRControlName = "",
 	CSRCaptionPoint = "",
 	CSRCaption = "",

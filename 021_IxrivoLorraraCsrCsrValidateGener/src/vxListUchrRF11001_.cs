@@ -31,7 +31,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             : base(control, parent)
         {
         #region Локальные контролы 
-            vxEditRecord10 = new VxEditRecord_((control == null ? (IValidator) null : control.FindControl("vxEditRecord10", true)), this)
+            vxEditRecord10 = new VxEditRecord_((control == null ? null : control.FindControl("vxEditRecord10", true)), this)
             {
                 CSRControlName = "3 От имени учредителя выступает:",
                 CSRCaptionPoint = "3",
@@ -61,7 +61,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // Both tables bind Uchr records and are told apart by IdVidObj: 23 goes to the
             // individual table and 21 to the body-or-legal-entity table. Num is auto-incremented
             // for new rows.
-            vxEditRecordTable2 = new VxEditRecordTable_((control == null ? (IValidator)null : control.FindControl("vxEditRecord10", true).FindControl("vxEditRecordTable2", true)), vxEditRecord10)
+            vxEditRecordTable2 = new VxEditRecordTable_((control == null ? null : control.FindControl("vxEditRecord10", true).FindControl("vxEditRecordTable2", true)), vxEditRecord10)
             {
                 CSRControlName = "3.2 Физическое лицо",
                 CSRCaptionPoint = "3.2",
@@ -89,7 +89,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             vxEditRecord10.Controls.Add("vxEditRecordTable2", vxEditRecordTable2);
-            vxEditFL16Short1 = new VxEditFL16Short_((control == null ? (IValidator)null : control.FindControl("vxEditRecordTable2", true).FindControl("vxEditFL16Short1", true)), vxEditRecordTable2)
+            vxEditFL16Short1 = new VxEditFL16Short_((control == null ? null : control.FindControl("vxEditRecordTable2", true).FindControl("vxEditFL16Short1", true)), vxEditRecordTable2)
             {
                 CSRControlName = "",
                 CSRCaptionPoint = "",
@@ -122,7 +122,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = true
             };
             vxEditRecordTable2.Controls.Add("vxEditFL16Short1", vxEditFL16Short1);
-            vxEditRecordTable1 = new VxEditRecordTable_((control == null ? (IValidator)null : control.FindControl("vxEditRecord10", true).FindControl("vxEditRecordTable1", true)), vxEditRecord10)
+            vxEditRecordTable1 = new VxEditRecordTable_((control == null ? null : control.FindControl("vxEditRecord10", true).FindControl("vxEditRecordTable1", true)), vxEditRecord10)
             {
                 CSRControlName = "3.1 Орган государственной власти, орган местного самоуправления, юридическое лицо",
                 CSRCaptionPoint = "3.1",
@@ -150,7 +150,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             vxEditRecord10.Controls.Add("vxEditRecordTable1", vxEditRecordTable1);
-            vxEditDopForUchrRF110011 = new VxEditDopForUchrRF11001_((control == null ? (IValidator)null : control.FindControl("vxEditRecordTable1", true).FindControl("vxEditDopForUchrRF110011", true)), vxEditRecordTable1)
+            vxEditDopForUchrRF110011 = new VxEditDopForUchrRF11001_((control == null ? null : control.FindControl("vxEditRecordTable1", true).FindControl("vxEditDopForUchrRF110011", true)), vxEditRecordTable1)
             {
                 CSRControlName = "lCaption",
                 CSRCaptionPoint = "",
@@ -177,7 +177,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             vxEditRecordTable1.Controls.Add("vxEditDopForUchrRF110011", vxEditDopForUchrRF110011);
-            vxEditClosedSved1 = new vxEditClosedSved_((control == null ? (IValidator) null : control.FindControl("vxEditClosedSved1", true)), this)
+            vxEditClosedSved1 = new vxEditClosedSved_((control == null ? null : control.FindControl("vxEditClosedSved1", true)), this)
             {
                 CSRControlName = "4 Ограничение доступа к сведениям об учредителе",
                 CSRCaptionPoint = "4",
@@ -204,7 +204,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             Controls.Add("vxEditClosedSved1", vxEditClosedSved1);
-            vxEditText3 = new VxEditText_((control == null ? (IValidator) null : control.FindControl("vxEditText3", true)), this)
+            vxEditText3 = new VxEditText_((control == null ? null : control.FindControl("vxEditText3", true)), this)
             {
                 CSRControlName = "2 Сведения о предусмотренном корпоративным договором объеме правомочий участника общества с ограниченной  ответственностью (количестве голосов, приходящихся на долю участника общества непропорционально размеру  этой доли)",
                 CSRCaptionPoint = "2",
@@ -228,7 +228,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             Controls.Add("vxEditText3", vxEditText3);
-            vxCapitalPartUL1 = new VxCapitalPartUL_((control == null ? (IValidator) null : control.FindControl("vxCapitalPartUL1", true)), this)
+            vxCapitalPartUL1 = new VxCapitalPartUL_((control == null ? null : control.FindControl("vxCapitalPartUL1", true)), this)
             {
                 CSRControlName = "2 Доля учредителя в уставном/складочном капитале, уставном фонде",
                 CSRCaptionPoint = "2",
@@ -256,7 +256,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             Controls.Add("vxCapitalPartUL1", vxCapitalPartUL1);
-            vxEditRecord9 = new VxEditRecord_((control == null ? (IValidator) null : control.FindControl("vxEditRecord9", true)), this)
+            vxEditRecord9 = new VxEditRecord_((control == null ? null : control.FindControl("vxEditRecord9", true)), this)
             {
                 CSRControlName = "1 Учредителем является",
                 CSRCaptionPoint = "1",
@@ -283,7 +283,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             Controls.Add("vxEditRecord9", vxEditRecord9);
-            vxEditString15 = new VxEditText_((control == null ? (IValidator) null : control.FindControl("vxEditRecord9", true).FindControl("vxEditString15", true)), vxEditRecord9)
+            vxEditString15 = new VxEditText_((control == null ? null : control.FindControl("vxEditRecord9", true).FindControl("vxEditString15", true)), vxEditRecord9)
             {
                 CSRControlName = " Для значения 3 указать наименование муниципального образования",
                 CSRCaptionPoint = "",
@@ -309,7 +309,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord9.Controls.Add("vxEditString15", vxEditString15);
             // This hidden two-digit field and eAdrRg both write SobstvRegion. Only eAdrRg is
             // visible, and the value-changed handler enables, requires and clears eAdrRg only.
-            vxEditStringMask1 = new VxEditStringMask_((control == null ? (IValidator) null : control.FindControl("vxEditRecord9", true).FindControl("vxEditStringMask1", true)), vxEditRecord9)
+            vxEditStringMask1 = new VxEditStringMask_((control == null ? null : control.FindControl("vxEditRecord9", true).FindControl("vxEditStringMask1", true)), vxEditRecord9)
             {
                 CSRControlName = " Субъект РФ",
                 CSRCaptionPoint = "",
@@ -334,7 +334,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 CSRCaptionInvisible = false
             };
             vxEditRecord9.Controls.Add("vxEditStringMask1", vxEditStringMask1);
-            eAdrRg = new VxEditStringSprKode_((control == null ? (IValidator) null : control.FindControl("vxEditRecord9", true).FindControl("eAdrRg", true)), vxEditRecord9)
+            eAdrRg = new VxEditStringSprKode_((control == null ? null : control.FindControl("vxEditRecord9", true).FindControl("eAdrRg", true)), vxEditRecord9)
             {
                 CSRControlName = " Для значений 2 и 3 указать  код субъекта Российской Федерации",
                 CSRCaptionPoint = "",
@@ -362,7 +362,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord9.Controls.Add("eAdrRg", eAdrRg);
             // The founder kind is stored in IdVidObj. Its changes drive vxEditCase5_ValueChanged,
             // which is attached in SetChildGVxod.
-            vxEditCase5 = new VxEditCase_((control == null ? (IValidator) null : control.FindControl("vxEditRecord9", true).FindControl("vxEditCase5", true)), vxEditRecord9)
+            vxEditCase5 = new VxEditCase_((control == null ? null : control.FindControl("vxEditRecord9", true).FindControl("vxEditCase5", true)), vxEditRecord9)
             {
                 CSRControlName = "   ",
                 CSRCaptionPoint = "",
