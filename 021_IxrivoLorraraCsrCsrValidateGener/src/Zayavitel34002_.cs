@@ -146,12 +146,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         }
         // Values are trimmed before the length checks, so surrounding spaces neither block nor
         // cause a match.
-        string field6 = vxEditSvedULEGRUL3.eOgrn.Field.AsString.Trim();
-        string field7 = vxEditSvedULEGRUL3.eInn.Field.AsString.Trim();
-        string field8 = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
+        string ogrn = vxEditSvedULEGRUL3.eOgrn.Field.AsString.Trim();
+        string inn = vxEditSvedULEGRUL3.eInn.Field.AsString.Trim();
+        string namep = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
         // OGRN is compared only when it has exactly 13 characters, and only with the first company
         // in GVxod.UL. A 12-character value or an empty UL list skips the check.
-        if (GVxod != null && GVxod.UL.Any() && field6.Length == ULConstants.OgrnLength && (GVxod.UL[0].OGRN).AsString == field6)
+        if (GVxod != null && GVxod.UL.Any() && ogrn.Length == ULConstants.OgrnLength && (GVxod.UL[0].OGRN).AsString == ogrn)
         {
             // Appended with +=, so this message follows the item 1 message when both apply.
             mes += "Не допускается на Листе Ж указывать ОГРН, совпадающий с ОГРН ЮЛ, указанного в п.1 заявления; ";
@@ -159,7 +159,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         }
         // INN is compared only when it has exactly 10 characters, again with the first company
         // only.
-        if (GVxod != null && GVxod.UL.Any() && field7.Length == 10 && (GVxod.UL[0].INN).AsString == field7)
+        if (GVxod != null && GVxod.UL.Any() && inn.Length == 10 && (GVxod.UL[0].INN).AsString == inn)
         {
             mes += "Не допускается на Листе Ж указывать ИНН, совпадающий с ИНН ЮЛ, указанного в п.1 заявления; ";
             // Returns Error at once. Since this is the last check, the result is the same as
