@@ -23,20 +23,20 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
     public  Zayavitel34002_(IValidator control,Validator parent) : base(control,parent)
     { 
-        this.vxEditCase5 = new VxEditCase_(control?.FindControl("vxEditCase5",true),this) { CSRControlName = "5 Сообщения в связи  с представленным настоящим  заявлением направлять: ", CSRCaptionPoint = "5", CSRCaption = "Сообщения в связи \r\nс представленным настоящим \r\nзаявлением направлять: ", CSRRecordType = "CSRObjectGVxod", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = (long)0, CSRRecordFilterValue1 = (long)0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditCase5", CSRRecordFieldName = "IdVidIssue", CSRCaptionInvisible = false };
+        this.vxEditCase5 = new VxEditCase_(control?.FindControl("vxEditCase5",true),this) { CSRControlName = "5 Сообщения в связи  с представленным настоящим  заявлением направлять: ", CSRCaptionPoint = "5", CSRCaption = "Сообщения в связи \r\nс представленным настоящим \r\nзаявлением направлять: ", CSRRecordType = "CSRObjectGVxod", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditCase5", CSRRecordFieldName = "IdVidIssue", CSRCaptionInvisible = false };
         this.Controls.Add("vxEditCase5", this.vxEditCase5);
         // CSRCaptionPointSkip is true on items 2–4, unlike items 1 and 5.
-        this.vxEditSvyaz1 = new VxEditSvyaz_(control?.FindControl("vxEditSvyaz1",true),this) { CSRControlName = "4 Сведения для связи с заинтересованным лицом", CSRCaptionPoint = "4", CSRCaption = "Сведения для связи с заинтересованным лицом", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = (long)0, CSRRecordFilterValue1 = (long)0, CSRRecordFilterValue2 = "", CSRRecordName = "ContactObj.Contact", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditSvyaz1", Colapsable = false, Colapsed = false, CSRCaptionPointSkip = true, CSRCaptionPointStart = 0, CSRCaptionInvisible = false };
+        this.vxEditSvyaz1 = new VxEditSvyaz_(control?.FindControl("vxEditSvyaz1",true),this) { CSRControlName = "4 Сведения для связи с заинтересованным лицом", CSRCaptionPoint = "4", CSRCaption = "Сведения для связи с заинтересованным лицом", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "ContactObj.Contact", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditSvyaz1", Colapsable = false, Colapsed = false, CSRCaptionPointSkip = true, CSRCaptionPointStart = 0, CSRCaptionInvisible = false };
         this.Controls.Add("vxEditSvyaz1", this.vxEditSvyaz1);
         // The person's INN is shown but optional (NeedINN false, caption "при наличии"), while
         // name, birth date and identity document are required.
-        this.vxEditFL16Short1 = new VxEditFL16Short_(control?.FindControl("vxEditFL16Short1",true),this) { CSRControlName = "3 Сведения о физическом лице", CSRCaptionPoint = "3", CSRCaption = "Сведения о физическом лице", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = (long)0, CSRRecordFilterValue1 = (long)0, CSRRecordFilterValue2 = "", CSRRecordName = "FLObj", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditFL16Short1", NeedINN = false, InnCaption = "ИНН (при наличии)", NeedBirthday = true, NeedFIO = true, NeedDUL = true, ShowINN = true, Colapsable = false, Colapsed = false, CSRCaptionPointSkip = true, CSRCaptionPointStart = 0, CSRCaptionInvisible = false };
+        this.vxEditFL16Short1 = new VxEditFL16Short_(control?.FindControl("vxEditFL16Short1",true),this) { CSRControlName = "3 Сведения о физическом лице", CSRCaptionPoint = "3", CSRCaption = "Сведения о физическом лице", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "FLObj", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditFL16Short1", NeedINN = false, InnCaption = "ИНН (при наличии)", NeedBirthday = true, NeedFIO = true, NeedDUL = true, ShowINN = true, Colapsable = false, Colapsed = false, CSRCaptionPointSkip = true, CSRCaptionPointStart = 0, CSRCaptionInvisible = false };
         this.Controls.Add("vxEditFL16Short1", this.vxEditFL16Short1);
         // OGRN and INN are not demanded by the control itself. The match against the application's
         // company is done in vxEditSvedULEGRUL3_ValidateCSR.
-        this.vxEditSvedULEGRUL3 = new VxEditSvedULEGRULName_(control?.FindControl("vxEditSvedULEGRUL3",true),this) { CSRControlName = "2 Сведения о заинтересованном юридическом лице", CSRCaptionPoint = "2", CSRCaption = "Сведения о заинтересованном юридическом лице", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = (long)0, CSRRecordFilterValue1 = (long)0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditSvedULEGRUL3", NeedOGRN = false, ShowName = true, NeedINN = false, Colapsable = false, Colapsed = false, CSRCaptionPointSkip = true, CSRCaptionPointStart = 0, CSRCaptionInvisible = false };
+        this.vxEditSvedULEGRUL3 = new VxEditSvedULEGRULName_(control?.FindControl("vxEditSvedULEGRUL3",true),this) { CSRControlName = "2 Сведения о заинтересованном юридическом лице", CSRCaptionPoint = "2", CSRCaption = "Сведения о заинтересованном юридическом лице", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = true, Enabled = true, Name = "vxEditSvedULEGRUL3", NeedOGRN = false, ShowName = true, NeedINN = false, Colapsable = false, Colapsed = false, CSRCaptionPointSkip = true, CSRCaptionPointStart = 0, CSRCaptionInvisible = false };
         this.Controls.Add("vxEditSvedULEGRUL3", this.vxEditSvedULEGRUL3);
-        this.vxEditCase3 = new VxEditCase_(control?.FindControl("vxEditCase3",true),this) { CSRControlName = "1 Лицом, представившим  заявление, является ", CSRCaptionPoint = "1", CSRCaption = "Лицом, представившим \r\nзаявление, является ", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = (long)0, CSRRecordFilterValue1 = (long)0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditCase3", CSRRecordFieldName = "IdVidOtpr", CSRCaptionInvisible = false };
+        this.vxEditCase3 = new VxEditCase_(control?.FindControl("vxEditCase3",true),this) { CSRControlName = "1 Лицом, представившим  заявление, является ", CSRCaptionPoint = "1", CSRCaption = "Лицом, представившим \r\nзаявление, является ", CSRRecordType = "", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditCase3", CSRRecordFieldName = "IdVidOtpr", CSRCaptionInvisible = false };
         this.Controls.Add("vxEditCase3", this.vxEditCase3);
         this.CSRControlName = "Лист Ж";
         this.CSRCaptionPoint = "";
@@ -47,7 +47,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         this.CSRRecordFilterField = "";
         this.CSRRecordFilterField2 = "";
         this.CSRRecordFilterValue = 0;
-        this.CSRRecordFilterValue1 = (long)0;
+        this.CSRRecordFilterValue1 = 0;
         this.CSRRecordFilterValue2 = "";
         this.CSRRecordName = "GOtpr";
         this.CSRScipGVxod = false;
@@ -146,12 +146,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         }
         // Values are trimmed before the length checks, so surrounding spaces neither block nor
         // cause a match.
-        string field6 = vxEditSvedULEGRUL3.eOgrn.Field.AsString.Trim();
-        string field7 = vxEditSvedULEGRUL3.eInn.Field.AsString.Trim();
-        string field8 = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
+        string ogrn = vxEditSvedULEGRUL3.eOgrn.Field.AsString.Trim();
+        string inn = vxEditSvedULEGRUL3.eInn.Field.AsString.Trim();
+        string namep = vxEditSvedULEGRUL3.eNamep.Field.AsString.Trim();
         // OGRN is compared only when it has exactly 13 characters, and only with the first company
         // in GVxod.UL. A 12-character value or an empty UL list skips the check.
-        if (GVxod != null && GVxod.UL.Any() && field6.Length == 13 && (((List<CSRObjectUL>)GVxod.UL)[0].OGRN).AsString == field6)
+        if (GVxod != null && GVxod.UL.Any() && ogrn.Length == ULConstants.OgrnLength && (GVxod.UL[0].OGRN).AsString == ogrn)
         {
             // Appended with +=, so this message follows the item 1 message when both apply.
             mes += "Не допускается на Листе Ж указывать ОГРН, совпадающий с ОГРН ЮЛ, указанного в п.1 заявления; ";
@@ -159,7 +159,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         }
         // INN is compared only when it has exactly 10 characters, again with the first company
         // only.
-        if (GVxod != null && GVxod.UL.Any() && field7.Length == 10 && (((List<CSRObjectUL>)GVxod.UL)[0].INN).AsString == field7)
+        if (GVxod != null && GVxod.UL.Any() && inn.Length == 10 && (GVxod.UL[0].INN).AsString == inn)
         {
             mes += "Не допускается на Листе Ж указывать ИНН, совпадающий с ИНН ЮЛ, указанного в п.1 заявления; ";
             // Returns Error at once. Since this is the last check, the result is the same as
