@@ -201,43 +201,43 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			 // If the image is neither icon, the state stays 1 and the image is unchanged.
 			 int buttomState = 1;
 			 // В зависимости от картинки на копке устанавливаем соответствующее состояние кнопки
-			 if (((Infragistics.Win.Misc.ControlBase)lineUltraButton).Appearance.Image.Equals("400-right.ico"))
+			 if (lineUltraButton.Appearance.Image.Equals("400-right.ico"))
 			 {
-				 ((Infragistics.Win.Misc.ControlBase)lineUltraButton).Appearance.Image = "402-down.ico";
+				 lineUltraButton.Appearance.Image = "402-down.ico";
 				 buttomState = 2;
 			 }
 			 else
-				 if (((Infragistics.Win.Misc.ControlBase)lineUltraButton).Appearance.Image.Equals("402-down.ico"))
+				 if (lineUltraButton.Appearance.Image.Equals("402-down.ico"))
 				 {
-					 ((Infragistics.Win.Misc.ControlBase)lineUltraButton).Appearance.Image = "400-right.ico";
+					 lineUltraButton.Appearance.Image = "400-right.ico";
 					 buttomState = 1;
 				 }
 
 			 // true selects the additional group, and 2 corresponds to the down (expanded) icon.
 			 ReWriteTabIndex(buttomState, true);
 			 
-			 ((Control)lineUltraButton).Refresh ();
+			 lineUltraButton.Refresh();
 		 }
 
 		 private void lineultraButtonIskl_Click(object sender, EventArgs e)
 		 {
 			 int buttomState = 1;
-			 if (((Infragistics.Win.Misc.ControlBase)lineultraButtonIskl).Appearance.Image.Equals("400-right.ico"))
+			 if (lineultraButtonIskl.Appearance.Image.Equals("400-right.ico"))
 			 {
-				 ((Infragistics.Win.Misc.ControlBase)lineultraButtonIskl).Appearance.Image = "402-down.ico";
+				 lineultraButtonIskl.Appearance.Image = "402-down.ico";
 				 buttomState = 2;
 			 }
 			 else
-				 if (((Infragistics.Win.Misc.ControlBase)lineultraButtonIskl).Appearance.Image.Equals("402-down.ico"))
+				 if (lineultraButtonIskl.Appearance.Image.Equals("402-down.ico"))
 				 {
-					 ((Infragistics.Win.Misc.ControlBase)lineultraButtonIskl).Appearance.Image = "400-right.ico";
+					 lineultraButtonIskl.Appearance.Image = "400-right.ico";
 					 buttomState = 1;
 				 }
 
 			 // false selects the excluded group.
 			 ReWriteTabIndex(buttomState, false);
 			 
-			 ((Control)lineultraButtonIskl).Refresh();
+			 lineultraButtonIskl.Refresh();
 		 }
 	}
 }

@@ -98,10 +98,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditRecord1.SuspendLayout();
             this.vxEditRecordKxf.SuspendLayout();
             this.SuspendLayout();
-            this.tabControl.Controls.Add((Control)this.TabComment);
-            this.tabControl.Controls.Add((Control)this.ultraTabPageControl2);
-            this.tabControl.Controls.Add((Control)this.ultraTabPageControl4);
-            this.tabControl.Controls.Add((Control)this.ultraTabPageControl5);
+            this.tabControl.Controls.Add(this.TabComment);
+            this.tabControl.Controls.Add(this.ultraTabPageControl2);
+            this.tabControl.Controls.Add(this.ultraTabPageControl4);
+            this.tabControl.Controls.Add(this.ultraTabPageControl5);
             this.tabControl.Margin = new Padding(5, 5, 5, 5);
             this.tabControl.Size = new Size(1151, 836);
             this.tabControl.TabPageMargins.ForceSerialization = true;
@@ -128,23 +128,23 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
         ultraTab3,
         ultraTab4
             });
-            this.tabControl.Controls.SetChildIndex((Control)this.ultraTabPageControl5, 0);
-            this.tabControl.Controls.SetChildIndex((Control)this.ultraTabPageControl4, 0);
-            this.tabControl.Controls.SetChildIndex((Control)this.ultraTabPageControl2, 0);
-            this.tabControl.Controls.SetChildIndex((Control)this.TabComment, 0);
+            this.tabControl.Controls.SetChildIndex(this.ultraTabPageControl5, 0);
+            this.tabControl.Controls.SetChildIndex(this.ultraTabPageControl4, 0);
+            this.tabControl.Controls.SetChildIndex(this.ultraTabPageControl2, 0);
+            this.tabControl.Controls.SetChildIndex(this.TabComment, 0);
             this.vxEditMainList.BackColor = Color.FromArgb(230, byte.MaxValue, 230);
             this.vxEditMainList.CSRCaption = "Заявление о государственной регистрации\r\nфизического лица в качестве индивидуального предпринимателя\r\n ";
             this.vxEditMainList.Margin = new Padding(7, 6, 7, 6);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditRecordKxf);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditRecord1);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditFlDocRez1);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditAdrFias1);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditFLDoc1);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditCitizen1);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditBirtday1);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditCase1);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditInn);
-            this.vxEditMainList.Panel.ClientArea.Controls.Add((Control)this.vxEditFIORL1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecordKxf);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditFlDocRez1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditAdrFias1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditFLDoc1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditCitizen1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditBirtday1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditCase1);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditInn);
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditFIORL1);
             this.vxEditMainList.Panel.Location = new Point(0, 58);
             this.vxEditMainList.Panel.Margin = new Padding(5, 5, 5, 5);
             this.vxEditMainList.Panel.Size = new Size(1147, 752);
@@ -152,7 +152,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditMainList.VxForm = "Форма Р21001";
             this.vxEditMainList.VxInfo = "";
             this.vxEditMainList.VxList = "";
-            this.ultraTabPageControl2.Controls.Add((Control)this.VxEditListOKVED);
+            this.ultraTabPageControl2.Controls.Add(this.VxEditListOKVED);
             this.ultraTabPageControl2.Location = new Point(-10000, -10000);
             this.ultraTabPageControl2.Margin = new Padding(4, 4, 4, 4);
             this.ultraTabPageControl2.Name = "ultraTabPageControl2";
@@ -201,7 +201,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.VxEditListOKVED.VxForm = "Форма Р21001";
             this.VxEditListOKVED.VxInfo = "";
             this.VxEditListOKVED.VxList = "Лист А";
-            this.ultraTabPageControl5.Controls.Add((Control)this.vxEditListZayavitel);
+            this.ultraTabPageControl5.Controls.Add(this.vxEditListZayavitel);
             this.ultraTabPageControl5.Location = new Point(-10000, -10000);
             this.ultraTabPageControl5.Margin = new Padding(4, 4, 4, 4);
             this.ultraTabPageControl5.Name = "ultraTabPageControl5";
@@ -241,7 +241,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditListZayavitel.VxForm = "Форма Р21001";
             this.vxEditListZayavitel.VxInfo = "";
             this.vxEditListZayavitel.VxList = "Лист Б";
-            this.ultraTabPageControl4.Controls.Add((Control)this.vxEditListDoc1);
+            this.ultraTabPageControl4.Controls.Add(this.vxEditListDoc1);
             this.ultraTabPageControl4.Location = new Point(-10000, -10000);
             this.ultraTabPageControl4.Margin = new Padding(4, 4, 4, 4);
             this.ultraTabPageControl4.Name = "ultraTabPageControl4";
@@ -284,7 +284,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditListDoc1.VxForm = "Форма Р21001";
             this.vxEditListDoc1.VxInfo = "";
             this.vxEditListDoc1.VxList = "Документы";
-            this.TabComment.Controls.Add((Control)this.vxComment1);
+            this.TabComment.Controls.Add(this.vxComment1);
             this.TabComment.Location = new Point(-10000, -10000);
             this.TabComment.Margin = new Padding(4, 4, 4, 4);
             this.TabComment.Name = "TabComment";
@@ -370,9 +370,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = DockStyle.Top;
             this.vxEditCase1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
-            valueListItem1.DataValue = (object)"1";
+            valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – мужской";
-            valueListItem2.DataValue = (object)"2";
+            valueListItem2.DataValue = "2";
             valueListItem2.DisplayText = "2 – женский";
             this.vxEditCase1.Items.AddRange(new Infragistics.Win.ValueListItem[2]
             {
@@ -451,7 +451,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
             this.vxEditRecord1.Colapsed = false;
-            this.vxEditRecord1.Controls.Add((Control)this.vxEditEmail);
+            this.vxEditRecord1.Controls.Add(this.vxEditEmail);
             this.vxEditRecord1.CSRAutoIncrementField = (string)null;
             this.vxEditRecord1.CSRCaption = "Адрес электронной почты индивидуального предпринимателя";
             this.vxEditRecord1.CSRCaptionInvisible = false;
@@ -572,7 +572,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditRecordKxf.CanBeEmpty = true;
             this.vxEditRecordKxf.Colapsable = false;
             this.vxEditRecordKxf.Colapsed = false;
-            this.vxEditRecordKxf.Controls.Add((Control)this.vxEditPrzKxf);
+            this.vxEditRecordKxf.Controls.Add(this.vxEditPrzKxf);
             this.vxEditRecordKxf.CSRAutoIncrementField = (string)null;
             this.vxEditRecordKxf.CSRCaption = "Индивидуальный предприниматель является главой крестьянского (фермерского) хозяйства в соответствии\r\n со статьей 23 Гражданского кодекса Российской Федерации";
             this.vxEditRecordKxf.CSRCaptionInvisible = false;

@@ -83,8 +83,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.TabComment.SuspendLayout();
       this.vxEditRecordFictiv.SuspendLayout();
       this.SuspendLayout();
-      this.tabControl.Controls.Add((Control) this.TabComment);
-      this.tabControl.Controls.Add((Control) this.ultraTabPageControl3);
+      this.tabControl.Controls.Add(this.TabComment);
+      this.tabControl.Controls.Add(this.ultraTabPageControl3);
       this.tabControl.TabPageMargins.ForceSerialization = true;
       appearance1.FontData.BoldAsString = "False";
       ultraTab1.Appearance = appearance1;
@@ -99,23 +99,23 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
         ultraTab1,
         ultraTab2
       });
-      this.tabControl.Controls.SetChildIndex((Control) this.ultraTabPageControl3, 0);
-      this.tabControl.Controls.SetChildIndex((Control) this.TabComment, 0);
+      this.tabControl.Controls.SetChildIndex(this.ultraTabPageControl3, 0);
+      this.tabControl.Controls.SetChildIndex(this.TabComment, 0);
       this.vxEditMainList.BackColor = Color.FromArgb(230, 255, 230);
       this.vxEditMainList.CSRCaption = "Заявление\r\nо внесении в Единый государственный реестр юридических лиц\r\nзаписи о прекращении унитарного предприятия или учреждения";
       this.vxEditMainList.CSRRecordType = "CSRObjectGVxod";
-      this.vxEditMainList.Panel.ClientArea.Controls.Add((Control) this.vxEditNotary1);
-      this.vxEditMainList.Panel.ClientArea.Controls.Add((Control) this.vxEditRecordFictiv);
-      this.vxEditMainList.Panel.ClientArea.Controls.Add((Control) this.vxEditFL1);
-      this.vxEditMainList.Panel.ClientArea.Controls.Add((Control) this.vxEditCase16002);
-      this.vxEditMainList.Panel.ClientArea.Controls.Add((Control) this.vxEditCase1);
-      this.vxEditMainList.Panel.ClientArea.Controls.Add((Control) this.vxEditSvedULEGRULName1);
+      this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditNotary1);
+      this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecordFictiv);
+      this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditFL1);
+      this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditCase16002);
+      this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditCase1);
+      this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditSvedULEGRULName1);
       this.vxEditMainList.Panel.Location = new Point(0, 51);
       this.vxEditMainList.Panel.Size = new Size(607, 343);
       this.vxEditMainList.VxForm = "Форма Р16002";
       this.vxEditMainList.VxInfo = "";
       this.vxEditMainList.VxList = "";
-      this.ultraTabPageControl3.Controls.Add((Control) this.vxEditListDoc1);
+      this.ultraTabPageControl3.Controls.Add(this.vxEditListDoc1);
       this.ultraTabPageControl3.Location = new Point(-10000, -10000);
       this.ultraTabPageControl3.Name = "ultraTabPageControl3";
       this.ultraTabPageControl3.Size = new Size(607, 394);
@@ -157,7 +157,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListDoc1.VxForm = "Форма Р16002";
       this.vxEditListDoc1.VxInfo = "";
       this.vxEditListDoc1.VxList = "Документы";
-      this.TabComment.Controls.Add((Control) this.vxComment1);
+      this.TabComment.Controls.Add(this.vxComment1);
       this.TabComment.Location = new Point(-10000, -10000);
       this.TabComment.Name = "TabComment";
       this.TabComment.Size = new Size(607, 394);
@@ -213,15 +213,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditCase1.CSRSkipValidate = false;
       this.vxEditCase1.Dock = DockStyle.Top;
       this.vxEditCase1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
-      valueListItem1.DataValue = (object) "100063";
+      valueListItem1.DataValue = "100063";
       valueListItem1.DisplayText = "1 - продажа имущественного комплекса";
-      valueListItem2.DataValue = (object) "100066";
+      valueListItem2.DataValue = "100066";
       valueListItem2.DisplayText = "2 - внесение имущественного комплекса в уставный капитал акционерного общества";
-      valueListItem3.DataValue = (object) "100067";
+      valueListItem3.DataValue = "100067";
       valueListItem3.DisplayText = "3 - передача имущественного комплекса в собственность государственной корпорации";
-      valueListItem4.DataValue = (object) "144081";
+      valueListItem4.DataValue = "144081";
       valueListItem4.DisplayText = "4 - внесение имущества в уставный капитал акционерного общества";
-      valueListItem5.DataValue = (object) "144091";
+      valueListItem5.DataValue = "144091";
       valueListItem5.DisplayText = "5 - передача имущества в собственность государственной корпорации";
       this.vxEditCase1.Items.AddRange(new Infragistics.Win.ValueListItem[5]
       {
@@ -259,11 +259,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditCase16002.CSRSkipValidate = false;
       this.vxEditCase16002.Dock = DockStyle.Top;
       this.vxEditCase16002.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
-      valueListItem6.DataValue = (object) "16";
+      valueListItem6.DataValue = "16";
       valueListItem6.DisplayText = "1 – представитель уполномоченного федерального органа исполнительной власти";
-      valueListItem7.DataValue = (object) "17";
+      valueListItem7.DataValue = "17";
       valueListItem7.DisplayText = "2 – представитель уполномоченного органа субъекта Российской Федерации";
-      valueListItem8.DataValue = (object) "18";
+      valueListItem8.DataValue = "18";
       valueListItem8.DisplayText = "3 – представитель уполномоченного органа муниципального образования";
       this.vxEditCase16002.Items.AddRange(new Infragistics.Win.ValueListItem[3]
       {
@@ -413,7 +413,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditRecordFictiv.CanBeEmpty = false;
       this.vxEditRecordFictiv.Colapsable = false;
       this.vxEditRecordFictiv.Colapsed = false;
-      this.vxEditRecordFictiv.Controls.Add((Control) this.vxEditVidIssue);
+      this.vxEditRecordFictiv.Controls.Add(this.vxEditVidIssue);
       this.vxEditRecordFictiv.CSRAutoIncrementField = (string) null;
       this.vxEditRecordFictiv.CSRCaption = "Документы, связанные с предоставлением государственной услуги по государственной регистрации юридического лица, ";
       this.vxEditRecordFictiv.CSRCaptionInvisible = false;

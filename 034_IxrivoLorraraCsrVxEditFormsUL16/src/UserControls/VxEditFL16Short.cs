@@ -107,7 +107,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         this.vxEditINN.Visible = value;
         // Resizing again lets the layout fill the space left when the tax number field is hidden
         // or shown.
-        this.OnResize((EventArgs) null);
+        this.OnResize(null);
       }
       get
       {
@@ -146,13 +146,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       })))
       {
         ToolStripItem obj1 = this.Menu1.Items.Add(obj.ToString());
-        obj1.Tag = (object) obj;
+        obj1.Tag = obj;
         obj1.Click += new EventHandler(this.MenuItemHistory_Click);
       }
       // The placeholder item has no click handler, so choosing it changes nothing.
       if (this.Menu1.Items.Count == 0)
         this.Menu1.Items.Add("Нет ранее введённых физ. лиц");
-      this.Menu1.Show((Control) this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
+      this.Menu1.Show(this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
     }
 
     private void MenuItemLoad_Click(object sender, EventArgs e)
@@ -180,7 +180,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         if (xmlTextReader.Name != "ObjFile")
         {
           csrObjectGvxod.Clear(0);
-          if (!csrObjectGvxod.DeSerialize((XmlReader) xmlTextReader))
+          if (!csrObjectGvxod.DeSerialize(xmlTextReader))
           {
             if (!VxEditDesign.InValidateTest)
               MessageBox.Show("Ошибка десериализации");
@@ -200,7 +200,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         })))
         {
           ToolStripItem obj1 = this.Menu1.Items.Add(obj.ToString());
-          obj1.Tag = (object) obj;
+          obj1.Tag = obj;
           obj1.Click += new EventHandler(this.MenuItemHistory_Click);
         }
         // The menu still holds the "load from file" item added by History_Click, so one item or
@@ -209,10 +209,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         {
           if (VxEditDesign.InValidateTest)
             return;
-          int num = (int) MessageBox.Show("В выбранном файле не заполнены данные ФЛ");
+          MessageBox.Show("В выбранном файле не заполнены данные ФЛ");
         }
         else
-          this.Menu1.Show((Control) this.vxEditFIO1, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
+          this.Menu1.Show(this.vxEditFIO1, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
       }
       else
       {
@@ -220,7 +220,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         // ignored silently.
         if (!csrObjectGvxod.IP.Any<CSRObjectIP>() || VxEditDesign.InValidateTest)
           return;
-        int num1 = (int) MessageBox.Show("Невозможно использовать данные ФЛ из файлов по формам 21001, 24001(2), 26001(2)");
+        MessageBox.Show("Невозможно использовать данные ФЛ из файлов по формам 21001, 24001(2), 26001(2)");
       }
     }
 
@@ -231,7 +231,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // After copying, child editors are rebound before the change event so they show the copied
       // values.
       this.Validator.SetChildGVxod();
-      this.OnValueChanged((EventArgs) null);
+      this.OnValueChanged(null);
     }
 
     private void bPonIL_Click(object sender, EventArgs e)
@@ -239,7 +239,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       string str = "Не найдено ни одного лица";
       this.Menu1.Items.Clear();
       RecordFLObj record = (RecordFLObj) this.Record;
-      List<RecordFLAdr> recordFlAdrList = (List<RecordFLAdr>) null;
+      List<RecordFLAdr> recordFlAdrList = null;
       // The lookup needs a tax number or a document number; the surname alone is never enough to
       // query the registry.
       if (((CSRBaseObject) record.FL.INN).IsEmpty() && ((CSRBaseObject) record.FL.NumDok).IsEmpty())
@@ -252,15 +252,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         foreach (RecordFLAdr data in recordFlAdrList)
         {
           ToolStripItem obj = this.Menu1.Items.Add(data.ToString() + " " + data.SerDok?.ToString() + " " + data.NumDok?.ToString() + " " + data.Adr.ToString());
-          obj.Tag = (object) data;
+          obj.Tag = data;
           obj.Click += new EventHandler(this.MenuItemPonIL_Click);
         }
       }
       // Covers both a missing search key and an empty registry reply, showing the matching message
       // as a non-clickable item.
-      if (recordFlAdrList == null || !((IEnumerable<RecordFLAdr>) recordFlAdrList).Any<RecordFLAdr>())
+      if (recordFlAdrList == null || !recordFlAdrList.Any<RecordFLAdr>())
         this.Menu1.Items.Add(str);
-      this.Menu1.Show((Control) this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
+      this.Menu1.Show(this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
     }
 
     private void MenuItemPonIL_Click(object sender, EventArgs e)
@@ -277,7 +277,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       }
       ((Record) ((RecordFLObj) this.Record).FL).CopyFrom((Record) tag);
       this.Validator.SetChildGVxod();
-      this.OnValueChanged((EventArgs) null);
+      this.OnValueChanged(null);
     }
 
     private void VxEditFL16Short_Resize(object sender, EventArgs e)
