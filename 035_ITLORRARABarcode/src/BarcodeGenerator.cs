@@ -152,7 +152,6 @@ namespace IT.LORRARA.Barcode
         private Bitmap DrawBarc_PDF417lib(string guidDoc)
         {
             Pdf417lib pdfObj;
-            Bitmap bmp;
             pdfObj = new Pdf417lib();
             pdfObj.AspectRatio = 0.25F;
             pdfObj.Options = 128;
@@ -161,9 +160,7 @@ namespace IT.LORRARA.Barcode
             pdfObj.setText(guidDoc);
 
             pdfObj.paintCode();
-            bmp = pdfObj.DrawBarcodeImage(pdfObj, 20, 20);
-
-            return bmp;
+            return pdfObj.DrawBarcodeImage(pdfObj, 20, 20);
         }
 
         /// <summary>
@@ -188,7 +185,7 @@ namespace IT.LORRARA.Barcode
             Bitmap labelText2 = DrawText(SplitStringByCharCount(guidDoc, 4).ToString(), new Font("Verdana", 13 * DPI / 72f, GraphicsUnit.Pixel), Color.Black, Color.White);
             labelText2 = RemoveBorder(labelText2, CentimeterToPixel(0.08));
             Bitmap croppedText2 = labelText2;
-            labelText2 = ResizeBitmap(croppedText2, CentimeterToPixel(bottomLabelWidthCM), CentimeterToPixel(0.30));
+            labelText2 = ResizeBitmap(croppedText2, CentimeterToPixel(bottomLabelWidthCM), CentimeterToPixel(bottomLabelHeightCM));
             croppedText2.Dispose();
 
 
