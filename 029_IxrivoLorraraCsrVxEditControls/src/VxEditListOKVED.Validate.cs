@@ -17,10 +17,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         /// </summary>
         public override ValidateRes Validate(out string mes)
         {
-            string str = "";
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
+            string shortAdded = "";
+            string shortExcluded = "";
+            string unknownAdded = "";
+            string unknownExcluded = "";
 
             this.SaveList();
 
@@ -77,21 +77,21 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     if ((okved.IdStatus.Value == intAddOkved) && (okved.OKVED2.Value.Length < 5))
                     {
                         HasErrors = true;
-                        if (str == string.Empty)
+                        if (shortAdded == string.Empty)
                         {
-                            str = "Добавляемый код имеет недостаточное количество знаков: ";
+                            shortAdded = "Добавляемый код имеет недостаточное количество знаков: ";
                         }
-                        str += " \"" + okved.OKVED2.Value + "\"";
+                        shortAdded += " \"" + okved.OKVED2.Value + "\"";
                     }
 
                     if ((okved.IdStatus.Value == intIsklOkved) && (okved.OKVED2.Value.Length < 2))
                     {
                         HasErrors = true;
-                        if (str1 == string.Empty)
+                        if (shortExcluded == string.Empty)
                         {
-                            str1 = "Исключаемый код имеет недостаточное количество знаков: ";
+                            shortExcluded = "Исключаемый код имеет недостаточное количество знаков: ";
                         }
-                        str1 += " \"" + okved.OKVED2.Value + "\"";
+                        shortExcluded += " \"" + okved.OKVED2.Value + "\"";
                     }
 
 
@@ -102,11 +102,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                         if (CSRDict.SpOKVED2.Where(o => (o.OKVED.Value == okved.OKVED2.Value && o.DtEnd.Value >= DtVx)).Count()== 0)
                         {
                             HasErrors = true;
-                            if (str2 == string.Empty)
+                            if (unknownAdded == string.Empty)
                             {
-                                str2 = "Добавляемый код отсутствует в справочнике: ";
+                                unknownAdded = "Добавляемый код отсутствует в справочнике: ";
                             }
-                            str2 += " \"" + okved.OKVED2.Value + "\"";
+                            unknownAdded += " \"" + okved.OKVED2.Value + "\"";
                         }
                     }
 
@@ -117,11 +117,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                         if (CSRDict.SpOKVED2.Where(o => o.OKVED.Value == okved.OKVED2.Value).Count()== 0)
                         {
                             HasErrors = true;
-                            if (str3 == string.Empty)
+                            if (unknownExcluded == string.Empty)
                             {
-                                str3 = "Исключаемый код отсутствует в справочнике: ";
+                                unknownExcluded = "Исключаемый код отсутствует в справочнике: ";
                             }
-                            str3 += " \"" + okved.OKVED2.Value + "\"";
+                            unknownExcluded += " \"" + okved.OKVED2.Value + "\"";
                         }
                     }
                 }
@@ -171,11 +171,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     if (mes.Trim() == string.Empty)
                     {
                         // Empty parts still leave their separating spaces in the text.
-                        mes = "При работе с кодами ОКВЭД выявлены следующие ошибки: " + Environment.NewLine + str + " " + str1 + " " + str2 + " " + str3;
+                        mes = "При работе с кодами ОКВЭД выявлены следующие ошибки: " + Environment.NewLine + shortAdded + " " + shortExcluded + " " + unknownAdded + " " + unknownExcluded;
                     }
                     else
                     {
-                        mes = mes + Environment.NewLine + "При работе с кодами ОКВЭД выявлены следующие ошибки: " + Environment.NewLine + str + " " + str1 + " " + str2 + " " + str3;
+                        mes = mes + Environment.NewLine + "При работе с кодами ОКВЭД выявлены следующие ошибки: " + Environment.NewLine + shortAdded + " " + shortExcluded + " " + unknownAdded + " " + unknownExcluded;
                     }
                 }
                 else

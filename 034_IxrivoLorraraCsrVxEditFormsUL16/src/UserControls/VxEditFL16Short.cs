@@ -145,9 +145,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
           return false;
       })))
       {
-        ToolStripItem obj1 = this.Menu1.Items.Add(obj.ToString());
-        obj1.Tag = obj;
-        obj1.Click += new EventHandler(this.MenuItemHistory_Click);
+        ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
+        item.Tag = obj;
+        item.Click += new EventHandler(this.MenuItemHistory_Click);
       }
       // The placeholder item has no click handler, so choosing it changes nothing.
       if (this.Menu1.Items.Count == 0)
@@ -199,9 +199,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             return false;
         })))
         {
-          ToolStripItem obj1 = this.Menu1.Items.Add(obj.ToString());
-          obj1.Tag = obj;
-          obj1.Click += new EventHandler(this.MenuItemHistory_Click);
+          ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
+          item.Tag = obj;
+          item.Click += new EventHandler(this.MenuItemHistory_Click);
         }
         // The menu still holds the "load from file" item added by History_Click, so one item or
         // fewer means the file gave no usable persons.
@@ -236,7 +236,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
 
     private void bPonIL_Click(object sender, EventArgs e)
     {
-      string str = "Не найдено ни одного лица";
+      string placeholder = "Не найдено ни одного лица";
       this.Menu1.Items.Clear();
       RecordFLObj record = (RecordFLObj) this.Record;
       List<RecordFLAdr> recordFlAdrList = null;
@@ -244,22 +244,22 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // query the registry.
       if (((CSRBaseObject) record.FL.INN).IsEmpty() && ((CSRBaseObject) record.FL.NumDok).IsEmpty())
       {
-        str = "Не введены данные для поиска (ИНН/Паспорт)";
+        placeholder = "Не введены данные для поиска (ИНН/Паспорт)";
       }
       else
       {
         recordFlAdrList = this.InputService.GetFLDataByINNPasp(record.FL.INN.Value, record.FL.FamFL.Value, record.FL.NumDok.Value);
         foreach (RecordFLAdr data in recordFlAdrList)
         {
-          ToolStripItem obj = this.Menu1.Items.Add(data.ToString() + " " + data.SerDok?.ToString() + " " + data.NumDok?.ToString() + " " + data.Adr.ToString());
-          obj.Tag = data;
-          obj.Click += new EventHandler(this.MenuItemPonIL_Click);
+          ToolStripItem item = this.Menu1.Items.Add(data.ToString() + " " + data.SerDok?.ToString() + " " + data.NumDok?.ToString() + " " + data.Adr.ToString());
+          item.Tag = data;
+          item.Click += new EventHandler(this.MenuItemPonIL_Click);
         }
       }
       // Covers both a missing search key and an empty registry reply, showing the matching message
       // as a non-clickable item.
       if (recordFlAdrList == null || !recordFlAdrList.Any<RecordFLAdr>())
-        this.Menu1.Items.Add(str);
+        this.Menu1.Items.Add(placeholder);
       this.Menu1.Show(this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
     }
 
