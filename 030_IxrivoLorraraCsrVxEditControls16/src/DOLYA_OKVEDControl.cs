@@ -112,14 +112,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             // Tags are compared by reference. This matches only because ShowMenu assigns the same
             // interned literals.
-            if (((ToolStripMenuItem)sender).Tag == (object)"CancelItem")
+            if (((ToolStripMenuItem)sender).Tag == (object)strCancelItem)
             {
                 // Menu1 has AutoClose off, so every branch closes it explicitly.
                 this.Menu1.Close();
                 this._currentChangeControl.Text = string.Empty;
             }
             else 
-                if (((ToolStripMenuItem)sender).Tag == (object)"SelectItem")
+                if (((ToolStripMenuItem)sender).Tag == (object)strSelectItem)
             {
                 this.Menu1.Close();
             }
@@ -256,10 +256,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     toolStripItem.Click += new EventHandler(MenuItemSelectFromEgrul_Click_2);
                 }
                 ToolStripItem toolStripItem1 = Menu1.Items.Add("Готово");
-                toolStripItem1.Tag = (object)"SelectItem";
+                toolStripItem1.Tag = strSelectItem;
                 toolStripItem1.Click += new EventHandler(MenuItemSelectFromEgrul_Click_2);
                 ToolStripItem toolStripItem2 = Menu1.Items.Add("Отмена");
-                toolStripItem2.Tag = (object)"CancelItem";
+                toolStripItem2.Tag = strCancelItem;
                 toolStripItem2.Click += new EventHandler(MenuItemSelectFromEgrul_Click_2);
                 // Placed under the field's right edge, in the parent's coordinates.
                 this.Menu1.Show(this._currentChangeControl.Parent, this._currentChangeControl.Right, this._currentChangeControl.Height + this._currentChangeControl.Top);
