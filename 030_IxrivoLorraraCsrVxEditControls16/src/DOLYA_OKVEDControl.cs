@@ -252,7 +252,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 foreach (RecordSpOKVED2 recordSpOKVED2 in list)
                 {
                     ToolStripItem toolStripItem = Menu1.Items.Add(recordSpOKVED2.Name.Value);
-                    toolStripItem.Tag = (object)recordSpOKVED2;
+                    toolStripItem.Tag = recordSpOKVED2;
                     toolStripItem.Click += new EventHandler(MenuItemSelectFromEgrul_Click_2);
                 }
                 ToolStripItem toolStripItem1 = Menu1.Items.Add("Готово");
