@@ -126,8 +126,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         /// </summary>
         protected override Validator DefaultDisignValidator()
         {
-            var val = new AdressFias2MNValidator(this, null);
-            return val;
+            return new AdressFias2MNValidator(this, null);
         }
         public override void Clear()
         {

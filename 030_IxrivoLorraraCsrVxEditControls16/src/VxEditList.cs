@@ -207,8 +207,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             }
 
             this.CaptionPointStart = this.CaptionPointStart;
-            var bl = base.UpdateControl();
-            return bl;
+            return base.UpdateControl();
         }
 
         /// <summary>

@@ -194,9 +194,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
         /// <returns>Текст ошибок</returns>
         public override string SaveAndValidate()
         {
-            var res = base.SaveAndValidate();
-
-            return res;
+            return base.SaveAndValidate();
         }
         
         /// <summary>
