@@ -137,13 +137,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       }
       // Only persons with a non-empty record and a non-blank display text are offered, so blank
       // slots in the filing never reach the menu.
-      foreach (RecordFLObj obj in ((IEnumerable<RecordFLObj>) this.GVxod.UL[0].FLObj).Where<RecordFLObj>((Func<RecordFLObj, bool>) (r =>
+      foreach (RecordFLObj obj in this.GVxod.UL[0].FLObj.Where<RecordFLObj>(r =>
       {
-        if (!((CSRBaseObject) r.FL).IsEmpty())
+        if (!r.FL.IsEmpty())
           return r.FL.ToString() != "";
         else
           return false;
-      })))
+      }))
       {
         ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
         item.Tag = obj;
@@ -191,13 +191,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       fileStream.Close();
       if (csrObjectGvxod.UL.Any<CSRObjectUL>())
       {
-        foreach (RecordFLObj obj in ((IEnumerable<RecordFLObj>) csrObjectGvxod.UL[0].FLObj).Where<RecordFLObj>((Func<RecordFLObj, bool>) (r =>
+        foreach (RecordFLObj obj in csrObjectGvxod.UL[0].FLObj.Where<RecordFLObj>(r =>
         {
-          if (!((CSRBaseObject) r.FL).IsEmpty())
+          if (!r.FL.IsEmpty())
             return r.FL.ToString() != "";
           else
             return false;
-        })))
+        }))
         {
           ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
           item.Tag = obj;
@@ -227,7 +227,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
     private void MenuItemHistory_Click(object sender, EventArgs e)
     {
       RecordFLObj recordFlObj = (RecordFLObj) ((ToolStripItem) sender).Tag;
-      ((Record) ((RecordFLObj) this.Record).FL).CopyFrom((Record) recordFlObj.FL);
+      ((RecordFLObj) this.Record).FL.CopyFrom(recordFlObj.FL);
       // After copying, child editors are rebound before the change event so they show the copied
       // values.
       this.Validator.SetChildGVxod();
@@ -242,7 +242,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       List<RecordFLAdr> recordFlAdrList = null;
       // The lookup needs a tax number or a document number; the surname alone is never enough to
       // query the registry.
-      if (((CSRBaseObject) record.FL.INN).IsEmpty() && ((CSRBaseObject) record.FL.NumDok).IsEmpty())
+      if (record.FL.INN.IsEmpty() && record.FL.NumDok.IsEmpty())
       {
         placeholder = "Не введены данные для поиска (ИНН/Паспорт)";
       }
@@ -270,12 +270,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         return;
       // A found person with a series has it folded into the number, e.g. series "45 01" and number
       // "123456" become number "45 01 123456" with an empty series.
-      if (!((CSRBaseObject) tag.SerDok).IsEmpty())
+      if (!tag.SerDok.IsEmpty())
       {
         tag.NumDok.Value = tag.SerDok.Value + " " + tag.NumDok.Value;
         tag.SerDok.Value = string.Empty;
       }
-      ((Record) ((RecordFLObj) this.Record).FL).CopyFrom((Record) tag);
+      ((RecordFLObj) this.Record).FL.CopyFrom(tag);
       this.Validator.SetChildGVxod();
       this.OnValueChanged(null);
     }
