@@ -200,7 +200,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 // The issue line is left blank when DtIssue is empty or when IdVidReg is 99903 or
                 // 99906; otherwise it shows the date's first ten characters followed by
                 // IdVidIssue.
-                lVxDate.Text = ((CSRBaseObject)this.GVxod.DtIssue).IsEmpty() || this.GVxod.IdVidReg.Value == 99903 || this.GVxod.IdVidReg.Value == 99906 ////лист Н11002
+                lVxDate.Text = this.GVxod.DtIssue.IsEmpty() || this.GVxod.IdVidReg.Value == 99903 || this.GVxod.IdVidReg.Value == 99906 ////лист Н11002
                     ? String.Empty
                     : "Выдача " + this.GVxod.DtIssue.ToString().Substring(0, 10) + this.GVxod.IdVidIssue.ToString();
 

@@ -49,7 +49,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             string message = "";
             // Enabled only for a present record whose NZA is non-empty and validates. The
             // validation message is discarded.
-            this.button2.Enabled = ((rec != null) && !((CSRBaseObject)rec.NZA).IsEmpty()) && (((CSRBaseObject)rec.NZA).Validate(ref message) == ValidateRes.Ok);
+            this.button2.Enabled = ((rec != null) && !rec.NZA.IsEmpty()) && (rec.NZA.Validate(ref message) == ValidateRes.Ok);
         }
 
         protected override void Dispose(bool disposing)
