@@ -200,15 +200,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 // The issue line is left blank when DtIssue is empty or when IdVidReg is 99903 or
                 // 99906; otherwise it shows the date's first ten characters followed by
                 // IdVidIssue.
-                lVxDate.Text = ((CSRBaseObject)this.GVxod.DtIssue).IsEmpty() || this.GVxod.IdVidReg.Value == 99903 || this.GVxod.IdVidReg.Value == 99906 ////лист Н11002
+                lVxDate.Text = this.GVxod.DtIssue.IsEmpty() || this.GVxod.IdVidReg.Value == 99903 || this.GVxod.IdVidReg.Value == 99906 ////лист Н11002
                     ? String.Empty
                     : "Выдача " + this.GVxod.DtIssue.ToString().Substring(0, 10) + this.GVxod.IdVidIssue.ToString();
 
             }
 
             this.CaptionPointStart = this.CaptionPointStart;
-            var bl = base.UpdateControl();
-            return bl;
+            return base.UpdateControl();
         }
 
         /// <summary>

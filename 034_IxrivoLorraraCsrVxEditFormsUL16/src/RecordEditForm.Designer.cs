@@ -1,136 +1,465 @@
+// InitializeComponent written from the form's generated validator (R18004_): the main list's
+// blocks on the first page, docked top; every sheet list on its own tab page.
 using System;
-
 namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 {
-    public partial class RecordEditForm : Ixrivo.Lorrara.Csr.VxEditControls16.VxEditForm
+    partial class RecordEditForm
     {
-        protected override Ixrivo.Lorrara.Csr.CsrValidate.IValidator Validator => _validator ?? (_validator = FormValidator.Create(this, "R18004"));
-        /// <summary>
-        /// Обязательная переменная конструктора.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl2;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl3;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl4;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl5;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl6;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl7;
-        private FormList.VxListUchrUL11001 vxListUchrUL110011;
-        private UserControls.VxEditNameULRus vxEditNameULRus2;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditAdrFias2 vxEditAdrFias5;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditAdrFias2MN vxEditAdrFiasMN4;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord3;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord3_2;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditSvedULEGRUL168;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditStringDouble vxEditStringDouble8;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord6;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditString vxEditString6;
-        private UserControls.VxEditCorpDog vxEditCorpDog10;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord9;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase vxEditCase9;
-        private FormList.VxListUchrFL11001 vxListUchrFL110011;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord11;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord11_4;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditString vxEditString2;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText vxEditText11_2;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditListOKVED vxEditListOKVED1;
-        private UserControls.VxEditOKINList vxEditOKINList1;
-        private FormList.vxListDolgn11001 vxListDolgn110011;
-        private UserControls.vxEditClosedSved11 vxEditClosedSved8;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl8;
-        private FormList.vxListObjection vxListObjection1;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText vEsSortName;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText EditNameUL;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditDate vxEditDate1;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord2;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditStringDouble vxEditStringDouble2;
-        private FormList.VxListFil18002 vxListFil180021;
-        private ApplicantInfoList vxListZayav1516171;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord1;
-        private UserControls.VxEditCapitalSize vxEditCapitalSize2;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase vxEditCase1;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditStringMask vxEditStringMask1;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord vxEditRecord4;
-        private UserControls.VxEditTypedCharter vxEditTypedCharter1;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase vxEditCase2;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl9;
-        private FormList.vxListUchrRF11001 vxListUchrRF110011;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText vxEditText1;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl ultraTabPageControl10;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxEditListDoc vxEditListDoc1;
-        private Infragistics.Win.UltraWinTabControl.UltraTabPageControl TabComment;
-        private Ixrivo.Lorrara.Csr.VxEditControls16.VxComment vxComment1;
-
-        public RecordEditForm()
+        private void InitializeComponent()
         {
-            InitializeComponent();
-        }
-
-        private void vxEditAdrFias5_Enter(object sender, EventArgs e)
-        {
-            if (vxEditAdrFias5.Record.IsEmptyOrDefault() && !vxEditAdrFiasMN4.Record.IsEmptyOrDefault())
-            {
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.IdObject.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.IdObject.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.IdRegion.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.IdRegion.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Region.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Region.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Region_a.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Region_a.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.IdRaion.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.IdRaion.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Raion.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Raion.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Raion_a.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Raion_a.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.IdGorod.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.IdGorod.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Gorod.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Gorod.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Gorod_a.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Gorod_a.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.IdNasP.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.IdNasP.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Nasp.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Nasp.Value;
-                ((CsrObjects.RecordULAdr)vxEditAdrFias5.Record).Adr.Nasp_a.Value = ((CsrObjects.RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Nasp_a.Value;
-                vxEditAdrFias5.UpdateControl();
-            }
-        }
-
-
-        public override string GetListName(int index)
-        {
-            if (index < 0)
-            {
-                return "";
-            }
-            if (Table != null && Table.RecordCount() > index)
-            {
-                var record = Table.GetRecord(index);
-                if (record is CsrObjects.RecordFil)
-                {
-                    string Str;
-                    var rec = (CsrObjects.RecordFil)record;
-                    Str = string.Empty;
-                    if (rec.IdStatus.Value == 0)
-                    {
-                        Str = "ранее аккредит.";
-                    }
-                    else
-                    {
-                        Str = "ранее аккредит.";
-                    }
-
-                    return Str;
-                }
-
-
-                var tableRecordName = Table.GetRecord(index) + "";
-                if (string.IsNullOrEmpty(tableRecordName))
-                    return base.GetListName(index);
-                return tableRecordName;
-            }
-            return "Индекс записи превысил кол записей";
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            this.vxEditRecord11 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditRecord11_4 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditStringMask1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditStringMask();
+            this.vxEditText1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText();
+            this.vxEditString2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditString();
+            this.vxEditDate1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditDate();
+            this.vxEditText11_2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText();
+            this.vxEditCorpDog10 = new UserControls.VxEditCorpDog();
+            this.vxEditRecord9 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditCase9 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase();
+            this.vxEditRecord4 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditTypedCharter1 = new UserControls.VxEditTypedCharter();
+            this.vxEditCase2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase();
+            this.vxEditSvedULEGRUL168 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditClosedSved8 = new UserControls.vxEditClosedSved11();
+            this.vxEditStringDouble8 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditStringDouble();
+            this.vxEditRecord1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditCapitalSize2 = new UserControls.VxEditCapitalSize();
+            this.vxEditCase1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditCase();
+            this.vxEditRecord6 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditString6 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditString();
+            this.vxEditAdrFias5 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditAdrFias2();
+            this.vxEditAdrFiasMN4 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditAdrFias2MN();
+            this.vxEditRecord3 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditRecord3_2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vEsSortName = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText();
+            this.EditNameUL = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditText();
+            this.vxEditOKINList1 = new UserControls.VxEditOKINList();
+            this.vxEditNameULRus2 = new UserControls.VxEditNameULRus();
+            this.vxEditRecord2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditRecord();
+            this.vxEditStringDouble2 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditStringDouble();
+            this.vxListUchrUL110011 = new FormList.VxListUchrUL11001();
+            this.vxListUchrFL110011 = new FormList.VxListUchrFL11001();
+            this.vxListUchrRF110011 = new FormList.vxListUchrRF11001();
+            this.vxListDolgn110011 = new FormList.vxListDolgn11001();
+            this.vxEditListOKVED1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditListOKVED();
+            this.vxListFil180021 = new FormList.VxListFil18002();
+            this.vxListObjection1 = new FormList.vxListObjection();
+            this.vxListZayav1516171 = new ApplicantInfoList();
+            this.vxEditListDoc1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxEditListDoc();
+            this.vxComment1 = new Ixrivo.Lorrara.Csr.VxEditControls16.VxComment();
+            this.ultraTabPageControl2 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl3 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl4 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl5 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl6 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl7 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl8 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl9 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.ultraTabPageControl10 = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.TabComment = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
+            this.SuspendLayout();
+            this.vxEditMainList.CSRCaption = "Заявление о внесении сведений о юридическом лице в Единый государственный реестр \r\nюридических лиц в связи с приведением учредительных документов в соответствие\r\nс законодательством Российской Федерации";
+            this.vxEditMainList.CSRRecordType = "CSRObjectUL";
+            this.vxEditMainList.CanBeEmpty = false;
+            this.vxEditMainList.VxForm = "Форма Р18004";
+            this.vxEditRecord11.CSRCaptionPoint = "12";
+            this.vxEditRecord11.CSRCaption = "Сведения о регистрации на соответствующей территории на день принятия в Российскую Федерацию \r\nновых субъектов Российской Федерации";
+            this.vxEditRecord11.CSRRecordName = "OldReg";
+            this.vxEditRecord11.CanBeEmpty = false;
+            this.vxEditRecord11.CSRCaptionPointSkip = true;
+            this.vxEditRecord11.Name = "vxEditRecord11";
+            this.vxEditRecord11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord11);
+            this.vxEditRecord11_4.CSRCaption = "Сведения о предшествующей регистрации в стране происхождения";
+            this.vxEditRecord11_4.CanBeEmpty = false;
+            this.vxEditRecord11_4.CSRCaptionPointSkip = true;
+            this.vxEditRecord11_4.Name = "vxEditRecord11_4";
+            this.vxEditRecord11_4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord11.Controls.Add(this.vxEditRecord11_4);
+            this.vxEditStringMask1.CSRCaption = "Идентификационный код  \r\nюридического лица \r\n(при наличии)";
+            this.vxEditStringMask1.CanBeEmpty = true;
+            this.vxEditStringMask1.Mask = "nnnnnnnn";
+            this.vxEditStringMask1.CSRRecordFieldName = "KodNP";
+            this.vxEditStringMask1.Name = "vxEditStringMask1";
+            this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord11_4.Controls.Add(this.vxEditStringMask1);
+            this.vxEditText1.CSRCaption = "Наименование регистрирующего органа";
+            this.vxEditText1.CanBeEmpty = false;
+            this.vxEditText1.CSRRecordFieldName = "NameRegOrg";
+            this.vxEditText1.Name = "vxEditText1";
+            this.vxEditText1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord11_4.Controls.Add(this.vxEditText1);
+            this.vxEditString2.CSRCaption = "Регистрационный номер";
+            this.vxEditString2.CanBeEmpty = false;
+            this.vxEditString2.CSRRecordFieldName = "RegNum";
+            this.vxEditString2.Name = "vxEditString2";
+            this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord11_4.Controls.Add(this.vxEditString2);
+            this.vxEditDate1.CSRCaption = "Дата регистрации";
+            this.vxEditDate1.CanBeEmpty = false;
+            this.vxEditDate1.CSRRecordFieldName = "DtReg";
+            this.vxEditDate1.Name = "vxEditDate1";
+            this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord11_4.Controls.Add(this.vxEditDate1);
+            this.vxEditText11_2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
+            this.vxEditText11_2.CanBeEmpty = false;
+            this.vxEditText11_2.CSRRecordFieldName = "NameP";
+            this.vxEditText11_2.Name = "vxEditText11_2";
+            this.vxEditText11_2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord11.Controls.Add(this.vxEditText11_2);
+            this.vxEditCorpDog10.CSRCaptionPoint = "11";
+            this.vxEditCorpDog10.CSRCaption = "Сведения о наличии корпоративного договора";
+            this.vxEditCorpDog10.CanBeEmpty = true;
+            this.vxEditCorpDog10.CSRCaptionPointSkip = true;
+            this.vxEditCorpDog10.Name = "vxEditCorpDog10";
+            this.vxEditCorpDog10.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditCorpDog10);
+            this.vxEditRecord9.CSRCaptionPoint = "10";
+            this.vxEditRecord9.CSRCaption = "Если учредительным документом юридического лица предусмотрено, что полномочия выступать от имени \r\nюридического лица предоставлены нескольким лицам, действующим совместно или независимо друг от друга, \r\nуказать нужное";
+            this.vxEditRecord9.CSRRecordName = "CharterDolgnType";
+            this.vxEditRecord9.CanBeEmpty = true;
+            this.vxEditRecord9.Name = "vxEditRecord9";
+            this.vxEditRecord9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord9);
+            this.vxEditCase9.CSRCaption = "";
+            this.vxEditCase9.CanBeEmpty = false;
+            this.vxEditCase9.Items.Add("1|3", "1 - лица действуют совместно");
+            this.vxEditCase9.Items.Add("2", "2 - лица действуют независимо друг от друга");
+            this.vxEditCase9.CSRRecordFieldName = "DolgnType";
+            this.vxEditCase9.Name = "vxEditCase9";
+            this.vxEditCase9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord9.Controls.Add(this.vxEditCase9);
+            this.vxEditRecord4.CSRCaptionPoint = "9";
+            this.vxEditRecord4.CSRCaption = "Форма приведения учредительных документов юридического лица в соответствие с законодательством Российской Федерации";
+            this.vxEditRecord4.CanBeEmpty = false;
+            this.vxEditRecord4.CSRCaptionPointSkip = true;
+            this.vxEditRecord4.Name = "vxEditRecord4";
+            this.vxEditRecord4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord4);
+            this.vxEditTypedCharter1.CSRCaption = "Для значения 2 в случае, если общество с ограниченной ответственностью будет действовать на основании типового устава,\r\nуказать ";
+            this.vxEditTypedCharter1.CSRRecordName = "Charter";
+            this.vxEditTypedCharter1.CanBeEmpty = true;
+            this.vxEditTypedCharter1.CSRRecordFieldName = "CharterNum";
+            this.vxEditTypedCharter1.Name = "vxEditTypedCharter1";
+            this.vxEditTypedCharter1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord4.Controls.Add(this.vxEditTypedCharter1);
+            this.vxEditCase2.CSRCaption = " ";
+            this.vxEditCase2.CSRRecordName = "Charter";
+            this.vxEditCase2.CanBeEmpty = false;
+            this.vxEditCase2.CSRRecordFieldName = "CharterNum";
+            this.vxEditCase2.Items.Add("0", "1 - устав юридического лица");
+            this.vxEditCase2.Items.Add(string.Join("|", System.Linq.Enumerable.Range(1, 36)), "2 - типовой устав");
+            this.vxEditCase2.ValueChanged += (s, e) => this.vxEditTypedCharter1.UpdateControl(); // the choice writes CharterNum: its number box shows it
+            this.vxEditCase2.Name = "vxEditCase2";
+            this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord4.Controls.Add(this.vxEditCase2);
+            this.vxEditSvedULEGRUL168.CSRCaptionPoint = "8";
+            this.vxEditSvedULEGRUL168.CSRCaption = "Сведения о держателе реестра акционеров акционерного общества";
+            this.vxEditSvedULEGRUL168.CSRRecordFilterField = "IdVidObj";
+            this.vxEditSvedULEGRUL168.CSRRecordFilterValue1 = 202;
+            this.vxEditSvedULEGRUL168.CSRRecordName = "RDA";
+            this.vxEditSvedULEGRUL168.CanBeEmpty = true;
+            this.vxEditSvedULEGRUL168.CSRCaptionPointSkip = true;
+            this.vxEditSvedULEGRUL168.Name = "vxEditSvedULEGRUL168";
+            this.vxEditSvedULEGRUL168.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditSvedULEGRUL168);
+            this.vxEditClosedSved8.CSRCaption = "Ограничение доступа к сведениям\r\n";
+            this.vxEditClosedSved8.CSRRecordName = "ClosedSved";
+            this.vxEditClosedSved8.CanBeEmpty = true;
+            this.vxEditClosedSved8.Mask = "n";
+            this.vxEditClosedSved8.CSRRecordFieldName = "IdStatus";
+            this.vxEditClosedSved8.Name = "vxEditClosedSved8";
+            this.vxEditClosedSved8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditSvedULEGRUL168.Controls.Add(this.vxEditClosedSved8);
+            this.vxEditStringDouble8.CSRCaption = "ОГРН";
+            this.vxEditStringDouble8.CSRRecordName = "RULObj.RUL";
+            this.vxEditStringDouble8.CanBeEmpty = false;
+            this.vxEditStringDouble8.CSRRecordField2Name = "INN";
+            this.vxEditStringDouble8.FirstLen = 13;
+            this.vxEditStringDouble8.SecondLen = 10;
+            this.vxEditStringDouble8.CSRCaption2 = "ИНН";
+            this.vxEditStringDouble8.CSRRecordFieldName = "OGRN";
+            this.vxEditStringDouble8.Name = "vxEditStringDouble8";
+            this.vxEditStringDouble8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditSvedULEGRUL168.Controls.Add(this.vxEditStringDouble8);
+            this.vxEditRecord1.CSRCaptionPoint = "7";
+            this.vxEditRecord1.CSRCaption = "Размер (уставного капитала / складочного капитала / уставного фонда  / паевого фонда)  коммерческой организации ";
+            this.vxEditRecord1.CSRRecordName = "Capital";
+            this.vxEditRecord1.CanBeEmpty = true;
+            this.vxEditRecord1.CSRCaptionPointSkip = true;
+            this.vxEditRecord1.Name = "vxEditRecord1";
+            this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord1);
+            this.vxEditCapitalSize2.CSRCaption = "Размер (рублей)";
+            this.vxEditCapitalSize2.CanBeEmpty = false;
+            this.vxEditCapitalSize2.Mask = "nnn,nnn,nnn,nnn,nnn.nnnn";
+            this.vxEditCapitalSize2.CSRRecordFieldName = "Summa";
+            this.vxEditCapitalSize2.Name = "vxEditCapitalSize2";
+            this.vxEditCapitalSize2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord1.Controls.Add(this.vxEditCapitalSize2);
+            this.vxEditCase1.CSRCaption = "";
+            this.vxEditCase1.CanBeEmpty = false;
+            this.vxEditCase1.CSRRecordFieldName = "IdVidKap";
+            this.vxEditCase1.Items.Add(1m, "1-уставного капитала");
+            this.vxEditCase1.Items.Add(2m, "2-складочного капитала");
+            this.vxEditCase1.Items.Add(3m, "3-уставного фонда");
+            this.vxEditCase1.Items.Add(5m, "4- паевого фонда");
+            this.vxEditCase1.Name = "vxEditCase1";
+            this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord1.Controls.Add(this.vxEditCase1);
+            this.vxEditRecord6.CSRCaptionPoint = "6";
+            this.vxEditRecord6.CSRCaption = "Адрес электронной почты юридического лица";
+            this.vxEditRecord6.CSRRecordFilterField = "IdVidObj";
+            this.vxEditRecord6.CSRRecordFilterField2 = "Num";
+            this.vxEditRecord6.CSRRecordFilterValue1 = 703;
+            this.vxEditRecord6.CSRRecordFilterValue2 = "1";
+            this.vxEditRecord6.CSRRecordName = "ContactObj.Contact";
+            this.vxEditRecord6.CanBeEmpty = true;
+            this.vxEditRecord6.Name = "vxEditRecord6";
+            this.vxEditRecord6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord6);
+            this.vxEditString6.CSRCaption = "E-mail";
+            this.vxEditString6.CanBeEmpty = true;
+            this.vxEditString6.CSRRecordFieldName = "EMail";
+            this.vxEditString6.CSRCaptionInvisible = true;
+            this.vxEditString6.Name = "vxEditString6";
+            this.vxEditString6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord6.Controls.Add(this.vxEditString6);
+            this.vxEditAdrFias5.CSRCaptionPoint = "5";
+            this.vxEditAdrFias5.CSRCaption = "Адрес юридического лица в пределах места нахождения юридического лица";
+            this.vxEditAdrFias5.CSRRecordType = "RecordAdr";
+            this.vxEditAdrFias5.CSRRecordName = "Adr";
+            this.vxEditAdrFias5.CanBeEmpty = false;
+            this.vxEditAdrFias5.Name = "vxEditAdrFias5";
+            this.vxEditAdrFias5.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditAdrFias5);
+            this.vxEditAdrFiasMN4.CSRCaptionPoint = "4";
+            this.vxEditAdrFiasMN4.CSRCaption = "Место нахождения юридического лица";
+            this.vxEditAdrFiasMN4.CSRRecordType = "RecordAdr";
+            this.vxEditAdrFiasMN4.CSRRecordFilterField2 = "PrzMNCh";
+            this.vxEditAdrFiasMN4.CSRRecordFilterValue2 = "2|0";
+            this.vxEditAdrFiasMN4.CSRRecordName = "AdrMN";
+            this.vxEditAdrFiasMN4.CanBeEmpty = false;
+            this.vxEditAdrFiasMN4.Name = "vxEditAdrFiasMN4";
+            this.vxEditAdrFiasMN4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditAdrFiasMN4);
+            this.vxEditRecord3.CSRCaptionPoint = "3";
+            this.vxEditRecord3.CSRCaption = "Сведения о наличии у юридического лица наименования на языках народов Российской Федерации и (или) на иностранных языках";
+            this.vxEditRecord3.CanBeEmpty = true;
+            this.vxEditRecord3.CSRCaptionPointSkip = true;
+            this.vxEditRecord3.Name = "vxEditRecord3";
+            this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord3);
+            this.vxEditRecord3_2.CSRCaption = "Наименование юридического лица на английском языке";
+            this.vxEditRecord3_2.CanBeEmpty = true;
+            this.vxEditRecord3_2.CSRCaptionPointSkip = true;
+            this.vxEditRecord3_2.Name = "vxEditRecord3_2";
+            this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord3.Controls.Add(this.vxEditRecord3_2);
+            this.vEsSortName.CSRCaption = "Сокращенное (при наличии)";
+            this.vEsSortName.CSRRecordFilterField = "IdType";
+            this.vEsSortName.CSRRecordFilterField2 = "IdStatus";
+            this.vEsSortName.CSRRecordFilterValue1 = 4;
+            this.vEsSortName.CSRRecordFilterValue2 = "1";
+            this.vEsSortName.CSRRecordName = "NameCE";
+            this.vEsSortName.CanBeEmpty = true;
+            this.vEsSortName.CSRRecordFieldName = "Name";
+            this.vEsSortName.Name = "vEsSortName";
+            this.vEsSortName.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord3_2.Controls.Add(this.vEsSortName);
+            this.EditNameUL.CSRCaption = "Полное (при наличии)";
+            this.EditNameUL.CSRRecordFilterField = "IdType";
+            this.EditNameUL.CSRRecordFilterField2 = "IdStatus";
+            this.EditNameUL.CSRRecordFilterValue1 = 3;
+            this.EditNameUL.CSRRecordFilterValue2 = "1";
+            this.EditNameUL.CSRRecordName = "NameCE";
+            this.EditNameUL.CanBeEmpty = true;
+            this.EditNameUL.CSRRecordFieldName = "Name";
+            this.EditNameUL.Name = "EditNameUL";
+            this.EditNameUL.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord3_2.Controls.Add(this.EditNameUL);
+            this.vxEditOKINList1.CSRCaption = "";
+            this.vxEditOKINList1.CSRRecordType = "CSRObjectUL";
+            this.vxEditOKINList1.CSRRecordFilterField = "IdType";
+            this.vxEditOKINList1.CSRRecordFilterField2 = "IdStatus";
+            this.vxEditOKINList1.CSRRecordFilterValue1 = 2;
+            this.vxEditOKINList1.CSRRecordFilterValue2 = "1";
+            this.vxEditOKINList1.CSRRecordName = "NameI";
+            this.vxEditOKINList1.CanBeEmpty = false;
+            this.vxEditOKINList1.Name = "vxEditOKINList1";
+            this.vxEditOKINList1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord3.Controls.Add(this.vxEditOKINList1);
+            this.vxEditNameULRus2.CSRCaptionPoint = "2";
+            this.vxEditNameULRus2.CSRCaption = "Наименование юридического лица на русском языке";
+            this.vxEditNameULRus2.CSRRecordName = "NameUL";
+            this.vxEditNameULRus2.CanBeEmpty = false;
+            this.vxEditNameULRus2.CSRRecordFieldFullName = "NameP";
+            this.vxEditNameULRus2.CSRRecordFieldShortName = "NameC";
+            this.vxEditNameULRus2.CSRCaptionPointSkip = true;
+            this.vxEditNameULRus2.Name = "vxEditNameULRus2";
+            this.vxEditNameULRus2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditNameULRus2);
+            this.vxEditRecord2.CSRCaptionPoint = "1";
+            this.vxEditRecord2.CSRCaption = " ";
+            this.vxEditRecord2.CSRRecordType = "CSRObjectUL";
+            this.vxEditRecord2.CanBeEmpty = true;
+            this.vxEditRecord2.CSRCaptionPointSkip = true;
+            this.vxEditRecord2.Name = "vxEditRecord2";
+            this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord2);
+            this.vxEditStringDouble2.CSRCaption = "ОГРН";
+            this.vxEditStringDouble2.CanBeEmpty = true;
+            this.vxEditStringDouble2.CSRRecordField2Name = "INN";
+            this.vxEditStringDouble2.FirstLen = 13;
+            this.vxEditStringDouble2.SecondLen = 10;
+            this.vxEditStringDouble2.CSRCaption2 = "ИНН";
+            this.vxEditStringDouble2.CSRRecordFieldName = "OGRN";
+            this.vxEditStringDouble2.Name = "vxEditStringDouble2";
+            this.vxEditStringDouble2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vxEditRecord2.Controls.Add(this.vxEditStringDouble2);
+            this.vxListUchrUL110011.CSRCaption = "Сведения об участнике – юридическом лице";
+            this.vxListUchrUL110011.CSRRecordType = "CSRObjectUL";
+            this.vxListUchrUL110011.CSRRecordFilterField2 = "IdVidObj";
+            this.vxListUchrUL110011.CSRRecordFilterValue2 = "1|2";
+            this.vxListUchrUL110011.CSRRecordName = "Uchr";
+            this.vxListUchrUL110011.CanBeEmpty = true;
+            this.vxListUchrUL110011.WhatForm = 18003;
+            this.vxListUchrUL110011.CSRAutoIncrementField = "Num";
+            this.vxListUchrUL110011.VxForm = "Форма Р18004";
+            this.vxListUchrUL110011.VxList = "Лист А";
+            this.vxListUchrUL110011.Name = "vxListUchrUL110011";
+            this.vxListUchrUL110011.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl2.Controls.Add(this.vxListUchrUL110011);
+            this.vxListUchrFL110011.CSRCaption = "Сведения  об участнике - физическом лице";
+            this.vxListUchrFL110011.CSRRecordType = "CSRObjectUL";
+            this.vxListUchrFL110011.CSRRecordFilterField = "IdVidObj";
+            this.vxListUchrFL110011.CSRRecordFilterValue1 = 3;
+            this.vxListUchrFL110011.CSRRecordName = "Uchr";
+            this.vxListUchrFL110011.CanBeEmpty = true;
+            this.vxListUchrFL110011.WhatForm = 18003;
+            this.vxListUchrFL110011.CSRAutoIncrementField = "Num";
+            this.vxListUchrFL110011.VxForm = "Форма Р18004";
+            this.vxListUchrFL110011.VxList = "Лист Б";
+            this.vxListUchrFL110011.Name = "vxListUchrFL110011";
+            this.vxListUchrFL110011.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl3.Controls.Add(this.vxListUchrFL110011);
+            this.vxListUchrRF110011.CSRCaption = "Сведения об участнике - Российской Федерации, субъекте\r\n Российской Федерации, муниципальном образовании";
+            this.vxListUchrRF110011.CSRRecordType = "CSRObjectUL";
+            this.vxListUchrRF110011.CSRRecordFilterField2 = "IdVidObj";
+            this.vxListUchrRF110011.CSRRecordFilterValue2 = "4|5|6";
+            this.vxListUchrRF110011.CSRRecordName = "UchrRF";
+            this.vxListUchrRF110011.CanBeEmpty = true;
+            this.vxListUchrRF110011.WhatForm = 18003;
+            this.vxListUchrRF110011.CSRAutoIncrementField = "Num";
+            this.vxListUchrRF110011.VxForm = " Форма Р18003";
+            this.vxListUchrRF110011.VxList = "Лист В";
+            this.vxListUchrRF110011.Name = "vxListUchrRF110011";
+            this.vxListUchrRF110011.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl4.Controls.Add(this.vxListUchrRF110011);
+            this.vxListDolgn110011.CSRCaption = "Сведения о лице, имеющем право без доверенности \r\nдействовать от имени юридического лица ";
+            this.vxListDolgn110011.CSRRecordName = "Dolgn";
+            this.vxListDolgn110011.CanBeEmpty = false;
+            this.vxListDolgn110011.NeedDUL = true;
+            this.vxListDolgn110011.ShowClosedSved = true;
+            this.vxListDolgn110011.CSRAutoIncrementField = "Num";
+            this.vxListDolgn110011.VxForm = " Форма Р18004";
+            this.vxListDolgn110011.VxList = "Лист Г";
+            this.vxListDolgn110011.Name = "vxListDolgn110011";
+            this.vxListDolgn110011.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl5.Controls.Add(this.vxListDolgn110011);
+            this.vxEditListOKVED1.CSRCaption = "Сведения о кодах по Общероссийскому классификатору видов экономической деятельности";
+            this.vxEditListOKVED1.CSRRecordType = "CSRObjectUL";
+            this.vxEditListOKVED1.CSRRecordName = "OKVED";
+            this.vxEditListOKVED1.CanBeEmpty = false;
+            this.vxEditListOKVED1.IsOKVED2 = true;
+            this.vxEditListOKVED1.CSRCapInv11 = true;
+            this.vxEditListOKVED1.LabelsInv = true;
+            this.vxEditListOKVED1.CSRCap11First = "Код основного вида деятельности";
+            this.vxEditListOKVED1.CSRCap11Second = "Коды дополнительных видов деятельности";
+            this.vxEditListOKVED1.VxForm = "Форма Р18004";
+            this.vxEditListOKVED1.VxList = "Лист Д";
+            this.vxEditListOKVED1.Name = "vxEditListOKVED1";
+            this.vxEditListOKVED1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl6.Controls.Add(this.vxEditListOKVED1);
+            this.vxListFil180021.CSRCaption = "Сведения о филиале/представительстве";
+            this.vxListFil180021.CSRRecordType = "CSRObjectUL";
+            this.vxListFil180021.CSRRecordName = "Fil";
+            this.vxListFil180021.CanBeEmpty = true;
+            this.vxListFil180021.CSRAutoIncrementField = "Num";
+            this.vxListFil180021.VxForm = " Форма Р18004";
+            this.vxListFil180021.VxList = "Лист Е";
+            this.vxListFil180021.Name = "vxListFil180021";
+            this.vxListFil180021.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl7.Controls.Add(this.vxListFil180021);
+            this.vxListObjection1.CSRCaption = "Ограничение доступа к сведениям о юридическом лице";
+            this.vxListObjection1.CanBeEmpty = true;
+            this.vxListObjection1.VxForm = " Форма Р18004";
+            this.vxListObjection1.VxList = "Лист Ж";
+            this.vxListObjection1.Name = "vxListObjection1";
+            this.vxListObjection1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl8.Controls.Add(this.vxListObjection1);
+            this.vxListZayav1516171.CSRCaption = "Сведения о заявителе";
+            this.vxListZayav1516171.CSRRecordType = "CSRObjectUL";
+            this.vxListZayav1516171.CSRRecordName = "GOtpr";
+            this.vxListZayav1516171.CanBeEmpty = false;
+            this.vxListZayav1516171.CSRAutoIncrementField = "Num";
+            this.vxListZayav1516171.VxForm = " Форма 18004";
+            this.vxListZayav1516171.VxList = "Лист З";
+            this.vxListZayav1516171.Name = "vxListZayav1516171";
+            this.vxListZayav1516171.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl9.Controls.Add(this.vxListZayav1516171);
+            this.vxEditListDoc1.CSRCaption = "Сведения о документах,\r\nпредставленных при регистрации\r\n";
+            this.vxEditListDoc1.CSRRecordType = "CSRObjectGVxod";
+            this.vxEditListDoc1.CSRRecordFilterField2 = "VidPost";
+            this.vxEditListDoc1.CSRRecordFilterValue2 = "1|2|3";
+            this.vxEditListDoc1.CSRRecordName = "GDok";
+            this.vxEditListDoc1.CanBeEmpty = false;
+            this.vxEditListDoc1.VxForm = " Форма Р18004";
+            this.vxEditListDoc1.VxList = "Документы";
+            this.vxEditListDoc1.Name = "vxEditListDoc1";
+            this.vxEditListDoc1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ultraTabPageControl10.Controls.Add(this.vxEditListDoc1);
+            this.vxComment1.CSRRecordType = "CSRObjectGVxod";
+            this.vxComment1.CanBeEmpty = false;
+            this.vxComment1.Name = "vxComment1";
+            this.vxComment1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.TabComment.Controls.Add(this.vxComment1);
+            this.ultraTabPageControl2.Name = "ultraTabPageControl2";
+            this.tabControl.Controls.Add(this.ultraTabPageControl2);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl2, Text = "Лист А" });
+            this.ultraTabPageControl3.Name = "ultraTabPageControl3";
+            this.tabControl.Controls.Add(this.ultraTabPageControl3);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl3, Text = "Лист Б" });
+            this.ultraTabPageControl4.Name = "ultraTabPageControl4";
+            this.tabControl.Controls.Add(this.ultraTabPageControl4);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl4, Text = "Лист В" });
+            this.ultraTabPageControl5.Name = "ultraTabPageControl5";
+            this.tabControl.Controls.Add(this.ultraTabPageControl5);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl5, Text = "Лист Г" });
+            this.ultraTabPageControl6.Name = "ultraTabPageControl6";
+            this.tabControl.Controls.Add(this.ultraTabPageControl6);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl6, Text = "Лист Д" });
+            this.ultraTabPageControl7.Name = "ultraTabPageControl7";
+            this.tabControl.Controls.Add(this.ultraTabPageControl7);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl7, Text = "Лист Е" });
+            this.ultraTabPageControl8.Name = "ultraTabPageControl8";
+            this.tabControl.Controls.Add(this.ultraTabPageControl8);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl8, Text = "Лист Ж" });
+            this.ultraTabPageControl9.Name = "ultraTabPageControl9";
+            this.tabControl.Controls.Add(this.ultraTabPageControl9);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl9, Text = "Лист З" });
+            this.ultraTabPageControl10.Name = "ultraTabPageControl10";
+            this.tabControl.Controls.Add(this.ultraTabPageControl10);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.ultraTabPageControl10, Text = "Документы" });
+            this.TabComment.Name = "TabComment";
+            this.tabControl.Controls.Add(this.TabComment);
+            this.tabControl.Tabs.Add(new Infragistics.Win.UltraWinTabControl.UltraTab { TabPage = this.TabComment, Text = "Комментарии" });
+            this.vxEditAdrFias5.Enter += new System.EventHandler(this.vxEditAdrFias5_Enter);
+            this.CSRRecordType = "CSRObjectUL";
+            this.CanBeEmpty = false;
+            this.Name = "R18004";
+            this.ResumeLayout(false);
         }
     }
 }

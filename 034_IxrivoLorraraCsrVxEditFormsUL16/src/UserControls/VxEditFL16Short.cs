@@ -107,7 +107,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         this.vxEditINN.Visible = value;
         // Resizing again lets the layout fill the space left when the tax number field is hidden
         // or shown.
-        this.OnResize((EventArgs) null);
+        this.OnResize(null);
       }
       get
       {
@@ -137,22 +137,22 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       }
       // Only persons with a non-empty record and a non-blank display text are offered, so blank
       // slots in the filing never reach the menu.
-      foreach (RecordFLObj obj in ((IEnumerable<RecordFLObj>) this.GVxod.UL[0].FLObj).Where<RecordFLObj>((Func<RecordFLObj, bool>) (r =>
+      foreach (RecordFLObj obj in this.GVxod.UL[0].FLObj.Where<RecordFLObj>(r =>
       {
-        if (!((CSRBaseObject) r.FL).IsEmpty())
+        if (!r.FL.IsEmpty())
           return r.FL.ToString() != "";
         else
           return false;
-      })))
+      }))
       {
-        ToolStripItem obj1 = this.Menu1.Items.Add(obj.ToString());
-        obj1.Tag = (object) obj;
-        obj1.Click += new EventHandler(this.MenuItemHistory_Click);
+        ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
+        item.Tag = obj;
+        item.Click += new EventHandler(this.MenuItemHistory_Click);
       }
       // The placeholder item has no click handler, so choosing it changes nothing.
       if (this.Menu1.Items.Count == 0)
         this.Menu1.Items.Add("Нет ранее введённых физ. лиц");
-      this.Menu1.Show((Control) this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
+      this.Menu1.Show(this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
     }
 
     private void MenuItemLoad_Click(object sender, EventArgs e)
@@ -180,7 +180,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         if (xmlTextReader.Name != "ObjFile")
         {
           csrObjectGvxod.Clear(0);
-          if (!csrObjectGvxod.DeSerialize((XmlReader) xmlTextReader))
+          if (!csrObjectGvxod.DeSerialize(xmlTextReader))
           {
             if (!VxEditDesign.InValidateTest)
               MessageBox.Show("Ошибка десериализации");
@@ -191,17 +191,17 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       fileStream.Close();
       if (csrObjectGvxod.UL.Any<CSRObjectUL>())
       {
-        foreach (RecordFLObj obj in ((IEnumerable<RecordFLObj>) csrObjectGvxod.UL[0].FLObj).Where<RecordFLObj>((Func<RecordFLObj, bool>) (r =>
+        foreach (RecordFLObj obj in csrObjectGvxod.UL[0].FLObj.Where<RecordFLObj>(r =>
         {
-          if (!((CSRBaseObject) r.FL).IsEmpty())
+          if (!r.FL.IsEmpty())
             return r.FL.ToString() != "";
           else
             return false;
-        })))
+        }))
         {
-          ToolStripItem obj1 = this.Menu1.Items.Add(obj.ToString());
-          obj1.Tag = (object) obj;
-          obj1.Click += new EventHandler(this.MenuItemHistory_Click);
+          ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
+          item.Tag = obj;
+          item.Click += new EventHandler(this.MenuItemHistory_Click);
         }
         // The menu still holds the "load from file" item added by History_Click, so one item or
         // fewer means the file gave no usable persons.
@@ -209,10 +209,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         {
           if (VxEditDesign.InValidateTest)
             return;
-          int num = (int) MessageBox.Show("В выбранном файле не заполнены данные ФЛ");
+          MessageBox.Show("В выбранном файле не заполнены данные ФЛ");
         }
         else
-          this.Menu1.Show((Control) this.vxEditFIO1, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
+          this.Menu1.Show(this.vxEditFIO1, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
       }
       else
       {
@@ -220,47 +220,47 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         // ignored silently.
         if (!csrObjectGvxod.IP.Any<CSRObjectIP>() || VxEditDesign.InValidateTest)
           return;
-        int num1 = (int) MessageBox.Show("Невозможно использовать данные ФЛ из файлов по формам 21001, 24001(2), 26001(2)");
+        MessageBox.Show("Невозможно использовать данные ФЛ из файлов по формам 21001, 24001(2), 26001(2)");
       }
     }
 
     private void MenuItemHistory_Click(object sender, EventArgs e)
     {
       RecordFLObj recordFlObj = (RecordFLObj) ((ToolStripItem) sender).Tag;
-      ((Record) ((RecordFLObj) this.Record).FL).CopyFrom((Record) recordFlObj.FL);
+      ((RecordFLObj) this.Record).FL.CopyFrom(recordFlObj.FL);
       // After copying, child editors are rebound before the change event so they show the copied
       // values.
       this.Validator.SetChildGVxod();
-      this.OnValueChanged((EventArgs) null);
+      this.OnValueChanged(null);
     }
 
     private void bPonIL_Click(object sender, EventArgs e)
     {
-      string str = "Не найдено ни одного лица";
+      string placeholder = "Не найдено ни одного лица";
       this.Menu1.Items.Clear();
       RecordFLObj record = (RecordFLObj) this.Record;
-      List<RecordFLAdr> recordFlAdrList = (List<RecordFLAdr>) null;
+      List<RecordFLAdr> recordFlAdrList = null;
       // The lookup needs a tax number or a document number; the surname alone is never enough to
       // query the registry.
-      if (((CSRBaseObject) record.FL.INN).IsEmpty() && ((CSRBaseObject) record.FL.NumDok).IsEmpty())
+      if (record.FL.INN.IsEmpty() && record.FL.NumDok.IsEmpty())
       {
-        str = "Не введены данные для поиска (ИНН/Паспорт)";
+        placeholder = "Не введены данные для поиска (ИНН/Паспорт)";
       }
       else
       {
         recordFlAdrList = this.InputService.GetFLDataByINNPasp(record.FL.INN.Value, record.FL.FamFL.Value, record.FL.NumDok.Value);
         foreach (RecordFLAdr data in recordFlAdrList)
         {
-          ToolStripItem obj = this.Menu1.Items.Add(data.ToString() + " " + data.SerDok?.ToString() + " " + data.NumDok?.ToString() + " " + data.Adr.ToString());
-          obj.Tag = (object) data;
-          obj.Click += new EventHandler(this.MenuItemPonIL_Click);
+          ToolStripItem item = this.Menu1.Items.Add(data.ToString() + " " + data.SerDok?.ToString() + " " + data.NumDok?.ToString() + " " + data.Adr.ToString());
+          item.Tag = data;
+          item.Click += new EventHandler(this.MenuItemPonIL_Click);
         }
       }
       // Covers both a missing search key and an empty registry reply, showing the matching message
       // as a non-clickable item.
-      if (recordFlAdrList == null || !((IEnumerable<RecordFLAdr>) recordFlAdrList).Any<RecordFLAdr>())
-        this.Menu1.Items.Add(str);
-      this.Menu1.Show((Control) this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
+      if (recordFlAdrList == null || !recordFlAdrList.Any<RecordFLAdr>())
+        this.Menu1.Items.Add(placeholder);
+      this.Menu1.Show(this, this.bPonIL.Left, this.bPonIL.Height + this.bPonIL.Top);
     }
 
     private void MenuItemPonIL_Click(object sender, EventArgs e)
@@ -270,14 +270,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
         return;
       // A found person with a series has it folded into the number, e.g. series "45 01" and number
       // "123456" become number "45 01 123456" with an empty series.
-      if (!((CSRBaseObject) tag.SerDok).IsEmpty())
+      if (!tag.SerDok.IsEmpty())
       {
         tag.NumDok.Value = tag.SerDok.Value + " " + tag.NumDok.Value;
         tag.SerDok.Value = string.Empty;
       }
-      ((Record) ((RecordFLObj) this.Record).FL).CopyFrom((Record) tag);
+      ((RecordFLObj) this.Record).FL.CopyFrom(tag);
       this.Validator.SetChildGVxod();
-      this.OnValueChanged((EventArgs) null);
+      this.OnValueChanged(null);
     }
 
     private void VxEditFL16Short_Resize(object sender, EventArgs e)
