@@ -123,7 +123,7 @@ namespace Export18002 {
     }
   }
 
-#if EXPORT18002_OLD_SVUL // an older ФайлДокументСвЮЛ; the one Des_18002 reads is in ________________.cs
+#if EXPORT18002_OLD_SVUL // an older ФайлДокументСвЮЛ; the one Des_18002 reads is in ФайлДокументСвЮЛ.cs
   /// <remarks/>
   [GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
   [SerializableAttribute()]
