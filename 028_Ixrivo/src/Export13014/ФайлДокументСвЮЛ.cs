@@ -94,7 +94,7 @@ public class ФайлДокументСвЮЛ {
         СвЮЛ = new Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11.СвЮЛТип();
         СвЮЛ.Fill(csrULObj, ref errMes);
         ПрПредЗаяв = new ФайлДокументСвЮЛПрПредЗаяв();
-        switch (((IntField)csrObj.IdVidReg).Value)
+        switch (csrObj.IdVidReg.Value)
         {
             case 121011:
             case 121041:

@@ -58,10 +58,10 @@ namespace Export15016
         public void Fill(ref CSRObjectGVxod csrObj, ref string errMes)
         {
             this.СвЮЛ = new СвЮЛТип();
-            this.СвЮЛ.Fill(((CSRObjectUL)csrObj.UL[0]), ref errMes);
+            this.СвЮЛ.Fill(csrObj.UL[0], ref errMes);
             this.ПрПредЗаяв = new ФайлДокументПрПредЗаяв();
 
-            switch (((IntField)csrObj.IdVidReg).Value)
+            switch (csrObj.IdVidReg.Value)
             {
                 case 141011: ПрПредЗаяв.ВидПрПредЗаяв = ФайлДокументПрПредЗаявВидПрПредЗаяв.Item1; break;
                 case 141241: ПрПредЗаяв.ВидПрПредЗаяв = ФайлДокументПрПредЗаявВидПрПредЗаяв.Item2; break;
@@ -75,14 +75,14 @@ namespace Export15016
                     break;
             }
 
-            if (((CSRObjectUL)csrObj.UL[0]).Status.Any())
-                if (((CSRObjectUL)csrObj.UL[0]).Status[0].DtEndLikv.Value.HasValue)
-                    this.ПрПредЗаяв.СрокЛиквООО = ((CSRObjectUL)csrObj.UL[0]).Status[0].DtEndLikv.AsString;
+            if (csrObj.UL[0].Status.Any())
+                if (csrObj.UL[0].Status[0].DtEndLikv.Value.HasValue)
+                    this.ПрПредЗаяв.СрокЛиквООО = csrObj.UL[0].Status[0].DtEndLikv.AsString;
 
-            if (((CSRObjectUL)csrObj.UL[0]).Dolgn.Count > 0)
+            if (csrObj.UL[0].Dolgn.Count > 0)
             {
                 var indeces = new List<int>();
-                indeces = ((CSRObjectUL)csrObj.UL[0]).Dolgn.Select(r => r.Num.Value).Distinct().ToList();
+                indeces = csrObj.UL[0].Dolgn.Select(r => r.Num.Value).Distinct().ToList();
 
                 this.СвЛицБезДов = new ФайлДокументСвЛицБезДов[indeces.Count];
                 for (int j = 0; j < indeces.Count; j++)
@@ -94,9 +94,9 @@ namespace Export15016
                 var DolgnIUL = new List<RecordDolgn>();
                 var DolgnFL = new List<RecordDolgn>();
 
-                DolgnUL.AddRange(((CSRObjectUL)csrObj.UL[0]).Dolgn.Where(r => r.IdVidObj.Value == 101 && !r.IsEmptyOrDefault()));
-                DolgnIUL.AddRange(((CSRObjectUL)csrObj.UL[0]).Dolgn.Where(r => r.IdVidObj.Value == 102 && !r.IsEmptyOrDefault()));
-                DolgnFL.AddRange(((CSRObjectUL)csrObj.UL[0]).Dolgn.Where(r => r.IdVidObj.Value == 103 && !r.IsEmptyOrDefault()));
+                DolgnUL.AddRange(csrObj.UL[0].Dolgn.Where(r => r.IdVidObj.Value == 101 && !r.IsEmptyOrDefault()));
+                DolgnIUL.AddRange(csrObj.UL[0].Dolgn.Where(r => r.IdVidObj.Value == 102 && !r.IsEmptyOrDefault()));
+                DolgnFL.AddRange(csrObj.UL[0].Dolgn.Where(r => r.IdVidObj.Value == 103 && !r.IsEmptyOrDefault()));
 
                 for (int i = 0; i < DolgnUL.Count(); i++)
                 {
@@ -108,7 +108,7 @@ namespace Export15016
 
                         if (DolgnUL[i].ClosedSved.Any())
                         {
-                            if (((IntField)DolgnUL[i].ClosedSved[0].IdStatus).Value == 1)
+                            if (DolgnUL[i].ClosedSved[0].IdStatus.Value == 1)
                             {
                                 this.СвЛицБезДов[ind1].СвЮЛ.ОгрДосСвSpecified = true;
                                 this.СвЛицБезДов[ind1].СвЮЛ.ОгрДосСв = ФайлДокументСвЛицБезДовСвЮЛОгрДосСв.Item1;
@@ -131,7 +131,7 @@ namespace Export15016
 
                         if (DolgnIUL[i].ClosedSved.Any())
                         {
-                            if (((IntField)DolgnIUL[i].ClosedSved[0].IdStatus).Value == 1)
+                            if (DolgnIUL[i].ClosedSved[0].IdStatus.Value == 1)
                             {
                                 this.СвЛицБезДов[ind2].СвЮЛИн.ОгрДосСвSpecified = true;
                                 this.СвЛицБезДов[ind2].СвЮЛИн.ОгрДосСв = ФайлДокументСвЛицБезДовСвЮЛИнОгрДосСв.Item1;
@@ -157,7 +157,7 @@ namespace Export15016
                         }
                         if (DolgnFL[i].ClosedSved.Any())
                         {
-                            if (((IntField)DolgnFL[i].ClosedSved[0].IdStatus).Value == 1)
+                            if (DolgnFL[i].ClosedSved[0].IdStatus.Value == 1)
                             {
                                 this.СвЛицБезДов[ind3].СвФЛ.ОгрДосСвSpecified = true;
                                 this.СвЛицБезДов[ind3].СвФЛ.ОгрДосСв = ФайлДокументСвЛицБезДовСвФЛОгрДосСв.Item1;
@@ -183,16 +183,16 @@ namespace Export15016
                 }
             }
 
-            if (((CSRObjectUL)csrObj.UL[0]).GOtpr.Count > 0)
+            if (csrObj.UL[0].GOtpr.Count > 0)
             {
-                this.Заявитель = new ФайлДокументЗаявитель[((CSRObjectUL)csrObj.UL[0]).GOtpr.Count];
+                this.Заявитель = new ФайлДокументЗаявитель[csrObj.UL[0].GOtpr.Count];
 
-                for (int j = 0; j < ((CSRObjectUL)csrObj.UL[0]).GOtpr.Count; j++)
+                for (int j = 0; j < csrObj.UL[0].GOtpr.Count; j++)
                 {
                     this.Заявитель[j] = new ФайлДокументЗаявитель();
 
                     //определим вид заявителя
-                    switch (((CSRObjectUL)csrObj.UL[0]).GOtpr[j].IdVidOtpr.Value)
+                    switch (csrObj.UL[0].GOtpr[j].IdVidOtpr.Value)
                     {
                         case 6: this.Заявитель[j].ВидЗаявит = ФайлДокументЗаявительВидЗаявит.Item1; break;
                         case 22: this.Заявитель[j].ВидЗаявит = ФайлДокументЗаявительВидЗаявит.Item2; break;
@@ -202,36 +202,36 @@ namespace Export15016
                     }
 
                     //свЗаяв
-                    if (((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj.Count() > 0)
+                    if (csrObj.UL[0].GOtpr[j].FLObj.Count() > 0)
                     {
                         this.Заявитель[j].СвЗаяв = new ФайлДокументЗаявительСвЗаяв();
 
                         //инн
-                        if (ChFL.ChINN(((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL))
+                        if (ChFL.ChINN(csrObj.UL[0].GOtpr[j].FLObj[0].FL))
                         {
-                            this.Заявитель[j].СвЗаяв.ИННФЛ = ((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL.INN.Value;
+                            this.Заявитель[j].СвЗаяв.ИННФЛ = csrObj.UL[0].GOtpr[j].FLObj[0].FL.INN.Value;
                         }
                         //блок фио
-                        if (ChFL.ChFIO(((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL))
+                        if (ChFL.ChFIO(csrObj.UL[0].GOtpr[j].FLObj[0].FL))
                         {
                             this.Заявитель[j].СвЗаяв.ФИО = new ФИОПрТип();
-                            this.Заявитель[j].СвЗаяв.ФИО.Fill(ref ((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL, ref errMes, true);
+                            this.Заявитель[j].СвЗаяв.ФИО.Fill(ref csrObj.UL[0].GOtpr[j].FLObj[0].FL, ref errMes, true);
                         }
                         else
                         {
                             errMes += "Нет данных о ФИО заявителя" + System.Environment.NewLine;
                         }
 
-                        if (ChFL.ChMR(((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL))
+                        if (ChFL.ChMR(csrObj.UL[0].GOtpr[j].FLObj[0].FL))
                         {
                             this.Заявитель[j].СвЗаяв.СвРожд = new СведРождТип();
-                            this.Заявитель[j].СвЗаяв.СвРожд.Fill(ref ((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL, ref errMes);
+                            this.Заявитель[j].СвЗаяв.СвРожд.Fill(ref csrObj.UL[0].GOtpr[j].FLObj[0].FL, ref errMes);
                         }
 
-                        if (ChFL.ChDUL(((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL))
+                        if (ChFL.ChDUL(csrObj.UL[0].GOtpr[j].FLObj[0].FL))
                         {
                             this.Заявитель[j].СвЗаяв.УдЛичнФЛ = new УдЛичнФЛТип();
-                            this.Заявитель[j].СвЗаяв.УдЛичнФЛ.Fill(ref ((CSRObjectUL)csrObj.UL[0]).GOtpr[j].FLObj[0].FL, ref errMes);
+                            this.Заявитель[j].СвЗаяв.УдЛичнФЛ.Fill(ref csrObj.UL[0].GOtpr[j].FLObj[0].FL, ref errMes);
                         }
                     }
                     else
@@ -240,23 +240,23 @@ namespace Export15016
                     }
 
                     //контакты
-                    if (((CSRObjectUL)csrObj.UL[0]).GOtpr[j].ContactObj.Any())
+                    if (csrObj.UL[0].GOtpr[j].ContactObj.Any())
                     {
-                        if (!((CSRObjectUL)csrObj.UL[0]).GOtpr[j].ContactObj[0].Contact.EMail.IsEmpty())
+                        if (!csrObj.UL[0].GOtpr[j].ContactObj[0].Contact.EMail.IsEmpty())
                         {
-                            this.Заявитель[j].Email = ((CSRObjectUL)csrObj.UL[0]).GOtpr[j].ContactObj[0].Contact.EMail.AsString;
+                            this.Заявитель[j].Email = csrObj.UL[0].GOtpr[j].ContactObj[0].Contact.EMail.AsString;
                         }
 
-                        if (!((CSRObjectUL)csrObj.UL[0]).GOtpr[j].ContactObj[0].Contact.Telefon.IsEmpty())
+                        if (!csrObj.UL[0].GOtpr[j].ContactObj[0].Contact.Telefon.IsEmpty())
                         {
-                            this.Заявитель[j].Тлф = ((CSRObjectUL)csrObj.UL[0]).GOtpr[j].ContactObj[0].Contact.Telefon.AsString;
+                            this.Заявитель[j].Тлф = csrObj.UL[0].GOtpr[j].ContactObj[0].Contact.Telefon.AsString;
                         }
                     }
 
                     //вид выдачи документов
                     if (j == 0)
                     {
-                        if (j == 0 && ((IntField)csrObj.IdVidIssue).Value > 0)
+                        if (j == 0 && csrObj.IdVidIssue.Value > 0)
                         {
                             var l = 0;
                             this.Заявитель[l].ВидВыдач = ФайлДокументЗаявительВидВыдач.Item1;
@@ -274,7 +274,7 @@ namespace Export15016
                     }
 
                     //подписи
-                    var n = ((CSRObjectUL)csrObj.UL[0]).GOtpr[j].Num.Value;
+                    var n = csrObj.UL[0].GOtpr[j].Num.Value;
                     var n1 = csrObj.Notary.Where(r => r.Num.Value == n).FirstOrDefault();
                     if (n1 != null)
                     {

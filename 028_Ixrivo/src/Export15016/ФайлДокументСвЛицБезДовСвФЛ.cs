@@ -66,7 +66,7 @@ namespace Export15016
             
             if (VxConvXMLFormat16.Common_RO_R.ChFL.ChPol(fl))
             {
-                Пол = ((IntField) fl.IdSex).Value == 1 ? ФайлДокументСвЛицБезДовСвФЛПол.Item1 : ФайлДокументСвЛицБезДовСвФЛПол.Item2;
+                Пол = fl.IdSex.Value == 1 ? ФайлДокументСвЛицБезДовСвФЛПол.Item1 : ФайлДокументСвЛицБезДовСвФЛПол.Item2;
             }
             else
             {

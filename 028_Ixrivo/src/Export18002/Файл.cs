@@ -212,7 +212,7 @@ namespace Export18002 {
 
     public void Fill(ref CSRObjectGVxod csrObj, ref string errMes) {
       if (csrObj.UL.Count>0) {
-        switch (((IntField)csrObj.UL[0].ZVobOpr.IdTypeBranch).Value) {
+        switch (csrObj.UL[0].ZVobOpr.IdTypeBranch.Value) {
           case 2:
             Item = new СвЮЛИнТип();
             ((СвЮЛИнТип)Item).Fill(ref csrObj, ref errMes);
@@ -417,7 +417,7 @@ namespace Export18002 {
       if (ChFL.ChINN(fl)) ИННФЛ = fl.INN.Value;
       if (ChFL.ChOGRNIP(fl)) ОГРНИП = fl.OGRNIP.Value;
       if (ChFL.ChPol(fl)) {
-        Пол = ((IntField)fl.IdSex).Value == 1 ? ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.М : ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.Ж;
+        Пол = fl.IdSex.Value == 1 ? ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.М : ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.Ж;
       }
       else {err += "Не введен Пол ФЛ, имеющего право действовать без доверенности от имени ЮЛ" + Environment.NewLine;}
       if (ChFL.ChFIO(fl)) {

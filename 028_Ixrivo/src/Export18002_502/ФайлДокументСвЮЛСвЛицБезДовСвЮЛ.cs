@@ -119,7 +119,7 @@ namespace Export18002_502 {
       if (ChFL.ChINN(fl)) ИННФЛ = fl.INN.Value;
       if (ChFL.ChOGRNIP(fl)) ОГРНИП = fl.OGRNIP.Value;
       if (ChFL.ChPol(fl)) {
-        Пол = ((IntField)fl.IdSex).Value == 1 ? ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.М : ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.Ж;
+        Пол = fl.IdSex.Value == 1 ? ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.М : ФайлДокументСвЮЛСвЛицБезДовСвФЛПол.Ж;
       }
       else {err += "Не введен Пол ФЛ, имеющего право действовать без доверенности от имени ЮЛ" + Environment.NewLine;}
       if (ChFL.ChFIO(fl)) {

@@ -70,7 +70,7 @@ namespace Export24001
         {
             СвИП = new ФайлДокументСвИП();
             СвИП.Fill(ref csrObj, ref errMes);
-            switch (((IntField)csrObj.IdVidReg).Value)
+            switch (csrObj.IdVidReg.Value)
             {
                 case 2200011:
                     ПричПред = ФайлДокументПричПред.Item1;
@@ -88,7 +88,7 @@ namespace Export24001
                 if (csrObj.IP[0].Contact[0].IsEmptyOrDefault() == false)
                 {
                     ЭлАдр = new ФайлДокументЭлАдр();
-                    switch (((IntField)csrObj.IP[0].Contact[0].IdStatus).Value)
+                    switch (csrObj.IP[0].Contact[0].IdStatus.Value)
                     {
                         case 1:
 

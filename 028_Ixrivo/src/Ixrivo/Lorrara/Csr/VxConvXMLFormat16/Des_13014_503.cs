@@ -33,7 +33,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 xmlF = Serializer.Deserialize<Export13014_503.Файл>(str, Encoding.GetEncoding(1251));
                 // The default registration kind is set only when none was preset. A recognised
                 // ПрПредЗаяв reason below overwrites it.
-                if (((IntField)csrObj.IdVidReg).Value == 0) { ((IntField)csrObj.IdVidReg).Value = 121011; }
+                if (csrObj.IdVidReg.Value == 0) { csrObj.IdVidReg.Value = 121011; }
                 CSRObjectUL ul;
 
                 // An empty UL table means a first load, so the entity data is filled from the
@@ -58,21 +58,21 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     switch (xmlF.Документ.СвЮЛ.ПрПредЗаяв.ВидПрич)
                     {
                         case ФайлДокументСвЮЛПрПредЗаявВидПрич.Item1:
-                            ((IntField)csrObj.IdVidReg).Value = 121011;
+                            csrObj.IdVidReg.Value = 121011;
                             break;
                         case ФайлДокументСвЮЛПрПредЗаявВидПрич.Item2:
-                            ((IntField)csrObj.IdVidReg).Value = 122011;
+                            csrObj.IdVidReg.Value = 122011;
                             break;
                         case ФайлДокументСвЮЛПрПредЗаявВидПрич.Item3:
-                            ((IntField)csrObj.IdVidReg).Value = 121071;
+                            csrObj.IdVidReg.Value = 121071;
                             break;
                         case ФайлДокументСвЮЛПрПредЗаявВидПрич.Item4:
-                            ((IntField)csrObj.IdVidReg).Value = 122040;
+                            csrObj.IdVidReg.Value = 122040;
                             break;
                     }
                     // The decision record is skipped for the reason mapped to 122040 and when both
                     // the number and the date equal "".
-                    if (((IntField)csrObj.IdVidReg).Value != 122040 && (xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомерРеш != "" || xmlF.Документ.СвЮЛ.ПрПредЗаяв.ДатаПринРеш != ""))
+                    if (csrObj.IdVidReg.Value != 122040 && (xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомерРеш != "" || xmlF.Документ.СвЮЛ.ПрПредЗаяв.ДатаПринРеш != ""))
                     {
                         RecordSvedReshDok s = ((Table<RecordSvedReshDok>)ul.SvedReshDok).AppendTyped();
                         ((CSRField)s.DtReshDok).AsString = xmlF.Документ.СвЮЛ.ПрПредЗаяв.ДатаПринРеш;
@@ -123,12 +123,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     RecordCharterDolgnType recDolgnType = ((Table<RecordCharterDolgnType>)ul.CharterDolgnType).AppendTyped();
                     if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item1)
                     {
-                        ((IntField)recDolgnType.IdStatus).Value = 1;
+                        recDolgnType.IdStatus.Value = 1;
                     }
                     else
                         if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item2)
                     {
-                        ((IntField)recDolgnType.IdStatus).Value = 3;
+                        recDolgnType.IdStatus.Value = 3;
                     }
 
                     // The kind of acting persons is written only when specified: Item1→1, Item2→2.
@@ -192,7 +192,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
                 {
                     RecordRDA recRDA = ((Table<RecordRDA>)ul.RDA).AppendTyped();
-                    ((IntField)recRDA.IdVidObj).Value = 202;
+                    recRDA.IdVidObj.Value = 202;
                     recRDA.RULObj.AppendTyped();
                     recRDA.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
                     recRDA.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ИННЮЛ;
@@ -204,12 +204,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                         if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв == ФайлДокументСвЮЛДержРстрАОДосСв.Item1)
                         {
-                            ((IntField)recRDA.ClosedSved[0].IdStatus).Value = 1;
+                            recRDA.ClosedSved[0].IdStatus.Value = 1;
                         }
                         else
                             if (xmlF.Документ.СвЮЛ.ДержРстрАО.ДосСв == ФайлДокументСвЮЛДержРстрАОДосСв.Item2)
                         {
-                            ((IntField)recRDA.ClosedSved[0].IdStatus).Value = 3;
+                            recRDA.ClosedSved[0].IdStatus.Value = 3;
                         }
                     }
 
@@ -255,16 +255,16 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     {
                         RecordCharterCorp recCharterCorp = ((Table<RecordCharterCorp>)ul.CharterCorp).AppendTyped();
                         recCharterCorp.IdType.Value = 1;
-                        if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрПравУчХО == ФайлДокументСвЮЛСвКорпДогПрПравУчХО.Item1) ((IntField)recCharterCorp.IdStatus).Value = 1;
-                        else if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрПравУчХО == ФайлДокументСвЮЛСвКорпДогПрПравУчХО.Item2) ((IntField)recCharterCorp.IdStatus).Value = 3;
+                        if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрПравУчХО == ФайлДокументСвЮЛСвКорпДогПрПравУчХО.Item1) recCharterCorp.IdStatus.Value = 1;
+                        else if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрПравУчХО == ФайлДокументСвЮЛСвКорпДогПрПравУчХО.Item2) recCharterCorp.IdStatus.Value = 3;
                     }
 
                     if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДолSpecified)
                     {
                         RecordCharterCorp recCharterCorp = ((Table<RecordCharterCorp>)ul.CharterCorp).AppendTyped();
                         recCharterCorp.IdType.Value = 2;
-                        if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДол == ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол.Item1) ((IntField)recCharterCorp.IdStatus).Value = 1;
-                        else if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДол == ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол.Item2) ((IntField)recCharterCorp.IdStatus).Value = 3;
+                        if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДол == ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол.Item1) recCharterCorp.IdStatus.Value = 1;
+                        else if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДол == ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол.Item2) recCharterCorp.IdStatus.Value = 3;
                     }
                 }
 
@@ -273,8 +273,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 if (xmlF.Документ.СвЮЛ.АдрЭлПочт != null)
                 {
                     RecordContactObj recContact = ((Table<RecordContactObj>)ul.ContactObj).AppendTyped();
-                    if (xmlF.Документ.СвЮЛ.АдрЭлПочт.ВидДейств == ФайлДокументСвЮЛАдрЭлПочтВидДейств.Item1) ((IntField)recContact.IdStatus).Value = 1;
-                    else if (xmlF.Документ.СвЮЛ.АдрЭлПочт.ВидДейств == ФайлДокументСвЮЛАдрЭлПочтВидДейств.Item2) ((IntField)recContact.IdStatus).Value = 2;
+                    if (xmlF.Документ.СвЮЛ.АдрЭлПочт.ВидДейств == ФайлДокументСвЮЛАдрЭлПочтВидДейств.Item1) recContact.IdStatus.Value = 1;
+                    else if (xmlF.Документ.СвЮЛ.АдрЭлПочт.ВидДейств == ФайлДокументСвЮЛАдрЭлПочтВидДейств.Item2) recContact.IdStatus.Value = 2;
                     // Only the empty string is filtered here; any other value, null included, is
                     // assigned.
                     if (xmlF.Документ.СвЮЛ.АдрЭлПочт.Email != "") recContact.Contact.EMail.Value = xmlF.Документ.СвЮЛ.АдрЭлПочт.Email;
@@ -290,12 +290,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     ((IntField)((RecordRegObj)recClosedSved).IdVidObj).Value = 1001;
                     if (xmlF.Документ.СвЮЛ.ДосСв == ФайлДокументСвЮЛДосСв.Item1)
                     {
-                        ((IntField)recClosedSved.IdStatus).Value = 1;
+                        recClosedSved.IdStatus.Value = 1;
                     }
                     else
                         if (xmlF.Документ.СвЮЛ.ДосСв == ФайлДокументСвЮЛДосСв.Item2)
                     {
-                        ((IntField)recClosedSved.IdStatus).Value = 3;
+                        recClosedSved.IdStatus.Value = 3;
                     }
                 }
 
@@ -305,12 +305,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     ((IntField)((RecordRegObj)recClosedSved).IdVidObj).Value = 100999;
                     if (xmlF.Документ.СвЮЛ.ДосСвПрав == ФайлДокументСвЮЛДосСвПрав.Item1)
                     {
-                        ((IntField)recClosedSved.IdStatus).Value = 1;
+                        recClosedSved.IdStatus.Value = 1;
                     }
                     else
                         if (xmlF.Документ.СвЮЛ.ДосСвПрав == ФайлДокументСвЮЛДосСвПрав.Item2)
                     {
-                        ((IntField)recClosedSved.IdStatus).Value = 3;
+                        recClosedSved.IdStatus.Value = 3;
                     }
                 }
 
@@ -349,8 +349,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // value; other values leave the status unset.
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.ВидДействSpecified)
                             {
-                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.ВидДейств == ФайлДокументСвЮЛСвНаимЮЛНаимЮЛРусВидДейств.Item1) ((IntField)recordName.IdStatus).Value = 1;
-                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.ВидДейств == ФайлДокументСвЮЛСвНаимЮЛНаимЮЛРусВидДейств.Item2) ((IntField)recordName.IdStatus).Value = 3;
+                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.ВидДейств == ФайлДокументСвЮЛСвНаимЮЛНаимЮЛРусВидДейств.Item1) recordName.IdStatus.Value = 1;
+                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.ВидДейств == ФайлДокументСвЮЛСвНаимЮЛНаимЮЛРусВидДейств.Item2) recordName.IdStatus.Value = 3;
                             }
                         }
                     }
@@ -366,8 +366,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнПолн != null) recordName.Name.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнПолн;
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействПолнSpecified)
                             {
-                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействПолн == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействПолн.Item1) ((IntField)recordName.IdStatus).Value = 1;
-                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействПолн == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействПолн.Item2) ((IntField)recordName.IdStatus).Value = 3;
+                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействПолн == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействПолн.Item1) recordName.IdStatus.Value = 1;
+                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействПолн == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействПолн.Item2) recordName.IdStatus.Value = 3;
                             }
                         }
 
@@ -378,8 +378,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнСокр != null) recordName.Name.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнСокр;
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействСокрSpecified)
                             {
-                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействСокр == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействСокр.Item1) ((IntField)recordName.IdStatus).Value = 1;
-                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействСокр == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействСокр.Item2) ((IntField)recordName.IdStatus).Value = 3;
+                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействСокр == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействСокр.Item1) recordName.IdStatus.Value = 1;
+                                if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействСокр == ФайлДокументСвЮЛСвНаимЮЛНалНаимИнВидДействСокр.Item2) recordName.IdStatus.Value = 3;
                             }
                         }
 
@@ -393,7 +393,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 RecordNameI recordName = ((Table<RecordNameI>)ul.NameI).AppendTyped();
                                 ((StringField)recordName.OKIN).Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнВн[i];
                                 recordName.Num.Value = i + 1;
-                                ((IntField)recordName.IdStatus).Value = 1;
+                                recordName.IdStatus.Value = 1;
                                 recordName.IdType.Value = 2;
                             }
                         }
@@ -405,7 +405,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 RecordNameI recordName = ((Table<RecordNameI>)ul.NameI).AppendTyped();
                                 ((StringField)recordName.OKIN).Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнИскл[i];
                                 recordName.Num.Value = i + 1;
-                                ((IntField)recordName.IdStatus).Value = 3;
+                                recordName.IdStatus.Value = 3;
                                 recordName.IdType.Value = 2;
                             }
                         }
@@ -465,9 +465,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                         // ПричВнСв maps Item1→1, Item2→3, Item3→2. The order is deliberately not
                         // monotonic, so keep the pairs exactly as written.
-                        if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрЮЛПричВнСв.Item1) { ((IntField)recU.IdStatus).Value = 1; }
-                        else if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрЮЛПричВнСв.Item2) { ((IntField)recU.IdStatus).Value = 3; }
-                        else if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрЮЛПричВнСв.Item3) { ((IntField)recU.IdStatus).Value = 2; }
+                        if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрЮЛПричВнСв.Item1) { recU.IdStatus.Value = 1; }
+                        else if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрЮЛПричВнСв.Item2) { recU.IdStatus.Value = 3; }
+                        else if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрЮЛПричВнСв.Item3) { recU.IdStatus.Value = 2; }
 
                         // Item decides the founder kind: a Russian entity gets IdVidObj 1 and a
                         // foreign organisation gets 2. Any other Item leaves the kind unset.
@@ -511,7 +511,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     RecordSpOKSM recordSpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн)xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].Item).УчУчрЮЛИнСод.ОКСМ);
                                     if (recordSpOKSM != null)
                                     {
-                                        ((IntField)recU.IULBef.IdOKSM).Value = Int32.Parse(recordSpOKSM.Kod.Value);
+                                        recU.IULBef.IdOKSM.Value = Int32.Parse(recordSpOKSM.Kod.Value);
                                     }
                                     else
                                     {
@@ -543,12 +543,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             RecordClosedSved recordClosedSved = recU.ClosedSved.AppendTyped();
                             if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ДосСв == ФайлДокументСвЮЛУчУчрЮЛДосСв.Item1)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 1;
+                                recordClosedSved.IdStatus.Value = 1;
                             }
                             else
                                 if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ДосСв == ФайлДокументСвЮЛУчУчрЮЛДосСв.Item2)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 3;
+                                recordClosedSved.IdStatus.Value = 3;
                             }
                         }
 
@@ -565,8 +565,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             recU.UchrDolyaPrav.AppendTyped();
                         
-                            if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) ((IntField)recU.UchrDolyaPrav[0].IdStatus).Value = 1;
-                            else if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) ((IntField)recU.UchrDolyaPrav[0].IdStatus).Value = 3;
+                            if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) recU.UchrDolyaPrav[0].IdStatus.Value = 1;
+                            else if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) recU.UchrDolyaPrav[0].IdStatus.Value = 3;
 
                             if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].СвОбъемПрав.ОбъемПрав != null) recU.UchrDolyaPrav[0].PravDescr.Value = xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].СвОбъемПрав.ОбъемПрав;
                         
@@ -612,9 +612,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         ((RecordRegObj)recU).Num.Value = -((List<RecordUchr>)ul.Uchr).Count;
                         ((IntField)((RecordRegObj)recU).IdVidObj).Value = 3;
 
-                        if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item1) { ((IntField)recU.IdStatus).Value = 1; }
-                        else if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item2) { ((IntField)recU.IdStatus).Value = 3; }
-                        else if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item3) { ((IntField)recU.IdStatus).Value = 2; }
+                        if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item1) { recU.IdStatus.Value = 1; }
+                        else if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item2) { recU.IdStatus.Value = 3; }
+                        else if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item3) { recU.IdStatus.Value = 2; }
 
 
                         if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ДосСвSpecified)
@@ -622,12 +622,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             RecordClosedSved recordClosedSved = recU.ClosedSved.AppendTyped();
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ДосСв == ФайлДокументСвЮЛУчУчрФЛДосСв.Item1)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 1;
+                                recordClosedSved.IdStatus.Value = 1;
                             }
                             else
                                 if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ДосСв == ФайлДокументСвЮЛУчУчрФЛДосСв.Item2)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 3;
+                                recordClosedSved.IdStatus.Value = 3;
                             }
                         }
 
@@ -650,7 +650,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // Any Пол value whose integer form is 0 maps to IdSex 1; every other
                             // value maps to 2.
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ИННФЛ != "") recordFLObj.FL.INN.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ИННФЛ;
-                            ((IntField)recordFLObj.FL.IdSex).Value = ((int)(xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.Пол)) == 0 ? 1 : 2;
+                            recordFLObj.FL.IdSex.Value = ((int)(xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.Пол)) == 0 ? 1 : 2;
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ОГРНИП != "") recordFLObj.FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ОГРНИП;
                             // The overload taking the FL record and true is used for current data;
                             // the ref FLBef overload above is used for prior data.
@@ -673,8 +673,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             recU.UchrDolyaPrav.AppendTyped();
 
-                            if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) ((IntField)recU.UchrDolyaPrav[0].IdStatus).Value = 1;
-                            else if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) ((IntField)recU.UchrDolyaPrav[0].IdStatus).Value = 3;
+                            if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) recU.UchrDolyaPrav[0].IdStatus.Value = 1;
+                            else if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) recU.UchrDolyaPrav[0].IdStatus.Value = 3;
 
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвОбъемПрав.ОбъемПрав != null) recU.UchrDolyaPrav[0].PravDescr.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвОбъемПрав.ОбъемПрав;
 
@@ -782,12 +782,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             RecordClosedSved recordClosedSved = recUchrRF.ClosedSved.AppendTyped();
                             if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].ДосСв == ФайлДокументСвЮЛУчУчрРФСубМОДосСв.Item1)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 1;
+                                recordClosedSved.IdStatus.Value = 1;
                             }
                             else
                                 if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].ДосСв == ФайлДокументСвЮЛУчУчрРФСубМОДосСв.Item2)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 3;
+                                recordClosedSved.IdStatus.Value = 3;
                             }
                         }
 
@@ -803,7 +803,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ПричВнСв == ФайлДокументСвЮЛУчУчрРФСубМОСвОргОсущПрПричВнСв.Item1)
                                 {
                                     RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                    ((IntField)recordUchr.IdStatus).Value = 1;
+                                    recordUchr.IdStatus.Value = 1;
                                     ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 21;
                                     recordUchr.RULObj.AppendTyped();
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ != null) recordUchr.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ;
@@ -814,7 +814,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ПричВнСв == ФайлДокументСвЮЛУчУчрРФСубМОСвОргОсущПрПричВнСв.Item2)
                                 {
                                     RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                    ((IntField)recordUchr.IdStatus).Value = 3;
+                                    recordUchr.IdStatus.Value = 3;
                                     ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 21;
                                     recordUchr.RULBef = new RecordRULBef(DescTableUchr.RULBef);
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ != null) recordUchr.RULBef.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ;
@@ -825,7 +825,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ПричВнСв == ФайлДокументСвЮЛУчУчрРФСубМОСвОргОсущПрПричВнСв.Item3)
                                 {
                                     RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                    ((IntField)recordUchr.IdStatus).Value = 2;
+                                    recordUchr.IdStatus.Value = 2;
                                     ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 21;
                                     recordUchr.RULObj.AppendTyped();
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ != null) recordUchr.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ;
@@ -850,7 +850,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн != null)
                                     {
                                         RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                        ((IntField)recordUchr.IdStatus).Value = 1;
+                                        recordUchr.IdStatus.Value = 1;
                                         ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
                                         RecordFLObj recordFLObj = recordUchr.FLObj.AppendTyped();
                                         Des_СвФЛТип.Des(xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн, "Лист Д. Осуществление прав. ", ref recordFLObj.FL, ref errMes);
@@ -861,7 +861,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод != null)
                                     {
                                         RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                        ((IntField)recordUchr.IdStatus).Value = 3;
+                                        recordUchr.IdStatus.Value = 3;
                                         ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
                                          recordUchr.FLBef = new RecordFLBef(DescTableUchr.FLBef);
                                         if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) ((RecordFLShort)recordUchr.FLBef).INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
@@ -873,7 +873,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн != null)
                                     {
                                         RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                        ((IntField)recordUchr.IdStatus).Value = 1;
+                                        recordUchr.IdStatus.Value = 1;
                                         ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
                                         RecordFLObj recordFLObj = recordUchr.FLObj.AppendTyped();
                                         Des_СвФЛТип.Des(xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн, "Лист Д. Осуществление прав. ", ref recordFLObj.FL, ref errMes);
@@ -881,7 +881,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод != null)
                                     {
                                         RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                        ((IntField)recordUchr.IdStatus).Value = 3;
+                                        recordUchr.IdStatus.Value = 3;
                                         ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
                                         recordUchr.FLBef = new RecordFLBef(DescTableUchr.FLBef);
                                         if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) ((RecordFLShort)recordUchr.FLBef).INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
@@ -900,8 +900,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             recUchrRF.UchrDolyaPrav.AppendTyped();
 
-                            if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) ((IntField)recUchrRF.UchrDolyaPrav[0].IdStatus).Value = 1;
-                            else if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) ((IntField)recUchrRF.UchrDolyaPrav[0].IdStatus).Value = 3;
+                            if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) recUchrRF.UchrDolyaPrav[0].IdStatus.Value = 1;
+                            else if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) recUchrRF.UchrDolyaPrav[0].IdStatus.Value = 3;
 
                             if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОбъемПрав.ОбъемПрав != null) recUchrRF.UchrDolyaPrav[0].PravDescr.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОбъемПрав.ОбъемПрав;
 
@@ -951,12 +951,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             RecordClosedSved recordClosedSved = recUchrRF.ClosedSved.AppendTyped();
                             if (xmlF.Документ.СвЮЛ.СвПИФ[i].ДосСв == ФайлДокументСвЮЛСвПИФДосСв.Item1)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 1;
+                                recordClosedSved.IdStatus.Value = 1;
                             }
                             else
                                 if (xmlF.Документ.СвЮЛ.СвПИФ[i].ДосСв == ФайлДокументСвЮЛСвПИФДосСв.Item2)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 3;
+                                recordClosedSved.IdStatus.Value = 3;
                             }
                         }
 
@@ -965,7 +965,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         // and IdVidObj 12, even when no company data follows. The Вн and Сод
                         // blocks below fill that same row.
                         RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                        ((IntField)recordUchr.IdStatus).Value = 0;
+                        recordUchr.IdStatus.Value = 0;
                         ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 12;
 
                         if (xmlF.Документ.СвЮЛ.СвПИФ[i].СвПИФВн != null)
@@ -1007,8 +1007,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             recUchrRF.UchrDolyaPrav.AppendTyped();
 
-                            if (xmlF.Документ.СвЮЛ.СвПИФ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) ((IntField)recUchrRF.UchrDolyaPrav[0].IdStatus).Value = 1;
-                            else if (xmlF.Документ.СвЮЛ.СвПИФ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) ((IntField)recUchrRF.UchrDolyaPrav[0].IdStatus).Value = 3;
+                            if (xmlF.Документ.СвЮЛ.СвПИФ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) recUchrRF.UchrDolyaPrav[0].IdStatus.Value = 1;
+                            else if (xmlF.Документ.СвЮЛ.СвПИФ[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) recUchrRF.UchrDolyaPrav[0].IdStatus.Value = 3;
 
                             if (xmlF.Документ.СвЮЛ.СвПИФ[i].СвОбъемПрав.ОбъемПрав != null) recUchrRF.UchrDolyaPrav[0].PravDescr.Value = xmlF.Документ.СвЮЛ.СвПИФ[i].СвОбъемПрав.ОбъемПрав;
 
@@ -1042,12 +1042,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             RecordClosedSved recordClosedSved = recUchrRF.ClosedSved.AppendTyped();
                             if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].ДосСв == ФайлДокументСвЮЛДогИнвТовДосСв.Item1)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 1;
+                                recordClosedSved.IdStatus.Value = 1;
                             }
                             else
                                 if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].ДосСв == ФайлДокументСвЮЛДогИнвТовДосСв.Item2)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 3;
+                                recordClosedSved.IdStatus.Value = 3;
                             }
                         }
 
@@ -1088,7 +1088,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             {
                                 RecordUchr Uchr =
                                     ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                ((IntField)Uchr.IdStatus).Value = 0;
+                                Uchr.IdStatus.Value = 0;
                                 ((IntField)((RecordRegObj)Uchr).IdVidObj).Value = 12;
                                 Uchr.RULObj.AppendTyped();
                                 Des_СвЮЛТип.Des((СвЮЛТип)(xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогВн).Item, ref Uchr.RULObj[0].RUL);
@@ -1097,7 +1097,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             {
 
                                 RecordUchr Uchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
-                                ((IntField)Uchr.IdStatus).Value = 0;
+                                Uchr.IdStatus.Value = 0;
                                 ((IntField)((RecordRegObj)Uchr).IdVidObj).Value = 13;
                                 ФайлДокументСвЮЛДогИнвТовСвИнПрДогВнСвУпТовЮЛИн docFile = (ФайлДокументСвЮЛДогИнвТовСвИнПрДогВнСвУпТовЮЛИн)xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогВн.Item;
                                 Uchr.IULObj.AppendTyped();
@@ -1130,8 +1130,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             recUchrRF.UchrDolyaPrav.AppendTyped();
 
-                            if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) ((IntField)recUchrRF.UchrDolyaPrav[0].IdStatus).Value = 1;
-                            else if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) ((IntField)recUchrRF.UchrDolyaPrav[0].IdStatus).Value = 3;
+                            if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item1) recUchrRF.UchrDolyaPrav[0].IdStatus.Value = 1;
+                            else if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвОбъемПрав.ВидДейств == ОбъемПравТипВидДейств.Item2) recUchrRF.UchrDolyaPrav[0].IdStatus.Value = 3;
 
                             if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвОбъемПрав.ОбъемПрав != null) recUchrRF.UchrDolyaPrav[0].PravDescr.Value = xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвОбъемПрав.ОбъемПрав;
                         }
@@ -1151,7 +1151,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     if (xmlF.Документ.СвЮЛ.СвДоляУстКап.ДоляУстКап!=null)
                      {
                          RecordCapitalSelf recCapSelf =  ((Table<RecordCapitalSelf>)ul.CapitalSelf).AppendTyped();
-                         ((IntField)recCapSelf.IDDDUL).Value =90;
+                         recCapSelf.IDDDUL.Value =90;
                          Des_ДоляУстКап.Des(xmlF.Документ.СвЮЛ.СвДоляУстКап.ДоляУстКап, "Лист З: Сведения о доле в уставном капитале ООО, принадлежащей обществу", ref recCapSelf, ref errMes);
                      }
 
@@ -1180,21 +1180,21 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         ((RecordRegObj)recU).Num.Value = -((List<RecordDolgn>)ul.Dolgn).Count;
                         ((IntField)((RecordRegObj)recU).IdVidObj).Value = 103;
 
-                        if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item1) { ((IntField)recU.IdStatus).Value = 1; }
-                        else if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item2) { ((IntField)recU.IdStatus).Value = 3; }
-                        else if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item3) { ((IntField)recU.IdStatus).Value = 2; }
+                        if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item1) { recU.IdStatus.Value = 1; }
+                        else if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item2) { recU.IdStatus.Value = 3; }
+                        else if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item3) { recU.IdStatus.Value = 2; }
 
                         if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ДосСвSpecified)
                         {
                             RecordClosedSved recordClosedSved = recU.ClosedSved.AppendTyped();
                             if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ДосСв == ФайлДокументСвЮЛСвЛицБезДовДосСв.Item1)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 1;
+                                recordClosedSved.IdStatus.Value = 1;
                             }
                             else
                                 if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ДосСв == ФайлДокументСвЮЛСвЛицБезДовДосСв.Item2)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 3;
+                                recordClosedSved.IdStatus.Value = 3;
                             }
                         }
 
@@ -1216,7 +1216,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 RecordFLObj recordFLObj = recU.FLObj.AppendTyped();
 
                                 if (docFile.СвФЛБезДовВн.ИННФЛ != "") recordFLObj.FL.INN.Value = docFile.СвФЛБезДовВн.ИННФЛ;
-                                ((IntField)recordFLObj.FL.IdSex).Value = ((int)(docFile.СвФЛБезДовВн.Пол)) == 0 ? 1 : 2;
+                                recordFLObj.FL.IdSex.Value = ((int)(docFile.СвФЛБезДовВн.Пол)) == 0 ? 1 : 2;
                                 // The position is stored on the Dolgn row itself, not on the
                                 // person record.
                                 if (docFile.СвФЛБезДовВн.Должн != "") recU.Dolgn.Value = docFile.СвФЛБезДовВн.Должн;                            
@@ -1284,13 +1284,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         switch (xmlF.Документ.СвЮЛ.СвФилПред[i].ПричВнСв)
                         {
                             case ФайлДокументСвЮЛСвФилПредПричВнСв.Item1:
-                                ((IntField)recFil.IdStatus).Value = 0;
+                                recFil.IdStatus.Value = 0;
                                 break;
                             case ФайлДокументСвЮЛСвФилПредПричВнСв.Item2:
-                                ((IntField)recFil.IdStatus).Value = 1;
+                                recFil.IdStatus.Value = 1;
                                 break;
                             case ФайлДокументСвЮЛСвФилПредПричВнСв.Item3:
-                                ((IntField)recFil.IdStatus).Value = 2;
+                                recFil.IdStatus.Value = 2;
                                 break;
                         }
 
@@ -1299,12 +1299,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             RecordClosedSved recordClosedSved = recFil.ClosedSved.AppendTyped();
                             if (xmlF.Документ.СвЮЛ.СвФилПред[i].ДосСв == ФайлДокументСвЮЛСвФилПредДосСв.Item1)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 1;
+                                recordClosedSved.IdStatus.Value = 1;
                             }
                             else
                                 if (xmlF.Документ.СвЮЛ.СвФилПред[i].ДосСв == ФайлДокументСвЮЛСвФилПредДосСв.Item2)
                             {
-                                ((IntField)recordClosedSved.IdStatus).Value = 3;
+                                recordClosedSved.IdStatus.Value = 3;
                             }
                         }
 
@@ -1329,7 +1329,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                         RecordSpOKSM recordSpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредСод.Item).ОКСМ);
                                         if (recordSpOKSM != null)
                                         {
-                                            ((IntField)recFil.FilBef.IdOKSM).Value = Int32.Parse(recordSpOKSM.Kod.Value);
+                                            recFil.FilBef.IdOKSM.Value = Int32.Parse(recordSpOKSM.Kod.Value);
                                         }
                                         else
                                         {
@@ -1371,7 +1371,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     RecordSpOKSM recordSpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey((string)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item);
                                     if (recordSpOKSM != null)
                                     {
-                                        ((IntField)recAdrObj.IdOKSM).Value = Int32.Parse(recordSpOKSM.Kod.Value);
+                                        recAdrObj.IdOKSM.Value = Int32.Parse(recordSpOKSM.Kod.Value);
                                     }
                                     else
                                     {
@@ -1407,9 +1407,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         ((RecordRegObj)recUZD).Num.Value = -((List<RecordUchrZalogDolya>)ul.UchrZalogDolya).Count;
                         ((IntField)((RecordRegObj)recUZD).IdVidObj).Value = 580;
 
-                        if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item1) { ((IntField)recUZD.IdStatus).Value = 1; }
-                        else if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item2) { ((IntField)recUZD.IdStatus).Value = 3; }
-                        else if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item3) { ((IntField)recUZD.IdStatus).Value = 2; }
+                        if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item1) { recUZD.IdStatus.Value = 1; }
+                        else if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item2) { recUZD.IdStatus.Value = 3; }
+                        else if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item3) { recUZD.IdStatus.Value = 2; }
 
 
                         if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвДогЗайм!=null)
@@ -1477,7 +1477,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 // both.
                                 if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвЗаймДав.ПризСв == ФайлДокументСвЮЛСвКонвЗаймСвЗаймДавПризСв.Item1)
                                 {
-                                    ((IntField)recordUchr.IdStatus).Value = 1;
+                                    recordUchr.IdStatus.Value = 1;
                                     if (bTypeZaym == 1 && ((ФайлДокументСвЮЛСвКонвЗаймСвЗаймДавЗаймДавЮЛРос)xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвЗаймДав.Item).ЗаймДавЮЛРосВн != null)
                                     {
                                         
@@ -1500,7 +1500,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 else
                                     if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвЗаймДав.ПризСв == ФайлДокументСвЮЛСвКонвЗаймСвЗаймДавПризСв.Item2)
                                 {
-                                    ((IntField)recordUchr.IdStatus).Value = 3;
+                                    recordUchr.IdStatus.Value = 3;
                                     if (bTypeZaym == 1 && ((ФайлДокументСвЮЛСвКонвЗаймСвЗаймДавЗаймДавЮЛРос)xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвЗаймДав.Item).ЗаймДавЮЛРосСод != null)
                                     {
                                         recordUchr.RULBef = new RecordRULBef(DescTableUchr.RULBef);
@@ -1522,7 +1522,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 else
                                     if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвЗаймДав.ПризСв == ФайлДокументСвЮЛСвКонвЗаймСвЗаймДавПризСв.Item3)
                                 {
-                                    ((IntField)recordUchr.IdStatus).Value = 2;
+                                    recordUchr.IdStatus.Value = 2;
                                     if (bTypeZaym == 1)
                                     {
                                         if (((ФайлДокументСвЮЛСвКонвЗаймСвЗаймДавЗаймДавЮЛРос)xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвЗаймДав.Item).ЗаймДавЮЛРосВн != null)
@@ -1627,25 +1627,25 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         switch (xmlF.Документ.Заявитель[i].ВидЗаявит)
                         {
                             case ФайлДокументЗаявительВидЗаявит.Item1:
-                                ((IntField)recG.IdVidOtpr).Value = 6;
+                                recG.IdVidOtpr.Value = 6;
                                 break;
                             case ФайлДокументЗаявительВидЗаявит.Item2:
-                                ((IntField)recG.IdVidOtpr).Value = 22;
+                                recG.IdVidOtpr.Value = 22;
                                 break;
                             case ФайлДокументЗаявительВидЗаявит.Item3:
-                                ((IntField)recG.IdVidOtpr).Value = 32;
+                                recG.IdVidOtpr.Value = 32;
                                 break;
                             case ФайлДокументЗаявительВидЗаявит.Item4:
-                                ((IntField)recG.IdVidOtpr).Value = 64;
+                                recG.IdVidOtpr.Value = 64;
                                 break;
                             case ФайлДокументЗаявительВидЗаявит.Item5:
-                                ((IntField)recG.IdVidOtpr).Value = 31;
+                                recG.IdVidOtpr.Value = 31;
                                 break;
                             case ФайлДокументЗаявительВидЗаявит.Item6:
-                                ((IntField)recG.IdVidOtpr).Value = 65;
+                                recG.IdVidOtpr.Value = 65;
                                 break;
                             case ФайлДокументЗаявительВидЗаявит.Item7:
-                                ((IntField)recG.IdVidOtpr).Value = 66;
+                                recG.IdVidOtpr.Value = 66;
                                 break;
                             default:
                                 errMes += "Лист Н: некорректное значение реквизита Вид заявителя; ";
@@ -1693,7 +1693,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             switch (xmlF.Документ.Заявитель[i].ВидВыдач)
                             {
                                 case ФайлДокументЗаявительВидВыдач.Item1:
-                                    ((IntField)csrObj.IdVidIssue).Value = 1;
+                                    csrObj.IdVidIssue.Value = 1;
                                     break;
                             }
                         }

@@ -27,7 +27,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 RecordSpOKSM elem = (RecordSpOKSM)((CSRDictBase<RecordSpOKSM>)CSRDict.SpOKSM).GetRecordByKey(Item.ОКСМ);
                 if (elem != null)
                 {
-                    ((IntField)iul.IdOKSM).Value = int.Parse(elem.Kod.Value);
+                    iul.IdOKSM.Value = int.Parse(elem.Kod.Value);
                 }
                 else
                 {
