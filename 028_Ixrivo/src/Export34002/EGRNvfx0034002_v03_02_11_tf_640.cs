@@ -38,7 +38,7 @@ namespace Export34002 {
         }
     }
     
-#if EXPORT34002_TF640_DOC // ФайлДокумент: VxDoc_38001_Pril.cs holds it
+#if EXPORT34002_TF640_DOC // the ФайлДокумент in use is in ФайлДокумент.cs
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
