@@ -46,6 +46,7 @@ namespace IT.LORRARA.Barcode
         /// Width of barcode ticket
         /// </summary>
         private const double ticketWidthCM = 4.85;
+        private const double centimetersPerInch = 2.54;
         private int DPI = 600;
         /// <summary>
         /// Interval from the top image in centimeter
@@ -253,7 +254,7 @@ namespace IT.LORRARA.Barcode
             // This divides by 2.54, the number of centimetres in an inch, so the result is
             // centimetres at DPI dots per inch. Example: 4.85 cm × 600 / 2.54 = 1145.67, truncated
             // to 1145 pixels.
-            double dpc = Centimeter * DPI / ticketHeightCM;
+            double dpc = Centimeter * DPI / centimetersPerInch;
             return (int)dpc;
         }
 
@@ -466,7 +467,7 @@ namespace IT.LORRARA.Barcode
                     if (DPI > e.Graphics.DpiX || DPI > e.Graphics.DpiY)
                     {
                         int height = (int)e.Graphics.DpiY;
-                        int width = (int)(ticketWidthCM * e.Graphics.DpiX / ticketHeightCM);
+                        int width = (int)(ticketWidthCM * e.Graphics.DpiX / centimetersPerInch);
                         Bitmap increased = ResizeBitmap(bitmapImageListPrinted[i], width, height);
                         increased.SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
 
