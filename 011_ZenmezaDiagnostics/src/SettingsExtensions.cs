@@ -6,7 +6,7 @@ namespace Zenmeza.Diagnostics
   /// <summary>
   ///   Provides extensions for setting of settings :)
   /// </summary>
-  internal static class SettingsExtensions1
+  internal static class SettingsExtensions
   {
     /// <summary>
     ///   Find setting by element name and attribute name
