@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
 
-// 005 (LorreNor) parses its arguments with ProgramArgumentsParser; 004 forwards to TorrilioApplicationHosting.
+// LorreNor parses its arguments with ProgramArgumentsParser and forwards to TorrilioApplicationHosting.
 [assembly: InternalsVisibleTo("LorreNor")]
 [assembly: InternalsVisibleTo("Zenmeza.Tests")]

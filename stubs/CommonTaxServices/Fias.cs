@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace CommonTaxServices.Classifiers.FIAS
 {
-    /// <summary>Address levels, from the region down to a room; the numbers are those the callers compare (021: a building is 10, 030: a flat 11, a room 12).</summary>
+    /// <summary>Address levels, from the region down to a room; the numbers are those the callers compare (Ixrivo.Lorrara.Csr.CsrValidateGeneratred: a building is 10; Ixrivo.Lorrara.Csr.VxEditControls16: a flat 11, a room 12).</summary>
     public enum AddressLevel { Region = 1, AdminRaion = 2, MunRaion = 3, Settlement = 4, MunCity = 5, PlanStructure = 7, Street = 8, Stead = 9, Building = 10, Flat = 11, Komnata = 12, CarPlace = 17, Unknown9 = Building, Mun199 = 199, House = Building, Room = Komnata, Level11Flat = Flat, Level12Room = Komnata }
 
     /// <summary>Ranks of the municipal division; each names the level of the part it selects.</summary>

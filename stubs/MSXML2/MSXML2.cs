@@ -1,5 +1,5 @@
 // Plain stand-in for the MSXML2 COM library (Microsoft XML Core Services), a COM component that
-// can't be had on this machine. It holds only the type 038 names: the DOM document interface that
+// can't be had on this machine. It holds only the type Nabivalka names: the DOM document interface that
 // TAXDOCPrt._TAXDOCPrint.PreviewData takes as its optional validation report. No member is called.
 using System.Runtime.InteropServices;
 

@@ -1,7 +1,7 @@
 // Stand-in for the RegULIP COM server: a packet is a list of files kept in memory, each file can be signed
 // (detached CMS with the certificate of a key), Save writes the files and their signatures into a zip archive
 // with the transport description (packageDescription.xml: flow, transaction, sender, receiver, each file's type,
-// content type and signatures). Only the registration transactions (UL/IP) are written, the ones 037 creates.
+// content type and signatures). Only the registration transactions (UL/IP) are written, the ones RegistrationPacketService creates.
 // Keys are certificates with a private key from the Windows/Mono certificate store; CertChecker checks a key
 // against a trusted list (a PKCS#7 .p7b file).
 using System;
