@@ -22,20 +22,20 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 
 		public override void Write(byte[] buffer, int offset, int count) {
 			while(true) {
-				int x = chunkSize - chunkOffset;
+				int freeInChunk = chunkSize - chunkOffset;
 				// Strictly less than, so a write that exactly fills the buffer sends it at once
 				// instead of keeping a full chunk.
-				if(count < x) {
+				if(count < freeInChunk) {
 					System.Array.Copy(buffer, offset, chunk, chunkOffset, count);
 					chunkOffset += count;
 					return;
 				}
-				System.Array.Copy(buffer, offset, chunk, chunkOffset, x);
-				chunkOffset += x;
-				int left = count - x;
+				System.Array.Copy(buffer, offset, chunk, chunkOffset, freeInChunk);
+				chunkOffset += freeInChunk;
+				int left = count - freeInChunk;
 				FlushChunk(false);
 				if(left < 1) return;
-				offset += x;
+				offset += freeInChunk;
 				count = left;
 			}
 		}

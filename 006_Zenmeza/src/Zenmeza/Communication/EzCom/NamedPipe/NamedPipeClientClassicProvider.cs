@@ -60,8 +60,8 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
 			}
 			// This stopwatch covers every connect, exchange and retry wait of one request.
 			Stopwatch stopwatch = Stopwatch.StartNew();
-			Exception[] array = null;
-			int num = 0;
+			Exception[] failures = null;
+			int attempts = 0;
 			while (true)
 			{
 				NamedPipeClientStream namedPipeClientStream = new NamedPipeClientStream(serverName, pipeName, PipeDirection.InOut, PipeOptions.Asynchronous);
@@ -99,16 +99,16 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
 				}
 				catch (Exception ex)
 				{
-					// Only failed attempts reach here, so slot num always matches the attempt that
+					// Only failed attempts reach here, so slot [attempts] always matches the attempt that
 					// failed.
-					if (array == null)
+					if (failures == null)
 					{
-						array = new Exception[maxAttemptsPerRequest];
-						array[0] = ex;
+						failures = new Exception[maxAttemptsPerRequest];
+						failures[0] = ex;
 					}
 					else
 					{
-						array[num] = ex;
+						failures[attempts] = ex;
 					}
 				}
 				finally
@@ -129,17 +129,17 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
 						activeStreams.Remove(namedPipeClientStream);
 					}
 				}
-				num++;
-				long num2 = maxTimePerRequestMs - stopwatch.ElapsedMilliseconds;
-				int num3 = maxAttemptsPerRequest - num;
-				if (num2 < 1 || num3 < 1)
+				attempts++;
+				long remainingMs = maxTimePerRequestMs - stopwatch.ElapsedMilliseconds;
+				int remainingAttempts = maxAttemptsPerRequest - attempts;
+				if (remainingMs < 1 || remainingAttempts < 1)
 				{
 					break;
 				}
 				// The remaining time is split evenly over the remaining attempts. For example,
 				// with 3 attempts over 1000 ms and a first failure at 100 ms, the wait is 900 / 2
 				// = 450 ms.
-				int millisecondsTimeout = (int)(num2 / num3);
+				int millisecondsTimeout = (int)(remainingMs / remainingAttempts);
 				// Stop and Dispose both set this event, which ends the wait early. Both cases
 				// throw the "stopped" exception.
 				if (stopEvent.Wait(millisecondsTimeout))
@@ -147,23 +147,23 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
 					throw new InvalidOperationException("Транспортный провайдер коммуникационного взаимодействия остановлен.");
 				}
 			}
-			string message = $"Не удалось выполнить передачу транспортного сообщения (попыток: {num}/{maxAttemptsPerRequest}, время: {stopwatch.ElapsedMilliseconds}/{maxTimePerRequestMs}мс.)";
-			if (array == null || 1 > num)
+			string message = $"Не удалось выполнить передачу транспортного сообщения (попыток: {attempts}/{maxAttemptsPerRequest}, время: {stopwatch.ElapsedMilliseconds}/{maxTimePerRequestMs}мс.)";
+			if (failures == null || 1 > attempts)
 			{
 				throw new InvalidOperationException(message);
 			}
 			// A single failure becomes the inner exception directly.
-			if (2 > num)
+			if (2 > attempts)
 			{
-				throw new InvalidOperationException(message, array[0]);
+				throw new InvalidOperationException(message, failures[0]);
 			}
 			// The time limit can end the loop before every slot is filled. The array is trimmed so
 			// the AggregateException holds only the failures that happened.
-			if (num < maxAttemptsPerRequest)
+			if (attempts < maxAttemptsPerRequest)
 			{
-				Array.Resize(ref array, num);
+				Array.Resize(ref failures, attempts);
 			}
-			throw new InvalidOperationException(message, new AggregateException(array));
+			throw new InvalidOperationException(message, new AggregateException(failures));
 		}
 
 		public void Start()
