@@ -8,7 +8,7 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 
 		int leftInCurrentChunk;
 		bool isCurrentChunkLast;
-		readonly byte[] headerBytes = new byte[5];
+		readonly byte[] headerBytes = new byte[ChunkedStreamConstants.HeaderSize];
 
 		static readonly string OperationNotSupportedExceptionMessageFormat = "Операция [{0}] не поддерживается в реализации потока [" + typeof(ChunkedReadStream).FullName + "].";
 
@@ -52,7 +52,7 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 		void ReadNextChunkHeader() {
 			// Loop until all 5 header bytes arrive, because a pipe read may return fewer bytes
 			// than asked.
-			int offset = 0, left = 5, readed;
+			int offset = 0, left = ChunkedStreamConstants.HeaderSize, readed;
 			while(left > 0 && (readed = stream.Read(headerBytes, offset, left)) > 0) {
 				left -= readed;
 				offset += readed;
@@ -62,7 +62,7 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 			int currentLength = headerBytes[1] | (headerBytes[2] << 8) | (headerBytes[3] << 16) | (headerBytes[4] << 24);
 			// The length counts the header, so a 5-byte chunk carries no data: a stored 1029 means
 			// 1024 payload bytes.
-			this.leftInCurrentChunk = currentLength - 5;
+			this.leftInCurrentChunk = currentLength - ChunkedStreamConstants.HeaderSize;
 		}
 
 		public override void Flush() {

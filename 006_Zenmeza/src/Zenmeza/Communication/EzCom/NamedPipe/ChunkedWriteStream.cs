@@ -16,7 +16,7 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 			this.stream = stream ?? throw new System.ArgumentNullException("stream");
 			this.chunk = chunk ?? throw new System.ArgumentNullException("chunk");
 			// Bytes 0 to 4 are reserved for the header, so payload starts at offset 5.
-			this.chunkOffset = 5;
+			this.chunkOffset = ChunkedStreamConstants.HeaderSize;
 			this.chunkSize = chunk.Length;
 		}
 
@@ -65,7 +65,7 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 			chunk[3] = (byte)(currentLength >> 16);
 			chunk[4] = (byte)(currentLength >> 24);
 			stream.Write(chunk, 0, currentLength);
-			chunkOffset = 5;
+			chunkOffset = ChunkedStreamConstants.HeaderSize;
 		}
 
 		public override void Flush() {
