@@ -11,8 +11,7 @@ namespace Zenmeza.Diagnostics
             // The runtime creates the instance for the requested type, and the cast assumes it
             // returns something assignable to TProfilingUnit. An incompatible result would throw
             // InvalidCastException.
-            var instance = (TProfilingUnit)ProfilingManager.Runtime.CreateProfilingUnit(type);
-            return instance;
+            return (TProfilingUnit)ProfilingManager.Runtime.CreateProfilingUnit(type);
         }               
 
         public static bool IsEnabled

@@ -27,8 +27,7 @@ namespace LorreNor.PygmyDatabase
 
         public override bool ReadFromBinary(DatabaseBinaryReader reader)
         {
-            var result = reader.ReadBoolean();
-            return result;
+            return reader.ReadBoolean();
         }
     }
 }

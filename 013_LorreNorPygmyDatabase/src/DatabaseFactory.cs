@@ -10,8 +10,7 @@ namespace LorreNor.PygmyDatabase
         public static IDatabaseManagement CreateNewDatabase(string name)
         {
             // The ID is a fresh random Guid, so two databases with the same name still differ.
-            var db = new Database(name, Guid.NewGuid());
-            return db;
+            return new Database(name, Guid.NewGuid());
         }
 
         /// <summary>
@@ -19,8 +18,7 @@ namespace LorreNor.PygmyDatabase
         /// </summary>
         public static IDatabaseManagement CreateDatabaseForLoad(string name)
         {
-            var db = new Database(name, Guid.Empty);
-            return db;
+            return new Database(name, Guid.Empty);
         }
     }
 }

@@ -23,8 +23,7 @@ namespace LorreNor.PygmyDatabase
 
         public override Int32 ReadFromBinary(DatabaseBinaryReader reader)
         {
-            var result = reader.ReadInt32();
-            return result;
+            return reader.ReadInt32();
         }
     }
 }

@@ -22,8 +22,7 @@ namespace LorreNor.PygmyDatabase
 
         public override Int64 ReadFromBinary(DatabaseBinaryReader reader)
         {
-            var result = reader.ReadInt64();
-            return result;
+            return reader.ReadInt64();
         }
     }
 }

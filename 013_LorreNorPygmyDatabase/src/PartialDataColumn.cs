@@ -110,8 +110,7 @@ namespace LorreNor.PygmyDatabase
 
         public static PartialDataColumn<TType> CreateRuntimeColumn(PartitioningColumn<TType> owner, int count)
         {
-            PartialDataColumn<TType> result = new PartialDataColumn<TType>(owner, new TType[count]);
-            return result;
+            return new PartialDataColumn<TType>(owner, new TType[count]);
         }
 
         /// <summary>

@@ -96,8 +96,7 @@ namespace LorreNor.PygmyDatabase
 		{
 			PartContainer p = partsContainers[partId];
 			// A part not yet in memory is loaded on first access.
-			IPartialDataColumn<TType> result = p.Part ?? PreparePart(p);
-			return result;
+			return p.Part ?? PreparePart(p);
 		}
 
 		/// <summary>
@@ -244,8 +243,7 @@ namespace LorreNor.PygmyDatabase
 			if (values.Length == 0)
 				return new NotApplicableCondition<TType>(this);
 			// Компилируем условие.
-			CompiledCondition result = partFactory.CompileInCondition(values);
-			return result;
+			return partFactory.CompileInCondition(values);
 		}
 
 		/// <summary>
@@ -271,8 +269,7 @@ namespace LorreNor.PygmyDatabase
 			if (!TryGetPart(partId, out IPartialDataColumn<TType> part))
 				throw new PigmyDatabaseDataNotFoundException("Индекс указывает на несуществующие данные.", table.Database.Name, table.TableName + "." + ColumnInfo.Name, (RowId)tableRowId);
 
-			string result = processor.ToStorageFromGeneric(part.GetValue(inPartIndex));
-			return result;
+			return processor.ToStorageFromGeneric(part.GetValue(inPartIndex));
 		}
 
 		#region Persisting

@@ -69,8 +69,7 @@ namespace LorreNor.PygmyDatabase
 			{
 				// The fragment stream exposes only Size bytes from Position; on any failure the
 				// file handle is released below.
-				var ms = new FragmentStream(fs, Position, Size, true, null);
-				return ms;
+				return new FragmentStream(fs, Position, Size, true, null);
 			}
 			catch (Exception)
 			{

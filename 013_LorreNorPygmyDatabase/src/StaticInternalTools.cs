@@ -48,8 +48,7 @@ namespace LorreNor.PygmyDatabase
 		/// <summary> Load. </summary>
 		public BlobsTable Load(DatabaseStorage storage, DatabaseBinaryReader reader)
 		{
-			var blob = new BlobsTable(storage, reader);
-			return blob;
+			return new BlobsTable(storage, reader);
 		}
 	}
 

@@ -175,8 +175,7 @@ namespace LorreNor.PygmyDatabase
 			{
 				// The fragment stream owns the file stream; the file stream is disposed here only
 				// if the wrap fails.
-				var fragmentStream = new FragmentStream(fileStream, Position, Size, true, null);
-				return fragmentStream;
+				return new FragmentStream(fileStream, Position, Size, true, null);
 			}
 			catch (Exception)
 			{

@@ -26,8 +26,7 @@ namespace Zenmeza.Reflection
 			// A null factory falls back to the default one.
 			var proxyType = CreateProxyType(interfaces, baseType, methodDispatcherFactory ?? DefaultMethodDispatcherFactory.Instance);
 			// The proxy type has a single constructor, which takes the invoke delegate.
-			var instance = Activator.CreateInstance(proxyType, invoke);
-			return instance;
+			return Activator.CreateInstance(proxyType, invoke);
 		}
 
 		private static Type CreateProxyType(Type[] interfaces, Type baseType, IMethodDispatcherFactory methodDispatcherFactory)
@@ -56,8 +55,7 @@ namespace Zenmeza.Reflection
 				builder.AddInterfaceImplementation(type);
 			}
 
-			var proxyType = builder.CreateType();
-			return proxyType;
+			return builder.CreateType();
 		}
 
 		public static readonly ProxyAssembly DynamicAssembly = new ProxyAssembly();
@@ -192,8 +190,7 @@ namespace Zenmeza.Reflection
 				var attributeUsageCustomBuilder = new CustomAttributeBuilder(attributeUsageCtor, new object[] { AttributeTargets.Assembly }, new[] { allowMultipleProperty }, new object[] { true });
 				typeBuilder.SetCustomAttribute(attributeUsageCustomBuilder);
 
-				var typeInfo = typeBuilder.CreateTypeInfo();
-				return typeInfo;
+				return typeBuilder.CreateTypeInfo();
 			}
 
 			private void GenerateInstanceOfIgnoresAccessChecksToAttribute(string assemblyName)
@@ -960,8 +957,7 @@ namespace Zenmeza.Reflection
 				// Реализация конструктора
 				DefineConstructor();
 
-				var proxyType = typeBuilder.CreateTypeInfo().AsType();
-				return proxyType;
+				return typeBuilder.CreateTypeInfo().AsType();
 			}
 
 			private void DefineConstructor()

@@ -32,8 +32,7 @@ namespace Zenmeza.Communication.EzCom {
 				else {
 					// Other object members (Equals, ToString and the like) run locally against the
 					// proxy instead of going to the service.
-					object result = method.Invoke(this, args);
-					return result;
+					return method.Invoke(this, args);
 				}
 			} else {
 				System.Collections.ObjectModel.ReadOnlyCollection<EzComMethodInfo> methods = contractInfo.Methods;
@@ -43,8 +42,7 @@ namespace Zenmeza.Communication.EzCom {
 				for(int i = 0; i < methodsCount; i++) {
 					EzComMethodInfo m = methods[i];
 					if(method != m.MethodInfo) continue;
-					object result = Invoke(new MethodInvokeRequest(serviceName, m.MethodName, m.ParameterTypes, args));
-					return result;
+					return Invoke(new MethodInvokeRequest(serviceName, m.MethodName, m.ParameterTypes, args));
 				}
 				throw new System.NotSupportedException("Вызванный метод не является методом облегченного коммуникационного взаимодействия.");
 			}
