@@ -28,8 +28,8 @@ namespace LorreNor.PygmyDatabase
 		public override byte[] GetBytes()
 		{
 			// A size of -1 marks a null value, which is distinct from an empty one.
-			if (Size == -1) return null;
-			if (Size == 0) return ZeroBytes;
+			if (Size == NullSize) return null;
+			if (Size == EmptySize) return ZeroBytes;
 
 			byte[] buffer = new byte[Size];
 			using (Stream reader = OpenReader())
@@ -56,11 +56,11 @@ namespace LorreNor.PygmyDatabase
 		public override Stream OpenReader()
 		{
 			if (storage == null) throw new PigmyDatabaseException("Контейнер данных не пристыкован к хранилищу. Потоковое чтение не возможно.");
-			if (Size == -1) throw new PigmyDatabaseException("Нельзя открывать поток для блока со значением null.");
+			if (Size == NullSize) throw new PigmyDatabaseException("Нельзя открывать поток для блока со значением null.");
 			// A negative position means the block has no place in the binary file yet.
 			if (Position <= -1) throw new PigmyDatabaseException("Контейнер данных еще не сохранялся в хранилище. Потоковое чтение не возможно.");
 			// Empty data needs no file access, so an in-memory empty stream is returned.
-			if (Size == 0) return new MemoryStream(ZeroBytes, false);
+			if (Size == EmptySize) return new MemoryStream(ZeroBytes, false);
 
 			// The file is opened for reading with shared read so several blocks can be read at
 			// once.
