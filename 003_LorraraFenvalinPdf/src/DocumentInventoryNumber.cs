@@ -203,8 +203,7 @@ namespace Lorrara.Fenvalin.Pdf
                 }
                 i++;
             }
-            var ff = buf1.ToString();
-            return ff.TrimEnd();
+            return buf1.ToString().TrimEnd();
         }
 
         /// <summary>
