@@ -191,19 +191,19 @@ namespace Lorrara.Fenvalin.Pdf
             // Inserts a space after every fourth character: 32 digits become 8 groups, "0123 4567
             // ... cdef", and TrimEnd drops the space left after the last group.
             var s = ToString();
-            var buf1 = new StringBuilder();
+            var grouped = new StringBuilder();
             var i = 0;
             var j = 0;
             for (; j < s.Length; j++)
             {
-                buf1.Append(s[j]);
+                grouped.Append(s[j]);
                 if ((i - 3) % 4 == 0)
                 {
-                    buf1.Append(' ');
+                    grouped.Append(' ');
                 }
                 i++;
             }
-            return buf1.ToString().TrimEnd();
+            return grouped.ToString().TrimEnd();
         }
 
         /// <summary>
