@@ -190,14 +190,14 @@ namespace LorreNor.PygmyDatabase
             var hi = index + length - 1;
             while (lo <= hi)
             {
-                var index2 = lo + ((hi - lo) >> 1);
-                var comparison = array[index2].IntersectCompareTo(value);
+                var middle = lo + ((hi - lo) >> 1);
+                var comparison = array[middle].IntersectCompareTo(value);
                 if (comparison == 0)
-                    return index2;
+                    return middle;
                 if (comparison < 0)
-                    lo = index2 + 1;
+                    lo = middle + 1;
                 else
-                    hi = index2 - 1;
+                    hi = middle - 1;
             }
             return ~lo;
         }
@@ -211,14 +211,14 @@ namespace LorreNor.PygmyDatabase
             var hi = index + length - 1;
             while (lo <= hi)
             {
-                var index2 = lo + ((hi - lo) >> 1);
-                var comparison = array[index2].IntersectCompareTo(value);
+                var middle = lo + ((hi - lo) >> 1);
+                var comparison = array[middle].IntersectCompareTo(value);
                 if (comparison == 0)
-                    return index2;
+                    return middle;
                 if (comparison < 0)
-                    lo = index2 + 1;
+                    lo = middle + 1;
                 else
-                    hi = index2 - 1;
+                    hi = middle - 1;
             }
             return ~lo;
         }
@@ -232,14 +232,14 @@ namespace LorreNor.PygmyDatabase
             var hi = index + length - 1;
             while (lo <= hi)
             {
-                var index2 = lo + ((hi - lo) >> 1);
-                var comparison = array[index2].IntersectCompareTo(value);
+                var middle = lo + ((hi - lo) >> 1);
+                var comparison = array[middle].IntersectCompareTo(value);
                 if (comparison == 0)
-                    return index2;
+                    return middle;
                 if (comparison < 0)
-                    lo = index2 + 1;
+                    lo = middle + 1;
                 else
-                    hi = index2 - 1;
+                    hi = middle - 1;
             }
             return ~lo;
         }
@@ -250,14 +250,14 @@ namespace LorreNor.PygmyDatabase
             var hi = index + length - 1;
             while (lo <= hi)
             {
-                var index2 = lo + ((hi - lo) >> 1);
-                var comparison = array[index2].IntersectCompareTo(value);
+                var middle = lo + ((hi - lo) >> 1);
+                var comparison = array[middle].IntersectCompareTo(value);
                 if (comparison == 0)
-                    return index2;
+                    return middle;
                 if (comparison < 0)
-                    lo = index2 + 1;
+                    lo = middle + 1;
                 else
-                    hi = index2 - 1;
+                    hi = middle - 1;
             }
             return ~lo;
         }

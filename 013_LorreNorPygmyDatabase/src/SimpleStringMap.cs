@@ -361,7 +361,7 @@ namespace LorreNor.PygmyDatabase
             var tempGlobalReIndices = new int[tempCount];
 
             int index = 0;
-            int index2 = 0;
+            int mergedIndex = 0;
 
             while (items.MoveNext())
             {
@@ -370,32 +370,32 @@ namespace LorreNor.PygmyDatabase
                 while (index < item.InsertIndex)
                 {
                     int globalIndex = staticPartIds[index];
-                    tempStringMap[index2] = staticPartValues[index];
-                    tempGlobalIndices[index2] = globalIndex;
+                    tempStringMap[mergedIndex] = staticPartValues[index];
+                    tempGlobalIndices[mergedIndex] = globalIndex;
                     // Indexing by global id only works because ids are exactly 0..tempCount-1.
                     // Every LocalIndex must therefore lie in 0..activePartCount-1 with no gaps.
-                    tempGlobalReIndices[globalIndex] = index2;
+                    tempGlobalReIndices[globalIndex] = mergedIndex;
                     ++index;
-                    ++index2;
+                    ++mergedIndex;
                 }
 
                 // Same id the string was given while it was still in the active part.
                 int gi = item.LocalIndex + staticPartCount;
-                tempStringMap[index2] = item.RawValue;
-                tempGlobalIndices[index2] = gi;
-                tempGlobalReIndices[gi] = index2;
-                ++index2;
+                tempStringMap[mergedIndex] = item.RawValue;
+                tempGlobalIndices[mergedIndex] = gi;
+                tempGlobalReIndices[gi] = mergedIndex;
+                ++mergedIndex;
             }
 
             // Static entries that sort after the last item.
             while (index < staticPartCount)
             {
                 int globalIndex = staticPartIds[index];
-                tempStringMap[index2] = staticPartValues[index];
-                tempGlobalIndices[index2] = globalIndex;
-                tempGlobalReIndices[globalIndex] = index2;
+                tempStringMap[mergedIndex] = staticPartValues[index];
+                tempGlobalIndices[mergedIndex] = globalIndex;
+                tempGlobalReIndices[globalIndex] = mergedIndex;
                 ++index;
-                ++index2;
+                ++mergedIndex;
             }
 
             /* Coby it */

@@ -502,33 +502,33 @@ namespace LorreNor.PygmyDatabase
             int groupStart = NotFoundStringID;
             int localGroupIndex = 0;
             int index = 0;
-            int index2 = 0;
+            int mergedIndex = 0;
             while (items.MoveNext())
             {
                 StringMapItem item = items.Current;
                 while (index < item.InsertIndex)
                 {
                     // A new marker closes the previous run. Its end is written back over every
-                    // slot it covered, and the next run begins at index2.
+                    // slot it covered, and the next run begins at mergedIndex.
                     if (groupStart != staticPartGroupStart[index])
                     {
-                        for (int local2 = index2 - 1; local2 >= localGroupIndex; --local2)
+                        for (int slot = mergedIndex - 1; slot >= localGroupIndex; --slot)
                         {
-                            tempGlobalGroupEnd[local2] = index2 - 1;
+                            tempGlobalGroupEnd[slot] = mergedIndex - 1;
                         }
 
                         groupStart = staticPartGroupStart[index];
-                        localGroupIndex = index2;
+                        localGroupIndex = mergedIndex;
                     }
                     int globalIndex = staticPartIds[index];
-                    tempStringMap[index2] = staticPartValues[index];
-                    tempGlobalIndices[index2] = globalIndex;
+                    tempStringMap[mergedIndex] = staticPartValues[index];
+                    tempGlobalIndices[mergedIndex] = globalIndex;
                     // Indexing by global id needs ids exactly 0..length-1, so every LocalIndex
                     // must lie in 0..activePartCount-1 with no gaps.
-                    tempGlobalReIndices[globalIndex] = index2;
-                    tempGlobalGroupStart[index2] = localGroupIndex;
+                    tempGlobalReIndices[globalIndex] = mergedIndex;
+                    tempGlobalGroupStart[mergedIndex] = localGroupIndex;
                     ++index;
-                    ++index2;
+                    ++mergedIndex;
                 }
 
                 // An item joins the adjacent run when its GroupIndex equals that run's marker.
@@ -536,47 +536,47 @@ namespace LorreNor.PygmyDatabase
                 // ids 2,0,1, starts 0,0,2 and ends 1,1,2. The group id changes from 0 to 2.
                 if (groupStart != item.GroupIndex)
                 {
-                    for (int local2 = index2 - 1; local2 >= localGroupIndex; --local2)
+                    for (int slot = mergedIndex - 1; slot >= localGroupIndex; --slot)
                     {
-                        tempGlobalGroupEnd[local2] = index2 - 1;
+                        tempGlobalGroupEnd[slot] = mergedIndex - 1;
                     }
 
                     groupStart = item.GroupIndex;
-                    localGroupIndex = index2;
+                    localGroupIndex = mergedIndex;
                 }
                 int gi = item.LocalIndex + staticPartCount;
-                tempStringMap[index2] = item.RawValue;
-                tempGlobalIndices[index2] = gi;
-                tempGlobalReIndices[gi] = index2;
-                tempGlobalGroupStart[index2] = localGroupIndex;
-                ++index2;
+                tempStringMap[mergedIndex] = item.RawValue;
+                tempGlobalIndices[mergedIndex] = gi;
+                tempGlobalReIndices[gi] = mergedIndex;
+                tempGlobalGroupStart[mergedIndex] = localGroupIndex;
+                ++mergedIndex;
             }
 
             while (index < staticPartCount)
             {
                 if (groupStart != staticPartGroupStart[index])
                 {
-                    for (int local2 = index2 - 1; local2 >= localGroupIndex; --local2)
+                    for (int slot = mergedIndex - 1; slot >= localGroupIndex; --slot)
                     {
-                        tempGlobalGroupEnd[local2] = index2 - 1;
+                        tempGlobalGroupEnd[slot] = mergedIndex - 1;
                     }
 
                     groupStart = staticPartGroupStart[index];
-                    localGroupIndex = index2;
+                    localGroupIndex = mergedIndex;
                 }
                 int globalIndex = staticPartIds[index];
-                tempStringMap[index2] = staticPartValues[index];
-                tempGlobalIndices[index2] = globalIndex;
-                tempGlobalReIndices[globalIndex] = index2;
-                tempGlobalGroupStart[index2] = localGroupIndex;
+                tempStringMap[mergedIndex] = staticPartValues[index];
+                tempGlobalIndices[mergedIndex] = globalIndex;
+                tempGlobalReIndices[globalIndex] = mergedIndex;
+                tempGlobalGroupStart[mergedIndex] = localGroupIndex;
                 ++index;
-                ++index2;
+                ++mergedIndex;
             }
 
             // The last run has no successor to trigger its end, so it is closed here.
-            for (int local2 = index2 - 1; local2 >= localGroupIndex; --local2)
+            for (int slot = mergedIndex - 1; slot >= localGroupIndex; --slot)
             {
-                tempGlobalGroupEnd[local2] = index2 - 1;
+                tempGlobalGroupEnd[slot] = mergedIndex - 1;
             }
 
             /* Coby it */
