@@ -110,8 +110,8 @@ namespace LorreNor.DocumentFlow {
 
 			// The runtime type is read before the value so that a derived document number stored
 			// under "dr" comes back as that type, not as the base.
-			Type type2 = (Type)info.GetValue("drt", typeof(Type));
-			documentRecordNumber = (DocumentRecordNumber)info.GetValue("dr", type2);
+			Type recordNumberType = (Type)info.GetValue("drt", typeof(Type));
+			documentRecordNumber = (DocumentRecordNumber)info.GetValue("dr", recordNumberType);
 			formatTypeName = info.GetString("ft");
 			mimeType = info.GetString("mt");
 			fileName = info.GetString("fn");
@@ -138,9 +138,9 @@ namespace LorreNor.DocumentFlow {
 			info.AddValue("ah", attachHash, typeof(Guid)); // Тип System.Guid
 			// The runtime type is recorded so a derived document number keeps its type. A null
 			// documentRecordNumber throws here.
-			Type type2 = documentRecordNumber.GetType();
-			info.AddValue("drt", type2, typeof(Type)); // Тип System.Type
-			info.AddValue("dr", documentRecordNumber, type2); // Тип LorreNor.DocumentFlow.DocumentRecordNumber (может быть унаследованым)
+			Type recordNumberType = documentRecordNumber.GetType();
+			info.AddValue("drt", recordNumberType, typeof(Type)); // Тип System.Type
+			info.AddValue("dr", documentRecordNumber, recordNumberType); // Тип LorreNor.DocumentFlow.DocumentRecordNumber (может быть унаследованым)
 			info.AddValue("ft", formatTypeName); // Тип System.String
 			info.AddValue("mt", mimeType); // Тип System.String
 			info.AddValue("fn", fileName); // Тип System.String
