@@ -554,7 +554,7 @@ namespace LorreNor.Hosting
 				var hotfixDirectories = dirInfo.EnumerateDirectories();
 				var hotfixesToCleanup = new Dictionary<DirectoryInfo, DateTime>();
 				var hotfixesToDelete = new List<DirectoryInfo>();
-				var exeirectory = Path.GetFullPath(TorrilioApplicationHosting.Current.ProcessPath).TrimEnd('\\');
+				var exeDirectory = Path.GetFullPath(TorrilioApplicationHosting.Current.ProcessPath).TrimEnd('\\');
 				var isExecutable = false;
 				foreach (var hotfixDirectory in hotfixDirectories)
 				{
@@ -589,7 +589,7 @@ namespace LorreNor.Hosting
 						startupPath = Path.Combine(startupPath, TorrilioApplicationHosting.Current.ProcessDirectoryName);
 						startupPath = Path.GetFullPath(startupPath).TrimEnd('\\');
 
-						if (string.Equals(startupPath, exeirectory, StringComparison.InvariantCultureIgnoreCase))
+						if (string.Equals(startupPath, exeDirectory, StringComparison.InvariantCultureIgnoreCase))
 						{
 							isExecutable = true;
 							continue;
