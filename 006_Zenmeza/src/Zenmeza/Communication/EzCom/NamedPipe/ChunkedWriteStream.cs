@@ -16,26 +16,26 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 			this.stream = stream ?? throw new System.ArgumentNullException("stream");
 			this.chunk = chunk ?? throw new System.ArgumentNullException("chunk");
 			// Bytes 0 to 4 are reserved for the header, so payload starts at offset 5.
-			this.chunkOffset = 5;
+			this.chunkOffset = ChunkedStreamConstants.HeaderSize;
 			this.chunkSize = chunk.Length;
 		}
 
 		public override void Write(byte[] buffer, int offset, int count) {
 			while(true) {
-				int x = chunkSize - chunkOffset;
+				int freeInChunk = chunkSize - chunkOffset;
 				// Strictly less than, so a write that exactly fills the buffer sends it at once
 				// instead of keeping a full chunk.
-				if(count < x) {
+				if(count < freeInChunk) {
 					System.Array.Copy(buffer, offset, chunk, chunkOffset, count);
 					chunkOffset += count;
 					return;
 				}
-				System.Array.Copy(buffer, offset, chunk, chunkOffset, x);
-				chunkOffset += x;
-				int left = count - x;
+				System.Array.Copy(buffer, offset, chunk, chunkOffset, freeInChunk);
+				chunkOffset += freeInChunk;
+				int left = count - freeInChunk;
 				FlushChunk(false);
 				if(left < 1) return;
-				offset += x;
+				offset += freeInChunk;
 				count = left;
 			}
 		}
@@ -65,7 +65,7 @@ namespace Zenmeza.Communication.EzCom.NamedPipe {
 			chunk[3] = (byte)(currentLength >> 16);
 			chunk[4] = (byte)(currentLength >> 24);
 			stream.Write(chunk, 0, currentLength);
-			chunkOffset = 5;
+			chunkOffset = ChunkedStreamConstants.HeaderSize;
 		}
 
 		public override void Flush() {
