@@ -7,7 +7,7 @@ using Ixrivo.Lorrara.Csr.VxEditControls16;
 namespace Ixrivo.Lorrara.Csr.Rapf
 {
     /// <summary>
-    /// CorrectZap, SvidRepeat and UchetNO share their class names with the IP forms of 032, whose generated validators
+    /// CorrectZap, SvidRepeat and UchetNO share their class names with the IP forms of VxEditFormsIP16, whose generated validators
     /// (CorrectZap_, SvidRepeat_, UchetNO_) the base control finds by class name; these forms build theirs,
     /// named "Rafp" + class name + "_".
     /// </summary>

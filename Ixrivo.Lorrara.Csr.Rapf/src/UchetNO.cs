@@ -4,7 +4,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
     using Ixrivo.Lorrara.Csr.VxEditControls;
 
     /// <summary>
-    /// Сведения об учете филиала, представительства в налоговом органе (вид 42010). 032 has an IP form of this name, so the validator is built by name (RafpUchetNO_).
+    /// Сведения об учете филиала, представительства в налоговом органе (вид 42010). VxEditFormsIP16 has an IP form of this name, so the validator is built by name (RafpUchetNO_).
     /// </summary>
     public class UchetNO : VxEditForm
     {

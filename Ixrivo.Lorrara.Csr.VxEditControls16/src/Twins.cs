@@ -1,4 +1,4 @@
-// 029 (v11) and 030 (v16) are one assembly; the forms name each control in the namespace of their
+// VxEditControls (v11) and VxEditControls16 (v16) are one assembly; the forms name each control in the namespace of their
 // version. A class that lives in the other namespace is reachable here under its simple name
 // (so its generated validator "<Name>_" is still found).
 namespace Ixrivo.Lorrara.Csr.VxEditControls16

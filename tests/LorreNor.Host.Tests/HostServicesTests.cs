@@ -12,7 +12,7 @@ namespace LorreNor.Host.Tests
 {
     /// <summary>
     /// The logical host's services of the shipped configuration, reached as a user reaches them, in the host loaded as the program
-    /// loads it (HostJobsTests' fixture): 009's attach web service over HTTP on the address of the catalog's server template
+    /// loads it (HostJobsTests' fixture): LorreNor.DocumentFlow's attach web service over HTTP on the address of the catalog's server template
     /// (127.0.0.1:9420/gws), a script sent to the script engine's REST transport (127.0.0.1:9421/script) that calls a module
     /// command in its domain's sandbox, and the visitor triggers the index holds for the logical host.
     /// </summary>

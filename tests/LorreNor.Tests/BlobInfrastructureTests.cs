@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LorreNor.Tests
 {
-	// Blob infrastructure (005 BlobInfrastructure): a blob-segment service registered with the maintenance service is shut
+	// Blob infrastructure (LorreNor BlobInfrastructure): a blob-segment service registered with the maintenance service is shut
 	// down by its registration: taken off maintenance and its temporary files removed.
 	public class BlobInfrastructureTests
 	{

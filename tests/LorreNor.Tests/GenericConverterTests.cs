@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LorreNor.Tests
 {
-	// The generic converter of the platform (005 GenericPlatform): an entity's marked properties read and written
+	// The generic converter of the platform (LorreNor GenericPlatform): an entity's marked properties read and written
 	// under the parameter names of a registered parameter set.
 	public class GenericConverterTests
 	{

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace LorreNor.Tests
 {
-	// The platform's intercepting proxy (005 GenericPlatform/Interceptors): contract calls go through a transparent
+	// The platform's intercepting proxy (LorreNor GenericPlatform/Interceptors): contract calls go through a transparent
 	// proxy to generated invokers on the target, ref/out values come back to the caller.
 	public class InterceptingProxyTests
 	{

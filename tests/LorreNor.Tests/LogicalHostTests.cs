@@ -17,7 +17,7 @@ using Xunit;
 
 namespace LorreNor.Tests
 {
-	// The logical host of the platform (005 GenericPlatform): GenericServicesHub -> LogicalHostManagerService -> ManualEngine,
+	// The logical host of the platform (LorreNor GenericPlatform): GenericServicesHub -> LogicalHostManagerService -> ManualEngine,
 	// driven by the status definitions and the host control codes (LogicalHostCommandProcessor).
 	public class LogicalHostTests
 	{

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace LorreNor.Tests
 {
-	// The resource coordinator (005 GenericPlatform): one coordinator per resource name, whose task barrier admits
+	// The resource coordinator (LorreNor GenericPlatform): one coordinator per resource name, whose task barrier admits
 	// tasks up to the base threshold and queues the rest for the subsystem controllers.
 	public class ResourceCoordinatorTests
 	{

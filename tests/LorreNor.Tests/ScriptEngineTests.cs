@@ -15,7 +15,7 @@ using Xunit;
 
 namespace LorreNor.Tests
 {
-	// The script engine (005 GenericPlatform/Automation): an MScript text parsed by MScriptLanguage and run by MScriptHost,
+	// The script engine (LorreNor GenericPlatform/Automation): an MScript text parsed by MScriptLanguage and run by MScriptHost,
 	// whose modules (test, Trace, context, ...) call host commands through MScriptMethodInvoker.
 	public class ScriptEngineTests
 	{

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace LorreNor.Tests
 {
-	// Security audit (005 SecurityAudit): SecurityAuditService reads its switch and log path (SecureLogSettings.xml) and the
+	// Security audit (LorreNor SecurityAudit): SecurityAuditService reads its switch and log path (SecureLogSettings.xml) and the
 	// audit rules (SourceConfig/EventConfig records of the object storage named in Audit.StorageConfiguration.json) from the
 	// application's configuration storage, and writes the audit records of configured events into the secure log.
 	public class SecurityAuditTests

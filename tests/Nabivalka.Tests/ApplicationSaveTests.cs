@@ -439,8 +439,8 @@ public class ApplicationSaveTests
         }
     }
 
-    // Р12003: the company (Лист А) and the applicant (Лист В) typed, Save writes 028's export (an FNS file, not the object's XML,
-    // though 028 also holds a 5.03 schema type that is no export), and the file reopens with the ОГРН on Лист А, the surname on Лист В.
+    // Р12003: the company (Лист А) and the applicant (Лист В) typed, Save writes VxConvXMLFormat16's export (an FNS file, not the object's XML,
+    // though VxConvXMLFormat16 also holds a 5.03 schema type that is no export), and the file reopens with the ОГРН on Лист А, the surname on Лист В.
     [Fact]
     public void Р12003SavesAsAnFnsFileAndReopens()
     {

@@ -1,4 +1,4 @@
-// The v11 controls of these names are the v16 ones of 034 (same generated validators "<Name>_").
+// The v11 controls of these names are the v16 ones of VxEditFormsUL16 (same generated validators "<Name>_").
 namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
 {
     public class VxEditINN : VxEditFormsUL16.UserControls.VxEditINN { }

@@ -1,4 +1,4 @@
-// Written from its users (the v11 forms and lists: R38002, 033's F83FZWoOGRN and person lists): the person
+// Written from its users (the v11 forms and lists: R38002, VxEditFormsUL11's F83FZWoOGRN and person lists): the person
 // block of VxEditFL16 with the person's OGRNIP as a plain field, the address in the Russian Federation,
 // the address abroad, a phone and the contact block (VxEditContact, as its generated validator describes it).
 using System.Drawing;

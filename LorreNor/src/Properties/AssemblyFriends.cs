@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
 
-// 009 (LorreNor.DocumentFlow) is built on internals of this assembly; the tests reach the same internals.
+// LorreNor.DocumentFlow is built on internals of this assembly; the tests reach the same internals.
 [assembly: InternalsVisibleTo("LorreNor.DocumentFlow")]
 [assembly: InternalsVisibleTo("LorreNor.Tests")]

@@ -30,7 +30,7 @@ namespace Nabivalka
         public VxEditBaseControl EditForm;
         public CSRObjectGVxod GVxod;
         public RecordSpVidReg Kind;
-        /// <summary>Адресный реестр ФИАС из файла настройки FiasData (null — не задан); его получают загрузчики 028.</summary>
+        /// <summary>Адресный реестр ФИАС из файла настройки FiasData (null — не задан); его получают загрузчики VxConvXMLFormat16.</summary>
         public IFiasProcessor2 Fias;
         /// <summary>Сервис ввода, который получают формы: заменитель сервера регистрации (stubs/CsrServer) с реестром ФИАС Fias; без реестра — null.</summary>
         public IVxInputService InputService;
@@ -107,7 +107,7 @@ namespace Nabivalka
 
         /// <summary>
         /// Открывает файл: сохранённое заявление (элемент GVxod) или XML заявления по формату ФНС (загрузчики
-        /// 028; файл, который 028 не прочёл, — 027); вид регистрации берётся из справочника по коду формы КодСФРД.
+        /// VxConvXMLFormat16; файл, который они не прочли, — VxConvertorXMLFormat); вид регистрации берётся из справочника по коду формы КодСФРД.
         /// </summary>
         public void Open(string path)
         {
@@ -132,7 +132,7 @@ namespace Nabivalka
                 if (kind == null)
                     throw new ApplicationException("Вид заявления " + code + " не найден в справочнике видов регистрации");
                 g.VidReestr.Value = kind.VidReestr.Value;
-                g.DtVx.Value = DateTime.Today; // дата входящего, как у нового: по ней загрузчики 027 выбирают ОКВЭД2, по ней листы проверяют коды
+                g.DtVx.Value = DateTime.Today; // дата входящего, как у нового: по ней загрузчики VxConvertorXMLFormat выбирают ОКВЭД2, по ней листы проверяют коды
                 string err = "";
                 if (!SelectForm16.Sel(xml, ref g, ref err, Fias))
                 {
@@ -165,7 +165,7 @@ namespace Nabivalka
 
         /// <summary>
         /// Проверяет форму (SaveAndValidate) и пишет заявление: в формате ФНС, если для кода формы вида есть выгрузка
-        /// 028 (ExportNNNNN_503.Файл — версия 5.03, которую читает загрузчик 028, где она есть, иначе ExportNNNNN.Файл),
+        /// VxConvXMLFormat16 (ExportNNNNN_503.Файл — версия 5.03, которую читает её загрузчик, где она есть, иначе ExportNNNNN.Файл),
         /// иначе — сериализацией объекта. Возвращает текст ошибок ("" — сохранено).
         /// </summary>
         public string Save(string path)

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace LorreNor.Tests.Impl
 {
-	// The platform host's strategy engine (005 Shared): chains built from settings, run by event name.
+	// The platform host's strategy engine (LorreNor Shared): chains built from settings, run by event name.
 	public class StrategyChainTests
 	{
 		public sealed class BuildStep
