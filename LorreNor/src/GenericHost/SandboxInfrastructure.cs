@@ -384,7 +384,7 @@ namespace LorreNor.GenericHost
                     shell = CreateAndActivateEnvironment(
                         environmentsCollection,
                         shell,
-                        moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension1.SandboxBase(sandboxDomainConfig, moreShell)),
+                        moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension.SandboxBase(sandboxDomainConfig, moreShell)),
                         environmentKey,
                         environmentAddress,
                         profilingEntry);
@@ -408,7 +408,7 @@ namespace LorreNor.GenericHost
             EnvironmentShell sandboxPrivateEnvironment = CreateAndActivateEnvironment(
                 environmentsCollection,
                 sandboxBaseEnvironment,
-                moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension1.SandboxPrivate(sandboxDomainConfig, moreShell)),
+                moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension.SandboxPrivate(sandboxDomainConfig, moreShell)),
                 "SandboxPrivateEnvironment",
                 EnvironmentShell.EmptyEnviAddress,
                 profilingEntry);
@@ -443,7 +443,7 @@ namespace LorreNor.GenericHost
             EnvironmentShell sandboxDomainEnvironment = CreateAndActivateEnvironment(
                 environmentsCollection,
                 sandboxBaseEnvironment,
-                moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension1.SandboxDomain(sandboxDomainConfig, moreShell)),
+                moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension.SandboxDomain(sandboxDomainConfig, moreShell)),
                 sandboxDomainEnvironmentKey,
                 sandboxDomainEnvironmentAddress,
                 profilingEntry);
@@ -479,7 +479,7 @@ namespace LorreNor.GenericHost
                 EnvironmentShell pluginEnvironment = CreateAndActivateEnvironment(
                     environmentsCollection,
                     sandboxPrivateEnvironment,
-                    moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension1.SandboxPlugin(sandboxDomainConfig, moreShell)),
+                    moreShell => moreShell.ServiceCollection.Add(new SandboxEnvironmentInfoExtension.SandboxPlugin(sandboxDomainConfig, moreShell)),
                     pluginEnvironmentKey,
                     pluginEnvironmentAddress,
                     profilingEntry);

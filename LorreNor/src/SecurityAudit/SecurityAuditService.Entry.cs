@@ -38,7 +38,7 @@ namespace LorreNor.SecurityAudit
                 var sandboxDomainDisplayName = string.Empty;
                 {
                     GenericHost.SandboxEnvironmentInfo senv;
-                    if (GenericHost.SandboxEnvironmentInfoExtension1.TryGetSandboxDomainEnvironment(serviceProvider, out senv))
+                    if (GenericHost.SandboxEnvironmentInfoExtension.TryGetSandboxDomainEnvironment(serviceProvider, out senv))
                     {
                         sandboxDomainName = senv.SandboxDomainConfig?.DomainName;
                         sandboxDomainDisplayName = senv.SandboxDomainConfig?.DomainSettings?.Description?.StringValue;

@@ -143,7 +143,7 @@ namespace LorreNor.BlobInfrastructure.Registration
 				// the service instead.
 				string domainName = "(unknown domain)";
 				SandboxEnvironmentInfo sandboxEnvironmentInfo;
-				if (SandboxEnvironmentInfoExtension1.TryGetSandboxDomainEnvironment(serviceCollection, out sandboxEnvironmentInfo))
+				if (SandboxEnvironmentInfoExtension.TryGetSandboxDomainEnvironment(serviceCollection, out sandboxEnvironmentInfo))
 					domainName = sandboxEnvironmentInfo?.SandboxDomainConfig?.DomainName;
 
 				var cachedBlobService = new CachedBlobService(domainName, directory, maxBytesPerSegment, maxBytesPerSegmentExt, blockSize, maxTotalBytes, maxReservedBytes);

@@ -5,7 +5,7 @@ namespace LorreNor.GenericHost
     /// <summary>
     /// Класс описыват расширения для работы с SandboxEnvironmentInfo.
     /// </summary>
-    internal static class SandboxEnvironmentInfoExtension1
+    internal static class SandboxEnvironmentInfoExtension
     {
         /// <summary>
         /// Пытается получить информаци о окружении песочничного домена.
@@ -15,7 +15,7 @@ namespace LorreNor.GenericHost
             // The lookup key is the nested SandboxPrivate type, so each environment kind is stored
             // under its own type and the four Try methods never see one another's entry; the cast
             // keeps a wrongly typed registration from being returned as private.
-            info = (SandboxEnvironmentInfoExtension1.SandboxPrivate)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension1.SandboxPrivate));
+            info = (SandboxEnvironmentInfoExtension.SandboxPrivate)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension.SandboxPrivate));
             return (info != null);
         }
 
@@ -26,7 +26,7 @@ namespace LorreNor.GenericHost
         {
             // Looks up the base environment by its own nested type key; null from GetService
             // yields false.
-            info = (SandboxEnvironmentInfoExtension1.SandboxBase)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension1.SandboxBase));
+            info = (SandboxEnvironmentInfoExtension.SandboxBase)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension.SandboxBase));
             return (info != null);
         }
 
@@ -35,7 +35,7 @@ namespace LorreNor.GenericHost
         /// </summary>
         public static bool TryGetSandboxPluginEnvironment(this IServiceProvider serviceProvider, out SandboxEnvironmentInfo info)
         {
-            info = (SandboxEnvironmentInfoExtension1.SandboxPlugin)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension1.SandboxPlugin));
+            info = (SandboxEnvironmentInfoExtension.SandboxPlugin)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension.SandboxPlugin));
             return (info != null);
         }
 
@@ -46,7 +46,7 @@ namespace LorreNor.GenericHost
         {
             // The domain environment is keyed by SandboxDomain, shared by every sandbox of one
             // domain.
-            info = (SandboxEnvironmentInfoExtension1.SandboxDomain)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension1.SandboxDomain));
+            info = (SandboxEnvironmentInfoExtension.SandboxDomain)serviceProvider.GetService(typeof(SandboxEnvironmentInfoExtension.SandboxDomain));
             return (info != null);
         }
 
