@@ -25,7 +25,7 @@ namespace LorreNor.AttributeFilter
             IServiceCollection serviceCollection = StrategyHelper.GetServiceCollection(context);
 
             // check if AttributeFilterService is already activated
-            if( ((IReadOnlyServiceCollection)serviceCollection).Contains<IAttributeFilterService>() ) {
+            if(serviceCollection.Contains<IAttributeFilterService>() ) {
                 // Registering a second instance is skipped so the existing shared one stays in
                 // use.
                 return;

@@ -155,7 +155,7 @@ namespace LorreNor.Catalog
         {
             // The params array is passed on as an IList; an empty array still reaches the base
             // query.
-            return GetRowsWhere<IBaseTypeTableItem>(new Func<byte, int, IBaseTypeTableItem>(GetRow), (IList<ColumnCondition>)conditions);
+            return GetRowsWhere<IBaseTypeTableItem>(new Func<byte, int, IBaseTypeTableItem>(GetRow), conditions);
         }
 
         public IEnumerable<IBaseTypeTableItem> GetRowsWhere(IList<ColumnCondition> conditions)

@@ -413,7 +413,7 @@ namespace LorreNor.Catalog
 		{
 			// A params array implements IList, so the cast only selects the list-based base
 			// overload.
-			return GetRowsWhere<IProviderTableItem>(GetRow, (IList<ColumnCondition>) conditions);
+			return GetRowsWhere<IProviderTableItem>(GetRow, conditions);
 		}
 
 		/// <summary>
@@ -781,7 +781,7 @@ namespace LorreNor.Catalog
 		public IEnumerable<IProviderApplicabilityTableItem> GetRowsWhere(params ColumnCondition[] conditions)
 		{
 			// The array is passed through as an IList to the shared filter.
-			return GetRowsWhere<IProviderApplicabilityTableItem>(GetRow, (IList<ColumnCondition>) conditions);
+			return GetRowsWhere<IProviderApplicabilityTableItem>(GetRow, conditions);
 		}
 
 		/// <summary>

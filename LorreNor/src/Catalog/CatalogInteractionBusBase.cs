@@ -70,7 +70,7 @@ namespace LorreNor.Catalog
             // of the Embedded kind.
             var providers = ProvidersTable.GetRowsWhere(
                                                  ProvidersTable.ProviderIdColumn.CreateInCondition(providerIds),
-                                                 ProvidersTable.ProviderKindColumn.CreateInCondition((int)CatalogProviderKind.Embedded))
+                                                 ProvidersTable.ProviderKindColumn.CreateInCondition(CatalogProviderKind.Embedded))
                                           .OrderBy(pi => pi.ProviderOrder)
                                           .Select(pi => new CatalogProviderContainer(pi.ProviderId, pi.ProviderInstance));
 
@@ -91,7 +91,7 @@ namespace LorreNor.Catalog
 
             var providers = ProvidersTable.GetRowsWhere(
                                                  ProvidersTable.ProviderIdColumn.CreateInCondition(providerIds),
-                                                 ProvidersTable.ProviderKindColumn.CreateInCondition((int)CatalogProviderKind.Advanced))
+                                                 ProvidersTable.ProviderKindColumn.CreateInCondition(CatalogProviderKind.Advanced))
                                           .OrderBy(pi => pi.ProviderOrder)
                                           .Select(pi => new CatalogProviderContainer(pi.ProviderId, pi.ProviderInstance));
 

@@ -211,7 +211,7 @@ namespace LorreNor.Catalog
 				Exception ex;
 				// State must be an object array or null; any other type makes the cast throw
 				// InvalidCastException during enumeration.
-				if (!itemFactory.TryCreate(typeToBuild, catalogCreationOptions.ServiceProvider, new CreationParameters((object[])catalogCreationOptions.State), out obj, out ex))
+				if (!itemFactory.TryCreate(typeToBuild, catalogCreationOptions.ServiceProvider, new CreationParameters(catalogCreationOptions.State), out obj, out ex))
 					throw ex;
 
 				yield return new KeyValuePair<ICatalogItem, object>(new CatalogItemAdapter(itemFactory), obj);

@@ -240,7 +240,7 @@ namespace LorreNor.Catalog
 		public IEnumerable<IConfigurationTableItem> GetRowsWhere(params ColumnCondition[] conditions)
 		{
 			// The caller's params array is cast and passed through as the condition list.
-			return this.GetRowsWhere<IConfigurationTableItem>(this.GetRow, (IList<ColumnCondition>)conditions);
+			return this.GetRowsWhere<IConfigurationTableItem>(this.GetRow, conditions);
 		}
 			
 		/// <summary>

@@ -136,22 +136,22 @@ namespace LorreNor.Catalog
 		/// </summary>
 		public IEnumerable<IDistributedTaskDefinitionTableItem> GetRowsWhere< TColumnType >( IColumn<TColumnType> column, TColumnType value )
 		{
-			return GetRowsWhere((Func<byte, int, IDistributedTaskDefinitionTableItem>)GetRow, column, value);
+			return GetRowsWhere(GetRow, column, value);
 		}
 
 		public IEnumerable<IDistributedTaskDefinitionTableItem> GetRowsWhere( params ColumnCondition[ ] conditions )
 		{
-			return GetRowsWhere<IDistributedTaskDefinitionTableItem>((Func<byte, int, IDistributedTaskDefinitionTableItem>)GetRow, conditions);
+			return GetRowsWhere<IDistributedTaskDefinitionTableItem>(GetRow, conditions);
 		}
 
 		public IEnumerable<IDistributedTaskDefinitionTableItem> GetRowsWhere( IList<ColumnCondition> conditions )
 		{
-			return GetRowsWhere<IDistributedTaskDefinitionTableItem>((Func<byte, int, IDistributedTaskDefinitionTableItem>)GetRow, conditions);
+			return GetRowsWhere<IDistributedTaskDefinitionTableItem>(GetRow, conditions);
 		}
 
 		public IEnumerable<IDistributedTaskDefinitionTableItem> GetRows( )
 		{
-			return GetRows<IDistributedTaskDefinitionTableItem>((Func<byte, int, IDistributedTaskDefinitionTableItem>)GetRow);
+			return GetRows<IDistributedTaskDefinitionTableItem>(GetRow);
 		}
 
 		/// <summary>

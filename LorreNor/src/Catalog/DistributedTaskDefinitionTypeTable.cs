@@ -110,22 +110,22 @@ namespace LorreNor.Catalog
 
 		public IEnumerable<IDistributedTaskDefinitionTypeTableItem> GetRowsWhere< TColumnType >( IColumn<TColumnType> column, TColumnType value )
 		{
-			return GetRowsWhere((Func<byte, int, IDistributedTaskDefinitionTypeTableItem>)GetRow, column, value);
+			return GetRowsWhere(GetRow, column, value);
 		}
 
 		public IEnumerable<IDistributedTaskDefinitionTypeTableItem> GetRowsWhere( params ColumnCondition[ ] conditions )
 		{
-			return GetRowsWhere<IDistributedTaskDefinitionTypeTableItem>((Func<byte, int, IDistributedTaskDefinitionTypeTableItem>)GetRow, conditions);
+			return GetRowsWhere<IDistributedTaskDefinitionTypeTableItem>(GetRow, conditions);
 		}
 
 		public IEnumerable<IDistributedTaskDefinitionTypeTableItem> GetRowsWhere( IList<ColumnCondition> conditions )
 		{
-			return GetRowsWhere<IDistributedTaskDefinitionTypeTableItem>((Func<byte, int, IDistributedTaskDefinitionTypeTableItem>)GetRow, conditions);
+			return GetRowsWhere<IDistributedTaskDefinitionTypeTableItem>(GetRow, conditions);
 		}
 
 		public IEnumerable<IDistributedTaskDefinitionTypeTableItem> GetRows( )
 		{
-			return GetRows<IDistributedTaskDefinitionTypeTableItem>((Func<byte, int, IDistributedTaskDefinitionTypeTableItem>)GetRow);
+			return GetRows<IDistributedTaskDefinitionTypeTableItem>(GetRow);
 		}
 
 		/// <summary>

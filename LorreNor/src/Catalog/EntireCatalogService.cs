@@ -235,7 +235,7 @@ namespace LorreNor.Catalog
                 Exception exception;
                 // The options State is cast directly to Object[], so any other non-null State type
                 // throws InvalidCastException during enumeration.
-                if (!factory.TryCreate(typeToBuild, catalogCreationOptions.ServiceProvider, new CreationParameters((Object[])catalogCreationOptions.State), out instance, out exception))
+                if (!factory.TryCreate(typeToBuild, catalogCreationOptions.ServiceProvider, new CreationParameters(catalogCreationOptions.State), out instance, out exception))
                     throw exception;
 
                 yield return new KeyValuePair<ICatalogItem, Object>(new CatalogItemAdapter(factory), instance);

@@ -228,7 +228,7 @@ namespace LorreNor.Catalog
     {
       // The params array is passed as an IList so the call reaches the list-based base overload
       // instead of this one.
-      return GetRowsWhere<IEventSourceTableItem>(GetRow, (IList<ColumnCondition>)conditions);
+      return GetRowsWhere<IEventSourceTableItem>(GetRow, conditions);
     }
 
     /// <summary>

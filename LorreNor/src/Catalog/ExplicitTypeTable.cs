@@ -288,7 +288,7 @@ namespace LorreNor.Catalog
 		{
 			// The params array is passed on as an IList without copying, so the caller's array is
 			// the conditions list itself.
-			return this.GetRowsWhere<IExplicitTypeTableItem>(this.GetRow, (IList<ColumnCondition>)conditions);
+			return this.GetRowsWhere<IExplicitTypeTableItem>(this.GetRow, conditions);
 		}
 			
 		/// <summary>

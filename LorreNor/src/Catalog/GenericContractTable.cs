@@ -31,7 +31,7 @@ namespace LorreNor.Catalog
 			// constructor, before any row is added.
 			this.SetOptions( "" );
 
-			this.AddProperty< string >( (byte)0, "Description", "Таблица контрактов сервисов обобщенной подсистемы.", "" );
+			this.AddProperty< string >(0, "Description", "Таблица контрактов сервисов обобщенной подсистемы.", "" );
 
 			// Primary key over CatalogId, DomainId and Name, numbered 0 to 2 in that order; a
 			// contract name is identified within its catalog and domain.
@@ -230,7 +230,7 @@ namespace LorreNor.Catalog
 		{
 			// The params array is passed on as an IList, so this overload and the next one share
 			// one implementation.
-			return base.GetRowsWhere< IGenericContractTableItem >( this.GetRow, (IList< ColumnCondition >) conditions );
+			return base.GetRowsWhere< IGenericContractTableItem >( this.GetRow, conditions);
 		}
 
 		/// <summary>
@@ -379,7 +379,7 @@ namespace LorreNor.Catalog
 			/// </summary>
 			public static readonly ColumnInfo ContractIdColumn = new ColumnInfo
 			(
-				(byte)0,
+                0,
 				"ContractId",
 				typeof( int ),
 				"RowId",
@@ -392,7 +392,7 @@ namespace LorreNor.Catalog
 			/// </summary>
 			public static readonly ColumnInfo CatalogIdColumn = new ColumnInfo
 			(
-				(byte)1,
+                1,
 				"CatalogId",
 				typeof( int ),
 				"RowRef, Clustered",
@@ -402,7 +402,7 @@ namespace LorreNor.Catalog
 
 			public static readonly ColumnInfo DomainIdColumn = new ColumnInfo
 			(
-				(byte)2,
+                2,
 				"DomainId",
 				typeof( int ),
 				"RowRef, Clustered",
@@ -416,7 +416,7 @@ namespace LorreNor.Catalog
 			/// </summary>
 			public static readonly ColumnInfo NameColumn = new ColumnInfo
 			(
-				(byte)3,
+                3,
 				"Name",
 				typeof( string ),
 				"InternString",
@@ -426,7 +426,7 @@ namespace LorreNor.Catalog
 
 			public static readonly ColumnInfo TypeIdColumn = new ColumnInfo
 			(
-				(byte)4,
+                4,
 				"TypeId",
 				typeof( int ),
 				"RowRef",
@@ -439,7 +439,7 @@ namespace LorreNor.Catalog
 			/// </summary>
 			public static readonly ColumnInfo ImplementationTypeIdColumn = new ColumnInfo
 			(
-				(byte)5,
+                5,
 				"ImplementationTypeId",
 				typeof( int ),
 				"RowRef",

@@ -195,7 +195,7 @@ namespace LorreNor.Catalog
 		{
 			// The array is passed on as a list of conditions; how an empty array is treated is
 			// decided by the base method.
-			return base.GetRowsWhere<IGenericWebServiceClientProviderTableItem>(new Func<byte, int, IGenericWebServiceClientProviderTableItem>(GetRow), (IList<ColumnCondition>)conditions);
+			return base.GetRowsWhere<IGenericWebServiceClientProviderTableItem>(new Func<byte, int, IGenericWebServiceClientProviderTableItem>(GetRow), conditions);
 		}
 
 		/// <summary>

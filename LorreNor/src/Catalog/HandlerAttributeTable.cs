@@ -231,7 +231,7 @@ namespace LorreNor.Catalog
 		{
 			// The params array is cast to IList so that the call resolves to the list-based base
 			// overload; an empty array is passed through unchanged.
-			return base.GetRowsWhere<IHandlerAttributeTableItem>(this.GetRow, (IList<ColumnCondition>)conditions);
+			return base.GetRowsWhere<IHandlerAttributeTableItem>(this.GetRow, conditions);
 		}
 		/// <summary>
 		/// Получает записи, в которых ячейки заданных колонок содержат заданные значения.

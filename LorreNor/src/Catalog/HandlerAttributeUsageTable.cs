@@ -190,7 +190,7 @@ namespace LorreNor.Catalog
 		{
 			// The cast selects the IList-based base overload rather than calling this method
 			// again.
-			return base.GetRowsWhere<IHandlerAttributeUsageTableItem>(this.GetRow, (IList<ColumnCondition>)conditions);
+			return base.GetRowsWhere<IHandlerAttributeUsageTableItem>(this.GetRow, conditions);
 		}
 		/// <summary>
 		/// Получает записи, в которых ячейки заданных колонок содержат заданные значения.

@@ -275,7 +275,7 @@ namespace LorreNor.Catalog
 			if (!typeResult.Success)
 				result.SetInfrastuctureException(new InvalidOperationException("Связанный поиск типа в логическом каталоге завершился неиспешно: " + typeResult.GetErrorMessage(), typeResult.InfrastructureException));
 			else
-				result.AddFoundFactories(((System.Collections.IEnumerable)typeResult.FoundFactories).Cast<TypeProvider.ITypeFactory>()
+				result.AddFoundFactories(typeResult.FoundFactories.Cast<TypeProvider.ITypeFactory>()
 					.Select(tf => (IItemFactory)new HandlerContainerFactory(this, tf)));
 		}
 
@@ -289,7 +289,7 @@ namespace LorreNor.Catalog
 			if (!typeResult.Success)
 				result.SetInfrastuctureException(new InvalidOperationException("Связанный поиск типа в логическом каталоге завершился неиспешно: " + typeResult.GetErrorMessage(), typeResult.InfrastructureException));
 			else
-				result.AddFoundFactories(((System.Collections.IEnumerable)typeResult.FoundFactories).Cast<TypeProvider.ITypeFactory>()
+				result.AddFoundFactories(typeResult.FoundFactories.Cast<TypeProvider.ITypeFactory>()
 					.Select(tf => (IItemFactory)new EntireHandlerContainerFactory(this, tf)));
 		}
 

@@ -126,7 +126,7 @@ namespace LorreNor.Catalog
     /// </summary>
     public IEnumerable<IInfrastructureContractTypeNameTableItem> GetRowsWhere(params ColumnCondition[] conditions)
     {
-      return base.GetRowsWhere<IInfrastructureContractTypeNameTableItem>(GetRow, (IList<ColumnCondition>)conditions);
+      return base.GetRowsWhere<IInfrastructureContractTypeNameTableItem>(GetRow, conditions);
     }
 
     public IEnumerable<IInfrastructureContractTypeNameTableItem> GetRowsWhere(IList<ColumnCondition> conditions)

@@ -225,7 +225,7 @@ namespace LorreNor.Catalog
 		/// </summary>
 		public IEnumerable<IMetadataTableItem> GetRowsWhere(params ColumnCondition[] conditions)
 		{
-			return base.GetRowsWhere<IMetadataTableItem>(new Func<byte, int, IMetadataTableItem>(GetRow), (IList<ColumnCondition>)conditions);
+			return base.GetRowsWhere<IMetadataTableItem>(new Func<byte, int, IMetadataTableItem>(GetRow), conditions);
 		}
 
 		/// <summary>

@@ -291,7 +291,7 @@ namespace LorreNor.Catalog
 				{
 					// Rebuilds the table row id from part and in-part index, the reverse of what
 					// TryGetTableRow resolves.
-					return RowId.CreateTableRowId((int)partId, inPartIndex);
+					return RowId.CreateTableRowId(partId, inPartIndex);
 				}
 			}
 

@@ -131,7 +131,7 @@ namespace LorreNor.Catalog
     /// </summary>
     public IEnumerable<ISandboxTableItem> GetRowsWhere(params ColumnCondition[] conditions)
     {
-      return base.GetRowsWhere<ISandboxTableItem>(GetRow, (IList<ColumnCondition>)conditions);
+      return base.GetRowsWhere<ISandboxTableItem>(GetRow, conditions);
     }
 
     public IEnumerable<ISandboxTableItem> GetRowsWhere(IList<ColumnCondition> conditions)

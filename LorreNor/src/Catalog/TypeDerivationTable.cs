@@ -102,7 +102,7 @@ namespace LorreNor.Catalog
 
         public IEnumerable<ITypeDerivationTableItem> GetRowsWhere(params ColumnCondition[] conditions)
         {
-            return GetRowsWhere<ITypeDerivationTableItem>(new Func<byte, int, ITypeDerivationTableItem>(GetRow), (IList<ColumnCondition>)conditions);
+            return GetRowsWhere<ITypeDerivationTableItem>(new Func<byte, int, ITypeDerivationTableItem>(GetRow), conditions);
         }
 
         public IEnumerable<ITypeDerivationTableItem> GetRowsWhere(IList<ColumnCondition> conditions)

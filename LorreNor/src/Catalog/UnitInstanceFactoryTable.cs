@@ -285,7 +285,7 @@ namespace LorreNor.Catalog
 		{
 			// The array is passed as IList only to pick the list overload. An explicit null
 			// argument is forwarded as null.
-			return GetRowsWhere<IUnitInstanceFactoryTableItem>(GetRow, (IList<ColumnCondition>)conditions);
+			return GetRowsWhere<IUnitInstanceFactoryTableItem>(GetRow, conditions);
 		}
 
 		/// <summary>

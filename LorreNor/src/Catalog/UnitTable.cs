@@ -390,7 +390,7 @@ namespace LorreNor.Catalog
 		{
 			// A params array implements IList, so the cast only selects the list overload. A
 			// caller passing null explicitly forwards null.
-			return GetRowsWhere<IUnitTableItem>(GetRow, (IList<ColumnCondition>)conditions);
+			return GetRowsWhere<IUnitTableItem>(GetRow, conditions);
 		}
 
 		/// <summary>

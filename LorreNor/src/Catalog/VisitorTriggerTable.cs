@@ -44,7 +44,7 @@ namespace LorreNor.Catalog
 			// constructor, before any row is added.
 			this.SetOptions( "" );
 
-			this.AddProperty< string >( (byte)0, "Description", "Таблица имен типов контрактов сервисов обобщенной подсистемы.", "" );
+			this.AddProperty< string >(0, "Description", "Таблица имен типов контрактов сервисов обобщенной подсистемы.", "" );
 
 			// Primary key over Name and then BatchName, so a trigger name is unique only within
 			// its batch.
@@ -225,7 +225,7 @@ namespace LorreNor.Catalog
 		{
 			// The params array is passed on as an IList, so both overloads share one
 			// implementation.
-			return base.GetRowsWhere< IVisitorTriggerTableItem >( this.GetRow, (IList< ColumnCondition >) conditions );
+			return base.GetRowsWhere< IVisitorTriggerTableItem >( this.GetRow, conditions);
 		}
 
 		/// <summary>
@@ -373,7 +373,7 @@ namespace LorreNor.Catalog
 			/// </summary>
 			public static readonly ColumnInfo IdColumn = new ColumnInfo
 			(
-				(byte)0,
+                0,
 				"Id",
 				typeof( int ),
 				"RowId",
@@ -383,7 +383,7 @@ namespace LorreNor.Catalog
 
 			public static readonly ColumnInfo CatalogIdColumn = new ColumnInfo
 			(
-				(byte)1,
+                1,
 				"CatalogId",
 				typeof( int ),
 				"RowRef, Clustered",
@@ -393,7 +393,7 @@ namespace LorreNor.Catalog
 
 			public static readonly ColumnInfo DomainIdColumn = new ColumnInfo
 			(
-				(byte)2,
+                2,
 				"DomainId",
 				typeof( int ),
 				"RowRef, Clustered",
@@ -403,7 +403,7 @@ namespace LorreNor.Catalog
 
 			public static readonly ColumnInfo TypeIdColumn = new ColumnInfo
 			(
-				(byte)3,
+                3,
 				"TypeId",
 				typeof( int ),
 				"RowRef",
@@ -416,7 +416,7 @@ namespace LorreNor.Catalog
 			/// </summary>
 			public static readonly ColumnInfo NameColumn = new ColumnInfo
 			(
-				(byte)4,
+                4,
 				"Name",
 				typeof( string ),
 				"InternString",
@@ -426,7 +426,7 @@ namespace LorreNor.Catalog
 
 			public static readonly ColumnInfo BatchNameColumn = new ColumnInfo
 			(
-				(byte)5,
+                5,
 				"BatchName",
 				typeof( string ),
 				"InternString",

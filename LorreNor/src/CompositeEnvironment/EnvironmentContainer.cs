@@ -120,7 +120,7 @@ namespace LorreNor.CompositeEnvironment
             // Every collected part is cast to IDisposable, so each one must implement it or
             // Dispose throws InvalidCastException. The parts are released before the base
             // container.
-            composableParts.ForEach(p => ((IDisposable)p).Dispose());
+            composableParts.ForEach(p => p.Dispose());
             base.Dispose(disposing);
             disposed = true;
         }

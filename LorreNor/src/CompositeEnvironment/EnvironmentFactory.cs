@@ -359,7 +359,7 @@ namespace LorreNor.CompositeEnvironment
 
             // The address is kept as text in the "Address" attribute so the details show where the
             // section came from.
-            var attributes = new [] { new KeyValuePair<String, Object>("Address", ((Object)enviAddress).ToString()) };
+            var attributes = new [] { new KeyValuePair<String, Object>("Address", enviAddress.ToString()) };
             EnvironmentInfo enviInfo = CreateEnvironmentInfo(name, Guid.NewGuid(), null, enviSection, attributes, new[]{environment});
             AggregateCatalog aggregateCatalog = CreateAggregateCatalog(providerLocator, enviSection);
             ExportProvider[] exportProviders = CollectExportProviders(enviInfo, environment);

@@ -21,7 +21,7 @@ namespace LorreNor.DistributedTasks
             // The service collection is taken from the lifetime policy of the strategy context,
             // and the casts assume that policy list is readable and holds an IServiceCollection.
             IServiceCollection serviceCollection = 
-                (IServiceCollection)((IReadablePolicyList<ILifetimePolicy>)context.Policies.Get<ILifetimePolicy>()).Get(typeof(IServiceCollection)).GetValue();
+                (IServiceCollection)context.Policies.Get<ILifetimePolicy>().Get(typeof(IServiceCollection)).GetValue();
 
             // The service collection itself serves as the root provider, so the constructor's
             // instrumentation lookup has to succeed against it.
@@ -41,7 +41,7 @@ namespace LorreNor.DistributedTasks
         public void DeinitializePreHandler(IStrategyContext context)
         {
             IServiceCollection serviceCollection =
-                (IServiceCollection)((IReadablePolicyList<ILifetimePolicy>)context.Policies.Get<ILifetimePolicy>()).Get(typeof(IServiceCollection)).GetValue();
+                (IServiceCollection)context.Policies.Get<ILifetimePolicy>().Get(typeof(IServiceCollection)).GetValue();
         }
     }
 }

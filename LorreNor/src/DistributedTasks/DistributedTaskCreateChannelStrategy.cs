@@ -28,7 +28,7 @@ namespace LorreNor.DistributedTasks
             var instanceName = DistributedTaskStrategyAttributesHelper.GetDtdAttributes(currentType, context, out distributedTaskDefinitionName, out distributedTaskDefinitionChannelName);
             // Takes the service collection from the lifetime policy registered for
             // IServiceCollection and uses it as the factory.
-            var factory = (IServiceCollection)((IReadablePolicyList<ILifetimePolicy>)context.Policies.Get<ILifetimePolicy>()).Get(typeof(IServiceCollection)).GetValue();
+            var factory = (IServiceCollection)context.Policies.Get<ILifetimePolicy>().Get(typeof(IServiceCollection)).GetValue();
 
             var dtf = new DistributedTaskFactory(factory);
             IDistributedTaskDefinitionDescriptor descriptor;

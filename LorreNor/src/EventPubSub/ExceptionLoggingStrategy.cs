@@ -18,7 +18,7 @@ namespace LorreNor.EventPubSub
                 return;
 
             // The handled exception is logged with no inner exception, and with its handled state.
-            LogExceptionInfo exceptionInfo = logger.Format(exceptionHandlingContext.ExceptionInstance, (Exception)null, exceptionHandlingContext.IsHandled);
+            LogExceptionInfo exceptionInfo = logger.Format(exceptionHandlingContext.ExceptionInstance, null, exceptionHandlingContext.IsHandled);
         
             LogEntry entry = new LogEntry(EventPubSubLoggingEvents.SubscriberEventProcessingError);
             entry.ExceptionInfo = exceptionInfo;

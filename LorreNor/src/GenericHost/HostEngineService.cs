@@ -373,7 +373,7 @@ namespace LorreNor.GenericHost
                         // The export provider is disposed only when a host instance was actually
                         // created.
                         if (this.buildUpResult.ServiceCollection != null && this.buildUpResult.ApplicationHost != null)
-                            ((IDisposable)this.buildUpResult.ServiceCollection.Get<CompositeEnvironment.IExportProvider>()).Dispose();
+                            this.buildUpResult.ServiceCollection.Get<CompositeEnvironment.IExportProvider>().Dispose();
 
                         unloadProfilingEntry.CreateCheckpoint("ApplicationHost.TearDown", "Логический хост [" + this.hostSetup.HostName + "] разрушен.");
                     }
@@ -487,7 +487,7 @@ namespace LorreNor.GenericHost
                     .AddMonitoringItem("ChildHostSetup", childSetup);
                 try
                 {
-                    childSetup.ConfigureParentHost((IHostEngineService)this);
+                    childSetup.ConfigureParentHost(this);
                     childSetup.ConfigureHosting(this.hostSetup.HostingInfoService, this.hostSetup.HostingService, this.hostEngineStatusChangeHandler);
 
                     if (String.IsNullOrEmpty(childSetup.HostFactory))
@@ -679,8 +679,8 @@ namespace LorreNor.GenericHost
             hostRootEnviServices.Add(this.factoryService);
             hostRootEnviServices.Add(this.environments);
             hostRootEnviServices.Add<HostEngineService>(this);
-            hostRootEnviServices.Add<IHostEngineService>((IHostEngineService)this);
-            hostRootEnviServices.Add<IHostInfoService>((IHostInfoService)this);
+            hostRootEnviServices.Add<IHostEngineService>(this);
+            hostRootEnviServices.Add<IHostInfoService>(this);
 
             IHostingService hostingService = this.hostSetup.HostingService;
             hostRootEnviServices.Add<IHostingService>(hostingService);

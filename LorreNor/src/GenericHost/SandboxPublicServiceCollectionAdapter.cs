@@ -116,32 +116,32 @@ namespace LorreNor.GenericHost {
         }
         public object Get(Type serviceType) {
             CheckServiceIsAvailable(serviceType);
-            return ((IReadOnlyServiceCollection)serviceCollection).Get(serviceType);
+            return serviceCollection.Get(serviceType);
         }
 
         public TService Get<TService>() {
             CheckServiceIsAvailable(typeof(TService));
-            return ((IReadOnlyServiceCollection)serviceCollection).Get<TService>();
+            return serviceCollection.Get<TService>();
         }
 
         public bool TryGet(Type serviceType, out object serviceInstance) {
             CheckServiceIsAvailable(serviceType);
-            return ((IReadOnlyServiceCollection)serviceCollection).TryGet(serviceType, out serviceInstance);
+            return serviceCollection.TryGet(serviceType, out serviceInstance);
         }
 
         public bool TryGet<TService>(out TService serviceInstance) {
             CheckServiceIsAvailable(typeof(TService));
-            return ((IReadOnlyServiceCollection)serviceCollection).TryGet(out serviceInstance);
+            return serviceCollection.TryGet(out serviceInstance);
         }
 
         public object Resolve(Type serviceType) {
             CheckServiceIsAvailable(serviceType);
-            return ((IReadOnlyServiceCollection)serviceCollection).Resolve(serviceType);
+            return serviceCollection.Resolve(serviceType);
         }
 
         public TService Resolve<TService>() {
             CheckServiceIsAvailable(typeof(TService));
-            return ((IReadOnlyServiceCollection)serviceCollection).Resolve<TService>();
+            return serviceCollection.Resolve<TService>();
         }
         private void CheckServiceIsAvailable(Type serviceType, [CallerMemberName] string callerMemberName = null) {
             // CallerMemberName puts the name of the public method into the exception, so this must

@@ -76,20 +76,20 @@ namespace LorreNor.GenericPlatform {
     /// <summary>Gets a collection that contains the keys in the dictionary.</summary>
     /// <returns>A collection that contains the keys of the object that implements the dictionary.</returns>
     /// <filterpriority>1</filterpriority>
-    public ICollection<string> Keys => (ICollection<string>) this.headers.Keys;
+    public ICollection<string> Keys => headers.Keys;
 
     /// <summary>Gets a collection that contains the values in the dictionary.</summary>
     /// <returns>A collection that contains the values in the object that implements dictionary.</returns>
     /// <filterpriority>1</filterpriority>
-    public ICollection<string> Values => (ICollection<string>) this.headers.Values;
+    public ICollection<string> Values => headers.Values;
 
     /// <summary>Gets a collection that contains the keys in the dictionary.</summary>
     /// <returns>A collection that contains the keys of the object that implements the dictionary.</returns>
-    public IReadOnlyCollection<string> AllKeys => (IReadOnlyCollection<string>) this.headers.Keys;
+    public IReadOnlyCollection<string> AllKeys => headers.Keys;
 
     /// <summary>Returns an enumerator that iterates through the cutom communication headers.</summary>
     /// <returns>An enumerator that you can use to iterate through the custom communication headers. </returns>
-    public IEnumerator<KeyValuePair<string, string>> GetEnumerator() => (IEnumerator<KeyValuePair<string, string>>) this.headers.GetEnumerator();    
+    public IEnumerator<KeyValuePair<string, string>> GetEnumerator() => this.headers.GetEnumerator();    
         
     
     /// <summary>Removes all items from the collection.</summary>
@@ -171,6 +171,6 @@ namespace LorreNor.GenericPlatform {
 
     /// <summary>Returns an enumerator that iterates through the cutom communication headers.</summary>
     /// <returns>An enumerator that you can use to iterate through the custom communication headers. </returns>
-    IEnumerator IEnumerable.GetEnumerator() => (IEnumerator) this.headers.GetEnumerator();
+    IEnumerator IEnumerable.GetEnumerator() => this.headers.GetEnumerator();
   }
 }

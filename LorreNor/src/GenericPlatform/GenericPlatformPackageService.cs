@@ -124,7 +124,7 @@ namespace LorreNor.GenericPlatform
             var itemTypeFactory = catalogService.Metadata.GetItemType(GenericPlatformPackageUnitAttribute.TypeName);
             // The only filter is the package unit item type; the name match is done below, item by
             // item.
-            var request = new CatalogRequest((ICatalogItemFactory)null, (IDomainItemFactory)null, (IGroupItemFactory)null, (string)null,
+            var request = new CatalogRequest(null, null, null, null,
                 itemTypeFactory, new KeyValuePair<string, string>[0], true);
             var searchResult = catalogService.Search(request);
             if (!searchResult.Success)

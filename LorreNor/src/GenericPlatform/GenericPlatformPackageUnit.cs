@@ -40,8 +40,8 @@ namespace LorreNor.GenericPlatform
             this.pluginMode = pluginMode;
             // The cast to object compares references, bypassing any overloaded == on
             // CatalogAddress; a null address becomes EmptyEnviAddress.
-            this.packageEnvi = (object)packageEnvi == null ? EnvironmentShell.EmptyEnviAddress : packageEnvi;
-            this.sandboxEnvi = (object)sandboxEnvi == null ? EnvironmentShell.EmptyEnviAddress : sandboxEnvi;
+            this.packageEnvi = packageEnvi == null ? EnvironmentShell.EmptyEnviAddress : packageEnvi;
+            this.sandboxEnvi = sandboxEnvi == null ? EnvironmentShell.EmptyEnviAddress : sandboxEnvi;
         }
 
         public string PluginName
@@ -96,7 +96,7 @@ namespace LorreNor.GenericPlatform
                 // Read into a local once, so a Dispose between the null check and the use cannot
                 // cause a NullReferenceException.
                 ConfiguredStrategy localConfiguredStrategy = configuredStrategy;
-                if ((object)localConfiguredStrategy == null)
+                if (localConfiguredStrategy == null)
                     return String.Empty;
                 // Never returns null: both a missing strategy and a missing source give an empty
                 // string.
@@ -119,7 +119,7 @@ namespace LorreNor.GenericPlatform
         public bool TryGetValue(string key, out string value)
         {
             ConfiguredStrategy localConfiguredStrategy = configuredStrategy;
-            if ((object)localConfiguredStrategy == null)
+            if (localConfiguredStrategy == null)
             {
                 value = null;
                 return false;

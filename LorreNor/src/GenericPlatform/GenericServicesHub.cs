@@ -181,47 +181,47 @@ namespace LorreNor.GenericPlatform
 
         public bool Contains(Type serviceType)
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).Contains(serviceType);
+            return serviceCollection.Contains(serviceType);
         }
 
         public bool Contains<TService>()
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).Contains<TService>();
+            return serviceCollection.Contains<TService>();
         }
 
         public object Get(Type serviceType)
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).Get(serviceType);
+            return serviceCollection.Get(serviceType);
         }
 
         public TService Get<TService>()
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).Get<TService>();
+            return serviceCollection.Get<TService>();
         }
 
         public bool TryGet(Type serviceType, out object serviceInstance)
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).TryGet(serviceType, out serviceInstance);
+            return serviceCollection.TryGet(serviceType, out serviceInstance);
         }
 
         public bool TryGet<TService>(out TService serviceInstance)
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).TryGet(out serviceInstance);
+            return serviceCollection.TryGet(out serviceInstance);
         }
 
         public object Resolve(Type serviceType)
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).Resolve(serviceType);
+            return serviceCollection.Resolve(serviceType);
         }
 
         public TService Resolve<TService>()
         {
-            return ((IReadOnlyServiceCollection) serviceCollection).Resolve<TService>();
+            return serviceCollection.Resolve<TService>();
         }
 
         object IServiceProvider.GetService(Type serviceType)
         {
-            return ((IServiceProvider) serviceCollection).GetService(serviceType);
+            return serviceCollection.GetService(serviceType);
         }
     }
 }

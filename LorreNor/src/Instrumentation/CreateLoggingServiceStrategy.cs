@@ -18,7 +18,7 @@ namespace LorreNor.Instrumentation
             var logger = context.Policies.GetPolicy<IInstrumentationService>();
             // Each role is added only if absent, so a service registered earlier for that role is
             // kept and the others still get this logger.
-            if (!services.Contains<IInstrumentationService>()) { services.Add((IInstrumentationService) logger); }
+            if (!services.Contains<IInstrumentationService>()) { services.Add(logger); }
             if (!services.Contains<IPerformanceCountersService>()) { services.Add((IPerformanceCountersService) logger); }
             if (!services.Contains<IStatisticsProvider>()) { services.Add((IStatisticsProvider) logger); }
             if (!services.Contains<ILifetimeMonitoringService>()) { services.Add((ILifetimeMonitoringService) logger); }

@@ -76,7 +76,7 @@ namespace LorreNor.Instrumentation
             builder.Append("Код подсистемы:");
             // The entry is cast to LogEntryTemplate, so an entry that does not convert to that
             // type throws here.
-            builder.Append(((LogEntryTemplate)logEntry).SubsystemId);
+            builder.Append(logEntry.SubsystemId);
             builder.AppendLine();
 
             // Имя прикладного хоста.

@@ -302,7 +302,7 @@ namespace LorreNor.Instrumentation
 		public static IRealtimeMonitoringPropertiesItem CreateCheckpoint(this IProfilingEntry entry, string name)
 		{
 			if (entry == null) throw new ArgumentNullException("entry");
-			return entry.CreateCheckpoint(name, (string)null);
+			return entry.CreateCheckpoint(name, null);
 		}
 		public static IRealtimeMonitoringPropertiesItem CreateCheckpoint(this IProfilingEntry entry, string name, TraceEventType eventType)
 		{

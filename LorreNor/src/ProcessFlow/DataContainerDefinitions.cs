@@ -562,7 +562,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="short"/>.</summary>
             public static readonly TypeDefinition<short> Int16Converter =
-                new TypeDefinition<short>("short", (s, t) => Int16.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  short r)=> Int16.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<short>("short", (s, t) => Int16.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  short r)=> Int16.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // Int16
 
@@ -570,7 +570,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="int"/>.</summary>
             public static readonly TypeDefinition<int> Int32Converter =
-                new TypeDefinition<int>("int", (s, t) => Int32.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  int r) => Int32.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<int>("int", (s, t) => Int32.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  int r) => Int32.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // Int32
 
@@ -578,7 +578,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="long"/>.</summary>
             public static readonly TypeDefinition<long> Int64Converter =
-                new TypeDefinition<long>("long", (s, t) => Int64.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  long r) => Int64.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<long>("long", (s, t) => Int64.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  long r) => Int64.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // Int64
 
@@ -586,7 +586,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="ushort"/>.</summary>
             public static readonly TypeDefinition<ushort> UInt16Converter =
-                new TypeDefinition<ushort>("ushort", (s, t) => UInt16.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  ushort r) => UInt16.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<ushort>("ushort", (s, t) => UInt16.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  ushort r) => UInt16.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // UInt16
 
@@ -594,7 +594,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="uint"/>.</summary>
             public static readonly TypeDefinition<uint> UInt32Converter =
-                new TypeDefinition<uint>("uint", (s, t) => UInt32.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  uint r) => UInt32.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<uint>("uint", (s, t) => UInt32.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  uint r) => UInt32.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // UInt32
 
@@ -602,7 +602,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="ulong"/>.</summary>
             public static readonly TypeDefinition<ulong> UInt64Converter =
-                new TypeDefinition<ulong>("ulong", (s, t) => UInt64.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  ulong r) => UInt64.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<ulong>("ulong", (s, t) => UInt64.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out  ulong r) => UInt64.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // UInt64
 
@@ -610,7 +610,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="sbyte"/>.</summary>
             public static readonly TypeDefinition<sbyte> SByteConverter =
-                new TypeDefinition<sbyte>("sbyte", (s, t) => SByte.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out sbyte r) => SByte.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<sbyte>("sbyte", (s, t) => SByte.Parse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out sbyte r) => SByte.TryParse(s, NumberStyles.Integer, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // SByte
 
@@ -618,7 +618,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="byte"/>.</summary>
             public static readonly TypeDefinition<byte> ByteConverter =
-                new TypeDefinition<byte>("byte", (s, t) => Byte.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out byte r) => Byte.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<byte>("byte", (s, t) => Byte.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out byte r) => Byte.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // Byte
 
@@ -626,7 +626,7 @@ namespace LorreNor.ProcessFlow
 
             /// <summary>Конвертер типа <see cref="decimal"/>.</summary>
             public static readonly TypeDefinition<decimal> DecimalConverter =
-                new TypeDefinition<decimal>("decimal", (s, t) => Decimal.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, NumberFormatInfo.InvariantInfo), o => o.ToString((string)null, NumberFormatInfo.InvariantInfo), (string s, Type t, out decimal r) => Decimal.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, NumberFormatInfo.InvariantInfo, out r));
+                new TypeDefinition<decimal>("decimal", (s, t) => Decimal.Parse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, NumberFormatInfo.InvariantInfo), o => o.ToString(null, NumberFormatInfo.InvariantInfo), (string s, Type t, out decimal r) => Decimal.TryParse(s, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, NumberFormatInfo.InvariantInfo, out r));
 
             #endregion // Decimal
 

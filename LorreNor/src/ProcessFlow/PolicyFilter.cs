@@ -46,7 +46,7 @@ namespace LorreNor.ProcessFlow
                 List<string> attributeValues;
 
                 // An unknown attribute yields an empty sequence, never null.
-                return attributes.TryGetValue(attributeName, out attributeValues) ? attributeValues : (IEnumerable<string>)new string[0];
+                return attributes.TryGetValue(attributeName, out attributeValues) ? attributeValues : (new string[0]);
             }
         }
 

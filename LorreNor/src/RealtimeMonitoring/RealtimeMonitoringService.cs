@@ -650,12 +650,12 @@ namespace LorreNor.RealtimeMonitoring
             if (hasResult)
             {
                 for (var i = 0; i < sendCount; i++)
-                    this.serviceStatistics.Counters.IncrementSentEventsCount((long?)this.sendQueue[i]?.Len ?? 0);
+                    this.serviceStatistics.Counters.IncrementSentEventsCount((this.sendQueue[i]?.Len) ?? 0);
             }
             else
             {
                 for (var i = 0; i < sendCount; i++)
-                    this.serviceStatistics.Counters.IncrementLostEventsCount((long?)this.sendQueue[i]?.Len ?? 0);
+                    this.serviceStatistics.Counters.IncrementLostEventsCount((this.sendQueue[i]?.Len) ?? 0);
                 Interlocked.CompareExchange(ref this.rmLatestHostInfo, contextInfo, null);
                 System.Diagnostics.Debug.WriteLine($"[{nameof(RealtimeMonitoringService)}] Buffered queue is lost.");
             }

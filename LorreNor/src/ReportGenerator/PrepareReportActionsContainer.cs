@@ -727,7 +727,7 @@ namespace LorreNor.ReportGenerator
 				ActionInfo curNode = leftNodes.Pop();
 				IPrepareReportActionInternal action = curNode.Action;
 
-				using (IEnumerator<IPrepareReportActionInternal> leftNodeEnumerator = ((IEnumerable<IPrepareReportActionInternal>)action).GetEnumerator())
+				using (IEnumerator<IPrepareReportActionInternal> leftNodeEnumerator = action.GetEnumerator())
 				{
 					while (leftNodeEnumerator.MoveNext())
 					{

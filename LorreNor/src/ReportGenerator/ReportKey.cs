@@ -53,7 +53,7 @@ namespace LorreNor.ReportGenerator
 				string s = i.ToString("X2");
 				// Each entry packs the two hex characters: the first in the low 16 bits and the
 				// second in the high 16 bits. Byte 0x3F gives '3' low and 'F' high.
-				result[i] = ((uint)s[0]) + ((uint)s[1] << 16);
+				result[i] = s[0] + ((uint)s[1] << 16);
 			}
 			return result;
 		}

@@ -388,7 +388,7 @@ namespace LorreNor.ReportGenerator
 			if (other == null)
 				return false;
 
-			if (((object)other) == ((object)this))
+			if (other == this)
 				return true;
 
 			for (int i = 0; i < ShortReportKeySize; i++)

@@ -70,7 +70,7 @@ namespace LorreNor.Validation
             }
             else
             {
-                ProfilingEntryHelper.AddMonitoringItem(this.ProfilingEntry, item.EntryType.ToString(), item.Exception != null ? new { item.ValidationMessage, Exception = item.Exception } : (object)item.ValidationMessage);
+                ProfilingEntryHelper.AddMonitoringItem(this.ProfilingEntry, item.EntryType.ToString(), item.Exception != null ? new { item.ValidationMessage, Exception = item.Exception } : item.ValidationMessage);
             }
         }
 

@@ -330,7 +330,7 @@ namespace LorreNor.Catalog.Providers
 				// the requested type is. The arguments are passed through unchanged.
 				if (typeToBuild == CoreTypeConstants.TypeOfObject || TypeOfDataUnits.IsAssignableFrom(typeToBuild))
 				{
-					instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);
+					instance = GetTypeFactory().CreateTypeInstance(environment, parameters.Arguments);
 					exception = null;
 					return true;
 				}

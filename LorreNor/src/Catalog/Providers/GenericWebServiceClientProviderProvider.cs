@@ -682,7 +682,7 @@ namespace LorreNor.Catalog.Providers
 				{
 					// Creation errors are not caught here and reach the caller as exceptions, not
 					// through the out parameter.
-					instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);
+					instance = GetTypeFactory().CreateTypeInstance(environment, parameters.Arguments);
 					exception = null;
 					return true;
 				}

@@ -262,7 +262,7 @@ namespace LorreNor.Catalog.Providers
                 else if (typeToBuild == CoreTypeConstants.TypeOfObject || TypeOfIGenericWebServiceServerContract.IsAssignableFrom(typeToBuild) ||
                     TypeOfIGenericWebProxyContract.IsAssignableFrom(typeToBuild))
                 {
-                    instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);
+                    instance = GetTypeFactory().CreateTypeInstance(environment, parameters.Arguments);
                     exception = null;
                     return true;
                 }

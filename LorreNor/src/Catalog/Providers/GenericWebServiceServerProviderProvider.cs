@@ -526,7 +526,7 @@ namespace LorreNor.Catalog.Providers
         {
           // parameters.Arguments is cast to object[]. A value of another type throws
           // InvalidCastException here, and that exception is not turned into a false return.
-          instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);
+          instance = GetTypeFactory().CreateTypeInstance(environment, parameters.Arguments);
           exception = null;
           return true;
         }

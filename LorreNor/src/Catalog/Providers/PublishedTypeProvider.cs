@@ -91,7 +91,7 @@ namespace LorreNor.Catalog.Providers
 					// Object and any type assignable to AbstractPublishingType are satisfied by creating an
 					// instance of the indexed type itself; Arguments is cast to object[] and
 					// passed on.
-					instance = GetTypeFactory().CreateTypeInstance(environment, (object[])parameters.Arguments);
+					instance = GetTypeFactory().CreateTypeInstance(environment, parameters.Arguments);
 					exception = null;
 					return true;
 				}

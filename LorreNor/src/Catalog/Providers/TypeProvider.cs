@@ -410,7 +410,7 @@ namespace LorreNor.Catalog.Providers
                                 continue;
                             }
 
-                            if (markerAttribute.CatalogPurposes == (CatalogPurposeMask)0)
+                            if (markerAttribute.CatalogPurposes == 0)
                             {
                                 string catalogName, domainName;
                                 InteractionBus.MetadataService.GetCatalogDomainNames(
@@ -497,7 +497,7 @@ namespace LorreNor.Catalog.Providers
                                 continue;
                             }
 
-                            if (markerAttribute.CatalogPurposes == (CatalogPurposeMask)0)
+                            if (markerAttribute.CatalogPurposes == 0)
                             {
                                 string catalogName, domainName;
                                 InteractionBus.MetadataService.GetCatalogDomainNames(

@@ -49,7 +49,7 @@ namespace LorreNor.CompositeEnvironment.Services
             foreach (var providerExport in providerExports)
             {
                 IProviderCollection providerCollection = GetCollection(providerExport.Metadata.Contract, true);
-                providerCollection.Add(((INamedComposablePartMetadata)providerExport.Metadata).Name, providerExport.Value);
+                providerCollection.Add(providerExport.Metadata.Name, providerExport.Value);
             }
         }
 

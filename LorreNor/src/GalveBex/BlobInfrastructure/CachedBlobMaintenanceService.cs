@@ -795,7 +795,7 @@ namespace GalveBex.BlobInfrastructure
                 LogExceptionIfNeeded(ex, statistics.LogExceptions, ref statistics.LoggedExceptionCount);
             }
 
-            attributes = (FileAttributes)0;
+            attributes = 0;
             return false;
         }
 
@@ -846,7 +846,7 @@ namespace GalveBex.BlobInfrastructure
                 LogExceptionIfNeeded(ex, statistics.LogExceptions, ref statistics.LoggedExceptionCount);
             }
 
-            attributes = (FileAttributes)0;
+            attributes = 0;
             return false;
         }
 

@@ -133,7 +133,7 @@ namespace LorreNor.GenericPlatform.Automation
                     }
 
                     entry.AddMonitoringItem("Function", mFunction.FunctionName);
-                    entry.AddMonitoringItem("MFunction", (object)mFunction);
+                    entry.AddMonitoringItem("MFunction", mFunction);
                     entry.AddMonitoringItem("CallResult", result);
                     entry.SetMessage("Скрипт исполнен.");
                     return true;
@@ -142,16 +142,16 @@ namespace LorreNor.GenericPlatform.Automation
                 {
                     entry = instrumentationService.CreateProfilingEntry(TraceEventType.Error, 2, Profiling.MadeMessageType("Core-Automation", "Execute"), 100);
                     entry.AddMonitoringItem("Function", mFunction.FunctionName);
-                    entry.AddMonitoringItem("MFunction", (object)mFunction);
-                    entry.AddMonitoringItem("Exception", (object)mex);
+                    entry.AddMonitoringItem("MFunction", mFunction);
+                    entry.AddMonitoringItem("Exception", mex);
                     entry.SetMessage("Ошибка в скрипте.");
                 }
                 catch (MScriptRuntimeException mrex)
                 {
                     entry = instrumentationService.CreateProfilingEntry(TraceEventType.Error, 2, Profiling.MadeMessageType("Core-Automation", "Execute"), 100);
                     entry.AddMonitoringItem("Function", mFunction.FunctionName);
-                    entry.AddMonitoringItem("MFunction", (object)mFunction);
-                    entry.AddMonitoringItem("Exception", (object)mrex);
+                    entry.AddMonitoringItem("MFunction", mFunction);
+                    entry.AddMonitoringItem("Exception", mrex);
                     entry.SetMessage("Ошибка в скрипте.");
                 }
                 catch (Exception ex)
@@ -160,8 +160,8 @@ namespace LorreNor.GenericPlatform.Automation
                     // reported as false with a null result, never rethrown.
                     entry = instrumentationService.CreateProfilingEntry(TraceEventType.Error, 2, Profiling.MadeMessageType("Core-Automation", "Execute"), 100);
                     entry.AddMonitoringItem("Function", mFunction.FunctionName);
-                    entry.AddMonitoringItem("MFunction", (object)mFunction);
-                    entry.AddMonitoringItem("Exception", (object)ex);
+                    entry.AddMonitoringItem("MFunction", mFunction);
+                    entry.AddMonitoringItem("Exception", ex);
                     entry.SetMessage("Ошибка в скрипте.");
                 }
             }

@@ -167,7 +167,7 @@ namespace LorreNor.GenericPlatform.Automation
         public MObject Execute(MObjectFunction context, MObjectFunction function)
         {
             // The context function is called with the target function as its argument.
-            return ((MFunction)context).Call(function);
+            return context.Call(function);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace LorreNor.GenericPlatform.Automation
         /// <returns></returns>
         public MObject Execute(MObjectFunction context, MObjectFunction function, MObject parameters)
         {
-            return ((MFunction)context).Call(function, parameters);
+            return context.Call(function, parameters);
         }
     }
 }

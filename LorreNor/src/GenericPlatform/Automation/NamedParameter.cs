@@ -73,7 +73,7 @@ namespace LorreNor.GenericPlatform.Automation
 			}
 			// Uses the static type TParameterType. A null value is therefore allowed and keeps its
 			// declared type.
-			return new NamedParameter(name, (object)value, typeof(TParameterType));
+			return new NamedParameter(name, value, typeof(TParameterType));
 		}
 
 		public static NamedParameter Create(string name, object value)

@@ -83,7 +83,7 @@ namespace LorreNor.GenericPlatform.Automation
 				{
 					// Infrastructure containers are resolved from the environment's private
 					// services, so the instance is whatever that collection supplies for the type.
-					Object localContainer = ((IReadOnlyServiceCollection)temporaryEnvironment.PrivateServices).Resolve(commandsContainerMetadata.ContainerType);
+					Object localContainer = temporaryEnvironment.PrivateServices.Resolve(commandsContainerMetadata.ContainerType);
 					ScriptInfrastructureCommandContainerInstance containerInstance = new ScriptInfrastructureCommandContainerInstance(commandsContainerMetadata, localContainer);
 					return containerInstance;
 				}

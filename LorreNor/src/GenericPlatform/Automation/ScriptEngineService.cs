@@ -150,7 +150,7 @@ namespace LorreNor.GenericPlatform.Automation
 			String endpointUri;
 			// An unknown context name throws before any client is created.
 			if (!scriptConfiguration.TryGetContextUri(remoteContextName, out endpointUri)) throw new ScriptRemoteExecutionException("Исполнение скриптов на удаленном контексте " + remoteContextName + " не поддерживается");
-			ICachedBlobService contextCachedBlobService = ((IReadOnlyServiceCollection)sandboxTemporaryEnvironment.PrivateServices).Get<ICachedBlobService>();
+			ICachedBlobService contextCachedBlobService = sandboxTemporaryEnvironment.PrivateServices.Get<ICachedBlobService>();
 			ClientScriptTransportService client = new ClientScriptTransportService(contextCachedBlobService, endpointUri);
 			InternalScriptExecutionResult result = client.Execute(callerAddress, languageName, subscript, namedParameters, executionStack);
 			return result;
@@ -167,7 +167,7 @@ namespace LorreNor.GenericPlatform.Automation
 
 			String endpointUri;
 			if (!scriptConfiguration.TryGetContextUri(remoteContextName, out endpointUri)) throw new ScriptRemoteExecutionException("Исполнение скриптов на удаленном контексте " + remoteContextName + " не поддерживается");
-			ICachedBlobService contextCachedBlobService = ((IReadOnlyServiceCollection)sandboxTemporaryEnvironment.PrivateServices).Get<ICachedBlobService>();
+			ICachedBlobService contextCachedBlobService = sandboxTemporaryEnvironment.PrivateServices.Get<ICachedBlobService>();
 			ClientScriptTransportService client = new ClientScriptTransportService(contextCachedBlobService, endpointUri);
 			InternalScriptExecutionResult result = client.ExecuteCommand(callerAddress, commandContainerName, commandName, namedParameters);
 			return result;

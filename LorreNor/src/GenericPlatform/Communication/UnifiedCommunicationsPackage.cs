@@ -78,8 +78,8 @@ namespace LorreNor.GenericPlatform.Communication {
 				}
 				// The instance comes from the service collection, so its own dependencies are
 				// resolved there too.
-				remoteCommunicationsService = (RemoteCommunicationsService) ((IReadOnlyServiceCollection)genericServicesHub.
-					ServiceCollection).Resolve(remoteCommunicationsServiceType);
+				remoteCommunicationsService = (RemoteCommunicationsService)genericServicesHub.
+                    ServiceCollection.Resolve(remoteCommunicationsServiceType);
 				string errorMessage;
 				if (!remoteCommunicationsService.TryRegisterContexts(remoteCommunicationsContextAttr, out errorMessage)) {
 					// The reason given by TryRegisterContexts is replaced with the type-mismatch

@@ -135,7 +135,7 @@ namespace LorreNor.GenericPlatform.Entities
 		/// <summary>The container's value, null while the container holds none.</summary>
 		public static T? ToNullable<TValueType>(IReadWriteValueContainer<TValueType> container) where TValueType : AbstractStructValueType<T>, new()
 		{
-			return container.PropertyValue == null ? (T?)null : container.PropertyValue.TypedValue;
+			return container.PropertyValue == null ? null : container.PropertyValue.TypedValue;
 		}
 
 		/// <summary>Puts the value into the container; null empties it.</summary>

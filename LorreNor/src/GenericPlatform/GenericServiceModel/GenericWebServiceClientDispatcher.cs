@@ -185,7 +185,7 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 
 			endpoints = new List<GenericWebServiceClientEndpoint>();
 
-			var sandboxTemporaryEnvironment = ((IServiceProvider)caller.ServiceProvider).GetService(typeof(GenericHost.SandboxTemporaryEnvironmentInfo));
+			var sandboxTemporaryEnvironment = caller.ServiceProvider.GetService(typeof(GenericHost.SandboxTemporaryEnvironmentInfo));
 			var sandboxValue = sandboxTemporaryEnvironment as GenericHost.SandboxTemporaryEnvironmentInfo;
 
 			// The domain name stays empty unless the service provider supplies sandbox

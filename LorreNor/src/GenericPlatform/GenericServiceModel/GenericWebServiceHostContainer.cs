@@ -212,7 +212,7 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 					if (providerName == GenericWebServiceClientProvider.ProviderName)
 						provider = new GenericWebServiceClientProvider(this);
 					else if (TryGetClientProviderMetadata(providerName, out var metadata))
-						provider = (IGenericServiceClientProvider)Activator.CreateInstance(metadata.GetProviderType(), (IGenericWebServiceHostContainer)this);
+						provider = (IGenericServiceClientProvider)Activator.CreateInstance(metadata.GetProviderType(), this);
 					else
 					{
 						exception = new InvalidOperationException("Клиентский провайдер обобщенных веб-сервисов [" + providerName + "] не найден.");
