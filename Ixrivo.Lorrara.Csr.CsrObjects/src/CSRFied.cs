@@ -320,7 +320,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         {
             get { return this.Value; }
             // Null is stored as an empty string, so Value stays non-null through this setter.
-            set { this.Value = (value == null) ? "" : (String)value.ToString(); }
+            set { this.Value = (value == null) ? "" : value.ToString(); }
         }
 
         public StringField(DescStringField fielddesc)

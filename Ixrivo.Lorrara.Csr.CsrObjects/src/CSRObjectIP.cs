@@ -526,7 +526,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         }
         else
         {
-          IdRegOrg.Value = (orgactual[0] as RecordRegOrg).IdRegOrg.Value;
+          IdRegOrg.Value = orgactual[0].IdRegOrg.Value;
         }
 
         // The registration date is taken from the GosReg entry whose number equals OGRNIP, so

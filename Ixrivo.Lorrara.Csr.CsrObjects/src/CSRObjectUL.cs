@@ -895,7 +895,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 {
                     // An empty SOUN on the actual address is filled from the code of the
                     // tax-office dictionary record.
-                    var ss = rr2.IdSOUN.GetDictRecord(DateTime.Now) as CSRDictRecordSpr;
+                    var ss = rr2.IdSOUN.GetDictRecord(DateTime.Now);
                     if (ss != null)// самый существенный запрет при контроле ,но нужно вставить разумное значение
                     {
                         string iden = ss.KodeField.AsString;

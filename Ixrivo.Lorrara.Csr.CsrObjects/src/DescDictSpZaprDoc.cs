@@ -18,7 +18,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// <summary>
         /// Вид запроса, при предоставлении сведений из реестра, идет из словаря IdVidZapr.
         /// </summary>
-        public static readonly DescLongFieldSpr IdVidZapr = new DescLongFieldSpr(nameof(IdVidZapr), nameof(IdVidZapr), "", "", 0L, 999999999L, 0L, (ICSRDict)CSRDict.SpDokReg);
+        public static readonly DescLongFieldSpr IdVidZapr = new DescLongFieldSpr(nameof(IdVidZapr), nameof(IdVidZapr), "", "", 0L, 999999999L, 0L, CSRDict.SpDokReg);
         /// <summary>
         /// Полное наименование запроса (DNAME).
         /// </summary>

@@ -137,7 +137,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public override ValidateRes Validate(System.Collections.Generic.List<ValidateError> errors, string path, bool oldNames)
         {
-            return ((DescLongField)Description).Validate((int)Value, errors, path, oldNames);
+            return ((DescLongField)Description).Validate(Value, errors, path, oldNames);
         }
 
 	}
@@ -665,7 +665,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
             set
             {
-                Value = (decimal) value; 
+                Value = value; 
             }
         }
         public override decimal AsFloat

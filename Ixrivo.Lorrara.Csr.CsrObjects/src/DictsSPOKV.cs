@@ -49,7 +49,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	public class CSRDictSPOKV : CSRDictBase<RecordSPOKV>
 	{
 		public CSRDictSPOKV()
-			: base((DescTable)DescDictSPOKV.Description)
+			: base(DescDictSPOKV.Description)
 		{
 		}
 

@@ -8,7 +8,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 		// Конструктор
 		public CSRDictSVAOP()
-			: base((DescTable)DescDictSVAOP.Description)
+			: base(DescDictSVAOP.Description)
 		{
 		}
 
@@ -29,7 +29,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 		// Конструктор
 		public CSRDictSOPFI()
-			: base((DescTable)DescDictSOPFI.Description)
+			: base(DescDictSOPFI.Description)
 		{
 		}
 
@@ -45,7 +45,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 		// Конструктор
 		public CSRDictSORR()
-			: base((DescTable)DescDictSORR.Description)
+			: base(DescDictSORR.Description)
 		{
 		}
 
@@ -61,7 +61,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 		// Конструктор
 		public CSRDictSVAFL()
-			: base((DescTable)DescDictSVAFL.Description)
+			: base(DescDictSVAFL.Description)
 		{
 		}
 
@@ -77,7 +77,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 		// Конструктор
 		public CSRDictSZOFP()
-			: base((DescTable)DescDictSZOFP.Description)
+			: base(DescDictSZOFP.Description)
 		{
 		}
 
@@ -93,7 +93,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 		// Конструктор
 		public CSRDictSSPDZ()
-			: base((DescTable)DescDictSSPDZ.Description)
+			: base(DescDictSSPDZ.Description)
 		{
 		}
 
@@ -109,7 +109,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 		// Конструктор
 		public CSRDictSVRAO()
-			: base((DescTable)DescDictSVRAO.Description)
+			: base(DescDictSVRAO.Description)
 		{
 		}
 
@@ -123,7 +123,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	public class CSRDictSPPA : CSRDictBase<RecordSPPA>
 	{
 		public CSRDictSPPA()
-			: base((DescTable)DescDictSPPA.Description)
+			: base(DescDictSPPA.Description)
 		{
 		}
 

@@ -61,7 +61,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	public class CSRDictSVSRA : CSRDictBase<RecordSVSRA>
 	{
 		public CSRDictSVSRA()
-			: base((DescTable)DescDictSVSRA.Description)
+			: base(DescDictSVSRA.Description)
 		{
 		}
 
@@ -81,7 +81,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	public class CSRDictSSPDRA : CSRDictBase<RecordSSPDRA>
 	{
 		public CSRDictSSPDRA()
-			: base((DescTable)DescDictSSPDRA.Description)
+			: base(DescDictSSPDRA.Description)
 		{
 		}
 

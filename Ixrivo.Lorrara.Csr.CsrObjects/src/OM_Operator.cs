@@ -113,7 +113,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// Capacity goes up to 99999999.99. That is 8 integer digits and 2 decimals.
 		/// </summary>
 		public static readonly DescFloatField Power = new DescFloatField(
-		"Power", "", "", "Максимальная мощность", decimal.Zero, 99999999.99m, (decimal?)0m, DescrFlags.Nullable);
+		"Power", "", "", "Максимальная мощность", decimal.Zero, 99999999.99m, 0m, DescrFlags.Nullable);
 
 		/// <summary>
 		/// Here OGRN may have 1..13 characters and may be null, unlike the fixed 13 in
@@ -145,10 +145,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// Power and PowerOwn share the same range, 0..99999999.99, and neither is nullable.
 		/// </summary>
 		public static readonly DescFloatField Power = new DescFloatField(
-		"Power", "", "", "Мощность", decimal.Zero, 99999999.99m, (decimal?)0m);
+		"Power", "", "", "Мощность", decimal.Zero, 99999999.99m, 0m);
 
 		public static readonly DescFloatField PowerOwn = new DescFloatField(
-		"PowerOwn", "", "", "Мощность", decimal.Zero, 99999999.99m, (decimal?)0m);
+		"PowerOwn", "", "", "Мощность", decimal.Zero, 99999999.99m, 0m);
 	}
 
 	public static class DescTableGOtprMN

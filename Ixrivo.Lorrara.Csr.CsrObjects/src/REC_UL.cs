@@ -167,7 +167,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			RecordGOtpr r = rec as RecordGOtpr;
 			if (r == null)
 				throw new Exception("Несовместимый тип записи" + rec.ObjName + " " + this.ObjName());
-			return new FilteredTable(this, r.IdZap.ObjName, r.Num.ObjName, r.IdZap.Value, (long) r.Num.Value, "");
+			return new FilteredTable(this, r.IdZap.ObjName, r.Num.ObjName, r.IdZap.Value, r.Num.Value, "");
 		}
 	}
 
@@ -274,9 +274,9 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			// Kind 12 matches earlier rows by NUchrRF and not by Num, so its history is chained on
 			// that field.
 			if (r.IdVidObj.Value == 12)
-				return new FilteredTable(this, r.NUchrRF.ObjName, r.IdVidObj.ObjName, (long) r.NUchrRF.Value, (long) r.IdVidObj.Value, "");
+				return new FilteredTable(this, r.NUchrRF.ObjName, r.IdVidObj.ObjName, r.NUchrRF.Value, r.IdVidObj.Value, "");
 			else
-				return new FilteredTable(this, r.Num.ObjName, r.IdVidObj.ObjName, (long) r.Num.Value, (long) r.IdVidObj.Value, "");
+				return new FilteredTable(this, r.Num.ObjName, r.IdVidObj.ObjName, r.Num.Value, r.IdVidObj.Value, "");
 		}
 	}
 		
@@ -657,7 +657,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		{
 			// Pruning keeps only the row with the same Id as the chosen one. If no row is chosen,
 			// the whole table is emptied.
-			T act = (T)GetActual(date).LastOrDefault();
+			T act = GetActual(date).LastOrDefault();
 			if (act != null)
 				RemoveAll(r => act.Id.Value != r.Id.Value);
 			else

@@ -269,7 +269,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
         public String ObjName()
         {
-            return ((DescTable)this.Description).Name;
+            return Description.Name;
         }
 
         public Record CreateRecord()
@@ -310,7 +310,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             // RemoveAt re-checks the row that moved into the freed slot.
             for (int i = 0; i < Count; i++)
             {
-                if (((CSRBaseObject)this[i]).IsEmpty())
+                if (this[i].IsEmpty())
                 {
                     RemoveAt(i);
                     i--;
@@ -319,7 +319,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             // An empty table writes no element at all, not even an empty tag.
             if (Count > 0)
             {
-                w.WriteStartElement(((DescTable)this.Description).Name);
+                w.WriteStartElement(Description.Name);
                 for (int i = 0; i < Count; i++)
                 {
                     this[i].Serialize(w, forRO_RO);

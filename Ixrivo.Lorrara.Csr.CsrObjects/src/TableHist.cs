@@ -213,8 +213,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         {
             RecordRegObj recObj = rec as RecordRegObj;
             if(recObj != null)
-                return new FilteredTable(this, recObj.Num.ObjName, recObj.IdVidObj.ObjName, 
-                    (Int64)recObj.Num.Value, (Int64) recObj.IdVidObj.Value, "");
+                return new FilteredTable(this, recObj.Num.ObjName, recObj.IdVidObj.ObjName,
+                    recObj.Num.Value, recObj.IdVidObj.Value, "");
             return this;
         }
         /// <summary>

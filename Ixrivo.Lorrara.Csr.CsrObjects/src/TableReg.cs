@@ -224,7 +224,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                Record rec2 = table.GetRecord(count);
                // A record is inserted only if no current record already carries the same business
                // data, so repeating the same correction adds no duplicates.
-               if(!this.Any(r => r.IdKorr.Value == 0 && (r as Record).IsBusinesDataEqual(rec2, idZap)))
+               if(!this.Any(r => r.IdKorr.Value == 0 && r.IsBusinesDataEqual(rec2, idZap)))
                     InbringRecord(rec2);
            }
 

@@ -58,7 +58,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
         /// </summary>
         public override bool IsEmpty()
         {
-            return Record == null || ((CSRBaseObject)Record).IsEmpty();
+            return Record == null || Record.IsEmpty();
         }
     }
 }

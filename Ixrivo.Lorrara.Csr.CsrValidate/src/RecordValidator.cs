@@ -46,8 +46,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
                                         ((Ixrivo.Lorrara.Csr.CsrObjects.RecordRegObj)Record).Num.Value = -1000; //чтоб потом не ругалось
 
                                  if (InDesign)
-                                        if ((Record is RecordRegObj) && ((IntField)((RecordRegObj)Record).IdVidObj).Value == 0)
-                                      ((IntField)((Ixrivo.Lorrara.Csr.CsrObjects.RecordRegObj)Record).IdVidObj).Value = 1; //чтоб потом не ругалось
+                                        if ((Record is RecordRegObj) && ((RecordRegObj)Record).IdVidObj.Value == 0)
+                                ((RecordRegObj)Record).IdVidObj.Value = 1; //чтоб потом не ругалось
                 }
                 catch (Exception exp)
                 {

@@ -674,8 +674,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
             Record = Table.Append();
             if (Record is RecordRegObj obj)
             {
-                if (((IntField)obj.IdVidObj).Value == 0)
-                    ((CSRField)obj.IdVidObj).SetDefault();
+                if (obj.IdVidObj.Value == 0)
+                    obj.IdVidObj.SetDefault();
             }
 
             // A zero value is never written, so the appended record keeps its default when no

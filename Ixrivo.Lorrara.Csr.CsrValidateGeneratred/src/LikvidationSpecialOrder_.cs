@@ -201,10 +201,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 Enabled = true,
                 Name = "vxEditListDoc1"
             };
-            ((MultiListValidator)vxEditListDoc1M).VxInfo = "";
-            ((MultiListValidator)vxEditListDoc1M).VxForm = "";
-            ((MultiListValidator)vxEditListDoc1M).VxList = "Документы";
-            ((Validator)vxEditListDoc1M).CaptionPointStart = 0;
+            vxEditListDoc1M.VxInfo = "";
+            vxEditListDoc1M.VxForm = "";
+            vxEditListDoc1M.VxList = "Документы";
+            vxEditListDoc1M.CaptionPointStart = 0;
             Controls.Add("vxEditListDoc1", vxEditListDoc1M);
             // Same record type, filter field and filter value as the wrapper above; only the
             // VidPost values listed in CSRRecordFilterValue2, separated by '|', are taken into the

@@ -318,11 +318,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 Enabled = true,
                 Name = "m70001Benefic1"
             };
-            ((MultiListValidator)m70001Benefic1M).CSRAutoIncrementField = "Num";
-            ((MultiListValidator)m70001Benefic1M).VxInfo = "";
-            ((MultiListValidator)m70001Benefic1M).VxForm = "Форма M70001";
-            ((MultiListValidator)m70001Benefic1M).VxList = "Бенефициары";
-            ((Validator)m70001Benefic1M).CaptionPointStart = 0;
+            m70001Benefic1M.CSRAutoIncrementField = "Num";
+            m70001Benefic1M.VxInfo = "";
+            m70001Benefic1M.VxForm = "Форма M70001";
+            m70001Benefic1M.VxList = "Бенефициары";
+            m70001Benefic1M.CaptionPointStart = 0;
             Controls.Add("m70001Benefic1", m70001Benefic1M);
 
             m70001Benefic1 = new M70001Benefic_(control?.FindControl("m70001Benefic1", true), this)
@@ -388,11 +388,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 Enabled = true,
                 Name = "m70001AdrSelf1"
             };
-            ((MultiListValidator)m70001AdrSelf1M).CSRAutoIncrementField = "Num";
-            ((MultiListValidator)m70001AdrSelf1M).VxInfo = "";
-            ((MultiListValidator)m70001AdrSelf1M).VxForm = " Форма M70001";
-            ((MultiListValidator)m70001AdrSelf1M).VxList = "Адр. Собств";
-            ((Validator)m70001AdrSelf1M).CaptionPointStart = 0;
+            m70001AdrSelf1M.CSRAutoIncrementField = "Num";
+            m70001AdrSelf1M.VxInfo = "";
+            m70001AdrSelf1M.VxForm = " Форма M70001";
+            m70001AdrSelf1M.VxList = "Адр. Собств";
+            m70001AdrSelf1M.CaptionPointStart = 0;
             Controls.Add("m70001AdrSelf1", m70001AdrSelf1M);
 
             m70001AdrSelf1 = new M70001AdrSelf_(control?.FindControl("m70001AdrSelf1", true), this)
@@ -448,11 +448,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 Enabled = true,
                 Name = "m70001Operator1"
             };
-            ((MultiListValidator)m70001Operator1M).CSRAutoIncrementField = "Num";
-            ((MultiListValidator)m70001Operator1M).VxInfo = "";
-            ((MultiListValidator)m70001Operator1M).VxForm = "Форма M70001";
-            ((MultiListValidator)m70001Operator1M).VxList = "Оператор";
-            ((Validator)m70001Operator1M).CaptionPointStart = 0;
+            m70001Operator1M.CSRAutoIncrementField = "Num";
+            m70001Operator1M.VxInfo = "";
+            m70001Operator1M.VxForm = "Форма M70001";
+            m70001Operator1M.VxList = "Оператор";
+            m70001Operator1M.CaptionPointStart = 0;
             Controls.Add("m70001Operator1", m70001Operator1M);
 
             m70001Operator1 = new M70001Operator_(control?.FindControl("m70001Operator1", true), this)
@@ -508,11 +508,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 Enabled = true,
                 Name = "vxListZayavitelM1"
             };
-            ((MultiListValidator)vxListZayavitelM1M).CSRAutoIncrementField = "Num";
-            ((MultiListValidator)vxListZayavitelM1M).VxInfo = "";
-            ((MultiListValidator)vxListZayavitelM1M).VxForm = "Форма M70001";
-            ((MultiListValidator)vxListZayavitelM1M).VxList = "Заявитель";
-            ((Validator)vxListZayavitelM1M).CaptionPointStart = 0;
+            vxListZayavitelM1M.CSRAutoIncrementField = "Num";
+            vxListZayavitelM1M.VxInfo = "";
+            vxListZayavitelM1M.VxForm = "Форма M70001";
+            vxListZayavitelM1M.VxList = "Заявитель";
+            vxListZayavitelM1M.CaptionPointStart = 0;
             Controls.Add("vxListZayavitelM1", vxListZayavitelM1M);
 
             vxListZayavitelM1 = new VxListZayavitelM_(control?.FindControl("vxListZayavitelM1", true), this)
@@ -664,7 +664,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // An entrepreneur form must have no beneficiaries. The message is only set when none
             // was set before, so with an earlier title-page error the first message is kept, but
             // the result is still Err.
-            if ((!vxEditRecord1.IsEmpty()) && (!((Validator)m70001Benefic1M).IsEmpty()))
+            if ((!vxEditRecord1.IsEmpty()) && (!m70001Benefic1M.IsEmpty()))
             {
                 // Keeps the first error text; a later rule here never overwrites an earlier
                 // message.

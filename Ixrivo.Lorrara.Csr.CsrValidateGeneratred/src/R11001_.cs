@@ -1319,7 +1319,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 // The region must match first; any mismatch stops the later checks through
                 // stopValidate and an early return. Comparison ignores case and leading or
                 // trailing spaces.
-                if (((RecordMN)((RecordULAdr)vxEditAdrFias1.Record).Adr).Region.Value.Trim().ToUpper()
+                if (((RecordULAdr)vxEditAdrFias1.Record).Adr.Region.Value.Trim().ToUpper()
                     != ((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Region.Value.Trim().ToUpper())
                 {
                     mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
@@ -1334,7 +1334,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 {
 
                     if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MRaion.Value.Trim().ToUpper()
-                        != ((RecordMN)((RecordULAdr)vxEditAdrFias1.Record).Adr).MRaion.Value.Trim().ToUpper())
+                        != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MRaion.Value.Trim().ToUpper())
                     {
                         mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
                         stopValidate = true;
@@ -1347,7 +1347,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
                     {
                         if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value.Trim().ToUpper()
-                            != ((RecordMN)((RecordULAdr)vxEditAdrFias1.Record).Adr).Settelment.Value.Trim().ToUpper())
+                            != ((RecordULAdr)vxEditAdrFias1.Record).Adr.Settelment.Value.Trim().ToUpper())
                         {
                             mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
@@ -1358,7 +1358,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     else if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
                     {
                         if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value.Trim().ToUpper()
-                            != ((RecordMN)((RecordULAdr)vxEditAdrFias1.Record).Adr).MGorod.Value.Trim().ToUpper())
+                            != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MGorod.Value.Trim().ToUpper())
                         {
                             mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
@@ -1865,25 +1865,25 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         // Example: Summa 5000, Chisl 1, Znam 3 gives 5000.3333.
                         foreach (RecordUchrDolya dl in objUL.UchrDolya)
                         {
-                            decimal znam = (decimal)dl.SummaZnam.Value;
+                            decimal znam = dl.SummaZnam.Value;
                             if (znam == 0)
                                 znam = 1;
-                            capital = capital + dl.Summa.AsFloat + (((decimal)dl.SummaChisl.Value) / znam);
+                            capital = capital + dl.Summa.AsFloat + (dl.SummaChisl.Value / znam);
                             // A percentage share takes priority. A fraction share is used only
                             // when no percentage is given and DoliaZnam is above zero; otherwise
                             // the row adds nothing to dolp.
                             if (dl.DoliaProc.AsFloat > 0)
                                 dolp = dolp + (dl.DoliaProc.AsFloat / 100);
                             else if (dl.DoliaZnam.AsInt > 0)
-                                dolp = dolp + (((decimal)dl.DoliaChisl.Value) / ((decimal)dl.DoliaZnam.Value));
+                                dolp = dolp + (dl.DoliaChisl.Value / ((decimal)dl.DoliaZnam.Value));
                         }
 
-                        decimal blockValue = (decimal)objUL.Capital[0].SummaZnam.Value;
+                        decimal blockValue = objUL.Capital[0].SummaZnam.Value;
                         if (blockValue == 0)
                             blockValue = 1;
                         // The declared capital uses the same whole-plus-fraction form as the
                         // shares, taking only the first Capital row.
-                        decimal chVal = objUL.Capital[0].Summa.AsFloat + (((decimal)objUL.Capital[0].SummaChisl.Value) / blockValue);
+                        decimal chVal = objUL.Capital[0].Summa.AsFloat + (objUL.Capital[0].SummaChisl.Value / blockValue);
                         // A difference of up to 0.1 rouble between the declared capital and the
                         // sum of the shares is allowed. Example: 10000 against 10000.05 passes,
                         // while 10000 against 10000.2 warns.

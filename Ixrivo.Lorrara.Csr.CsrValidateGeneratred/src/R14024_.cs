@@ -73,8 +73,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditMainList.CSRRecordFilterByParent2 = false;
             vxEditMainList.CSRRecordFilterField = @"";
             vxEditMainList.CSRRecordFilterField2 = @"";
-            vxEditMainList.CSRRecordFilterValue = ((long)(0));
-            vxEditMainList.CSRRecordFilterValue1 = ((long)(0));
+            vxEditMainList.CSRRecordFilterValue = 0;
+            vxEditMainList.CSRRecordFilterValue1 = 0;
             vxEditMainList.CSRRecordFilterValue2 = @"";
             vxEditMainList.CSRRecordName = @"";
             vxEditMainList.CSRScipGVxod = false;
@@ -86,7 +86,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditMainList.VxInfo = "";
             vxEditMainList.VxForm = "Форма Р14024";
             vxEditMainList.VxList = "";
-            vxEditMainList.CaptionPointStart = ((int)(0));
+            vxEditMainList.CaptionPointStart = 0;
             // Each child is looked up under its parent's control by name, and only when a control
             // was given. With a null control, every validator is built without a bound control.
             this.vxEditRecord1 = new VxEditRecord_((control == null ? null : control.FindControl("vxEditMainList", true).FindControl("vxEditRecord1", true)), this.vxEditMainList);
@@ -98,8 +98,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = @"";
             this.vxEditRecord1.CSRRecordFilterField2 = @"";
-            this.vxEditRecord1.CSRRecordFilterValue = ((long)(0));
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue = 0;
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = @"";
             this.vxEditRecord1.CSRRecordName = @"";
             this.vxEditRecord1.CSRScipGVxod = false;
@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditRecord1.Colapsable = false;
             this.vxEditRecord1.Colapsed = false;
             this.vxEditRecord1.CSRCaptionPointSkip = true;
-            this.vxEditRecord1.CSRCaptionPointStart = ((int)(0));
+            this.vxEditRecord1.CSRCaptionPointStart = 0;
             this.vxEditRecord1.CSRCaptionInvisible = false;
             this.vxEditMainList.Controls.Add("vxEditRecord1", this.vxEditRecord1);
             // The IP and UL sections sit under the same record group. The IdVidReg case selector
@@ -125,8 +125,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditRecord2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2.CSRRecordFilterField = @"";
             this.vxEditRecord2.CSRRecordFilterField2 = @"";
-            this.vxEditRecord2.CSRRecordFilterValue = ((long)(0));
-            this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord2.CSRRecordFilterValue = 0;
+            this.vxEditRecord2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord2.CSRRecordFilterValue2 = @"";
             this.vxEditRecord2.CSRRecordName = @"";
             this.vxEditRecord2.CSRScipGVxod = false;
@@ -138,7 +138,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditRecord2.Colapsable = false;
             this.vxEditRecord2.Colapsed = false;
             this.vxEditRecord2.CSRCaptionPointSkip = false;
-            this.vxEditRecord2.CSRCaptionPointStart = ((int)(0));
+            this.vxEditRecord2.CSRCaptionPointStart = 0;
             this.vxEditRecord2.CSRCaptionInvisible = false;
             this.vxEditRecord1.Controls.Add("vxEditRecord2", this.vxEditRecord2);
             this.vxEditFIO16RL1 = new VxEditFIO16RL_((control == null ? null : control.FindControl("vxEditRecord2", true).FindControl("vxEditFIO16RL1", true)), this.vxEditRecord2);
@@ -150,8 +150,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditFIO16RL1.CSRRecordFilterByParent2 = false;
             this.vxEditFIO16RL1.CSRRecordFilterField = @"";
             this.vxEditFIO16RL1.CSRRecordFilterField2 = @"";
-            this.vxEditFIO16RL1.CSRRecordFilterValue = ((long)(0));
-            this.vxEditFIO16RL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFIO16RL1.CSRRecordFilterValue = 0;
+            this.vxEditFIO16RL1.CSRRecordFilterValue1 = 0;
             this.vxEditFIO16RL1.CSRRecordFilterValue2 = @"";
             this.vxEditFIO16RL1.CSRRecordName = @"";
             this.vxEditFIO16RL1.CSRScipGVxod = false;
@@ -163,7 +163,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditFIO16RL1.Colapsable = false;
             this.vxEditFIO16RL1.Colapsed = false;
             this.vxEditFIO16RL1.CSRCaptionPointSkip = true;
-            this.vxEditFIO16RL1.CSRCaptionPointStart = ((int)(0));
+            this.vxEditFIO16RL1.CSRCaptionPointStart = 0;
             this.vxEditFIO16RL1.CSRCaptionInvisible = false;
             this.vxEditRecord2.Controls.Add("vxEditFIO16RL1", this.vxEditFIO16RL1);
             this.vxEditStringMask1 = new VxEditStringMask_((control == null ? null : control.FindControl("vxEditRecord2", true).FindControl("vxEditStringMask1", true)), this.vxEditRecord2);
@@ -175,8 +175,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditStringMask1.CSRRecordFilterByParent2 = false;
             this.vxEditStringMask1.CSRRecordFilterField = @"";
             this.vxEditStringMask1.CSRRecordFilterField2 = @"";
-            this.vxEditStringMask1.CSRRecordFilterValue = ((long)(0));
-            this.vxEditStringMask1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringMask1.CSRRecordFilterValue = 0;
+            this.vxEditStringMask1.CSRRecordFilterValue1 = 0;
             this.vxEditStringMask1.CSRRecordFilterValue2 = @"";
             this.vxEditStringMask1.CSRRecordName = @"";
             this.vxEditStringMask1.CSRScipGVxod = false;
@@ -199,8 +199,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditSvedULEGRUL161.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL161.CSRRecordFilterField = @"";
             this.vxEditSvedULEGRUL161.CSRRecordFilterField2 = @"";
-            this.vxEditSvedULEGRUL161.CSRRecordFilterValue = ((long)(0));
-            this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedULEGRUL161.CSRRecordFilterValue = 0;
+            this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = 0;
             this.vxEditSvedULEGRUL161.CSRRecordFilterValue2 = @"";
             this.vxEditSvedULEGRUL161.CSRRecordName = @"";
             this.vxEditSvedULEGRUL161.CSRScipGVxod = false;
@@ -212,7 +212,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditSvedULEGRUL161.Colapsable = false;
             this.vxEditSvedULEGRUL161.Colapsed = false;
             this.vxEditSvedULEGRUL161.CSRCaptionPointSkip = true;
-            this.vxEditSvedULEGRUL161.CSRCaptionPointStart = ((int)(0));
+            this.vxEditSvedULEGRUL161.CSRCaptionPointStart = 0;
             this.vxEditSvedULEGRUL161.CSRCaptionInvisible = false;
             this.vxEditRecord1.Controls.Add("vxEditSvedULEGRUL161", this.vxEditSvedULEGRUL161);
             this.vxEditCheckBox1 = new VxEditCheckBox_((control == null ? null : control.FindControl("vxEditSvedULEGRUL161", true).FindControl("vxEditCheckBox1", true)), this.vxEditSvedULEGRUL161);
@@ -226,8 +226,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditCheckBox1.CSRRecordFilterByParent2 = false;
             this.vxEditCheckBox1.CSRRecordFilterField = @"";
             this.vxEditCheckBox1.CSRRecordFilterField2 = @"";
-            this.vxEditCheckBox1.CSRRecordFilterValue = ((long)(0));
-            this.vxEditCheckBox1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCheckBox1.CSRRecordFilterValue = 0;
+            this.vxEditCheckBox1.CSRRecordFilterValue1 = 0;
             this.vxEditCheckBox1.CSRRecordFilterValue2 = @"";
             this.vxEditCheckBox1.CSRRecordName = @"";
             this.vxEditCheckBox1.CSRScipGVxod = false;
@@ -249,8 +249,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditStringDouble1.CSRRecordFilterByParent2 = false;
             this.vxEditStringDouble1.CSRRecordFilterField = @"";
             this.vxEditStringDouble1.CSRRecordFilterField2 = @"";
-            this.vxEditStringDouble1.CSRRecordFilterValue = ((long)(0));
-            this.vxEditStringDouble1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringDouble1.CSRRecordFilterValue = 0;
+            this.vxEditStringDouble1.CSRRecordFilterValue1 = 0;
             this.vxEditStringDouble1.CSRRecordFilterValue2 = @"";
             this.vxEditStringDouble1.CSRRecordName = @"";
             this.vxEditStringDouble1.CSRScipGVxod = false;
@@ -262,8 +262,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditStringDouble1.CSRRecordField2Name = @"INN";
             // OGRN is 13 characters and INN is 10 characters, the lengths for a legal entity. Both
             // parts are required.
-            this.vxEditStringDouble1.FirstLen = ((int)(13));
-            this.vxEditStringDouble1.SecondLen = ((int)(10));
+            this.vxEditStringDouble1.FirstLen = 13;
+            this.vxEditStringDouble1.SecondLen = 10;
             this.vxEditStringDouble1.CanBeEmpty1 = false;
             this.vxEditStringDouble1.CanBeEmpty2 = false;
             this.vxEditStringDouble1.CSRCaption2 = @"ИНН";
@@ -279,8 +279,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditCase2.CSRRecordFilterByParent2 = false;
             this.vxEditCase2.CSRRecordFilterField = @"";
             this.vxEditCase2.CSRRecordFilterField2 = @"";
-            this.vxEditCase2.CSRRecordFilterValue = ((long)(0));
-            this.vxEditCase2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase2.CSRRecordFilterValue = 0;
+            this.vxEditCase2.CSRRecordFilterValue1 = 0;
             this.vxEditCase2.CSRRecordFilterValue2 = @"";
             this.vxEditCase2.CSRRecordName = @"";
             this.vxEditCase2.CSRScipGVxod = false;
@@ -304,8 +304,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_AB1.CSRRecordFilterByParent2 = false;
             this.vxEditListOKVED_AB1.CSRRecordFilterField = @"";
             this.vxEditListOKVED_AB1.CSRRecordFilterField2 = @"";
-            this.vxEditListOKVED_AB1.CSRRecordFilterValue = ((long)(0));
-            this.vxEditListOKVED_AB1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListOKVED_AB1.CSRRecordFilterValue = 0;
+            this.vxEditListOKVED_AB1.CSRRecordFilterValue1 = 0;
             this.vxEditListOKVED_AB1.CSRRecordFilterValue2 = @"";
             // Sheets A and B both edit DOLYA_OKVED and are told apart by CSRIsList_A, not by a
             // filter value.
@@ -319,7 +319,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_AB1.VxInfo = "";
             this.vxEditListOKVED_AB1.VxForm = "";
             this.vxEditListOKVED_AB1.VxList = "Лист А";
-            this.vxEditListOKVED_AB1.CaptionPointStart = ((int)(0));
+            this.vxEditListOKVED_AB1.CaptionPointStart = 0;
             this.vxEditListOKVED_AB1.CSRIsList_A = true;
             this.Controls.Add("vxEditListOKVED_AB1", this.vxEditListOKVED_AB1);
             this.vxEditListOKVED_AB2 = new VxEditListOKVED_AB_((control == null ? null : control.FindControl("vxEditListOKVED_AB2", true)), this);
@@ -334,8 +334,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_AB2.CSRRecordFilterByParent2 = false;
             this.vxEditListOKVED_AB2.CSRRecordFilterField = @"";
             this.vxEditListOKVED_AB2.CSRRecordFilterField2 = @"";
-            this.vxEditListOKVED_AB2.CSRRecordFilterValue = ((long)(0));
-            this.vxEditListOKVED_AB2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListOKVED_AB2.CSRRecordFilterValue = 0;
+            this.vxEditListOKVED_AB2.CSRRecordFilterValue1 = 0;
             this.vxEditListOKVED_AB2.CSRRecordFilterValue2 = @"";
             this.vxEditListOKVED_AB2.CSRRecordName = @"DOLYA_OKVED";
             this.vxEditListOKVED_AB2.CSRScipGVxod = false;
@@ -347,7 +347,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_AB2.VxInfo = "";
             this.vxEditListOKVED_AB2.VxForm = "";
             this.vxEditListOKVED_AB2.VxList = "Лист Б";
-            this.vxEditListOKVED_AB2.CaptionPointStart = ((int)(0));
+            this.vxEditListOKVED_AB2.CaptionPointStart = 0;
             this.vxEditListOKVED_AB2.CSRIsList_A = false;
             this.Controls.Add("vxEditListOKVED_AB2", this.vxEditListOKVED_AB2);
             this.vxEditListOKVED_VG1 = new VxEditListOKVED_VG_((control == null ? null : control.FindControl("vxEditListOKVED_VG1", true)), this);
@@ -363,10 +363,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_VG1.CSRRecordFilterByParent2 = false;
             this.vxEditListOKVED_VG1.CSRRecordFilterField = @"IdStatus";
             this.vxEditListOKVED_VG1.CSRRecordFilterField2 = @"";
-            this.vxEditListOKVED_VG1.CSRRecordFilterValue = ((long)(0));
+            this.vxEditListOKVED_VG1.CSRRecordFilterValue = 0;
             // Only OKVED rows with IdStatus 10 appear on sheet V. AfterValidate uses the same
             // status to decide whether sheet V is filled.
-            this.vxEditListOKVED_VG1.CSRRecordFilterValue1 = ((long)(10));
+            this.vxEditListOKVED_VG1.CSRRecordFilterValue1 = 10;
             this.vxEditListOKVED_VG1.CSRRecordFilterValue2 = @"";
             this.vxEditListOKVED_VG1.CSRRecordName = @"OKVED";
             this.vxEditListOKVED_VG1.CSRScipGVxod = false;
@@ -378,7 +378,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_VG1.VxInfo = "";
             this.vxEditListOKVED_VG1.VxForm = "Форма Р14024";
             this.vxEditListOKVED_VG1.VxList = "Лист В";
-            this.vxEditListOKVED_VG1.CaptionPointStart = ((int)(0));
+            this.vxEditListOKVED_VG1.CaptionPointStart = 0;
             this.vxEditListOKVED_VG1.CSRIsList_V = true;
             this.Controls.Add("vxEditListOKVED_VG1", this.vxEditListOKVED_VG1);
             this.vxEditListOKVED_VG2 = new VxEditListOKVED_VG_((control == null ? null : control.FindControl("vxEditListOKVED_VG2", true)), this);
@@ -392,10 +392,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_VG2.CSRRecordFilterByParent2 = false;
             this.vxEditListOKVED_VG2.CSRRecordFilterField = @"IdStatus";
             this.vxEditListOKVED_VG2.CSRRecordFilterField2 = @"";
-            this.vxEditListOKVED_VG2.CSRRecordFilterValue = ((long)(0));
+            this.vxEditListOKVED_VG2.CSRRecordFilterValue = 0;
             // Only OKVED rows with IdStatus 20 appear on sheet G. AfterValidate treats status 20
             // as sheet G.
-            this.vxEditListOKVED_VG2.CSRRecordFilterValue1 = ((long)(20));
+            this.vxEditListOKVED_VG2.CSRRecordFilterValue1 = 20;
             this.vxEditListOKVED_VG2.CSRRecordFilterValue2 = @"";
             this.vxEditListOKVED_VG2.CSRRecordName = @"OKVED";
             this.vxEditListOKVED_VG2.CSRScipGVxod = false;
@@ -407,7 +407,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListOKVED_VG2.VxInfo = "";
             this.vxEditListOKVED_VG2.VxForm = "Форма Р14024";
             this.vxEditListOKVED_VG2.VxList = "Лист Г";
-            this.vxEditListOKVED_VG2.CaptionPointStart = ((int)(0));
+            this.vxEditListOKVED_VG2.CaptionPointStart = 0;
             this.vxEditListOKVED_VG2.CSRIsList_V = false;
             this.Controls.Add("vxEditListOKVED_VG2", this.vxEditListOKVED_VG2);
             // The table wrapper and the per-row validator share the control "zayavitel140241".
@@ -422,9 +422,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.zayavitel140241M.CSRRecordFilterByParent2 = false;
             this.zayavitel140241M.CSRRecordFilterField = @"IdVidOtpr";
             this.zayavitel140241M.CSRRecordFilterField2 = @"";
-            this.zayavitel140241M.CSRRecordFilterValue = ((long)(0));
+            this.zayavitel140241M.CSRRecordFilterValue = 0;
             // Only GOtpr rows with IdVidOtpr 6 belong to this applicant sheet.
-            this.zayavitel140241M.CSRRecordFilterValue1 = ((long)(6));
+            this.zayavitel140241M.CSRRecordFilterValue1 = 6;
             this.zayavitel140241M.CSRRecordFilterValue2 = @"";
             this.zayavitel140241M.CSRRecordName = @"GOtpr";
             this.zayavitel140241M.CSRScipGVxod = false;
@@ -438,7 +438,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.zayavitel140241M.VxInfo = "";
             this.zayavitel140241M.VxForm = " Форма Р14024";
             this.zayavitel140241M.VxList = "Лист Д";
-            this.zayavitel140241M.CaptionPointStart = ((int)(0));
+            this.zayavitel140241M.CaptionPointStart = 0;
             this.Controls.Add("zayavitel140241", this.zayavitel140241M);
             this.zayavitel140241 = new Zayavitel14024_((control == null ? null : control.FindControl("zayavitel140241", true)), this);
             this.zayavitel140241.CSRControlName = @"Лист Д";
@@ -449,8 +449,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.zayavitel140241.CSRRecordFilterByParent2 = false;
             this.zayavitel140241.CSRRecordFilterField = @"IdVidOtpr";
             this.zayavitel140241.CSRRecordFilterField2 = @"";
-            this.zayavitel140241.CSRRecordFilterValue = ((long)(0));
-            this.zayavitel140241.CSRRecordFilterValue1 = ((long)(6));
+            this.zayavitel140241.CSRRecordFilterValue = 0;
+            this.zayavitel140241.CSRRecordFilterValue1 = 6;
             this.zayavitel140241.CSRRecordFilterValue2 = @"";
             this.zayavitel140241.CSRRecordName = @"GOtpr";
             this.zayavitel140241.CSRScipGVxod = false;
@@ -463,7 +463,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.zayavitel140241.VxInfo = "";
             this.zayavitel140241.VxForm = " Форма Р14024";
             this.zayavitel140241.VxList = "Лист Д";
-            this.zayavitel140241.CaptionPointStart = ((int)(0));
+            this.zayavitel140241.CaptionPointStart = 0;
             this.zayavitel140241M.MainValidator = this.zayavitel140241;
             this.zayavitel14024IP1 = new Zayavitel14024IP_((control == null ? null : control.FindControl("zayavitel14024IP1", true)), this);
             this.zayavitel14024IP1.CSRControlName = @"Лист Д";
@@ -474,8 +474,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.zayavitel14024IP1.CSRRecordFilterByParent2 = false;
             this.zayavitel14024IP1.CSRRecordFilterField = @"";
             this.zayavitel14024IP1.CSRRecordFilterField2 = @"";
-            this.zayavitel14024IP1.CSRRecordFilterValue = ((long)(0));
-            this.zayavitel14024IP1.CSRRecordFilterValue1 = ((long)(0));
+            this.zayavitel14024IP1.CSRRecordFilterValue = 0;
+            this.zayavitel14024IP1.CSRRecordFilterValue1 = 0;
             this.zayavitel14024IP1.CSRRecordFilterValue2 = @"";
             this.zayavitel14024IP1.CSRRecordName = @"NameUL";
             this.zayavitel14024IP1.CSRScipGVxod = false;
@@ -487,7 +487,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.zayavitel14024IP1.VxInfo = "";
             this.zayavitel14024IP1.VxForm = " Форма Р14024";
             this.zayavitel14024IP1.VxList = "Лист Д";
-            this.zayavitel14024IP1.CaptionPointStart = ((int)(0));
+            this.zayavitel14024IP1.CaptionPointStart = 0;
             this.Controls.Add("zayavitel14024IP1", this.zayavitel14024IP1);
             this.vxEditListDoc2M = new TableListValidator((control == null ? null : control.FindControl("vxEditListDoc2", true)), this);
             this.vxEditListDoc2M.CSRControlName = @"Документы";
@@ -500,8 +500,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListDoc2M.CSRRecordFilterByParent2 = false;
             this.vxEditListDoc2M.CSRRecordFilterField = @"";
             this.vxEditListDoc2M.CSRRecordFilterField2 = @"VidPost";
-            this.vxEditListDoc2M.CSRRecordFilterValue = ((long)(0));
-            this.vxEditListDoc2M.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListDoc2M.CSRRecordFilterValue = 0;
+            this.vxEditListDoc2M.CSRRecordFilterValue1 = 0;
             // Only documents whose VidPost is one of 1, 2, 3 or 4 are listed.
             this.vxEditListDoc2M.CSRRecordFilterValue2 = @"1|2|3|4";
             this.vxEditListDoc2M.CSRRecordName = @"GDok";
@@ -515,7 +515,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListDoc2M.VxInfo = "";
             this.vxEditListDoc2M.VxForm = @"Форма Р11001";
             this.vxEditListDoc2M.VxList = @"Документы";
-            this.vxEditListDoc2M.CaptionPointStart = ((int)(0));
+            this.vxEditListDoc2M.CaptionPointStart = 0;
             this.Controls.Add("vxEditListDoc2", this.vxEditListDoc2M);
             // As with the applicant table, this row validator is reached only through
             // vxEditListDoc2M.MainValidator and is not added to Controls.
@@ -530,8 +530,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListDoc2.CSRRecordFilterByParent2 = false;
             this.vxEditListDoc2.CSRRecordFilterField = @"";
             this.vxEditListDoc2.CSRRecordFilterField2 = @"VidPost";
-            this.vxEditListDoc2.CSRRecordFilterValue = ((long)(0));
-            this.vxEditListDoc2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListDoc2.CSRRecordFilterValue = 0;
+            this.vxEditListDoc2.CSRRecordFilterValue1 = 0;
             this.vxEditListDoc2.CSRRecordFilterValue2 = @"1|2|3|4";
             this.vxEditListDoc2.CSRRecordName = @"GDok";
             this.vxEditListDoc2.CSRScipGVxod = false;
@@ -544,7 +544,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxEditListDoc2.VxInfo = "";
             this.vxEditListDoc2.VxForm = @"Форма Р11001";
             this.vxEditListDoc2.VxList = @"Документы";
-            this.vxEditListDoc2.CaptionPointStart = ((int)(0));
+            this.vxEditListDoc2.CaptionPointStart = 0;
             this.vxEditListDoc2M.MainValidator = this.vxEditListDoc2;
             this.vxComment1 = new VxComment_((control == null ? null : control.FindControl("vxComment1", true)), this);
             this.vxComment1.CSRControlName = @"";
@@ -555,8 +555,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxComment1.CSRRecordFilterByParent2 = false;
             this.vxComment1.CSRRecordFilterField = @"";
             this.vxComment1.CSRRecordFilterField2 = @"";
-            this.vxComment1.CSRRecordFilterValue = ((long)(0));
-            this.vxComment1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxComment1.CSRRecordFilterValue = 0;
+            this.vxComment1.CSRRecordFilterValue1 = 0;
             this.vxComment1.CSRRecordFilterValue2 = @"";
             this.vxComment1.CSRRecordName = @"";
             this.vxComment1.CSRScipGVxod = false;
@@ -568,7 +568,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.vxComment1.Colapsable = false;
             this.vxComment1.Colapsed = false;
             this.vxComment1.CSRCaptionPointSkip = false;
-            this.vxComment1.CSRCaptionPointStart = ((int)(0));
+            this.vxComment1.CSRCaptionPointStart = 0;
             this.vxComment1.CSRCaptionInvisible = false;
             this.Controls.Add("vxComment1", this.vxComment1);
             this.CSRControlName = @"Форма Р14024";
@@ -579,8 +579,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             this.CSRRecordFilterByParent2 = false;
             this.CSRRecordFilterField = @"";
             this.CSRRecordFilterField2 = @"";
-            this.CSRRecordFilterValue = ((long)(0));
-            this.CSRRecordFilterValue1 = ((long)(0));
+            this.CSRRecordFilterValue = 0;
+            this.CSRRecordFilterValue1 = 0;
             this.CSRRecordFilterValue2 = @"";
             this.CSRRecordName = @"";
             this.CSRScipGVxod = false;
@@ -770,7 +770,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 return;
             }
-            switch (((long)(this.vxEditCase2.Field.AsInt)))
+            switch (vxEditCase2.Field.AsInt)
             {
                 case 124201:
                     if ((this.Inupdate == false))

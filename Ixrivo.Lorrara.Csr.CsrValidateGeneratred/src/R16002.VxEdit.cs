@@ -250,10 +250,10 @@ vxEditListDoc1M = new TableListValidator(control==null ? null : control.FindCont
 	CanBeEmpty=false,
 	Enabled=true,
 	Name="vxEditListDoc1"};
-((MultiListValidator)vxEditListDoc1M).VxInfo = "";
-((MultiListValidator)vxEditListDoc1M).VxForm = "Форма Р16002";
-((MultiListValidator)vxEditListDoc1M).VxList = "Документы";
-((Validator)vxEditListDoc1M).CaptionPointStart = 0;
+            vxEditListDoc1M.VxInfo = "";
+            vxEditListDoc1M.VxForm = "Форма Р16002";
+            vxEditListDoc1M.VxList = "Документы";
+            vxEditListDoc1M.CaptionPointStart = 0;
 // Only the table holder is registered in the form's controls under "vxEditListDoc1"; the list
 // validator with the same name is reached through MainValidator instead, since registering both
 // would put two entries under one key.

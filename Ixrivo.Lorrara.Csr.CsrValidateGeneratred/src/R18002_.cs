@@ -64,8 +64,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxEditMainList.CSRRecordFilterByParent2 = false;
 			vxEditMainList.CSRRecordFilterField = "";
 			vxEditMainList.CSRRecordFilterField2 = "";
-			vxEditMainList.CSRRecordFilterValue = (long)(0);
-			vxEditMainList.CSRRecordFilterValue1 = (long)(0);
+			vxEditMainList.CSRRecordFilterValue = 0;
+			vxEditMainList.CSRRecordFilterValue1 = 0;
 			vxEditMainList.CSRRecordFilterValue2 = "";
 			vxEditMainList.CSRRecordName = "";
 			vxEditMainList.CSRScipGVxod = false;
@@ -92,8 +92,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord11.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord11.CSRRecordFilterField = "IdVidObj";
 			this.vxEditRecord11.CSRRecordFilterField2 = "";
-			this.vxEditRecord11.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord11.CSRRecordFilterValue1 = (long)(450);
+			this.vxEditRecord11.CSRRecordFilterValue = 0;
+			this.vxEditRecord11.CSRRecordFilterValue1 = 450;
 			this.vxEditRecord11.CSRRecordFilterValue2 = "";
 			this.vxEditRecord11.CSRRecordName = "IULObj.IUL";
 			this.vxEditRecord11.CSRScipGVxod = false;
@@ -120,8 +120,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord11_4.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord11_4.CSRRecordFilterField = "";
 			this.vxEditRecord11_4.CSRRecordFilterField2 = "";
-			this.vxEditRecord11_4.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord11_4.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditRecord11_4.CSRRecordFilterValue = 0;
+			this.vxEditRecord11_4.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord11_4.CSRRecordFilterValue2 = "";
 			this.vxEditRecord11_4.CSRRecordName = "";
 			this.vxEditRecord11_4.CSRScipGVxod = false;
@@ -148,8 +148,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditString3.CSRRecordFilterByParent2 = false;
 			this.vxEditString3.CSRRecordFilterField = "";
 			this.vxEditString3.CSRRecordFilterField2 = "";
-			this.vxEditString3.CSRRecordFilterValue = (long)(0);
-			this.vxEditString3.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditString3.CSRRecordFilterValue = 0;
+			this.vxEditString3.CSRRecordFilterValue1 = 0;
 			this.vxEditString3.CSRRecordFilterValue2 = "";
 			this.vxEditString3.CSRRecordName = "";
 			this.vxEditString3.CSRScipGVxod = false;
@@ -173,8 +173,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditString2.CSRRecordFilterByParent2 = false;
 			this.vxEditString2.CSRRecordFilterField = "";
 			this.vxEditString2.CSRRecordFilterField2 = "";
-			this.vxEditString2.CSRRecordFilterValue = (long)(0);
-			this.vxEditString2.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditString2.CSRRecordFilterValue = 0;
+			this.vxEditString2.CSRRecordFilterValue1 = 0;
 			this.vxEditString2.CSRRecordFilterValue2 = "";
 			this.vxEditString2.CSRRecordName = "";
 			this.vxEditString2.CSRScipGVxod = false;
@@ -198,8 +198,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditStringSprKode1.CSRRecordFilterByParent2 = false;
 			this.vxEditStringSprKode1.CSRRecordFilterField = "";
 			this.vxEditStringSprKode1.CSRRecordFilterField2 = "";
-			this.vxEditStringSprKode1.CSRRecordFilterValue = (long)(0);
-			this.vxEditStringSprKode1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditStringSprKode1.CSRRecordFilterValue = 0;
+			this.vxEditStringSprKode1.CSRRecordFilterValue1 = 0;
 			this.vxEditStringSprKode1.CSRRecordFilterValue2 = "";
 			this.vxEditStringSprKode1.CSRRecordName = "";
 			this.vxEditStringSprKode1.CSRScipGVxod = false;
@@ -225,8 +225,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditText11_3.CSRRecordFilterByParent2 = false;
 			this.vxEditText11_3.CSRRecordFilterField = "";
 			this.vxEditText11_3.CSRRecordFilterField2 = "";
-			this.vxEditText11_3.CSRRecordFilterValue = (long)(0);
-			this.vxEditText11_3.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditText11_3.CSRRecordFilterValue = 0;
+			this.vxEditText11_3.CSRRecordFilterValue1 = 0;
 			this.vxEditText11_3.CSRRecordFilterValue2 = "";
 			this.vxEditText11_3.CSRRecordName = "";
 			this.vxEditText11_3.CSRScipGVxod = false;
@@ -250,8 +250,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditText11_2.CSRRecordFilterByParent2 = false;
 			this.vxEditText11_2.CSRRecordFilterField = "";
 			this.vxEditText11_2.CSRRecordFilterField2 = "";
-			this.vxEditText11_2.CSRRecordFilterValue = (long)(0);
-			this.vxEditText11_2.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditText11_2.CSRRecordFilterValue = 0;
+			this.vxEditText11_2.CSRRecordFilterValue1 = 0;
 			this.vxEditText11_2.CSRRecordFilterValue2 = "";
 			this.vxEditText11_2.CSRRecordName = "";
 			this.vxEditText11_2.CSRScipGVxod = false;
@@ -275,8 +275,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditString11_1.CSRRecordFilterByParent2 = false;
 			this.vxEditString11_1.CSRRecordFilterField = "";
 			this.vxEditString11_1.CSRRecordFilterField2 = "";
-			this.vxEditString11_1.CSRRecordFilterValue = (long)(0);
-			this.vxEditString11_1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditString11_1.CSRRecordFilterValue = 0;
+			this.vxEditString11_1.CSRRecordFilterValue1 = 0;
 			this.vxEditString11_1.CSRRecordFilterValue2 = "";
 			this.vxEditString11_1.CSRRecordName = "";
 			this.vxEditString11_1.CSRScipGVxod = false;
@@ -300,8 +300,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditCorpDog10.CSRRecordFilterByParent2 = false;
 			this.vxEditCorpDog10.CSRRecordFilterField = "";
 			this.vxEditCorpDog10.CSRRecordFilterField2 = "";
-			this.vxEditCorpDog10.CSRRecordFilterValue = (long)(0);
-			this.vxEditCorpDog10.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditCorpDog10.CSRRecordFilterValue = 0;
+			this.vxEditCorpDog10.CSRRecordFilterValue1 = 0;
 			this.vxEditCorpDog10.CSRRecordFilterValue2 = "";
 			this.vxEditCorpDog10.CSRRecordName = "";
 			this.vxEditCorpDog10.CSRScipGVxod = false;
@@ -332,8 +332,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord9.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord9.CSRRecordFilterField = "";
 			this.vxEditRecord9.CSRRecordFilterField2 = "";
-			this.vxEditRecord9.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord9.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditRecord9.CSRRecordFilterValue = 0;
+			this.vxEditRecord9.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord9.CSRRecordFilterValue2 = "";
 			this.vxEditRecord9.CSRRecordName = "CharterDolgnType";
 			this.vxEditRecord9.CSRScipGVxod = false;
@@ -360,8 +360,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditCase9.CSRRecordFilterByParent2 = false;
 			this.vxEditCase9.CSRRecordFilterField = "";
 			this.vxEditCase9.CSRRecordFilterField2 = "";
-			this.vxEditCase9.CSRRecordFilterValue = (long)(0);
-			this.vxEditCase9.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditCase9.CSRRecordFilterValue = 0;
+			this.vxEditCase9.CSRRecordFilterValue1 = 0;
 			this.vxEditCase9.CSRRecordFilterValue2 = "";
 			this.vxEditCase9.CSRRecordName = "";
 			this.vxEditCase9.CSRScipGVxod = false;
@@ -385,8 +385,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditSvedULEGRUL168.CSRRecordFilterByParent2 = false;
 			this.vxEditSvedULEGRUL168.CSRRecordFilterField = "IdVidObj";
 			this.vxEditSvedULEGRUL168.CSRRecordFilterField2 = "";
-			this.vxEditSvedULEGRUL168.CSRRecordFilterValue = (long)(0);
-			this.vxEditSvedULEGRUL168.CSRRecordFilterValue1 = (long)(202);
+			this.vxEditSvedULEGRUL168.CSRRecordFilterValue = 0;
+			this.vxEditSvedULEGRUL168.CSRRecordFilterValue1 = 202;
 			this.vxEditSvedULEGRUL168.CSRRecordFilterValue2 = "";
 			this.vxEditSvedULEGRUL168.CSRRecordName = "RDA";
 			this.vxEditSvedULEGRUL168.CSRScipGVxod = false;
@@ -413,8 +413,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditClosedSved8.CSRRecordFilterByParent2 = false;
 			this.vxEditClosedSved8.CSRRecordFilterField = "";
 			this.vxEditClosedSved8.CSRRecordFilterField2 = "";
-			this.vxEditClosedSved8.CSRRecordFilterValue = (long)(0);
-			this.vxEditClosedSved8.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditClosedSved8.CSRRecordFilterValue = 0;
+			this.vxEditClosedSved8.CSRRecordFilterValue1 = 0;
 			this.vxEditClosedSved8.CSRRecordFilterValue2 = "";
 			this.vxEditClosedSved8.CSRRecordName = "ClosedSved";
 			this.vxEditClosedSved8.CSRScipGVxod = false;
@@ -439,8 +439,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditStringDouble8.CSRRecordFilterByParent2 = false;
 			this.vxEditStringDouble8.CSRRecordFilterField = "";
 			this.vxEditStringDouble8.CSRRecordFilterField2 = "";
-			this.vxEditStringDouble8.CSRRecordFilterValue = (long)(0);
-			this.vxEditStringDouble8.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditStringDouble8.CSRRecordFilterValue = 0;
+			this.vxEditStringDouble8.CSRRecordFilterValue1 = 0;
 			this.vxEditStringDouble8.CSRRecordFilterValue2 = "";
 			this.vxEditStringDouble8.CSRRecordName = "RULObj.RUL";
 			this.vxEditStringDouble8.CSRScipGVxod = false;
@@ -470,8 +470,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord7.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord7.CSRRecordFilterField = "";
 			this.vxEditRecord7.CSRRecordFilterField2 = "";
-			this.vxEditRecord7.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord7.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditRecord7.CSRRecordFilterValue = 0;
+			this.vxEditRecord7.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord7.CSRRecordFilterValue2 = "";
 			this.vxEditRecord7.CSRRecordName = "Capital";
 			this.vxEditRecord7.CSRScipGVxod = false;
@@ -498,8 +498,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditCapitalSize1.CSRRecordFilterByParent2 = false;
 			this.vxEditCapitalSize1.CSRRecordFilterField = "";
 			this.vxEditCapitalSize1.CSRRecordFilterField2 = "";
-			this.vxEditCapitalSize1.CSRRecordFilterValue = (long)(0);
-			this.vxEditCapitalSize1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditCapitalSize1.CSRRecordFilterValue = 0;
+			this.vxEditCapitalSize1.CSRRecordFilterValue1 = 0;
 			this.vxEditCapitalSize1.CSRRecordFilterValue2 = "";
 			this.vxEditCapitalSize1.CSRRecordName = "";
 			this.vxEditCapitalSize1.CSRScipGVxod = false;
@@ -524,8 +524,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord6.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord6.CSRRecordFilterField = "IdVidObj";
 			this.vxEditRecord6.CSRRecordFilterField2 = "Num";
-			this.vxEditRecord6.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord6.CSRRecordFilterValue1 = (long)(703);
+			this.vxEditRecord6.CSRRecordFilterValue = 0;
+			this.vxEditRecord6.CSRRecordFilterValue1 = 703;
 			this.vxEditRecord6.CSRRecordFilterValue2 = "1";
 			this.vxEditRecord6.CSRRecordName = "ContactObj.Contact";
 			this.vxEditRecord6.CSRScipGVxod = false;
@@ -552,8 +552,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditString6.CSRRecordFilterByParent2 = false;
 			this.vxEditString6.CSRRecordFilterField = "";
 			this.vxEditString6.CSRRecordFilterField2 = "";
-			this.vxEditString6.CSRRecordFilterValue = (long)(0);
-			this.vxEditString6.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditString6.CSRRecordFilterValue = 0;
+			this.vxEditString6.CSRRecordFilterValue1 = 0;
 			this.vxEditString6.CSRRecordFilterValue2 = "";
 			this.vxEditString6.CSRRecordName = "";
 			this.vxEditString6.CSRScipGVxod = false;
@@ -577,8 +577,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditAdrFias5.CSRRecordFilterByParent2 = false;
 			this.vxEditAdrFias5.CSRRecordFilterField = "";
 			this.vxEditAdrFias5.CSRRecordFilterField2 = "";
-			this.vxEditAdrFias5.CSRRecordFilterValue = (long)(0);
-			this.vxEditAdrFias5.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditAdrFias5.CSRRecordFilterValue = 0;
+			this.vxEditAdrFias5.CSRRecordFilterValue1 = 0;
 			this.vxEditAdrFias5.CSRRecordFilterValue2 = "";
 			this.vxEditAdrFias5.CSRRecordName = "Adr";
 			this.vxEditAdrFias5.CSRScipGVxod = false;
@@ -605,8 +605,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditAdrFiasMN4.CSRRecordFilterByParent2 = false;
 			this.vxEditAdrFiasMN4.CSRRecordFilterField = "";
 			this.vxEditAdrFiasMN4.CSRRecordFilterField2 = "PrzMNCh";
-			this.vxEditAdrFiasMN4.CSRRecordFilterValue = (long)(0);
-			this.vxEditAdrFiasMN4.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditAdrFiasMN4.CSRRecordFilterValue = 0;
+			this.vxEditAdrFiasMN4.CSRRecordFilterValue1 = 0;
 			// Filters the location address by PrzMNCh, with the values 2 or 0 split by the pipe.
 			this.vxEditAdrFiasMN4.CSRRecordFilterValue2 = "2|0";
 			this.vxEditAdrFiasMN4.CSRRecordName = "AdrMN";
@@ -636,8 +636,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord3.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord3.CSRRecordFilterField = "";
 			this.vxEditRecord3.CSRRecordFilterField2 = "";
-			this.vxEditRecord3.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord3.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditRecord3.CSRRecordFilterValue = 0;
+			this.vxEditRecord3.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord3.CSRRecordFilterValue2 = "";
 			this.vxEditRecord3.CSRRecordName = "";
 			this.vxEditRecord3.CSRScipGVxod = false;
@@ -664,8 +664,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord3_2.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord3_2.CSRRecordFilterField = "";
 			this.vxEditRecord3_2.CSRRecordFilterField2 = "";
-			this.vxEditRecord3_2.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord3_2.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditRecord3_2.CSRRecordFilterValue = 0;
+			this.vxEditRecord3_2.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord3_2.CSRRecordFilterValue2 = "";
 			this.vxEditRecord3_2.CSRRecordName = "";
 			this.vxEditRecord3_2.CSRScipGVxod = false;
@@ -692,8 +692,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vEsSortName.CSRRecordFilterByParent2 = false;
 			this.vEsSortName.CSRRecordFilterField = "IdType";
 			this.vEsSortName.CSRRecordFilterField2 = "IdStatus";
-			this.vEsSortName.CSRRecordFilterValue = (long)(0);
-			this.vEsSortName.CSRRecordFilterValue1 = (long)(4);
+			this.vEsSortName.CSRRecordFilterValue = 0;
+			this.vEsSortName.CSRRecordFilterValue1 = 4;
 			this.vEsSortName.CSRRecordFilterValue2 = "1";
 			this.vEsSortName.CSRRecordName = "NameCE";
 			this.vEsSortName.CSRScipGVxod = false;
@@ -717,8 +717,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.EditNameUL.CSRRecordFilterByParent2 = false;
 			this.EditNameUL.CSRRecordFilterField = "IdType";
 			this.EditNameUL.CSRRecordFilterField2 = "IdStatus";
-			this.EditNameUL.CSRRecordFilterValue = (long)(0);
-			this.EditNameUL.CSRRecordFilterValue1 = (long)(3);
+			this.EditNameUL.CSRRecordFilterValue = 0;
+			this.EditNameUL.CSRRecordFilterValue1 = 3;
 			this.EditNameUL.CSRRecordFilterValue2 = "1";
 			this.EditNameUL.CSRRecordName = "NameCE";
 			this.EditNameUL.CSRScipGVxod = false;
@@ -742,8 +742,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditOKINList1.CSRRecordFilterByParent2 = false;
 			this.vxEditOKINList1.CSRRecordFilterField = "IdType";
 			this.vxEditOKINList1.CSRRecordFilterField2 = "IdStatus";
-			this.vxEditOKINList1.CSRRecordFilterValue = (long)(0);
-			this.vxEditOKINList1.CSRRecordFilterValue1 = (long)(2);
+			this.vxEditOKINList1.CSRRecordFilterValue = 0;
+			this.vxEditOKINList1.CSRRecordFilterValue1 = 2;
 			this.vxEditOKINList1.CSRRecordFilterValue2 = "1";
 			this.vxEditOKINList1.CSRRecordName = "NameI";
 			this.vxEditOKINList1.CSRScipGVxod = false;
@@ -766,8 +766,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditNameULRus2.CSRRecordFilterByParent2 = false;
 			this.vxEditNameULRus2.CSRRecordFilterField = "";
 			this.vxEditNameULRus2.CSRRecordFilterField2 = "";
-			this.vxEditNameULRus2.CSRRecordFilterValue = (long)(0);
-			this.vxEditNameULRus2.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditNameULRus2.CSRRecordFilterValue = 0;
+			this.vxEditNameULRus2.CSRRecordFilterValue1 = 0;
 			this.vxEditNameULRus2.CSRRecordFilterValue2 = "";
 			this.vxEditNameULRus2.CSRRecordName = "NameUL";
 			this.vxEditNameULRus2.CSRScipGVxod = false;
@@ -796,8 +796,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord1.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord1.CSRRecordFilterField = "";
 			this.vxEditRecord1.CSRRecordFilterField2 = "";
-			this.vxEditRecord1.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditRecord1.CSRRecordFilterValue = 0;
+			this.vxEditRecord1.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord1.CSRRecordFilterValue2 = "";
 			this.vxEditRecord1.CSRRecordName = "";
 			this.vxEditRecord1.CSRScipGVxod = false;
@@ -825,8 +825,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditRecord1_1.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord1_1.CSRRecordFilterField = "";
 			this.vxEditRecord1_1.CSRRecordFilterField2 = "";
-			this.vxEditRecord1_1.CSRRecordFilterValue = (long)(0);
-			this.vxEditRecord1_1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditRecord1_1.CSRRecordFilterValue = 0;
+			this.vxEditRecord1_1.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord1_1.CSRRecordFilterValue2 = "";
 			this.vxEditRecord1_1.CSRRecordName = "";
 			this.vxEditRecord1_1.CSRScipGVxod = false;
@@ -853,8 +853,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditStringDouble1.CSRRecordFilterByParent2 = false;
 			this.vxEditStringDouble1.CSRRecordFilterField = "";
 			this.vxEditStringDouble1.CSRRecordFilterField2 = "";
-			this.vxEditStringDouble1.CSRRecordFilterValue = (long)(0);
-			this.vxEditStringDouble1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditStringDouble1.CSRRecordFilterValue = 0;
+			this.vxEditStringDouble1.CSRRecordFilterValue1 = 0;
 			this.vxEditStringDouble1.CSRRecordFilterValue2 = "";
 			this.vxEditStringDouble1.CSRRecordName = "";
 			this.vxEditStringDouble1.CSRScipGVxod = false;
@@ -884,8 +884,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditCase1.CSRRecordFilterByParent2 = false;
 			this.vxEditCase1.CSRRecordFilterField = "";
 			this.vxEditCase1.CSRRecordFilterField2 = "";
-			this.vxEditCase1.CSRRecordFilterValue = (long)(0);
-			this.vxEditCase1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditCase1.CSRRecordFilterValue = 0;
+			this.vxEditCase1.CSRRecordFilterValue1 = 0;
 			this.vxEditCase1.CSRRecordFilterValue2 = "";
 			this.vxEditCase1.CSRRecordName = "";
 			this.vxEditCase1.CSRScipGVxod = false;
@@ -909,8 +909,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListUchrUL110011M.CSRRecordFilterByParent2 = false;
 			this.vxListUchrUL110011M.CSRRecordFilterField = "";
 			this.vxListUchrUL110011M.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListUchrUL110011M.CSRRecordFilterValue = (long)(0);
-			this.vxListUchrUL110011M.CSRRecordFilterValue1 = (long)(0);
+			this.vxListUchrUL110011M.CSRRecordFilterValue = 0;
+			this.vxListUchrUL110011M.CSRRecordFilterValue1 = 0;
 			this.vxListUchrUL110011M.CSRRecordFilterValue2 = "1|2";
 			this.vxListUchrUL110011M.CSRRecordName = "Uchr";
 			this.vxListUchrUL110011M.CSRScipGVxod = false;
@@ -939,8 +939,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListUchrUL110011.CSRRecordFilterByParent2 = false;
 			this.vxListUchrUL110011.CSRRecordFilterField = "";
 			this.vxListUchrUL110011.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListUchrUL110011.CSRRecordFilterValue = (long)(0);
-			this.vxListUchrUL110011.CSRRecordFilterValue1 = (long)(0);
+			this.vxListUchrUL110011.CSRRecordFilterValue = 0;
+			this.vxListUchrUL110011.CSRRecordFilterValue1 = 0;
 			this.vxListUchrUL110011.CSRRecordFilterValue2 = "1|2";
 			this.vxListUchrUL110011.CSRRecordName = "Uchr";
 			this.vxListUchrUL110011.CSRScipGVxod = false;
@@ -949,7 +949,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListUchrUL110011.CanBeEmpty = true;
 			this.vxListUchrUL110011.Enabled = true;
 			this.vxListUchrUL110011.Name = "vxListUchrUL110011";
-			this.vxListUchrUL110011.WhatForm = ((short)(18002));
+			this.vxListUchrUL110011.WhatForm = 18002;
 			this.vxListUchrUL110011.CSRAutoIncrementField = "Num";
 			this.vxListUchrUL110011.VxInfo = "";
 			this.vxListUchrUL110011.VxForm = "Форма Р18002";
@@ -970,8 +970,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListUchrFL110011M.CSRRecordFilterByParent2 = false;
 			this.vxListUchrFL110011M.CSRRecordFilterField = "IdVidObj";
 			this.vxListUchrFL110011M.CSRRecordFilterField2 = "";
-			this.vxListUchrFL110011M.CSRRecordFilterValue = (long)(0);
-			this.vxListUchrFL110011M.CSRRecordFilterValue1 = (long)(3);
+			this.vxListUchrFL110011M.CSRRecordFilterValue = 0;
+			this.vxListUchrFL110011M.CSRRecordFilterValue1 = 3;
 			this.vxListUchrFL110011M.CSRRecordFilterValue2 = "";
 			this.vxListUchrFL110011M.CSRRecordName = "Uchr";
 			this.vxListUchrFL110011M.CSRScipGVxod = false;
@@ -998,8 +998,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListUchrFL110011.CSRRecordFilterByParent2 = false;
 			this.vxListUchrFL110011.CSRRecordFilterField = "IdVidObj";
 			this.vxListUchrFL110011.CSRRecordFilterField2 = "";
-			this.vxListUchrFL110011.CSRRecordFilterValue = (long)(0);
-			this.vxListUchrFL110011.CSRRecordFilterValue1 = (long)(3);
+			this.vxListUchrFL110011.CSRRecordFilterValue = 0;
+			this.vxListUchrFL110011.CSRRecordFilterValue1 = 3;
 			this.vxListUchrFL110011.CSRRecordFilterValue2 = "";
 			this.vxListUchrFL110011.CSRRecordName = "Uchr";
 			this.vxListUchrFL110011.CSRScipGVxod = false;
@@ -1008,7 +1008,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListUchrFL110011.CanBeEmpty = true;
 			this.vxListUchrFL110011.Enabled = true;
 			this.vxListUchrFL110011.Name = "vxListUchrFL110011";
-			this.vxListUchrFL110011.WhatForm = ((short)(18002));
+			this.vxListUchrFL110011.WhatForm = 18002;
 			// Hides the OGRNIP field on the individual-participant sheet for this form.
 			this.vxListUchrFL110011.ShowOGRNP = false;
 			this.vxListUchrFL110011.CSRAutoIncrementField = "Num";
@@ -1030,8 +1030,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListDolgn110011M.CSRRecordFilterByParent2 = false;
 			this.vxListDolgn110011M.CSRRecordFilterField = "";
 			this.vxListDolgn110011M.CSRRecordFilterField2 = "";
-			this.vxListDolgn110011M.CSRRecordFilterValue = (long)(0);
-			this.vxListDolgn110011M.CSRRecordFilterValue1 = (long)(0);
+			this.vxListDolgn110011M.CSRRecordFilterValue = 0;
+			this.vxListDolgn110011M.CSRRecordFilterValue1 = 0;
 			this.vxListDolgn110011M.CSRRecordFilterValue2 = "";
 			this.vxListDolgn110011M.CSRRecordName = "Dolgn";
 			this.vxListDolgn110011M.CSRScipGVxod = false;
@@ -1059,8 +1059,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListDolgn110011.CSRRecordFilterByParent2 = false;
 			this.vxListDolgn110011.CSRRecordFilterField = "";
 			this.vxListDolgn110011.CSRRecordFilterField2 = "";
-			this.vxListDolgn110011.CSRRecordFilterValue = (long)(0);
-			this.vxListDolgn110011.CSRRecordFilterValue1 = (long)(0);
+			this.vxListDolgn110011.CSRRecordFilterValue = 0;
+			this.vxListDolgn110011.CSRRecordFilterValue1 = 0;
 			this.vxListDolgn110011.CSRRecordFilterValue2 = "";
 			this.vxListDolgn110011.CSRRecordName = "Dolgn";
 			this.vxListDolgn110011.CSRScipGVxod = false;
@@ -1090,8 +1090,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxEditListOKVED1.CSRRecordFilterByParent2 = false;
 			this.vxEditListOKVED1.CSRRecordFilterField = "";
 			this.vxEditListOKVED1.CSRRecordFilterField2 = "";
-			this.vxEditListOKVED1.CSRRecordFilterValue = (long)(0);
-			this.vxEditListOKVED1.CSRRecordFilterValue1 = (long)(0);
+			this.vxEditListOKVED1.CSRRecordFilterValue = 0;
+			this.vxEditListOKVED1.CSRRecordFilterValue1 = 0;
 			this.vxEditListOKVED1.CSRRecordFilterValue2 = "";
 			this.vxEditListOKVED1.CSRRecordName = "OKVED";
 			this.vxEditListOKVED1.CSRScipGVxod = false;
@@ -1124,8 +1124,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListFil180021M.CSRRecordFilterByParent2 = false;
 			this.vxListFil180021M.CSRRecordFilterField = "";
 			this.vxListFil180021M.CSRRecordFilterField2 = "";
-			this.vxListFil180021M.CSRRecordFilterValue = (long)(0);
-			this.vxListFil180021M.CSRRecordFilterValue1 = (long)(0);
+			this.vxListFil180021M.CSRRecordFilterValue = 0;
+			this.vxListFil180021M.CSRRecordFilterValue1 = 0;
 			this.vxListFil180021M.CSRRecordFilterValue2 = "";
 			this.vxListFil180021M.CSRRecordName = "Fil";
 			this.vxListFil180021M.CSRScipGVxod = false;
@@ -1152,8 +1152,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListFil180021.CSRRecordFilterByParent2 = false;
 			this.vxListFil180021.CSRRecordFilterField = "";
 			this.vxListFil180021.CSRRecordFilterField2 = "";
-			this.vxListFil180021.CSRRecordFilterValue = (long)(0);
-			this.vxListFil180021.CSRRecordFilterValue1 = (long)(0);
+			this.vxListFil180021.CSRRecordFilterValue = 0;
+			this.vxListFil180021.CSRRecordFilterValue1 = 0;
 			this.vxListFil180021.CSRRecordFilterValue2 = "";
 			this.vxListFil180021.CSRRecordName = "Fil";
 			this.vxListFil180021.CSRScipGVxod = false;
@@ -1180,8 +1180,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListObjection1.CSRRecordFilterByParent2 = false;
 			this.vxListObjection1.CSRRecordFilterField = "";
 			this.vxListObjection1.CSRRecordFilterField2 = "";
-			this.vxListObjection1.CSRRecordFilterValue = (long)(0);
-			this.vxListObjection1.CSRRecordFilterValue1 = (long)(0);
+			this.vxListObjection1.CSRRecordFilterValue = 0;
+			this.vxListObjection1.CSRRecordFilterValue1 = 0;
 			this.vxListObjection1.CSRRecordFilterValue2 = "";
 			this.vxListObjection1.CSRRecordName = "";
 			this.vxListObjection1.CSRScipGVxod = false;
@@ -1207,8 +1207,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListZayav180021M.CSRRecordFilterByParent2 = false;
 			this.vxListZayav180021M.CSRRecordFilterField = "IdVidOtpr";
 			this.vxListZayav180021M.CSRRecordFilterField2 = "";
-			this.vxListZayav180021M.CSRRecordFilterValue = (long)(0);
-			this.vxListZayav180021M.CSRRecordFilterValue1 = (long)(1);
+			this.vxListZayav180021M.CSRRecordFilterValue = 0;
+			this.vxListZayav180021M.CSRRecordFilterValue1 = 1;
 			this.vxListZayav180021M.CSRRecordFilterValue2 = "";
 			this.vxListZayav180021M.CSRRecordName = "GOtpr";
 			this.vxListZayav180021M.CSRScipGVxod = false;
@@ -1236,8 +1236,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.vxListZayav180021.CSRRecordFilterByParent2 = false;
 			this.vxListZayav180021.CSRRecordFilterField = "IdVidOtpr";
 			this.vxListZayav180021.CSRRecordFilterField2 = "";
-			this.vxListZayav180021.CSRRecordFilterValue = (long)(0);
-			this.vxListZayav180021.CSRRecordFilterValue1 = (long)(1);
+			this.vxListZayav180021.CSRRecordFilterValue = 0;
+			this.vxListZayav180021.CSRRecordFilterValue1 = 1;
 			this.vxListZayav180021.CSRRecordFilterValue2 = "";
 			this.vxListZayav180021.CSRRecordName = "GOtpr";
 			this.vxListZayav180021.CSRScipGVxod = false;
@@ -1263,8 +1263,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			this.CSRRecordFilterByParent2 = false;
 			this.CSRRecordFilterField = "";
 			this.CSRRecordFilterField2 = "";
-			this.CSRRecordFilterValue = (long)(0);
-			this.CSRRecordFilterValue1 = (long)(0);
+			this.CSRRecordFilterValue = 0;
+			this.CSRRecordFilterValue1 = 0;
 			this.CSRRecordFilterValue2 = "";
 			this.CSRRecordName = "";
 			this.CSRScipGVxod = false;
@@ -1612,7 +1612,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             {
                 // The casts assume point 5 holds a RecordULAdr with a RecordMN address and point 4
                 // holds a RecordULAdrMN. Another record type would make the cast throw.
-                if (((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).Region.Value.Trim().ToUpper() != ((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Region.Value.Trim().ToUpper())
+                if (((RecordULAdr)vxEditAdrFias5.Record).Adr.Region.Value.Trim().ToUpper() != ((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Region.Value.Trim().ToUpper())
                 {
                     mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                     stopValidate = true;
@@ -1622,7 +1622,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 // a location given only as a region accepts any address in that region.
                 if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value != "")
                 {
-                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value.Trim().ToUpper() != ((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).MRaion.Value.Trim().ToUpper())
+                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MRaion.Value.Trim().ToUpper())
                     {
                         mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                         stopValidate = true;
@@ -1630,7 +1630,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     }
                     if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value != "")
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).Settelment.Value.Trim().ToUpper())
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
                         {
                             mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
@@ -1639,7 +1639,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     }
                     else if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value != "")
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).MGorod.Value.Trim().ToUpper())
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
                         {
                             mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
@@ -1813,7 +1813,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         if (BasicChecks.IsOOO(opf1) ||
                             BasicChecks.IsGeneralOrNonPublicAO(opf1))
                         {
-                            if (vxEditCapitalSize1.Field.AsFloat < (decimal) 10000)
+                            if (vxEditCapitalSize1.Field.AsFloat < 10000)
                             {
                                 mes += "Для непубличного АО и ООО значение не может быть менее 10000 рублей (10 тысяч рублей); ";
                                 result = ValidateRes.Error;
@@ -1821,7 +1821,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         }
                         if (BasicChecks.IsPublicAO(opf1))
                         {
-                            if (vxEditCapitalSize1.Field.AsFloat < (decimal)100000)
+                            if (vxEditCapitalSize1.Field.AsFloat < 100000)
                             {
                                 mes += "Для публичного АО значение не может быть менее 100000 рублей (100 тысяч рублей); ";
                                 result = ValidateRes.Error;

@@ -2347,7 +2347,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 // SummaZnam 4 gives 5000.25.
                                 decimal denomCur = r.SummaZnam.Value;
                                 if (denomCur == 0) denomCur = 1;
-                                summa += (r.Summa.AsFloat + (decimal)r.SummaChisl.Value / denomCur);
+                                summa += (r.Summa.AsFloat + r.SummaChisl.Value / denomCur);
 
                                 // Percent takes priority over a fraction. For example, 50% plus
                                 // 1/2 gives 1.0. A row with neither adds nothing.
@@ -2365,7 +2365,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                                 denom = 1;
 
                             decimal sizeCapital = ul.Capital[0].Summa.AsFloat +
-                                    (decimal)ul.Capital[0].SummaChisl.Value / denom;
+                                    ul.Capital[0].SummaChisl.Value / denom;
 
                             // A difference of up to 0.1 rouble is accepted. For example, capital
                             // 10000 against shares 10000.05 passes, and against 10000.2 it fails.

@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditMainList.VxList = "";
             vxEditMainList.CaptionPointStart = 0;
             
-            vxEditRecord11 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditRecord11", true), vxEditMainList);
+            vxEditRecord11 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditRecord11", true), vxEditMainList);
             vxEditRecord11.CSRControlName = "11 Сведения о регистрации на соответствующей территории на день принятия в Российскую Федерацию \r\nновых субъектов Российской Федерации";
             vxEditRecord11.CSRCaptionPoint = "11";
             vxEditRecord11.CSRCaption = "Сведения о регистрации на соответствующей территории на день принятия в Российскую Федерацию \r\nновых субъектов Российской Федерации";
@@ -109,7 +109,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord11.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditRecord11", vxEditRecord11);
             
-            vxEditRecord11_4 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditRecord11", true).FindControl("vxEditRecord11_4", true), vxEditRecord11);
+            vxEditRecord11_4 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditRecord11", true).FindControl("vxEditRecord11_4", true), vxEditRecord11);
             vxEditRecord11_4.CSRControlName = "Сведения о предшествующей регистрации в стране происхождения";
             vxEditRecord11_4.CSRCaptionPoint = "";
             vxEditRecord11_4.CSRCaption = "Сведения о предшествующей регистрации в стране происхождения";
@@ -135,7 +135,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord11_4.CSRCaptionInvisible=false;
             vxEditRecord11.Controls.Add("vxEditRecord11_4", vxEditRecord11_4);
             
-            vxEditStringMask12 = new VxEditStringMask_((control==null)?null:((IValidator)control).FindControl("vxEditRecord11_4", true).FindControl("vxEditStringMask12", true), vxEditRecord11_4);
+            vxEditStringMask12 = new VxEditStringMask_((control==null)?null: control.FindControl("vxEditRecord11_4", true).FindControl("vxEditStringMask12", true), vxEditRecord11_4);
             vxEditStringMask12.CSRControlName = " Идентификационный код   юридического лица   (при наличии)";
             vxEditStringMask12.CSRCaptionPoint = "";
             vxEditStringMask12.CSRCaption = "Идентификационный код  \r\nюридического лица  \r\n(при наличии)";
@@ -159,7 +159,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditStringMask12.CSRCaptionInvisible=false;
             vxEditRecord11_4.Controls.Add("vxEditStringMask12", vxEditStringMask12);
             
-            vxEditText1 = new VxEditText_((control==null)?null:((IValidator)control).FindControl("vxEditRecord11_4", true).FindControl("vxEditText1", true), vxEditRecord11_4);
+            vxEditText1 = new VxEditText_((control==null)?null: control.FindControl("vxEditRecord11_4", true).FindControl("vxEditText1", true), vxEditRecord11_4);
             vxEditText1.CSRControlName = " Наименование регистрирующего органа";
             vxEditText1.CSRCaptionPoint = "";
             vxEditText1.CSRCaption = "Наименование регистрирующего органа";
@@ -182,7 +182,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditText1.CSRCaptionInvisible=false;
             vxEditRecord11_4.Controls.Add("vxEditText1", vxEditText1);
             
-            vxEditString2 = new VxEditString_((control==null)?null:((IValidator)control).FindControl("vxEditRecord11_4", true).FindControl("vxEditString2", true), vxEditRecord11_4);
+            vxEditString2 = new VxEditString_((control==null)?null: control.FindControl("vxEditRecord11_4", true).FindControl("vxEditString2", true), vxEditRecord11_4);
             vxEditString2.CSRControlName = " Регистрационный номер";
             vxEditString2.CSRCaptionPoint = "";
             vxEditString2.CSRCaption = "Регистрационный номер";
@@ -205,7 +205,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditString2.CSRCaptionInvisible=false;
             vxEditRecord11_4.Controls.Add("vxEditString2", vxEditString2);
             
-            vxEditDate1 = new VxEditDate_((control==null)?null:((IValidator)control).FindControl("vxEditRecord11_4", true).FindControl("vxEditDate1", true), vxEditRecord11_4);
+            vxEditDate1 = new VxEditDate_((control==null)?null: control.FindControl("vxEditRecord11_4", true).FindControl("vxEditDate1", true), vxEditRecord11_4);
             vxEditDate1.CSRControlName = " Дата регистрации";
             vxEditDate1.CSRCaptionPoint = "";
             vxEditDate1.CSRCaption = "Дата регистрации";
@@ -228,7 +228,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditDate1.CSRCaptionInvisible=false;
             vxEditRecord11_4.Controls.Add("vxEditDate1", vxEditDate1);
             
-            vxEditText11_2 = new VxEditText_((control==null)?null:((IValidator)control).FindControl("vxEditRecord11", true).FindControl("vxEditText11_2", true), vxEditRecord11);
+            vxEditText11_2 = new VxEditText_((control==null)?null: control.FindControl("vxEditRecord11", true).FindControl("vxEditText11_2", true), vxEditRecord11);
             vxEditText11_2.CSRControlName = " Полное наименование в русской транскрипции";
             vxEditText11_2.CSRCaptionPoint = "";
             vxEditText11_2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
@@ -251,7 +251,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditText11_2.CSRCaptionInvisible=false;
             vxEditRecord11.Controls.Add("vxEditText11_2", vxEditText11_2);
             
-            vxEditCorpDog10 = new VxEditCorpDog_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditCorpDog10", true), vxEditMainList);
+            vxEditCorpDog10 = new VxEditCorpDog_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditCorpDog10", true), vxEditMainList);
             vxEditCorpDog10.CSRControlName = "10 Сведения о наличии корпоративного договора";
             vxEditCorpDog10.CSRCaptionPoint = "10";
             vxEditCorpDog10.CSRCaption = "Сведения о наличии корпоративного договора";
@@ -277,7 +277,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditCorpDog10.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditCorpDog10", vxEditCorpDog10);
             
-            vxEditRecord9 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditRecord9", true), vxEditMainList);
+            vxEditRecord9 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditRecord9", true), vxEditMainList);
             vxEditRecord9.CSRControlName = "9 Если учредительным документом юридического лица предусмотрено, что полномочия выступать от имени \r\nюридического лица предоставлены нескольким лицам, действующим совместно или независимо друг от друга, \r\nуказать нужное";
             vxEditRecord9.CSRCaptionPoint = "9";
             vxEditRecord9.CSRCaption = "Если учредительным документом юридического лица предусмотрено, что полномочия выступать от имени \r\nюридического лица предоставлены нескольким лицам, действующим совместно или независимо друг от друга, \r\nуказать нужное";
@@ -303,7 +303,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord9.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditRecord9", vxEditRecord9);
             
-            vxEditCase9 = new VxEditCase_((control==null)?null:((IValidator)control).FindControl("vxEditRecord9", true).FindControl("vxEditCase9", true), vxEditRecord9);
+            vxEditCase9 = new VxEditCase_((control==null)?null: control.FindControl("vxEditRecord9", true).FindControl("vxEditCase9", true), vxEditRecord9);
             vxEditCase9.CSRControlName = " ";
             vxEditCase9.CSRCaptionPoint = "";
             vxEditCase9.CSRCaption = "";
@@ -326,7 +326,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditCase9.CSRCaptionInvisible=false;
             vxEditRecord9.Controls.Add("vxEditCase9", vxEditCase9);
             
-            vxEditRecord4 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditRecord4", true), vxEditMainList);
+            vxEditRecord4 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditRecord4", true), vxEditMainList);
             vxEditRecord4.CSRControlName = "8 Форма приведения учредительных документов юридического лица в соответствие с законодательством Российской Федерации";
             vxEditRecord4.CSRCaptionPoint = "8";
             vxEditRecord4.CSRCaption = "Форма приведения учредительных документов юридического лица в соответствие с законодательством Российской Федерации";
@@ -352,7 +352,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord4.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditRecord4", vxEditRecord4);
             
-            vxEditTypedCharter1 = new VxEditTypedCharter_((control==null)?null:((IValidator)control).FindControl("vxEditRecord4", true).FindControl("vxEditTypedCharter1", true), vxEditRecord4);
+            vxEditTypedCharter1 = new VxEditTypedCharter_((control==null)?null: control.FindControl("vxEditRecord4", true).FindControl("vxEditTypedCharter1", true), vxEditRecord4);
             vxEditTypedCharter1.CSRControlName = " Для значения 2 в случае, если общество с ограниченной ответственностью будет действовать на основании типового устава, указать ";
             vxEditTypedCharter1.CSRCaptionPoint = "";
             vxEditTypedCharter1.CSRCaption = "Для значения 2 в случае, если общество с ограниченной ответственностью будет действовать на основании типового устава,\r\nуказать ";
@@ -375,7 +375,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditTypedCharter1.CSRCaptionInvisible=false;
             vxEditRecord4.Controls.Add("vxEditTypedCharter1", vxEditTypedCharter1);
             
-            vxEditCase2 = new VxEditCase_((control==null)?null:((IValidator)control).FindControl("vxEditRecord4", true).FindControl("vxEditCase2", true), vxEditRecord4);
+            vxEditCase2 = new VxEditCase_((control==null)?null: control.FindControl("vxEditRecord4", true).FindControl("vxEditCase2", true), vxEditRecord4);
             vxEditCase2.CSRControlName = "  ";
             vxEditCase2.CSRCaptionPoint = "";
             vxEditCase2.CSRCaption = " ";
@@ -398,7 +398,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditCase2.CSRCaptionInvisible=false;
             vxEditRecord4.Controls.Add("vxEditCase2", vxEditCase2);
             
-            vxEditSvedULEGRUL168 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditSvedULEGRUL168", true), vxEditMainList);
+            vxEditSvedULEGRUL168 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditSvedULEGRUL168", true), vxEditMainList);
             vxEditSvedULEGRUL168.CSRControlName = "7 Сведения о держателе реестра акционеров акционерного общества";
             vxEditSvedULEGRUL168.CSRCaptionPoint = "7";
             vxEditSvedULEGRUL168.CSRCaption = "Сведения о держателе реестра акционеров акционерного общества";
@@ -424,7 +424,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditSvedULEGRUL168.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditSvedULEGRUL168", vxEditSvedULEGRUL168);
             
-            vxEditClosedSved8 = new vxEditClosedSved11_((control==null)?null:((IValidator)control).FindControl("vxEditSvedULEGRUL168", true).FindControl("vxEditClosedSved8", true), vxEditSvedULEGRUL168);
+            vxEditClosedSved8 = new vxEditClosedSved11_((control==null)?null: control.FindControl("vxEditSvedULEGRUL168", true).FindControl("vxEditClosedSved8", true), vxEditSvedULEGRUL168);
             vxEditClosedSved8.CSRControlName = " Ограничение доступа к сведениям ";
             vxEditClosedSved8.CSRCaptionPoint = "";
             vxEditClosedSved8.CSRCaption = "Ограничение доступа к сведениям\r\n";
@@ -448,7 +448,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditClosedSved8.CSRCaptionInvisible=false;
             vxEditSvedULEGRUL168.Controls.Add("vxEditClosedSved8", vxEditClosedSved8);
             
-            vxEditStringDouble8 = new VxEditStringDouble_((control==null)?null:((IValidator)control).FindControl("vxEditSvedULEGRUL168", true).FindControl("vxEditStringDouble8", true), vxEditSvedULEGRUL168);
+            vxEditStringDouble8 = new VxEditStringDouble_((control==null)?null: control.FindControl("vxEditSvedULEGRUL168", true).FindControl("vxEditStringDouble8", true), vxEditSvedULEGRUL168);
             vxEditStringDouble8.CSRControlName = " ОГРН";
             vxEditStringDouble8.CSRCaptionPoint = "";
             vxEditStringDouble8.CSRCaption = "ОГРН";
@@ -477,7 +477,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditStringDouble8.CSRCaptionInvisible=false;
             vxEditSvedULEGRUL168.Controls.Add("vxEditStringDouble8", vxEditStringDouble8);
             
-            vxEditRecord1 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditRecord1", true), vxEditMainList);
+            vxEditRecord1 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditRecord1", true), vxEditMainList);
             vxEditRecord1.CSRControlName = "6 Размер (уставного капитала / складочного капитала / уставного фонда  / паевого фонда)  коммерческой организации ";
             vxEditRecord1.CSRCaptionPoint = "6";
             vxEditRecord1.CSRCaption = "Размер (уставного капитала / складочного капитала / уставного фонда  / паевого фонда)  коммерческой организации ";
@@ -503,7 +503,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord1.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditRecord1", vxEditRecord1);
             
-            vxEditCapitalSize2 = new VxEditCapitalSize_((control==null)?null:((IValidator)control).FindControl("vxEditRecord1", true).FindControl("vxEditCapitalSize2", true), vxEditRecord1);
+            vxEditCapitalSize2 = new VxEditCapitalSize_((control==null)?null: control.FindControl("vxEditRecord1", true).FindControl("vxEditCapitalSize2", true), vxEditRecord1);
             vxEditCapitalSize2.CSRControlName = " Размер (рублей)";
             vxEditCapitalSize2.CSRCaptionPoint = "";
             vxEditCapitalSize2.CSRCaption = "Размер (рублей)";
@@ -527,7 +527,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditCapitalSize2.CSRCaptionInvisible=false;
             vxEditRecord1.Controls.Add("vxEditCapitalSize2", vxEditCapitalSize2);
             
-            vxEditCase1 = new VxEditCase_((control==null)?null:((IValidator)control).FindControl("vxEditRecord1", true).FindControl("vxEditCase1", true), vxEditRecord1);
+            vxEditCase1 = new VxEditCase_((control==null)?null: control.FindControl("vxEditRecord1", true).FindControl("vxEditCase1", true), vxEditRecord1);
             vxEditCase1.CSRControlName = " ";
             vxEditCase1.CSRCaptionPoint = "";
             vxEditCase1.CSRCaption = "";
@@ -550,7 +550,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditCase1.CSRCaptionInvisible=false;
             vxEditRecord1.Controls.Add("vxEditCase1", vxEditCase1);
             
-            vxEditRecord6 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditRecord6", true), vxEditMainList);
+            vxEditRecord6 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditRecord6", true), vxEditMainList);
             vxEditRecord6.CSRControlName = "5 Адрес электронной почты юридического лица";
             vxEditRecord6.CSRCaptionPoint = "5";
             vxEditRecord6.CSRCaption = "Адрес электронной почты юридического лица";
@@ -576,7 +576,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord6.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditRecord6", vxEditRecord6);
             
-            vxEditString6 = new VxEditString_((control==null)?null:((IValidator)control).FindControl("vxEditRecord6", true).FindControl("vxEditString6", true), vxEditRecord6);
+            vxEditString6 = new VxEditString_((control==null)?null: control.FindControl("vxEditRecord6", true).FindControl("vxEditString6", true), vxEditRecord6);
             vxEditString6.CSRControlName = " E-mail";
             vxEditString6.CSRCaptionPoint = "";
             vxEditString6.CSRCaption = "E-mail";
@@ -599,7 +599,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditString6.CSRCaptionInvisible=true;
             vxEditRecord6.Controls.Add("vxEditString6", vxEditString6);
             
-            vxEditAdrFias5 = new VxEditAdrFias2_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditAdrFias5", true), vxEditMainList);
+            vxEditAdrFias5 = new VxEditAdrFias2_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditAdrFias5", true), vxEditMainList);
             vxEditAdrFias5.CSRControlName = "4 Адрес юридического лица в пределах места нахождения юридического лица";
             vxEditAdrFias5.CSRCaptionPoint = "4";
             vxEditAdrFias5.CSRCaption = "Адрес юридического лица в пределах места нахождения юридического лица";
@@ -625,7 +625,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditAdrFias5.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditAdrFias5", vxEditAdrFias5);
             
-            vxEditAdrFiasMN4 = new VxEditAdrFias2MN_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditAdrFiasMN4", true), vxEditMainList);
+            vxEditAdrFiasMN4 = new VxEditAdrFias2MN_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditAdrFiasMN4", true), vxEditMainList);
             vxEditAdrFiasMN4.CSRControlName = "3 Место нахождения юридического лица";
             vxEditAdrFiasMN4.CSRCaptionPoint = "3";
             vxEditAdrFiasMN4.CSRCaption = "Место нахождения юридического лица";
@@ -651,7 +651,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditAdrFiasMN4.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditAdrFiasMN4", vxEditAdrFiasMN4);
             
-            vxEditRecord3 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditRecord3", true), vxEditMainList);
+            vxEditRecord3 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditRecord3", true), vxEditMainList);
             vxEditRecord3.CSRControlName = "2 Сведения о наличии у юридического лица наименования на языках народов Российской Федерации и (или) на иностранных языках";
             vxEditRecord3.CSRCaptionPoint = "2";
             vxEditRecord3.CSRCaption = "Сведения о наличии у юридического лица наименования на языках народов Российской Федерации и (или) на иностранных языках";
@@ -677,7 +677,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord3.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditRecord3", vxEditRecord3);
             
-            vxEditRecord3_2 = new VxEditRecord_((control==null)?null:((IValidator)control).FindControl("vxEditRecord3", true).FindControl("vxEditRecord3_2", true), vxEditRecord3);
+            vxEditRecord3_2 = new VxEditRecord_((control==null)?null: control.FindControl("vxEditRecord3", true).FindControl("vxEditRecord3_2", true), vxEditRecord3);
             vxEditRecord3_2.CSRControlName = "Наименование юридического лица на английском языке";
             vxEditRecord3_2.CSRCaptionPoint = "";
             vxEditRecord3_2.CSRCaption = "Наименование юридического лица на английском языке";
@@ -703,7 +703,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditRecord3_2.CSRCaptionInvisible=false;
             vxEditRecord3.Controls.Add("vxEditRecord3_2", vxEditRecord3_2);
             
-            vEsSortName = new VxEditText_((control==null)?null:((IValidator)control).FindControl("vxEditRecord3_2", true).FindControl("vEsSortName", true), vxEditRecord3_2);
+            vEsSortName = new VxEditText_((control==null)?null: control.FindControl("vxEditRecord3_2", true).FindControl("vEsSortName", true), vxEditRecord3_2);
             vEsSortName.CSRControlName = " Сокращенное (при наличии)";
             vEsSortName.CSRCaptionPoint = "";
             vEsSortName.CSRCaption = "Сокращенное (при наличии)";
@@ -726,7 +726,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vEsSortName.CSRCaptionInvisible=false;
             vxEditRecord3_2.Controls.Add("vEsSortName", vEsSortName);
             
-            EditNameUL = new VxEditText_((control==null)?null:((IValidator)control).FindControl("vxEditRecord3_2", true).FindControl("EditNameUL", true), vxEditRecord3_2);
+            EditNameUL = new VxEditText_((control==null)?null: control.FindControl("vxEditRecord3_2", true).FindControl("EditNameUL", true), vxEditRecord3_2);
             EditNameUL.CSRControlName = " Полное (при наличии)";
             EditNameUL.CSRCaptionPoint = "";
             EditNameUL.CSRCaption = "Полное (при наличии)";
@@ -749,7 +749,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             EditNameUL.CSRCaptionInvisible=false;
             vxEditRecord3_2.Controls.Add("EditNameUL", EditNameUL);
             
-            vxEditOKINList1 = new VxEditOKINList_((control==null)?null:((IValidator)control).FindControl("vxEditRecord3", true).FindControl("vxEditOKINList1", true), vxEditRecord3);
+            vxEditOKINList1 = new VxEditOKINList_((control==null)?null: control.FindControl("vxEditRecord3", true).FindControl("vxEditOKINList1", true), vxEditRecord3);
             vxEditOKINList1.CSRControlName = " ";
             vxEditOKINList1.CSRCaptionPoint = "";
             vxEditOKINList1.CSRCaption = "";
@@ -771,7 +771,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditOKINList1.CSRCaptionInvisible=false;
             vxEditRecord3.Controls.Add("vxEditOKINList1", vxEditOKINList1);
             
-            vxEditNameULRus2 = new VxEditNameULRus_((control==null)?null:((IValidator)control).FindControl("vxEditMainList", true).FindControl("vxEditNameULRus2", true), vxEditMainList);
+            vxEditNameULRus2 = new VxEditNameULRus_((control==null)?null: control.FindControl("vxEditMainList", true).FindControl("vxEditNameULRus2", true), vxEditMainList);
             vxEditNameULRus2.CSRControlName = "1 Наименование юридического лица на русском языке";
             vxEditNameULRus2.CSRCaptionPoint = "1";
             vxEditNameULRus2.CSRCaption = "Наименование юридического лица на русском языке";
@@ -800,7 +800,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditNameULRus2.CSRCaptionInvisible=false;
             vxEditMainList.Controls.Add("vxEditNameULRus2", vxEditNameULRus2);
             
-			vxListUchrUL110011M = new TableListValidator((control==null)?null:((IValidator)control).FindControl("vxListUchrUL110011", true), this);
+			vxListUchrUL110011M = new TableListValidator((control==null)?null: control.FindControl("vxListUchrUL110011", true), this);
 			vxListUchrUL110011M.CSRControlName = "Лист А";
 			vxListUchrUL110011M.CSRCaptionPoint = "";
 			vxListUchrUL110011M.CSRCaption = "Сведения об участнике – юридическом лице";
@@ -827,7 +827,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			Controls.Add("vxListUchrUL110011", vxListUchrUL110011M);
 
-			vxListUchrUL110011 = new VxListUchrUL11001_((control==null)?null:((IValidator)control).FindControl("vxListUchrUL110011", true), this);
+			vxListUchrUL110011 = new VxListUchrUL11001_((control==null)?null: control.FindControl("vxListUchrUL110011", true), this);
 			vxListUchrUL110011.CSRControlName = "Лист А";
 			vxListUchrUL110011.CSRCaptionPoint = "";
 			vxListUchrUL110011.CSRCaption = "Сведения об участнике – юридическом лице";
@@ -854,7 +854,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxListUchrUL110011.CaptionPointStart = 0;
 			vxListUchrUL110011M.MainValidator = vxListUchrUL110011;
 			
-			vxListUchrFL110011M = new TableListValidator((control==null)?null:((IValidator)control).FindControl("vxListUchrFL110011", true), this);
+			vxListUchrFL110011M = new TableListValidator((control==null)?null: control.FindControl("vxListUchrFL110011", true), this);
 			vxListUchrFL110011M.CSRControlName = "Лист Б";
 			vxListUchrFL110011M.CSRCaptionPoint = "";
 			vxListUchrFL110011M.CSRCaption = "Сведения  об участнике - физическом лице";
@@ -881,7 +881,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			Controls.Add("vxListUchrFL110011", vxListUchrFL110011M);
 
-			vxListUchrFL110011 = new VxListUchrFL11001_((control==null)?null:((IValidator)control).FindControl("vxListUchrFL110011", true), this);
+			vxListUchrFL110011 = new VxListUchrFL11001_((control==null)?null: control.FindControl("vxListUchrFL110011", true), this);
 			vxListUchrFL110011.CSRControlName = "Лист Б";
 			vxListUchrFL110011.CSRCaptionPoint = "";
 			vxListUchrFL110011.CSRCaption = "Сведения  об участнике - физическом лице";
@@ -909,7 +909,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxListUchrFL110011.CaptionPointStart = 0;
 			vxListUchrFL110011M.MainValidator = vxListUchrFL110011;
 			
-			vxListUchrRF110011M = new TableListValidator((control==null)?null:((IValidator)control).FindControl("vxListUchrRF110011", true), this);
+			vxListUchrRF110011M = new TableListValidator((control==null)?null: control.FindControl("vxListUchrRF110011", true), this);
 			vxListUchrRF110011M.CSRControlName = "Лист В";
 			vxListUchrRF110011M.CSRCaptionPoint = "";
 			vxListUchrRF110011M.CSRCaption = "Сведения об участнике - Российской Федерации, субъекте\r\n Российской Федерации, муниципальном образовании";
@@ -936,7 +936,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			Controls.Add("vxListUchrRF110011", vxListUchrRF110011M);
 
-			vxListUchrRF110011 = new vxListUchrRF11001_((control==null)?null:((IValidator)control).FindControl("vxListUchrRF110011", true), this);
+			vxListUchrRF110011 = new vxListUchrRF11001_((control==null)?null: control.FindControl("vxListUchrRF110011", true), this);
 			vxListUchrRF110011.CSRControlName = "Лист В";
 			vxListUchrRF110011.CSRCaptionPoint = "";
 			vxListUchrRF110011.CSRCaption = "Сведения об участнике - Российской Федерации, субъекте\r\n Российской Федерации, муниципальном образовании";
@@ -963,7 +963,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxListUchrRF110011.CaptionPointStart = 0;
 			vxListUchrRF110011M.MainValidator = vxListUchrRF110011;
 			
-			vxListDolgn110011M = new MultiValidatorDolgn((control==null)?null:((IValidator)control).FindControl("vxListDolgn110011", true), this);
+			vxListDolgn110011M = new MultiValidatorDolgn((control==null)?null: control.FindControl("vxListDolgn110011", true), this);
 			vxListDolgn110011M.CSRControlName = "Лист Г";
 			vxListDolgn110011M.CSRCaptionPoint = "";
 			vxListDolgn110011M.CSRCaption = "Сведения о лице, имеющем право без доверенности \r\nдействовать от имени юридического лица ";
@@ -990,7 +990,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			Controls.Add("vxListDolgn110011", vxListDolgn110011M);
 
-			vxListDolgn110011 = new vxListDolgn11001_((control==null)?null:((IValidator)control).FindControl("vxListDolgn110011", true), this);
+			vxListDolgn110011 = new vxListDolgn11001_((control==null)?null: control.FindControl("vxListDolgn110011", true), this);
 			vxListDolgn110011.CSRControlName = "Лист Г";
 			vxListDolgn110011.CSRCaptionPoint = "";
 			vxListDolgn110011.CSRCaption = "Сведения о лице, имеющем право без доверенности \r\nдействовать от имени юридического лица ";
@@ -1019,7 +1019,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxListDolgn110011.CaptionPointStart = 0;
 			vxListDolgn110011M.MainValidator = vxListDolgn110011;
 			
-			vxEditListOKVED1 = new VxEditListOKVED_((control==null)?null:((IValidator)control).FindControl("vxEditListOKVED1", true), this);
+			vxEditListOKVED1 = new VxEditListOKVED_((control==null)?null: control.FindControl("vxEditListOKVED1", true), this);
 			vxEditListOKVED1.CSRControlName = "Лист Д";
 			vxEditListOKVED1.CSRCaptionPoint = "";
 			vxEditListOKVED1.CSRCaption = "Сведения о кодах по Общероссийскому классификатору видов экономической деятельности";
@@ -1052,7 +1052,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			Controls.Add("vxEditListOKVED1", vxEditListOKVED1);
 
-			vxListFil180021M = new TableListValidator((control==null)?null:((IValidator)control).FindControl("vxListFil180021", true), this);
+			vxListFil180021M = new TableListValidator((control==null)?null: control.FindControl("vxListFil180021", true), this);
 			vxListFil180021M.CSRControlName = "Лист Е";
 			vxListFil180021M.CSRCaptionPoint = "";
 			vxListFil180021M.CSRCaption = "Сведения о филиале/представительстве";
@@ -1079,7 +1079,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			Controls.Add("vxListFil180021", vxListFil180021M);
 
-			vxListFil180021 = new VxListFil18002_((control==null)?null:((IValidator)control).FindControl("vxListFil180021", true), this);
+			vxListFil180021 = new VxListFil18002_((control==null)?null: control.FindControl("vxListFil180021", true), this);
 			vxListFil180021.CSRControlName = "Лист Е";
 			vxListFil180021.CSRCaptionPoint = "";
 			vxListFil180021.CSRCaption = "Сведения о филиале/представительстве";
@@ -1105,7 +1105,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxListFil180021.CaptionPointStart = 0;
 			vxListFil180021M.MainValidator = vxListFil180021;
 			
-            vxListObjection1 = new vxListObjection_((control==null)?null:((IValidator)control).FindControl("vxListObjection1", true), this);
+            vxListObjection1 = new vxListObjection_((control==null)?null: control.FindControl("vxListObjection1", true), this);
             vxListObjection1.CSRControlName = "Лист Ж";
             vxListObjection1.CSRCaptionPoint = "";
             vxListObjection1.CSRCaption = "Ограничение доступа к сведениям о юридическом лице";
@@ -1130,7 +1130,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxListObjection1.CaptionPointStart = 0;
             Controls.Add("vxListObjection1", vxListObjection1);
 			
-			vxListZayav1516171M = new TableListValidator((control==null)?null:((IValidator)control).FindControl("vxListZayav1516171", true), this);
+			vxListZayav1516171M = new TableListValidator((control==null)?null: control.FindControl("vxListZayav1516171", true), this);
 			vxListZayav1516171M.CSRControlName = "Лист З";
 			vxListZayav1516171M.CSRCaptionPoint = "";
 			vxListZayav1516171M.CSRCaption = "Сведения о заявителе";
@@ -1157,7 +1157,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			Controls.Add("vxListZayav1516171", vxListZayav1516171M);
 
-			vxListZayav1516171 = new VxListZayav151617_((control==null)?null:((IValidator)control).FindControl("vxListZayav1516171", true), this);
+			vxListZayav1516171 = new VxListZayav151617_((control==null)?null: control.FindControl("vxListZayav1516171", true), this);
 			vxListZayav1516171.CSRControlName = "Лист З";
 			vxListZayav1516171.CSRCaptionPoint = "";
 			vxListZayav1516171.CSRCaption = "Сведения о заявителе";
@@ -1183,7 +1183,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxListZayav1516171.CaptionPointStart = 0;
 			vxListZayav1516171M.MainValidator = vxListZayav1516171;
 			
-			vxEditListDoc1M = new TableListValidator((control==null)?null:((IValidator)control).FindControl("vxEditListDoc1", true), this);
+			vxEditListDoc1M = new TableListValidator((control==null)?null: control.FindControl("vxEditListDoc1", true), this);
 			vxEditListDoc1M.CSRControlName = "Документы";
 			vxEditListDoc1M.CSRCaptionPoint = "";
 			vxEditListDoc1M.CSRCaption = "Сведения о документах,\r\nпредставленных при регистрации\r\n";
@@ -1208,7 +1208,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			vxEditListDoc1M.CaptionPointStart = 0;
 			Controls.Add("vxEditListDoc1", vxEditListDoc1M);
 			
-			vxEditListDoc1 = new VxEditListDoc_((control==null)?null:((IValidator)control).FindControl("vxEditListDoc1", true), this);
+			vxEditListDoc1 = new VxEditListDoc_((control==null)?null: control.FindControl("vxEditListDoc1", true), this);
 			vxEditListDoc1.CSRControlName = "Документы";
 			vxEditListDoc1.CSRCaptionPoint = "";
 			vxEditListDoc1.CSRCaption = "Сведения о документах,\r\nпредставленных при регистрации\r\n";
@@ -1234,7 +1234,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			
 			vxEditListDoc1M.MainValidator = vxEditListDoc1;
 			
-			vxComment1 = new VxComment_((control==null)?null:((IValidator)control).FindControl("vxComment1", true), this);
+			vxComment1 = new VxComment_((control==null)?null: control.FindControl("vxComment1", true), this);
 			vxComment1.CSRControlName = "";
 			vxComment1.CSRCaptionPoint = "";
 			vxComment1.CSRCaption = "";
@@ -1583,23 +1583,23 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         // A zero denominator is treated as 1, so an empty fractional part adds
                         // SummaChisl/1 instead of throwing DivideByZeroException. Example: Summa
                         // 5000, SummaChisl 1, SummaZnam 3 gives 5000.3333.
-                        decimal dominTmp = (decimal)uchrDolya.SummaZnam.Value;
+                        decimal dominTmp = uchrDolya.SummaZnam.Value;
                         if (dominTmp == 0) dominTmp = 1;
-                        sum = sum + uchrDolya.Summa.AsFloat + (decimal)uchrDolya.SummaChisl.Value / dominTmp;
+                        sum = sum + uchrDolya.Summa.AsFloat + uchrDolya.SummaChisl.Value / dominTmp;
                         // A percentage share wins over a fraction when both are set. For example,
                         // 50% counts as 0.5, and the fraction 1/3 counts only when DoliaZnam is
                         // above zero.
                         if (uchrDolya.DoliaProc.AsFloat > 0)
                             dolya += uchrDolya.DoliaProc.AsFloat / 100;
                         else if (uchrDolya.DoliaZnam.AsInt > 0)
-                            dolya += (decimal)uchrDolya.DoliaChisl.Value / (decimal)uchrDolya.DoliaZnam.Value;
+                            dolya += uchrDolya.DoliaChisl.Value / (decimal)uchrDolya.DoliaZnam.Value;
                     }
 
                     // Capital[0] is the only capital entry read here. The same zero-denominator
                     // rule applies to it as to the founders' shares.
-                    decimal domin = (decimal)ul.Capital[0].SummaZnam.Value;
+                    decimal domin = ul.Capital[0].SummaZnam.Value;
                     if (domin == 0) domin = 1;
-                    decimal s1 = ul.Capital[0].Summa.AsFloat + (decimal)ul.Capital[0].SummaChisl.Value / domin;
+                    decimal s1 = ul.Capital[0].Summa.AsFloat + ul.Capital[0].SummaChisl.Value / domin;
                     decimal diff = (decimal)0.1;
                     if (s1 > sum + diff || s1 < sum - diff)
                     {

@@ -1711,7 +1711,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 // first, then the municipal district, then either the settlement or, when no
                 // settlement is given, the city. Comparison is trimmed and case-insensitive. Each
                 // mismatch sets stopValidate, so later checks on this control are skipped.
-                if (((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).Region.Value.Trim().ToUpper() != ((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Region.Value.Trim().ToUpper())
+                if (((RecordULAdr)vxEditAdrFias5.Record).Adr.Region.Value.Trim().ToUpper() != ((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Region.Value.Trim().ToUpper())
                 {
                     mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                     stopValidate = true;
@@ -1723,7 +1723,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     // location given only as a region accepts any address inside that region.
                     if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value != "")
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value.Trim().ToUpper() != ((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).MRaion.Value.Trim().ToUpper())
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MRaion.Value.Trim().ToUpper())
                         {
                             mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                             stopValidate = true;
@@ -1733,7 +1733,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value != "")
                             {
-                                if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).Settelment.Value.Trim().ToUpper())
+                                if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
                                 {
                                     mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                                     stopValidate = true;
@@ -1744,7 +1744,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             {
                                 if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value != "")
                                 {
-                                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordMN)((RecordULAdr)vxEditAdrFias5.Record).Adr).MGorod.Value.Trim().ToUpper())
+                                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
                                     {
                                         mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                                         stopValidate = true;
@@ -1842,7 +1842,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         // zero denominator is treated as 1, so a fraction with no denominator adds
                         // its numerator whole. Example: Summa 5000, SummaChisl 1, SummaZnam 2
                         // gives 5000.5.
-                        ruchr = ruchr + Dolya.Summa.AsFloat + (decimal)Dolya.SummaChisl.Value / denominator;
+                        ruchr = ruchr + Dolya.Summa.AsFloat + Dolya.SummaChisl.Value / denominator;
                         // A share counts toward the ownership total either as a percentage or as a
                         // fraction, never both; the percentage wins when positive. Example: 50%
                         // adds 0.5, and 1/4 adds 0.25.
@@ -1860,7 +1860,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     {
                         znam = 1;
                     }
-                    ruchrznam = UL.Capital[0].Summa.AsFloat + (decimal)UL.Capital[0].SummaChisl.Value / znam;
+                    ruchrznam = UL.Capital[0].Summa.AsFloat + UL.Capital[0].SummaChisl.Value / znam;
                     dollimit = (decimal)0.1;
                     // Capital and the sum of shares may differ by up to 0.1 ruble either way
                     // before a warning is raised. Example: capital 10000 with shares totalling
@@ -1969,7 +1969,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     // Uchr rows with IdVidObj below 4 plus every UchrRF row are counted together,
                     // so a joint stock company with more than one participant across Sheets A, B
                     // and C fails.
-                    if (UL.Uchr.Count(r => ((CSRField)r.IdVidObj).AsInt < 4) + UL.UchrRF.Count > 1)
+                    if (UL.Uchr.Count(r => r.IdVidObj.AsInt < 4) + UL.UchrRF.Count > 1)
                     {
                         mes = mes + @"При наличии у акционерного общества нескольких акционеров Листы А, Б и В не заполняются; ";
                         res = ValidateRes.Error;

@@ -357,11 +357,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 		        Enabled = true,
 		        Name = "vxEditListDoc1"
 		    };
-		    ((MultiListValidator)vxEditListDoc1M).CSRAutoIncrementField = "Num";
-		    ((MultiListValidator)vxEditListDoc1M).VxInfo = "";
-		    ((MultiListValidator)vxEditListDoc1M).VxForm = "Форма Р24002";
-		    ((MultiListValidator)vxEditListDoc1M).VxList = "Документы";
-		    ((Validator)vxEditListDoc1M).CaptionPointStart = 0;
+            vxEditListDoc1M.CSRAutoIncrementField = "Num";
+            vxEditListDoc1M.VxInfo = "";
+            vxEditListDoc1M.VxForm = "Форма Р24002";
+            vxEditListDoc1M.VxList = "Документы";
+            vxEditListDoc1M.CaptionPointStart = 0;
 		    Controls.Add("vxEditListDoc1", vxEditListDoc1M);
 		    vxEditListDoc1 = new VxEditListDoc_(control?.FindControl("vxEditListDoc1", true), this)
 		    {

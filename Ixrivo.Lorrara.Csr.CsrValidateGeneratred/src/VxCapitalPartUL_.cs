@@ -288,7 +288,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             // Takes the last record the lookup returns. The cast yields null for
                             // an empty result or a non-ULBasicData item, which leaves bul null and
                             // sends the code to the fallback.
-                            bul =InputService.GetULByOGRN(GVxod.OGRN.Value).LastOrDefault() as ULBasicData;
+                            bul =InputService.GetULByOGRN(GVxod.OGRN.Value).LastOrDefault();
                             if(bul != null)
                             {
                                 IsOOO = BasicChecks.IsOOO(bul.OKOPF12);

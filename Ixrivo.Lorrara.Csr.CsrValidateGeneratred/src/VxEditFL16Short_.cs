@@ -338,7 +338,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				// to the next for the same data.
 				if (this.vxEditFLDoc1.eVidDok.Field.AsInt == 3 || this.vxEditFLDoc1.eVidDok.Field.AsInt == 10)
 
-				if (!BasicChecks.Is14Years((System.DateTime)vxEditBirtday1.vxEditDate1.Field.AsDate, System.DateTime.Now))
+				if (!BasicChecks.Is14Years(vxEditBirtday1.vxEditDate1.Field.AsDate, System.DateTime.Now))
 					{
 						mes = "Возраст меньше 14 лет не всегда является допустимым";
 						stopValidate = false;
@@ -364,7 +364,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// skipped and the document section passes.
 			if (!this.vxEditBirtday1.vxEditDate1.IsEmpty() &&
 					!this.vxEditFLDoc1.vxEditDate1.IsEmpty() &&
-					(System.DateTime)this.vxEditBirtday1.vxEditDate1.Field.AsDate > (System.DateTime)this.vxEditFLDoc1.vxEditDate1.Field.AsDate)
+                    vxEditBirtday1.vxEditDate1.Field.AsDate > vxEditFLDoc1.vxEditDate1.Field.AsDate)
 			{
 				mes = "Дата выдачи документа, удостоверяющего личность, не может быть меньше даты рождения";
 				stopValidate = false;
@@ -378,7 +378,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			  if (!this.vxEditBirtday1.vxEditDate1.IsEmpty() &&
 						!this.vxEditFLDoc1.vxEditDate1.IsEmpty() &&
 		            this.vxEditFLDoc1.eVidDok.Field.AsInt != 3 && this.vxEditFLDoc1.eVidDok.Field.AsInt != 10 &&
-						!BasicChecks.Is14Years((System.DateTime)this.vxEditBirtday1.vxEditDate1.Field.AsDate, (System.DateTime)this.vxEditFLDoc1.vxEditDate1.Field.AsDate))
+						!BasicChecks.Is14Years(vxEditBirtday1.vxEditDate1.Field.AsDate, vxEditFLDoc1.vxEditDate1.Field.AsDate))
 					{
 						mes = "Разница между датой рождения и датой выдачи документа не может быть меньше 14 лет";
 						stopValidate = false;

@@ -794,7 +794,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             // Type 0 means no type is chosen. Both groups are hidden and left out of validation,
             // and VidPost is always forced to paper here.
-            if (((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 0)
+            if (((RecordVxodGDok)Record).IdVidDok.Value == 0)
             {
                 platDocVxEditRecord.IsVisibleEnabled = false;
                 otherDocVxEditRecord.IsVisibleEnabled = false;
@@ -810,10 +810,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
                 ((RecordGDok)Record).VidPost.Value = (int)RecordVxodGDok_VidPostEn.Bumaga;
             }
-            else if (((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 2000130//2000130Платежное поручение
-                     || ((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 100120 //Платежное поручение
-                     || ((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 3000015 //Платежное поручение Гпошлина по предоставлению информации
-                     || ((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 3000017 //Заявление о возврате сумм по предоставлению информации
+            else if (((RecordVxodGDok)Record).IdVidDok.Value == 2000130//2000130Платежное поручение
+                     || ((RecordVxodGDok)Record).IdVidDok.Value == 100120 //Платежное поручение
+                     || ((RecordVxodGDok)Record).IdVidDok.Value == 3000015 //Платежное поручение Гпошлина по предоставлению информации
+                     || ((RecordVxodGDok)Record).IdVidDok.Value == 3000017 //Заявление о возврате сумм по предоставлению информации
                      )
             {
                 // Payment types do not use the copy count or sheet count, so both are hidden and
@@ -840,8 +840,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     ((RecordGDok)Record).VidPost.Value = (int)RecordVxodGDok_VidPostEn.Bumaga;
                 }
 
-                if (((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value==2000130
-                    || ((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 100120)//Платежное поручение РДЛ
+                if (((RecordVxodGDok)Record).IdVidDok.Value==2000130
+                    || ((RecordVxodGDok)Record).IdVidDok.Value == 100120)//Платежное поручение РДЛ
                 {
                     // Для ПП банка - проставим параметры
                     vxEditVidUSD.IsVisibleEnabled = true;
@@ -894,7 +894,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             this.UserInformation.TaxOrgan.TaxOrganNastrs.КППНОАдминистратораПлатежей;
                     }
                 }
-                else if (((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 3000015)//Платежное поручение Гпошлина по предоставлению информации
+                else if (((RecordVxodGDok)Record).IdVidDok.Value == 3000015)//Платежное поручение Гпошлина по предоставлению информации
                 {
                     // Для ПП банка - проставим параметры
                     vxEditVidUSD.IsVisible = false;
@@ -950,7 +950,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             this.UserInformation.TaxOrgan.TaxOrganNastrs.КППНОАдминистратораПлатежейПредоставлениеИнформации;
                     }
                 }
-                else if (((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 3000017)//Заявление о возврате сумм по предоставлению информации
+                else if (((RecordVxodGDok)Record).IdVidDok.Value == 3000017)//Заявление о возврате сумм по предоставлению информации
                 {
                     // Для ПП банка - проставим параметры
                     vxEditVidUSD.IsVisible = false;
@@ -1012,10 +1012,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 counListVxEditString.IsVisibleEnabled = true;
                 counListVxEditString.CSRSkipValidate = false;
                 // Only these four types ask for a copy count.
-                if (((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 100112 || //Сведения об открытии банковских счетов
-                    ((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 100114 || //Список счетов
-                    ((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 1021005 || //РДЛ на получение в отношении учредителя, руководителя или иного должностного лица юридического лица
-                    ((RecordGDok)(RecordVxodGDok)Record).IdVidDok.Value == 1021004) //РДЛ на получение в отношении учредителя, руководителя или иного должностного лица заявителя - иностранного лица, а также участников иностранного лица, не являющихся учредителями (участниками)
+                if (((RecordVxodGDok)Record).IdVidDok.Value == 100112 || //Сведения об открытии банковских счетов
+                    ((RecordVxodGDok)Record).IdVidDok.Value == 100114 || //Список счетов
+                    ((RecordVxodGDok)Record).IdVidDok.Value == 1021005 || //РДЛ на получение в отношении учредителя, руководителя или иного должностного лица юридического лица
+                    ((RecordVxodGDok)Record).IdVidDok.Value == 1021004) //РДЛ на получение в отношении учредителя, руководителя или иного должностного лица заявителя - иностранного лица, а также участников иностранного лица, не являющихся учредителями (участниками)
                 {
                     vxEditKolEkzempl.IsVisibleEnabled = true;
                     vxEditKolEkzempl.CSRSkipValidate = false;

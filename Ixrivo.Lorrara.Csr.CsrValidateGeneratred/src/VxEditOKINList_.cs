@@ -103,7 +103,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					{
 						// Each code is counted over the whole table, so this is quadratic in the
 						// row count. A repeated code sets the same message once per copy.
-						if (((this.BaseTable as TableNameI).Where(o => ((o as RecordNameI).OKIN.AsString == curentOKIN))).Count() > 1)
+						if (((this.BaseTable as TableNameI).Where(o => (o.OKIN.AsString == curentOKIN))).Count() > 1)
 						{
 							mes = "В кодах языков обнаружены дубли";
 							r = ValidateRes.Error;

@@ -244,8 +244,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         {
                             if (((RecordRegObj)Record).Num.Value == 0)
                                 ((RecordRegObj)Record).Num.Value = -1000;
-                            if (((IntField)((RecordRegObj)Record).IdVidObj).Value == 0)
-                                ((IntField)((RecordRegObj)Record).IdVidObj).Value = 1;
+                            if (((RecordRegObj)Record).IdVidObj.Value == 0)
+                                ((RecordRegObj)Record).IdVidObj.Value = 1;
                         }
                     }
                     catch (Exception e)

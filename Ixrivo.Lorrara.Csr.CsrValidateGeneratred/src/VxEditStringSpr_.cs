@@ -33,13 +33,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
             // The casts require Field and Record to be CSRBaseObject instances; otherwise they
             // throw InvalidCastException.
-            if (((CSRBaseObject)Field).Description.Spr == null)
+            if (Field.Description.Spr == null)
             {
                 if (Field is LongField || Field is IntField)
                 {
                     if (!this.CSRDictNoAutoLoad)
                     {
-                        this.Error = "Поле " + ((CSRBaseObject)this.Record).ObjName + "." + ((CSRBaseObject)Field).ObjName + " для " + this.CSRControlName + " не является справочным";
+                        this.Error = "Поле " + Record.ObjName + "." + Field.ObjName + " для " + this.CSRControlName + " не является справочным";
                         return false;
                     }
                 }

@@ -363,7 +363,7 @@ CSRRecordFieldName = "IdVidReg" ,
 				return false;
 		   // Reason code 2200022 on the GVxod record locks the reason field; any other code, or no
 		   // GVxod, unlocks it. The null checks on vxEditCase1 allow for it being unset.
-		   if ( GVxod != null && ((IntField) GVxod.IdVidReg).Value == 2200022 )
+		   if ( GVxod != null && GVxod.IdVidReg.Value == 2200022 )
 		   {
 		     if (  vxEditCase1 != null ) vxEditCase1.Enabled= false;
 		   }

@@ -87,7 +87,7 @@ public class VxListAddress_ :VxEditList_{
       {
         // Each part is trimmed and upper-cased before comparing, so "Москва " and "МОСКВА" match.
         // Any mismatch returns an Error at once and stops further validation.
-        if ( ((RecordMN)((RecordULAdr)vxEditAdrFias2.Record).Adr).Region.Value.Trim().ToUpper() != 
+        if (((RecordULAdr)vxEditAdrFias2.Record).Adr.Region.Value.Trim().ToUpper() != 
           ((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Region.Value.Trim().ToUpper())
       {
    mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
@@ -102,7 +102,7 @@ public class VxListAddress_ :VxEditList_{
           if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MRaion.Value != "")
             {
               if ( ((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MRaion.Value.Trim().ToUpper() !=
-                ((RecordMN)((RecordULAdr)vxEditAdrFias2.Record).Adr).MRaion.Value.Trim().ToUpper())
+                ((RecordULAdr)vxEditAdrFias2.Record).Adr.MRaion.Value.Trim().ToUpper())
               {
    mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                 stopValidate = true;
@@ -111,7 +111,7 @@ public class VxListAddress_ :VxEditList_{
               if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
               {
                 if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value.Trim().ToUpper() !=
-                  ((RecordMN)((RecordULAdr)vxEditAdrFias2.Record).Adr).Settelment.Value.Trim().ToUpper())
+                  ((RecordULAdr)vxEditAdrFias2.Record).Adr.Settelment.Value.Trim().ToUpper())
                 {
    mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                   stopValidate = true;
@@ -121,7 +121,7 @@ public class VxListAddress_ :VxEditList_{
               else
                 if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
                   if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value.Trim().ToUpper() !=
-                    ((RecordMN)((RecordULAdr)vxEditAdrFias2.Record).Adr).MGorod.Value.Trim().ToUpper())
+                    ((RecordULAdr)vxEditAdrFias2.Record).Adr.MGorod.Value.Trim().ToUpper())
                 {
                   mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                   stopValidate = true;

@@ -273,7 +273,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			// clearing the choice keeps the previous IdVidObj.
 			if(vidObj != 0)
 			{
-				((RecordRegObj)record).ChangeIdVidObj(vidObj);
+                record.ChangeIdVidObj(vidObj);
 			}
 			// A change made by the user rebuilds the child controls for the new office kind;
 			// during SetChildGVxod itself the flag is set, which stops the recursion.

@@ -263,7 +263,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 			GetUL();
 			// The cast assumes Record is a RecordGOtpr with an IntField IdVidOtpr; any other
 			// record type makes the "as" yield null and this line throws.
-			int kod=((IntField)(Record as RecordGOtpr).IdVidOtpr).Value;
+			int kod= (Record as RecordGOtpr).IdVidOtpr.Value;
 			// The applicant kind decides which blocks are required. Codes 6 and 5 both show the
 			// entity and person blocks, differing only in whether the entity block may stay empty.
 			// Code 99 hides the entity block and requires only the person. Every other code,

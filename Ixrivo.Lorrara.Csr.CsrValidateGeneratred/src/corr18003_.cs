@@ -351,7 +351,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             stopValidate = false;
             mes = "";
             ValidateRes res = ValidateRes.Ok;
-            {if (!(vxEditAdrFias5.IsEmpty()) && (GVxod.UL.Any() && (GVxod.UL[0].Adr.Any() && (!((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("90") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("93") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("94") && !((RecordMN)GVxod.UL[0].Adr[0].Adr).Kod_kl23.Value.StartsWith("95"))))){mes += "Корректный адрес ограничивается 90, 93, 94 и 95 регионами";res = ValidateRes.Error; } }
+            {if (!(vxEditAdrFias5.IsEmpty()) && (GVxod.UL.Any() && (GVxod.UL[0].Adr.Any() && (!GVxod.UL[0].Adr[0].Adr.Kod_kl23.Value.StartsWith("90") && !GVxod.UL[0].Adr[0].Adr.Kod_kl23.Value.StartsWith("93") && !GVxod.UL[0].Adr[0].Adr.Kod_kl23.Value.StartsWith("94") && !GVxod.UL[0].Adr[0].Adr.Kod_kl23.Value.StartsWith("95"))))){mes += "Корректный адрес ограничивается 90, 93, 94 и 95 регионами";res = ValidateRes.Error; } }
             return res;
         }
         #endregion

@@ -612,9 +612,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				// Assumes LongField is the runtime type of OKOPF12. Any other type makes the cast
 				// throw.
 				if (ul.NameUL.Any())
-					Opf = ((LongField) ul.NameUL[0].OKOPF12).Value;
+					Opf = ul.NameUL[0].OKOPF12.Value;
 				else
-					Opf = ((LongField) ul.OKOPF12).Value;
+					Opf = ul.OKOPF12.Value;
 			}
 		}
 		/// <summary>

@@ -19,7 +19,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             // The text field writes to the record named Оbjection38001, of type CSRObjectGVxod, in
             // its Text field. That name must match the stored record name exactly, character by
             // character. CanBeEmpty false makes the text mandatory.
-            vxEditText1 = new VxEditText_(control?.FindControl("vxEditText1", true), this) { CSRControlName = "1 Указываются обстоятельства, которые являются основанием для ограничения доступа к сведениям о юридическом лице", CSRCaptionPoint = "1", CSRCaption = "Указываются обстоятельства, которые являются основанием для ограничения доступа к сведениям о юридическом лице", CSRRecordType = "CSRObjectGVxod", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = (Int64)0, CSRRecordFilterValue1 = (Int64)0, CSRRecordFilterValue2 = "", CSRRecordName = "Оbjection38001", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditText1", CSRRecordFieldName = "Text", CSRCaptionInvisible =false };
+            vxEditText1 = new VxEditText_(control?.FindControl("vxEditText1", true), this) { CSRControlName = "1 Указываются обстоятельства, которые являются основанием для ограничения доступа к сведениям о юридическом лице", CSRCaptionPoint = "1", CSRCaption = "Указываются обстоятельства, которые являются основанием для ограничения доступа к сведениям о юридическом лице", CSRRecordType = "CSRObjectGVxod", CSRRecordFilterByParent = false, CSRRecordFilterByParent2 = false, CSRRecordFilterField = "", CSRRecordFilterField2 = "", CSRRecordFilterValue = 0, CSRRecordFilterValue1 = 0, CSRRecordFilterValue2 = "", CSRRecordName = "Оbjection38001", CSRScipGVxod = false, IsVisible = true, CSRSkipValidate = false, CanBeEmpty = false, Enabled = true, Name = "vxEditText1", CSRRecordFieldName = "Text", CSRCaptionInvisible =false };
             Controls.Add("vxEditText1", vxEditText1);
 
             CSRControlName = "lVxList Лист В";
@@ -30,8 +30,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             base.CSRRecordFilterByParent2 = false;
             base.CSRRecordFilterField = "";
             base.CSRRecordFilterField2 = "";
-            base.CSRRecordFilterValue = (Int64)0;
-            base.CSRRecordFilterValue1 = (Int64)0;
+            base.CSRRecordFilterValue = 0;
+            base.CSRRecordFilterValue1 = 0;
             base.CSRRecordFilterValue2 = "";
             base.CSRRecordName = "";
             base.CSRScipGVxod = false;

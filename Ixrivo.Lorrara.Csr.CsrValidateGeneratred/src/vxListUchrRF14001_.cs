@@ -632,11 +632,11 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 // OKOPF12 on the company object is used only when that list is empty.
                 if ((ul.NameUL.Any() == true))
                 {
-                    this.Opf = ((Ixrivo.Lorrara.Csr.CsrObjects.LongField)((Ixrivo.Lorrara.Csr.CsrObjects.RecordNameUL)(ul.NameUL[0])).OKOPF12).Value;
+                    this.Opf = ul.NameUL[0].OKOPF12.Value;
                 }
                 else
                 {
-                    this.Opf = ((Ixrivo.Lorrara.Csr.CsrObjects.LongField)(ul.OKOPF12)).Value;
+                    this.Opf = ul.OKOPF12.Value;
                 }
             }
         }

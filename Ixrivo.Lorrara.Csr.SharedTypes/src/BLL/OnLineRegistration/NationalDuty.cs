@@ -76,7 +76,7 @@ namespace Ixrivo.Lorrara.Csr.SharedTypes.BLL.OnLineRegistration
                 // depend on the machine's regional settings.
                 var dateOfPayment = Convert.ToDateTime(elementDocument.Attribute("ДатаОплат").Value);
                 // Dates before MinDbDate are stored as null rather than rejected.
-                documentInfo.DateOfPayment = dateOfPayment >= DateTimeExtension.MinDbDate ? dateOfPayment : (DateTime?)null;
+                documentInfo.DateOfPayment = dateOfPayment >= DateTimeExtension.MinDbDate ? dateOfPayment : null;
                 documentInfo.TimeOfPayment = elementDocument.Attribute("ВремяОплат").Value;
                 documentInfo.BIK = elementDocument.Attribute("БИКБанкУпл").Value;
 
