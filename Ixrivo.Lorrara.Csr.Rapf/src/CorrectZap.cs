@@ -56,7 +56,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
                 // The correction form is rebuilt only when none exists yet or the selected entry
                 // differs from the one already copied into FP[0]; returning to the tab with the
                 // same selection keeps the clerk's edits.
-                if (_korrForm==null || !GVxod.FP.Any() || !GVxod.FP[0].GosReg.Any() || ((RecordRegBase)GVxod.FP[0].GosReg[0]).IdReg.Value != vxSelectNZR1.Field.AsInt)
+                if (_korrForm==null || !GVxod.FP.Any() || !GVxod.FP[0].GosReg.Any() || GVxod.FP[0].GosReg[0].IdReg.Value != vxSelectNZR1.Field.AsInt)
                 {
                     if (vxSelectNZR1.Field.AsInt>0)
                     {
@@ -73,7 +73,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
                             {
                                 throw new Exception($"Не найден вид регистрации в справочнике {gr.IdVidReg.Value}");
                             }
-                            if (!GVxod.FP.Any() || !GVxod.FP[0].GosReg.Any() || ((RecordRegBase)GVxod.FP[0].GosReg[0]).IdReg.Value != vxSelectNZR1.Field.AsInt)
+                            if (!GVxod.FP.Any() || !GVxod.FP[0].GosReg.Any() || GVxod.FP[0].GosReg[0].IdReg.Value != vxSelectNZR1.Field.AsInt)
                             {
                                 if (vxSelectNZR1.FP == null)
                                 {

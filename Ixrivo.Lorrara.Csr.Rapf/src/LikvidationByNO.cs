@@ -106,7 +106,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
          // 
          // vxEditListDoc1
          // 
-         this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+         this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
          this.vxEditListDoc1.CanBeEmpty = false;
          this.vxEditListDoc1.CaptionPointStart = 0;
          this.vxEditListDoc1.CSRAutoIncrementField = null;
@@ -157,7 +157,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
          // vxComment1
          // 
          this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-         this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+         this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
          this.vxComment1.BoldChild = false;
          this.vxComment1.CanBeEmpty = false;
          this.vxComment1.Colapsable = false;
@@ -179,7 +179,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
          this.vxComment1.CSRScipGVxod = false;
          this.vxComment1.CSRSkipValidate = false;
          this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-         this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+         this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
          this.vxComment1.Location = new System.Drawing.Point(0, 0);
          this.vxComment1.Margin = new System.Windows.Forms.Padding(4);
          this.vxComment1.Name = "vxComment1";
@@ -189,7 +189,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
          // eNamePIUL
          // 
          this.eNamePIUL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-         this.eNamePIUL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+         this.eNamePIUL.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
          this.eNamePIUL.CanBeEmpty = false;
          this.eNamePIUL.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
          this.eNamePIUL.CSRCaption = "Иностранное юридическое лицо (полное наименование)";
@@ -208,7 +208,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
          this.eNamePIUL.CSRScipGVxod = false;
          this.eNamePIUL.CSRSkipValidate = false;
          this.eNamePIUL.Dock = System.Windows.Forms.DockStyle.Top;
-         this.eNamePIUL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+         this.eNamePIUL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
          this.eNamePIUL.Location = new System.Drawing.Point(0, 129);
          this.eNamePIUL.Margin = new System.Windows.Forms.Padding(4);
          this.eNamePIUL.Name = "eNamePIUL";
@@ -218,7 +218,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
          // vxEditFP1
          // 
          this.vxEditFP1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-         this.vxEditFP1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+         this.vxEditFP1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
          this.vxEditFP1.BoldChild = false;
          this.vxEditFP1.CanBeEmpty = false;
          this.vxEditFP1.Colapsable = false;
@@ -240,7 +240,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf
          this.vxEditFP1.CSRScipGVxod = false;
          this.vxEditFP1.CSRSkipValidate = false;
          this.vxEditFP1.Dock = System.Windows.Forms.DockStyle.Top;
-         this.vxEditFP1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+         this.vxEditFP1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
          this.vxEditFP1.Location = new System.Drawing.Point(0, 0);
          this.vxEditFP1.Margin = new System.Windows.Forms.Padding(4);
          this.vxEditFP1.Name = "vxEditFP1";

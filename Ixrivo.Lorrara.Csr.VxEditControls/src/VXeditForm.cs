@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             this.vxEditMainList.CSRRecordFilterByParent2 = false;
             this.vxEditMainList.CSRRecordFilterField = "";
             this.vxEditMainList.CSRRecordFilterField2 = "";
-            this.vxEditMainList.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditMainList.CSRRecordFilterValue1 = 0;
             this.vxEditMainList.CSRRecordFilterValue2 = "";
             this.vxEditMainList.CSRRecordName = "";
             this.vxEditMainList.CSRRecordType = "";

@@ -114,7 +114,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
       // vxEditComment
       // 
       vxEditComment.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-      vxEditComment.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+      vxEditComment.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
       vxEditComment.CanBeEmpty = true;
       vxEditComment.CharacterCasing = CharacterCasing.Upper;
       vxEditComment.CSRCaption = "Ваш комментарий:";
@@ -133,7 +133,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
       vxEditComment.CSRScipGVxod = false;
       vxEditComment.CSRSkipValidate = false;
       vxEditComment.Dock = DockStyle.Top;
-      vxEditComment.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      vxEditComment.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       vxEditComment.Location = new System.Drawing.Point(14, 307);
       vxEditComment.Margin = new Padding(4);
       vxEditComment.Name = "vxEditComment";
@@ -152,14 +152,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
       // 
       // textBox
       // 
-      appearance1.BackColor = System.Drawing.Color.FromArgb(((int) (((byte) (235))))
-        , ((int) (((byte) (243))))
-        , ((int) (((byte) (253)))));
+      appearance1.BackColor = System.Drawing.Color.FromArgb(((byte)(235))
+        , ((byte)(243))
+        , ((byte)(253)));
       textBox.Appearance = appearance1;
       textBox.AutoSize = false;
-      textBox.BackColor = System.Drawing.Color.FromArgb(((int) (((byte) (235))))
-        , ((int) (((byte) (243))))
-        , ((int) (((byte) (253)))));
+      textBox.BackColor = System.Drawing.Color.FromArgb(((byte)(235))
+        , ((byte)(243))
+        , ((byte)(253)));
       textBox.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.VisualStudio2005;
       textBox.Dock = DockStyle.Fill;
       textBox.Location = new System.Drawing.Point(4, 3);

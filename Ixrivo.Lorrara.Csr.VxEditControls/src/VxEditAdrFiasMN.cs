@@ -168,7 +168,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             StartLog();
             // Padding with zeros before Remove(5) keeps Remove from throwing on a short KladrK1.
             // The first 5 characters form the region+district prefix.
-            string tk = ((string)(KladrK1 + "000000000000000000000000")).Remove(5);
+            string tk = (KladrK1 + "000000000000000000000000").Remove(5);
             eAdrCt.comboBox.BeginUpdate();
             eAdrCt.comboBox.Items.Clear();
 
@@ -223,7 +223,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             StartLog();
             // The 8-character prefix covers region, district and city. A locality list therefore
             // narrows to the chosen city when there is one.
-            string tk = ((string)(KladrK1 + "000000000000000000000000")).Remove(8);
+            string tk = (KladrK1 + "000000000000000000000000").Remove(8);
             eAdrCn.comboBox.BeginUpdate();
             eAdrCn.comboBox.Items.Clear();
             eAdrCn.comboBox.SortStyle = Infragistics.Win.ValueListSortStyle.None;
@@ -321,7 +321,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             {
                 // The region prefix is always 2 characters. A 1-character code gets zero-padded,
                 // so "7" becomes "70".
-                KladrK1 = ((string)(r.Code.Value + "00")).Remove(2);
+                KladrK1 = (r.Code.Value + "00").Remove(2);
                 _adrrec.Kod_kl23.Value = KladrK1;
                 _adrrec.Region.Value = r.Name.Value.ToUpper();
                 _adrrec.Region_a.AsString = r.Socr.Value;
@@ -371,7 +371,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             {
                 _adrrec.Prz_MD.Value = 1;
                 eAdrPos.Enabled = false;
-                KladrK1 = (((string)(r1.Code.Value + "0000000000000000000")).Remove(5));
+                KladrK1 = ((r1.Code.Value + "0000000000000000000").Remove(5));
                 _adrrec.Kod_kl23.Value = KladrK1;
                 _adrrec.Raion.Value = r1.Name.Value.ToUpper();
                 _adrrec.Raion_a.AsString = r1.Socr.Value.ToUpper();
@@ -399,7 +399,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             {
                 // The city extends KladrK1 to 8 characters. OnKladrChange then refills the
                 // district name from the first 5.
-                KladrK1 = (((string)(r.Code.Value + "0000000000000000000")).Remove(8));
+                KladrK1 = ((r.Code.Value + "0000000000000000000").Remove(8));
                 _adrrec.Kod_kl23.Value = KladrK1;
                 OnKladrChange();
                 _adrrec.Gorod.Value = r.Name.Value.ToUpper();
@@ -426,7 +426,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
                 // attached.
                 if (InputService == null)
                 eIndex.Text = (r.Index.IsEmpty()) ? "" : r.Index.Value;
-                KladrK1 = (((string)(r.Code + "0000000000000000000")).Remove(11));
+                KladrK1 = ((r.Code + "0000000000000000000").Remove(11));
                 // Kod_kl23 is stored as exactly 15 characters, zero-padded.
                 _adrrec.Kod_kl23.Value = (r.Kod_kl23() + "0000000000000000000").Remove(15);
                 OnKladrChange();
@@ -617,7 +617,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             this.eAdrCn.CSRScipGVxod = true;
             this.eAdrCn.CSRSkipValidate = false;
             this.eAdrCn.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eAdrCn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eAdrCn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eAdrCn.Location = new System.Drawing.Point(14, 163);
             this.eAdrCn.Margin = new System.Windows.Forms.Padding(4);
             this.eAdrCn.Name = "eAdrCn";
@@ -650,7 +650,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             this.eAdrCt.CSRScipGVxod = true;
             this.eAdrCt.CSRSkipValidate = false;
             this.eAdrCt.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eAdrCt.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eAdrCt.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eAdrCt.Location = new System.Drawing.Point(14, 136);
             this.eAdrCt.Margin = new System.Windows.Forms.Padding(4);
             this.eAdrCt.Name = "eAdrCt";
@@ -683,7 +683,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             this.eAdrRn.CSRScipGVxod = true;
             this.eAdrRn.CSRSkipValidate = false;
             this.eAdrRn.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eAdrRn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eAdrRn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eAdrRn.Location = new System.Drawing.Point(14, 82);
             this.eAdrRn.Margin = new System.Windows.Forms.Padding(4);
             this.eAdrRn.Name = "eAdrRn";
@@ -717,7 +717,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             this.eAdrRg.CSRScipGVxod = true;
             this.eAdrRg.CSRSkipValidate = false;
             this.eAdrRg.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eAdrRg.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eAdrRg.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eAdrRg.InputMask = "nn";
             this.eAdrRg.Location = new System.Drawing.Point(14, 50);
             this.eAdrRg.Margin = new System.Windows.Forms.Padding(4);
@@ -748,7 +748,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             this.eIndex.CSRScipGVxod = false;
             this.eIndex.CSRSkipValidate = false;
             this.eIndex.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eIndex.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eIndex.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eIndex.IncludeLiterals = true;
             this.eIndex.InputMask = "nnnnnn";
             this.eIndex.Location = new System.Drawing.Point(14, 23);
@@ -761,9 +761,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             // 
             // cbact
             // 
-            this.cbact.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.cbact.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.cbact.AutoSize = true;
-            this.cbact.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.cbact.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.cbact.Location = new System.Drawing.Point(7583, 26);
             this.cbact.Name = "cbact";
             this.cbact.Size = new System.Drawing.Size(219, 20);
@@ -797,7 +797,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
             this.eAdrPos.CSRScipGVxod = false;
             this.eAdrPos.CSRSkipValidate = false;
             this.eAdrPos.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eAdrPos.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eAdrPos.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eAdrPos.Location = new System.Drawing.Point(14, 109);
             this.eAdrPos.Margin = new System.Windows.Forms.Padding(4);
             this.eAdrPos.Name = "eAdrPos";

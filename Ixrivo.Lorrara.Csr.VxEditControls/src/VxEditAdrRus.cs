@@ -42,8 +42,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             vxEditSounAdr1.Visible = false;
             foreach (var spr in new VxEditControls16.VxEditStringSpr[] { vxEditTorm, vxEditSounAdr1, eAdrSt, eAdrCn, eAdrCt, eAdrRn, eAdrRg }) spr.CSRDictNoAutoLoad = true;
             eAdrRn.Enter += (s, e) => Fill(eAdrRn, eAdrRg, 2);
-            eAdrCt.Enter += (s, e) => Fill(eAdrCt, eAdrRn.SelectedRecord() != null ? (VxEditControls16.VxEditStringSpr)eAdrRn : eAdrRg, eAdrRn.SelectedRecord() != null ? 5 : 2);
-            eAdrCn.Enter += (s, e) => Fill(eAdrCn, eAdrCt.SelectedRecord() != null ? eAdrCt : eAdrRn.SelectedRecord() != null ? (VxEditControls16.VxEditStringSpr)eAdrRn : eAdrRg, eAdrCt.SelectedRecord() != null ? 8 : eAdrRn.SelectedRecord() != null ? 5 : 2);
+            eAdrCt.Enter += (s, e) => Fill(eAdrCt, eAdrRn.SelectedRecord() != null ? eAdrRn : eAdrRg, eAdrRn.SelectedRecord() != null ? 5 : 2);
+            eAdrCn.Enter += (s, e) => Fill(eAdrCn, eAdrCt.SelectedRecord() != null ? eAdrCt : eAdrRn.SelectedRecord() != null ? eAdrRn : eAdrRg, eAdrCt.SelectedRecord() != null ? 8 : eAdrRn.SelectedRecord() != null ? 5 : 2);
             eAdrSt.Enter += (s, e) => Fill(eAdrSt, eAdrCn.SelectedRecord() != null ? eAdrCn : eAdrCt, eAdrCn.SelectedRecord() != null ? 11 : 8);
             eAdrRg.ValueChanged += (s, e) => Reset(eAdrRn, eAdrCt, eAdrCn, eAdrSt);
             eAdrRn.ValueChanged += (s, e) => Reset(eAdrCt, eAdrCn, eAdrSt);

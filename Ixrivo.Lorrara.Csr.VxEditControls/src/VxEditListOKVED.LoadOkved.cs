@@ -25,7 +25,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			 {
 				 if (IsOKVED2)
 				 {
-					 ultraMaskedEdit69.Text = ((StringField)recordOKVED1.OKVED2).Value;
+					 ultraMaskedEdit69.Text = recordOKVED1.OKVED2.Value;
 					 // The main additional code always gets Num 1 and the main excluded code Num
 					 // 2. These sit below the list range, which starts at 3.
 					 recordOKVED1.Num.Value = 1;
@@ -34,7 +34,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 					 // Only entries whose DtEnd is now or later count, and the first match is
 					 // used. An expired code gets no tooltip, and any earlier tooltip stays.
 					 recordSpOKVED2 = CSRDict.SpOKVED2
-						                  .Where(o => (((StringField)o.OKVED).Value == ((StringField)recordOKVED1.OKVED2).Value) && ((CSRDictRecordDateSpr)o).DtEnd.Value >= DateTime.Now)
+						                  .Where(o => (o.OKVED.Value == recordOKVED1.OKVED2.Value) && o.DtEnd.Value >= DateTime.Now)
 						                  .FirstOrDefault();
 
 					 if(recordSpOKVED2 != null)
@@ -44,10 +44,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 				 }
 				 else
 				 {
-					 ultraMaskedEdit69.Text = ((StringField)recordOKVED1.OKVED).Value;
+					 ultraMaskedEdit69.Text = recordOKVED1.OKVED.Value;
 					 recordOKVED1.Num.Value = 1;
 
-					 recordSpOKVED = CSRDict.SpOKVED.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED1.OKVED).Value).FirstOrDefault();
+					 recordSpOKVED = CSRDict.SpOKVED.Where(o => o.OKVED.Value == recordOKVED1.OKVED.Value).FirstOrDefault();
 					 if (recordSpOKVED != null)
 					 {
 						 _toolTip.SetToolTip(ultraMaskedEdit69, recordSpOKVED.NameP.ToString());
@@ -81,13 +81,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 						 {
 							 if (IsOKVED2)
 							 {
-								 vxEditRecord.Text = ((StringField)recordOKVED.OKVED2).Value;
+								 vxEditRecord.Text = recordOKVED.OKVED2.Value;
 								 // Num is overwritten with the field's tab index. The next load's
 								 // OrderBy on Num then keeps records in the same fields.
 								 recordOKVED.Num.Value = tabIndex;
 
 								 recordSpOKVED2 = CSRDict.SpOKVED2
-														  .Where(o => (((StringField)o.OKVED).Value == ((StringField)recordOKVED.OKVED2).Value) && ((CSRDictRecordDateSpr)o).DtEnd.Value >= DateTime.Now)
+														  .Where(o => (o.OKVED.Value == recordOKVED.OKVED2.Value) && o.DtEnd.Value >= DateTime.Now)
 														  .FirstOrDefault();
 
 								 if (recordSpOKVED2 != null)
@@ -97,10 +97,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 							 }
 							 else
 							 {
-								 vxEditRecord.Text = ((StringField)recordOKVED.OKVED).Value;
+								 vxEditRecord.Text = recordOKVED.OKVED.Value;
 								 recordOKVED.Num.Value = tabIndex;
 
-								 recordSpOKVED = CSRDict.SpOKVED.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED.OKVED).Value).FirstOrDefault();
+								 recordSpOKVED = CSRDict.SpOKVED.Where(o => o.OKVED.Value == recordOKVED.OKVED.Value).FirstOrDefault();
 								 if (recordSpOKVED != null)
 								 {
 									 _toolTip.SetToolTip(vxEditRecord, recordSpOKVED.NameP.ToString());
@@ -123,12 +123,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			 {
 				 if (IsOKVED2)
 				 {
-					 ultraMaskedEdit70.Text = ((StringField)recordOKVED1.OKVED2).Value;
+					 ultraMaskedEdit70.Text = recordOKVED1.OKVED2.Value;
 					 recordOKVED1.Num.Value = 2;
 
 					 // Unlike the additional codes, this lookup has no end-date filter and takes
 					 // the last match. An expired classifier entry can still supply the tooltip.
-					 recordSpOKVED2 = CSRDict.SpOKVED2.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED1.OKVED2).Value).LastOrDefault();
+					 recordSpOKVED2 = CSRDict.SpOKVED2.Where(o => o.OKVED.Value == recordOKVED1.OKVED2.Value).LastOrDefault();
 					 if (recordSpOKVED2 != null)
 					 {
 						 _toolTip.SetToolTip(ultraMaskedEdit70, recordSpOKVED2.Name.ToString());
@@ -136,10 +136,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 				 }
 				 else
 				 {
-					 ultraMaskedEdit70.Text = ((StringField)recordOKVED1.OKVED).Value;
+					 ultraMaskedEdit70.Text = recordOKVED1.OKVED.Value;
 					 recordOKVED1.Num.Value = 2;
 
-					 recordSpOKVED = CSRDict.SpOKVED.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED1.OKVED).Value).FirstOrDefault();
+					 recordSpOKVED = CSRDict.SpOKVED.Where(o => o.OKVED.Value == recordOKVED1.OKVED.Value).FirstOrDefault();
 					 if (recordSpOKVED != null)
 					 {
 						 _toolTip.SetToolTip(ultraMaskedEdit70, recordSpOKVED.NameP.ToString());
@@ -165,10 +165,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 						 {
 							 if (IsOKVED2)
 							 {
-								 vxEditRecord.Text = ((StringField)recordOKVED.OKVED2).Value;
+								 vxEditRecord.Text = recordOKVED.OKVED2.Value;
 								 recordOKVED.Num.Value = tabIndex;
 
-								 recordSpOKVED2 = CSRDict.SpOKVED2.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED.OKVED2).Value).LastOrDefault();
+								 recordSpOKVED2 = CSRDict.SpOKVED2.Where(o => o.OKVED.Value == recordOKVED.OKVED2.Value).LastOrDefault();
 								 if (recordSpOKVED2 != null)
 								 {
 									 _toolTip.SetToolTip(vxEditRecord, recordSpOKVED2.Name.ToString());
@@ -176,10 +176,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 							 }
 							 else
 							 {
-								 vxEditRecord.Text = ((StringField)recordOKVED.OKVED).Value;
+								 vxEditRecord.Text = recordOKVED.OKVED.Value;
 								 recordOKVED.Num.Value = tabIndex;
 
-								 recordSpOKVED = CSRDict.SpOKVED.Where(o => ((StringField)o.OKVED).Value == ((StringField)recordOKVED.OKVED).Value).FirstOrDefault();
+								 recordSpOKVED = CSRDict.SpOKVED.Where(o => o.OKVED.Value == recordOKVED.OKVED.Value).FirstOrDefault();
 								 if (recordSpOKVED != null)
 								 {
 									 _toolTip.SetToolTip(vxEditRecord, recordSpOKVED.NameP.ToString());

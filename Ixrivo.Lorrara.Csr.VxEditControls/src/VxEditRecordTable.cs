@@ -107,7 +107,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
 					if (!((VxEditBase)Controls[_MainControlIndex+i]).SetGVxod(
 						GVxod,
 						InputService,
-						(Record)Table.GetRecord(i))
+                        Table.GetRecord(i))
 						)
 					return false;
 				}

@@ -39,7 +39,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             // vxShowDataLabel3
             // 
             this.vxShowDataLabel3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxShowDataLabel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxShowDataLabel3.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxShowDataLabel3.CanBeEmpty = true;
             this.vxShowDataLabel3.CSRCaption = "Вид регистрации";
             this.vxShowDataLabel3.CSRCaptionInvisible = false;
@@ -56,7 +56,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             this.vxShowDataLabel3.CSRRecordType = null;
             this.vxShowDataLabel3.CSRSkipValidate = false;
             this.vxShowDataLabel3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxShowDataLabel3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxShowDataLabel3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxShowDataLabel3.Location = new System.Drawing.Point(0, 23);
             this.vxShowDataLabel3.Margin = new System.Windows.Forms.Padding(4);
             this.vxShowDataLabel3.Name = "vxShowDataLabel3";
@@ -66,7 +66,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             // vxShowDataOgrn
             // 
             this.vxShowDataOgrn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxShowDataOgrn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxShowDataOgrn.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxShowDataOgrn.CanBeEmpty = true;
             this.vxShowDataOgrn.CSRCaption = "ОГРН";
             this.vxShowDataOgrn.CSRCaptionInvisible = false;
@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             this.vxShowDataOgrn.CSRRecordType = null;
             this.vxShowDataOgrn.CSRSkipValidate = false;
             this.vxShowDataOgrn.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxShowDataOgrn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxShowDataOgrn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxShowDataOgrn.Location = new System.Drawing.Point(0, 57);
             this.vxShowDataOgrn.Margin = new System.Windows.Forms.Padding(4);
             this.vxShowDataOgrn.Name = "vxShowDataOgrn";
@@ -93,7 +93,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             // vxShowDataNameFio
             // 
             this.vxShowDataNameFio.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxShowDataNameFio.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxShowDataNameFio.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxShowDataNameFio.CanBeEmpty = true;
             this.vxShowDataNameFio.CSRCaption = "Наименование";
             this.vxShowDataNameFio.CSRCaptionInvisible = false;
@@ -110,7 +110,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             this.vxShowDataNameFio.CSRRecordType = null;
             this.vxShowDataNameFio.CSRSkipValidate = false;
             this.vxShowDataNameFio.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxShowDataNameFio.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxShowDataNameFio.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxShowDataNameFio.Location = new System.Drawing.Point(0, 81);
             this.vxShowDataNameFio.Margin = new System.Windows.Forms.Padding(4);
             this.vxShowDataNameFio.Name = "vxShowDataNameFio";

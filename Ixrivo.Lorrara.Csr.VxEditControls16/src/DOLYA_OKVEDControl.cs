@@ -217,7 +217,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             if ((CSRDict.SpOKVED2.Where(o => o.OKVED.Value == OKVED.Value && o.DtEnd.Value >= _dtVx).Count() == 0 || OKVED.Value.Length<5) && OKVED.Value!="")
             {
                 ((Control)sender).BackColor = this.ErrorEditColor(ValidateRes.Error);
-                this._toolTip.SetToolTip((Control)(UltraMaskedEdit)sender, "Код ОКВЭД некорректен.");
+                this._toolTip.SetToolTip((UltraMaskedEdit)sender, "Код ОКВЭД некорректен.");
             }
             else
             {
@@ -229,12 +229,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                     var item = CSRDict.SpOKVED2.Where(o => o.OKVED.Value == OKVED.Value && o.DtEnd.Value >= DateTime.Now).FirstOrDefault();
                     if (item != null)
                     {
-                        this._toolTip.SetToolTip((Control)(UltraMaskedEdit)sender, item.Name.ToString());
+                        this._toolTip.SetToolTip((UltraMaskedEdit)sender, item.Name.ToString());
                     }
                 }
                 else
                 {
-                    this._toolTip.SetToolTip((Control)(UltraMaskedEdit)sender, "");
+                    this._toolTip.SetToolTip((UltraMaskedEdit)sender, "");
                 }
             }
             if (this.OkvChanged != null)

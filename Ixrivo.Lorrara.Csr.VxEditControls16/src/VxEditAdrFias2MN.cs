@@ -23,7 +23,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // With no bound record yet the control counts as empty, so IsEmpty can be called
             // before UpdateControl.
             if (_adrrec == null) return true;
-            return (_adrrec.IdObject as CSRBaseObject).IsEmpty();
+            return _adrrec.IdObject.IsEmpty();
         }
 
         public override bool UpdateControl()

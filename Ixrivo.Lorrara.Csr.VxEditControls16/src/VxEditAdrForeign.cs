@@ -114,7 +114,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = DockStyle.Top;
-            this.vxEditString1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new Point(14, 54);
             this.vxEditString1.Margin = new Padding(4);
             this.vxEditString1.Name = "vxEditString1";
@@ -145,7 +145,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditStringSprKode1.CSRScipGVxod = false;
             this.vxEditStringSprKode1.CSRSkipValidate = false;
             this.vxEditStringSprKode1.Dock = DockStyle.Top;
-            this.vxEditStringSprKode1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringSprKode1.InputMask = "nnn";
             this.vxEditStringSprKode1.Location = new Point(14, 23);
             this.vxEditStringSprKode1.Margin = new Padding(4);

@@ -222,7 +222,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // lCaption
             // 
             this.lCaption.AutoSize = true;
-            this.lCaption.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lCaption.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.lCaption.Location = new System.Drawing.Point(56, 0);
             this.lCaption.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lCaption.Name = "lCaption";
@@ -235,7 +235,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             this.lPoint.AutoSize = true;
             this.lPoint.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lPoint.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lPoint.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.lPoint.Location = new System.Drawing.Point(1, 0);
             this.lPoint.Margin = new System.Windows.Forms.Padding(1, 0, 4, 0);
             this.lPoint.Name = "lPoint";
@@ -247,10 +247,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.Controls.Add(this.lCaption);
             this.Controls.Add(this.lPoint);
-            this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "VxEditBase";
             this.Size = new System.Drawing.Size(1206, 27);

@@ -261,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 GVxod.MainUl = InputService.GetUL(GVxod.UL[0].OGRN.Value);
                 if (GVxod.MainUl != null)
                 {
-                    ((CSRObject)GVxod.MainUl).DropNotActual(dt);
+                    GVxod.MainUl.DropNotActual(dt);
                 }
             }
         }

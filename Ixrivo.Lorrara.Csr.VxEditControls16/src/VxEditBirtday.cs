@@ -62,7 +62,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			// vxEditString4
 			// 
 			this.vxEditString4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditString4.CanBeEmpty = true;
 			this.vxEditString4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.vxEditString4.CSRCaption = "Место рождения";
@@ -74,14 +74,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			this.vxEditString4.CSRRecordFilterByParent2 = false;
 			this.vxEditString4.CSRRecordFilterField = "";
 			this.vxEditString4.CSRRecordFilterField2 = "";
-			this.vxEditString4.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditString4.CSRRecordFilterValue1 = 0;
 			this.vxEditString4.CSRRecordFilterValue2 = "";
 			this.vxEditString4.CSRRecordName = "";
 			this.vxEditString4.CSRRecordType = null;
 			this.vxEditString4.CSRScipGVxod = false;
 			this.vxEditString4.CSRSkipValidate = false;
 			this.vxEditString4.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditString4.Location = new System.Drawing.Point(14, 50);
 			this.vxEditString4.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditString4.MaxLen = 255;
@@ -92,7 +92,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			// vxEditDate1
 			// 
 			this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditDate1.CanBeEmpty = false;
 			this.vxEditDate1.CSRCaption = "Дата рождения";
 			this.vxEditDate1.CSRCaptionInvisible = false;
@@ -103,14 +103,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
 			this.vxEditDate1.CSRRecordFilterByParent2 = false;
 			this.vxEditDate1.CSRRecordFilterField = "";
 			this.vxEditDate1.CSRRecordFilterField2 = "";
-			this.vxEditDate1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditDate1.CSRRecordFilterValue1 = 0;
 			this.vxEditDate1.CSRRecordFilterValue2 = "";
 			this.vxEditDate1.CSRRecordName = "";
 			this.vxEditDate1.CSRRecordType = null;
 			this.vxEditDate1.CSRScipGVxod = false;
 			this.vxEditDate1.CSRSkipValidate = false;
 			this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditDate1.Location = new System.Drawing.Point(14, 23);
 			this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditDate1.Name = "vxEditDate1";

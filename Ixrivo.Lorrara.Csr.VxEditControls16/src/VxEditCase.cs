@@ -151,7 +151,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16  {
 
             // Five pixels per item plus five are added to the measured text height for item
             // spacing, e.g. 3 items over a 48-pixel label give 68.
-            checkedListBox.Height = ultraLabel1.Height + (int)checkedListBox.Items.Count * 5 + 5;
+            checkedListBox.Height = ultraLabel1.Height + checkedListBox.Items.Count * 5 + 5;
 
             Height = checkedListBox.Top + checkedListBox.Height + 1;
         }
@@ -291,7 +291,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16  {
 
                 // After the caret passes the end of the mask it returns to the start, so the next
                 // keystroke overwrites the number.
-                if (teNamber.SelectionStart >= (int)teNamber.InputMask.Length)
+                if (teNamber.SelectionStart >= teNamber.InputMask.Length)
                     teNamber.SelectionStart = 0;
             }
             catch

@@ -95,7 +95,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CSRCaption = "";
@@ -107,14 +107,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditCase1.CSRRecordFilterByParent2 = false;
             this.vxEditCase1.CSRRecordFilterField = "";
             this.vxEditCase1.CSRRecordFilterField2 = "";
-            this.vxEditCase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
             this.vxEditCase1.CSRRecordFilterValue2 = "";
             this.vxEditCase1.CSRRecordName = "";
             this.vxEditCase1.CSRRecordType = null;
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditCase1.InputService = null;
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 - гражданин Российской Федерации";
@@ -137,7 +137,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditCitiz
             // 
             this.vxEditCitiz.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCitiz.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCitiz.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCitiz.CanBeEmpty = false;
             this.vxEditCitiz.CSRCaption = "Государство гражданства\r\nиностранного гражданина";
             this.vxEditCitiz.CSRCaptionInvisible = false;
@@ -151,14 +151,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditCitiz.CSRRecordFilterByParent2 = false;
             this.vxEditCitiz.CSRRecordFilterField = "";
             this.vxEditCitiz.CSRRecordFilterField2 = "";
-            this.vxEditCitiz.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCitiz.CSRRecordFilterValue1 = 0;
             this.vxEditCitiz.CSRRecordFilterValue2 = "";
             this.vxEditCitiz.CSRRecordName = "";
             this.vxEditCitiz.CSRRecordType = null;
             this.vxEditCitiz.CSRScipGVxod = false;
             this.vxEditCitiz.CSRSkipValidate = false;
             this.vxEditCitiz.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCitiz.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCitiz.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditCitiz.InputMask = "nnn";
             this.vxEditCitiz.InputService = null;
             this.vxEditCitiz.Location = new System.Drawing.Point(14, 93);
@@ -247,7 +247,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString3
             // 
             this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3.CanBeEmpty = true;
             this.vxEditString3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3.CSRCaption = "Отчество (при наличии)";
@@ -259,14 +259,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString3.CSRRecordFilterByParent2 = false;
             this.vxEditString3.CSRRecordFilterField = "";
             this.vxEditString3.CSRRecordFilterField2 = "";
-            this.vxEditString3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString3.CSRRecordFilterValue1 = 0;
             this.vxEditString3.CSRRecordFilterValue2 = "";
             this.vxEditString3.CSRRecordName = "";
             this.vxEditString3.CSRRecordType = null;
             this.vxEditString3.CSRScipGVxod = false;
             this.vxEditString3.CSRSkipValidate = false;
             this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3.Location = new System.Drawing.Point(14, 94);
             this.vxEditString3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3.MaxLen = 60;
@@ -277,7 +277,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2.CanBeEmpty = true;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "Имя";
@@ -289,14 +289,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString2.CSRRecordFilterByParent2 = false;
             this.vxEditString2.CSRRecordFilterField = "";
             this.vxEditString2.CSRRecordFilterField2 = "";
-            this.vxEditString2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString2.CSRRecordFilterValue1 = 0;
             this.vxEditString2.CSRRecordFilterValue2 = "";
             this.vxEditString2.CSRRecordName = "";
             this.vxEditString2.CSRRecordType = null;
             this.vxEditString2.CSRScipGVxod = false;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(14, 67);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.MaxLen = 60;
@@ -307,7 +307,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = true;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Фамилия";
@@ -319,14 +319,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString1.CSRRecordFilterByParent2 = false;
             this.vxEditString1.CSRRecordFilterField = "";
             this.vxEditString1.CSRRecordFilterField2 = "";
-            this.vxEditString1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
             this.vxEditString1.CSRRecordFilterValue2 = "";
             this.vxEditString1.CSRRecordName = "";
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 40);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 60;
@@ -336,7 +336,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // vxEditBase1
             // 
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "(в русской транскрипции для иностранного гражданина и лица без гражданства)";
             this.vxEditBase1.CSRCaptionInvisible = false;
@@ -346,14 +346,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditBase1.CSRRecordFilterByParent2 = false;
             this.vxEditBase1.CSRRecordFilterField = "";
             this.vxEditBase1.CSRRecordFilterField2 = "";
-            this.vxEditBase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditBase1.CSRRecordFilterValue1 = 0;
             this.vxEditBase1.CSRRecordFilterValue2 = null;
             this.vxEditBase1.CSRRecordName = "";
             this.vxEditBase1.CSRRecordType = null;
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(14, 23);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";

@@ -472,7 +472,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.pCaption.Controls.Add(this.lVxDate);
             this.pCaption.Controls.Add(this.lVxList);
             this.pCaption.Dock = System.Windows.Forms.DockStyle.Top;
-            this.pCaption.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.pCaption.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.pCaption.Location = new System.Drawing.Point(0, 0);
             this.pCaption.Name = "pCaption";
             this.pCaption.Size = new System.Drawing.Size(581, 33);
@@ -483,7 +483,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.lCaption.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.lCaption.AutoSize = true;
             this.lCaption.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lCaption.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lCaption.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.lCaption.Location = new System.Drawing.Point(111, 0);
             this.lCaption.Name = "lCaption";
             this.lCaption.Size = new System.Drawing.Size(371, 32);
@@ -497,7 +497,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             this.lVxInfo.AutoSize = true;
             this.lVxInfo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lVxInfo.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lVxInfo.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.lVxInfo.Location = new System.Drawing.Point(3, 0);
             this.lVxInfo.Name = "lVxInfo";
             this.lVxInfo.Size = new System.Drawing.Size(63, 14);
@@ -506,9 +506,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // lVxForm
             // 
-            this.lVxForm.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lVxForm.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.lVxForm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lVxForm.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lVxForm.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.lVxForm.Location = new System.Drawing.Point(466, 0);
             this.lVxForm.Name = "lVxForm";
             this.lVxForm.Size = new System.Drawing.Size(117, 15);
@@ -520,7 +520,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             this.lVxDate.AutoSize = true;
             this.lVxDate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lVxDate.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lVxDate.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.lVxDate.Location = new System.Drawing.Point(3, 15);
             this.lVxDate.Name = "lVxDate";
             this.lVxDate.Size = new System.Drawing.Size(76, 14);
@@ -530,9 +530,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // lVxList
             // 
-            this.lVxList.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lVxList.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             this.lVxList.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.lVxList.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lVxList.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.lVxList.Location = new System.Drawing.Point(386, 15);
             this.lVxList.Name = "lVxList";
             this.lVxList.Size = new System.Drawing.Size(192, 15);
@@ -569,7 +569,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.Controls.Add(this.pBlock);
             this.Controls.Add(this.splitter1);
             this.Controls.Add(this.pCaption);

@@ -286,7 +286,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
                 VxEditField f = p[0].Contains("Mask") ? new VxEditStringMask { Mask = extra.TrimEnd('+') }
                     : p[0].Contains("Spr") || p[0] == "eVidDok" || p[0] == "vxEditVidUSD" ? new VxEditStringSpr { CSRDictNoAutoLoad = p[0] != "vxEditStringSpr2" }
                     : p[0].Contains("Case") ? new VxEditCase()
-                    : p[0].Contains("Date") ? (VxEditField)new VxEditDate() : new VxEditString();
+                    : p[0].Contains("Date") ? new VxEditDate() : new VxEditString();
                 f.Name = p[0];
                 f.CSRCaptionPoint = p[1];
                 f.CSRCaption = p[2];

@@ -226,11 +226,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // lineultraButtonIskl
             // 
-            this.lineultraButtonIskl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.lineultraButtonIskl.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
             appearance78.Image = "400-right.ico";
             this.lineultraButtonIskl.Appearance = appearance78;
             this.lineultraButtonIskl.ButtonStyle = Infragistics.Win.UIElementButtonStyle.VisualStudio2005Button;
-            this.lineultraButtonIskl.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lineultraButtonIskl.Font = new System.Drawing.Font("Arial Narrow", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.lineultraButtonIskl.ImageList = this.imageList1;
             this.lineultraButtonIskl.ImageTransparentColor = System.Drawing.Color.Yellow;
             this.lineultraButtonIskl.Location = new System.Drawing.Point(565, 4);
@@ -250,7 +250,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditRecord6
             // 
             this.vxEditRecord6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord6.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord6.BoldChild = false;
             this.vxEditRecord6.CanBeEmpty = true;
             this.vxEditRecord6.Colapsable = false;
@@ -267,14 +267,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditRecord6.CSRRecordFilterByParent2 = false;
             this.vxEditRecord6.CSRRecordFilterField = "";
             this.vxEditRecord6.CSRRecordFilterField2 = "";
-            this.vxEditRecord6.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord6.CSRRecordFilterValue1 = 0;
             this.vxEditRecord6.CSRRecordFilterValue2 = "";
             this.vxEditRecord6.CSRRecordName = "";
             this.vxEditRecord6.CSRRecordType = "";
             this.vxEditRecord6.CSRScipGVxod = false;
             this.vxEditRecord6.CSRSkipValidate = false;
             this.vxEditRecord6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord6.Location = new System.Drawing.Point(13, 23);
             this.vxEditRecord6.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord6.Name = "vxEditRecord6";

@@ -277,7 +277,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // current one (ОКВЭД2) by the code through MenuItemSelectFromEgrul_Click_2.
             var okvedRecords = IsOKVED2 ? GetListOkved2(kod).Select(o => Tuple.Create(o.Name.Value, (object)o)).ToList()
                 : GetListOkved(kod).Select(o => Tuple.Create(o.Name.Value, (object)o)).ToList();
-            EventHandler click = IsOKVED2 ? (EventHandler)MenuItemSelectFromEgrul_Click_2 : MenuItemSelectFromEgrul_Click;
+            EventHandler click = IsOKVED2 ? MenuItemSelectFromEgrul_Click_2 : MenuItemSelectFromEgrul_Click;
             // With an empty list no menu is shown, and the Ready and Cancel items are not added.
             if (okvedRecords.Count > 0)
             {

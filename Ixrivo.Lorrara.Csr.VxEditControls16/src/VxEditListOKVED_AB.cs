@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             {
                 foreach (var row in eRows.Concat(new[] { eMain }))
                 {
-                    row.DtVx = GVxod == null ? (DateTime?)null : GVxod.DtVx.Value;
+                    row.DtVx = GVxod == null ? null : GVxod.DtVx.Value;
                     Record rec = CodeAt(row);
                     row.Clear();
                     if (rec == null) continue;

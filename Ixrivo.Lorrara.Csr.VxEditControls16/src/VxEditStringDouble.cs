@@ -361,8 +361,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // textBox2
             // 
-            this.textBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.textBox2.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.textBox2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.textBox2.DisplayStyle = Infragistics.Win.EmbeddableElementDisplayStyle.Office2007;
             this.textBox2.Location = new System.Drawing.Point(402, 2);

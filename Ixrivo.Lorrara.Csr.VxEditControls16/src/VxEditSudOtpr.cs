@@ -87,7 +87,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditVidOtpr.CSRRecordType = null;
             this.vxEditVidOtpr.CSRSkipValidate = false;
             this.vxEditVidOtpr.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditVidOtpr.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditVidOtpr.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditVidOtpr.Location = new System.Drawing.Point(14, 23);
             this.vxEditVidOtpr.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditVidOtpr.Name = "vxEditVidOtpr";
@@ -117,7 +117,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditFIO1.CSRRecordType = "";
             this.vxEditFIO1.CSRSkipValidate = false;
             this.vxEditFIO1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFIO1.Location = new System.Drawing.Point(14, 104);
             this.vxEditFIO1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditFIO1.Name = "vxEditFIO1";
@@ -143,7 +143,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 50);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.Name = "vxEditString1";
@@ -169,7 +169,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString2.CSRRecordType = null;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(14, 77);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.Name = "vxEditString2";

@@ -77,9 +77,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // labelData
             // 
-            this.labelData.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.labelData.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
-            | System.Windows.Forms.AnchorStyles.Right)));
+            | System.Windows.Forms.AnchorStyles.Right);
             this.labelData.Location = new System.Drawing.Point(183, 1);
             this.labelData.Name = "labelData";
             this.labelData.Size = new System.Drawing.Size(1271, 25);

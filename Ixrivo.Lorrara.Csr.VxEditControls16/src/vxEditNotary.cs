@@ -261,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CSRCaption = "Лицом, \r\nзасвидетельствовавшим\r\nподлинность подписи \r\nзаявителя, является";
@@ -280,7 +280,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem5.DataValue = "1";
             valueListItem5.DisplayText = "1 – нотариус";
             valueListItem6.DataValue = "2";
@@ -301,7 +301,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditStringMask1
             // 
             this.vxEditStringMask1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask1.CanBeEmpty = false;
             this.vxEditStringMask1.CSRCaption = "ИНН лица,\r\nзасвидетельствовавшего\r\nподлинность подписи\r\n заявителя";
             this.vxEditStringMask1.CSRCaptionInvisible = false;
@@ -319,7 +319,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditStringMask1.CSRScipGVxod = false;
             this.vxEditStringMask1.CSRSkipValidate = false;
             this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask1.IncludeLiterals = true;
             this.vxEditStringMask1.InputMask = "nnnnnnnnnnnn";
             this.vxEditStringMask1.Location = new System.Drawing.Point(0, 96);
@@ -333,7 +333,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
@@ -363,7 +363,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 321);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -372,8 +372,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // button1
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button1.Location = new System.Drawing.Point(534, 23);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(248, 23);
@@ -385,7 +385,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString5
             // 
             this.vxEditString5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString5.CanBeEmpty = true;
             this.vxEditString5.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString5.CSRCaption = "Отчество";
@@ -404,7 +404,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString5.CSRScipGVxod = false;
             this.vxEditString5.CSRSkipValidate = false;
             this.vxEditString5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString5.Location = new System.Drawing.Point(14, 154);
             this.vxEditString5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString5.MaxLen = 60;
@@ -415,7 +415,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString4
             // 
             this.vxEditString4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString4.CanBeEmpty = false;
             this.vxEditString4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString4.CSRCaption = "Имя";
@@ -434,7 +434,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString4.CSRScipGVxod = false;
             this.vxEditString4.CSRSkipValidate = false;
             this.vxEditString4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString4.Location = new System.Drawing.Point(14, 127);
             this.vxEditString4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString4.MaxLen = 60;
@@ -445,7 +445,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString3
             // 
             this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3.CanBeEmpty = false;
             this.vxEditString3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3.CSRCaption = "Фамилия";
@@ -464,7 +464,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString3.CSRScipGVxod = false;
             this.vxEditString3.CSRSkipValidate = false;
             this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3.Location = new System.Drawing.Point(14, 100);
             this.vxEditString3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3.MaxLen = 60;
@@ -475,7 +475,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2.CanBeEmpty = true;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "Должность";
@@ -494,7 +494,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString2.CSRScipGVxod = false;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(14, 73);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.MaxLen = 100;
@@ -505,7 +505,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = true;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Наименование орг.";
@@ -524,7 +524,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 46);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 100;
@@ -534,7 +534,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // vxEditBase1
             // 
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "";
             this.vxEditBase1.CSRCaptionInvisible = false;
@@ -551,7 +551,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(14, 23);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -561,7 +561,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата заверения заявления";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -579,7 +579,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(0, 164);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -594,7 +594,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = true;
             this.vxEditRecord2.Colapsable = false;
@@ -622,7 +622,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 191);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -631,8 +631,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // button2
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button2.Location = new System.Drawing.Point(534, 23);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(248, 23);
@@ -644,7 +644,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString2_5
             // 
             this.vxEditString2_5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2_5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2_5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2_5.CanBeEmpty = true;
             this.vxEditString2_5.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2_5.CSRCaption = "Отчество";
@@ -663,7 +663,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString2_5.CSRScipGVxod = false;
             this.vxEditString2_5.CSRSkipValidate = false;
             this.vxEditString2_5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2_5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2_5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2_5.Location = new System.Drawing.Point(14, 100);
             this.vxEditString2_5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2_5.MaxLen = 60;
@@ -674,7 +674,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString2_4
             // 
             this.vxEditString2_4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2_4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2_4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2_4.CanBeEmpty = false;
             this.vxEditString2_4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2_4.CSRCaption = "Имя";
@@ -693,7 +693,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString2_4.CSRScipGVxod = false;
             this.vxEditString2_4.CSRSkipValidate = false;
             this.vxEditString2_4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2_4.Location = new System.Drawing.Point(14, 73);
             this.vxEditString2_4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2_4.MaxLen = 60;
@@ -704,7 +704,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString2_3
             // 
             this.vxEditString2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2_3.CanBeEmpty = false;
             this.vxEditString2_3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2_3.CSRCaption = "Фамилия";
@@ -723,7 +723,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString2_3.CSRScipGVxod = false;
             this.vxEditString2_3.CSRSkipValidate = false;
             this.vxEditString2_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2_3.Location = new System.Drawing.Point(14, 46);
             this.vxEditString2_3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2_3.MaxLen = 60;
@@ -733,7 +733,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // 
             // vxEditBase2
             // 
-            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase2.CanBeEmpty = true;
             this.vxEditBase2.CSRCaption = " ";
             this.vxEditBase2.CSRCaptionInvisible = false;
@@ -750,7 +750,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(14, 23);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -760,7 +760,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditRecordBlank
             // 
             this.vxEditRecordBlank.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecordBlank.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecordBlank.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecordBlank.BoldChild = false;
             this.vxEditRecordBlank.CanBeEmpty = true;
             this.vxEditRecordBlank.Colapsable = false;
@@ -785,7 +785,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditRecordBlank.CSRScipGVxod = false;
             this.vxEditRecordBlank.CSRSkipValidate = false;
             this.vxEditRecordBlank.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecordBlank.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordBlank.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecordBlank.Location = new System.Drawing.Point(0, 558);
             this.vxEditRecordBlank.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecordBlank.Name = "vxEditRecordBlank";
@@ -795,7 +795,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditStringMask2
             // 
             this.vxEditStringMask2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask2.CanBeEmpty = false;
             this.vxEditStringMask2.CSRCaption = "Номер бланка";
             this.vxEditStringMask2.CSRCaptionInvisible = false;
@@ -813,7 +813,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditStringMask2.CSRScipGVxod = false;
             this.vxEditStringMask2.CSRSkipValidate = false;
             this.vxEditStringMask2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask2.IncludeLiterals = true;
             this.vxEditStringMask2.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask2.Location = new System.Drawing.Point(14, 50);
@@ -827,7 +827,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString6
             // 
             this.vxEditString6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString6.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString6.CanBeEmpty = false;
             this.vxEditString6.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString6.CSRCaption = "Серия бланка";
@@ -846,7 +846,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString6.CSRScipGVxod = false;
             this.vxEditString6.CSRSkipValidate = false;
             this.vxEditString6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString6.Location = new System.Drawing.Point(14, 23);
             this.vxEditString6.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString6.MaxLen = 10;
@@ -857,7 +857,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditRecordRegNom
             // 
             this.vxEditRecordRegNom.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecordRegNom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecordRegNom.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecordRegNom.BoldChild = false;
             this.vxEditRecordRegNom.CanBeEmpty = true;
             this.vxEditRecordRegNom.Colapsable = false;
@@ -881,7 +881,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditRecordRegNom.CSRScipGVxod = false;
             this.vxEditRecordRegNom.CSRSkipValidate = false;
             this.vxEditRecordRegNom.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecordRegNom.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordRegNom.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecordRegNom.Location = new System.Drawing.Point(0, 505);
             this.vxEditRecordRegNom.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecordRegNom.Name = "vxEditRecordRegNom";
@@ -891,7 +891,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             // vxEditString7
             // 
             this.vxEditString7.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString7.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString7.CanBeEmpty = false;
             this.vxEditString7.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString7.CSRCaption = "";
@@ -910,7 +910,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             this.vxEditString7.CSRScipGVxod = false;
             this.vxEditString7.CSRSkipValidate = false;
             this.vxEditString7.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString7.Location = new System.Drawing.Point(14, 23);
             this.vxEditString7.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString7.MaxLen = 32;

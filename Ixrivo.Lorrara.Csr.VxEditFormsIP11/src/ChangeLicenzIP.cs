@@ -253,7 +253,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // 
             // vxEditMainList
             // 
-            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditMainList.CSRCaption = "Сведения о лицензии";
             this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecordTable2);
             this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecordTable1);
@@ -269,7 +269,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -295,7 +295,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -305,7 +305,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditDate3
             // 
             this.vxEditDate3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditDate3.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditDate3.CanBeEmpty = true;
             this.vxEditDate3.CSRCaption = "Дата окончания\r\nдействия лицензии";
             this.vxEditDate3.CSRCaptionInvisible = false;
@@ -323,7 +323,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditDate3.CSRScipGVxod = false;
             this.vxEditDate3.CSRSkipValidate = false;
             this.vxEditDate3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate3.Location = new System.Drawing.Point(14, 111);
             this.vxEditDate3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate3.Name = "vxEditDate3";
@@ -333,7 +333,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditDate2
             // 
             this.vxEditDate2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditDate2.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditDate2.CanBeEmpty = false;
             this.vxEditDate2.CSRCaption = "Дата начала\r\nдействия лицензии";
             this.vxEditDate2.CSRCaptionInvisible = false;
@@ -351,7 +351,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditDate2.CSRScipGVxod = false;
             this.vxEditDate2.CSRSkipValidate = false;
             this.vxEditDate2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate2.Location = new System.Drawing.Point(14, 75);
             this.vxEditDate2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate2.Name = "vxEditDate2";
@@ -361,7 +361,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата лицензии";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -379,7 +379,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(14, 50);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -389,7 +389,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
             this.vxEditString1.CSRCaption = "Номер лицензии";
@@ -408,7 +408,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 23);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.Name = "vxEditString1";
@@ -418,7 +418,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = false;
             this.vxEditRecord3.Colapsable = false;
@@ -445,7 +445,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 150);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -455,7 +455,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditDate6
             // 
             this.vxEditDate6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditDate6.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditDate6.CanBeEmpty = true;
             this.vxEditDate6.CSRCaption = "Дата окончания\r\nдействия решения";
             this.vxEditDate6.CSRCaptionInvisible = false;
@@ -473,7 +473,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditDate6.CSRScipGVxod = false;
             this.vxEditDate6.CSRSkipValidate = false;
             this.vxEditDate6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate6.Location = new System.Drawing.Point(14, 230);
             this.vxEditDate6.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate6.Name = "vxEditDate6";
@@ -483,7 +483,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditDate5
             // 
             this.vxEditDate5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditDate5.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditDate5.CanBeEmpty = false;
             this.vxEditDate5.CSRCaption = "Дата начала\r\nдействия решения";
             this.vxEditDate5.CSRCaptionInvisible = false;
@@ -501,7 +501,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditDate5.CSRScipGVxod = false;
             this.vxEditDate5.CSRSkipValidate = false;
             this.vxEditDate5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate5.Location = new System.Drawing.Point(14, 194);
             this.vxEditDate5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate5.Name = "vxEditDate5";
@@ -511,7 +511,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditDate4
             // 
             this.vxEditDate4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditDate4.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditDate4.CanBeEmpty = false;
             this.vxEditDate4.CSRCaption = "Дата принятия решения";
             this.vxEditDate4.CSRCaptionInvisible = false;
@@ -529,7 +529,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditDate4.CSRScipGVxod = false;
             this.vxEditDate4.CSRSkipValidate = false;
             this.vxEditDate4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate4.Location = new System.Drawing.Point(14, 167);
             this.vxEditDate4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate4.Name = "vxEditDate4";
@@ -539,7 +539,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditCase1.CanBeEmpty = true;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CSRCaption = "Вид принятого решения";
@@ -558,7 +558,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem2.DataValue = 2401010;
             valueListItem2.DisplayText = "1 - Внесение сведений о выдаче лицензии";
             valueListItem3.DataValue = 2401050;
@@ -586,7 +586,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditString2.CanBeEmpty = false;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "Номер решения";
@@ -605,7 +605,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditString2.CSRScipGVxod = false;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(14, 23);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.Name = "vxEditString2";
@@ -615,7 +615,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditRecordTable1
             // 
             this.vxEditRecordTable1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecordTable1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditRecordTable1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditRecordTable1.BoldChild = false;
             this.vxEditRecordTable1.CanBeEmpty = false;
             this.vxEditRecordTable1.Colapsable = false;
@@ -638,7 +638,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditRecordTable1.CSRScipGVxod = false;
             this.vxEditRecordTable1.CSRSkipValidate = false;
             this.vxEditRecordTable1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecordTable1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordTable1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecordTable1.Location = new System.Drawing.Point(0, 419);
             this.vxEditRecordTable1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecordTable1.Name = "vxEditRecordTable1";
@@ -648,7 +648,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditStringSprKode2
             // 
             this.vxEditStringSprKode2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditStringSprKode2.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditStringSprKode2.CanBeEmpty = false;
             this.vxEditStringSprKode2.CSRCaption = "Вид деятельности ";
             this.vxEditStringSprKode2.CSRCaptionInvisible = false;
@@ -669,7 +669,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditStringSprKode2.CSRScipGVxod = false;
             this.vxEditStringSprKode2.CSRSkipValidate = false;
             this.vxEditStringSprKode2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode2.InputMask = "#######";
             this.vxEditStringSprKode2.Location = new System.Drawing.Point(26, 19);
             this.vxEditStringSprKode2.Margin = new System.Windows.Forms.Padding(4);
@@ -681,7 +681,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditRecordTable2
             // 
             this.vxEditRecordTable2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecordTable2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditRecordTable2.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditRecordTable2.BoldChild = false;
             this.vxEditRecordTable2.CanBeEmpty = false;
             this.vxEditRecordTable2.Colapsable = false;
@@ -704,7 +704,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditRecordTable2.CSRScipGVxod = false;
             this.vxEditRecordTable2.CSRSkipValidate = false;
             this.vxEditRecordTable2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecordTable2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordTable2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecordTable2.Location = new System.Drawing.Point(0, 488);
             this.vxEditRecordTable2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecordTable2.Name = "vxEditRecordTable2";
@@ -714,7 +714,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             // vxEditString4
             // 
             this.vxEditString4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditString4.CanBeEmpty = false;
             this.vxEditString4.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
             this.vxEditString4.CSRCaption = "Место действия лицензии";
@@ -733,7 +733,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP11
             this.vxEditString4.CSRScipGVxod = false;
             this.vxEditString4.CSRSkipValidate = false;
             this.vxEditString4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString4.Location = new System.Drawing.Point(26, 19);
             this.vxEditString4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString4.Name = "vxEditString4";

@@ -234,7 +234,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditMainList
             // 
-            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditMainList.CSRCaption = "Заявление о внесении изменений в сведения об\r\nиндивидуальном предпринимателе, с" +
     "одержащиеся в Едином\r\nгосударственном реестре индивидуальных предпринимателей" +
     "\r\n";
@@ -270,7 +270,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditList1
             // 
-            this.vxEditList1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditList1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditList1.CanBeEmpty = true;
             this.vxEditList1.CaptionPointStart = 0;
             this.vxEditList1.CSRAutoIncrementField = null;
@@ -281,7 +281,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditList1.CSRRecordFilterByParent2 = false;
             this.vxEditList1.CSRRecordFilterField = "";
             this.vxEditList1.CSRRecordFilterField2 = "";
-            this.vxEditList1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditList1.CSRRecordFilterValue1 = 0;
             this.vxEditList1.CSRRecordFilterValue2 = "";
             this.vxEditList1.CSRRecordName = "DUL";
             this.vxEditList1.CSRRecordType = "";
@@ -311,7 +311,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditFLDoc1
             // 
             this.vxEditFLDoc1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFLDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFLDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFLDoc1.BoldChild = false;
             this.vxEditFLDoc1.CanBeEmpty = false;
             this.vxEditFLDoc1.Colapsable = false;
@@ -327,14 +327,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditFLDoc1.CSRRecordFilterByParent2 = false;
             this.vxEditFLDoc1.CSRRecordFilterField = "";
             this.vxEditFLDoc1.CSRRecordFilterField2 = "";
-            this.vxEditFLDoc1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFLDoc1.CSRRecordFilterValue1 = 0;
             this.vxEditFLDoc1.CSRRecordFilterValue2 = "";
             this.vxEditFLDoc1.CSRRecordName = "";
             this.vxEditFLDoc1.CSRRecordType = "";
             this.vxEditFLDoc1.CSRScipGVxod = false;
             this.vxEditFLDoc1.CSRSkipValidate = false;
             this.vxEditFLDoc1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFLDoc1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFLDoc1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFLDoc1.Location = new System.Drawing.Point(0, 0);
             this.vxEditFLDoc1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditFLDoc1.Name = "vxEditFLDoc1";
@@ -350,7 +350,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditList2
             // 
-            this.vxEditList2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditList2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditList2.CanBeEmpty = true;
             this.vxEditList2.CaptionPointStart = 0;
             this.vxEditList2.CSRAutoIncrementField = null;
@@ -361,7 +361,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditList2.CSRRecordFilterByParent2 = false;
             this.vxEditList2.CSRRecordFilterField = "";
             this.vxEditList2.CSRRecordFilterField2 = "";
-            this.vxEditList2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditList2.CSRRecordFilterValue1 = 0;
             this.vxEditList2.CSRRecordFilterValue2 = "";
             this.vxEditList2.CSRRecordName = "Adr";
             this.vxEditList2.CSRRecordType = "CSRObjectIP";
@@ -391,7 +391,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditAdrFias21
             // 
             this.vxEditAdrFias21.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFias21.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFias21.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFias21.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFias21.BoldChild = false;
             this.vxEditAdrFias21.CanBeEmpty = false;
@@ -409,14 +409,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditAdrFias21.CSRRecordFilterByParent2 = false;
             this.vxEditAdrFias21.CSRRecordFilterField = "";
             this.vxEditAdrFias21.CSRRecordFilterField2 = "";
-            this.vxEditAdrFias21.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditAdrFias21.CSRRecordFilterValue1 = 0;
             this.vxEditAdrFias21.CSRRecordFilterValue2 = null;
             this.vxEditAdrFias21.CSRRecordName = "";
             this.vxEditAdrFias21.CSRRecordType = "RecordAdr";
             this.vxEditAdrFias21.CSRScipGVxod = false;
             this.vxEditAdrFias21.CSRSkipValidate = false;
             this.vxEditAdrFias21.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFias21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFias21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrFias21.Location = new System.Drawing.Point(0, 0);
             this.vxEditAdrFias21.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditAdrFias21.Name = "vxEditAdrFias21";
@@ -433,7 +433,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditList4
             // 
-            this.vxEditList4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditList4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditList4.CanBeEmpty = true;
             this.vxEditList4.CaptionPointStart = 0;
             this.vxEditList4.CSRAutoIncrementField = null;
@@ -446,7 +446,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditList4.CSRRecordFilterByParent2 = false;
             this.vxEditList4.CSRRecordFilterField = "";
             this.vxEditList4.CSRRecordFilterField2 = "";
-            this.vxEditList4.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditList4.CSRRecordFilterValue1 = 0;
             this.vxEditList4.CSRRecordFilterValue2 = "";
             this.vxEditList4.CSRRecordName = "DRez";
             this.vxEditList4.CSRRecordType = "CSRObjectIP";
@@ -482,7 +482,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditListOKVED1
             // 
-            this.vxEditListOKVED1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListOKVED1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListOKVED1.CanBeEmpty = true;
             this.vxEditListOKVED1.CaptionPointStart = 0;
             this.vxEditListOKVED1.CSR11PointStart = 0;
@@ -501,7 +501,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditListOKVED1.CSRRecordFilterByParent2 = false;
             this.vxEditListOKVED1.CSRRecordFilterField = "";
             this.vxEditListOKVED1.CSRRecordFilterField2 = "";
-            this.vxEditListOKVED1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListOKVED1.CSRRecordFilterValue1 = 0;
             this.vxEditListOKVED1.CSRRecordFilterValue2 = "";
             this.vxEditListOKVED1.CSRRecordName = "OKVED";
             this.vxEditListOKVED1.CSRRecordType = "";
@@ -547,7 +547,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditListDoc1
             // 
-            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListDoc1.CanBeEmpty = false;
             this.vxEditListDoc1.CaptionPointStart = 0;
             this.vxEditListDoc1.CSRAutoIncrementField = "Num";
@@ -560,7 +560,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditListDoc1.CSRRecordFilterByParent2 = false;
             this.vxEditListDoc1.CSRRecordFilterField = "";
             this.vxEditListDoc1.CSRRecordFilterField2 = "VidPost";
-            this.vxEditListDoc1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListDoc1.CSRRecordFilterValue1 = 0;
             this.vxEditListDoc1.CSRRecordFilterValue2 = "1|2|3|4";
             this.vxEditListDoc1.CSRRecordName = "GDok";
             this.vxEditListDoc1.CSRRecordType = "CSRObjectGVxod";
@@ -599,7 +599,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxComment1
             // 
             this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxComment1.BoldChild = false;
             this.vxComment1.CanBeEmpty = true;
             this.vxComment1.Colapsable = false;
@@ -615,14 +615,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxComment1.CSRRecordFilterByParent2 = false;
             this.vxComment1.CSRRecordFilterField = "";
             this.vxComment1.CSRRecordFilterField2 = "";
-            this.vxComment1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxComment1.CSRRecordFilterValue1 = 0;
             this.vxComment1.CSRRecordFilterValue2 = "";
             this.vxComment1.CSRRecordName = "";
             this.vxComment1.CSRRecordType = "CSRObjectGVxod";
             this.vxComment1.CSRScipGVxod = false;
             this.vxComment1.CSRSkipValidate = false;
             this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxComment1.Location = new System.Drawing.Point(0, 0);
             this.vxComment1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxComment1.Name = "vxComment1";
@@ -632,7 +632,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -649,14 +649,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = "";
             this.vxEditRecord1.CSRRecordName = "";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 161);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -666,7 +666,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditVidReg
             // 
             this.vxEditVidReg.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditVidReg.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditVidReg.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditVidReg.CanBeEmpty = false;
             this.vxEditVidReg.CheckedIndex = -1;
             this.vxEditVidReg.CheckedNumHide = false;
@@ -679,14 +679,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditVidReg.CSRRecordFilterByParent2 = false;
             this.vxEditVidReg.CSRRecordFilterField = "";
             this.vxEditVidReg.CSRRecordFilterField2 = "";
-            this.vxEditVidReg.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditVidReg.CSRRecordFilterValue1 = 0;
             this.vxEditVidReg.CSRRecordFilterValue2 = "";
             this.vxEditVidReg.CSRRecordName = "";
             this.vxEditVidReg.CSRRecordType = "CSRObjectGVxod";
             this.vxEditVidReg.CSRScipGVxod = false;
             this.vxEditVidReg.CSRSkipValidate = false;
             this.vxEditVidReg.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditVidReg.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditVidReg.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "2200011";
             valueListItem3.DisplayText = "1 – изменение сведений об индивидуальном предпринимателе";
             valueListItem4.DataValue = "2200021";
@@ -704,7 +704,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditRecord4
             // 
             this.vxEditRecord4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord4.BoldChild = false;
             this.vxEditRecord4.CanBeEmpty = true;
             this.vxEditRecord4.Colapsable = false;
@@ -722,14 +722,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditRecord4.CSRRecordFilterByParent2 = false;
             this.vxEditRecord4.CSRRecordFilterField = "";
             this.vxEditRecord4.CSRRecordFilterField2 = "";
-            this.vxEditRecord4.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord4.CSRRecordFilterValue1 = 0;
             this.vxEditRecord4.CSRRecordFilterValue2 = null;
             this.vxEditRecord4.CSRRecordName = "Contact";
             this.vxEditRecord4.CSRRecordType = "";
             this.vxEditRecord4.CSRScipGVxod = false;
             this.vxEditRecord4.CSRSkipValidate = false;
             this.vxEditRecord4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord4.Location = new System.Drawing.Point(0, 241);
             this.vxEditRecord4.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditRecord4.Name = "vxEditRecord4";
@@ -739,7 +739,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditString3
             // 
             this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3.CanBeEmpty = true;
             this.vxEditString3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3.CSRCaption = "адрес электронной почты";
@@ -751,14 +751,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditString3.CSRRecordFilterByParent2 = false;
             this.vxEditString3.CSRRecordFilterField = "";
             this.vxEditString3.CSRRecordFilterField2 = "";
-            this.vxEditString3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString3.CSRRecordFilterValue1 = 0;
             this.vxEditString3.CSRRecordFilterValue2 = null;
             this.vxEditString3.CSRRecordName = "Contact";
             this.vxEditString3.CSRRecordType = "";
             this.vxEditString3.CSRScipGVxod = false;
             this.vxEditString3.CSRSkipValidate = false;
             this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3.Location = new System.Drawing.Point(13, 77);
             this.vxEditString3.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditString3.MaxLen = 45;
@@ -769,7 +769,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -782,14 +782,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditCase1.CSRRecordFilterByParent2 = false;
             this.vxEditCase1.CSRRecordFilterField = "";
             this.vxEditCase1.CSRRecordFilterField2 = "";
-            this.vxEditCase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
             this.vxEditCase1.CSRRecordFilterValue2 = null;
             this.vxEditCase1.CSRRecordName = "";
             this.vxEditCase1.CSRRecordType = "";
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem8.DataValue = "1";
             valueListItem8.DisplayText = "1 - внести/изменить сведения";
             valueListItem9.DataValue = "3";
@@ -807,7 +807,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = true;
             this.vxEditRecord2.Colapsable = false;
@@ -825,14 +825,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditRecord2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2.CSRRecordFilterField = "";
             this.vxEditRecord2.CSRRecordFilterField2 = "";
-            this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord2.CSRRecordFilterValue2 = null;
             this.vxEditRecord2.CSRRecordName = "";
             this.vxEditRecord2.CSRRecordType = "";
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 354);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -842,7 +842,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditCase2
             // 
             this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2.CanBeEmpty = true;
             this.vxEditCase2.CheckedIndex = -1;
             this.vxEditCase2.CheckedNumHide = false;
@@ -855,14 +855,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditCase2.CSRRecordFilterByParent2 = false;
             this.vxEditCase2.CSRRecordFilterField = "";
             this.vxEditCase2.CSRRecordFilterField2 = "";
-            this.vxEditCase2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase2.CSRRecordFilterValue1 = 0;
             this.vxEditCase2.CSRRecordFilterValue2 = null;
             this.vxEditCase2.CSRRecordName = "KFX";
             this.vxEditCase2.CSRRecordType = "";
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem10.DataValue = "1";
             valueListItem10.DisplayText = "1 - внести сведения";
             valueListItem11.DataValue = "3";
@@ -880,7 +880,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = true;
             this.vxEditRecord3.Colapsable = false;
@@ -897,14 +897,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditRecord3.CSRRecordFilterByParent2 = false;
             this.vxEditRecord3.CSRRecordFilterField = "";
             this.vxEditRecord3.CSRRecordFilterField2 = "";
-            this.vxEditRecord3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord3.CSRRecordFilterValue1 = 0;
             this.vxEditRecord3.CSRRecordFilterValue2 = null;
             this.vxEditRecord3.CSRRecordName = "";
             this.vxEditRecord3.CSRRecordType = "";
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 450);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -914,7 +914,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditCase3
             // 
             this.vxEditCase3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase3.CanBeEmpty = true;
             this.vxEditCase3.CheckedIndex = -1;
             this.vxEditCase3.CheckedNumHide = false;
@@ -927,14 +927,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditCase3.CSRRecordFilterByParent2 = false;
             this.vxEditCase3.CSRRecordFilterField = "";
             this.vxEditCase3.CSRRecordFilterField2 = "";
-            this.vxEditCase3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase3.CSRRecordFilterValue1 = 0;
             this.vxEditCase3.CSRRecordFilterValue2 = null;
             this.vxEditCase3.CSRRecordName = "Danger";
             this.vxEditCase3.CSRRecordType = "";
             this.vxEditCase3.CSRScipGVxod = false;
             this.vxEditCase3.CSRSkipValidate = false;
             this.vxEditCase3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem12.DataValue = "1";
             valueListItem12.DisplayText = "1 - внести сведения";
             valueListItem13.DataValue = "3";
@@ -951,7 +951,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditListSvedIP2
             // 
-            this.vxEditListSvedIP2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListSvedIP2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListSvedIP2.CanBeEmpty = true;
             this.vxEditListSvedIP2.CaptionPointStart = 0;
             this.vxEditListSvedIP2.CSRAutoIncrementField = null;
@@ -962,7 +962,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditListSvedIP2.CSRRecordFilterByParent2 = false;
             this.vxEditListSvedIP2.CSRRecordFilterField = "";
             this.vxEditListSvedIP2.CSRRecordFilterField2 = "";
-            this.vxEditListSvedIP2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListSvedIP2.CSRRecordFilterValue1 = 0;
             this.vxEditListSvedIP2.CSRRecordFilterValue2 = "";
             this.vxEditListSvedIP2.CSRRecordName = "IPFL";
             this.vxEditListSvedIP2.CSRRecordType = "";
@@ -991,7 +991,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // vxEditFlDocRez1
             // 
             this.vxEditFlDocRez1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFlDocRez1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFlDocRez1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFlDocRez1.BoldChild = false;
             this.vxEditFlDocRez1.CanBeEmpty = false;
             this.vxEditFlDocRez1.Colapsable = false;
@@ -1007,14 +1007,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditFlDocRez1.CSRRecordFilterByParent2 = false;
             this.vxEditFlDocRez1.CSRRecordFilterField = "";
             this.vxEditFlDocRez1.CSRRecordFilterField2 = "";
-            this.vxEditFlDocRez1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFlDocRez1.CSRRecordFilterValue1 = 0;
             this.vxEditFlDocRez1.CSRRecordFilterValue2 = "";
             this.vxEditFlDocRez1.CSRRecordName = "";
             this.vxEditFlDocRez1.CSRRecordType = "";
             this.vxEditFlDocRez1.CSRScipGVxod = false;
             this.vxEditFlDocRez1.CSRSkipValidate = false;
             this.vxEditFlDocRez1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFlDocRez1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFlDocRez1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFlDocRez1.Location = new System.Drawing.Point(0, 0);
             this.vxEditFlDocRez1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditFlDocRez1.Name = "vxEditFlDocRez1";
@@ -1024,7 +1024,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             // 
             // vxEditListZayavitel1
             // 
-            this.vxEditListZayavitel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListZayavitel1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListZayavitel1.CanBeEmpty = true;
             this.vxEditListZayavitel1.CaptionPointStart = 0;
             this.vxEditListZayavitel1.CSRAutoIncrementField = null;
@@ -1035,7 +1035,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditListZayavitel1.CSRRecordFilterByParent2 = false;
             this.vxEditListZayavitel1.CSRRecordFilterField = "";
             this.vxEditListZayavitel1.CSRRecordFilterField2 = "";
-            this.vxEditListZayavitel1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListZayavitel1.CSRRecordFilterValue1 = 0;
             this.vxEditListZayavitel1.CSRRecordFilterValue2 = null;
             this.vxEditListZayavitel1.CSRRecordName = "";
             this.vxEditListZayavitel1.CSRRecordType = "CSRObjectGVxod";
@@ -1083,14 +1083,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16
             this.vxEditOgrnipFIOInn1.CSRRecordFilterByParent2 = false;
             this.vxEditOgrnipFIOInn1.CSRRecordFilterField = "";
             this.vxEditOgrnipFIOInn1.CSRRecordFilterField2 = "";
-            this.vxEditOgrnipFIOInn1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditOgrnipFIOInn1.CSRRecordFilterValue1 = 0;
             this.vxEditOgrnipFIOInn1.CSRRecordFilterValue2 = "";
             this.vxEditOgrnipFIOInn1.CSRRecordName = "";
             this.vxEditOgrnipFIOInn1.CSRRecordType = "";
             this.vxEditOgrnipFIOInn1.CSRScipGVxod = false;
             this.vxEditOgrnipFIOInn1.CSRSkipValidate = false;
             this.vxEditOgrnipFIOInn1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditOgrnipFIOInn1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditOgrnipFIOInn1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditOgrnipFIOInn1.Location = new System.Drawing.Point(0, 0);
             this.vxEditOgrnipFIOInn1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditOgrnipFIOInn1.Name = "vxEditOgrnipFIOInn1";

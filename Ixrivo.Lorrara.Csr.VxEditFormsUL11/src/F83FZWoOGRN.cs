@@ -64,9 +64,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
                 if (GVxod.UL.Count > 0)
                     if (GVxod.UL[0].OKVED.Count > 0)
                         for (int i = 0; i < GVxod.UL[0].OKVED.Count; i++)
-                            if (((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Length > 0)
-                                if (((StringField)GVxod.UL[0].OKVED[i].OKVED).Value[((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Length - 1] == '.')
-                                    ((StringField)GVxod.UL[0].OKVED[i].OKVED).Value = ((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Remove(((StringField)GVxod.UL[0].OKVED[i].OKVED).Value.Length - 1);
+                            if (GVxod.UL[0].OKVED[i].OKVED.Value.Length > 0)
+                                if (GVxod.UL[0].OKVED[i].OKVED.Value[GVxod.UL[0].OKVED[i].OKVED.Value.Length - 1] == '.')
+                                    GVxod.UL[0].OKVED[i].OKVED.Value = GVxod.UL[0].OKVED[i].OKVED.Value.Remove(GVxod.UL[0].OKVED[i].OKVED.Value.Length - 1);
           
             return base.Validate(out mes);
         }
@@ -104,7 +104,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             // 
             // vxEditMainList
             // 
-            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditMainList.CSRCaption = "Внесение в ЕГРЮЛ сведений о ЮЛ, созданном до 01.07.2002,\r\n по сведениям налоговых " +
     "органов";
             this.vxEditMainList.CSRRecordFilterField = "IdVidObj";
@@ -135,7 +135,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             // vxEditNameULRus1
             // 
             this.vxEditNameULRus1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditNameULRus1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditNameULRus1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditNameULRus1.BoldChild = false;
             this.vxEditNameULRus1.CanBeEmpty = false;
             this.vxEditNameULRus1.Colapsable = false;
@@ -159,7 +159,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             this.vxEditNameULRus1.CSRScipGVxod = false;
             this.vxEditNameULRus1.CSRSkipValidate = false;
             this.vxEditNameULRus1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditNameULRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNameULRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditNameULRus1.Location = new System.Drawing.Point(0, 0);
             this.vxEditNameULRus1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditNameULRus1.Name = "vxEditNameULRus1";
@@ -169,7 +169,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             // vxEditAdrRus1
             // 
             this.vxEditAdrRus1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrRus1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditAdrRus1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditAdrRus1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrRus1.BoldChild = false;
             this.vxEditAdrRus1.CanBeEmpty = false;
@@ -193,7 +193,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             this.vxEditAdrRus1.CSRScipGVxod = false;
             this.vxEditAdrRus1.CSRSkipValidate = false;
             this.vxEditAdrRus1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrRus1.IsAdr14001 = false;
             this.vxEditAdrRus1.Location = new System.Drawing.Point(0, 208);
             this.vxEditAdrRus1.Margin = new System.Windows.Forms.Padding(4);
@@ -207,7 +207,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             // 
             this.vxEditFL1.AdrCaption = "Адрес в Российской Федерации";
             this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditFL1.BoldChild = true;
             this.vxEditFL1.CanBeEmpty = false;
             this.vxEditFL1.Colapsable = false;
@@ -229,7 +229,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             this.vxEditFL1.CSRScipGVxod = false;
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL1.InnCaption = "ИНН";
             this.vxEditFL1.Location = new System.Drawing.Point(0, 482);
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);
@@ -251,7 +251,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             // vxEditStringMask1
             // 
             this.vxEditStringMask1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditStringMask1.CanBeEmpty = false;
             this.vxEditStringMask1.CSRCaption = "Основной код ОКВЭД";
             this.vxEditStringMask1.CSRCaptionInvisible = false;
@@ -269,7 +269,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11
             this.vxEditStringMask1.CSRScipGVxod = false;
             this.vxEditStringMask1.CSRSkipValidate = false;
             this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask1.IncludeLiterals = true;
             this.vxEditStringMask1.InputMask = "nn\\.nn\\.nn";
             this.vxEditStringMask1.Location = new System.Drawing.Point(0, 179);

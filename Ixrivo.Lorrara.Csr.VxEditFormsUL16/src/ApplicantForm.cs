@@ -289,7 +289,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditMainList
       // 
-      this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditMainList.CSRCaption = resources.GetString("vxEditMainList.CSRCaption");
       this.vxEditMainList.CSRRecordType = "CSRObjectUL";
       this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord1);
@@ -309,7 +309,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditListOKVED_AB1
       // 
-      this.vxEditListOKVED_AB1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditListOKVED_AB1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditListOKVED_AB1.CanBeEmpty = true;
       this.vxEditListOKVED_AB1.CaptionPointStart = 0;
       this.vxEditListOKVED_AB1.CSRAutoIncrementField = null;
@@ -324,7 +324,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListOKVED_AB1.CSRRecordFilterByParent2 = false;
       this.vxEditListOKVED_AB1.CSRRecordFilterField = "";
       this.vxEditListOKVED_AB1.CSRRecordFilterField2 = "";
-      this.vxEditListOKVED_AB1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditListOKVED_AB1.CSRRecordFilterValue1 = 0;
       this.vxEditListOKVED_AB1.CSRRecordFilterValue2 = null;
       this.vxEditListOKVED_AB1.CSRRecordName = "DOLYA_OKVED";
       this.vxEditListOKVED_AB1.CSRRecordType = "";
@@ -364,7 +364,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditListOKVED_AB2
       // 
-      this.vxEditListOKVED_AB2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditListOKVED_AB2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditListOKVED_AB2.CanBeEmpty = true;
       this.vxEditListOKVED_AB2.CaptionPointStart = 0;
       this.vxEditListOKVED_AB2.CSRAutoIncrementField = null;
@@ -377,7 +377,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListOKVED_AB2.CSRRecordFilterByParent2 = false;
       this.vxEditListOKVED_AB2.CSRRecordFilterField = "";
       this.vxEditListOKVED_AB2.CSRRecordFilterField2 = "";
-      this.vxEditListOKVED_AB2.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditListOKVED_AB2.CSRRecordFilterValue1 = 0;
       this.vxEditListOKVED_AB2.CSRRecordFilterValue2 = null;
       this.vxEditListOKVED_AB2.CSRRecordName = "DOLYA_OKVED";
       this.vxEditListOKVED_AB2.CSRRecordType = "";
@@ -417,7 +417,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditListOKVED_VG1
       // 
-      this.vxEditListOKVED_VG1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditListOKVED_VG1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditListOKVED_VG1.CanBeEmpty = true;
       this.vxEditListOKVED_VG1.CaptionPointStart = 0;
       this.vxEditListOKVED_VG1.CSRAutoIncrementField = null;
@@ -432,7 +432,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListOKVED_VG1.CSRRecordFilterByParent2 = false;
       this.vxEditListOKVED_VG1.CSRRecordFilterField = "IdStatus";
       this.vxEditListOKVED_VG1.CSRRecordFilterField2 = "";
-      this.vxEditListOKVED_VG1.CSRRecordFilterValue1 = ((long)(10));
+      this.vxEditListOKVED_VG1.CSRRecordFilterValue1 = 10;
       this.vxEditListOKVED_VG1.CSRRecordFilterValue2 = null;
       this.vxEditListOKVED_VG1.CSRRecordName = "OKVED";
       this.vxEditListOKVED_VG1.CSRRecordType = "CSRObjectUL";
@@ -472,7 +472,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditListOKVED_VG2
       // 
-      this.vxEditListOKVED_VG2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditListOKVED_VG2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditListOKVED_VG2.CanBeEmpty = true;
       this.vxEditListOKVED_VG2.CaptionPointStart = 0;
       this.vxEditListOKVED_VG2.CSRAutoIncrementField = null;
@@ -485,7 +485,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListOKVED_VG2.CSRRecordFilterByParent2 = false;
       this.vxEditListOKVED_VG2.CSRRecordFilterField = "IdStatus";
       this.vxEditListOKVED_VG2.CSRRecordFilterField2 = "";
-      this.vxEditListOKVED_VG2.CSRRecordFilterValue1 = ((long)(20));
+      this.vxEditListOKVED_VG2.CSRRecordFilterValue1 = 20;
       this.vxEditListOKVED_VG2.CSRRecordFilterValue2 = null;
       this.vxEditListOKVED_VG2.CSRRecordName = "OKVED";
       this.vxEditListOKVED_VG2.CSRRecordType = "CSRObjectUL";
@@ -525,7 +525,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // zayavitel140241
       // 
-      this.zayavitel140241.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.zayavitel140241.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.zayavitel140241.CanBeEmpty = true;
       this.zayavitel140241.CaptionPointStart = 0;
       this.zayavitel140241.CSRAutoIncrementField = "Num";
@@ -537,7 +537,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.zayavitel140241.CSRRecordFilterByParent2 = false;
       this.zayavitel140241.CSRRecordFilterField = "IdVidOtpr";
       this.zayavitel140241.CSRRecordFilterField2 = "";
-      this.zayavitel140241.CSRRecordFilterValue1 = ((long)(6));
+      this.zayavitel140241.CSRRecordFilterValue1 = 6;
       this.zayavitel140241.CSRRecordFilterValue2 = null;
       this.zayavitel140241.CSRRecordName = "GOtpr";
       this.zayavitel140241.CSRRecordType = "CSRObjectUL";
@@ -577,7 +577,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // zayavitel14024IP1
       // 
-      this.zayavitel14024IP1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.zayavitel14024IP1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.zayavitel14024IP1.CanBeEmpty = true;
       this.zayavitel14024IP1.CaptionPointStart = 0;
       this.zayavitel14024IP1.CSRAutoIncrementField = null;
@@ -588,7 +588,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.zayavitel14024IP1.CSRRecordFilterByParent2 = false;
       this.zayavitel14024IP1.CSRRecordFilterField = "";
       this.zayavitel14024IP1.CSRRecordFilterField2 = "";
-      this.zayavitel14024IP1.CSRRecordFilterValue1 = ((long)(0));
+      this.zayavitel14024IP1.CSRRecordFilterValue1 = 0;
       this.zayavitel14024IP1.CSRRecordFilterValue2 = null;
       this.zayavitel14024IP1.CSRRecordName = "NameUL";
       this.zayavitel14024IP1.CSRRecordType = "CSRObjectUL";
@@ -621,7 +621,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditListDoc2
       // 
-      this.vxEditListDoc2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditListDoc2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditListDoc2.CanBeEmpty = false;
       this.vxEditListDoc2.CaptionPointStart = 0;
       this.vxEditListDoc2.CSRAutoIncrementField = "Num";
@@ -634,7 +634,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListDoc2.CSRRecordFilterByParent2 = false;
       this.vxEditListDoc2.CSRRecordFilterField = "";
       this.vxEditListDoc2.CSRRecordFilterField2 = "VidPost";
-      this.vxEditListDoc2.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditListDoc2.CSRRecordFilterValue1 = 0;
       this.vxEditListDoc2.CSRRecordFilterValue2 = "1|2|3|4";
       this.vxEditListDoc2.CSRRecordName = "GDok";
       this.vxEditListDoc2.CSRRecordType = "CSRObjectGVxod";
@@ -673,7 +673,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxComment1
       // 
       this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxComment1.BoldChild = false;
       this.vxComment1.CanBeEmpty = true;
       this.vxComment1.Colapsable = false;
@@ -689,14 +689,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxComment1.CSRRecordFilterByParent2 = false;
       this.vxComment1.CSRRecordFilterField = "";
       this.vxComment1.CSRRecordFilterField2 = "";
-      this.vxComment1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxComment1.CSRRecordFilterValue1 = 0;
       this.vxComment1.CSRRecordFilterValue2 = "";
       this.vxComment1.CSRRecordName = "";
       this.vxComment1.CSRRecordType = "CSRObjectGVxod";
       this.vxComment1.CSRScipGVxod = false;
       this.vxComment1.CSRSkipValidate = false;
       this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxComment1.Location = new System.Drawing.Point(0, 0);
       this.vxComment1.Margin = new System.Windows.Forms.Padding(4);
       this.vxComment1.Name = "vxComment1";
@@ -706,7 +706,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditRecord1
       // 
       this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord1.BoldChild = false;
       this.vxEditRecord1.CanBeEmpty = false;
       this.vxEditRecord1.Colapsable = false;
@@ -725,14 +725,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditRecord1.CSRRecordFilterByParent2 = false;
       this.vxEditRecord1.CSRRecordFilterField = "";
       this.vxEditRecord1.CSRRecordFilterField2 = "";
-      this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditRecord1.CSRRecordFilterValue1 = 0;
       this.vxEditRecord1.CSRRecordFilterValue2 = null;
       this.vxEditRecord1.CSRRecordName = "";
       this.vxEditRecord1.CSRRecordType = "CSRObjectGVxod";
       this.vxEditRecord1.CSRScipGVxod = false;
       this.vxEditRecord1.CSRSkipValidate = false;
       this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord1.Location = new System.Drawing.Point(0, 0);
       this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditRecord1.Name = "vxEditRecord1";
@@ -742,7 +742,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditRecord2
       // 
       this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord2.BoldChild = false;
       this.vxEditRecord2.CanBeEmpty = false;
       this.vxEditRecord2.Colapsable = false;
@@ -760,14 +760,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditRecord2.CSRRecordFilterByParent2 = false;
       this.vxEditRecord2.CSRRecordFilterField = "";
       this.vxEditRecord2.CSRRecordFilterField2 = "";
-      this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditRecord2.CSRRecordFilterValue1 = 0;
       this.vxEditRecord2.CSRRecordFilterValue2 = null;
       this.vxEditRecord2.CSRRecordName = "";
       this.vxEditRecord2.CSRRecordType = "CSRObjectIP";
       this.vxEditRecord2.CSRScipGVxod = false;
       this.vxEditRecord2.CSRSkipValidate = false;
       this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord2.Location = new System.Drawing.Point(13, 191);
       this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditRecord2.Name = "vxEditRecord2";
@@ -777,7 +777,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditFIO16RL1
       // 
       this.vxEditFIO16RL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditFIO16RL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditFIO16RL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditFIO16RL1.BoldChild = false;
       this.vxEditFIO16RL1.CanBeEmpty = false;
       this.vxEditFIO16RL1.Colapsable = false;
@@ -793,14 +793,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditFIO16RL1.CSRRecordFilterByParent2 = false;
       this.vxEditFIO16RL1.CSRRecordFilterField = "";
       this.vxEditFIO16RL1.CSRRecordFilterField2 = "";
-      this.vxEditFIO16RL1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditFIO16RL1.CSRRecordFilterValue1 = 0;
       this.vxEditFIO16RL1.CSRRecordFilterValue2 = null;
       this.vxEditFIO16RL1.CSRRecordName = "";
       this.vxEditFIO16RL1.CSRRecordType = "";
       this.vxEditFIO16RL1.CSRScipGVxod = false;
       this.vxEditFIO16RL1.CSRSkipValidate = false;
       this.vxEditFIO16RL1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditFIO16RL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditFIO16RL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditFIO16RL1.Location = new System.Drawing.Point(4, 49);
       this.vxEditFIO16RL1.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditFIO16RL1.Name = "vxEditFIO16RL1";
@@ -810,7 +810,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditStringMask1
       // 
       this.vxEditStringMask1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringMask1.CanBeEmpty = false;
       this.vxEditStringMask1.CSRCaption = "ОГРНИП";
       this.vxEditStringMask1.CSRCaptionInvisible = false;
@@ -821,14 +821,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditStringMask1.CSRRecordFilterByParent2 = false;
       this.vxEditStringMask1.CSRRecordFilterField = "";
       this.vxEditStringMask1.CSRRecordFilterField2 = "";
-      this.vxEditStringMask1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditStringMask1.CSRRecordFilterValue1 = 0;
       this.vxEditStringMask1.CSRRecordFilterValue2 = null;
       this.vxEditStringMask1.CSRRecordName = "";
       this.vxEditStringMask1.CSRRecordType = null;
       this.vxEditStringMask1.CSRScipGVxod = false;
       this.vxEditStringMask1.CSRSkipValidate = false;
       this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditStringMask1.IncludeLiterals = true;
       this.vxEditStringMask1.InputMask = "nnnnnnnnnnnnnnn";
       this.vxEditStringMask1.Location = new System.Drawing.Point(4, 23);
@@ -842,7 +842,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditSvedULEGRUL161
       // 
       this.vxEditSvedULEGRUL161.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditSvedULEGRUL161.BoldChild = false;
       this.vxEditSvedULEGRUL161.CanBeEmpty = true;
       this.vxEditSvedULEGRUL161.Colapsable = false;
@@ -860,14 +860,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditSvedULEGRUL161.CSRRecordFilterByParent2 = false;
       this.vxEditSvedULEGRUL161.CSRRecordFilterField = "";
       this.vxEditSvedULEGRUL161.CSRRecordFilterField2 = "";
-      this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = 0;
       this.vxEditSvedULEGRUL161.CSRRecordFilterValue2 = null;
       this.vxEditSvedULEGRUL161.CSRRecordName = "";
       this.vxEditSvedULEGRUL161.CSRRecordType = "CSRObjectUL";
       this.vxEditSvedULEGRUL161.CSRScipGVxod = false;
       this.vxEditSvedULEGRUL161.CSRSkipValidate = false;
       this.vxEditSvedULEGRUL161.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditSvedULEGRUL161.Location = new System.Drawing.Point(13, 83);
       this.vxEditSvedULEGRUL161.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditSvedULEGRUL161.Name = "vxEditSvedULEGRUL161";
@@ -877,7 +877,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditCheckBox1
       // 
       this.vxEditCheckBox1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditCheckBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditCheckBox1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditCheckBox1.CanBeEmpty = true;
       this.vxEditCheckBox1.CheckedValue = "1";
       this.vxEditCheckBox1.CheckPosition = new System.Drawing.Point(356, 17);
@@ -891,14 +891,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditCheckBox1.CSRRecordFilterByParent2 = false;
       this.vxEditCheckBox1.CSRRecordFilterField = "";
       this.vxEditCheckBox1.CSRRecordFilterField2 = "";
-      this.vxEditCheckBox1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditCheckBox1.CSRRecordFilterValue1 = 0;
       this.vxEditCheckBox1.CSRRecordFilterValue2 = null;
       this.vxEditCheckBox1.CSRRecordName = "";
       this.vxEditCheckBox1.CSRRecordType = "";
       this.vxEditCheckBox1.CSRScipGVxod = false;
       this.vxEditCheckBox1.CSRSkipValidate = false;
       this.vxEditCheckBox1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditCheckBox1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditCheckBox1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditCheckBox1.Location = new System.Drawing.Point(4, 50);
       this.vxEditCheckBox1.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditCheckBox1.Name = "vxEditCheckBox1";
@@ -909,7 +909,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditStringDouble1
       // 
       this.vxEditStringDouble1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringDouble1.CanBeEmpty = false;
       this.vxEditStringDouble1.CanBeEmpty1 = false;
       this.vxEditStringDouble1.CanBeEmpty2 = false;
@@ -924,7 +924,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditStringDouble1.CSRRecordFilterByParent2 = false;
       this.vxEditStringDouble1.CSRRecordFilterField = "";
       this.vxEditStringDouble1.CSRRecordFilterField2 = "";
-      this.vxEditStringDouble1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditStringDouble1.CSRRecordFilterValue1 = 0;
       this.vxEditStringDouble1.CSRRecordFilterValue2 = null;
       this.vxEditStringDouble1.CSRRecordName = "";
       this.vxEditStringDouble1.CSRRecordType = null;
@@ -932,7 +932,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditStringDouble1.CSRSkipValidate = false;
       this.vxEditStringDouble1.Dock = System.Windows.Forms.DockStyle.Top;
       this.vxEditStringDouble1.FirstLen = 13;
-      this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditStringDouble1.Location = new System.Drawing.Point(4, 23);
       this.vxEditStringDouble1.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditStringDouble1.Name = "vxEditStringDouble1";
@@ -943,7 +943,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditCase2
       // 
       this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditCase2.CanBeEmpty = false;
       this.vxEditCase2.CheckedIndex = -1;
       this.vxEditCase2.CheckedNumHide = true;
@@ -956,14 +956,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditCase2.CSRRecordFilterByParent2 = false;
       this.vxEditCase2.CSRRecordFilterField = "";
       this.vxEditCase2.CSRRecordFilterField2 = "";
-      this.vxEditCase2.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditCase2.CSRRecordFilterValue1 = 0;
       this.vxEditCase2.CSRRecordFilterValue2 = null;
       this.vxEditCase2.CSRRecordName = "";
       this.vxEditCase2.CSRRecordType = null;
       this.vxEditCase2.CSRScipGVxod = false;
       this.vxEditCase2.CSRSkipValidate = false;
       this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       valueListItem1.DataValue = "124201";
       valueListItem1.DisplayText = "1 – юридического лица";
       valueListItem2.DataValue = "239011";
@@ -999,14 +999,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditFIO1.CSRRecordFilterByParent2 = false;
       this.vxEditFIO1.CSRRecordFilterField = "";
       this.vxEditFIO1.CSRRecordFilterField2 = "";
-      this.vxEditFIO1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditFIO1.CSRRecordFilterValue1 = 0;
       this.vxEditFIO1.CSRRecordFilterValue2 = null;
       this.vxEditFIO1.CSRRecordName = "";
       this.vxEditFIO1.CSRRecordType = "RecordFL";
       this.vxEditFIO1.CSRScipGVxod = false;
       this.vxEditFIO1.CSRSkipValidate = false;
       this.vxEditFIO1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditFIO1.Location = new System.Drawing.Point(0, 0);
       this.vxEditFIO1.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditFIO1.Name = "vxEditFIO1";

@@ -127,7 +127,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditMainList
             // 
-            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditMainList.CSRCaption = "Внесение в ЕГРЮЛ сведений о ЮЛ, зарегистрированном до принятия в РФ,\r\n на основан" +
     "ии сведений реестра ЮЛ, который велся до принятия в РФ";
             this.vxEditMainList.CSRRecordType = "CSRObjectUL";
@@ -165,7 +165,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxListDolgn110011.CSRRecordFilterByParent2 = false;
             this.vxListDolgn110011.CSRRecordFilterField = "";
             this.vxListDolgn110011.CSRRecordFilterField2 = "";
-            this.vxListDolgn110011.CSRRecordFilterValue1 = ((long)(0));
+            this.vxListDolgn110011.CSRRecordFilterValue1 = 0;
             this.vxListDolgn110011.CSRRecordFilterValue2 = null;
             this.vxListDolgn110011.CSRRecordName = "Dolgn";
             this.vxListDolgn110011.CSRRecordType = "";
@@ -200,7 +200,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditAdrFias5
             // 
             this.vxEditAdrFias5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFias5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFias5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFias5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFias5.BoldChild = false;
             this.vxEditAdrFias5.CanBeEmpty = false;
@@ -218,14 +218,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditAdrFias5.CSRRecordFilterByParent2 = false;
             this.vxEditAdrFias5.CSRRecordFilterField = "";
             this.vxEditAdrFias5.CSRRecordFilterField2 = "";
-            this.vxEditAdrFias5.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditAdrFias5.CSRRecordFilterValue1 = 0;
             this.vxEditAdrFias5.CSRRecordFilterValue2 = null;
             this.vxEditAdrFias5.CSRRecordName = "Adr";
             this.vxEditAdrFias5.CSRRecordType = "RecordAdr";
             this.vxEditAdrFias5.CSRScipGVxod = false;
             this.vxEditAdrFias5.CSRSkipValidate = false;
             this.vxEditAdrFias5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFias5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFias5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrFias5.Location = new System.Drawing.Point(0, 179);
             this.vxEditAdrFias5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditAdrFias5.Name = "vxEditAdrFias5";
@@ -236,7 +236,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord11
             // 
             this.vxEditRecord11.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord11.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord11.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord11.BoldChild = false;
             this.vxEditRecord11.CanBeEmpty = false;
             this.vxEditRecord11.Colapsable = false;
@@ -255,14 +255,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord11.CSRRecordFilterByParent2 = false;
             this.vxEditRecord11.CSRRecordFilterField = "";
             this.vxEditRecord11.CSRRecordFilterField2 = "";
-            this.vxEditRecord11.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord11.CSRRecordFilterValue1 = 0;
             this.vxEditRecord11.CSRRecordFilterValue2 = null;
             this.vxEditRecord11.CSRRecordName = "OldReg";
             this.vxEditRecord11.CSRRecordType = "";
             this.vxEditRecord11.CSRScipGVxod = false;
             this.vxEditRecord11.CSRSkipValidate = false;
             this.vxEditRecord11.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord11.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord11.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord11.Location = new System.Drawing.Point(0, 527);
             this.vxEditRecord11.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord11.Name = "vxEditRecord11";
@@ -272,7 +272,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord11_4
             // 
             this.vxEditRecord11_4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord11_4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord11_4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord11_4.BoldChild = false;
             this.vxEditRecord11_4.CanBeEmpty = false;
             this.vxEditRecord11_4.Colapsable = false;
@@ -292,14 +292,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord11_4.CSRRecordFilterByParent2 = false;
             this.vxEditRecord11_4.CSRRecordFilterField = "";
             this.vxEditRecord11_4.CSRRecordFilterField2 = "";
-            this.vxEditRecord11_4.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord11_4.CSRRecordFilterValue1 = 0;
             this.vxEditRecord11_4.CSRRecordFilterValue2 = "";
             this.vxEditRecord11_4.CSRRecordName = "";
             this.vxEditRecord11_4.CSRRecordType = "";
             this.vxEditRecord11_4.CSRScipGVxod = false;
             this.vxEditRecord11_4.CSRSkipValidate = false;
             this.vxEditRecord11_4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord11_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord11_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord11_4.Location = new System.Drawing.Point(14, 124);
             this.vxEditRecord11_4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord11_4.Name = "vxEditRecord11_4";
@@ -309,7 +309,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditStringMask12
             // 
             this.vxEditStringMask12.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask12.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask12.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask12.CanBeEmpty = true;
             this.vxEditStringMask12.CSRCaption = "Идентификационный код  \r\nюридического лица  \r\n(при наличии)";
             this.vxEditStringMask12.CSRCaptionInvisible = false;
@@ -320,14 +320,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditStringMask12.CSRRecordFilterByParent2 = false;
             this.vxEditStringMask12.CSRRecordFilterField = "";
             this.vxEditStringMask12.CSRRecordFilterField2 = "";
-            this.vxEditStringMask12.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringMask12.CSRRecordFilterValue1 = 0;
             this.vxEditStringMask12.CSRRecordFilterValue2 = null;
             this.vxEditStringMask12.CSRRecordName = "";
             this.vxEditStringMask12.CSRRecordType = null;
             this.vxEditStringMask12.CSRScipGVxod = false;
             this.vxEditStringMask12.CSRSkipValidate = false;
             this.vxEditStringMask12.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask12.IncludeLiterals = true;
             this.vxEditStringMask12.InputMask = "nnnnnnnn";
             this.vxEditStringMask12.Location = new System.Drawing.Point(4, 177);
@@ -341,7 +341,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditText1
             // 
             this.vxEditText1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText1.CanBeEmpty = false;
             this.vxEditText1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText1.CSRCaption = "Наименование регистрирующего органа";
@@ -353,14 +353,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditText1.CSRRecordFilterByParent2 = false;
             this.vxEditText1.CSRRecordFilterField = "";
             this.vxEditText1.CSRRecordFilterField2 = "";
-            this.vxEditText1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText1.CSRRecordFilterValue1 = 0;
             this.vxEditText1.CSRRecordFilterValue2 = null;
             this.vxEditText1.CSRRecordName = "";
             this.vxEditText1.CSRRecordType = null;
             this.vxEditText1.CSRScipGVxod = false;
             this.vxEditText1.CSRSkipValidate = false;
             this.vxEditText1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText1.Location = new System.Drawing.Point(4, 77);
             this.vxEditText1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText1.MaxLength = 1000;
@@ -371,7 +371,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2.CanBeEmpty = false;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "Регистрационный номер";
@@ -383,14 +383,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditString2.CSRRecordFilterByParent2 = false;
             this.vxEditString2.CSRRecordFilterField = "";
             this.vxEditString2.CSRRecordFilterField2 = "";
-            this.vxEditString2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString2.CSRRecordFilterValue1 = 0;
             this.vxEditString2.CSRRecordFilterValue2 = null;
             this.vxEditString2.CSRRecordName = "";
             this.vxEditString2.CSRRecordType = null;
             this.vxEditString2.CSRScipGVxod = false;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(4, 50);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.MaxLen = 70;
@@ -401,7 +401,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата регистрации";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -412,14 +412,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditDate1.CSRRecordFilterByParent2 = false;
             this.vxEditDate1.CSRRecordFilterField = "";
             this.vxEditDate1.CSRRecordFilterField2 = "";
-            this.vxEditDate1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditDate1.CSRRecordFilterValue1 = 0;
             this.vxEditDate1.CSRRecordFilterValue2 = null;
             this.vxEditDate1.CSRRecordName = "";
             this.vxEditDate1.CSRRecordType = null;
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(4, 23);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -429,7 +429,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditText11_2
             // 
             this.vxEditText11_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText11_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText11_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText11_2.CanBeEmpty = false;
             this.vxEditText11_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText11_2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
@@ -441,14 +441,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditText11_2.CSRRecordFilterByParent2 = false;
             this.vxEditText11_2.CSRRecordFilterField = "";
             this.vxEditText11_2.CSRRecordFilterField2 = "";
-            this.vxEditText11_2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText11_2.CSRRecordFilterValue1 = 0;
             this.vxEditText11_2.CSRRecordFilterValue2 = "";
             this.vxEditText11_2.CSRRecordName = "";
             this.vxEditText11_2.CSRRecordType = null;
             this.vxEditText11_2.CSRScipGVxod = false;
             this.vxEditText11_2.CSRSkipValidate = false;
             this.vxEditText11_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText11_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText11_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText11_2.Location = new System.Drawing.Point(14, 39);
             this.vxEditText11_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText11_2.MaxLength = 1000;
@@ -459,7 +459,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditNameULRus2
             // 
             this.vxEditNameULRus2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditNameULRus2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditNameULRus2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditNameULRus2.BoldChild = false;
             this.vxEditNameULRus2.CanBeEmpty = false;
             this.vxEditNameULRus2.Colapsable = false;
@@ -477,14 +477,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditNameULRus2.CSRRecordFilterByParent2 = false;
             this.vxEditNameULRus2.CSRRecordFilterField = "";
             this.vxEditNameULRus2.CSRRecordFilterField2 = "";
-            this.vxEditNameULRus2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditNameULRus2.CSRRecordFilterValue1 = 0;
             this.vxEditNameULRus2.CSRRecordFilterValue2 = null;
             this.vxEditNameULRus2.CSRRecordName = "NameUL";
             this.vxEditNameULRus2.CSRRecordType = "";
             this.vxEditNameULRus2.CSRScipGVxod = false;
             this.vxEditNameULRus2.CSRSkipValidate = false;
             this.vxEditNameULRus2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditNameULRus2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNameULRus2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditNameULRus2.Is18002 = false;
             this.vxEditNameULRus2.Location = new System.Drawing.Point(0, 0);
             this.vxEditNameULRus2.Margin = new System.Windows.Forms.Padding(4);

@@ -156,7 +156,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditMainList
       // 
-      this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditMainList.CSRCaption = "Внесение в ЕГРЮЛ сведений на основании исполнения требований \r\nФедерального закон" +
     "а от 04.08.2023 № 470-ФЗ";
       this.vxEditMainList.CSRRecordType = "CSRObjectUL";
@@ -182,7 +182,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxListUL4701
       // 
-      this.vxListUL4701.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxListUL4701.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxListUL4701.CanBeEmpty = true;
       this.vxListUL4701.CaptionPointStart = 0;
       this.vxListUL4701.CSRAutoIncrementField = "Num";
@@ -194,7 +194,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxListUL4701.CSRRecordFilterByParent2 = false;
       this.vxListUL4701.CSRRecordFilterField = "IdStatus";
       this.vxListUL4701.CSRRecordFilterField2 = "IdVidObj";
-      this.vxListUL4701.CSRRecordFilterValue1 = ((long)(3));
+      this.vxListUL4701.CSRRecordFilterValue1 = 3;
       this.vxListUL4701.CSRRecordFilterValue2 = "2";
       this.vxListUL4701.CSRRecordName = "Uchr";
       this.vxListUL4701.CSRRecordType = "CSRObjectUL";
@@ -235,7 +235,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // 
       // vxEditListDoc1
       // 
-      this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditListDoc1.CanBeEmpty = false;
       this.vxEditListDoc1.CaptionPointStart = 0;
       this.vxEditListDoc1.CSRAutoIncrementField = null;
@@ -248,7 +248,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListDoc1.CSRRecordFilterByParent2 = false;
       this.vxEditListDoc1.CSRRecordFilterField = "";
       this.vxEditListDoc1.CSRRecordFilterField2 = "VidPost";
-      this.vxEditListDoc1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditListDoc1.CSRRecordFilterValue1 = 0;
       this.vxEditListDoc1.CSRRecordFilterValue2 = "1|2|3";
       this.vxEditListDoc1.CSRRecordName = "GDok";
       this.vxEditListDoc1.CSRRecordType = "CSRObjectGVxod";
@@ -289,7 +289,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxComment1
       // 
       this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxComment1.BoldChild = false;
       this.vxComment1.CanBeEmpty = false;
       this.vxComment1.Colapsable = false;
@@ -305,14 +305,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxComment1.CSRRecordFilterByParent2 = false;
       this.vxComment1.CSRRecordFilterField = "";
       this.vxComment1.CSRRecordFilterField2 = "";
-      this.vxComment1.CSRRecordFilterValue1 = ((long)(0));
+      this.vxComment1.CSRRecordFilterValue1 = 0;
       this.vxComment1.CSRRecordFilterValue2 = null;
       this.vxComment1.CSRRecordName = "";
       this.vxComment1.CSRRecordType = "CSRObjectGVxod";
       this.vxComment1.CSRScipGVxod = false;
       this.vxComment1.CSRSkipValidate = false;
       this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxComment1.Location = new System.Drawing.Point(0, 0);
       this.vxComment1.Margin = new System.Windows.Forms.Padding(6);
       this.vxComment1.Name = "vxComment1";
@@ -322,7 +322,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditRecord3
       // 
       this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord3.BoldChild = false;
       this.vxEditRecord3.CanBeEmpty = false;
       this.vxEditRecord3.Colapsable = false;
@@ -341,14 +341,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditRecord3.CSRRecordFilterByParent2 = false;
       this.vxEditRecord3.CSRRecordFilterField = "";
       this.vxEditRecord3.CSRRecordFilterField2 = "";
-      this.vxEditRecord3.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditRecord3.CSRRecordFilterValue1 = 0;
       this.vxEditRecord3.CSRRecordFilterValue2 = null;
       this.vxEditRecord3.CSRRecordName = "";
       this.vxEditRecord3.CSRRecordType = "";
       this.vxEditRecord3.CSRScipGVxod = false;
       this.vxEditRecord3.CSRSkipValidate = false;
       this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord3.Location = new System.Drawing.Point(0, 0);
       this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(5);
       this.vxEditRecord3.Name = "vxEditRecord3";
@@ -358,7 +358,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // eNamep
       // 
       this.eNamep.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.eNamep.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.eNamep.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.eNamep.CanBeEmpty = false;
       this.eNamep.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.eNamep.CSRCaption = "Полное наименование на русском языке\r\n";
@@ -370,14 +370,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.eNamep.CSRRecordFilterByParent2 = false;
       this.eNamep.CSRRecordFilterField = "";
       this.eNamep.CSRRecordFilterField2 = "";
-      this.eNamep.CSRRecordFilterValue1 = ((long)(0));
+      this.eNamep.CSRRecordFilterValue1 = 0;
       this.eNamep.CSRRecordFilterValue2 = null;
       this.eNamep.CSRRecordName = "";
       this.eNamep.CSRRecordType = null;
       this.eNamep.CSRScipGVxod = false;
       this.eNamep.CSRSkipValidate = false;
       this.eNamep.Dock = System.Windows.Forms.DockStyle.Top;
-      this.eNamep.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.eNamep.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.eNamep.Location = new System.Drawing.Point(13, 99);
       this.eNamep.Margin = new System.Windows.Forms.Padding(5);
       this.eNamep.MaxLength = 1000;
@@ -388,7 +388,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // eInn
       // 
       this.eInn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.eInn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.eInn.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.eInn.CanBeEmpty = false;
       this.eInn.CSRCaption = "ИНН";
       this.eInn.CSRCaptionInvisible = false;
@@ -399,14 +399,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.eInn.CSRRecordFilterByParent2 = false;
       this.eInn.CSRRecordFilterField = "";
       this.eInn.CSRRecordFilterField2 = "";
-      this.eInn.CSRRecordFilterValue1 = ((long)(0));
+      this.eInn.CSRRecordFilterValue1 = 0;
       this.eInn.CSRRecordFilterValue2 = null;
       this.eInn.CSRRecordName = "";
       this.eInn.CSRRecordType = null;
       this.eInn.CSRScipGVxod = false;
       this.eInn.CSRSkipValidate = false;
       this.eInn.Dock = System.Windows.Forms.DockStyle.Top;
-      this.eInn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.eInn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.eInn.IncludeLiterals = true;
       this.eInn.InputMask = "nnnnnnnnnn";
       this.eInn.Location = new System.Drawing.Point(13, 61);
@@ -420,7 +420,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // eOgrn
       // 
       this.eOgrn.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.eOgrn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.eOgrn.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.eOgrn.CanBeEmpty = false;
       this.eOgrn.CSRCaption = "ОГРН";
       this.eOgrn.CSRCaptionInvisible = false;
@@ -431,14 +431,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.eOgrn.CSRRecordFilterByParent2 = false;
       this.eOgrn.CSRRecordFilterField = "";
       this.eOgrn.CSRRecordFilterField2 = "";
-      this.eOgrn.CSRRecordFilterValue1 = ((long)(0));
+      this.eOgrn.CSRRecordFilterValue1 = 0;
       this.eOgrn.CSRRecordFilterValue2 = null;
       this.eOgrn.CSRRecordName = "";
       this.eOgrn.CSRRecordType = null;
       this.eOgrn.CSRScipGVxod = false;
       this.eOgrn.CSRSkipValidate = false;
       this.eOgrn.Dock = System.Windows.Forms.DockStyle.Top;
-      this.eOgrn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.eOgrn.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.eOgrn.IncludeLiterals = true;
       this.eOgrn.InputMask = "nnnnnnnnnnnnn";
       this.eOgrn.Location = new System.Drawing.Point(13, 23);
@@ -453,7 +453,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditRecord2
       // 
       this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord2.BoldChild = false;
       this.vxEditRecord2.CanBeEmpty = true;
       this.vxEditRecord2.Colapsable = false;
@@ -471,14 +471,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditRecord2.CSRRecordFilterByParent2 = false;
       this.vxEditRecord2.CSRRecordFilterField = "";
       this.vxEditRecord2.CSRRecordFilterField2 = "";
-      this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+      this.vxEditRecord2.CSRRecordFilterValue1 = 0;
       this.vxEditRecord2.CSRRecordFilterValue2 = null;
       this.vxEditRecord2.CSRRecordName = "NameUL";
       this.vxEditRecord2.CSRRecordType = "";
       this.vxEditRecord2.CSRScipGVxod = false;
       this.vxEditRecord2.CSRSkipValidate = false;
       this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord2.Location = new System.Drawing.Point(0, 222);
       this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(5);
       this.vxEditRecord2.Name = "vxEditRecord2";
@@ -488,7 +488,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vxEditBase1
       // 
       this.vxEditBase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditBase1.BoldChild = false;
       this.vxEditBase1.CanBeEmpty = false;
       this.vxEditBase1.Colapsable = false;
@@ -505,14 +505,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditBase1.CSRRecordFilterByParent2 = false;
       this.vxEditBase1.CSRRecordFilterField = "IdType";
       this.vxEditBase1.CSRRecordFilterField2 = "";
-      this.vxEditBase1.CSRRecordFilterValue1 = ((long)(2));
+      this.vxEditBase1.CSRRecordFilterValue1 = 2;
       this.vxEditBase1.CSRRecordFilterValue2 = null;
       this.vxEditBase1.CSRRecordName = "NameCE";
       this.vxEditBase1.CSRRecordType = "CSRObjectUL";
       this.vxEditBase1.CSRScipGVxod = false;
       this.vxEditBase1.CSRSkipValidate = false;
       this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditBase1.Location = new System.Drawing.Point(13, 84);
       this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditBase1.Name = "vxEditBase1";
@@ -522,7 +522,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // vEsSortName1
       // 
       this.vEsSortName1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vEsSortName1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vEsSortName1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vEsSortName1.CanBeEmpty = false;
       this.vEsSortName1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.vEsSortName1.CSRCaption = "Сокращенное";
@@ -534,14 +534,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vEsSortName1.CSRRecordFilterByParent2 = false;
       this.vEsSortName1.CSRRecordFilterField = "";
       this.vEsSortName1.CSRRecordFilterField2 = "";
-      this.vEsSortName1.CSRRecordFilterValue1 = ((long)(0));
+      this.vEsSortName1.CSRRecordFilterValue1 = 0;
       this.vEsSortName1.CSRRecordFilterValue2 = "";
       this.vEsSortName1.CSRRecordName = "";
       this.vEsSortName1.CSRRecordType = null;
       this.vEsSortName1.CSRScipGVxod = false;
       this.vEsSortName1.CSRSkipValidate = false;
       this.vEsSortName1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vEsSortName1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vEsSortName1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vEsSortName1.Location = new System.Drawing.Point(1, 1);
       this.vEsSortName1.Margin = new System.Windows.Forms.Padding(4);
       this.vEsSortName1.MaxLength = 500;
@@ -552,7 +552,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       // EditNameUL1
       // 
       this.EditNameUL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.EditNameUL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.EditNameUL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.EditNameUL1.CanBeEmpty = false;
       this.EditNameUL1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.EditNameUL1.CSRCaption = "Полное";
@@ -564,14 +564,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.EditNameUL1.CSRRecordFilterByParent2 = false;
       this.EditNameUL1.CSRRecordFilterField = "";
       this.EditNameUL1.CSRRecordFilterField2 = "";
-      this.EditNameUL1.CSRRecordFilterValue1 = ((long)(0));
+      this.EditNameUL1.CSRRecordFilterValue1 = 0;
       this.EditNameUL1.CSRRecordFilterValue2 = "";
       this.EditNameUL1.CSRRecordName = "";
       this.EditNameUL1.CSRRecordType = null;
       this.EditNameUL1.CSRScipGVxod = false;
       this.EditNameUL1.CSRSkipValidate = false;
       this.EditNameUL1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.EditNameUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.EditNameUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.EditNameUL1.Location = new System.Drawing.Point(13, 23);
       this.EditNameUL1.Margin = new System.Windows.Forms.Padding(4);
       this.EditNameUL1.MaxLength = 1000;

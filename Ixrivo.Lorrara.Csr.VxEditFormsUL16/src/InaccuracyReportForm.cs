@@ -781,7 +781,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
       vxComment1.CSRScipGVxod = false;
       vxComment1.CSRSkipValidate = false;
       vxComment1.Dock = DockStyle.Top;
-      vxComment1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+      vxComment1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
       vxComment1.Location = new Point(0, 0);
       vxComment1.Margin = new Padding(4);
       vxComment1.Name = "vxComment1";
@@ -817,7 +817,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
       vxEditRecord1.CSRScipGVxod = false;
       vxEditRecord1.CSRSkipValidate = false;
       vxEditRecord1.Dock = DockStyle.Top;
-      vxEditRecord1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+      vxEditRecord1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
       vxEditRecord1.Location = new Point(0, 71);
       vxEditRecord1.Margin = new Padding(4);
       vxEditRecord1.Name = "vxEditRecord1";
@@ -847,7 +847,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
       vxEditCheckBox3.CSRScipGVxod = false;
       vxEditCheckBox3.CSRSkipValidate = false;
       vxEditCheckBox3.Dock = DockStyle.Top;
-      vxEditCheckBox3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+      vxEditCheckBox3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
       vxEditCheckBox3.Location = new Point(14, 101);
       vxEditCheckBox3.Margin = new Padding(4);
       vxEditCheckBox3.Name = "vxEditCheckBox3";
@@ -879,7 +879,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
       vxEditCheckBox2.CSRScipGVxod = false;
       vxEditCheckBox2.CSRSkipValidate = false;
       vxEditCheckBox2.Dock = DockStyle.Top;
-      vxEditCheckBox2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+      vxEditCheckBox2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
       vxEditCheckBox2.Location = new Point(14, 62);
       vxEditCheckBox2.Margin = new Padding(4);
       vxEditCheckBox2.Name = "vxEditCheckBox2";
@@ -911,7 +911,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
       vxEditCheckBox1.CSRScipGVxod = false;
       vxEditCheckBox1.CSRSkipValidate = false;
       vxEditCheckBox1.Dock = DockStyle.Top;
-      vxEditCheckBox1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+      vxEditCheckBox1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
       vxEditCheckBox1.Location = new Point(14, 23);
       vxEditCheckBox1.Margin = new Padding(4);
       vxEditCheckBox1.Name = "vxEditCheckBox1";
@@ -946,7 +946,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16 {
       vxEditSvedULEGRUL1.CSRScipGVxod = false;
       vxEditSvedULEGRUL1.CSRSkipValidate = false;
       vxEditSvedULEGRUL1.Dock = DockStyle.Top;
-      vxEditSvedULEGRUL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+      vxEditSvedULEGRUL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
       vxEditSvedULEGRUL1.Location = new Point(0, 0);
       vxEditSvedULEGRUL1.Margin = new Padding(4);
       vxEditSvedULEGRUL1.Name = "vxEditSvedULEGRUL1";

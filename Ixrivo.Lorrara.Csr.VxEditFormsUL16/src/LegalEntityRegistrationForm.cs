@@ -57,7 +57,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // overwritten.
             if (vxEditAdrFias1.Record.IsEmptyOrDefault() && !vxEditAdrFiasMN1.Record.IsEmptyOrDefault())
             {
-                ((RecordMN)((RecordULAdr)vxEditAdrFias1.Record).Adr).IdObject.Value = ((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.IdObject.Value;
+                ((RecordULAdr)vxEditAdrFias1.Record).Adr.IdObject.Value = ((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.IdObject.Value;
                 vxEditAdrFias1.UpdateControl();
             }
         }

@@ -119,7 +119,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             //             
             // vxEditMainList        
             //             
-            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditMainList.CSRCaption = "Ликвидация ЮЛ спецпорядок\r\n";
             this.vxEditMainList.Margin = new System.Windows.Forms.Padding(5);
             this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord1);
@@ -141,7 +141,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             //             
             // vxEditListDoc1        
             //             
-            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListDoc1.CanBeEmpty = false;
             this.vxEditListDoc1.CaptionPointStart = 0;
             this.vxEditListDoc1.CSRAutoIncrementField = null;
@@ -154,7 +154,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditListDoc1.CSRRecordFilterByParent2 = false;
             this.vxEditListDoc1.CSRRecordFilterField = "";
             this.vxEditListDoc1.CSRRecordFilterField2 = "VidPost";
-            this.vxEditListDoc1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListDoc1.CSRRecordFilterValue1 = 0;
             this.vxEditListDoc1.CSRRecordFilterValue2 = "1|2|3";
             this.vxEditListDoc1.CSRRecordName = "GDok";
             this.vxEditListDoc1.CSRRecordType = "CSRObjectGVxod";
@@ -196,7 +196,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxComment1        
             //             
             this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxComment1.BoldChild = false;
             this.vxComment1.CanBeEmpty = false;
             this.vxComment1.Colapsable = false;
@@ -212,14 +212,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxComment1.CSRRecordFilterByParent2 = false;
             this.vxComment1.CSRRecordFilterField = "";
             this.vxComment1.CSRRecordFilterField2 = "";
-            this.vxComment1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxComment1.CSRRecordFilterValue1 = 0;
             this.vxComment1.CSRRecordFilterValue2 = null;
             this.vxComment1.CSRRecordName = "";
             this.vxComment1.CSRRecordType = "";
             this.vxComment1.CSRScipGVxod = false;
             this.vxComment1.CSRSkipValidate = false;
             this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxComment1.Location = new System.Drawing.Point(0, 0);
             this.vxComment1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.vxComment1.Name = "vxComment1";
@@ -229,7 +229,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord1        
             //             
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -247,14 +247,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 68);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -263,7 +263,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             //             
             // vxEditBase1        
             //             
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "Определение суда о завершении конкурсного производства";
             this.vxEditBase1.CSRCaptionInvisible = false;
@@ -273,14 +273,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditBase1.CSRRecordFilterByParent2 = false;
             this.vxEditBase1.CSRRecordFilterField = "";
             this.vxEditBase1.CSRRecordFilterField2 = "";
-            this.vxEditBase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditBase1.CSRRecordFilterValue1 = 0;
             this.vxEditBase1.CSRRecordFilterValue2 = null;
             this.vxEditBase1.CSRRecordName = "";
             this.vxEditBase1.CSRRecordType = null;
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(13, 557);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -290,7 +290,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase1        
             //             
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -303,14 +303,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase1.CSRRecordFilterByParent2 = false;
             this.vxEditCase1.CSRRecordFilterField = "";
             this.vxEditCase1.CSRRecordFilterField2 = "";
-            this.vxEditCase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
             this.vxEditCase1.CSRRecordFilterValue2 = null;
             this.vxEditCase1.CSRRecordName = "";
             this.vxEditCase1.CSRRecordType = "";
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "200062";
             valueListItem1.DisplayText = "01 – признание государственной регистрации политической партии утратившей силу н" +
     "а основании пункта 6 статьи 15 Федерального закона от 11.07.2001 № 95-ФЗ \"О по" +
@@ -352,7 +352,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditStringMask1        
             //             
             this.vxEditStringMask1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask1.CanBeEmpty = false;
             this.vxEditStringMask1.CSRCaption = "ОГРН";
             this.vxEditStringMask1.CSRCaptionInvisible = false;
@@ -363,14 +363,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditStringMask1.CSRRecordFilterByParent2 = false;
             this.vxEditStringMask1.CSRRecordFilterField = "";
             this.vxEditStringMask1.CSRRecordFilterField2 = "";
-            this.vxEditStringMask1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringMask1.CSRRecordFilterValue1 = 0;
             this.vxEditStringMask1.CSRRecordFilterValue2 = null;
             this.vxEditStringMask1.CSRRecordName = "";
             this.vxEditStringMask1.CSRRecordType = null;
             this.vxEditStringMask1.CSRScipGVxod = false;
             this.vxEditStringMask1.CSRSkipValidate = false;
             this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask1.IncludeLiterals = true;
             this.vxEditStringMask1.InputMask = "nnnnnnnnnnnnn";
             this.vxEditStringMask1.Location = new System.Drawing.Point(0, 0);
@@ -384,7 +384,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditString1        
             //             
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Наименование ЮЛ";
@@ -396,14 +396,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditString1.CSRRecordFilterByParent2 = false;
             this.vxEditString1.CSRRecordFilterField = "";
             this.vxEditString1.CSRRecordFilterField2 = "";
-            this.vxEditString1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
             this.vxEditString1.CSRRecordFilterValue2 = null;
             this.vxEditString1.CSRRecordName = "";
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(0, 41);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 0;

@@ -151,7 +151,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditMainList
             // 
-            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditMainList.CSRCaption = "Заявление (уведомление) \r\nо ликвидации юридического лица\r\n ";
             this.vxEditMainList.CSRRecordType = "CSRObjectUL";
             this.vxEditMainList.Panel.ClientArea.Controls.Add(this.vxEditRecord2);
@@ -186,7 +186,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditMultiListDolgnFL110011.CSRRecordFilterByParent2 = false;
             this.vxEditMultiListDolgnFL110011.CSRRecordFilterField = "IdVidObj";
             this.vxEditMultiListDolgnFL110011.CSRRecordFilterField2 = "";
-            this.vxEditMultiListDolgnFL110011.CSRRecordFilterValue1 = ((long)(103));
+            this.vxEditMultiListDolgnFL110011.CSRRecordFilterValue1 = 103;
             this.vxEditMultiListDolgnFL110011.CSRRecordFilterValue2 = null;
             this.vxEditMultiListDolgnFL110011.CSRRecordName = "Dolgn";
             this.vxEditMultiListDolgnFL110011.CSRRecordType = "CSRObjectUL";
@@ -228,7 +228,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxListObjection1
             // 
-            this.vxListObjection1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxListObjection1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxListObjection1.CanBeEmpty = true;
             this.vxListObjection1.CaptionPointStart = 0;
             this.vxListObjection1.CSRAutoIncrementField = null;
@@ -239,7 +239,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxListObjection1.CSRRecordFilterByParent2 = false;
             this.vxListObjection1.CSRRecordFilterField = "";
             this.vxListObjection1.CSRRecordFilterField2 = "";
-            this.vxListObjection1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxListObjection1.CSRRecordFilterValue1 = 0;
             this.vxListObjection1.CSRRecordFilterValue2 = null;
             this.vxListObjection1.CSRRecordName = "";
             this.vxListObjection1.CSRRecordType = null;
@@ -276,7 +276,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxListZayav1516171
             // 
-            this.vxListZayav1516171.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxListZayav1516171.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxListZayav1516171.CanBeEmpty = false;
             this.vxListZayav1516171.CaptionPointStart = 0;
             this.vxListZayav1516171.CSRAutoIncrementField = "Num";
@@ -288,7 +288,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxListZayav1516171.CSRRecordFilterByParent2 = false;
             this.vxListZayav1516171.CSRRecordFilterField = "";
             this.vxListZayav1516171.CSRRecordFilterField2 = "";
-            this.vxListZayav1516171.CSRRecordFilterValue1 = ((long)(0));
+            this.vxListZayav1516171.CSRRecordFilterValue1 = 0;
             this.vxListZayav1516171.CSRRecordFilterValue2 = null;
             this.vxListZayav1516171.CSRRecordName = "GOtpr";
             this.vxListZayav1516171.CSRRecordType = "CSRObjectUL";
@@ -327,7 +327,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditListDoc1
             // 
-            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListDoc1.CanBeEmpty = false;
             this.vxEditListDoc1.CaptionPointStart = 0;
             this.vxEditListDoc1.CSRAutoIncrementField = null;
@@ -340,7 +340,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditListDoc1.CSRRecordFilterByParent2 = false;
             this.vxEditListDoc1.CSRRecordFilterField = "";
             this.vxEditListDoc1.CSRRecordFilterField2 = "VidPost";
-            this.vxEditListDoc1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditListDoc1.CSRRecordFilterValue1 = 0;
             this.vxEditListDoc1.CSRRecordFilterValue2 = "1|2|3|4";
             this.vxEditListDoc1.CSRRecordName = "GDok";
             this.vxEditListDoc1.CSRRecordType = "CSRObjectGVxod";
@@ -380,7 +380,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxComment1
             // 
             this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxComment1.BoldChild = false;
             this.vxComment1.CanBeEmpty = false;
             this.vxComment1.Colapsable = false;
@@ -396,14 +396,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxComment1.CSRRecordFilterByParent2 = false;
             this.vxComment1.CSRRecordFilterField = "";
             this.vxComment1.CSRRecordFilterField2 = "";
-            this.vxComment1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxComment1.CSRRecordFilterValue1 = 0;
             this.vxComment1.CSRRecordFilterValue2 = null;
             this.vxComment1.CSRRecordName = "";
             this.vxComment1.CSRRecordType = "CSRObjectGVxod";
             this.vxComment1.CSRScipGVxod = false;
             this.vxComment1.CSRSkipValidate = false;
             this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxComment1.Location = new System.Drawing.Point(0, 0);
             this.vxComment1.Margin = new System.Windows.Forms.Padding(5);
             this.vxComment1.Name = "vxComment1";
@@ -413,7 +413,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditSvedULEGRUL1
             // 
             this.vxEditSvedULEGRUL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRUL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL1.BoldChild = false;
             this.vxEditSvedULEGRUL1.CanBeEmpty = false;
             this.vxEditSvedULEGRUL1.Colapsable = false;
@@ -430,14 +430,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditSvedULEGRUL1.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL1.CSRRecordFilterField = "";
             this.vxEditSvedULEGRUL1.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = 0;
             this.vxEditSvedULEGRUL1.CSRRecordFilterValue2 = null;
             this.vxEditSvedULEGRUL1.CSRRecordName = "";
             this.vxEditSvedULEGRUL1.CSRRecordType = "CSRObjectUL";
             this.vxEditSvedULEGRUL1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL1.Location = new System.Drawing.Point(0, 0);
             this.vxEditSvedULEGRUL1.Margin = new System.Windows.Forms.Padding(5);
             this.vxEditSvedULEGRUL1.Name = "vxEditSvedULEGRUL1";
@@ -447,7 +447,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -468,14 +468,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2.CSRRecordFilterField = "";
             this.vxEditRecord2.CSRRecordFilterField2 = "";
-            this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord2.CSRRecordFilterValue2 = null;
             this.vxEditRecord2.CSRRecordName = "";
             this.vxEditRecord2.CSRRecordType = "";
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 70);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(5);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -485,7 +485,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditClosedSved1
             // 
             this.vxEditClosedSved1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditClosedSved1.BoldChild = false;
             this.vxEditClosedSved1.CanBeEmpty = true;
             this.vxEditClosedSved1.Colapsable = false;
@@ -501,14 +501,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditClosedSved1.CSRRecordFilterByParent2 = false;
             this.vxEditClosedSved1.CSRRecordFilterField = "IdVidObj";
             this.vxEditClosedSved1.CSRRecordFilterField2 = "";
-            this.vxEditClosedSved1.CSRRecordFilterValue1 = ((long)(100998));
+            this.vxEditClosedSved1.CSRRecordFilterValue1 = 100998;
             this.vxEditClosedSved1.CSRRecordFilterValue2 = "";
             this.vxEditClosedSved1.CSRRecordName = "ClosedSved";
             this.vxEditClosedSved1.CSRRecordType = "";
             this.vxEditClosedSved1.CSRScipGVxod = false;
             this.vxEditClosedSved1.CSRSkipValidate = false;
             this.vxEditClosedSved1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSved1.Location = new System.Drawing.Point(17, 572);
             this.vxEditClosedSved1.Margin = new System.Windows.Forms.Padding(6);
             this.vxEditClosedSved1.Name = "vxEditClosedSved1";
@@ -519,7 +519,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditDate2
             // 
             this.vxEditDate2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDate2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate2.CanBeEmpty = true;
             this.vxEditDate2.CSRCaption = "срок ликвидации \r\nобщества с ограниченной \r\nответственностью";
             this.vxEditDate2.CSRCaptionInvisible = false;
@@ -530,14 +530,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditDate2.CSRRecordFilterByParent2 = false;
             this.vxEditDate2.CSRRecordFilterField = "";
             this.vxEditDate2.CSRRecordFilterField2 = "";
-            this.vxEditDate2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditDate2.CSRRecordFilterValue1 = 0;
             this.vxEditDate2.CSRRecordFilterValue2 = null;
             this.vxEditDate2.CSRRecordName = "Status";
             this.vxEditDate2.CSRRecordType = "CSRObjectUL";
             this.vxEditDate2.CSRScipGVxod = false;
             this.vxEditDate2.CSRSkipValidate = false;
             this.vxEditDate2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate2.Location = new System.Drawing.Point(17, 492);
             this.vxEditDate2.Margin = new System.Windows.Forms.Padding(5);
             this.vxEditDate2.Name = "vxEditDate2";
@@ -546,7 +546,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditBase2
             // 
-            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase2.CanBeEmpty = true;
             this.vxEditBase2.CSRCaption = "Для значений 1, 3, 5 при их проставлении в отношении общества с ограниченной отв" +
     "етственностью указать";
@@ -557,14 +557,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditBase2.CSRRecordFilterByParent2 = false;
             this.vxEditBase2.CSRRecordFilterField = "";
             this.vxEditBase2.CSRRecordFilterField2 = "";
-            this.vxEditBase2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditBase2.CSRRecordFilterValue1 = 0;
             this.vxEditBase2.CSRRecordFilterValue2 = null;
             this.vxEditBase2.CSRRecordName = "";
             this.vxEditBase2.CSRRecordType = null;
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(17, 459);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(5);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -575,7 +575,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditSvedReshDok1
             // 
             this.vxEditSvedReshDok1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedReshDok1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedReshDok1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedReshDok1.BoldChild = false;
             this.vxEditSvedReshDok1.CanBeEmpty = true;
             this.vxEditSvedReshDok1.Capt = "Для значений 1 и 3 указать";
@@ -594,14 +594,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditSvedReshDok1.CSRRecordFilterByParent2 = false;
             this.vxEditSvedReshDok1.CSRRecordFilterField = "";
             this.vxEditSvedReshDok1.CSRRecordFilterField2 = "";
-            this.vxEditSvedReshDok1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedReshDok1.CSRRecordFilterValue1 = 0;
             this.vxEditSvedReshDok1.CSRRecordFilterValue2 = null;
             this.vxEditSvedReshDok1.CSRRecordName = "SvedReshDok";
             this.vxEditSvedReshDok1.CSRRecordType = "";
             this.vxEditSvedReshDok1.CSRScipGVxod = false;
             this.vxEditSvedReshDok1.CSRSkipValidate = false;
             this.vxEditSvedReshDok1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedReshDok1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedReshDok1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedReshDok1.Location = new System.Drawing.Point(17, 344);
             this.vxEditSvedReshDok1.Margin = new System.Windows.Forms.Padding(6);
             this.vxEditSvedReshDok1.Name = "vxEditSvedReshDok1";
@@ -612,7 +612,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase3
             // 
             this.vxEditCase3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase3.CanBeEmpty = false;
             this.vxEditCase3.CheckedIndex = -1;
             this.vxEditCase3.CheckedNumHide = true;
@@ -625,14 +625,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase3.CSRRecordFilterByParent2 = false;
             this.vxEditCase3.CSRRecordFilterField = "";
             this.vxEditCase3.CSRRecordFilterField2 = "";
-            this.vxEditCase3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase3.CSRRecordFilterValue1 = 0;
             this.vxEditCase3.CSRRecordFilterValue2 = null;
             this.vxEditCase3.CSRRecordName = "";
             this.vxEditCase3.CSRRecordType = "CSRObjectGVxod";
             this.vxEditCase3.CSRScipGVxod = false;
             this.vxEditCase3.CSRSkipValidate = false;
             this.vxEditCase3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "141011";
             valueListItem1.DisplayText = "1 - принятие решения о ликвидации юридического лица";
             valueListItem2.DataValue = "141241";

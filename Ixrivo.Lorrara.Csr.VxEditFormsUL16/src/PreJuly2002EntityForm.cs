@@ -817,7 +817,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxCapitalPartUL2.CSRSkipValidate = false;
             this.vxCapitalPartUL2.CsrStrSubCaption = "Размер (в процентах либо в виде простой дроби)";
             this.vxCapitalPartUL2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL2.Location = new System.Drawing.Point(0, 0);
             this.vxCapitalPartUL2.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL2.Name = "vxCapitalPartUL2";
@@ -833,7 +833,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditListOKVED1
             // 
-            this.vxEditListOKVED1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(215)))), ((int)(((byte)(215)))));
+            this.vxEditListOKVED1.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(215)), ((byte)(215)));
             this.vxEditListOKVED1.CanBeEmpty = false;
             this.vxEditListOKVED1.CaptionPointStart = 0;
             this.vxEditListOKVED1.CSR11PointStart = 0;
@@ -891,7 +891,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxListZayav1516171
             // 
-            this.vxListZayav1516171.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxListZayav1516171.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxListZayav1516171.CanBeEmpty = false;
             this.vxListZayav1516171.CaptionPointStart = 0;
             this.vxListZayav1516171.CSRAutoIncrementField = "Num";
@@ -941,7 +941,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditListDoc1
             // 
-            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListDoc1.CanBeEmpty = false;
             this.vxEditListDoc1.CaptionPointStart = 0;
             this.vxEditListDoc1.CSRAutoIncrementField = null;
@@ -993,7 +993,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditList2
             // 
-            this.vxEditList2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditList2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditList2.CanBeEmpty = false;
             this.vxEditList2.CaptionPointStart = 0;
             this.vxEditList2.CSRAutoIncrementField = null;
@@ -1033,7 +1033,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CSRCaption = "Способ образования\r\nюридического лица";
@@ -1052,7 +1052,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "100001";
             valueListItem3.DisplayText = "1 – создание";
             valueListItem4.DataValue = "100002";
@@ -1070,7 +1070,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -1096,7 +1096,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 179);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -1106,7 +1106,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditSpro
             // 
             this.vxEditSpro.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSpro.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSpro.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSpro.CanBeEmpty = false;
             this.vxEditSpro.CSRCaption = "Наименование\r\nрегистрирующего органа";
             this.vxEditSpro.CSRCaptionInvisible = false;
@@ -1127,7 +1127,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditSpro.CSRScipGVxod = false;
             this.vxEditSpro.CSRSkipValidate = false;
             this.vxEditSpro.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSpro.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSpro.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSpro.Location = new System.Drawing.Point(14, 77);
             this.vxEditSpro.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSpro.Name = "vxEditSpro";
@@ -1138,7 +1138,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата регистрации";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -1156,7 +1156,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(14, 50);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -1166,7 +1166,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Регистрационный номер";
@@ -1185,7 +1185,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 23);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 25;
@@ -1196,7 +1196,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditStringDouble1
             // 
             this.vxEditStringDouble1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringDouble1.CanBeEmpty = false;
             this.vxEditStringDouble1.CSRCaption = "ОГРН";
             this.vxEditStringDouble1.CSRCaption2 = "ИНН";
@@ -1217,7 +1217,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditStringDouble1.CSRSkipValidate = false;
             this.vxEditStringDouble1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble1.FirstLen = 0;
-            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble1.Location = new System.Drawing.Point(14, 23);
             this.vxEditStringDouble1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble1.Name = "vxEditStringDouble1";
@@ -1228,7 +1228,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditNameULRus1
             // 
             this.vxEditNameULRus1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditNameULRus1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditNameULRus1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditNameULRus1.BoldChild = false;
             this.vxEditNameULRus1.CanBeEmpty = false;
             this.vxEditNameULRus1.Colapsable = false;
@@ -1253,7 +1253,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditNameULRus1.CSRScipGVxod = false;
             this.vxEditNameULRus1.CSRSkipValidate = false;
             this.vxEditNameULRus1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditNameULRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNameULRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditNameULRus1.Location = new System.Drawing.Point(0, 0);
             this.vxEditNameULRus1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditNameULRus1.Name = "vxEditNameULRus1";
@@ -1288,7 +1288,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxCapitalPartUL1.CSRSkipValidate = false;
             this.vxCapitalPartUL1.CsrStrSubCaption = @"Размер (указывается в процентах или в виде дроби - десятичной или простой)";
             this.vxCapitalPartUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL1.Location = new System.Drawing.Point(0, 0);
             this.vxCapitalPartUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL1.Name = "vxCapitalPartUL1";
@@ -1323,7 +1323,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditLeng1.CSRScipGVxod = false;
             this.vxEditLeng1.CSRSkipValidate = false;
             this.vxEditLeng1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditLeng1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditLeng1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditLeng1.Location = new System.Drawing.Point(0, 0);
             this.vxEditLeng1.Margin = new System.Windows.Forms.Padding(5);
             this.vxEditLeng1.Name = "vxEditLeng1";
@@ -1334,7 +1334,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditAdrFias1
             // 
             this.vxEditAdrFias1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFias1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFias1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFias1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFias1.BoldChild = false;
             this.vxEditAdrFias1.CanBeEmpty = false;
@@ -1359,7 +1359,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditAdrFias1.CSRScipGVxod = false;
             this.vxEditAdrFias1.CSRSkipValidate = false;
             this.vxEditAdrFias1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFias1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFias1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrFias1.Location = new System.Drawing.Point(0, 541);
             this.vxEditAdrFias1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditAdrFias1.Name = "vxEditAdrFias1";
@@ -1370,7 +1370,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditAdrFiasMN1
             // 
             this.vxEditAdrFiasMN1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFiasMN1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFiasMN1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFiasMN1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFiasMN1.BoldChild = false;
             this.vxEditAdrFiasMN1.CanBeEmpty = false;
@@ -1395,7 +1395,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditAdrFiasMN1.CSRScipGVxod = false;
             this.vxEditAdrFiasMN1.CSRSkipValidate = false;
             this.vxEditAdrFiasMN1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFiasMN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFiasMN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrFiasMN1.Location = new System.Drawing.Point(0, 380);
             this.vxEditAdrFiasMN1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditAdrFiasMN1.Name = "vxEditAdrFiasMN1";
@@ -1430,7 +1430,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditAdrRus1.CSRScipGVxod = false;
             this.vxEditAdrRus1.CSRSkipValidate = false;
             this.vxEditAdrRus1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrRus1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrRus1.IsAdr14001 = false;
             this.vxEditAdrRus1.Location = new System.Drawing.Point(0, 998);
             this.vxEditAdrRus1.Margin = new System.Windows.Forms.Padding(4);
@@ -1442,7 +1442,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = true;
             this.vxEditRecord3.Colapsable = false;
@@ -1466,7 +1466,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 889);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -1476,7 +1476,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2.CanBeEmpty = false;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "E-mail";
@@ -1495,7 +1495,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditString2.CSRScipGVxod = false;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(14, 23);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.MaxLen = 45;
@@ -1532,7 +1532,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 942);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -1560,7 +1560,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCapitalSize1.CSRScipGVxod = false;
             this.vxEditCapitalSize1.CSRSkipValidate = false;
             this.vxEditCapitalSize1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCapitalSize1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCapitalSize1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditCapitalSize1.IncludeLiterals = true;
             this.vxEditCapitalSize1.InputMask = "nnn,nnn,nnn,nnn,nnn.nnnn";
             this.vxEditCapitalSize1.Location = new System.Drawing.Point(14, 119);
@@ -1574,7 +1574,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase2
             // 
             this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2.CanBeEmpty = false;
             this.vxEditCase2.CheckedIndex = -1;
             this.vxEditCase2.CSRCaption = "";
@@ -1593,7 +1593,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = 1M;
             valueListItem1.DisplayText = "1-уставного капитала";
             valueListItem2.DataValue = 2M;
@@ -1618,7 +1618,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditSvedULEGRUL161
             // 
             this.vxEditSvedULEGRUL161.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL161.BoldChild = false;
             this.vxEditSvedULEGRUL161.CanBeEmpty = true;
             this.vxEditSvedULEGRUL161.Colapsable = false;
@@ -1642,7 +1642,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditSvedULEGRUL161.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL161.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL161.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL161.Location = new System.Drawing.Point(0, 1093);
             this.vxEditSvedULEGRUL161.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL161.Name = "vxEditSvedULEGRUL161";
@@ -1652,7 +1652,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditINN1
             // 
             this.vxEditINN1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditINN1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditINN1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditINN1.CanBeEmpty = false;
             this.vxEditINN1.CSRCaption = "ИНН";
             this.vxEditINN1.CSRCaptionInvisible = false;
@@ -1670,7 +1670,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditINN1.CSRScipGVxod = false;
             this.vxEditINN1.CSRSkipValidate = false;
             this.vxEditINN1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditINN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditINN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditINN1.IncludeLiterals = true;
             this.vxEditINN1.InputMask = "nnnnnnnnnn";
             this.vxEditINN1.Location = new System.Drawing.Point(0, 295);

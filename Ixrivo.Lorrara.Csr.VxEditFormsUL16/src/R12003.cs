@@ -137,7 +137,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditMainList
             // 
-            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditMainList.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditMainList.CSRCaption = "Уведомление\r\n о начале процедуры реорганизации\r\n ";
             this.vxEditMainList.CSRRecordType = "CSRObjectGVxod";
             this.vxEditMainList.Margin = new System.Windows.Forms.Padding(7, 6, 7, 6);
@@ -165,7 +165,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxListPreem120031
             // 
-            this.vxListPreem120031.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxListPreem120031.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxListPreem120031.CanBeEmpty = false;
             this.vxListPreem120031.CaptionPointStart = 0;
             this.vxListPreem120031.CSRAutoIncrementField = "Num";
@@ -217,7 +217,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxListObjection1
             // 
-            this.vxListObjection1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxListObjection1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxListObjection1.CanBeEmpty = true;
             this.vxListObjection1.CaptionPointStart = 0;
             this.vxListObjection1.CSRAutoIncrementField = null;
@@ -265,7 +265,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxListZayav120031
             // 
-            this.vxListZayav120031.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxListZayav120031.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxListZayav120031.CanBeEmpty = false;
             this.vxListZayav120031.CaptionPointStart = 0;
             this.vxListZayav120031.CSRAutoIncrementField = "Num";
@@ -316,7 +316,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             // vxEditListDoc1
             // 
-            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditListDoc1.CanBeEmpty = false;
             this.vxEditListDoc1.CaptionPointStart = 0;
             this.vxEditListDoc1.CSRAutoIncrementField = null;
@@ -369,7 +369,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxComment1
             // 
             this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxComment1.BoldChild = false;
             this.vxComment1.CanBeEmpty = false;
             this.vxComment1.Colapsable = false;
@@ -392,7 +392,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxComment1.CSRScipGVxod = false;
             this.vxComment1.CSRSkipValidate = false;
             this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxComment1.Location = new System.Drawing.Point(0, 0);
             this.vxComment1.Margin = new System.Windows.Forms.Padding(5, 5, 5, 5);
             this.vxComment1.Name = "vxComment1";
@@ -402,7 +402,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = true;
@@ -422,7 +422,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem145.DataValue = "123011|123015|123021|123025|123022|123026|123031|123035|123041|123045|123051|123" +
     "052|123053|123054|123055|123056|123057|123058|123101|123102";
             valueListItem145.DisplayText = "1 – принятие решения о реорганизации";
@@ -445,7 +445,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase2
             // 
             this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2.CanBeEmpty = false;
             this.vxEditCase2.CheckedIndex = -1;
             this.vxEditCase2.CheckedNumHide = false;
@@ -465,7 +465,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem148.DataValue = "123011|123015";
             valueListItem148.DisplayText = "1 – преобразование";
             valueListItem149.DataValue = "123021|123025";
@@ -495,7 +495,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditSvedReshDok1
             // 
             this.vxEditSvedReshDok1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedReshDok1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedReshDok1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedReshDok1.BoldChild = false;
             this.vxEditSvedReshDok1.CanBeEmpty = true;
             this.vxEditSvedReshDok1.Capt = "     Для значений 1 и 2 указать";
@@ -521,7 +521,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditSvedReshDok1.CSRScipGVxod = false;
             this.vxEditSvedReshDok1.CSRSkipValidate = false;
             this.vxEditSvedReshDok1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedReshDok1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedReshDok1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedReshDok1.Location = new System.Drawing.Point(0, 126);
             this.vxEditSvedReshDok1.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
             this.vxEditSvedReshDok1.Name = "vxEditSvedReshDok1";

@@ -88,11 +88,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.tabControl.TabPageMargins.ForceSerialization = true;
       appearance1.FontData.BoldAsString = "False";
       ultraTab1.Appearance = appearance1;
-      ultraTab1.TabPage = (UltraTabPageControl) this.ultraTabPageControl3;
+      ultraTab1.TabPage = ultraTabPageControl3;
       ultraTab1.Text = "Документы";
       appearance2.FontData.BoldAsString = "False";
       ultraTab2.Appearance = appearance2;
-      ultraTab2.TabPage = (UltraTabPageControl) this.TabComment;
+      ultraTab2.TabPage = TabComment;
       ultraTab2.Text = "Комментарии";
       this.tabControl.Tabs.AddRange(new UltraTab[2]
       {
@@ -122,7 +122,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditListDoc1.BackColor = Color.FromArgb(230, 255, 230);
       this.vxEditListDoc1.CanBeEmpty = false;
       this.vxEditListDoc1.CaptionPointStart = 0;
-      this.vxEditListDoc1.CSRAutoIncrementField = (string) null;
+      this.vxEditListDoc1.CSRAutoIncrementField = null;
       this.vxEditListDoc1.CSRCanBeEmptyPlatFileds = true;
       this.vxEditListDoc1.CSRCaption = "Сведения о документах,\r\nпредставленных при регистрации\r\n";
       this.vxEditListDoc1.CSRisAutoDock = true;
@@ -167,7 +167,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxComment1.CanBeEmpty = true;
       this.vxComment1.Colapsable = false;
       this.vxComment1.Colapsed = false;
-      this.vxComment1.CSRAutoIncrementField = (string) null;
+      this.vxComment1.CSRAutoIncrementField = null;
       this.vxComment1.CSRCaption = "";
       this.vxComment1.CSRCaptionInvisible = false;
       this.vxComment1.CSRCaptionPoint = "";
@@ -185,7 +185,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxComment1.CSRScipGVxod = false;
       this.vxComment1.CSRSkipValidate = false;
       this.vxComment1.Dock = DockStyle.Fill;
-      this.vxComment1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxComment1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       this.vxComment1.Location = new Point(0, 0);
       this.vxComment1.Margin = new Padding(4);
       this.vxComment1.Name = "vxComment1";
@@ -208,11 +208,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditCase1.CSRRecordFilterValue1 = 0L;
       this.vxEditCase1.CSRRecordFilterValue2 = "";
       this.vxEditCase1.CSRRecordName = "";
-      this.vxEditCase1.CSRRecordType = (string) null;
+      this.vxEditCase1.CSRRecordType = null;
       this.vxEditCase1.CSRScipGVxod = false;
       this.vxEditCase1.CSRSkipValidate = false;
       this.vxEditCase1.Dock = DockStyle.Top;
-      this.vxEditCase1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxEditCase1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       valueListItem1.DataValue = "100063";
       valueListItem1.DisplayText = "1 - продажа имущественного комплекса";
       valueListItem2.DataValue = "100066";
@@ -258,7 +258,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditCase16002.CSRScipGVxod = false;
       this.vxEditCase16002.CSRSkipValidate = false;
       this.vxEditCase16002.Dock = DockStyle.Top;
-      this.vxEditCase16002.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxEditCase16002.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       valueListItem6.DataValue = "16";
       valueListItem6.DisplayText = "1 – представитель уполномоченного федерального органа исполнительной власти";
       valueListItem7.DataValue = "17";
@@ -301,7 +301,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditNotary1.CSRScipGVxod = false;
       this.vxEditNotary1.CSRSkipValidate = false;
       this.vxEditNotary1.Dock = DockStyle.Top;
-      this.vxEditNotary1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxEditNotary1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       this.vxEditNotary1.Location = new Point(0, 962);
       this.vxEditNotary1.Margin = new Padding(4);
       this.vxEditNotary1.Name = "vxEditNotary1";
@@ -331,7 +331,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditVidIssue.CSRScipGVxod = false;
       this.vxEditVidIssue.CSRSkipValidate = false;
       this.vxEditVidIssue.Dock = DockStyle.Top;
-      this.vxEditVidIssue.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxEditVidIssue.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       this.vxEditVidIssue.Location = new Point(14, 23);
       this.vxEditVidIssue.Margin = new Padding(4);
       this.vxEditVidIssue.Name = "vxEditVidIssue";
@@ -343,7 +343,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditFL1.CanBeEmpty = false;
       this.vxEditFL1.Colapsable = false;
       this.vxEditFL1.Colapsed = false;
-      this.vxEditFL1.CSRAutoIncrementField = (string) null;
+      this.vxEditFL1.CSRAutoIncrementField = null;
       this.vxEditFL1.CSRCaption = "Сведения о заявителе";
       this.vxEditFL1.CSRCaptionInvisible = false;
       this.vxEditFL1.CSRCaptionPoint = " ";
@@ -361,7 +361,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditFL1.CSRScipGVxod = false;
       this.vxEditFL1.CSRSkipValidate = false;
       this.vxEditFL1.Dock = DockStyle.Top;
-      this.vxEditFL1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxEditFL1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       this.vxEditFL1.InnCaption = "ИНН (при наличии)";
       this.vxEditFL1.Location = new Point(0, 365);
       this.vxEditFL1.Margin = new Padding(4);
@@ -379,7 +379,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditSvedULEGRULName1.CanBeEmpty = false;
       this.vxEditSvedULEGRULName1.Colapsable = false;
       this.vxEditSvedULEGRULName1.Colapsed = false;
-      this.vxEditSvedULEGRULName1.CSRAutoIncrementField = (string) null;
+      this.vxEditSvedULEGRULName1.CSRAutoIncrementField = null;
       this.vxEditSvedULEGRULName1.CSRCaption = "Сведения о юридическом лице, содержащиеся в ЕГРЮЛ";
       this.vxEditSvedULEGRULName1.CSRCaptionInvisible = false;
       this.vxEditSvedULEGRULName1.CSRCaptionPoint = "1";
@@ -391,13 +391,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditSvedULEGRULName1.CSRRecordFilterField = "";
       this.vxEditSvedULEGRULName1.CSRRecordFilterField2 = "";
       this.vxEditSvedULEGRULName1.CSRRecordFilterValue1 = 0L;
-      this.vxEditSvedULEGRULName1.CSRRecordFilterValue2 = (string) null;
+      this.vxEditSvedULEGRULName1.CSRRecordFilterValue2 = null;
       this.vxEditSvedULEGRULName1.CSRRecordName = "";
       this.vxEditSvedULEGRULName1.CSRRecordType = "CSRObjectUL";
       this.vxEditSvedULEGRULName1.CSRScipGVxod = false;
       this.vxEditSvedULEGRULName1.CSRSkipValidate = false;
       this.vxEditSvedULEGRULName1.Dock = DockStyle.Top;
-      this.vxEditSvedULEGRULName1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxEditSvedULEGRULName1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       this.vxEditSvedULEGRULName1.Location = new Point(0, 0);
       this.vxEditSvedULEGRULName1.Margin = new Padding(4);
       this.vxEditSvedULEGRULName1.Name = "vxEditSvedULEGRULName1";
@@ -414,7 +414,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditRecordFictiv.Colapsable = false;
       this.vxEditRecordFictiv.Colapsed = false;
       this.vxEditRecordFictiv.Controls.Add(this.vxEditVidIssue);
-      this.vxEditRecordFictiv.CSRAutoIncrementField = (string) null;
+      this.vxEditRecordFictiv.CSRAutoIncrementField = null;
       this.vxEditRecordFictiv.CSRCaption = "Документы, связанные с предоставлением государственной услуги по государственной регистрации юридического лица, ";
       this.vxEditRecordFictiv.CSRCaptionInvisible = false;
       this.vxEditRecordFictiv.CSRCaptionPoint = "4";
@@ -426,13 +426,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
       this.vxEditRecordFictiv.CSRRecordFilterField = "";
       this.vxEditRecordFictiv.CSRRecordFilterField2 = "";
       this.vxEditRecordFictiv.CSRRecordFilterValue1 = 0L;
-      this.vxEditRecordFictiv.CSRRecordFilterValue2 = (string) null;
+      this.vxEditRecordFictiv.CSRRecordFilterValue2 = null;
       this.vxEditRecordFictiv.CSRRecordName = "GOtpr";
       this.vxEditRecordFictiv.CSRRecordType = "CSRObjectUL";
       this.vxEditRecordFictiv.CSRScipGVxod = false;
       this.vxEditRecordFictiv.CSRSkipValidate = false;
       this.vxEditRecordFictiv.Dock = DockStyle.Top;
-      this.vxEditRecordFictiv.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte) 204);
+      this.vxEditRecordFictiv.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
       this.vxEditRecordFictiv.Location = new Point(0, 805);
       this.vxEditRecordFictiv.Margin = new Padding(4);
       this.vxEditRecordFictiv.Name = "vxEditRecordFictiv";

@@ -367,7 +367,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxEditListULNameData1
 			// 
-			this.vxEditListULNameData1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditListULNameData1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditListULNameData1.CanBeEmpty = true;
 			this.vxEditListULNameData1.CaptionPointStart = 0;
 			this.vxEditListULNameData1.CSRAutoIncrementField = null;
@@ -378,7 +378,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditListULNameData1.CSRRecordFilterByParent2 = false;
 			this.vxEditListULNameData1.CSRRecordFilterField = "";
 			this.vxEditListULNameData1.CSRRecordFilterField2 = "";
-			this.vxEditListULNameData1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditListULNameData1.CSRRecordFilterValue1 = 0;
 			this.vxEditListULNameData1.CSRRecordFilterValue2 = "";
 			this.vxEditListULNameData1.CSRRecordName = "NameUL";
 			this.vxEditListULNameData1.CSRRecordType = "";
@@ -413,7 +413,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxListAddress1
 			// 
-			this.vxListAddress1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxListAddress1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxListAddress1.CanBeEmpty = true;
 			this.vxListAddress1.CaptionPointStart = 0;
 			this.vxListAddress1.CSRAutoIncrementField = null;
@@ -424,7 +424,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListAddress1.CSRRecordFilterByParent2 = false;
 			this.vxListAddress1.CSRRecordFilterField = "";
 			this.vxListAddress1.CSRRecordFilterField2 = "";
-			this.vxListAddress1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListAddress1.CSRRecordFilterValue1 = 0;
 			this.vxListAddress1.CSRRecordFilterValue2 = "";
 			this.vxListAddress1.CSRRecordName = "";
 			this.vxListAddress1.CSRRecordType = "CSRObjectUL";
@@ -471,7 +471,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListUchrUL140011.CSRRecordFilterByParent2 = false;
 			this.vxListUchrUL140011.CSRRecordFilterField = "";
 			this.vxListUchrUL140011.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListUchrUL140011.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListUchrUL140011.CSRRecordFilterValue1 = 0;
 			this.vxListUchrUL140011.CSRRecordFilterValue2 = "1|2";
 			this.vxListUchrUL140011.CSRRecordName = "Uchr";
 			this.vxListUchrUL140011.CSRRecordType = "CSRObjectUL";
@@ -521,7 +521,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListUchrFL140011.CSRRecordFilterByParent2 = false;
 			this.vxListUchrFL140011.CSRRecordFilterField = "";
 			this.vxListUchrFL140011.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListUchrFL140011.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListUchrFL140011.CSRRecordFilterValue1 = 0;
 			this.vxListUchrFL140011.CSRRecordFilterValue2 = "3";
 			this.vxListUchrFL140011.CSRRecordName = "Uchr";
 			this.vxListUchrFL140011.CSRRecordType = "CSRObjectUL";
@@ -572,7 +572,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListUchrRF140011.CSRRecordFilterByParent2 = false;
 			this.vxListUchrRF140011.CSRRecordFilterField = "";
 			this.vxListUchrRF140011.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListUchrRF140011.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListUchrRF140011.CSRRecordFilterValue1 = 0;
 			this.vxListUchrRF140011.CSRRecordFilterValue2 = "4|5|6";
 			this.vxListUchrRF140011.CSRRecordName = "UchrRF";
 			this.vxListUchrRF140011.CSRRecordType = "CSRObjectUL";
@@ -623,7 +623,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListPIF140011.CSRRecordFilterByParent2 = false;
 			this.vxListPIF140011.CSRRecordFilterField = "IdVidObj";
 			this.vxListPIF140011.CSRRecordFilterField2 = "";
-			this.vxListPIF140011.CSRRecordFilterValue1 = ((long)(7));
+			this.vxListPIF140011.CSRRecordFilterValue1 = 7;
 			this.vxListPIF140011.CSRRecordFilterValue2 = null;
 			this.vxListPIF140011.CSRRecordName = "UchrRF";
 			this.vxListPIF140011.CSRRecordType = "CSRObjectUL";
@@ -674,7 +674,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListInvestTov140011.CSRRecordFilterByParent2 = false;
 			this.vxListInvestTov140011.CSRRecordFilterField = "";
 			this.vxListInvestTov140011.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListInvestTov140011.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListInvestTov140011.CSRRecordFilterValue1 = 0;
 			this.vxListInvestTov140011.CSRRecordFilterValue2 = "8";
 			this.vxListInvestTov140011.CSRRecordName = "UchrRF";
 			this.vxListInvestTov140011.CSRRecordType = "CSRObjectUL";
@@ -724,7 +724,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditSvedCapitalSelf.CSRRecordFilterByParent2 = false;
 			this.vxEditSvedCapitalSelf.CSRRecordFilterField = "";
 			this.vxEditSvedCapitalSelf.CSRRecordFilterField2 = "";
-			this.vxEditSvedCapitalSelf.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditSvedCapitalSelf.CSRRecordFilterValue1 = 0;
 			this.vxEditSvedCapitalSelf.CSRRecordFilterValue2 = "";
 			this.vxEditSvedCapitalSelf.CSRRecordName = "";
 			this.vxEditSvedCapitalSelf.CSRRecordType = "CSRObjectUL";
@@ -760,7 +760,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxListDolgn140011
 			// 
-			this.vxListDolgn140011.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxListDolgn140011.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxListDolgn140011.CanBeEmpty = true;
 			this.vxListDolgn140011.CaptionPointStart = 0;
 			this.vxListDolgn140011.CSRAutoIncrementField = "Num";
@@ -773,7 +773,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListDolgn140011.CSRRecordFilterByParent2 = false;
 			this.vxListDolgn140011.CSRRecordFilterField = "";
 			this.vxListDolgn140011.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListDolgn140011.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListDolgn140011.CSRRecordFilterValue1 = 0;
 			this.vxListDolgn140011.CSRRecordFilterValue2 = "103|101|102|113";
 			this.vxListDolgn140011.CSRRecordName = "Dolgn";
 			this.vxListDolgn140011.CSRRecordType = "";
@@ -811,7 +811,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxEditListOKVED1
 			// 
-			this.vxEditListOKVED1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(253)))));
+			this.vxEditListOKVED1.BackColor = System.Drawing.Color.FromArgb(((byte)(250)), ((byte)(250)), ((byte)(253)));
 			this.vxEditListOKVED1.CanBeEmpty = true;
 			this.vxEditListOKVED1.CaptionPointStart = 0;
 			this.vxEditListOKVED1.CSR11PointStart = 0;
@@ -830,7 +830,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditListOKVED1.CSRRecordFilterByParent2 = false;
 			this.vxEditListOKVED1.CSRRecordFilterField = "";
 			this.vxEditListOKVED1.CSRRecordFilterField2 = "";
-			this.vxEditListOKVED1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditListOKVED1.CSRRecordFilterValue1 = 0;
 			this.vxEditListOKVED1.CSRRecordFilterValue2 = "";
 			this.vxEditListOKVED1.CSRRecordName = "OKVED";
 			this.vxEditListOKVED1.CSRRecordType = "";
@@ -869,7 +869,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxListFil130141
 			// 
-			this.vxListFil130141.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxListFil130141.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxListFil130141.CanBeEmpty = true;
 			this.vxListFil130141.CaptionPointStart = 0;
 			this.vxListFil130141.CSRAutoIncrementField = "Num";
@@ -881,7 +881,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListFil130141.CSRRecordFilterByParent2 = false;
 			this.vxListFil130141.CSRRecordFilterField = "";
 			this.vxListFil130141.CSRRecordFilterField2 = "IdVidObj";
-			this.vxListFil130141.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListFil130141.CSRRecordFilterValue1 = 0;
 			this.vxListFil130141.CSRRecordFilterValue2 = "100080|100081";
 			this.vxListFil130141.CSRRecordName = "Fil";
 			this.vxListFil130141.CSRRecordType = "CSRObjectUL";
@@ -919,7 +919,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxListObjection1
 			// 
-			this.vxListObjection1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxListObjection1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxListObjection1.CanBeEmpty = true;
 			this.vxListObjection1.CaptionPointStart = 0;
 			this.vxListObjection1.CSRAutoIncrementField = null;
@@ -930,7 +930,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListObjection1.CSRRecordFilterByParent2 = false;
 			this.vxListObjection1.CSRRecordFilterField = "";
 			this.vxListObjection1.CSRRecordFilterField2 = "";
-			this.vxListObjection1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListObjection1.CSRRecordFilterValue1 = 0;
 			this.vxListObjection1.CSRRecordFilterValue2 = null;
 			this.vxListObjection1.CSRRecordName = "";
 			this.vxListObjection1.CSRRecordType = null;
@@ -977,7 +977,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListZaim1.CSRRecordFilterByParent2 = false;
 			this.vxListZaim1.CSRRecordFilterField = "IdVidObj";
 			this.vxListZaim1.CSRRecordFilterField2 = "";
-			this.vxListZaim1.CSRRecordFilterValue1 = ((long)(580));
+			this.vxListZaim1.CSRRecordFilterValue1 = 580;
 			this.vxListZaim1.CSRRecordFilterValue2 = null;
 			this.vxListZaim1.CSRRecordName = "UchrZalogDolya";
 			this.vxListZaim1.CSRRecordType = "";
@@ -1017,7 +1017,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxListTextZaim1
 			// 
-			this.vxListTextZaim1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxListTextZaim1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxListTextZaim1.CanBeEmpty = true;
 			this.vxListTextZaim1.CaptionPointStart = 0;
 			this.vxListTextZaim1.CSRAutoIncrementField = "";
@@ -1028,7 +1028,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListTextZaim1.CSRRecordFilterByParent2 = false;
 			this.vxListTextZaim1.CSRRecordFilterField = "";
 			this.vxListTextZaim1.CSRRecordFilterField2 = "";
-			this.vxListTextZaim1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListTextZaim1.CSRRecordFilterValue1 = 0;
 			this.vxListTextZaim1.CSRRecordFilterValue2 = null;
 			this.vxListTextZaim1.CSRRecordName = "";
 			this.vxListTextZaim1.CSRRecordType = null;
@@ -1065,7 +1065,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxListZayav130141
 			// 
-			this.vxListZayav130141.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxListZayav130141.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxListZayav130141.CanBeEmpty = false;
 			this.vxListZayav130141.CaptionPointStart = 0;
 			this.vxListZayav130141.CSRAutoIncrementField = "Num";
@@ -1077,7 +1077,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxListZayav130141.CSRRecordFilterByParent2 = false;
 			this.vxListZayav130141.CSRRecordFilterField = "";
 			this.vxListZayav130141.CSRRecordFilterField2 = "";
-			this.vxListZayav130141.CSRRecordFilterValue1 = ((long)(0));
+			this.vxListZayav130141.CSRRecordFilterValue1 = 0;
 			this.vxListZayav130141.CSRRecordFilterValue2 = null;
 			this.vxListZayav130141.CSRRecordName = "GOtpr";
 			this.vxListZayav130141.CSRRecordType = "CSRObjectUL";
@@ -1115,7 +1115,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxEditListDoc1
 			// 
-			this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditListDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditListDoc1.CanBeEmpty = false;
 			this.vxEditListDoc1.CaptionPointStart = 0;
 			this.vxEditListDoc1.CSRAutoIncrementField = null;
@@ -1128,7 +1128,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditListDoc1.CSRRecordFilterByParent2 = false;
 			this.vxEditListDoc1.CSRRecordFilterField = "";
 			this.vxEditListDoc1.CSRRecordFilterField2 = "VidPost";
-			this.vxEditListDoc1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditListDoc1.CSRRecordFilterValue1 = 0;
 			this.vxEditListDoc1.CSRRecordFilterValue2 = "1|2|3|4";
 			this.vxEditListDoc1.CSRRecordName = "GDok";
 			this.vxEditListDoc1.CSRRecordType = "CSRObjectGVxod";
@@ -1167,7 +1167,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxComment1
 			// 
 			this.vxComment1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxComment1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxComment1.BoldChild = false;
 			this.vxComment1.CanBeEmpty = true;
 			this.vxComment1.Colapsable = false;
@@ -1183,14 +1183,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxComment1.CSRRecordFilterByParent2 = false;
 			this.vxComment1.CSRRecordFilterField = "";
 			this.vxComment1.CSRRecordFilterField2 = "";
-			this.vxComment1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxComment1.CSRRecordFilterValue1 = 0;
 			this.vxComment1.CSRRecordFilterValue2 = "";
 			this.vxComment1.CSRRecordName = "";
 			this.vxComment1.CSRRecordType = "CSRObjectGVxod";
 			this.vxComment1.CSRScipGVxod = false;
 			this.vxComment1.CSRSkipValidate = false;
 			this.vxComment1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxComment1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxComment1.Location = new System.Drawing.Point(0, 0);
 			this.vxComment1.Margin = new System.Windows.Forms.Padding(4);
 			this.vxComment1.Name = "vxComment1";
@@ -1200,7 +1200,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditRecord2
 			// 
 			this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditRecord2.BoldChild = false;
 			this.vxEditRecord2.CanBeEmpty = false;
 			this.vxEditRecord2.Colapsable = false;
@@ -1221,14 +1221,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditRecord2.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord2.CSRRecordFilterField = "";
 			this.vxEditRecord2.CSRRecordFilterField2 = "";
-			this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditRecord2.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord2.CSRRecordFilterValue2 = null;
 			this.vxEditRecord2.CSRRecordName = "";
 			this.vxEditRecord2.CSRRecordType = "";
 			this.vxEditRecord2.CSRScipGVxod = false;
 			this.vxEditRecord2.CSRSkipValidate = false;
 			this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord2.Location = new System.Drawing.Point(0, 55);
 			this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord2.Name = "vxEditRecord2";
@@ -1238,7 +1238,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditSvedReshDok1
 			// 
 			this.vxEditSvedReshDok1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditSvedReshDok1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditSvedReshDok1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditSvedReshDok1.BoldChild = false;
 			this.vxEditSvedReshDok1.CanBeEmpty = false;
 			this.vxEditSvedReshDok1.Capt = resources.GetString("vxEditSvedReshDok1.Capt");
@@ -1257,14 +1257,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditSvedReshDok1.CSRRecordFilterByParent2 = false;
 			this.vxEditSvedReshDok1.CSRRecordFilterField = "";
 			this.vxEditSvedReshDok1.CSRRecordFilterField2 = "";
-			this.vxEditSvedReshDok1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditSvedReshDok1.CSRRecordFilterValue1 = 0;
 			this.vxEditSvedReshDok1.CSRRecordFilterValue2 = null;
 			this.vxEditSvedReshDok1.CSRRecordName = "SvedReshDok";
 			this.vxEditSvedReshDok1.CSRRecordType = "CSRObjectUL";
 			this.vxEditSvedReshDok1.CSRScipGVxod = false;
 			this.vxEditSvedReshDok1.CSRSkipValidate = false;
 			this.vxEditSvedReshDok1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditSvedReshDok1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditSvedReshDok1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditSvedReshDok1.Location = new System.Drawing.Point(13, 284);
 			this.vxEditSvedReshDok1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.vxEditSvedReshDok1.Name = "vxEditSvedReshDok1";
@@ -1274,7 +1274,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditTypedCharter2
 			// 
 			this.vxEditTypedCharter2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditTypedCharter2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditTypedCharter2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditTypedCharter2.BoldChild = false;
 			this.vxEditTypedCharter2.CanBeEmpty = true;
 			this.vxEditTypedCharter2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
@@ -1291,14 +1291,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditTypedCharter2.CSRRecordFilterByParent2 = false;
 			this.vxEditTypedCharter2.CSRRecordFilterField = "";
 			this.vxEditTypedCharter2.CSRRecordFilterField2 = "";
-			this.vxEditTypedCharter2.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditTypedCharter2.CSRRecordFilterValue1 = 0;
 			this.vxEditTypedCharter2.CSRRecordFilterValue2 = null;
 			this.vxEditTypedCharter2.CSRRecordName = "Charter";
 			this.vxEditTypedCharter2.CSRRecordType = "";
 			this.vxEditTypedCharter2.CSRScipGVxod = false;
 			this.vxEditTypedCharter2.CSRSkipValidate = false;
 			this.vxEditTypedCharter2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditTypedCharter2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditTypedCharter2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditTypedCharter2.Location = new System.Drawing.Point(13, 222);
 			this.vxEditTypedCharter2.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditTypedCharter2.MaxLen = 0;
@@ -1310,7 +1310,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase2_2
 			// 
 			this.vxEditCase2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase2_2.CanBeEmpty = true;
 			this.vxEditCase2_2.CheckedIndex = -1;
 			this.vxEditCase2_2.CheckedNumHide = false;
@@ -1323,14 +1323,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase2_2.CSRRecordFilterByParent2 = false;
 			this.vxEditCase2_2.CSRRecordFilterField = "";
 			this.vxEditCase2_2.CSRRecordFilterField2 = "";
-			this.vxEditCase2_2.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase2_2.CSRRecordFilterValue1 = 0;
 			this.vxEditCase2_2.CSRRecordFilterValue2 = null;
 			this.vxEditCase2_2.CSRRecordName = "";
 			this.vxEditCase2_2.CSRRecordType = "CSRObjectGVxod";
 			this.vxEditCase2_2.CSRScipGVxod = false;
 			this.vxEditCase2_2.CSRSkipValidate = false;
 			this.vxEditCase2_2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem1.DataValue = "1";
 			valueListItem1.DisplayText = "1 – учредительный документ в новой редакции";
 			valueListItem102.DataValue = "2";
@@ -1347,7 +1347,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxEditBase2_1
 			// 
-			this.vxEditBase2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditBase2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditBase2_1.CanBeEmpty = true;
 			this.vxEditBase2_1.CSRCaption = "     Для значения 1 указать, в какой форме внесены изменения в учредительный д" +
     "окумент";
@@ -1358,14 +1358,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditBase2_1.CSRRecordFilterByParent2 = false;
 			this.vxEditBase2_1.CSRRecordFilterField = "";
 			this.vxEditBase2_1.CSRRecordFilterField2 = "";
-			this.vxEditBase2_1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditBase2_1.CSRRecordFilterValue1 = 0;
 			this.vxEditBase2_1.CSRRecordFilterValue2 = null;
 			this.vxEditBase2_1.CSRRecordName = "";
 			this.vxEditBase2_1.CSRRecordType = null;
 			this.vxEditBase2_1.CSRScipGVxod = false;
 			this.vxEditBase2_1.CSRSkipValidate = false;
 			this.vxEditBase2_1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditBase2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditBase2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditBase2_1.Location = new System.Drawing.Point(13, 141);
 			this.vxEditBase2_1.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditBase2_1.Name = "vxEditBase2_1";
@@ -1376,7 +1376,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase2_1
 			// 
 			this.vxEditCase2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase2_1.CanBeEmpty = false;
 			this.vxEditCase2_1.CheckedIndex = -1;
 			this.vxEditCase2_1.CheckedNumHide = true;
@@ -1389,14 +1389,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase2_1.CSRRecordFilterByParent2 = false;
 			this.vxEditCase2_1.CSRRecordFilterField = "";
 			this.vxEditCase2_1.CSRRecordFilterField2 = "";
-			this.vxEditCase2_1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase2_1.CSRRecordFilterValue1 = 0;
 			this.vxEditCase2_1.CSRRecordFilterValue2 = null;
 			this.vxEditCase2_1.CSRRecordName = "";
 			this.vxEditCase2_1.CSRRecordType = "CSRObjectGVxod";
 			this.vxEditCase2_1.CSRScipGVxod = false;
 			this.vxEditCase2_1.CSRSkipValidate = false;
 			this.vxEditCase2_1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem103.DataValue = "121011|121041";
 			valueListItem103.DisplayText = "1 – внесение изменений в учредительный документ ЮЛ и (при необходимости) измене" +
     "ние сведений о юридическом лице, содержащихся в ЕГРЮЛ";
@@ -1422,7 +1422,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditRecord3
 			// 
 			this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditRecord3.BoldChild = false;
 			this.vxEditRecord3.CanBeEmpty = true;
 			this.vxEditRecord3.Colapsable = false;
@@ -1440,14 +1440,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditRecord3.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord3.CSRRecordFilterField = "";
 			this.vxEditRecord3.CSRRecordFilterField2 = "";
-			this.vxEditRecord3.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditRecord3.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord3.CSRRecordFilterValue2 = null;
 			this.vxEditRecord3.CSRRecordName = "CharterDolgnType";
 			this.vxEditRecord3.CSRRecordType = "";
 			this.vxEditRecord3.CSRScipGVxod = false;
 			this.vxEditRecord3.CSRSkipValidate = false;
 			this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord3.Location = new System.Drawing.Point(0, 512);
 			this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord3.Name = "vxEditRecord3";
@@ -1457,7 +1457,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase3_2
 			// 
 			this.vxEditCase3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase3_2.CanBeEmpty = true;
 			this.vxEditCase3_2.CheckedIndex = -1;
 			this.vxEditCase3_2.CheckedNumHide = false;
@@ -1470,14 +1470,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase3_2.CSRRecordFilterByParent2 = false;
 			this.vxEditCase3_2.CSRRecordFilterField = "";
 			this.vxEditCase3_2.CSRRecordFilterField2 = "";
-			this.vxEditCase3_2.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase3_2.CSRRecordFilterValue1 = 0;
 			this.vxEditCase3_2.CSRRecordFilterValue2 = null;
 			this.vxEditCase3_2.CSRRecordName = "";
 			this.vxEditCase3_2.CSRRecordType = "";
 			this.vxEditCase3_2.CSRScipGVxod = false;
 			this.vxEditCase3_2.CSRSkipValidate = false;
 			this.vxEditCase3_2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem107.DataValue = "1|3";
 			valueListItem107.DisplayText = "1 – лица действуют совместно";
 			valueListItem108.DataValue = "2";
@@ -1495,7 +1495,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase3_1
 			// 
 			this.vxEditCase3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase3_1.CanBeEmpty = true;
 			this.vxEditCase3_1.CheckedIndex = -1;
 			this.vxEditCase3_1.CheckedNumHide = false;
@@ -1508,14 +1508,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase3_1.CSRRecordFilterByParent2 = false;
 			this.vxEditCase3_1.CSRRecordFilterField = "";
 			this.vxEditCase3_1.CSRRecordFilterField2 = "";
-			this.vxEditCase3_1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase3_1.CSRRecordFilterValue1 = 0;
 			this.vxEditCase3_1.CSRRecordFilterValue2 = null;
 			this.vxEditCase3_1.CSRRecordName = "";
 			this.vxEditCase3_1.CSRRecordType = null;
 			this.vxEditCase3_1.CSRScipGVxod = false;
 			this.vxEditCase3_1.CSRSkipValidate = false;
 			this.vxEditCase3_1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem109.DataValue = "1";
 			valueListItem109.DisplayText = "1 – включено / изменено (изменены условия осуществления полномочий несколькими " +
     "лицами)";
@@ -1554,14 +1554,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditRecord4.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord4.CSRRecordFilterField = "";
 			this.vxEditRecord4.CSRRecordFilterField2 = "";
-			this.vxEditRecord4.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditRecord4.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord4.CSRRecordFilterValue2 = null;
 			this.vxEditRecord4.CSRRecordName = "Capital";
 			this.vxEditRecord4.CSRRecordType = "";
 			this.vxEditRecord4.CSRScipGVxod = false;
 			this.vxEditRecord4.CSRSkipValidate = false;
 			this.vxEditRecord4.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord4.Location = new System.Drawing.Point(0, 695);
 			this.vxEditRecord4.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord4.Name = "vxEditRecord4";
@@ -1582,14 +1582,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCapitalSize4.CSRRecordFilterByParent2 = false;
 			this.vxEditCapitalSize4.CSRRecordFilterField = "";
 			this.vxEditCapitalSize4.CSRRecordFilterField2 = "";
-			this.vxEditCapitalSize4.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCapitalSize4.CSRRecordFilterValue1 = 0;
 			this.vxEditCapitalSize4.CSRRecordFilterValue2 = null;
 			this.vxEditCapitalSize4.CSRRecordName = "";
 			this.vxEditCapitalSize4.CSRRecordType = null;
 			this.vxEditCapitalSize4.CSRScipGVxod = false;
 			this.vxEditCapitalSize4.CSRSkipValidate = false;
 			this.vxEditCapitalSize4.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCapitalSize4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCapitalSize4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditCapitalSize4.IncludeLiterals = true;
 			this.vxEditCapitalSize4.InputMask = "nnn,nnn,nnn,nnn,nnn.nnnn";
 			this.vxEditCapitalSize4.Location = new System.Drawing.Point(13, 163);
@@ -1602,7 +1602,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// 
 			// vxEditBase4_2
 			// 
-			this.vxEditBase4_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditBase4_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditBase4_2.CanBeEmpty = true;
 			this.vxEditBase4_2.CSRCaption = "Для значений 3 и 4 указать размер уставного/складочного капитала, уставного/паев" +
     "ого фонда";
@@ -1613,14 +1613,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditBase4_2.CSRRecordFilterByParent2 = false;
 			this.vxEditBase4_2.CSRRecordFilterField = "";
 			this.vxEditBase4_2.CSRRecordFilterField2 = "";
-			this.vxEditBase4_2.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditBase4_2.CSRRecordFilterValue1 = 0;
 			this.vxEditBase4_2.CSRRecordFilterValue2 = null;
 			this.vxEditBase4_2.CSRRecordName = "";
 			this.vxEditBase4_2.CSRRecordType = null;
 			this.vxEditBase4_2.CSRScipGVxod = false;
 			this.vxEditBase4_2.CSRSkipValidate = false;
 			this.vxEditBase4_2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditBase4_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditBase4_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditBase4_2.Location = new System.Drawing.Point(13, 136);
 			this.vxEditBase4_2.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditBase4_2.Name = "vxEditBase4_2";
@@ -1631,7 +1631,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase4
 			// 
 			this.vxEditCase4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase4.CanBeEmpty = false;
 			this.vxEditCase4.CheckedIndex = -1;
 			this.vxEditCase4.CheckedNumHide = false;
@@ -1644,14 +1644,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase4.CSRRecordFilterByParent2 = false;
 			this.vxEditCase4.CSRRecordFilterField = "";
 			this.vxEditCase4.CSRRecordFilterField2 = "";
-			this.vxEditCase4.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase4.CSRRecordFilterValue1 = 0;
 			this.vxEditCase4.CSRRecordFilterValue2 = null;
 			this.vxEditCase4.CSRRecordName = "";
 			this.vxEditCase4.CSRRecordType = null;
 			this.vxEditCase4.CSRScipGVxod = false;
 			this.vxEditCase4.CSRSkipValidate = false;
 			this.vxEditCase4.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem111.DataValue = "2";
 			valueListItem111.DisplayText = "1 – принято решение об уменьшении уставного капитала хозяйственного общества";
 			valueListItem112.DataValue = "3";
@@ -1676,7 +1676,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditRecord5
 			// 
 			this.vxEditRecord5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditRecord5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditRecord5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditRecord5.BoldChild = false;
 			this.vxEditRecord5.CanBeEmpty = true;
 			this.vxEditRecord5.Colapsable = false;
@@ -1694,14 +1694,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditRecord5.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord5.CSRRecordFilterField = "IdVidObj";
 			this.vxEditRecord5.CSRRecordFilterField2 = "";
-			this.vxEditRecord5.CSRRecordFilterValue1 = ((long)(202));
+			this.vxEditRecord5.CSRRecordFilterValue1 = 202;
 			this.vxEditRecord5.CSRRecordFilterValue2 = null;
 			this.vxEditRecord5.CSRRecordName = "RDA";
 			this.vxEditRecord5.CSRRecordType = "";
 			this.vxEditRecord5.CSRScipGVxod = false;
 			this.vxEditRecord5.CSRSkipValidate = false;
 			this.vxEditRecord5.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord5.Location = new System.Drawing.Point(0, 894);
 			this.vxEditRecord5.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord5.Name = "vxEditRecord5";
@@ -1711,7 +1711,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase5
 			// 
 			this.vxEditCase5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase5.CanBeEmpty = true;
 			this.vxEditCase5.CheckedIndex = -1;
 			this.vxEditCase5.CheckedNumHide = false;
@@ -1724,14 +1724,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase5.CSRRecordFilterByParent2 = false;
 			this.vxEditCase5.CSRRecordFilterField = "";
 			this.vxEditCase5.CSRRecordFilterField2 = "";
-			this.vxEditCase5.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase5.CSRRecordFilterValue1 = 0;
 			this.vxEditCase5.CSRRecordFilterValue2 = null;
 			this.vxEditCase5.CSRRecordName = "ClosedSved";
 			this.vxEditCase5.CSRRecordType = null;
 			this.vxEditCase5.CSRScipGVxod = false;
 			this.vxEditCase5.CSRSkipValidate = false;
 			this.vxEditCase5.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem115.DataValue = "1";
 			valueListItem115.DisplayText = "1 – ограничить";
 			valueListItem116.DataValue = "3";
@@ -1749,7 +1749,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditStringDouble5
 			// 
 			this.vxEditStringDouble5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditStringDouble5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditStringDouble5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditStringDouble5.CanBeEmpty = false;
 			this.vxEditStringDouble5.CanBeEmpty1 = false;
 			this.vxEditStringDouble5.CanBeEmpty2 = false;
@@ -1764,7 +1764,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditStringDouble5.CSRRecordFilterByParent2 = false;
 			this.vxEditStringDouble5.CSRRecordFilterField = "";
 			this.vxEditStringDouble5.CSRRecordFilterField2 = "";
-			this.vxEditStringDouble5.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditStringDouble5.CSRRecordFilterValue1 = 0;
 			this.vxEditStringDouble5.CSRRecordFilterValue2 = null;
 			this.vxEditStringDouble5.CSRRecordName = "RULObj.RUL";
 			this.vxEditStringDouble5.CSRRecordType = null;
@@ -1772,7 +1772,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditStringDouble5.CSRSkipValidate = false;
 			this.vxEditStringDouble5.Dock = System.Windows.Forms.DockStyle.Top;
 			this.vxEditStringDouble5.FirstLen = 13;
-			this.vxEditStringDouble5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditStringDouble5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditStringDouble5.Location = new System.Drawing.Point(13, 23);
 			this.vxEditStringDouble5.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditStringDouble5.Name = "vxEditStringDouble5";
@@ -1783,7 +1783,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditRecord6
 			// 
 			this.vxEditRecord6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditRecord6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditRecord6.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditRecord6.BoldChild = false;
 			this.vxEditRecord6.CanBeEmpty = true;
 			this.vxEditRecord6.Colapsable = false;
@@ -1800,14 +1800,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditRecord6.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord6.CSRRecordFilterField = "";
 			this.vxEditRecord6.CSRRecordFilterField2 = "";
-			this.vxEditRecord6.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditRecord6.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord6.CSRRecordFilterValue2 = null;
 			this.vxEditRecord6.CSRRecordName = "AdrMN";
 			this.vxEditRecord6.CSRRecordType = "";
 			this.vxEditRecord6.CSRScipGVxod = false;
 			this.vxEditRecord6.CSRSkipValidate = false;
 			this.vxEditRecord6.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditRecord6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord6.Location = new System.Drawing.Point(0, 1007);
 			this.vxEditRecord6.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord6.Name = "vxEditRecord6";
@@ -1817,7 +1817,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase6
 			// 
 			this.vxEditCase6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase6.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase6.CanBeEmpty = false;
 			this.vxEditCase6.CheckedIndex = -1;
 			this.vxEditCase6.CheckedNumHide = false;
@@ -1830,14 +1830,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase6.CSRRecordFilterByParent2 = false;
 			this.vxEditCase6.CSRRecordFilterField = "";
 			this.vxEditCase6.CSRRecordFilterField2 = "";
-			this.vxEditCase6.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase6.CSRRecordFilterValue1 = 0;
 			this.vxEditCase6.CSRRecordFilterValue2 = null;
 			this.vxEditCase6.CSRRecordName = "";
 			this.vxEditCase6.CSRRecordType = null;
 			this.vxEditCase6.CSRScipGVxod = false;
 			this.vxEditCase6.CSRSkipValidate = false;
 			this.vxEditCase6.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem117.DataValue = "1|2";
 			valueListItem117.DisplayText = "1 – принято решение об изменении места нахождения";
 			valueListItem118.DataValue = "3";
@@ -1855,7 +1855,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditRecord7
 			// 
 			this.vxEditRecord7.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditRecord7.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditRecord7.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditRecord7.BoldChild = false;
 			this.vxEditRecord7.CanBeEmpty = true;
 			this.vxEditRecord7.Colapsable = false;
@@ -1873,14 +1873,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditRecord7.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord7.CSRRecordFilterField = "";
 			this.vxEditRecord7.CSRRecordFilterField2 = "";
-			this.vxEditRecord7.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditRecord7.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord7.CSRRecordFilterValue2 = null;
 			this.vxEditRecord7.CSRRecordName = "";
 			this.vxEditRecord7.CSRRecordType = "";
 			this.vxEditRecord7.CSRScipGVxod = false;
 			this.vxEditRecord7.CSRSkipValidate = false;
 			this.vxEditRecord7.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditRecord7.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord7.Location = new System.Drawing.Point(0, 1087);
 			this.vxEditRecord7.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord7.Name = "vxEditRecord7";
@@ -1890,7 +1890,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase7_2
 			// 
 			this.vxEditCase7_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase7_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase7_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase7_2.CanBeEmpty = true;
 			this.vxEditCase7_2.CheckedIndex = -1;
 			this.vxEditCase7_2.CheckedNumHide = false;
@@ -1903,14 +1903,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase7_2.CSRRecordFilterByParent2 = false;
 			this.vxEditCase7_2.CSRRecordFilterField = "IdType";
 			this.vxEditCase7_2.CSRRecordFilterField2 = "";
-			this.vxEditCase7_2.CSRRecordFilterValue1 = ((long)(2));
+			this.vxEditCase7_2.CSRRecordFilterValue1 = 2;
 			this.vxEditCase7_2.CSRRecordFilterValue2 = null;
 			this.vxEditCase7_2.CSRRecordName = "CharterCorp";
 			this.vxEditCase7_2.CSRRecordType = null;
 			this.vxEditCase7_2.CSRScipGVxod = false;
 			this.vxEditCase7_2.CSRSkipValidate = false;
 			this.vxEditCase7_2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase7_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase7_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem119.DataValue = "1";
 			valueListItem119.DisplayText = "1 – внести сведения в Единый государственный реестр юридических лиц";
 			valueListItem120.DataValue = "3";
@@ -1928,7 +1928,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase7_1
 			// 
 			this.vxEditCase7_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase7_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase7_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase7_1.CanBeEmpty = true;
 			this.vxEditCase7_1.CheckedIndex = -1;
 			this.vxEditCase7_1.CheckedNumHide = false;
@@ -1942,14 +1942,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase7_1.CSRRecordFilterByParent2 = false;
 			this.vxEditCase7_1.CSRRecordFilterField = "IdType";
 			this.vxEditCase7_1.CSRRecordFilterField2 = "";
-			this.vxEditCase7_1.CSRRecordFilterValue1 = ((long)(1));
+			this.vxEditCase7_1.CSRRecordFilterValue1 = 1;
 			this.vxEditCase7_1.CSRRecordFilterValue2 = null;
 			this.vxEditCase7_1.CSRRecordName = "CharterCorp";
 			this.vxEditCase7_1.CSRRecordType = null;
 			this.vxEditCase7_1.CSRScipGVxod = false;
 			this.vxEditCase7_1.CSRSkipValidate = false;
 			this.vxEditCase7_1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase7_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase7_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem121.DataValue = "1";
 			valueListItem121.DisplayText = "1 – внести сведения в Единый государственный реестр юридических лиц";
 			valueListItem122.DataValue = "3";
@@ -1967,7 +1967,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditRecord8
 			// 
 			this.vxEditRecord8.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditRecord8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditRecord8.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditRecord8.BoldChild = false;
 			this.vxEditRecord8.CanBeEmpty = true;
 			this.vxEditRecord8.Colapsable = false;
@@ -1985,14 +1985,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditRecord8.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord8.CSRRecordFilterField = "IdVidObj";
 			this.vxEditRecord8.CSRRecordFilterField2 = "Num";
-			this.vxEditRecord8.CSRRecordFilterValue1 = ((long)(703));
+			this.vxEditRecord8.CSRRecordFilterValue1 = 703;
 			this.vxEditRecord8.CSRRecordFilterValue2 = "1";
 			this.vxEditRecord8.CSRRecordName = "ContactObj";
 			this.vxEditRecord8.CSRRecordType = "";
 			this.vxEditRecord8.CSRScipGVxod = false;
 			this.vxEditRecord8.CSRSkipValidate = false;
 			this.vxEditRecord8.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditRecord8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord8.Location = new System.Drawing.Point(0, 1250);
 			this.vxEditRecord8.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord8.Name = "vxEditRecord8";
@@ -2002,7 +2002,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// Mail8
 			// 
 			this.Mail8.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.Mail8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.Mail8.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.Mail8.CanBeEmpty = true;
 			this.Mail8.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.Mail8.CSRCaption = "  Для значения 1 указать адрес электронной почты";
@@ -2014,14 +2014,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.Mail8.CSRRecordFilterByParent2 = false;
 			this.Mail8.CSRRecordFilterField = "";
 			this.Mail8.CSRRecordFilterField2 = "";
-			this.Mail8.CSRRecordFilterValue1 = ((long)(0));
+			this.Mail8.CSRRecordFilterValue1 = 0;
 			this.Mail8.CSRRecordFilterValue2 = null;
 			this.Mail8.CSRRecordName = "Contact";
 			this.Mail8.CSRRecordType = null;
 			this.Mail8.CSRScipGVxod = false;
 			this.Mail8.CSRSkipValidate = false;
 			this.Mail8.Dock = System.Windows.Forms.DockStyle.Top;
-			this.Mail8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.Mail8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.Mail8.Location = new System.Drawing.Point(13, 77);
 			this.Mail8.Margin = new System.Windows.Forms.Padding(4);
 			this.Mail8.MaxLength = 45;
@@ -2032,7 +2032,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase8
 			// 
 			this.vxEditCase8.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase8.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase8.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase8.CanBeEmpty = false;
 			this.vxEditCase8.CheckedIndex = -1;
 			this.vxEditCase8.CheckedNumHide = false;
@@ -2045,14 +2045,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase8.CSRRecordFilterByParent2 = false;
 			this.vxEditCase8.CSRRecordFilterField = "";
 			this.vxEditCase8.CSRRecordFilterField2 = "";
-			this.vxEditCase8.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase8.CSRRecordFilterValue1 = 0;
 			this.vxEditCase8.CSRRecordFilterValue2 = null;
 			this.vxEditCase8.CSRRecordName = "";
 			this.vxEditCase8.CSRRecordType = null;
 			this.vxEditCase8.CSRScipGVxod = false;
 			this.vxEditCase8.CSRSkipValidate = false;
 			this.vxEditCase8.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem123.DataValue = "1";
 			valueListItem123.DisplayText = "1 – внести сведения/измененить сведения";
 			valueListItem124.DataValue = "2";
@@ -2070,7 +2070,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase9
 			// 
 			this.vxEditCase9.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase9.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase9.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase9.CanBeEmpty = true;
 			this.vxEditCase9.CheckedIndex = -1;
 			this.vxEditCase9.CheckedNumHide = false;
@@ -2083,14 +2083,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase9.CSRRecordFilterByParent2 = false;
 			this.vxEditCase9.CSRRecordFilterField = "IdVidObj";
 			this.vxEditCase9.CSRRecordFilterField2 = "";
-			this.vxEditCase9.CSRRecordFilterValue1 = ((long)(1001));
+			this.vxEditCase9.CSRRecordFilterValue1 = 1001;
 			this.vxEditCase9.CSRRecordFilterValue2 = null;
 			this.vxEditCase9.CSRRecordName = "ClosedSved";
 			this.vxEditCase9.CSRRecordType = null;
 			this.vxEditCase9.CSRScipGVxod = false;
 			this.vxEditCase9.CSRSkipValidate = false;
 			this.vxEditCase9.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase9.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase9.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem125.DataValue = "1";
 			valueListItem125.DisplayText = "1 – ограничить";
 			valueListItem126.DataValue = "3";
@@ -2108,7 +2108,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditCase10
 			// 
 			this.vxEditCase10.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase10.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase10.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase10.CanBeEmpty = true;
 			this.vxEditCase10.CheckedIndex = -1;
 			this.vxEditCase10.CheckedNumHide = false;
@@ -2121,14 +2121,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditCase10.CSRRecordFilterByParent2 = false;
 			this.vxEditCase10.CSRRecordFilterField = "IdVidObj";
 			this.vxEditCase10.CSRRecordFilterField2 = "";
-			this.vxEditCase10.CSRRecordFilterValue1 = ((long)(100999));
+			this.vxEditCase10.CSRRecordFilterValue1 = 100999;
 			this.vxEditCase10.CSRRecordFilterValue2 = null;
 			this.vxEditCase10.CSRRecordName = "ClosedSved";
 			this.vxEditCase10.CSRRecordType = null;
 			this.vxEditCase10.CSRScipGVxod = false;
 			this.vxEditCase10.CSRSkipValidate = false;
 			this.vxEditCase10.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem127.DataValue = "1";
 			valueListItem127.DisplayText = "1 – ограничить";
 			valueListItem128.DataValue = "3";
@@ -2146,7 +2146,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			// vxEditSvedULEGRUL1
 			// 
 			this.vxEditSvedULEGRUL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditSvedULEGRUL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditSvedULEGRUL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditSvedULEGRUL1.BoldChild = false;
 			this.vxEditSvedULEGRUL1.CanBeEmpty = false;
 			this.vxEditSvedULEGRUL1.Colapsable = false;
@@ -2163,14 +2163,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 			this.vxEditSvedULEGRUL1.CSRRecordFilterByParent2 = false;
 			this.vxEditSvedULEGRUL1.CSRRecordFilterField = "";
 			this.vxEditSvedULEGRUL1.CSRRecordFilterField2 = "";
-			this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = 0;
 			this.vxEditSvedULEGRUL1.CSRRecordFilterValue2 = null;
 			this.vxEditSvedULEGRUL1.CSRRecordName = "";
 			this.vxEditSvedULEGRUL1.CSRRecordType = "";
 			this.vxEditSvedULEGRUL1.CSRScipGVxod = false;
 			this.vxEditSvedULEGRUL1.CSRSkipValidate = false;
 			this.vxEditSvedULEGRUL1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditSvedULEGRUL1.Location = new System.Drawing.Point(0, 0);
 			this.vxEditSvedULEGRUL1.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditSvedULEGRUL1.Name = "vxEditSvedULEGRUL1";

@@ -212,7 +212,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // 
             this.vxEditLeng2.AutoSize = true;
             this.vxEditLeng2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditLeng2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditLeng2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditLeng2.BoldChild = false;
             this.vxEditLeng2.CanBeEmpty = true;
             this.vxEditLeng2.Colapsable = false;
@@ -229,14 +229,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditLeng2.CSRRecordFilterByParent2 = false;
             this.vxEditLeng2.CSRRecordFilterField = "";
             this.vxEditLeng2.CSRRecordFilterField2 = "";
-            this.vxEditLeng2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditLeng2.CSRRecordFilterValue1 = 0;
             this.vxEditLeng2.CSRRecordFilterValue2 = null;
             this.vxEditLeng2.CSRRecordName = "";
             this.vxEditLeng2.CSRRecordType = "CSRObjectUL";
             this.vxEditLeng2.CSRScipGVxod = false;
             this.vxEditLeng2.CSRSkipValidate = false;
             this.vxEditLeng2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditLeng2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditLeng2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditLeng2.Location = new System.Drawing.Point(0, 287);
             this.vxEditLeng2.Margin = new System.Windows.Forms.Padding(5);
             this.vxEditLeng2.Name = "vxEditLeng2";
@@ -247,7 +247,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
@@ -266,14 +266,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -283,7 +283,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditBase1
             // 
             this.vxEditBase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.BoldChild = false;
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.Colapsable = false;
@@ -301,14 +301,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditBase1.CSRRecordFilterByParent2 = false;
             this.vxEditBase1.CSRRecordFilterField = "IdType";
             this.vxEditBase1.CSRRecordFilterField2 = "";
-            this.vxEditBase1.CSRRecordFilterValue1 = ((long)(2));
+            this.vxEditBase1.CSRRecordFilterValue1 = 2;
             this.vxEditBase1.CSRRecordFilterValue2 = null;
             this.vxEditBase1.CSRRecordName = "NameCE";
             this.vxEditBase1.CSRRecordType = "CSRObjectUL";
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(14, 115);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -318,7 +318,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vEsSortName1
             // 
             this.vEsSortName1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vEsSortName1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vEsSortName1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vEsSortName1.CanBeEmpty = true;
             this.vEsSortName1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vEsSortName1.CSRCaption = "Для значения 1 указать сокращенное наименование";
@@ -330,14 +330,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vEsSortName1.CSRRecordFilterByParent2 = false;
             this.vEsSortName1.CSRRecordFilterField = "";
             this.vEsSortName1.CSRRecordFilterField2 = "";
-            this.vEsSortName1.CSRRecordFilterValue1 = ((long)(0));
+            this.vEsSortName1.CSRRecordFilterValue1 = 0;
             this.vEsSortName1.CSRRecordFilterValue2 = "";
             this.vEsSortName1.CSRRecordName = "";
             this.vEsSortName1.CSRRecordType = null;
             this.vEsSortName1.CSRScipGVxod = false;
             this.vEsSortName1.CSRSkipValidate = false;
             this.vEsSortName1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vEsSortName1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vEsSortName1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vEsSortName1.Location = new System.Drawing.Point(4, 79);
             this.vEsSortName1.Margin = new System.Windows.Forms.Padding(4);
             this.vEsSortName1.MaxLength = 500;
@@ -348,7 +348,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -361,14 +361,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase1.CSRRecordFilterByParent2 = false;
             this.vxEditCase1.CSRRecordFilterField = "";
             this.vxEditCase1.CSRRecordFilterField2 = "";
-            this.vxEditCase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
             this.vxEditCase1.CSRRecordFilterValue2 = null;
             this.vxEditCase1.CSRRecordName = "";
             this.vxEditCase1.CSRRecordType = null;
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – внести сведения/ изменить сведения";
             valueListItem2.DataValue = "3";
@@ -386,7 +386,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // EditNameUL1
             // 
             this.EditNameUL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.EditNameUL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.EditNameUL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.EditNameUL1.CanBeEmpty = true;
             this.EditNameUL1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.EditNameUL1.CSRCaption = "Полное";
@@ -398,14 +398,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.EditNameUL1.CSRRecordFilterByParent2 = false;
             this.EditNameUL1.CSRRecordFilterField = "";
             this.EditNameUL1.CSRRecordFilterField2 = "";
-            this.EditNameUL1.CSRRecordFilterValue1 = ((long)(0));
+            this.EditNameUL1.CSRRecordFilterValue1 = 0;
             this.EditNameUL1.CSRRecordFilterValue2 = "";
             this.EditNameUL1.CSRRecordName = "";
             this.EditNameUL1.CSRRecordType = null;
             this.EditNameUL1.CSRScipGVxod = false;
             this.EditNameUL1.CSRSkipValidate = false;
             this.EditNameUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.EditNameUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.EditNameUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.EditNameUL1.Location = new System.Drawing.Point(14, 54);
             this.EditNameUL1.Margin = new System.Windows.Forms.Padding(4);
             this.EditNameUL1.MaxLength = 1000;
@@ -416,7 +416,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditOPFField1
             // 
             this.vxEditOPFField1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditOPFField1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditOPFField1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditOPFField1.CanBeEmpty = true;
             this.vxEditOPFField1.CSRCaption = "ОПФ";
             this.vxEditOPFField1.CSRCaptionInvisible = false;
@@ -430,14 +430,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditOPFField1.CSRRecordFilterByParent2 = false;
             this.vxEditOPFField1.CSRRecordFilterField = "";
             this.vxEditOPFField1.CSRRecordFilterField2 = "";
-            this.vxEditOPFField1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditOPFField1.CSRRecordFilterValue1 = 0;
             this.vxEditOPFField1.CSRRecordFilterValue2 = "";
             this.vxEditOPFField1.CSRRecordName = "";
             this.vxEditOPFField1.CSRRecordType = null;
             this.vxEditOPFField1.CSRScipGVxod = false;
             this.vxEditOPFField1.CSRSkipValidate = false;
             this.vxEditOPFField1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditOPFField1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditOPFField1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditOPFField1.Location = new System.Drawing.Point(14, 23);
             this.vxEditOPFField1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditOPFField1.Name = "vxEditOPFField1";
@@ -448,7 +448,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = true;
             this.vxEditRecord2.Colapsable = false;
@@ -466,14 +466,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2.CSRRecordFilterField = "";
             this.vxEditRecord2.CSRRecordFilterField2 = "";
-            this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord2.CSRRecordFilterValue2 = null;
             this.vxEditRecord2.CSRRecordName = "";
             this.vxEditRecord2.CSRRecordType = "CSRObjectUL";
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 465);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -483,7 +483,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord2_2
             // 
             this.vxEditRecord2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2_2.BoldChild = false;
             this.vxEditRecord2_2.CanBeEmpty = true;
             this.vxEditRecord2_2.Colapsable = false;
@@ -501,14 +501,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord2_2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2_2.CSRRecordFilterField = "IdType";
             this.vxEditRecord2_2.CSRRecordFilterField2 = "";
-            this.vxEditRecord2_2.CSRRecordFilterValue1 = ((long)(4));
+            this.vxEditRecord2_2.CSRRecordFilterValue1 = 4;
             this.vxEditRecord2_2.CSRRecordFilterValue2 = null;
             this.vxEditRecord2_2.CSRRecordName = "NameCE";
             this.vxEditRecord2_2.CSRRecordType = "";
             this.vxEditRecord2_2.CSRScipGVxod = false;
             this.vxEditRecord2_2.CSRSkipValidate = false;
             this.vxEditRecord2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2_2.Location = new System.Drawing.Point(4, 166);
             this.vxEditRecord2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2_2.Name = "vxEditRecord2_2";
@@ -518,7 +518,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditText2_2
             // 
             this.vxEditText2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText2_2.CanBeEmpty = true;
             this.vxEditText2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText2_2.CSRCaption = "Для значения 1 указать сокращенное наименование";
@@ -530,14 +530,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditText2_2.CSRRecordFilterByParent2 = false;
             this.vxEditText2_2.CSRRecordFilterField = "";
             this.vxEditText2_2.CSRRecordFilterField2 = "";
-            this.vxEditText2_2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText2_2.CSRRecordFilterValue1 = 0;
             this.vxEditText2_2.CSRRecordFilterValue2 = "";
             this.vxEditText2_2.CSRRecordName = "";
             this.vxEditText2_2.CSRRecordType = null;
             this.vxEditText2_2.CSRScipGVxod = false;
             this.vxEditText2_2.CSRSkipValidate = false;
             this.vxEditText2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2_2.Location = new System.Drawing.Point(4, 79);
             this.vxEditText2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2_2.MaxLength = 500;
@@ -548,7 +548,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase2_2
             // 
             this.vxEditCase2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2_2.CanBeEmpty = false;
             this.vxEditCase2_2.CheckedIndex = -1;
             this.vxEditCase2_2.CheckedNumHide = false;
@@ -561,14 +561,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase2_2.CSRRecordFilterByParent2 = false;
             this.vxEditCase2_2.CSRRecordFilterField = "";
             this.vxEditCase2_2.CSRRecordFilterField2 = "";
-            this.vxEditCase2_2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase2_2.CSRRecordFilterValue1 = 0;
             this.vxEditCase2_2.CSRRecordFilterValue2 = null;
             this.vxEditCase2_2.CSRRecordName = "";
             this.vxEditCase2_2.CSRRecordType = null;
             this.vxEditCase2_2.CSRScipGVxod = false;
             this.vxEditCase2_2.CSRSkipValidate = false;
             this.vxEditCase2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "1";
             valueListItem3.DisplayText = "1 – внести сведения/ изменить сведения";
             valueListItem4.DataValue = "3";
@@ -586,7 +586,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditRecord2_1
             // 
             this.vxEditRecord2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2_1.BoldChild = false;
             this.vxEditRecord2_1.CanBeEmpty = true;
             this.vxEditRecord2_1.Colapsable = false;
@@ -604,14 +604,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord2_1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2_1.CSRRecordFilterField = "IdType";
             this.vxEditRecord2_1.CSRRecordFilterField2 = "";
-            this.vxEditRecord2_1.CSRRecordFilterValue1 = ((long)(3));
+            this.vxEditRecord2_1.CSRRecordFilterValue1 = 3;
             this.vxEditRecord2_1.CSRRecordFilterValue2 = null;
             this.vxEditRecord2_1.CSRRecordName = "NameCE";
             this.vxEditRecord2_1.CSRRecordType = "";
             this.vxEditRecord2_1.CSRScipGVxod = false;
             this.vxEditRecord2_1.CSRSkipValidate = false;
             this.vxEditRecord2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2_1.Location = new System.Drawing.Point(4, 23);
             this.vxEditRecord2_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2_1.Name = "vxEditRecord2_1";
@@ -621,7 +621,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditText2_1
             // 
             this.vxEditText2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText2_1.CanBeEmpty = true;
             this.vxEditText2_1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText2_1.CSRCaption = "Для значения 1 указать полное наименование";
@@ -633,14 +633,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditText2_1.CSRRecordFilterByParent2 = false;
             this.vxEditText2_1.CSRRecordFilterField = "";
             this.vxEditText2_1.CSRRecordFilterField2 = "";
-            this.vxEditText2_1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText2_1.CSRRecordFilterValue1 = 0;
             this.vxEditText2_1.CSRRecordFilterValue2 = "";
             this.vxEditText2_1.CSRRecordName = "";
             this.vxEditText2_1.CSRRecordType = null;
             this.vxEditText2_1.CSRScipGVxod = false;
             this.vxEditText2_1.CSRSkipValidate = false;
             this.vxEditText2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2_1.Location = new System.Drawing.Point(4, 79);
             this.vxEditText2_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2_1.MaxLength = 1000;
@@ -651,7 +651,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             // vxEditCase2_1
             // 
             this.vxEditCase2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2_1.CanBeEmpty = false;
             this.vxEditCase2_1.CheckedIndex = -1;
             this.vxEditCase2_1.CheckedNumHide = false;
@@ -664,14 +664,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase2_1.CSRRecordFilterByParent2 = false;
             this.vxEditCase2_1.CSRRecordFilterField = "";
             this.vxEditCase2_1.CSRRecordFilterField2 = "";
-            this.vxEditCase2_1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase2_1.CSRRecordFilterValue1 = 0;
             this.vxEditCase2_1.CSRRecordFilterValue2 = null;
             this.vxEditCase2_1.CSRRecordName = "";
             this.vxEditCase2_1.CSRRecordType = null;
             this.vxEditCase2_1.CSRScipGVxod = false;
             this.vxEditCase2_1.CSRSkipValidate = false;
             this.vxEditCase2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem5.DataValue = "1";
             valueListItem5.DisplayText = "1 – внести сведения/ изменить сведения";
             valueListItem6.DataValue = "3";

@@ -139,7 +139,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = DockStyle.Top;
-            this.vxEditRecord1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new Point(0, 0);
             this.vxEditRecord1.Margin = new Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -168,7 +168,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditStringPhone.CSRScipGVxod = false;
             this.vxEditStringPhone.CSRSkipValidate = false;
             this.vxEditStringPhone.Dock = DockStyle.Top;
-            this.vxEditStringPhone.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringPhone.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringPhone.Location = new Point(13, 107);
             this.vxEditStringPhone.Margin = new Padding(4);
             this.vxEditStringPhone.MaxLen = 20;
@@ -197,7 +197,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditVidIssue1.CSRScipGVxod = false;
             this.vxEditVidIssue1.CSRSkipValidate = false;
             this.vxEditVidIssue1.Dock = DockStyle.Top;
-            this.vxEditVidIssue1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditVidIssue1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditVidIssue1.IncludeLiterals = true;
             this.vxEditVidIssue1.InputMask = "n";
             this.vxEditVidIssue1.Location = new Point(13, 68);
@@ -230,7 +230,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditStringMail.CSRScipGVxod = false;
             this.vxEditStringMail.CSRSkipValidate = false;
             this.vxEditStringMail.Dock = DockStyle.Top;
-            this.vxEditStringMail.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMail.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringMail.Location = new Point(13, 23);
             this.vxEditStringMail.Margin = new Padding(4);
             this.vxEditStringMail.MaxLen = 45;
@@ -264,7 +264,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditNotary1.CSRScipGVxod = false;
             this.vxEditNotary1.CSRSkipValidate = false;
             this.vxEditNotary1.Dock = DockStyle.Top;
-            this.vxEditNotary1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNotary1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditNotary1.Location = new Point(0, 153);
             this.vxEditNotary1.Margin = new Padding(4);
             this.vxEditNotary1.Name = "vxEditNotary1";

@@ -37,7 +37,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
                     if (fp != null)
                     {
                         rec.NameP.Value = fp.NameP.Value;
-                        ((VxEditControls16.VxEditBaseControl)this).SetChildGVxod();
+                        this.SetChildGVxod();
                     }
                 }
             }

@@ -93,7 +93,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             // vxEditVidOtpr
             // 
             this.vxEditVidOtpr.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditVidOtpr.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditVidOtpr.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditVidOtpr.CanBeEmpty = false;
             this.vxEditVidOtpr.CSRCaption = "Вид органа";
             this.vxEditVidOtpr.CSRCaptionInvisible = false;
@@ -107,14 +107,14 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditVidOtpr.CSRRecordFilterByParent2 = false;
             this.vxEditVidOtpr.CSRRecordFilterField = "";
             this.vxEditVidOtpr.CSRRecordFilterField2 = "";
-            this.vxEditVidOtpr.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditVidOtpr.CSRRecordFilterValue1 = 0;
             this.vxEditVidOtpr.CSRRecordFilterValue2 = "";
             this.vxEditVidOtpr.CSRRecordName = "";
             this.vxEditVidOtpr.CSRRecordType = null;
             this.vxEditVidOtpr.CSRScipGVxod = false;
             this.vxEditVidOtpr.CSRSkipValidate = false;
             this.vxEditVidOtpr.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditVidOtpr.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditVidOtpr.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditVidOtpr.Location = new System.Drawing.Point(14, 23);
             this.vxEditVidOtpr.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditVidOtpr.Name = "vxEditVidOtpr";
@@ -124,7 +124,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Наименование органа";
@@ -136,14 +136,14 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditString1.CSRRecordFilterByParent2 = false;
             this.vxEditString1.CSRRecordFilterField = "";
             this.vxEditString1.CSRRecordFilterField2 = "";
-            this.vxEditString1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
             this.vxEditString1.CSRRecordFilterValue2 = "";
             this.vxEditString1.CSRRecordName = "";
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 50);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.Name = "vxEditString1";
@@ -153,7 +153,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             // eKPP
             // 
             this.eKPP.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.eKPP.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.eKPP.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.eKPP.CanBeEmpty = true;
             this.eKPP.CSRCaption = "КПП";
             this.eKPP.CSRCaptionInvisible = false;
@@ -164,14 +164,14 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.eKPP.CSRRecordFilterByParent2 = false;
             this.eKPP.CSRRecordFilterField = null;
             this.eKPP.CSRRecordFilterField2 = "";
-            this.eKPP.CSRRecordFilterValue1 = ((long)(0));
+            this.eKPP.CSRRecordFilterValue1 = 0;
             this.eKPP.CSRRecordFilterValue2 = "";
             this.eKPP.CSRRecordName = "";
             this.eKPP.CSRRecordType = null;
             this.eKPP.CSRScipGVxod = false;
             this.eKPP.CSRSkipValidate = false;
             this.eKPP.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eKPP.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eKPP.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eKPP.IncludeLiterals = true;
             this.eKPP.InputMask = "nnnnnnnnn";
             this.eKPP.Location = new System.Drawing.Point(14, 106);
@@ -184,7 +184,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             // eINN
             // 
             this.eINN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.eINN.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.eINN.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.eINN.CanBeEmpty = true;
             this.eINN.CSRCaption = "ИНН";
             this.eINN.CSRCaptionInvisible = false;
@@ -195,14 +195,14 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.eINN.CSRRecordFilterByParent2 = false;
             this.eINN.CSRRecordFilterField = null;
             this.eINN.CSRRecordFilterField2 = "";
-            this.eINN.CSRRecordFilterValue1 = ((long)(0));
+            this.eINN.CSRRecordFilterValue1 = 0;
             this.eINN.CSRRecordFilterValue2 = "";
             this.eINN.CSRRecordName = "";
             this.eINN.CSRRecordType = null;
             this.eINN.CSRScipGVxod = false;
             this.eINN.CSRSkipValidate = false;
             this.eINN.Dock = System.Windows.Forms.DockStyle.Top;
-            this.eINN.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.eINN.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.eINN.IncludeLiterals = true;
             this.eINN.InputMask = "nnnnnnnnnn";
             this.eINN.Location = new System.Drawing.Point(14, 77);

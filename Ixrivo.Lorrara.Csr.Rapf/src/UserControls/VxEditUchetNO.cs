@@ -92,7 +92,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditStringSprKode2.CSRScipGVxod = false;
             this.vxEditStringSprKode2.CSRSkipValidate = false;
             this.vxEditStringSprKode2.Dock = DockStyle.Top;
-            this.vxEditStringSprKode2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringSprKode2.InputMask = "nn";
             this.vxEditStringSprKode2.Location = new Point(1, 175);
             this.vxEditStringSprKode2.Margin = new Padding(4);
@@ -122,7 +122,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = DockStyle.Top;
-            this.vxEditDate1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new Point(1, 148);
             this.vxEditDate1.Margin = new Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -153,7 +153,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditStringSprKode1.CSRScipGVxod = false;
             this.vxEditStringSprKode1.CSRSkipValidate = false;
             this.vxEditStringSprKode1.Dock = DockStyle.Top;
-            this.vxEditStringSprKode1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringSprKode1.InputMask = "nn";
             this.vxEditStringSprKode1.Location = new Point(1, 117);
             this.vxEditStringSprKode1.Margin = new Padding(4);
@@ -183,7 +183,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditDate3.CSRScipGVxod = false;
             this.vxEditDate3.CSRSkipValidate = false;
             this.vxEditDate3.Dock = DockStyle.Top;
-            this.vxEditDate3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditDate3.Location = new Point(1, 90);
             this.vxEditDate3.Margin = new Padding(4);
             this.vxEditDate3.Name = "vxEditDate3";
@@ -214,7 +214,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditTorm.CSRScipGVxod = false;
             this.vxEditTorm.CSRSkipValidate = false;
             this.vxEditTorm.Dock = DockStyle.Top;
-            this.vxEditTorm.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditTorm.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditTorm.InputMask = "nnnn";
             this.vxEditTorm.Location = new Point(1, 59);
             this.vxEditTorm.Margin = new Padding(4);
@@ -244,7 +244,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditStringMask1.CSRScipGVxod = false;
             this.vxEditStringMask1.CSRSkipValidate = false;
             this.vxEditStringMask1.Dock = DockStyle.Top;
-            this.vxEditStringMask1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringMask1.IncludeLiterals = true;
             this.vxEditStringMask1.InputMask = "nnnnnnnnn";
             this.vxEditStringMask1.Location = new Point(1, 30);
@@ -275,7 +275,7 @@ namespace Ixrivo.Lorrara.Csr.Rapf.UserControls
             this.vxEditINN1.CSRScipGVxod = false;
             this.vxEditINN1.CSRSkipValidate = false;
             this.vxEditINN1.Dock = DockStyle.Top;
-            this.vxEditINN1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditINN1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditINN1.IncludeLiterals = true;
             this.vxEditINN1.InputMask = "nnnnnnnnnn";
             this.vxEditINN1.Location = new Point(1, 1);

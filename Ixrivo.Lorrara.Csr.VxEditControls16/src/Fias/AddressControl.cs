@@ -290,7 +290,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // lsoun
             // 
             this.lsoun.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.lsoun.Font = new Font("Arial Narrow", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            this.lsoun.Font = new Font("Arial Narrow", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
             this.lsoun.Location = new Point(459, 4);
             this.lsoun.Margin = new Padding(4, 6, 4, 1);
             this.lsoun.MinimumSize = new Size(0, 21);
@@ -415,7 +415,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             this.Controls.Add(this.Uch);
             this.Controls.Add(this.Street);
             this.Controls.Add(this.PlanningStucture);
-            this.Font = new Font("Arial Narrow", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.Font = new Font("Arial Narrow", 9F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.Margin = new Padding(4, 3, 4, 3);
             this.Name = "AddressControl";
             this.Size = new Size(686, 404);

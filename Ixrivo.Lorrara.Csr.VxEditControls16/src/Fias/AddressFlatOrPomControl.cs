@@ -142,7 +142,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
 			// cbCastomForP
 			// 
 			this.cbCastomForP.AutoSize = true;
-			this.cbCastomForP.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.cbCastomForP.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
 			this.cbCastomForP.Location = new System.Drawing.Point(9, 24);
 			this.cbCastomForP.Name = "cbCastomForP";
 			this.cbCastomForP.Size = new System.Drawing.Size(91, 20);

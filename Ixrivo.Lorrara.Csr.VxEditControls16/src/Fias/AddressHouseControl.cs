@@ -290,7 +290,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // ultraLabel2
             // 
             this.ultraLabel2.AutoSize = true;
-            this.ultraLabel2.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.ultraLabel2.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.ultraLabel2.Location = new System.Drawing.Point(162, 7);
             this.ultraLabel2.Margin = new System.Windows.Forms.Padding(4, 6, 4, 1);
             this.ultraLabel2.MinimumSize = new System.Drawing.Size(0, 21);
@@ -317,7 +317,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // ultraLabel3
             // 
             this.ultraLabel3.AutoSize = true;
-            this.ultraLabel3.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.ultraLabel3.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.ultraLabel3.Location = new System.Drawing.Point(353, 6);
             this.ultraLabel3.Margin = new System.Windows.Forms.Padding(4, 6, 4, 1);
             this.ultraLabel3.MinimumSize = new System.Drawing.Size(0, 21);
@@ -330,7 +330,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // ultraLabel4
             // 
             this.ultraLabel4.AutoSize = true;
-            this.ultraLabel4.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.ultraLabel4.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.ultraLabel4.Location = new System.Drawing.Point(356, 32);
             this.ultraLabel4.Margin = new System.Windows.Forms.Padding(4, 6, 4, 1);
             this.ultraLabel4.MinimumSize = new System.Drawing.Size(0, 21);
@@ -343,7 +343,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // ultraLabel5
             // 
             this.ultraLabel5.AutoSize = true;
-            this.ultraLabel5.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.ultraLabel5.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.ultraLabel5.Location = new System.Drawing.Point(162, 33);
             this.ultraLabel5.Margin = new System.Windows.Forms.Padding(4, 6, 4, 1);
             this.ultraLabel5.MinimumSize = new System.Drawing.Size(0, 21);
@@ -370,7 +370,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // ultraLabel6
             // 
             this.ultraLabel6.AutoSize = true;
-            this.ultraLabel6.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.ultraLabel6.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.ultraLabel6.Location = new System.Drawing.Point(356, 58);
             this.ultraLabel6.Margin = new System.Windows.Forms.Padding(4, 6, 4, 1);
             this.ultraLabel6.MinimumSize = new System.Drawing.Size(0, 21);
@@ -383,7 +383,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // ultraLabel7
             // 
             this.ultraLabel7.AutoSize = true;
-            this.ultraLabel7.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.ultraLabel7.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.ultraLabel7.Location = new System.Drawing.Point(162, 60);
             this.ultraLabel7.Margin = new System.Windows.Forms.Padding(4, 6, 4, 1);
             this.ultraLabel7.MinimumSize = new System.Drawing.Size(0, 21);
@@ -455,7 +455,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Fias
             // cbCastomHouse
             // 
             this.cbCastomHouse.AutoSize = true;
-            this.cbCastomHouse.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.cbCastomHouse.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.cbCastomHouse.Location = new System.Drawing.Point(9, 24);
             this.cbCastomHouse.Name = "cbCastomHouse";
             this.cbCastomHouse.Size = new System.Drawing.Size(109, 24);

@@ -131,7 +131,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CSRCaption = " ";
@@ -143,14 +143,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditCase1.CSRRecordFilterByParent2 = false;
             this.vxEditCase1.CSRRecordFilterField = "";
             this.vxEditCase1.CSRRecordFilterField2 = "";
-            this.vxEditCase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
             this.vxEditCase1.CSRRecordFilterValue2 = "";
             this.vxEditCase1.CSRRecordName = "";
             this.vxEditCase1.CSRRecordType = null;
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem7.DataValue = "12";
             valueListItem7.DisplayText = "1 - вид на жительство";
             valueListItem8.DataValue = "15";
@@ -168,7 +168,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // periodDeistvRazreshVxEditDate
             // 
             this.periodDeistvRazreshVxEditDate.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.periodDeistvRazreshVxEditDate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.periodDeistvRazreshVxEditDate.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.periodDeistvRazreshVxEditDate.CanBeEmpty = true;
             this.periodDeistvRazreshVxEditDate.CSRCaption = "        дата";
             this.periodDeistvRazreshVxEditDate.CSRCaptionInvisible = false;
@@ -179,14 +179,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.periodDeistvRazreshVxEditDate.CSRRecordFilterByParent2 = false;
             this.periodDeistvRazreshVxEditDate.CSRRecordFilterField = "";
             this.periodDeistvRazreshVxEditDate.CSRRecordFilterField2 = "";
-            this.periodDeistvRazreshVxEditDate.CSRRecordFilterValue1 = ((long)(0));
+            this.periodDeistvRazreshVxEditDate.CSRRecordFilterValue1 = 0;
             this.periodDeistvRazreshVxEditDate.CSRRecordFilterValue2 = "";
             this.periodDeistvRazreshVxEditDate.CSRRecordName = "";
             this.periodDeistvRazreshVxEditDate.CSRRecordType = null;
             this.periodDeistvRazreshVxEditDate.CSRScipGVxod = false;
             this.periodDeistvRazreshVxEditDate.CSRSkipValidate = false;
             this.periodDeistvRazreshVxEditDate.Dock = System.Windows.Forms.DockStyle.Top;
-            this.periodDeistvRazreshVxEditDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.periodDeistvRazreshVxEditDate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.periodDeistvRazreshVxEditDate.Location = new System.Drawing.Point(14, 236);
             this.periodDeistvRazreshVxEditDate.Margin = new System.Windows.Forms.Padding(4);
             this.periodDeistvRazreshVxEditDate.Name = "periodDeistvRazreshVxEditDate";
@@ -196,7 +196,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditString3
             // 
             this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3.CanBeEmpty = false;
             this.vxEditString3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3.CSRCaption = "Кем выдан";
@@ -208,14 +208,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditString3.CSRRecordFilterByParent2 = false;
             this.vxEditString3.CSRRecordFilterField = "";
             this.vxEditString3.CSRRecordFilterField2 = "";
-            this.vxEditString3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString3.CSRRecordFilterValue1 = 0;
             this.vxEditString3.CSRRecordFilterValue2 = "";
             this.vxEditString3.CSRRecordName = "";
             this.vxEditString3.CSRRecordType = null;
             this.vxEditString3.CSRScipGVxod = false;
             this.vxEditString3.CSRSkipValidate = false;
             this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3.Location = new System.Drawing.Point(14, 159);
             this.vxEditString3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3.MaxLen = 255;
@@ -226,7 +226,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата выдачи";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -237,14 +237,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditDate1.CSRRecordFilterByParent2 = false;
             this.vxEditDate1.CSRRecordFilterField = "";
             this.vxEditDate1.CSRRecordFilterField2 = "";
-            this.vxEditDate1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditDate1.CSRRecordFilterValue1 = 0;
             this.vxEditDate1.CSRRecordFilterValue2 = "";
             this.vxEditDate1.CSRRecordName = "";
             this.vxEditDate1.CSRRecordType = null;
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(14, 132);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -254,7 +254,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Номер документа";
@@ -266,14 +266,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditString1.CSRRecordFilterByParent2 = false;
             this.vxEditString1.CSRRecordFilterField = "";
             this.vxEditString1.CSRRecordFilterField2 = "";
-            this.vxEditString1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
             this.vxEditString1.CSRRecordFilterValue2 = "";
             this.vxEditString1.CSRRecordName = "";
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 105);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 25;
@@ -284,7 +284,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditCase2
             // 
             this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2.CanBeEmpty = true;
             this.vxEditCase2.CheckedIndex = 1;
             this.vxEditCase2.CSRCaption = "Срок действия";
@@ -296,14 +296,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditCase2.CSRRecordFilterByParent2 = false;
             this.vxEditCase2.CSRRecordFilterField = "";
             this.vxEditCase2.CSRRecordFilterField2 = "";
-            this.vxEditCase2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase2.CSRRecordFilterValue1 = 0;
             this.vxEditCase2.CSRRecordFilterValue2 = null;
             this.vxEditCase2.CSRRecordName = "";
             this.vxEditCase2.CSRRecordType = null;
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem9.DataValue = "1";
             valueListItem9.DisplayText = "1 – бессрочно";
             valueListItem10.DataValue = "0";

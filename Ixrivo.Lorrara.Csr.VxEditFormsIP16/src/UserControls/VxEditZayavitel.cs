@@ -100,7 +100,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditNotary1
             //
             this.vxEditNotary1.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditNotary1.BoldChild = false;
             this.vxEditNotary1.CanBeEmpty = true;
             this.vxEditNotary1.Colapsable = false;
@@ -124,7 +124,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditNotary1.CSRScipGVxod = false;
             this.vxEditNotary1.CSRSkipValidate = false;
             this.vxEditNotary1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditNotary1.Location = new System.Drawing.Point(1, 314);
             this.vxEditNotary1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditNotary1.Name = "vxEditNotary1";
@@ -134,7 +134,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditIss161
             //
             this.vxEditIss161.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.vxEditIss161.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditIss161.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditIss161.BoldChild = false;
             this.vxEditIss161.CanBeEmpty = false;
             this.vxEditIss161.Colapsable = false;
@@ -158,7 +158,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditIss161.CSRScipGVxod = false;
             this.vxEditIss161.CSRSkipValidate = false;
             this.vxEditIss161.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditIss161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditIss161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditIss161.Location = new System.Drawing.Point(1, 63);
             this.vxEditIss161.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditIss161.Name = "vxEditIss161";
@@ -168,7 +168,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditKudaPredst1
             //
             this.vxEditKudaPredst1.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.vxEditKudaPredst1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditKudaPredst1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditKudaPredst1.BoldChild = false;
             this.vxEditKudaPredst1.CanBeEmpty = true;
             this.vxEditKudaPredst1.Colapsable = false;
@@ -191,7 +191,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditKudaPredst1.CSRScipGVxod = false;
             this.vxEditKudaPredst1.CSRSkipValidate = false;
             this.vxEditKudaPredst1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditKudaPredst1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditKudaPredst1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditKudaPredst1.Location = new System.Drawing.Point(1, 239);
             this.vxEditKudaPredst1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditKudaPredst1.Name = "vxEditKudaPredst1";
@@ -201,7 +201,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditRecord1
             //
             this.vxEditRecord1.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
@@ -225,7 +225,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(1, 1);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -235,7 +235,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             //
             // vxEditBase1
             //
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "Заявителю известно, что в случае представления в регистрирующий орган недостовер" +
     "ных сведений, \r\nон несет ответственность, установленную законодательством Росс" +
@@ -254,7 +254,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(14, 23);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -265,7 +265,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditRecordPhone
             //
             this.vxEditRecordPhone.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.vxEditRecordPhone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecordPhone.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecordPhone.BoldChild = false;
             this.vxEditRecordPhone.CanBeEmpty = true;
             this.vxEditRecordPhone.Colapsable = false;
@@ -289,7 +289,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditRecordPhone.CSRScipGVxod = false;
             this.vxEditRecordPhone.CSRSkipValidate = false;
             this.vxEditRecordPhone.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecordPhone.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordPhone.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecordPhone.Location = new System.Drawing.Point(1, 184);
             this.vxEditRecordPhone.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecordPhone.Name = "vxEditRecordPhone";
@@ -299,7 +299,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             // vxEditStringPhone
             //
             this.vxEditStringPhone.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            this.vxEditStringPhone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringPhone.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringPhone.CanBeEmpty = true;
             this.vxEditStringPhone.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditStringPhone.CSRCaption = " ";
@@ -318,7 +318,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsIP16.UserControls
             this.vxEditStringPhone.CSRScipGVxod = false;
             this.vxEditStringPhone.CSRSkipValidate = false;
             this.vxEditStringPhone.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringPhone.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringPhone.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringPhone.Location = new System.Drawing.Point(14, 23);
             this.vxEditStringPhone.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringPhone.MaxLen = 20;

@@ -159,7 +159,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			vxEditRecord1.CSRRecordType = "CSRObjectUL";
 			vxEditRecord1.CSRSkipValidate = false;
 			vxEditRecord1.Dock = DockStyle.Top;
-			vxEditRecord1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
+			vxEditRecord1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
 			vxEditRecord1.Location = new Point(0, 0);
 			vxEditRecord1.Margin = new Padding(4, 4, 4, 4);
 			vxEditRecord1.Name = "vxEditRecord1";
@@ -185,7 +185,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			vxEditStringMask1.CSRRecordType = null;
 			vxEditStringMask1.CSRSkipValidate = false;
 			vxEditStringMask1.Dock = DockStyle.Top;
-			vxEditStringMask1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
+			vxEditStringMask1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
 			vxEditStringMask1.IncludeLiterals = true;
 			vxEditStringMask1.InputMask = "nnn,nnn,nnn,nnn,nnn.nnnnn";
 			vxEditStringMask1.Location = new Point(14, 77);
@@ -215,7 +215,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			vxEditCase1.CSRRecordType = null;
 			vxEditCase1.CSRSkipValidate = false;
 			vxEditCase1.Dock = DockStyle.Top;
-			vxEditCase1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
+			vxEditCase1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
 			valueListItem1.DataValue = "51";
 			valueListItem1.DisplayText = "1 - доли";
 			valueListItem2.DataValue = "52";
@@ -253,7 +253,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			vxCapitalPartUL1.CSRSkipValidate = false;
 			vxCapitalPartUL1.CsrStrSubCaption = "Размер (указывается в процентах или в виде дроби - десятичной или простой)";
 			vxCapitalPartUL1.Dock = DockStyle.Top;
-			vxCapitalPartUL1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, (byte)204);
+			vxCapitalPartUL1.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 204);
 			vxCapitalPartUL1.Location = new Point(0, 118);
 			vxCapitalPartUL1.Margin = new Padding(4, 4, 4, 4);
 			vxCapitalPartUL1.Name = "vxCapitalPartUL1";

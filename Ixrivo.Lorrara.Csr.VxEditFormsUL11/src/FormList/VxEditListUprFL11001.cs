@@ -95,7 +95,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditFL1.AdrCaption = "Адрес места жительства в Российской Федерации (при отсутствии указывается место пр" +
     "ебывания)";
             this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditFL1.BoldChild = true;
             this.vxEditFL1.CanBeEmpty = false;
             this.vxEditFL1.Colapsable = false;
@@ -109,13 +109,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditFL1.CSRRecordFilterByParent2 = false;
             this.vxEditFL1.CSRRecordFilterField = "";
             this.vxEditFL1.CSRRecordFilterField2 = "";
-            this.vxEditFL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFL1.CSRRecordFilterValue1 = 0;
             this.vxEditFL1.CSRRecordFilterValue2 = "";
             this.vxEditFL1.CSRRecordName = "FLObj";
             this.vxEditFL1.CSRRecordType = "";
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL1.InnCaption = "ИНН";
             this.vxEditFL1.Location = new System.Drawing.Point(0, 0);
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);
@@ -142,7 +142,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.CSRAutoIncrementField = "Num";
             this.CSRCaption = "   Сведения об управляющем";
             this.CSRRecordFilterField = "IdVidObj";
-            this.CSRRecordFilterValue1 = ((long)(113));
+            this.CSRRecordFilterValue1 = 113;
             this.CSRRecordName = "Dolgn";
             this.CSRRecordType = "CSRObjectUL";
             this.Name = "VxEditListUprFL11001";

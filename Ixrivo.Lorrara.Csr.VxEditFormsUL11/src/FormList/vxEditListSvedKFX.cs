@@ -104,7 +104,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			// vxEditStringMask1
 			// 
 			this.vxEditStringMask1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(235)), ((System.Byte)(243)), ((System.Byte)(253)));
+			this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(235, 243, 253);
 			this.vxEditStringMask1.CanBeEmpty = false;
 			this.vxEditStringMask1.CSRCaption = "ОГРНИП";
 			this.vxEditStringMask1.CSRCaptionInvisible = false;
@@ -114,13 +114,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			this.vxEditStringMask1.CSRRecordFilterByParent2 = false;
 			this.vxEditStringMask1.CSRRecordFilterField = "";
 			this.vxEditStringMask1.CSRRecordFilterField2 = "";
-			this.vxEditStringMask1.CSRRecordFilterValue1 = ((System.Int64)(0));
+			this.vxEditStringMask1.CSRRecordFilterValue1 = 0;
 			this.vxEditStringMask1.CSRRecordFilterValue2 = "";
 			this.vxEditStringMask1.CSRRecordName = "FLObj.FL";
 			this.vxEditStringMask1.CSRRecordType = null;
 			this.vxEditStringMask1.CSRSkipValidate = false;
 			this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditStringMask1.IncludeLiterals = true;
 			this.vxEditStringMask1.InputMask = "nnnnnnnnnnnnnnn";
 			this.vxEditStringMask1.Location = new System.Drawing.Point(0, 0);
@@ -134,7 +134,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			// vxEditRecord1
 			// 
 			this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(235)), ((System.Byte)(243)), ((System.Byte)(253)));
+			this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(235, 243, 253);
 			this.vxEditRecord1.BoldChild = false;
 			this.vxEditRecord1.CanBeEmpty = false;
 			this.vxEditRecord1.Colapsable = false;
@@ -150,13 +150,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			this.vxEditRecord1.CSRRecordFilterByParent2 = false;
 			this.vxEditRecord1.CSRRecordFilterField = "";
 			this.vxEditRecord1.CSRRecordFilterField2 = "";
-			this.vxEditRecord1.CSRRecordFilterValue1 = ((System.Int64)(0));
+			this.vxEditRecord1.CSRRecordFilterValue1 = 0;
 			this.vxEditRecord1.CSRRecordFilterValue2 = "";
 			this.vxEditRecord1.CSRRecordName = "FLObj.FL";
 			this.vxEditRecord1.CSRRecordType = "";
 			this.vxEditRecord1.CSRSkipValidate = false;
 			this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditRecord1.Location = new System.Drawing.Point(0, 29);
 			this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditRecord1.Name = "vxEditRecord1";
@@ -166,7 +166,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			// vxEditStringMask2
 			// 
 			this.vxEditStringMask2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditStringMask2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(235)), ((System.Byte)(243)), ((System.Byte)(253)));
+			this.vxEditStringMask2.BackColor = System.Drawing.Color.FromArgb(235, 243, 253);
 			this.vxEditStringMask2.CanBeEmpty = false;
 			this.vxEditStringMask2.CSRCaption = "2.4    ИНН";
 			this.vxEditStringMask2.CSRCaptionInvisible = false;
@@ -176,13 +176,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			this.vxEditStringMask2.CSRRecordFilterByParent2 = false;
 			this.vxEditStringMask2.CSRRecordFilterField = "";
 			this.vxEditStringMask2.CSRRecordFilterField2 = "";
-			this.vxEditStringMask2.CSRRecordFilterValue1 = ((System.Int64)(0));
+			this.vxEditStringMask2.CSRRecordFilterValue1 = 0;
 			this.vxEditStringMask2.CSRRecordFilterValue2 = "";
 			this.vxEditStringMask2.CSRRecordName = "";
 			this.vxEditStringMask2.CSRRecordType = null;
 			this.vxEditStringMask2.CSRSkipValidate = false;
 			this.vxEditStringMask2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditStringMask2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.vxEditStringMask2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditStringMask2.IncludeLiterals = true;
 			this.vxEditStringMask2.InputMask = "nnnnnnnnnnnn";
 			this.vxEditStringMask2.Location = new System.Drawing.Point(14, 122);
@@ -195,7 +195,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			// vxEditFIO1
 			// 
 			this.vxEditFIO1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditFIO1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(235)), ((System.Byte)(243)), ((System.Byte)(253)));
+			this.vxEditFIO1.BackColor = System.Drawing.Color.FromArgb(235, 243, 253);
 			this.vxEditFIO1.BoldChild = false;
 			this.vxEditFIO1.CanBeEmpty = false;
 			this.vxEditFIO1.Colapsable = false;
@@ -209,13 +209,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			this.vxEditFIO1.CSRRecordFilterByParent2 = false;
 			this.vxEditFIO1.CSRRecordFilterField = "";
 			this.vxEditFIO1.CSRRecordFilterField2 = "";
-			this.vxEditFIO1.CSRRecordFilterValue1 = ((System.Int64)(0));
+			this.vxEditFIO1.CSRRecordFilterValue1 = 0;
 			this.vxEditFIO1.CSRRecordFilterValue2 = "";
 			this.vxEditFIO1.CSRRecordName = "";
 			this.vxEditFIO1.CSRRecordType = "";
 			this.vxEditFIO1.CSRSkipValidate = false;
 			this.vxEditFIO1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+			this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditFIO1.Location = new System.Drawing.Point(14, 23);
 			this.vxEditFIO1.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditFIO1.Name = "vxEditFIO1";
@@ -242,7 +242,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
 			this.CSRCaption = "Сведения о крестьянском (фермерском)\r\nхозяйстве, на базе которого создаётся прои" +
 				"зводственный\r\nкооператив или хозяйственное товарищество";
 			this.CSRRecordFilterField = "IdVidObj";
-			this.CSRRecordFilterValue1 = ((System.Int64)(100079));
+			this.CSRRecordFilterValue1 = 100079;
 			this.CSRRecordName = "Preem";
 			this.CSRRecordType = "CSRObjectUL";
 			this.MaxListCount = 1;

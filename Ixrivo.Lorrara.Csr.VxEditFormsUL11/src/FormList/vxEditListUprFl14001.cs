@@ -117,7 +117,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             {
                 // 113 must match CSRRecordFilterValue1, so the menu offers only manager entries of
                 // the kind this list holds.
-                list.AddRange(this.GVxod.MainUl.Dolgn.Where(r => ((RecordRegObj)r).IdVidObj.Value == 113));
+                list.AddRange(this.GVxod.MainUl.Dolgn.Where(r => r.IdVidObj.Value == 113));
                 foreach (var item in list)
                 {
                     var it = Menu1.Items.Add($"{item}");
@@ -258,7 +258,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CSRCaption = "Причина внесения сведений";
@@ -276,7 +276,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditCase1.CSRRecordType = "";
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             app1.DataValue = "1";
             app1.DisplayText = "1 – возложение полномочий";
             app_nal_val2.DataValue = "3";
@@ -299,7 +299,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -324,7 +324,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 76);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -334,8 +334,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // 
             // button1
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button1.Location = new System.Drawing.Point(450, 7);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(155, 23);
@@ -347,7 +347,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditStringMask3
             // 
             this.vxEditStringMask3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditStringMask3.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditStringMask3.CanBeEmpty = true;
             this.vxEditStringMask3.CSRCaption = "ИНН ";
             this.vxEditStringMask3.CSRCaptionInvisible = false;
@@ -364,7 +364,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditStringMask3.CSRRecordType = null;
             this.vxEditStringMask3.CSRSkipValidate = false;
             this.vxEditStringMask3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask3.IncludeLiterals = true;
             this.vxEditStringMask3.InputMask = "nnnnnnnnnnnn";
             this.vxEditStringMask3.Location = new System.Drawing.Point(14, 159);
@@ -377,7 +377,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = false;
             this.vxEditRecord3.Colapsable = false;
@@ -401,7 +401,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditRecord3.CSRRecordType = "";
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(14, 52);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -411,7 +411,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditString1.CanBeEmpty = true;
             this.vxEditString1.CSRCaption = "Отчество (при наличии)";
             this.vxEditString1.CSRCaptionInvisible = false;
@@ -428,7 +428,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(22, 77);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditString1.Name = "vxEditString1";
@@ -438,7 +438,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditString2.CanBeEmpty = false;
             this.vxEditString2.CSRCaption = "Имя";
             this.vxEditString2.CSRCaptionInvisible = false;
@@ -455,7 +455,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditString2.CSRRecordType = null;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(22, 50);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditString2.Name = "vxEditString2";
@@ -465,7 +465,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditString3
             // 
             this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditString3.CanBeEmpty = false;
             this.vxEditString3.CSRCaption = "Фамилия";
             this.vxEditString3.CSRCaptionInvisible = false;
@@ -482,7 +482,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditString3.CSRRecordType = "";
             this.vxEditString3.CSRSkipValidate = false;
             this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3.Location = new System.Drawing.Point(22, 23);
             this.vxEditString3.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.vxEditString3.Name = "vxEditString3";
@@ -492,7 +492,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // vxEditStringMask4
             // 
             this.vxEditStringMask4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditStringMask4.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditStringMask4.CanBeEmpty = true;
             this.vxEditStringMask4.CSRCaption = "ОГРНИП";
             this.vxEditStringMask4.CSRCaptionInvisible = false;
@@ -509,7 +509,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditStringMask4.CSRRecordType = null;
             this.vxEditStringMask4.CSRSkipValidate = false;
             this.vxEditStringMask4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask4.IncludeLiterals = true;
             this.vxEditStringMask4.InputMask = "nnnnnnnnnnnnnnn";
             this.vxEditStringMask4.Location = new System.Drawing.Point(14, 23);
@@ -523,7 +523,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             // 
             this.vxEditFL1.AdrCaption = "Адрес в Российской Федерации";
             this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(243)))), ((int)(((byte)(253)))));
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)), ((byte)(243)), ((byte)(253)));
             this.vxEditFL1.BoldChild = true;
             this.vxEditFL1.CanBeEmpty = true;
             this.vxEditFL1.Colapsable = false;
@@ -544,7 +544,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.FormList
             this.vxEditFL1.CSRRecordType = "";
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL1.InnCaption = "ИНН";
             this.vxEditFL1.Location = new System.Drawing.Point(0, 267);
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);

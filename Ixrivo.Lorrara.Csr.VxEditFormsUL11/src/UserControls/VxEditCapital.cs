@@ -100,7 +100,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditCase1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold,
-                System.Drawing.GraphicsUnit.Point, ((byte)( 204 )) );
+                System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 - уставного капитала";
             valueListItem2.DataValue = "2";
@@ -138,7 +138,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             this.vxEditStringMask1.CSRSkipValidate = false;
             this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringMask1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold,
-                System.Drawing.GraphicsUnit.Point, ((byte)( 204 )) );
+                System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask1.IncludeLiterals = true;
             this.vxEditStringMask1.InputMask = "nnn,nnn,nnn,nnn,nnn.nnnn";
             this.vxEditStringMask1.Location = new System.Drawing.Point( 14, 120 );

@@ -77,8 +77,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             // vxEditCase2
             // 
             this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 235 ) ) ) ),
-                ( (int)( ( (byte)( 243 ) ) ) ), ( (int)( ( (byte)( 253 ) ) ) ) );
+            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((byte)(235)),
+                ((byte)(243)), ((byte)(253)));
             this.vxEditCase2.CanBeEmpty = false;
             this.vxEditCase2.CheckedIndex = -1;
             this.vxEditCase2.CSRCaption = "Причина внесения\r\n сведений ";
@@ -94,10 +94,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             this.vxEditCase2.CSRRecordType = null;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditCase2.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold,
-                System.Drawing.GraphicsUnit.Point, ((byte)( 204 )) );
-            valueListItem1.DataValue = ((object)( new decimal( new int[] { 1, 0, 0, 0} ) ));
+                System.Drawing.GraphicsUnit.Point, 204);
+            valueListItem1.DataValue = new decimal(new int[] { 1, 0, 0, 0 });
             valueListItem1.DisplayText = "1- возложение полномочий";
-            valueListItem2.DataValue = ((object)( new decimal( new int[] { 3, 0, 0, 0} ) ));
+            valueListItem2.DataValue = new decimal(new int[] { 3, 0, 0, 0 });
             valueListItem2.DisplayText = "2- прекращение полномочий";
             this.vxEditCase2.Items.AddRange( new Infragistics.Win.ValueListItem[] { valueListItem1, valueListItem2} );
             this.vxEditCase2.Location = new System.Drawing.Point( 14, 39 );
@@ -109,8 +109,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             // vxEditFL1
             // 
             this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 235 ) ) ) ),
-                ( (int)( ( (byte)( 243 ) ) ) ), ( (int)( ( (byte)( 253 ) ) ) ) );
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(235)),
+                ((byte)(243)), ((byte)(253)));
             this.vxEditFL1.BoldChild = true;
             this.vxEditFL1.CanBeEmpty = false;
             this.vxEditFL1.Colapsable = false;
@@ -129,7 +129,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             this.vxEditFL1.CSRRecordType = "";
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditFL1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold,
-                System.Drawing.GraphicsUnit.Point, ((byte)( 204 )) );
+                System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL1.Location = new System.Drawing.Point( 14, 81 );
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding( 4 );
             this.vxEditFL1.Name = "vxEditFL1";

@@ -58,7 +58,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             vxEditString1.CSRRecordName = "";
             vxEditString1.CSRRecordType = null;
             vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             vxEditString1.Location = new System.Drawing.Point(15, 22);
             vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             vxEditString1.Name = "vxEditString1";
@@ -82,7 +82,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             vxEditStringMask3.CSRRecordName = "";
             vxEditStringMask3.CSRRecordType = null;
             vxEditStringMask3.Dock = System.Windows.Forms.DockStyle.Top;
-            vxEditStringMask3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            vxEditStringMask3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             vxEditStringMask3.InputMask = "nnnnnnnnnnnnn";
             vxEditStringMask3.Location = new System.Drawing.Point(15, 49);
             vxEditStringMask3.Margin = new System.Windows.Forms.Padding(4);
@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL11.UserControls
             vxEditStringSprKode1.CSRRecordName = "";
             vxEditStringSprKode1.CSRRecordType = null;
             vxEditStringSprKode1.Dock = System.Windows.Forms.DockStyle.Top;
-            vxEditStringSprKode1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            vxEditStringSprKode1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             vxEditStringSprKode1.InputMask = "nn";
             vxEditStringSprKode1.Location = new System.Drawing.Point(15, 96);
             vxEditStringSprKode1.Margin = new System.Windows.Forms.Padding(4);

@@ -78,7 +78,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxZalogNew2
             // 
             this.vxZalogNew2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxZalogNew2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxZalogNew2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxZalogNew2.BoldChild = false;
             this.vxZalogNew2.CanBeEmpty = true;
             this.vxZalogNew2.Colapsable = false;
@@ -94,14 +94,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxZalogNew2.CSRRecordFilterByParent2 = false;
             this.vxZalogNew2.CSRRecordFilterField = "IdVidObj";
             this.vxZalogNew2.CSRRecordFilterField2 = "";
-            this.vxZalogNew2.CSRRecordFilterValue1 = ((long)(401));
+            this.vxZalogNew2.CSRRecordFilterValue1 = 401;
             this.vxZalogNew2.CSRRecordFilterValue2 = "";
             this.vxZalogNew2.CSRRecordName = "UchrZalogDolya";
             this.vxZalogNew2.CSRRecordType = "CSRObjectUL";
             this.vxZalogNew2.CSRScipGVxod = false;
             this.vxZalogNew2.CSRSkipValidate = false;
             this.vxZalogNew2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxZalogNew2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxZalogNew2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxZalogNew2.Location = new System.Drawing.Point(0, 208);
             this.vxZalogNew2.Margin = new System.Windows.Forms.Padding(4);
             this.vxZalogNew2.Name = "vxZalogNew2";
@@ -128,7 +128,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRRecordFilterByParent2 = false;
             this.vxCapitalPartUL1.CSRRecordFilterField = "IDDDUL";
             this.vxCapitalPartUL1.CSRRecordFilterField2 = "";
-            this.vxCapitalPartUL1.CSRRecordFilterValue1 = ((long)(90));
+            this.vxCapitalPartUL1.CSRRecordFilterValue1 = 90;
             this.vxCapitalPartUL1.CSRRecordFilterValue2 = "";
             this.vxCapitalPartUL1.CSRRecordName = "CapitalSelf";
             this.vxCapitalPartUL1.CSRRecordType = "";
@@ -136,7 +136,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRSkipValidate = false;
             this.vxCapitalPartUL1.CsrStrSubCaption = "Размер";
             this.vxCapitalPartUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL1.Location = new System.Drawing.Point(0, 0);
             this.vxCapitalPartUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL1.Name = "vxCapitalPartUL1";

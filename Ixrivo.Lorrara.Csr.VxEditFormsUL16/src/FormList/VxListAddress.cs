@@ -28,7 +28,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             if (vxEditAdrFias2.Record.IsEmptyOrDefault()
                 && !vxEditAdrFiasMN1.Record.IsEmptyOrDefault())
             {
-                ((RecordMN)((RecordULAdr)(object)vxEditAdrFias2.Record).Adr).IdObject.Value = ((RecordULAdrMN)(object)vxEditAdrFiasMN1.Record).Adr.IdObject.Value;
+                ((RecordULAdr)(object)vxEditAdrFias2.Record).Adr.IdObject.Value = ((RecordULAdrMN)(object)vxEditAdrFiasMN1.Record).Adr.IdObject.Value;
                 // Refreshes the block so it shows the object just copied into its record.
                 vxEditAdrFias2.UpdateControl();
             }
@@ -102,7 +102,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditAdrFiasMN1
             // 
             this.vxEditAdrFiasMN1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFiasMN1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFiasMN1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFiasMN1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFiasMN1.BoldChild = false;
             this.vxEditAdrFiasMN1.CanBeEmpty = true;
@@ -120,14 +120,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditAdrFiasMN1.CSRRecordFilterByParent2 = false;
             this.vxEditAdrFiasMN1.CSRRecordFilterField = "";
             this.vxEditAdrFiasMN1.CSRRecordFilterField2 = "";
-            this.vxEditAdrFiasMN1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditAdrFiasMN1.CSRRecordFilterValue1 = 0;
             this.vxEditAdrFiasMN1.CSRRecordFilterValue2 = null;
             this.vxEditAdrFiasMN1.CSRRecordName = "AdrMN";
             this.vxEditAdrFiasMN1.CSRRecordType = "";
             this.vxEditAdrFiasMN1.CSRScipGVxod = false;
             this.vxEditAdrFiasMN1.CSRSkipValidate = false;
             this.vxEditAdrFiasMN1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFiasMN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFiasMN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrFiasMN1.Location = new System.Drawing.Point(0, 0);
             this.vxEditAdrFiasMN1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditAdrFiasMN1.Name = "vxEditAdrFiasMN1";
@@ -137,7 +137,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditAdrFias2
             // 
             this.vxEditAdrFias2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFias2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFias2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFias2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFias2.BoldChild = false;
             this.vxEditAdrFias2.CanBeEmpty = true;
@@ -155,14 +155,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditAdrFias2.CSRRecordFilterByParent2 = false;
             this.vxEditAdrFias2.CSRRecordFilterField = "";
             this.vxEditAdrFias2.CSRRecordFilterField2 = "";
-            this.vxEditAdrFias2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditAdrFias2.CSRRecordFilterValue1 = 0;
             this.vxEditAdrFias2.CSRRecordFilterValue2 = null;
             this.vxEditAdrFias2.CSRRecordName = "Adr";
             this.vxEditAdrFias2.CSRRecordType = "";
             this.vxEditAdrFias2.CSRScipGVxod = false;
             this.vxEditAdrFias2.CSRSkipValidate = false;
             this.vxEditAdrFias2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFias2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFias2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrFias2.Location = new System.Drawing.Point(0, 161);
             this.vxEditAdrFias2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditAdrFias2.Name = "vxEditAdrFias2";

@@ -137,7 +137,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = 0;
             this.vxEditCase1.CheckedNumHide = true;
@@ -157,7 +157,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "100080";
             valueListItem1.DisplayText = "1 – филиал";
             valueListItem2.DataValue = "100081";
@@ -175,7 +175,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = true;
             this.vxEditRecord3.Colapsable = false;
@@ -202,7 +202,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 236);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -211,8 +211,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // button1
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button1.Location = new System.Drawing.Point(551, 13);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(164, 23);
@@ -224,7 +224,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3_2
             // 
             this.vxEditRecord3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3_2.BoldChild = false;
             this.vxEditRecord3_2.CanBeEmpty = true;
             this.vxEditRecord3_2.Colapsable = false;
@@ -250,7 +250,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_2.CSRScipGVxod = false;
             this.vxEditRecord3_2.CSRSkipValidate = false;
             this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2.Location = new System.Drawing.Point(13, 141);
             this.vxEditRecord3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -260,7 +260,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringSprKode3_2
             // 
             this.vxEditStringSprKode3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode3_2.CanBeEmpty = false;
             this.vxEditStringSprKode3_2.CSRCaption = "Код страны \r\nместа нахождения ";
             this.vxEditStringSprKode3_2.CSRCaptionInvisible = false;
@@ -281,7 +281,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringSprKode3_2.CSRScipGVxod = false;
             this.vxEditStringSprKode3_2.CSRSkipValidate = false;
             this.vxEditStringSprKode3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode3_2.InputMask = "nnn";
             this.vxEditStringSprKode3_2.Location = new System.Drawing.Point(4, 84);
             this.vxEditStringSprKode3_2.Margin = new System.Windows.Forms.Padding(4);
@@ -293,7 +293,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // nameOldFilVxEditText3_2
             // 
             this.nameOldFilVxEditText3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.nameOldFilVxEditText3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.nameOldFilVxEditText3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.nameOldFilVxEditText3_2.CanBeEmpty = true;
             this.nameOldFilVxEditText3_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.nameOldFilVxEditText3_2.CSRCaption = "Наименование (при наличии)";
@@ -312,7 +312,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.nameOldFilVxEditText3_2.CSRScipGVxod = false;
             this.nameOldFilVxEditText3_2.CSRSkipValidate = false;
             this.nameOldFilVxEditText3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.nameOldFilVxEditText3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.nameOldFilVxEditText3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.nameOldFilVxEditText3_2.Location = new System.Drawing.Point(4, 23);
             this.nameOldFilVxEditText3_2.Margin = new System.Windows.Forms.Padding(4);
             this.nameOldFilVxEditText3_2.MaxLength = 1000;
@@ -323,7 +323,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3_1
             // 
             this.vxEditRecord3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3_1.BoldChild = false;
             this.vxEditRecord3_1.CanBeEmpty = true;
             this.vxEditRecord3_1.Colapsable = false;
@@ -347,7 +347,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_1.CSRScipGVxod = false;
             this.vxEditRecord3_1.CSRSkipValidate = false;
             this.vxEditRecord3_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_1.Location = new System.Drawing.Point(13, 50);
             this.vxEditRecord3_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_1.Name = "vxEditRecord3_1";
@@ -357,7 +357,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringMask3_1
             // 
             this.vxEditStringMask3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask3_1.CanBeEmpty = false;
             this.vxEditStringMask3_1.CSRCaption = "КПП юридического лица по месту \r\nнахождения \r\nфилиала/представительства";
             this.vxEditStringMask3_1.CSRCaptionInvisible = false;
@@ -375,7 +375,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask3_1.CSRScipGVxod = false;
             this.vxEditStringMask3_1.CSRSkipValidate = false;
             this.vxEditStringMask3_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask3_1.IncludeLiterals = true;
             this.vxEditStringMask3_1.InputMask = "nnnnnnnnn";
             this.vxEditStringMask3_1.Location = new System.Drawing.Point(4, 23);
@@ -388,7 +388,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase3
             // 
-            this.vxEditBase3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase3.CanBeEmpty = true;
             this.vxEditBase3.CSRCaption = "(для значений 2 и 3 пункта 2 настоящего листа Л заявления)";
             this.vxEditBase3.CSRCaptionInvisible = false;
@@ -405,7 +405,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase3.CSRScipGVxod = false;
             this.vxEditBase3.CSRSkipValidate = false;
             this.vxEditBase3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase3.Location = new System.Drawing.Point(13, 23);
             this.vxEditBase3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase3.Name = "vxEditBase3";
@@ -416,7 +416,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditAdrFias4
             // 
             this.vxEditAdrFias4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFias4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFias4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFias4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFias4.BoldChild = false;
             this.vxEditAdrFias4.CanBeEmpty = true;
@@ -441,7 +441,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditAdrFias4.CSRScipGVxod = false;
             this.vxEditAdrFias4.CSRSkipValidate = false;
             this.vxEditAdrFias4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFias4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFias4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditAdrFias4.Location = new System.Drawing.Point(13, 138);
             this.vxEditAdrFias4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditAdrFias4.Name = "vxEditAdrFias4";
@@ -452,7 +452,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord4
             // 
             this.vxEditRecord4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord4.BoldChild = false;
             this.vxEditRecord4.CanBeEmpty = true;
             this.vxEditRecord4.Colapsable = false;
@@ -481,7 +481,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord4.CSRScipGVxod = false;
             this.vxEditRecord4.CSRSkipValidate = false;
             this.vxEditRecord4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord4.Location = new System.Drawing.Point(0, 510);
             this.vxEditRecord4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord4.Name = "vxEditRecord4";
@@ -491,7 +491,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringSprKode4
             // 
             this.vxEditStringSprKode4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode4.CanBeEmpty = true;
             this.vxEditStringSprKode4.CSRCaption = "Код страны \r\nместа нахождения\r\nза пределами территории\r\n Российской Федерации " +
                 "";
@@ -513,7 +513,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringSprKode4.CSRScipGVxod = false;
             this.vxEditStringSprKode4.CSRSkipValidate = false;
             this.vxEditStringSprKode4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode4.InputMask = "nnn";
             this.vxEditStringSprKode4.Location = new System.Drawing.Point(13, 551);
             this.vxEditStringSprKode4.Margin = new System.Windows.Forms.Padding(4);
@@ -524,7 +524,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase5
             // 
-            this.vxEditBase5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase5.CanBeEmpty = true;
             this.vxEditBase5.CSRCaption = "Филиал/представительство, создан/открыто за пределами территории Российской Федер" +
                 "ации";
@@ -542,7 +542,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase5.CSRScipGVxod = false;
             this.vxEditBase5.CSRSkipValidate = false;
             this.vxEditBase5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase5.Location = new System.Drawing.Point(13, 524);
             this.vxEditBase5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase5.Name = "vxEditBase5";
@@ -552,7 +552,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase1
             // 
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "Филиал/представительство, создан/открыто на территории Российской Федерации";
             this.vxEditBase1.CSRCaptionInvisible = false;
@@ -569,7 +569,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(13, 111);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -580,7 +580,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText4
             // 
             this.vxEditText4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText4.CanBeEmpty = true;
             this.vxEditText4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText4.CSRCaption = "Наименование (при наличии)";
@@ -599,7 +599,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText4.CSRScipGVxod = false;
             this.vxEditText4.CSRSkipValidate = false;
             this.vxEditText4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText4.Location = new System.Drawing.Point(13, 50);
             this.vxEditText4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText4.MaxLength = 1000;
@@ -609,7 +609,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase4
             // 
-            this.vxEditBase4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase4.CanBeEmpty = true;
             this.vxEditBase4.CSRCaption = "(для значений 1 и 3 пункта 2 настоящего листа Л заявления)";
             this.vxEditBase4.CSRCaptionInvisible = false;
@@ -626,7 +626,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase4.CSRScipGVxod = false;
             this.vxEditBase4.CSRSkipValidate = false;
             this.vxEditBase4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase4.Location = new System.Drawing.Point(13, 23);
             this.vxEditBase4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase4.Name = "vxEditBase4";
@@ -637,7 +637,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -662,7 +662,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 49);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -672,7 +672,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord2_2
             // 
             this.vxEditRecord2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2_2.BoldChild = false;
             this.vxEditRecord2_2.CanBeEmpty = true;
             this.vxEditRecord2_2.Colapsable = false;
@@ -697,7 +697,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2_2.CSRScipGVxod = false;
             this.vxEditRecord2_2.CSRSkipValidate = false;
             this.vxEditRecord2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2_2.Location = new System.Drawing.Point(13, 92);
             this.vxEditRecord2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2_2.Name = "vxEditRecord2_2";
@@ -707,7 +707,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase2_2
             // 
             this.vxEditCase2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2_2.CanBeEmpty = true;
             this.vxEditCase2_2.CheckedIndex = -1;
             this.vxEditCase2_2.CheckedNumHide = false;
@@ -727,7 +727,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase2_2.CSRScipGVxod = false;
             this.vxEditCase2_2.CSRSkipValidate = false;
             this.vxEditCase2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "1";
             valueListItem3.DisplayText = "1 – ограничить";
             valueListItem4.DataValue = "3";
@@ -744,7 +744,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase2
             // 
-            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase2.CanBeEmpty = true;
             this.vxEditBase2.CSRCaption = "(может указываться для значений 1 и 3)";
             this.vxEditBase2.CSRCaptionInvisible = false;
@@ -761,7 +761,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(4, 23);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -771,7 +771,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase2
             // 
             this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase2.CanBeEmpty = false;
             this.vxEditCase2.CheckedIndex = 0;
             this.vxEditCase2.CheckedNumHide = true;
@@ -791,7 +791,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem11.DataValue = "0";
             valueListItem11.DisplayText = "1 – создание филиала / открытие представительства";
             valueListItem12.DataValue = "1";
@@ -891,7 +891,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             List<RecordFil> fls = null;
             if (GVxod.MainUl != null)
             {
-                var rec = ((VxEditBaseControl)vxEditCase1).Record as RecordFil;
+                var rec = vxEditCase1.Record as RecordFil;
                 // Filtering and the "new" entry below work on a deep copy, so the main entity's
                 // branch list is left unchanged.
                 var oul = GVxod.MainUl.DeepCopy();

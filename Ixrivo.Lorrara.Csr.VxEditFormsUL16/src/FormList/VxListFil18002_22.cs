@@ -113,7 +113,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText2
             // 
             this.vxEditText2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText2.CanBeEmpty = true;
             this.vxEditText2.CharacterCasing = CharacterCasing.Upper;
             this.vxEditText2.CSRCaption = "Наименование (при наличии)";
@@ -132,7 +132,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText2.CSRScipGVxod = false;
             this.vxEditText2.CSRSkipValidate = false;
             this.vxEditText2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditText2.Location = new System.Drawing.Point(0, 424);
             this.vxEditText2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2.MaxLength = 1000;
@@ -143,7 +143,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -168,7 +168,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -178,7 +178,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditClosedSved1
             // 
             this.vxEditClosedSved1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditClosedSved1.BoldChild = false;
             this.vxEditClosedSved1.CanBeEmpty = true;
             this.vxEditClosedSved1.Colapsable = false;
@@ -201,7 +201,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSved1.CSRScipGVxod = false;
             this.vxEditClosedSved1.CSRSkipValidate = false;
             this.vxEditClosedSved1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditClosedSved1.Location = new System.Drawing.Point(14, 71);
             this.vxEditClosedSved1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditClosedSved1.Name = "vxEditClosedSved1";
@@ -211,7 +211,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase4
             // 
             this.vxEditCase4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase4.CanBeEmpty = false;
             this.vxEditCase4.CheckedIndex = 0;
             this.vxEditCase4.CheckedNumHide = true;
@@ -231,7 +231,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase4.CSRScipGVxod = false;
             this.vxEditCase4.CSRSkipValidate = false;
             this.vxEditCase4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase4.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase4.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "100080";
             valueListItem1.DisplayText = "1 – филиал";
             valueListItem2.DataValue = "100081";
@@ -249,7 +249,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -274,7 +274,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 485);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -284,7 +284,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringSprKode1
             // 
             this.vxEditStringSprKode1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode1.CanBeEmpty = true;
             this.vxEditStringSprKode1.CSRCaption = "Страна места нахождения \r\nза пределами территории \r\nРоссийской Федерации";
             this.vxEditStringSprKode1.CSRCaptionInvisible = false;
@@ -305,7 +305,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringSprKode1.CSRScipGVxod = false;
             this.vxEditStringSprKode1.CSRSkipValidate = false;
             this.vxEditStringSprKode1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringSprKode1.InputMask = "nnn";
             this.vxEditStringSprKode1.Location = new System.Drawing.Point(4, 371);
             this.vxEditStringSprKode1.Margin = new System.Windows.Forms.Padding(4);
@@ -317,7 +317,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditAdrFias1
             // 
             this.vxEditAdrFias1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditAdrFias1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditAdrFias1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditAdrFias1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.vxEditAdrFias1.BoldChild = false;
             this.vxEditAdrFias1.CanBeEmpty = true;
@@ -342,7 +342,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditAdrFias1.CSRScipGVxod = false;
             this.vxEditAdrFias1.CSRSkipValidate = false;
             this.vxEditAdrFias1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditAdrFias1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditAdrFias1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditAdrFias1.Location = new System.Drawing.Point(4, 23);
             this.vxEditAdrFias1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditAdrFias1.Name = "vxEditAdrFias1";
@@ -353,7 +353,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = false;
             this.vxEditRecord3.Colapsable = false;
@@ -377,7 +377,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 132);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -387,7 +387,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = true;
             this.vxEditCase1.CheckedIndex = 0;
             this.vxEditCase1.CheckedNumHide = false;
@@ -407,7 +407,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "0";
             valueListItem3.DisplayText = "1 – создание филиала/открытие представительства";
             valueListItem4.DataValue = "6";
@@ -426,7 +426,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord4
             // 
             this.vxEditRecord4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord4.BoldChild = false;
             this.vxEditRecord4.CanBeEmpty = true;
             this.vxEditRecord4.Colapsable = false;
@@ -453,7 +453,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord4.CSRScipGVxod = false;
             this.vxEditRecord4.CSRSkipValidate = false;
             this.vxEditRecord4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord4.Location = new System.Drawing.Point(0, 221);
             this.vxEditRecord4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord4.Name = "vxEditRecord4";
@@ -463,7 +463,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата аккредитации";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -481,7 +481,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(14, 173);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -491,7 +491,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringMask1
             // 
             this.vxEditStringMask1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask1.CanBeEmpty = false;
             this.vxEditStringMask1.CSRCaption = "Номер записи об аккредитации \r\n(НЗА) в государственном реестре \r\nаккредитованных" +
     " филиалов, \r\nпредставительств иностранных \r\nюридических лиц ";
@@ -510,7 +510,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask1.CSRScipGVxod = false;
             this.vxEditStringMask1.CSRSkipValidate = false;
             this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringMask1.IncludeLiterals = true;
             this.vxEditStringMask1.InputMask = "nnnnnnnnnnn";
             this.vxEditStringMask1.Location = new System.Drawing.Point(14, 89);
@@ -524,7 +524,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringMask3_2
             // 
             this.vxEditStringMask3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask3_2.CanBeEmpty = false;
             this.vxEditStringMask3_2.CSRCaption = "КПП";
             this.vxEditStringMask3_2.CSRCaptionInvisible = false;
@@ -542,7 +542,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask3_2.CSRScipGVxod = false;
             this.vxEditStringMask3_2.CSRSkipValidate = false;
             this.vxEditStringMask3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3_2.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask3_2.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringMask3_2.IncludeLiterals = true;
             this.vxEditStringMask3_2.InputMask = "nnnnnnnnn";
             this.vxEditStringMask3_2.Location = new System.Drawing.Point(14, 56);
@@ -556,7 +556,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringMask3_1
             // 
             this.vxEditStringMask3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask3_1.CanBeEmpty = false;
             this.vxEditStringMask3_1.CSRCaption = "ИНН";
             this.vxEditStringMask3_1.CSRCaptionInvisible = false;
@@ -574,7 +574,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask3_1.CSRScipGVxod = false;
             this.vxEditStringMask3_1.CSRSkipValidate = false;
             this.vxEditStringMask3_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3_1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask3_1.Font = new System.Drawing.Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringMask3_1.IncludeLiterals = true;
             this.vxEditStringMask3_1.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask3_1.Location = new System.Drawing.Point(14, 23);

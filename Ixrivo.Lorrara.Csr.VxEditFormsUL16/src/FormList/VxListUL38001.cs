@@ -92,7 +92,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb( ( ( int ) ( ( ( byte ) ( 230 ) ) ) ), ( ( int ) ( ( ( byte ) ( 255 ) ) ) ), ( ( int ) ( ( ( byte ) ( 230 ) ) ) ) );
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
@@ -110,14 +110,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "Оbjection38001";
             this.vxEditRecord1.CSRRecordType = "CSRObjectGVxod";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte ) ( 204 ) ) );
+            this.vxEditRecord1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point( 0, 87 );
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding( 4 );
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -127,7 +127,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb( ( ( int ) ( ( ( byte ) ( 230 ) ) ) ), ( ( int ) ( ( ( byte ) ( 255 ) ) ) ), ( ( int ) ( ( ( byte ) ( 230 ) ) ) ) );
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Входящий номер";
@@ -139,14 +139,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString1.CSRRecordFilterByParent2 = false;
             this.vxEditString1.CSRRecordFilterField = "";
             this.vxEditString1.CSRRecordFilterField2 = "";
-            this.vxEditString1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
             this.vxEditString1.CSRRecordFilterValue2 = null;
             this.vxEditString1.CSRRecordName = "";
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte ) ( 204 ) ) );
+            this.vxEditString1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point( 14, 82 );
             this.vxEditString1.Margin = new System.Windows.Forms.Padding( 4 );
             this.vxEditString1.MaxLen = 10;
@@ -157,7 +157,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb( ( ( int ) ( ( ( byte ) ( 230 ) ) ) ), ( ( int ) ( ( ( byte ) ( 255 ) ) ) ), ( ( int ) ( ( ( byte ) ( 230 ) ) ) ) );
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата представления документов";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -168,14 +168,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditDate1.CSRRecordFilterByParent2 = false;
             this.vxEditDate1.CSRRecordFilterField = "";
             this.vxEditDate1.CSRRecordFilterField2 = "";
-            this.vxEditDate1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditDate1.CSRRecordFilterValue1 = 0;
             this.vxEditDate1.CSRRecordFilterValue2 = null;
             this.vxEditDate1.CSRRecordName = "";
             this.vxEditDate1.CSRRecordType = "";
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte ) ( 204 ) ) );
+            this.vxEditDate1.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point( 14, 55 );
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding( 4 );
             this.vxEditDate1.Name = "vxEditDate1";
@@ -185,7 +185,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditSvedULEGRUL161
             // 
             this.vxEditSvedULEGRUL161.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb( ( ( int ) ( ( ( byte ) ( 230 ) ) ) ), ( ( int ) ( ( ( byte ) ( 255 ) ) ) ), ( ( int ) ( ( ( byte ) ( 230 ) ) ) ) );
+            this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL161.BoldChild = false;
             this.vxEditSvedULEGRUL161.CanBeEmpty = true;
             this.vxEditSvedULEGRUL161.Colapsable = false;
@@ -201,14 +201,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL161.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL161.CSRRecordFilterField = "";
             this.vxEditSvedULEGRUL161.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = 0;
             this.vxEditSvedULEGRUL161.CSRRecordFilterValue2 = null;
             this.vxEditSvedULEGRUL161.CSRRecordName = "RULObj.RUL";
             this.vxEditSvedULEGRUL161.CSRRecordType = "";
             this.vxEditSvedULEGRUL161.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL161.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL161.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( ( byte ) ( 204 ) ) );
+            this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font( "Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL161.Location = new System.Drawing.Point( 0, 0 );
             this.vxEditSvedULEGRUL161.Margin = new System.Windows.Forms.Padding( 4 );
             this.vxEditSvedULEGRUL161.Name = "vxEditSvedULEGRUL161";
@@ -221,7 +221,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.CSRAutoIncrementField = "Num";
             this.CSRCaption = "Лист А";
             this.CSRRecordFilterField = "IdVidObj";
-            this.CSRRecordFilterValue1 = ((long)(1));
+            this.CSRRecordFilterValue1 = 1;
             this.CSRRecordFilterValue2 = "1|2";
             this.CSRRecordName = "Uchr";
             this.CSRRecordType = "CSRObjectUL";

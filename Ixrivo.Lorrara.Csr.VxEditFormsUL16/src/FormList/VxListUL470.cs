@@ -25,7 +25,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             {
                 // Only founders of object kind 2 that carry at least one IULObj entry are listed,
                 // so the else branch below never runs for them.
-                notFoundNds.AddRange(GVxod.MainUl.Uchr.Where(r => ((IntField)r.IdVidObj).Value == 2 && r.IULObj.Any()));
+                notFoundNds.AddRange(GVxod.MainUl.Uchr.Where(r => r.IdVidObj.Value == 2 && r.IULObj.Any()));
 
                 foreach (var fl in notFoundNds)
                 {
@@ -42,7 +42,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                     m.Tag = fl;
                     // An item is disabled when the current filing already has a founder with the
                     // same Num and object kind, so the same founder cannot be copied in twice.
-                    m.Enabled = !GVxod.UL[0].Uchr.Any(r => r.Num.Value == fl.Num.Value && ((IntField)r.IdVidObj).Value == ((IntField)fl.IdVidObj).Value);
+                    m.Enabled = !GVxod.UL[0].Uchr.Any(r => r.Num.Value == fl.Num.Value && r.IdVidObj.Value == fl.IdVidObj.Value);
                     if (m.Enabled)
                         m.Click += MenuItemSelectFromEgrul_Click;
                 }
@@ -59,7 +59,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             var r = ((System.Windows.Forms.ToolStripItem)sender).Tag as RecordUchr;
             if (r == null) return;
             var record = (RecordUchr)CSRRecord;
-            ((IntField)record.IdStatus).Value = 3;
+            record.IdStatus.Value = 3;
             var num = r.Num.Value;
             if (num == 0)
             {
@@ -76,7 +76,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                 if (i == null) return;
                 record.IULBef.NameP.Value = i.IUL.NameP.Value;
                 record.IULBef.INN.Value = i.IUL.INN.Value;
-                ((IntField)record.IULBef.IdOKSM).Value = ((IntField)i.IUL.IdOKSM).Value;
+                record.IULBef.IdOKSM.Value = i.IUL.IdOKSM.Value;
             }
             // Controls are rebound after the copy so they show the new values.
             vxEditRecord2.Control.SetChildGVxod();

@@ -65,40 +65,40 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                 // does not undo the first.
                 if (_whatForm == 11001)
                 {
-                    (vxCapitalPartUL1 as VxEditBaseControl).CSRCaption = "Доля учредителя в уставном/складочном капитале, уставном/паевом фонде";
+                    vxCapitalPartUL1.CSRCaption = "Доля учредителя в уставном/складочном капитале, уставном/паевом фонде";
                     vxCapitalPartUL1.CsrStrSubCaption = "(для учредителя общества с ограниченной ответственностью)";
-                    (vxEditRecord1 as VxEditBaseControl).CSRCaption = "Учредителем является иностранное юридическое лицо";
-                    (vxEditSvedULEGRUL161 as VxEditBaseControl).CSRCaption = "Учредителем является российское юридическое лицо";
-                    (vxEditClosedSved1 as VxEditBaseControl).CSRCaption = "Ограничение доступа к сведениям об учредителе";
+                    vxEditRecord1.CSRCaption = "Учредителем является иностранное юридическое лицо";
+                    vxEditSvedULEGRUL161.CSRCaption = "Учредителем является российское юридическое лицо";
+                    vxEditClosedSved1.CSRCaption = "Ограничение доступа к сведениям об учредителе";
                 }
                 else if (_whatForm == 12016)
                 {
-                    (vxCapitalPartUL1 as VxEditBaseControl).CSRCaption = "Доля участника в уставном/складочном капитале, уставном/паевом фонде";
+                    vxCapitalPartUL1.CSRCaption = "Доля участника в уставном/складочном капитале, уставном/паевом фонде";
                     vxCapitalPartUL1.CsrStrSubCaption = "(для участника общества с ограниченной ответственностью)";
-                    (vxEditRecord1 as VxEditBaseControl).CSRCaption = "Участником/учредителем является иностранное юридическое лицо";
-                    (vxEditSvedULEGRUL161 as VxEditBaseControl).CSRCaption = "Участником/учредителем является российское юридическое лицо";
-                    (vxEditClosedSved1 as VxEditBaseControl).CSRCaption = "Ограничение доступа к сведениям об участнике/учредителе";
+                    vxEditRecord1.CSRCaption = "Участником/учредителем является иностранное юридическое лицо";
+                    vxEditSvedULEGRUL161.CSRCaption = "Участником/учредителем является российское юридическое лицо";
+                    vxEditClosedSved1.CSRCaption = "Ограничение доступа к сведениям об участнике/учредителе";
                 }
                 else if (_whatForm == 18002)
                 {
-                    (vxCapitalPartUL1 as VxEditBaseControl).CSRCaption = "Доля участника в уставном/складочном капитале, уставном/паевом фонде";
+                    vxCapitalPartUL1.CSRCaption = "Доля участника в уставном/складочном капитале, уставном/паевом фонде";
                     vxCapitalPartUL1.CsrStrSubCaption = "(для участника общества с ограниченной ответственностью)";
-                    (vxEditRecord1 as VxEditBaseControl).CSRCaption = "Участником/учредителем является иностранное юридическое лицо";
-                    (vxEditSvedULEGRUL161 as VxEditBaseControl).CSRCaption = "Участником/учредителем является российское юридическое лицо";
-                    (vxEditClosedSved1 as VxEditBaseControl).CSRCaption = "Ограничение доступа к сведениям об участнике/учредителе";
+                    vxEditRecord1.CSRCaption = "Участником/учредителем является иностранное юридическое лицо";
+                    vxEditSvedULEGRUL161.CSRCaption = "Участником/учредителем является российское юридическое лицо";
+                    vxEditClosedSved1.CSRCaption = "Ограничение доступа к сведениям об участнике/учредителе";
                 }
                 else if (_whatForm == 17001)
                 {
-                    (vxEditClosedSved1 as Control).Visible = false;
-                    (vxEditText3 as Control).Visible = false;
+                    vxEditClosedSved1.Visible = false;
+                    vxEditText3.Visible = false;
                 }
                 else if (_whatForm == 18003)
                 {
-                    (vxCapitalPartUL1 as VxEditBaseControl).CSRCaption = "Доля участника в уставном/складочном капитале, уставном/паевом фонде";
+                    vxCapitalPartUL1.CSRCaption = "Доля участника в уставном/складочном капитале, уставном/паевом фонде";
                     vxCapitalPartUL1.CsrStrSubCaption = "(для участника общества с ограниченной ответственностью)";
-                    (vxEditRecord1 as VxEditBaseControl).CSRCaption = "Участником является иностранное юридическое лицо";
-                    (vxEditSvedULEGRUL161 as VxEditBaseControl).CSRCaption = "Участником является российское юридическое лицо";
-                    (vxEditClosedSved1 as VxEditBaseControl).CSRCaption = "Ограничение доступа к сведениям об участнике";
+                    vxEditRecord1.CSRCaption = "Участником является иностранное юридическое лицо";
+                    vxEditSvedULEGRUL161.CSRCaption = "Участником является российское юридическое лицо";
+                    vxEditClosedSved1.CSRCaption = "Ограничение доступа к сведениям об участнике";
                 }
             }
         }
@@ -244,7 +244,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase5
             // 
             this.vxEditCase5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase5.CanBeEmpty = false;
             this.vxEditCase5.CheckedIndex = 0;
             this.vxEditCase5.CheckedNumHide = true;
@@ -257,14 +257,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase5.CSRRecordFilterByParent2 = false;
             this.vxEditCase5.CSRRecordFilterField = "";
             this.vxEditCase5.CSRRecordFilterField2 = "";
-            this.vxEditCase5.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase5.CSRRecordFilterValue1 = 0;
             this.vxEditCase5.CSRRecordFilterValue2 = "";
             this.vxEditCase5.CSRRecordName = "";
             this.vxEditCase5.CSRRecordType = "";
             this.vxEditCase5.CSRScipGVxod = false;
             this.vxEditCase5.CSRSkipValidate = false;
             this.vxEditCase5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – Российское ЮЛ";
             valueListItem2.DataValue = "2";
@@ -283,7 +283,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -303,14 +303,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "IULObj.IUL";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 119);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -320,7 +320,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = false;
             this.vxEditRecord3.Colapsable = false;
@@ -339,14 +339,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRRecordFilterByParent2 = false;
             this.vxEditRecord3.CSRRecordFilterField = "";
             this.vxEditRecord3.CSRRecordFilterField2 = "";
-            this.vxEditRecord3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord3.CSRRecordFilterValue1 = 0;
             this.vxEditRecord3.CSRRecordFilterValue2 = "";
             this.vxEditRecord3.CSRRecordName = "";
             this.vxEditRecord3.CSRRecordType = "";
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(14, 211);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -356,7 +356,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString4
             // 
             this.vxEditString4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString4.CanBeEmpty = true;
             this.vxEditString4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString4.CSRCaption = "Код налогоплательщика \r\nв стране происхождения \r\nили аналог (при наличии) ";
@@ -368,14 +368,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString4.CSRRecordFilterByParent2 = false;
             this.vxEditString4.CSRRecordFilterField = null;
             this.vxEditString4.CSRRecordFilterField2 = "";
-            this.vxEditString4.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString4.CSRRecordFilterValue1 = 0;
             this.vxEditString4.CSRRecordFilterValue2 = "";
             this.vxEditString4.CSRRecordName = "";
             this.vxEditString4.CSRRecordType = null;
             this.vxEditString4.CSRScipGVxod = false;
             this.vxEditString4.CSRSkipValidate = false;
             this.vxEditString4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString4.Location = new System.Drawing.Point(4, 94);
             this.vxEditString4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString4.MaxLen = 50;
@@ -386,7 +386,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Регистрационный номер";
@@ -398,14 +398,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString1.CSRRecordFilterByParent2 = false;
             this.vxEditString1.CSRRecordFilterField = "";
             this.vxEditString1.CSRRecordFilterField2 = "";
-            this.vxEditString1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
             this.vxEditString1.CSRRecordFilterValue2 = null;
             this.vxEditString1.CSRRecordName = "";
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(4, 67);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 70;
@@ -416,7 +416,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringSprKode1
             // 
             this.vxEditStringSprKode1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode1.CanBeEmpty = false;
             this.vxEditStringSprKode1.CSRCaption = "Страна происхождения";
             this.vxEditStringSprKode1.CSRCaptionInvisible = false;
@@ -430,14 +430,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringSprKode1.CSRRecordFilterByParent2 = false;
             this.vxEditStringSprKode1.CSRRecordFilterField = null;
             this.vxEditStringSprKode1.CSRRecordFilterField2 = "";
-            this.vxEditStringSprKode1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringSprKode1.CSRRecordFilterValue1 = 0;
             this.vxEditStringSprKode1.CSRRecordFilterValue2 = "";
             this.vxEditStringSprKode1.CSRRecordName = "";
             this.vxEditStringSprKode1.CSRRecordType = null;
             this.vxEditStringSprKode1.CSRScipGVxod = false;
             this.vxEditStringSprKode1.CSRSkipValidate = false;
             this.vxEditStringSprKode1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode1.InputMask = "nnn";
             this.vxEditStringSprKode1.Location = new System.Drawing.Point(4, 23);
             this.vxEditStringSprKode1.Margin = new System.Windows.Forms.Padding(4);
@@ -449,7 +449,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText1
             // 
             this.vxEditText1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText1.CanBeEmpty = true;
             this.vxEditText1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText1.CSRCaption = "В латинской транскрипции";
@@ -461,14 +461,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText1.CSRRecordFilterByParent2 = false;
             this.vxEditText1.CSRRecordFilterField = "";
             this.vxEditText1.CSRRecordFilterField2 = "";
-            this.vxEditText1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText1.CSRRecordFilterValue1 = 0;
             this.vxEditText1.CSRRecordFilterValue2 = "";
             this.vxEditText1.CSRRecordName = "";
             this.vxEditText1.CSRRecordType = null;
             this.vxEditText1.CSRScipGVxod = false;
             this.vxEditText1.CSRSkipValidate = false;
             this.vxEditText1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText1.Location = new System.Drawing.Point(14, 141);
             this.vxEditText1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText1.MaxLength = 1000;
@@ -479,7 +479,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText2
             // 
             this.vxEditText2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText2.CanBeEmpty = false;
             this.vxEditText2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
@@ -491,14 +491,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText2.CSRRecordFilterByParent2 = false;
             this.vxEditText2.CSRRecordFilterField = "";
             this.vxEditText2.CSRRecordFilterField2 = "";
-            this.vxEditText2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText2.CSRRecordFilterValue1 = 0;
             this.vxEditText2.CSRRecordFilterValue2 = "";
             this.vxEditText2.CSRRecordName = "";
             this.vxEditText2.CSRRecordType = null;
             this.vxEditText2.CSRScipGVxod = false;
             this.vxEditText2.CSRSkipValidate = false;
             this.vxEditText2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2.Location = new System.Drawing.Point(14, 56);
             this.vxEditText2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2.MaxLength = 1000;
@@ -509,7 +509,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringMask3
             // 
             this.vxEditStringMask3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask3.CanBeEmpty = true;
             this.vxEditStringMask3.CSRCaption = "ИНН (при наличии)";
             this.vxEditStringMask3.CSRCaptionInvisible = false;
@@ -520,14 +520,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask3.CSRRecordFilterByParent2 = false;
             this.vxEditStringMask3.CSRRecordFilterField = "";
             this.vxEditStringMask3.CSRRecordFilterField2 = "";
-            this.vxEditStringMask3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringMask3.CSRRecordFilterValue1 = 0;
             this.vxEditStringMask3.CSRRecordFilterValue2 = null;
             this.vxEditStringMask3.CSRRecordName = "";
             this.vxEditStringMask3.CSRRecordType = "";
             this.vxEditStringMask3.CSRScipGVxod = false;
             this.vxEditStringMask3.CSRSkipValidate = false;
             this.vxEditStringMask3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask3.IncludeLiterals = true;
             this.vxEditStringMask3.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask3.Location = new System.Drawing.Point(14, 23);
@@ -541,7 +541,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText3
             // 
             this.vxEditText3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText3.CanBeEmpty = true;
             this.vxEditText3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3.CSRCaption = resources.GetString("vxEditText3.CSRCaption");
@@ -553,14 +553,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText3.CSRRecordFilterByParent2 = false;
             this.vxEditText3.CSRRecordFilterField = "";
             this.vxEditText3.CSRRecordFilterField2 = "";
-            this.vxEditText3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText3.CSRRecordFilterValue1 = 0;
             this.vxEditText3.CSRRecordFilterValue2 = null;
             this.vxEditText3.CSRRecordName = "UchrDolyaPrav";
             this.vxEditText3.CSRRecordType = null;
             this.vxEditText3.CSRScipGVxod = false;
             this.vxEditText3.CSRSkipValidate = false;
             this.vxEditText3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3.Location = new System.Drawing.Point(0, 688);
             this.vxEditText3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3.MaxLength = 500;
@@ -571,7 +571,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditSvedULEGRUL161
             // 
             this.vxEditSvedULEGRUL161.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRUL161.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL161.BoldChild = false;
             this.vxEditSvedULEGRUL161.CanBeEmpty = false;
             this.vxEditSvedULEGRUL161.Colapsable = false;
@@ -587,14 +587,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL161.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL161.CSRRecordFilterField = "";
             this.vxEditSvedULEGRUL161.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedULEGRUL161.CSRRecordFilterValue1 = 0;
             this.vxEditSvedULEGRUL161.CSRRecordFilterValue2 = null;
             this.vxEditSvedULEGRUL161.CSRRecordName = "RULObj.RUL";
             this.vxEditSvedULEGRUL161.CSRRecordType = "";
             this.vxEditSvedULEGRUL161.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL161.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL161.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL161.Location = new System.Drawing.Point(0, 64);
             this.vxEditSvedULEGRUL161.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL161.Name = "vxEditSvedULEGRUL161";
@@ -620,7 +620,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRRecordFilterByParent2 = false;
             this.vxCapitalPartUL1.CSRRecordFilterField = "";
             this.vxCapitalPartUL1.CSRRecordFilterField2 = "";
-            this.vxCapitalPartUL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxCapitalPartUL1.CSRRecordFilterValue1 = 0;
             this.vxCapitalPartUL1.CSRRecordFilterValue2 = null;
             this.vxCapitalPartUL1.CSRRecordName = "UchrDolya";
             this.vxCapitalPartUL1.CSRRecordType = "";
@@ -628,7 +628,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRSkipValidate = false;
             this.vxCapitalPartUL1.CsrStrSubCaption = "Размер доли учредителя общества с ограниченной ответственностью\r\n(в процентах либо в виде простой дроби) ";
             this.vxCapitalPartUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL1.Location = new System.Drawing.Point(0, 482);
             this.vxCapitalPartUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL1.Name = "vxCapitalPartUL1";
@@ -638,7 +638,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditClosedSved1
             // 
             this.vxEditClosedSved1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditClosedSved1.BoldChild = false;
             this.vxEditClosedSved1.CanBeEmpty = true;
             this.vxEditClosedSved1.Colapsable = false;
@@ -654,14 +654,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSved1.CSRRecordFilterByParent2 = false;
             this.vxEditClosedSved1.CSRRecordFilterField = "";
             this.vxEditClosedSved1.CSRRecordFilterField2 = "";
-            this.vxEditClosedSved1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditClosedSved1.CSRRecordFilterValue1 = 0;
             this.vxEditClosedSved1.CSRRecordFilterValue2 = null;
             this.vxEditClosedSved1.CSRRecordName = "ClosedSved";
             this.vxEditClosedSved1.CSRRecordType = "";
             this.vxEditClosedSved1.CSRScipGVxod = false;
             this.vxEditClosedSved1.CSRSkipValidate = false;
             this.vxEditClosedSved1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSved1.Location = new System.Drawing.Point(0, 794);
             this.vxEditClosedSved1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditClosedSved1.Name = "vxEditClosedSved1";
@@ -674,7 +674,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.CSRAutoIncrementField = "Num";
             this.CSRCaption = "Сведения об учредителе – юридическом лице";
             this.CSRRecordFilterField = "IdVidObj";
-            this.CSRRecordFilterValue1 = ((long)(1));
+            this.CSRRecordFilterValue1 = 1;
             this.CSRRecordFilterValue2 = "1|2";
             this.CSRRecordName = "Uchr";
             this.CSRRecordType = "CSRObjectUL";

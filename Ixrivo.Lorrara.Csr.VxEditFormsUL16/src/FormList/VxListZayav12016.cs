@@ -109,7 +109,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditFL1
             // 
             this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFL1.BoldChild = true;
             this.vxEditFL1.CanBeEmpty = false;
             this.vxEditFL1.Colapsable = false;
@@ -125,14 +125,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL1.CSRRecordFilterByParent2 = false;
             this.vxEditFL1.CSRRecordFilterField = "";
             this.vxEditFL1.CSRRecordFilterField2 = "";
-            this.vxEditFL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFL1.CSRRecordFilterValue1 = 0;
             this.vxEditFL1.CSRRecordFilterValue2 = "";
             this.vxEditFL1.CSRRecordName = "FLObj";
             this.vxEditFL1.CSRRecordType = "";
             this.vxEditFL1.CSRScipGVxod = false;
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold)))                        , System.Drawing.GraphicsUnit.Point                        , ((byte)(204)));
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point                        , 204);
             this.vxEditFL1.InnCaption = "ИНН (при наличии)";
             this.vxEditFL1.Location = new System.Drawing.Point(0, 163);
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);
@@ -149,7 +149,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditNotary1
             // 
             this.vxEditNotary1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditNotary1.BoldChild = false;
             this.vxEditNotary1.CanBeEmpty = true;
             this.vxEditNotary1.Colapsable = false;
@@ -165,14 +165,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditNotary1.CSRRecordFilterByParent2 = false;
             this.vxEditNotary1.CSRRecordFilterField = "Num";
             this.vxEditNotary1.CSRRecordFilterField2 = "";
-            this.vxEditNotary1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditNotary1.CSRRecordFilterValue1 = 0;
             this.vxEditNotary1.CSRRecordFilterValue2 = "";
             this.vxEditNotary1.CSRRecordName = "Notary";
             this.vxEditNotary1.CSRRecordType = "CSRObjectGVxod";
             this.vxEditNotary1.CSRScipGVxod = false;
             this.vxEditNotary1.CSRSkipValidate = false;
             this.vxEditNotary1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold)))                        , System.Drawing.GraphicsUnit.Point                        , ((byte)(204)));
+            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point                        , 204);
             this.vxEditNotary1.Location = new System.Drawing.Point(0, 756);
             this.vxEditNotary1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditNotary1.Name = "vxEditNotary1";
@@ -183,7 +183,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditVidIssue
             // 
             this.vxEditVidIssue.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditVidIssue.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditVidIssue.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditVidIssue.BoldChild = false;
             this.vxEditVidIssue.CanBeEmpty = false;
             this.vxEditVidIssue.Colapsable = false;
@@ -200,14 +200,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditVidIssue.CSRRecordFilterByParent2 = false;
             this.vxEditVidIssue.CSRRecordFilterField = "";
             this.vxEditVidIssue.CSRRecordFilterField2 = "";
-            this.vxEditVidIssue.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditVidIssue.CSRRecordFilterValue1 = 0;
             this.vxEditVidIssue.CSRRecordFilterValue2 = "";
             this.vxEditVidIssue.CSRRecordName = "ContactObj.Contact";
             this.vxEditVidIssue.CSRRecordType = "";
             this.vxEditVidIssue.CSRScipGVxod = false;
             this.vxEditVidIssue.CSRSkipValidate = false;
             this.vxEditVidIssue.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditVidIssue.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold)))                        , System.Drawing.GraphicsUnit.Point                        , ((byte)(204)));
+            this.vxEditVidIssue.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point                        , 204);
             this.vxEditVidIssue.Location = new System.Drawing.Point(0, 603);
             this.vxEditVidIssue.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditVidIssue.Name = "vxEditVidIssue";
@@ -218,7 +218,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -236,14 +236,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold)))                        , System.Drawing.GraphicsUnit.Point                        , ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point                        , 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -254,7 +254,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditSvedULEGRUL3
             // 
             this.vxEditSvedULEGRUL3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRUL3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL3.BoldChild = false;
             this.vxEditSvedULEGRUL3.CanBeEmpty = false;
             this.vxEditSvedULEGRUL3.Colapsable = false;
@@ -271,14 +271,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL3.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL3.CSRRecordFilterField = "Num";
             this.vxEditSvedULEGRUL3.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRUL3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedULEGRUL3.CSRRecordFilterValue1 = 0;
             this.vxEditSvedULEGRUL3.CSRRecordFilterValue2 = "";
             this.vxEditSvedULEGRUL3.CSRRecordName = "";
             this.vxEditSvedULEGRUL3.CSRRecordType = "";
             this.vxEditSvedULEGRUL3.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL3.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold)))                        , System.Drawing.GraphicsUnit.Point                        , ((byte)(204)));
+            this.vxEditSvedULEGRUL3.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point                        , 204);
             this.vxEditSvedULEGRUL3.Location = new System.Drawing.Point(14, 105);
             this.vxEditSvedULEGRUL3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL3.Name = "vxEditSvedULEGRUL3";
@@ -289,7 +289,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -302,14 +302,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRRecordFilterByParent2 = false;
             this.vxEditCase1.CSRRecordFilterField = "";
             this.vxEditCase1.CSRRecordFilterField2 = "";
-            this.vxEditCase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
             this.vxEditCase1.CSRRecordFilterValue2 = "";
             this.vxEditCase1.CSRRecordName = "";
             this.vxEditCase1.CSRRecordType = null;
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold)))                        , System.Drawing.GraphicsUnit.Point                        , ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point                        , 204);
             this.vxEditCase1.Items.AddRange(new Infragistics.Win.ValueListItem[] {
                 new Infragistics.Win.ValueListItem(((decimal)(6)), "1 – лицо, действующее от имени юридического лица без доверенности"),
                 new Infragistics.Win.ValueListItem(((decimal)(22)), "2 – лицо, действующее на основании полномочия, предусмотренного федеральным законом, " +

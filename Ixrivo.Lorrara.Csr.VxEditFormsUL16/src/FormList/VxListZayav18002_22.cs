@@ -100,7 +100,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditFL1
             //
             this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFL1.BoldChild = true;
             this.vxEditFL1.CanBeEmpty = false;
             this.vxEditFL1.Colapsable = false;
@@ -123,7 +123,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL1.CSRScipGVxod = false;
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL1.InnCaption = "ИНН (при наличии)";
             this.vxEditFL1.Location = new System.Drawing.Point(0, 143);
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);
@@ -140,7 +140,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditNotary1
             //
             this.vxEditNotary1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditNotary1.BoldChild = false;
             this.vxEditNotary1.CanBeEmpty = true;
             this.vxEditNotary1.Colapsable = false;
@@ -164,7 +164,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditNotary1.CSRScipGVxod = false;
             this.vxEditNotary1.CSRSkipValidate = false;
             this.vxEditNotary1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditNotary1.Location = new System.Drawing.Point(0, 613);
             this.vxEditNotary1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditNotary1.Name = "vxEditNotary1";
@@ -175,7 +175,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             //
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
@@ -199,7 +199,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 561);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -210,7 +210,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString1
             //
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = true;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "";
@@ -229,7 +229,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 23);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 20;
@@ -241,7 +241,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase1
             //
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -261,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "3";
             valueListItem1.DisplayText = "1 – учредитель юридического лица - физическое лицо";
             valueListItem2.DataValue = "4";

@@ -108,7 +108,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditFL1
             // 
             this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFL1.BoldChild = true;
             this.vxEditFL1.CanBeEmpty = false;
             this.vxEditFL1.Colapsable = false;
@@ -124,14 +124,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL1.CSRRecordFilterByParent2 = false;
             this.vxEditFL1.CSRRecordFilterField = "";
             this.vxEditFL1.CSRRecordFilterField2 = "";
-            this.vxEditFL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFL1.CSRRecordFilterValue1 = 0;
             this.vxEditFL1.CSRRecordFilterValue2 = "";
             this.vxEditFL1.CSRRecordName = "FLObj";
             this.vxEditFL1.CSRRecordType = "";
             this.vxEditFL1.CSRScipGVxod = false;
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL1.InnCaption = "ИНН (при наличии)";
             this.vxEditFL1.Location = new System.Drawing.Point(0, 0);
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);
@@ -147,7 +147,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditNotary1
             // 
             this.vxEditNotary1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditNotary1.BoldChild = false;
             this.vxEditNotary1.CanBeEmpty = true;
             this.vxEditNotary1.Colapsable = false;
@@ -163,14 +163,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditNotary1.CSRRecordFilterByParent2 = false;
             this.vxEditNotary1.CSRRecordFilterField = "Num";
             this.vxEditNotary1.CSRRecordFilterField2 = "";
-            this.vxEditNotary1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditNotary1.CSRRecordFilterValue1 = 0;
             this.vxEditNotary1.CSRRecordFilterValue2 = "";
             this.vxEditNotary1.CSRRecordName = "Notary";
             this.vxEditNotary1.CSRRecordType = "CSRObjectGVxod";
             this.vxEditNotary1.CSRScipGVxod = false;
             this.vxEditNotary1.CSRSkipValidate = false;
             this.vxEditNotary1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditNotary1.Location = new System.Drawing.Point(0, 496);
             this.vxEditNotary1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditNotary1.Name = "vxEditNotary1";
@@ -180,7 +180,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -198,14 +198,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 418);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -215,7 +215,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString2.CanBeEmpty = false;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "Адрес электронной почты";
@@ -227,14 +227,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString2.CSRRecordFilterByParent2 = false;
             this.vxEditString2.CSRRecordFilterField = "";
             this.vxEditString2.CSRRecordFilterField2 = "";
-            this.vxEditString2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString2.CSRRecordFilterValue1 = 0;
             this.vxEditString2.CSRRecordFilterValue2 = null;
             this.vxEditString2.CSRRecordName = "ContactObj.Contact";
             this.vxEditString2.CSRRecordType = null;
             this.vxEditString2.CSRScipGVxod = false;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(14, 49);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.MaxLen = 45;
@@ -245,7 +245,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = true;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Номер контактного телефона";
@@ -257,14 +257,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString1.CSRRecordFilterByParent2 = false;
             this.vxEditString1.CSRRecordFilterField = "";
             this.vxEditString1.CSRRecordFilterField2 = "";
-            this.vxEditString1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString1.CSRRecordFilterValue1 = 0;
             this.vxEditString1.CSRRecordFilterValue2 = null;
             this.vxEditString1.CSRRecordName = "ContactObj.Contact";
             this.vxEditString1.CSRRecordType = null;
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 23);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 20;

@@ -189,7 +189,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
@@ -214,7 +214,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 309);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -242,7 +242,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSved112.CSRScipGVxod = false;
             this.vxEditClosedSved112.CSRSkipValidate = false;
             this.vxEditClosedSved112.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved112.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved112.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSved112.IncludeLiterals = false;
             this.vxEditClosedSved112.InputMask = "n";
             this.vxEditClosedSved112.Location = new System.Drawing.Point(14, 700);
@@ -279,7 +279,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL161.CSRScipGVxod = false;
             this.vxEditFL161.CSRSkipValidate = false;
             this.vxEditFL161.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL161.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL161.InnCaption = "ИНН";
             this.vxEditFL161.Location = new System.Drawing.Point(14, 23);
             this.vxEditFL161.Margin = new System.Windows.Forms.Padding(4);
@@ -298,7 +298,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = true;
             this.vxEditRecord2.Colapsable = false;
@@ -323,7 +323,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 87);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -351,7 +351,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSved111.CSRScipGVxod = false;
             this.vxEditClosedSved111.CSRSkipValidate = false;
             this.vxEditClosedSved111.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved111.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved111.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSved111.IncludeLiterals = false;
             this.vxEditClosedSved111.InputMask = "n";
             this.vxEditClosedSved111.Location = new System.Drawing.Point(14, 191);
@@ -391,7 +391,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditInUL1.CSRScipGVxod = false;
             this.vxEditInUL1.CSRSkipValidate = false;
             this.vxEditInUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditInUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditInUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditInUL1.Location = new System.Drawing.Point(14, 23);
             this.vxEditInUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditInUL1.Name = "vxEditInUL1";
@@ -401,7 +401,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = true;
             this.vxEditRecord3.Colapsable = false;
@@ -426,7 +426,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -454,7 +454,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSvedRDA.CSRScipGVxod = false;
             this.vxEditClosedSvedRDA.CSRSkipValidate = false;
             this.vxEditClosedSvedRDA.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSvedRDA.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSvedRDA.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSvedRDA.IncludeLiterals = false;
             this.vxEditClosedSvedRDA.InputMask = "n";
             this.vxEditClosedSvedRDA.Location = new System.Drawing.Point(14, 56);
@@ -491,7 +491,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL1.Location = new System.Drawing.Point(14, 23);
             this.vxEditSvedULEGRUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL1.Name = "vxEditSvedULEGRUL1";

@@ -336,7 +336,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = DockStyle.Top;
-            this.vxEditRecord2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new Point(0, 220);
             this.vxEditRecord2.Margin = new Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -372,7 +372,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2_2.CSRScipGVxod = false;
             this.vxEditRecord2_2.CSRSkipValidate = false;
             this.vxEditRecord2_2.Dock = DockStyle.Top;
-            this.vxEditRecord2_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord2_2.Location = new Point(17, 115);
             this.vxEditRecord2_2.Margin = new Padding(4);
             this.vxEditRecord2_2.Name = "vxEditRecord2_2";
@@ -405,7 +405,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFIO16RL1.CSRScipGVxod = false;
             this.vxEditFIO16RL1.CSRSkipValidate = false;
             this.vxEditFIO16RL1.Dock = DockStyle.Top;
-            this.vxEditFIO16RL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFIO16RL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditFIO16RL1.Location = new Point(4, 28);
             this.vxEditFIO16RL1.Margin = new Padding(5);
             this.vxEditFIO16RL1.Name = "vxEditFIO16RL1";
@@ -414,9 +414,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // button1
             // 
-            this.button1.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.button1.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.button1.FlatStyle = FlatStyle.Flat;
-            this.button1.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            this.button1.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 204);
             this.button1.Location = new Point(659, 3);
             this.button1.Name = "button1";
             this.button1.Size = new Size(155, 23);
@@ -446,7 +446,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditINN2_2.CSRScipGVxod = false;
             this.vxEditINN2_2.CSRSkipValidate = false;
             this.vxEditINN2_2.Dock = DockStyle.Top;
-            this.vxEditINN2_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditINN2_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditINN2_2.IncludeLiterals = true;
             this.vxEditINN2_2.InputMask = "nnnnnnnnnnnn";
             this.vxEditINN2_2.Location = new Point(4, 203);
@@ -485,7 +485,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2_1.CSRScipGVxod = false;
             this.vxEditRecord2_1.CSRSkipValidate = false;
             this.vxEditRecord2_1.Dock = DockStyle.Top;
-            this.vxEditRecord2_1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2_1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord2_1.Location = new Point(17, 51);
             this.vxEditRecord2_1.Margin = new Padding(4);
             this.vxEditRecord2_1.Name = "vxEditRecord2_1";
@@ -494,9 +494,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // button2
             // 
-            this.button2.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Right)));
+            this.button2.Anchor = (AnchorStyles.Top | AnchorStyles.Right);
             this.button2.FlatStyle = FlatStyle.Flat;
-            this.button2.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            this.button2.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 204);
             this.button2.Location = new Point(999, 25);
             this.button2.Name = "button2";
             this.button2.Size = new Size(155, 23);
@@ -531,7 +531,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxStringDouble2_1.CSRSkipValidate = false;
             this.vxStringDouble2_1.Dock = DockStyle.Top;
             this.vxStringDouble2_1.FirstLen = 13;
-            this.vxStringDouble2_1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxStringDouble2_1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxStringDouble2_1.Location = new Point(4, 28);
             this.vxStringDouble2_1.Margin = new Padding(4);
             this.vxStringDouble2_1.Name = "vxStringDouble2_1";
@@ -559,7 +559,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = DockStyle.Top;
-            this.vxEditBase2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new Point(17, 28);
             this.vxEditBase2.Margin = new Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -597,7 +597,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = DockStyle.Top;
-            this.vxEditRecord3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new Point(0, 576);
             this.vxEditRecord3.Margin = new Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -631,7 +631,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_3.CSRScipGVxod = false;
             this.vxEditRecord3_3.CSRSkipValidate = false;
             this.vxEditRecord3_3.Dock = DockStyle.Top;
-            this.vxEditRecord3_3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord3_3.Location = new Point(17, 347);
             this.vxEditRecord3_3.Margin = new Padding(4);
             this.vxEditRecord3_3.Name = "vxEditRecord3_3";
@@ -664,7 +664,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL161.CSRScipGVxod = false;
             this.vxEditFL161.CSRSkipValidate = false;
             this.vxEditFL161.Dock = DockStyle.Top;
-            this.vxEditFL161.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL161.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditFL161.InnCaption = "ИНН";
             this.vxEditFL161.Location = new Point(4, 28);
             this.vxEditFL161.Margin = new Padding(4);
@@ -707,7 +707,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_2.CSRScipGVxod = false;
             this.vxEditRecord3_2.CSRSkipValidate = false;
             this.vxEditRecord3_2.Dock = DockStyle.Top;
-            this.vxEditRecord3_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord3_2.Location = new Point(17, 129);
             this.vxEditRecord3_2.Margin = new Padding(4);
             this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -741,7 +741,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditInUL3_2.CSRScipGVxod = false;
             this.vxEditInUL3_2.CSRSkipValidate = false;
             this.vxEditInUL3_2.Dock = DockStyle.Top;
-            this.vxEditInUL3_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditInUL3_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditInUL3_2.Location = new Point(4, 28);
             this.vxEditInUL3_2.Margin = new Padding(4);
             this.vxEditInUL3_2.Name = "vxEditInUL3_2";
@@ -775,7 +775,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_11.CSRScipGVxod = false;
             this.vxEditRecord3_11.CSRSkipValidate = false;
             this.vxEditRecord3_11.Dock = DockStyle.Top;
-            this.vxEditRecord3_11.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_11.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord3_11.Location = new Point(17, 55);
             this.vxEditRecord3_11.Margin = new Padding(4);
             this.vxEditRecord3_11.Name = "vxEditRecord3_11";
@@ -808,7 +808,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL3_1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3_1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3_1.Dock = DockStyle.Top;
-            this.vxEditSvedULEGRUL3_1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL3_1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL3_1.Location = new Point(4, 28);
             this.vxEditSvedULEGRUL3_1.Margin = new Padding(4);
             this.vxEditSvedULEGRUL3_1.Name = "vxEditSvedULEGRUL3_1";
@@ -834,7 +834,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase3.CSRScipGVxod = false;
             this.vxEditBase3.CSRSkipValidate = false;
             this.vxEditBase3.Dock = DockStyle.Top;
-            this.vxEditBase3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditBase3.Location = new Point(17, 28);
             this.vxEditBase3.Margin = new Padding(4);
             this.vxEditBase3.Name = "vxEditBase3";
@@ -870,7 +870,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = DockStyle.Top;
-            this.vxEditRecord1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new Point(0, 0);
             this.vxEditRecord1.Margin = new Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -905,7 +905,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1_2.CSRScipGVxod = false;
             this.vxEditRecord1_2.CSRSkipValidate = false;
             this.vxEditRecord1_2.Dock = DockStyle.Top;
-            this.vxEditRecord1_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord1_2.Location = new Point(17, 107);
             this.vxEditRecord1_2.Margin = new Padding(4);
             this.vxEditRecord1_2.Name = "vxEditRecord1_2";
@@ -935,7 +935,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1_2.CSRScipGVxod = false;
             this.vxEditCase1_2.CSRSkipValidate = false;
             this.vxEditCase1_2.Dock = DockStyle.Top;
-            this.vxEditCase1_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1_2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – ограничить";
             valueListItem2.DataValue = "3";
@@ -969,7 +969,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = DockStyle.Top;
-            this.vxEditBase1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new Point(4, 28);
             this.vxEditBase1.Margin = new Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -1000,7 +1000,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = DockStyle.Top;
-            this.vxEditCase1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "1";
             valueListItem3.DisplayText = "1 – возложение полномочий";
             valueListItem4.DataValue = "3";

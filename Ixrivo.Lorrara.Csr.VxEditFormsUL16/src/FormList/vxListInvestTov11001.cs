@@ -146,7 +146,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText3
             // 
             this.vxEditText3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText3.CanBeEmpty = true;
             this.vxEditText3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3.CSRCaption = resources.GetString("vxEditText3.CSRCaption");
@@ -158,14 +158,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText3.CSRRecordFilterByParent2 = false;
             this.vxEditText3.CSRRecordFilterField = "";
             this.vxEditText3.CSRRecordFilterField2 = "";
-            this.vxEditText3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText3.CSRRecordFilterValue1 = 0;
             this.vxEditText3.CSRRecordFilterValue2 = null;
             this.vxEditText3.CSRRecordName = "UchrDolyaPrav";
             this.vxEditText3.CSRRecordType = null;
             this.vxEditText3.CSRScipGVxod = false;
             this.vxEditText3.CSRSkipValidate = false;
             this.vxEditText3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3.Location = new System.Drawing.Point(0, 734);
             this.vxEditText3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3.MaxLength = 500;
@@ -192,7 +192,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRRecordFilterByParent2 = false;
             this.vxCapitalPartUL1.CSRRecordFilterField = "";
             this.vxCapitalPartUL1.CSRRecordFilterField2 = "";
-            this.vxCapitalPartUL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxCapitalPartUL1.CSRRecordFilterValue1 = 0;
             this.vxCapitalPartUL1.CSRRecordFilterValue2 = "";
             this.vxCapitalPartUL1.CSRRecordName = "UchrDolya";
             this.vxCapitalPartUL1.CSRRecordType = "";
@@ -200,7 +200,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRSkipValidate = false;
             this.vxCapitalPartUL1.CsrStrSubCaption = "(для учредителя общества с ограниченной ответственностью) ";
             this.vxCapitalPartUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL1.Location = new System.Drawing.Point(0, 542);
             this.vxCapitalPartUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL1.Name = "vxCapitalPartUL1";
@@ -210,7 +210,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditInUL1
             // 
             this.vxEditInUL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditInUL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditInUL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditInUL1.BoldChild = false;
             this.vxEditInUL1.CanBeEmpty = true;
             this.vxEditInUL1.Capt2 = "Сведения об аккредитованном представительстве, через которое иностранное юридиче" +
@@ -228,14 +228,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditInUL1.CSRRecordFilterByParent2 = false;
             this.vxEditInUL1.CSRRecordFilterField = "IdVidObj";
             this.vxEditInUL1.CSRRecordFilterField2 = "";
-            this.vxEditInUL1.CSRRecordFilterValue1 = ((long)(13));
+            this.vxEditInUL1.CSRRecordFilterValue1 = 13;
             this.vxEditInUL1.CSRRecordFilterValue2 = null;
             this.vxEditInUL1.CSRRecordName = "Uchr.IULObj";
             this.vxEditInUL1.CSRRecordType = "";
             this.vxEditInUL1.CSRScipGVxod = false;
             this.vxEditInUL1.CSRSkipValidate = false;
             this.vxEditInUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditInUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditInUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditInUL1.Location = new System.Drawing.Point(0, 352);
             this.vxEditInUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditInUL1.Name = "vxEditInUL1";
@@ -261,14 +261,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL1.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL1.CSRRecordFilterField = "IdVidObj";
             this.vxEditSvedULEGRUL1.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = ((long)(12));
+            this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = 12;
             this.vxEditSvedULEGRUL1.CSRRecordFilterValue2 = null;
             this.vxEditSvedULEGRUL1.CSRRecordName = "Uchr.RULObj";
             this.vxEditSvedULEGRUL1.CSRRecordType = "";
             this.vxEditSvedULEGRUL1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL1.Location = new System.Drawing.Point(0, 297);
             this.vxEditSvedULEGRUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL1.Name = "vxEditSvedULEGRUL1";
@@ -278,7 +278,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditDogInvestTov1
             // 
             this.vxEditDogInvestTov1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDogInvestTov1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDogInvestTov1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDogInvestTov1.BoldChild = false;
             this.vxEditDogInvestTov1.CanBeEmpty = false;
             this.vxEditDogInvestTov1.Colapsable = false;
@@ -294,14 +294,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditDogInvestTov1.CSRRecordFilterByParent2 = false;
             this.vxEditDogInvestTov1.CSRRecordFilterField = "";
             this.vxEditDogInvestTov1.CSRRecordFilterField2 = "";
-            this.vxEditDogInvestTov1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditDogInvestTov1.CSRRecordFilterValue1 = 0;
             this.vxEditDogInvestTov1.CSRRecordFilterValue2 = null;
             this.vxEditDogInvestTov1.CSRRecordName = "";
             this.vxEditDogInvestTov1.CSRRecordType = "";
             this.vxEditDogInvestTov1.CSRScipGVxod = false;
             this.vxEditDogInvestTov1.CSRSkipValidate = false;
             this.vxEditDogInvestTov1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDogInvestTov1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDogInvestTov1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDogInvestTov1.Location = new System.Drawing.Point(0, 0);
             this.vxEditDogInvestTov1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDogInvestTov1.Name = "vxEditDogInvestTov1";
@@ -313,7 +313,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditClosedSved1
             // 
             this.vxEditClosedSved1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditClosedSved1.BoldChild = false;
             this.vxEditClosedSved1.CanBeEmpty = true;
             this.vxEditClosedSved1.Colapsable = false;
@@ -329,14 +329,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSved1.CSRRecordFilterByParent2 = false;
             this.vxEditClosedSved1.CSRRecordFilterField = "";
             this.vxEditClosedSved1.CSRRecordFilterField2 = "";
-            this.vxEditClosedSved1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditClosedSved1.CSRRecordFilterValue1 = 0;
             this.vxEditClosedSved1.CSRRecordFilterValue2 = null;
             this.vxEditClosedSved1.CSRRecordName = "ClosedSved";
             this.vxEditClosedSved1.CSRRecordType = "";
             this.vxEditClosedSved1.CSRScipGVxod = false;
             this.vxEditClosedSved1.CSRSkipValidate = false;
             this.vxEditClosedSved1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSved1.Location = new System.Drawing.Point(0, 840);
             this.vxEditClosedSved1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditClosedSved1.Name = "vxEditClosedSved1";
@@ -351,7 +351,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
     " лица \r\nв состав общего имущества участников договора инвестиционного товарищес" +
     "тва ";
             this.CSRRecordFilterField = "IdVidObj";
-            this.CSRRecordFilterValue1 = ((long)(8));
+            this.CSRRecordFilterValue1 = 8;
             this.CSRRecordName = "UchrRF";
             this.CSRRecordType = "CSRObjectUL";
             this.Name = "vxListInvestTov11001";

@@ -109,7 +109,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -134,7 +134,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -144,7 +144,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase1_2
             // 
             this.vxEditCase1_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1_2.CanBeEmpty = true;
             this.vxEditCase1_2.CheckedIndex = -1;
             this.vxEditCase1_2.CheckedNumHide = false;
@@ -164,7 +164,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1_2.CSRScipGVxod = false;
             this.vxEditCase1_2.CSRSkipValidate = false;
             this.vxEditCase1_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – ограничить";
             valueListItem2.DataValue = "3";
@@ -182,7 +182,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -202,7 +202,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "1";
             valueListItem3.DisplayText = "1 – возникновение прав участника";
             valueListItem4.DataValue = "3";
@@ -223,7 +223,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -249,7 +249,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 174);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -259,7 +259,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата нотариального \r\nудостоверения договора ";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -277,7 +277,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(14, 117);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -287,7 +287,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Регистрационный номер \r\nдоговора в реестре \r\nнотариальных действий ";
@@ -306,7 +306,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 65);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 50;
@@ -316,7 +316,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase2
             // 
-            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase2.CanBeEmpty = true;
             this.vxEditBase2.CSRCaption = "(для значений 2 и 3 пункта 1 настоящего листа Ж заявления)\r\nИндивидуальные призна" +
     "ки договора инвестиционного товарищества";
@@ -334,7 +334,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(14, 23);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -345,7 +345,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord21
             // 
             this.vxEditRecord21.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord21.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord21.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord21.BoldChild = false;
             this.vxEditRecord21.CanBeEmpty = false;
             this.vxEditRecord21.Colapsable = false;
@@ -368,7 +368,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord21.CSRScipGVxod = false;
             this.vxEditRecord21.CSRSkipValidate = false;
             this.vxEditRecord21.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord21.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord21.Location = new System.Drawing.Point(14, 42);
             this.vxEditRecord21.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord21.Name = "vxEditRecord21";
@@ -378,7 +378,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = false;
             this.vxEditRecord3.Colapsable = false;
@@ -405,7 +405,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 330);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -415,7 +415,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditInUL3_3
             // 
             this.vxEditInUL3_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditInUL3_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditInUL3_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditInUL3_3.BoldChild = false;
             this.vxEditInUL3_3.CanBeEmpty = true;
             this.vxEditInUL3_3.Capt2 = "Сведения об аккредитованном представительстве, через которое иностранное юридиче" +
@@ -440,7 +440,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditInUL3_3.CSRScipGVxod = false;
             this.vxEditInUL3_3.CSRSkipValidate = false;
             this.vxEditInUL3_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditInUL3_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditInUL3_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditInUL3_3.Location = new System.Drawing.Point(14, 396);
             this.vxEditInUL3_3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditInUL3_3.Name = "vxEditInUL3_3";
@@ -450,7 +450,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3_2
             // 
             this.vxEditRecord3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3_2.BoldChild = false;
             this.vxEditRecord3_2.CanBeEmpty = true;
             this.vxEditRecord3_2.Colapsable = false;
@@ -474,7 +474,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_2.CSRScipGVxod = false;
             this.vxEditRecord3_2.CSRSkipValidate = false;
             this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2.Location = new System.Drawing.Point(14, 337);
             this.vxEditRecord3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -484,7 +484,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditSvedULEGRUL3_2
             // 
             this.vxEditSvedULEGRUL3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRUL3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL3_2.BoldChild = false;
             this.vxEditSvedULEGRUL3_2.CanBeEmpty = true;
             this.vxEditSvedULEGRUL3_2.Colapsable = false;
@@ -507,7 +507,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL3_2.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3_2.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL3_2.Location = new System.Drawing.Point(4, 23);
             this.vxEditSvedULEGRUL3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL3_2.Name = "vxEditSvedULEGRUL3_2";
@@ -517,7 +517,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditDogInvestTov3_1
             // 
             this.vxEditDogInvestTov3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDogInvestTov3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditDogInvestTov3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditDogInvestTov3_1.BoldChild = false;
             this.vxEditDogInvestTov3_1.CanBeEmpty = true;
             this.vxEditDogInvestTov3_1.Colapsable = false;
@@ -540,7 +540,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditDogInvestTov3_1.CSRScipGVxod = false;
             this.vxEditDogInvestTov3_1.CSRSkipValidate = false;
             this.vxEditDogInvestTov3_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDogInvestTov3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDogInvestTov3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDogInvestTov3_1.Location = new System.Drawing.Point(14, 40);
             this.vxEditDogInvestTov3_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDogInvestTov3_1.Name = "vxEditDogInvestTov3_1";
@@ -551,7 +551,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase3
             // 
-            this.vxEditBase3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase3.CanBeEmpty = true;
             this.vxEditBase3.CSRCaption = "(для значений 1 и 3 пункта 1 настоящего листа Ж заявления)";
             this.vxEditBase3.CSRCaptionInvisible = false;
@@ -568,7 +568,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase3.CSRScipGVxod = false;
             this.vxEditBase3.CSRSkipValidate = false;
             this.vxEditBase3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase3.Location = new System.Drawing.Point(14, 23);
             this.vxEditBase3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase3.Name = "vxEditBase3";
@@ -604,7 +604,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL4.CsrStrSubCaption = "Размер доли учредителя общества с ограниченной ответственностью\r\n(в процентах либ" +
     "о в виде простой дроби) ";
             this.vxCapitalPartUL4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL4.Location = new System.Drawing.Point(0, 919);
             this.vxCapitalPartUL4.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL4.Name = "vxCapitalPartUL4";
@@ -614,7 +614,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord5
             // 
             this.vxEditRecord5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord5.BoldChild = false;
             this.vxEditRecord5.CanBeEmpty = true;
             this.vxEditRecord5.Colapsable = false;
@@ -641,7 +641,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord5.CSRScipGVxod = false;
             this.vxEditRecord5.CSRSkipValidate = false;
             this.vxEditRecord5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord5.Location = new System.Drawing.Point(0, 1125);
             this.vxEditRecord5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord5.Name = "vxEditRecord5";
@@ -651,7 +651,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText5
             // 
             this.vxEditText5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText5.CanBeEmpty = true;
             this.vxEditText5.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText5.CSRCaption = "Для значения 1 указать соответствующие сведения";
@@ -670,7 +670,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText5.CSRScipGVxod = false;
             this.vxEditText5.CSRSkipValidate = false;
             this.vxEditText5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText5.Location = new System.Drawing.Point(14, 100);
             this.vxEditText5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText5.MaxLength = 500;
@@ -681,7 +681,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase5
             // 
             this.vxEditCase5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase5.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase5.CanBeEmpty = false;
             this.vxEditCase5.CheckedIndex = -1;
             this.vxEditCase5.CheckedNumHide = false;
@@ -701,7 +701,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase5.CSRScipGVxod = false;
             this.vxEditCase5.CSRSkipValidate = false;
             this.vxEditCase5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem6.DataValue = "1";
             valueListItem6.DisplayText = "1 – внести сведения/ изменить сведения";
             valueListItem7.DataValue = "3";
@@ -719,7 +719,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxZalogNew6
             // 
             this.vxZalogNew6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxZalogNew6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxZalogNew6.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxZalogNew6.BoldChild = false;
             this.vxZalogNew6.CanBeEmpty = true;
             this.vxZalogNew6.Colapsable = false;
@@ -743,7 +743,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxZalogNew6.CSRScipGVxod = false;
             this.vxZalogNew6.CSRSkipValidate = false;
             this.vxZalogNew6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxZalogNew6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxZalogNew6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxZalogNew6.Location = new System.Drawing.Point(0, 1339);
             this.vxZalogNew6.Margin = new System.Windows.Forms.Padding(4);
             this.vxZalogNew6.Name = "vxZalogNew6";

@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             label1.AutoSize = true;
             label1.Dock = DockStyle.Top;
-            label1.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            label1.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Regular, GraphicsUnit.Point, 204);
             label1.Location = new Point(0, 0);
             label1.Name = "label1";
             label1.Size = new Size(269, 20);
@@ -140,7 +140,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             vxEditText1.CSRScipGVxod = false;
             vxEditText1.CSRSkipValidate = false;
             vxEditText1.Dock = DockStyle.Top;
-            vxEditText1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            vxEditText1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             vxEditText1.Location = new Point(0, 20);
             vxEditText1.Margin = new Padding(4);
             vxEditText1.MaxLength = 6000;

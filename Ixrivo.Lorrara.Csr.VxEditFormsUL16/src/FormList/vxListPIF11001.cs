@@ -88,7 +88,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText1
             // 
             this.vxEditText1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText1.CanBeEmpty = false;
             this.vxEditText1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText1.CSRCaption = "Полное название паевого инвестиционного фонда";
@@ -100,14 +100,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText1.CSRRecordFilterByParent2 = false;
             this.vxEditText1.CSRRecordFilterField = "";
             this.vxEditText1.CSRRecordFilterField2 = "";
-            this.vxEditText1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText1.CSRRecordFilterValue1 = 0;
             this.vxEditText1.CSRRecordFilterValue2 = "";
             this.vxEditText1.CSRRecordName = "";
             this.vxEditText1.CSRRecordType = null;
             this.vxEditText1.CSRScipGVxod = false;
             this.vxEditText1.CSRSkipValidate = false;
             this.vxEditText1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText1.Location = new System.Drawing.Point(0, 0);
             this.vxEditText1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText1.MaxLength = 1000;
@@ -134,7 +134,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRRecordFilterByParent2 = false;
             this.vxCapitalPartUL1.CSRRecordFilterField = "";
             this.vxCapitalPartUL1.CSRRecordFilterField2 = "";
-            this.vxCapitalPartUL1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxCapitalPartUL1.CSRRecordFilterValue1 = 0;
             this.vxCapitalPartUL1.CSRRecordFilterValue2 = "";
             this.vxCapitalPartUL1.CSRRecordName = "UchrDolya";
             this.vxCapitalPartUL1.CSRRecordType = "";
@@ -142,7 +142,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRSkipValidate = false;
             this.vxCapitalPartUL1.CsrStrSubCaption = "Размер доли\r\n(для учредителя общества с ограниченной ответственностью)";
             this.vxCapitalPartUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL1.Location = new System.Drawing.Point(0, 116);
             this.vxCapitalPartUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL1.Name = "vxCapitalPartUL1";
@@ -169,14 +169,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL1.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL1.CSRRecordFilterField = "IdVidObj";
             this.vxEditSvedULEGRUL1.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = ((long)(12));
+            this.vxEditSvedULEGRUL1.CSRRecordFilterValue1 = 12;
             this.vxEditSvedULEGRUL1.CSRRecordFilterValue2 = null;
             this.vxEditSvedULEGRUL1.CSRRecordName = "Uchr.RULObj";
             this.vxEditSvedULEGRUL1.CSRRecordType = "";
             this.vxEditSvedULEGRUL1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL1.Location = new System.Drawing.Point(0, 61);
             this.vxEditSvedULEGRUL1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL1.Name = "vxEditSvedULEGRUL1";
@@ -186,7 +186,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText3
             // 
             this.vxEditText3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText3.CanBeEmpty = true;
             this.vxEditText3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3.CSRCaption = resources.GetString("vxEditText3.CSRCaption");
@@ -198,14 +198,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText3.CSRRecordFilterByParent2 = false;
             this.vxEditText3.CSRRecordFilterField = "";
             this.vxEditText3.CSRRecordFilterField2 = "";
-            this.vxEditText3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText3.CSRRecordFilterValue1 = 0;
             this.vxEditText3.CSRRecordFilterValue2 = null;
             this.vxEditText3.CSRRecordName = "UchrDolyaPrav";
             this.vxEditText3.CSRRecordType = null;
             this.vxEditText3.CSRScipGVxod = false;
             this.vxEditText3.CSRSkipValidate = false;
             this.vxEditText3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3.Location = new System.Drawing.Point(0, 322);
             this.vxEditText3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3.MaxLength = 500;
@@ -216,7 +216,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditClosedSved1
             // 
             this.vxEditClosedSved1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditClosedSved1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditClosedSved1.BoldChild = false;
             this.vxEditClosedSved1.CanBeEmpty = true;
             this.vxEditClosedSved1.Colapsable = false;
@@ -232,14 +232,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSved1.CSRRecordFilterByParent2 = false;
             this.vxEditClosedSved1.CSRRecordFilterField = "";
             this.vxEditClosedSved1.CSRRecordFilterField2 = "";
-            this.vxEditClosedSved1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditClosedSved1.CSRRecordFilterValue1 = 0;
             this.vxEditClosedSved1.CSRRecordFilterValue2 = null;
             this.vxEditClosedSved1.CSRRecordName = "ClosedSved";
             this.vxEditClosedSved1.CSRRecordType = "";
             this.vxEditClosedSved1.CSRScipGVxod = false;
             this.vxEditClosedSved1.CSRSkipValidate = false;
             this.vxEditClosedSved1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSved1.Location = new System.Drawing.Point(0, 428);
             this.vxEditClosedSved1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditClosedSved1.Name = "vxEditClosedSved1";
@@ -253,7 +253,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.CSRAutoIncrementField = "Num";
             this.CSRCaption = "Сведения о паевом инвестиционном фонде, в состав\r\nимущества которого включается доля в уставном капитале создаваемого юридического лица";
             this.CSRRecordFilterField = "IdVidObj";
-            this.CSRRecordFilterValue1 = ((long)(7));
+            this.CSRRecordFilterValue1 = 7;
             this.CSRRecordName = "UchrRF";
             this.CSRRecordType = "CSRObjectUL";
             this.Name = "vxListPIF11001";

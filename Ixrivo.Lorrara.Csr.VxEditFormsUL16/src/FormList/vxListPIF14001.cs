@@ -148,7 +148,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -178,7 +178,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1_2.CSRScipGVxod = false;
             this.vxEditCase1_2.CSRSkipValidate = false;
             this.vxEditCase1_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – ограничить";
             valueListItem2.DataValue = "3";
@@ -216,7 +216,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem3.DataValue = "1";
             valueListItem3.DisplayText = "1 – возникновение прав участника";
             valueListItem4.DataValue = "3";
@@ -264,7 +264,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 174);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -273,8 +273,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // button1
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button1.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button1.Location = new System.Drawing.Point(523, 7);
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(149, 22);
@@ -309,7 +309,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL2.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL2.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL2.Location = new System.Drawing.Point(13, 101);
             this.vxEditSvedULEGRUL2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL2.Name = "vxEditSvedULEGRUL2";
@@ -339,7 +339,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText2.CSRScipGVxod = false;
             this.vxEditText2.CSRSkipValidate = false;
             this.vxEditText2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2.Location = new System.Drawing.Point(13, 40);
             this.vxEditText2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2.MaxLength = 1000;
@@ -366,7 +366,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(13, 23);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -402,7 +402,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_2.CSRScipGVxod = false;
             this.vxEditRecord3_2.CSRSkipValidate = false;
             this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2.Location = new System.Drawing.Point(13, 40);
             this.vxEditRecord3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -437,7 +437,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_2_2.CSRScipGVxod = false;
             this.vxEditRecord3_2_2.CSRSkipValidate = false;
             this.vxEditRecord3_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2_2.Location = new System.Drawing.Point(4, 84);
             this.vxEditRecord3_2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2_2.Name = "vxEditRecord3_2_2";
@@ -470,7 +470,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL3.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL3.Location = new System.Drawing.Point(4, 23);
             this.vxEditSvedULEGRUL3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL3.Name = "vxEditSvedULEGRUL3";
@@ -500,7 +500,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText3_2.CSRScipGVxod = false;
             this.vxEditText3_2.CSRSkipValidate = false;
             this.vxEditText3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3_2.Location = new System.Drawing.Point(4, 23);
             this.vxEditText3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3_2.MaxLength = 250000;
@@ -536,7 +536,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(0, 333);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -562,7 +562,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase3.CSRScipGVxod = false;
             this.vxEditBase3.CSRSkipValidate = false;
             this.vxEditBase3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase3.Location = new System.Drawing.Point(13, 23);
             this.vxEditBase3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase3.Name = "vxEditBase3";
@@ -600,7 +600,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord5.CSRScipGVxod = false;
             this.vxEditRecord5.CSRSkipValidate = false;
             this.vxEditRecord5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord5.Location = new System.Drawing.Point(0, 728);
             this.vxEditRecord5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord5.Name = "vxEditRecord5";
@@ -629,7 +629,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText5.CSRScipGVxod = false;
             this.vxEditText5.CSRSkipValidate = false;
             this.vxEditText5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText5.Location = new System.Drawing.Point(13, 100);
             this.vxEditText5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText5.MaxLength = 500;
@@ -660,7 +660,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase5.CSRScipGVxod = false;
             this.vxEditCase5.CSRSkipValidate = false;
             this.vxEditCase5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem6.DataValue = "1";
             valueListItem6.DisplayText = "1 – внести сведения/ изменить сведения";
             valueListItem7.DataValue = "3";
@@ -707,7 +707,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxZalogNew6.CSRScipGVxod = false;
             this.vxZalogNew6.CSRSkipValidate = false;
             this.vxZalogNew6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxZalogNew6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxZalogNew6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxZalogNew6.Location = new System.Drawing.Point(0, 942);
             this.vxZalogNew6.Margin = new System.Windows.Forms.Padding(4);
             this.vxZalogNew6.Name = "vxZalogNew6";
@@ -742,7 +742,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL4.CsrStrSubCaption = "Размер доли учредителя общества с ограниченной ответственностью\r\n(в процентах либо" +
     " в виде простой дроби) ";
             this.vxCapitalPartUL4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL4.Location = new System.Drawing.Point(0, 522);
             this.vxCapitalPartUL4.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL4.Name = "vxCapitalPartUL4";

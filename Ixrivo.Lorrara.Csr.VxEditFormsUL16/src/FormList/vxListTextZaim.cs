@@ -113,7 +113,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             this.label1.AutoSize = true;
             this.label1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(269, 20);
@@ -123,7 +123,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText1
             // 
             this.vxEditText1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText1.CanBeEmpty = false;
             this.vxEditText1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText1.CSRCaption = "Указывается текст изменений, вносимых в учредительный документ юридического лица" +
@@ -137,14 +137,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText1.CSRRecordFilterByParent2 = false;
             this.vxEditText1.CSRRecordFilterField = "";
             this.vxEditText1.CSRRecordFilterField2 = "";
-            this.vxEditText1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText1.CSRRecordFilterValue1 = 0;
             this.vxEditText1.CSRRecordFilterValue2 = null;
             this.vxEditText1.CSRRecordName = "";
             this.vxEditText1.CSRRecordType = "CSRObjectGVxod";
             this.vxEditText1.CSRScipGVxod = false;
             this.vxEditText1.CSRSkipValidate = false;
             this.vxEditText1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText1.Location = new System.Drawing.Point(0, 20);
             this.vxEditText1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText1.MaxLength = 6000;

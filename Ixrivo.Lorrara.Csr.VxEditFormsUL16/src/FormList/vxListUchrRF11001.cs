@@ -217,7 +217,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord9.CSRScipGVxod = false;
             this.vxEditRecord9.CSRSkipValidate = false;
             this.vxEditRecord9.Dock = DockStyle.Top;
-            this.vxEditRecord9.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord9.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord9.Location = new Point(0, 0);
             this.vxEditRecord9.Margin = new Padding(4);
             this.vxEditRecord9.Name = "vxEditRecord9";
@@ -246,7 +246,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString15.CSRScipGVxod = false;
             this.vxEditString15.CSRSkipValidate = false;
             this.vxEditString15.Dock = DockStyle.Top;
-            this.vxEditString15.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString15.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditString15.Location = new Point(14, 157);
             this.vxEditString15.Margin = new Padding(4);
             this.vxEditString15.MaxLength = 250000;
@@ -275,7 +275,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask1.CSRScipGVxod = false;
             this.vxEditStringMask1.CSRSkipValidate = false;
             this.vxEditStringMask1.Dock = DockStyle.Top;
-            this.vxEditStringMask1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditStringMask1.IncludeLiterals = true;
             this.vxEditStringMask1.InputMask = "nn";
             this.vxEditStringMask1.Location = new Point(14, 128);
@@ -311,7 +311,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.eAdrRg.CSRScipGVxod = false;
             this.eAdrRg.CSRSkipValidate = false;
             this.eAdrRg.Dock = DockStyle.Top;
-            this.eAdrRg.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.eAdrRg.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.eAdrRg.InputMask = "nn";
             this.eAdrRg.Location = new Point(14, 91);
             this.eAdrRg.Margin = new Padding(4);
@@ -343,7 +343,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase5.CSRScipGVxod = false;
             this.vxEditCase5.CSRSkipValidate = false;
             this.vxEditCase5.Dock = DockStyle.Top;
-            this.vxEditCase5.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase5.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "4";
             valueListItem1.DisplayText = "1 – Российская Федерация";
             valueListItem2.DataValue = "5";
@@ -389,7 +389,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord10.CSRScipGVxod = false;
             this.vxEditRecord10.CSRSkipValidate = false;
             this.vxEditRecord10.Dock = DockStyle.Top;
-            this.vxEditRecord10.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord10.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecord10.Location = new Point(0, 582);
             this.vxEditRecord10.Margin = new Padding(4);
             this.vxEditRecord10.Name = "vxEditRecord10";
@@ -423,7 +423,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecordTable2.CSRScipGVxod = false;
             this.vxEditRecordTable2.CSRSkipValidate = false;
             this.vxEditRecordTable2.Dock = DockStyle.Top;
-            this.vxEditRecordTable2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordTable2.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecordTable2.Location = new Point(14, 209);
             this.vxEditRecordTable2.Margin = new Padding(4);
             this.vxEditRecordTable2.Name = "vxEditRecordTable2";
@@ -456,7 +456,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL16Short1.CSRScipGVxod = false;
             this.vxEditFL16Short1.CSRSkipValidate = false;
             this.vxEditFL16Short1.Dock = DockStyle.Top;
-            this.vxEditFL16Short1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL16Short1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditFL16Short1.InnCaption = "ИНН (при наличии)";
             this.vxEditFL16Short1.Location = new Point(26, 19);
             this.vxEditFL16Short1.Margin = new Padding(4);
@@ -496,7 +496,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecordTable1.CSRScipGVxod = false;
             this.vxEditRecordTable1.CSRSkipValidate = false;
             this.vxEditRecordTable1.Dock = DockStyle.Top;
-            this.vxEditRecordTable1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordTable1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditRecordTable1.Location = new Point(14, 23);
             this.vxEditRecordTable1.Margin = new Padding(4);
             this.vxEditRecordTable1.Name = "vxEditRecordTable1";
@@ -529,7 +529,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditDopForUchrRF110011.CSRScipGVxod = false;
             this.vxEditDopForUchrRF110011.CSRSkipValidate = false;
             this.vxEditDopForUchrRF110011.Dock = DockStyle.Top;
-            this.vxEditDopForUchrRF110011.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDopForUchrRF110011.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditDopForUchrRF110011.Location = new Point(26, 19);
             this.vxEditDopForUchrRF110011.Margin = new Padding(4);
             this.vxEditDopForUchrRF110011.Name = "vxEditDopForUchrRF110011";
@@ -558,7 +558,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText3.CSRScipGVxod = false;
             this.vxEditText3.CSRSkipValidate = false;
             this.vxEditText3.Dock = DockStyle.Top;
-            this.vxEditText3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditText3.Location = new Point(0, 418);
             this.vxEditText3.Margin = new Padding(4);
             this.vxEditText3.MaxLength = 500;
@@ -592,7 +592,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL1.CSRScipGVxod = false;
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = DockStyle.Top;
-            this.vxEditFL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditFL1.InnCaption = "ИНН";
             this.vxEditFL1.Location = new Point(26, 19);
             this.vxEditFL1.Margin = new Padding(4);
@@ -634,7 +634,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL3.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3.Dock = DockStyle.Top;
-            this.vxEditSvedULEGRUL3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL3.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL3.Location = new Point(26, 19);
             this.vxEditSvedULEGRUL3.Margin = new Padding(4);
             this.vxEditSvedULEGRUL3.Name = "vxEditSvedULEGRUL3";
@@ -668,7 +668,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL1.CSRSkipValidate = false;
             this.vxCapitalPartUL1.CsrStrSubCaption = "Размер доли учредителя общества с ограниченной ответственностью\r\n(в процентах либо в виде простой дроби) ";
             this.vxCapitalPartUL1.Dock = DockStyle.Top;
-            this.vxCapitalPartUL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxCapitalPartUL1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxCapitalPartUL1.Location = new Point(0, 212);
             this.vxCapitalPartUL1.Margin = new Padding(4);
             this.vxCapitalPartUL1.Name = "vxCapitalPartUL1";
@@ -701,7 +701,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditClosedSved1.CSRScipGVxod = false;
             this.vxEditClosedSved1.CSRSkipValidate = false;
             this.vxEditClosedSved1.Dock = DockStyle.Top;
-            this.vxEditClosedSved1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved1.Font = new Font("Arial", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 204);
             this.vxEditClosedSved1.Location = new Point(0, 524);
             this.vxEditClosedSved1.Margin = new Padding(4);
             this.vxEditClosedSved1.Name = "vxEditClosedSved1";

@@ -44,7 +44,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             {
                 // Only entries whose kind code is below 7 are offered, which covers the
                 // federation, region and municipality codes 4 to 6.
-                lst.AddRange(GVxod.MainUl.UchrRF.Where(r => ((IntField)r.IdVidObj).Value < 7));
+                lst.AddRange(GVxod.MainUl.UchrRF.Where(r => r.IdVidObj.Value < 7));
                 foreach (var item in lst)
                 {
                     var el = Menu1.Items.Add(item.ToString());

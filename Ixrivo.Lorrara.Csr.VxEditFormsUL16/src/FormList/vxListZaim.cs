@@ -183,7 +183,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Controls.Add(this.vxEditCase1);
@@ -207,7 +207,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 0);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -217,7 +217,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -237,7 +237,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditCase1.Items.AddRange(new Infragistics.Win.ValueListItem[] {
                                                                                       new Infragistics.Win.ValueListItem("1", "1 – заключение договора конвертируемого займа"),
                                                                                       new Infragistics.Win.ValueListItem("3", "2 – исполнение / прекращение договора конвертируемого займа"),
@@ -252,7 +252,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Controls.Add(this.vxEditRecord3);
@@ -278,7 +278,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(0, 110);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -288,7 +288,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = true;
             this.vxEditRecord3.Controls.Add(this.vxEditString4);
@@ -314,7 +314,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(14, 101);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -324,7 +324,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString4
             // 
             this.vxEditString4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditString4.CanBeEmpty = true;
             this.vxEditString4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString4.CSRCaption = "Отчество (при наличии)";
@@ -343,7 +343,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString4.CSRScipGVxod = false;
             this.vxEditString4.CSRSkipValidate = false;
             this.vxEditString4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString4.Location = new System.Drawing.Point(4, 77);
             this.vxEditString4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString4.MaxLen = 60;
@@ -354,7 +354,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString3
             // 
             this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditString3.CanBeEmpty = false;
             this.vxEditString3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3.CSRCaption = "Имя";
@@ -373,7 +373,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString3.CSRScipGVxod = false;
             this.vxEditString3.CSRSkipValidate = false;
             this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3.Location = new System.Drawing.Point(4, 50);
             this.vxEditString3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3.MaxLen = 60;
@@ -384,7 +384,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditString2.CanBeEmpty = false;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "Фамилия";
@@ -403,7 +403,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString2.CSRScipGVxod = false;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(4, 23);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.MaxLen = 60;
@@ -414,7 +414,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата договора \r\nконвертируемого займа ";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -432,7 +432,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(14, 61);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -442,7 +442,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString1
             // 
             this.vxEditString1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditString1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditString1.CanBeEmpty = false;
             this.vxEditString1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString1.CSRCaption = "Номер договора \r\nконвертируемого займа";
@@ -461,7 +461,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(14, 23);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 0;
@@ -496,7 +496,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxCapitalPartUL4.CSRSkipValidate = false;
             this.vxCapitalPartUL4.CsrStrSubCaption = "(для участника общества с ограниченной ответственностью)";
             this.vxCapitalPartUL4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxCapitalPartUL4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxCapitalPartUL4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxCapitalPartUL4.Location = new System.Drawing.Point(0, 1967);
             this.vxCapitalPartUL4.Margin = new System.Windows.Forms.Padding(4);
             this.vxCapitalPartUL4.Name = "vxCapitalPartUL4";
@@ -506,7 +506,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord4
             // 
             this.vxEditRecord4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord4.BoldChild = false;
             this.vxEditRecord4.CanBeEmpty = false;
             this.vxEditRecord4.Controls.Add(this.vxEditRecord6);
@@ -532,7 +532,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord4.CSRScipGVxod = false;
             this.vxEditRecord4.CSRSkipValidate = false;
             this.vxEditRecord4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord4.Location = new System.Drawing.Point(0, 321);
             this.vxEditRecord4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord4.Name = "vxEditRecord4";
@@ -542,7 +542,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord6
             // 
             this.vxEditRecord6.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord6.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord6.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord6.BoldChild = false;
             this.vxEditRecord6.CanBeEmpty = false;
             this.vxEditRecord6.Controls.Add(this.vxEditRecord22_FL);
@@ -570,7 +570,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord6.CSRScipGVxod = false;
             this.vxEditRecord6.CSRSkipValidate = false;
             this.vxEditRecord6.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord6.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord6.Location = new System.Drawing.Point(14, 549);
             this.vxEditRecord6.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord6.Name = "vxEditRecord6";
@@ -580,7 +580,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord22_FL
             // 
             this.vxEditRecord22_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord22_FL.BoldChild = false;
             this.vxEditRecord22_FL.CanBeEmpty = true;
             this.vxEditRecord22_FL.Controls.Add(this.vxEditFL16_22_FL);
@@ -604,7 +604,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord22_FL.CSRScipGVxod = false;
             this.vxEditRecord22_FL.CSRSkipValidate = false;
             this.vxEditRecord22_FL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord22_FL.Location = new System.Drawing.Point(22, 486);
             this.vxEditRecord22_FL.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord22_FL.Name = "vxEditRecord22_FL";
@@ -614,7 +614,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditFL16_22_FL
             // 
             this.vxEditFL16_22_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL16_22_FL.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditFL16_22_FL.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditFL16_22_FL.BoldChild = true;
             this.vxEditFL16_22_FL.CanBeEmpty = false;
             this.vxEditFL16_22_FL.Colapsable = false;
@@ -637,7 +637,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFL16_22_FL.CSRScipGVxod = false;
             this.vxEditFL16_22_FL.CSRSkipValidate = false;
             this.vxEditFL16_22_FL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL16_22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditFL16_22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL16_22_FL.InnCaption = "ИНН (при наличии)";
             this.vxEditFL16_22_FL.Location = new System.Drawing.Point(4, 23);
             this.vxEditFL16_22_FL.Margin = new System.Windows.Forms.Padding(4);
@@ -656,7 +656,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3_2
             // 
             this.vxEditRecord3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord3_2.BoldChild = false;
             this.vxEditRecord3_2.CanBeEmpty = true;
             this.vxEditRecord3_2.Controls.Add(this.vxEditRecord3_2_4);
@@ -683,7 +683,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_2.CSRScipGVxod = false;
             this.vxEditRecord3_2.CSRSkipValidate = false;
             this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2.Location = new System.Drawing.Point(22, 123);
             this.vxEditRecord3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -693,7 +693,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord3_2_4
             // 
             this.vxEditRecord3_2_4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord3_2_4.BoldChild = false;
             this.vxEditRecord3_2_4.CanBeEmpty = false;
             this.vxEditRecord3_2_4.Controls.Add(this.vxEditString3_2_43);
@@ -719,7 +719,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord3_2_4.CSRScipGVxod = false;
             this.vxEditRecord3_2_4.CSRSkipValidate = false;
             this.vxEditRecord3_2_4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2_4.Location = new System.Drawing.Point(4, 211);
             this.vxEditRecord3_2_4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2_4.Name = "vxEditRecord3_2_4";
@@ -729,7 +729,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString3_2_43
             // 
             this.vxEditString3_2_43.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditString3_2_43.CanBeEmpty = true;
             this.vxEditString3_2_43.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3_2_43.CSRCaption = "Код налогоплательщика \r\nв стране происхождения \r\nили аналог (при наличии) ";
@@ -748,7 +748,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString3_2_43.CSRScipGVxod = false;
             this.vxEditString3_2_43.CSRSkipValidate = false;
             this.vxEditString3_2_43.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3_2_43.Location = new System.Drawing.Point(4, 94);
             this.vxEditString3_2_43.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3_2_43.MaxLen = 50;
@@ -759,7 +759,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditString3_2_42
             // 
             this.vxEditString3_2_42.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditString3_2_42.CanBeEmpty = false;
             this.vxEditString3_2_42.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3_2_42.CSRCaption = "Регистрационный номер";
@@ -778,7 +778,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditString3_2_42.CSRScipGVxod = false;
             this.vxEditString3_2_42.CSRSkipValidate = false;
             this.vxEditString3_2_42.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3_2_42.Location = new System.Drawing.Point(4, 67);
             this.vxEditString3_2_42.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3_2_42.MaxLen = 70;
@@ -789,7 +789,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringSprKode3_2_41
             // 
             this.vxEditStringSprKode3_2_41.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditStringSprKode3_2_41.CanBeEmpty = false;
             this.vxEditStringSprKode3_2_41.CSRCaption = "Страна происхождения";
             this.vxEditStringSprKode3_2_41.CSRCaptionInvisible = false;
@@ -810,7 +810,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringSprKode3_2_41.CSRScipGVxod = false;
             this.vxEditStringSprKode3_2_41.CSRSkipValidate = false;
             this.vxEditStringSprKode3_2_41.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode3_2_41.InputMask = "nnn";
             this.vxEditStringSprKode3_2_41.Location = new System.Drawing.Point(4, 23);
             this.vxEditStringSprKode3_2_41.Margin = new System.Windows.Forms.Padding(4);
@@ -822,7 +822,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText3_2_3
             // 
             this.vxEditText3_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditText3_2_3.CanBeEmpty = false;
             this.vxEditText3_2_3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3_2_3.CSRCaption = "в латинской транскрипции";
@@ -841,7 +841,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText3_2_3.CSRScipGVxod = false;
             this.vxEditText3_2_3.CSRSkipValidate = false;
             this.vxEditText3_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3_2_3.Location = new System.Drawing.Point(4, 141);
             this.vxEditText3_2_3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3_2_3.MaxLength = 1000;
@@ -852,7 +852,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText3_2_2
             // 
             this.vxEditText3_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditText3_2_2.CanBeEmpty = false;
             this.vxEditText3_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3_2_2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
@@ -871,7 +871,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText3_2_2.CSRScipGVxod = false;
             this.vxEditText3_2_2.CSRSkipValidate = false;
             this.vxEditText3_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3_2_2.Location = new System.Drawing.Point(4, 56);
             this.vxEditText3_2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3_2_2.MaxLength = 1000;
@@ -882,7 +882,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringMask3_2_1
             // 
             this.vxEditStringMask3_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditStringMask3_2_1.CanBeEmpty = true;
             this.vxEditStringMask3_2_1.CSRCaption = "ИНН (при наличии)";
             this.vxEditStringMask3_2_1.CSRCaptionInvisible = false;
@@ -900,7 +900,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask3_2_1.CSRScipGVxod = false;
             this.vxEditStringMask3_2_1.CSRSkipValidate = false;
             this.vxEditStringMask3_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask3_2_1.IncludeLiterals = true;
             this.vxEditStringMask3_2_1.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask3_2_1.Location = new System.Drawing.Point(4, 23);
@@ -914,7 +914,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditSvedULEGRUL3_1
             // 
             this.vxEditSvedULEGRUL3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditSvedULEGRUL3_1.BoldChild = false;
             this.vxEditSvedULEGRUL3_1.CanBeEmpty = true;
             this.vxEditSvedULEGRUL3_1.Colapsable = false;
@@ -937,7 +937,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRUL3_1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3_1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL3_1.Location = new System.Drawing.Point(22, 42);
             this.vxEditSvedULEGRUL3_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL3_1.Name = "vxEditSvedULEGRUL3_1";
@@ -950,7 +950,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase1
             // 
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "(для значений 1 и 3 пункта 3 настоящего листа Н заявления)";
             this.vxEditBase1.CSRCaptionInvisible = false;
@@ -967,7 +967,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(22, 23);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -977,7 +977,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord5
             // 
             this.vxEditRecord5.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord5.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord5.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord5.BoldChild = false;
             this.vxEditRecord5.CanBeEmpty = false;
             this.vxEditRecord5.Controls.Add(this.vxEditRecord21_FL);
@@ -1005,7 +1005,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord5.CSRScipGVxod = false;
             this.vxEditRecord5.CSRSkipValidate = false;
             this.vxEditRecord5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord5.Location = new System.Drawing.Point(14, 107);
             this.vxEditRecord5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord5.Name = "vxEditRecord5";
@@ -1015,7 +1015,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord21_FL
             // 
             this.vxEditRecord21_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord21_FL.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord21_FL.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord21_FL.BoldChild = false;
             this.vxEditRecord21_FL.CanBeEmpty = true;
             this.vxEditRecord21_FL.Controls.Add(this.vxEditFLSmall21_RUL);
@@ -1039,7 +1039,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord21_FL.CSRScipGVxod = false;
             this.vxEditRecord21_FL.CSRSkipValidate = false;
             this.vxEditRecord21_FL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord21_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord21_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord21_FL.Location = new System.Drawing.Point(22, 278);
             this.vxEditRecord21_FL.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord21_FL.Name = "vxEditRecord21_FL";
@@ -1049,7 +1049,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditFLSmall21_RUL
             // 
             this.vxEditFLSmall21_RUL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFLSmall21_RUL.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditFLSmall21_RUL.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditFLSmall21_RUL.BoldChild = false;
             this.vxEditFLSmall21_RUL.CanBeEmpty = false;
             this.vxEditFLSmall21_RUL.Colapsable = false;
@@ -1072,7 +1072,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditFLSmall21_RUL.CSRScipGVxod = false;
             this.vxEditFLSmall21_RUL.CSRSkipValidate = false;
             this.vxEditFLSmall21_RUL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFLSmall21_RUL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditFLSmall21_RUL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFLSmall21_RUL.Location = new System.Drawing.Point(4, 23);
             this.vxEditFLSmall21_RUL.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditFLSmall21_RUL.Name = "vxEditFLSmall21_RUL";
@@ -1082,7 +1082,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditRecord2_2
             // 
             this.vxEditRecord2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditRecord2_2.BoldChild = false;
             this.vxEditRecord2_2.CanBeEmpty = true;
             this.vxEditRecord2_2.Controls.Add(this.vxEditStringSprKode2_2_3);
@@ -1108,7 +1108,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditRecord2_2.CSRScipGVxod = false;
             this.vxEditRecord2_2.CSRSkipValidate = false;
             this.vxEditRecord2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2_2.Location = new System.Drawing.Point(22, 121);
             this.vxEditRecord2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2_2.Name = "vxEditRecord2_2";
@@ -1118,7 +1118,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringSprKode2_2_3
             // 
             this.vxEditStringSprKode2_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditStringSprKode2_2_3.CanBeEmpty = false;
             this.vxEditStringSprKode2_2_3.CSRCaption = "Код страны \r\nпроисхождения";
             this.vxEditStringSprKode2_2_3.CSRCaptionInvisible = false;
@@ -1139,7 +1139,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringSprKode2_2_3.CSRScipGVxod = false;
             this.vxEditStringSprKode2_2_3.CSRSkipValidate = false;
             this.vxEditStringSprKode2_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode2_2_3.InputMask = "nnn";
             this.vxEditStringSprKode2_2_3.Location = new System.Drawing.Point(4, 117);
             this.vxEditStringSprKode2_2_3.Margin = new System.Windows.Forms.Padding(4);
@@ -1151,7 +1151,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditText2_2_2
             // 
             this.vxEditText2_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditText2_2_2.CanBeEmpty = false;
             this.vxEditText2_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText2_2_2.CSRCaption = "Полное наименование в русской транскрипции";
@@ -1170,7 +1170,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditText2_2_2.CSRScipGVxod = false;
             this.vxEditText2_2_2.CSRSkipValidate = false;
             this.vxEditText2_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2_2_2.Location = new System.Drawing.Point(4, 56);
             this.vxEditText2_2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2_2_2.MaxLength = 1000;
@@ -1181,7 +1181,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditStringMask2_2_1
             // 
             this.vxEditStringMask2_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditStringMask2_2_1.CanBeEmpty = true;
             this.vxEditStringMask2_2_1.CSRCaption = "ИНН (при наличии)";
             this.vxEditStringMask2_2_1.CSRCaptionInvisible = false;
@@ -1199,7 +1199,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditStringMask2_2_1.CSRScipGVxod = false;
             this.vxEditStringMask2_2_1.CSRSkipValidate = false;
             this.vxEditStringMask2_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask2_2_1.IncludeLiterals = true;
             this.vxEditStringMask2_2_1.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask2_2_1.Location = new System.Drawing.Point(4, 23);
@@ -1213,7 +1213,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditSvedULEGRULName2_1
             // 
             this.vxEditSvedULEGRULName2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditSvedULEGRULName2_1.BoldChild = false;
             this.vxEditSvedULEGRULName2_1.CanBeEmpty = true;
             this.vxEditSvedULEGRULName2_1.Colapsable = false;
@@ -1237,7 +1237,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditSvedULEGRULName2_1.CSRScipGVxod = false;
             this.vxEditSvedULEGRULName2_1.CSRSkipValidate = false;
             this.vxEditSvedULEGRULName2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRULName2_1.Location = new System.Drawing.Point(22, 40);
             this.vxEditSvedULEGRULName2_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRULName2_1.Name = "vxEditSvedULEGRULName2_1";
@@ -1250,8 +1250,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // button2
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.button2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button2.Location = new System.Drawing.Point(496, 0);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(140, 22);
@@ -1262,7 +1262,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // 
             // vxEditBase2
             // 
-            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditBase2.CanBeEmpty = true;
             this.vxEditBase2.CSRCaption = "(для значений 2 и 3 пункта 3 настоящего листа Н заявления)";
             this.vxEditBase2.CSRCaptionInvisible = false;
@@ -1279,7 +1279,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(22, 23);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -1290,7 +1290,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // vxEditCase2
             // 
             this.vxEditCase2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(230)), ((System.Byte)(255)), ((System.Byte)(230)));
+            this.vxEditCase2.BackColor = System.Drawing.Color.FromArgb(230, 255, 230);
             this.vxEditCase2.CanBeEmpty = false;
             this.vxEditCase2.CheckedIndex = -1;
             this.vxEditCase2.CheckedNumHide = false;
@@ -1310,7 +1310,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditCase2.Items.AddRange(new Infragistics.Win.ValueListItem[] {
                                                                                      new Infragistics.Win.ValueListItem("1", "1 – внесение сведений"),
                                                                                      new Infragistics.Win.ValueListItem("3", "2 – исключение сведений"),

@@ -77,7 +77,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			// vxEditCase13014
 			// 
 			this.vxEditCase13014.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditCase13014.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditCase13014.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditCase13014.CanBeEmpty = false;
 			this.vxEditCase13014.CheckedIndex = -1;
 			this.vxEditCase13014.CheckedNumHide = false;
@@ -90,14 +90,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			this.vxEditCase13014.CSRRecordFilterByParent2 = false;
 			this.vxEditCase13014.CSRRecordFilterField = "";
 			this.vxEditCase13014.CSRRecordFilterField2 = "";
-			this.vxEditCase13014.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditCase13014.CSRRecordFilterValue1 = 0;
 			this.vxEditCase13014.CSRRecordFilterValue2 = "";
 			this.vxEditCase13014.CSRRecordName = "";
 			this.vxEditCase13014.CSRRecordType = null;
 			this.vxEditCase13014.CSRScipGVxod = false;
 			this.vxEditCase13014.CSRSkipValidate = false;
 			this.vxEditCase13014.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditCase13014.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditCase13014.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			valueListItem1.DataValue = "6";
 			valueListItem1.DisplayText = "1 – лицо, действующее от имени юридического лица без доверенности";
 			valueListItem2.DataValue = "22";
@@ -133,7 +133,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			// vxEditFL1
 			// 
 			this.vxEditFL1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditFL1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditFL1.BoldChild = true;
 			this.vxEditFL1.CanBeEmpty = false;
 			this.vxEditFL1.Colapsable = false;
@@ -149,14 +149,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			this.vxEditFL1.CSRRecordFilterByParent2 = false;
 			this.vxEditFL1.CSRRecordFilterField = "";
 			this.vxEditFL1.CSRRecordFilterField2 = "";
-			this.vxEditFL1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditFL1.CSRRecordFilterValue1 = 0;
 			this.vxEditFL1.CSRRecordFilterValue2 = "";
 			this.vxEditFL1.CSRRecordName = "FLObj";
 			this.vxEditFL1.CSRRecordType = "";
 			this.vxEditFL1.CSRScipGVxod = false;
 			this.vxEditFL1.CSRSkipValidate = false;
 			this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditFL1.InnCaption = "ИНН (при наличии)";
 			this.vxEditFL1.Location = new System.Drawing.Point(0, 244);
 			this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);
@@ -172,7 +172,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			// vxEditVidIssue
 			// 
 			this.vxEditVidIssue.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditVidIssue.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditVidIssue.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditVidIssue.BoldChild = false;
 			this.vxEditVidIssue.CanBeEmpty = false;
 			this.vxEditVidIssue.Colapsable = false;
@@ -189,14 +189,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			this.vxEditVidIssue.CSRRecordFilterByParent2 = false;
 			this.vxEditVidIssue.CSRRecordFilterField = "";
 			this.vxEditVidIssue.CSRRecordFilterField2 = "";
-			this.vxEditVidIssue.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditVidIssue.CSRRecordFilterValue1 = 0;
 			this.vxEditVidIssue.CSRRecordFilterValue2 = "";
 			this.vxEditVidIssue.CSRRecordName = "ContactObj.Contact";
 			this.vxEditVidIssue.CSRRecordType = "";
 			this.vxEditVidIssue.CSRScipGVxod = false;
 			this.vxEditVidIssue.CSRSkipValidate = false;
 			this.vxEditVidIssue.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditVidIssue.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditVidIssue.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditVidIssue.Location = new System.Drawing.Point(0, 684);
 			this.vxEditVidIssue.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditVidIssue.Name = "vxEditVidIssue";
@@ -206,7 +206,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			// vxEditNotary1
 			// 
 			this.vxEditNotary1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+			this.vxEditNotary1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
 			this.vxEditNotary1.BoldChild = false;
 			this.vxEditNotary1.CanBeEmpty = true;
 			this.vxEditNotary1.Colapsable = false;
@@ -223,14 +223,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 			this.vxEditNotary1.CSRRecordFilterByParent2 = false;
 			this.vxEditNotary1.CSRRecordFilterField = "Num";
 			this.vxEditNotary1.CSRRecordFilterField2 = "";
-			this.vxEditNotary1.CSRRecordFilterValue1 = ((long)(0));
+			this.vxEditNotary1.CSRRecordFilterValue1 = 0;
 			this.vxEditNotary1.CSRRecordFilterValue2 = "";
 			this.vxEditNotary1.CSRRecordName = "Notary";
 			this.vxEditNotary1.CSRRecordType = "CSRObjectGVxod";
 			this.vxEditNotary1.CSRScipGVxod = false;
 			this.vxEditNotary1.CSRSkipValidate = false;
 			this.vxEditNotary1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.vxEditNotary1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 			this.vxEditNotary1.Location = new System.Drawing.Point(0, 837);
 			this.vxEditNotary1.Margin = new System.Windows.Forms.Padding(4);
 			this.vxEditNotary1.Name = "vxEditNotary1";

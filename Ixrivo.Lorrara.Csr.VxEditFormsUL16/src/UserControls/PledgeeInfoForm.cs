@@ -133,7 +133,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditCase0
             // 
             this.vxEditCase0.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase0.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase0.CanBeEmpty = false;
             this.vxEditCase0.CheckedIndex = -1;
             this.vxEditCase0.CheckedNumHide = true;
@@ -146,14 +146,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditCase0.CSRRecordFilterByParent2 = false;
             this.vxEditCase0.CSRRecordFilterField = "";
             this.vxEditCase0.CSRRecordFilterField2 = "";
-            this.vxEditCase0.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase0.CSRRecordFilterValue1 = 0;
             this.vxEditCase0.CSRRecordFilterValue2 = "";
             this.vxEditCase0.CSRRecordName = "";
             this.vxEditCase0.CSRRecordType = "";
             this.vxEditCase0.CSRScipGVxod = false;
             this.vxEditCase0.CSRSkipValidate = false;
             this.vxEditCase0.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase0.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase0.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "501";
             valueListItem1.DisplayText = "1 – Российское ЮЛ";
             valueListItem2.DataValue = "502";
@@ -175,7 +175,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -188,14 +188,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditCase1.CSRRecordFilterByParent2 = false;
             this.vxEditCase1.CSRRecordFilterField = "";
             this.vxEditCase1.CSRRecordFilterField2 = "";
-            this.vxEditCase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditCase1.CSRRecordFilterValue1 = 0;
             this.vxEditCase1.CSRRecordFilterValue2 = "";
             this.vxEditCase1.CSRRecordName = "";
             this.vxEditCase1.CSRRecordType = null;
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             valueListItem4.DataValue = new decimal(new int[] {
             1,
             0,
@@ -228,7 +228,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = false;
             this.vxEditRecord3.Colapsable = false;
@@ -248,14 +248,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord3.CSRRecordFilterByParent2 = true;
             this.vxEditRecord3.CSRRecordFilterField = "";
             this.vxEditRecord3.CSRRecordFilterField2 = "";
-            this.vxEditRecord3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord3.CSRRecordFilterValue1 = 0;
             this.vxEditRecord3.CSRRecordFilterValue2 = null;
             this.vxEditRecord3.CSRRecordName = "";
             this.vxEditRecord3.CSRRecordType = "";
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(14, 609);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -265,7 +265,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord22_FL
             // 
             this.vxEditRecord22_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord22_FL.BoldChild = false;
             this.vxEditRecord22_FL.CanBeEmpty = true;
             this.vxEditRecord22_FL.Colapsable = false;
@@ -282,14 +282,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord22_FL.CSRRecordFilterByParent2 = false;
             this.vxEditRecord22_FL.CSRRecordFilterField = "";
             this.vxEditRecord22_FL.CSRRecordFilterField2 = "";
-            this.vxEditRecord22_FL.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord22_FL.CSRRecordFilterValue1 = 0;
             this.vxEditRecord22_FL.CSRRecordFilterValue2 = "";
             this.vxEditRecord22_FL.CSRRecordName = "";
             this.vxEditRecord22_FL.CSRRecordType = "";
             this.vxEditRecord22_FL.CSRScipGVxod = false;
             this.vxEditRecord22_FL.CSRSkipValidate = false;
             this.vxEditRecord22_FL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord22_FL.Location = new System.Drawing.Point(22, 467);
             this.vxEditRecord22_FL.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord22_FL.Name = "vxEditRecord22_FL";
@@ -299,7 +299,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditFL16_22_FL
             // 
             this.vxEditFL16_22_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFL16_22_FL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFL16_22_FL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFL16_22_FL.BoldChild = true;
             this.vxEditFL16_22_FL.CanBeEmpty = false;
             this.vxEditFL16_22_FL.Colapsable = false;
@@ -315,14 +315,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFL16_22_FL.CSRRecordFilterByParent2 = false;
             this.vxEditFL16_22_FL.CSRRecordFilterField = "";
             this.vxEditFL16_22_FL.CSRRecordFilterField2 = "";
-            this.vxEditFL16_22_FL.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFL16_22_FL.CSRRecordFilterValue1 = 0;
             this.vxEditFL16_22_FL.CSRRecordFilterValue2 = null;
             this.vxEditFL16_22_FL.CSRRecordName = "FLObj";
             this.vxEditFL16_22_FL.CSRRecordType = "";
             this.vxEditFL16_22_FL.CSRScipGVxod = false;
             this.vxEditFL16_22_FL.CSRSkipValidate = false;
             this.vxEditFL16_22_FL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL16_22_FL.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL16_22_FL.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL16_22_FL.InnCaption = "ИНН (при наличии)";
             this.vxEditFL16_22_FL.Location = new System.Drawing.Point(4, 23);
             this.vxEditFL16_22_FL.Margin = new System.Windows.Forms.Padding(4);
@@ -341,7 +341,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord3_2
             // 
             this.vxEditRecord3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3_2.BoldChild = false;
             this.vxEditRecord3_2.CanBeEmpty = true;
             this.vxEditRecord3_2.Colapsable = false;
@@ -361,14 +361,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord3_2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord3_2.CSRRecordFilterField = "";
             this.vxEditRecord3_2.CSRRecordFilterField2 = "";
-            this.vxEditRecord3_2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord3_2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord3_2.CSRRecordFilterValue2 = null;
             this.vxEditRecord3_2.CSRRecordName = "IULObj.IUL";
             this.vxEditRecord3_2.CSRRecordType = "";
             this.vxEditRecord3_2.CSRScipGVxod = false;
             this.vxEditRecord3_2.CSRSkipValidate = false;
             this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2.Location = new System.Drawing.Point(22, 104);
             this.vxEditRecord3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -378,7 +378,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord3_2_4
             // 
             this.vxEditRecord3_2_4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3_2_4.BoldChild = false;
             this.vxEditRecord3_2_4.CanBeEmpty = false;
             this.vxEditRecord3_2_4.Colapsable = false;
@@ -397,14 +397,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord3_2_4.CSRRecordFilterByParent2 = false;
             this.vxEditRecord3_2_4.CSRRecordFilterField = "";
             this.vxEditRecord3_2_4.CSRRecordFilterField2 = "";
-            this.vxEditRecord3_2_4.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord3_2_4.CSRRecordFilterValue1 = 0;
             this.vxEditRecord3_2_4.CSRRecordFilterValue2 = "";
             this.vxEditRecord3_2_4.CSRRecordName = "";
             this.vxEditRecord3_2_4.CSRRecordType = "";
             this.vxEditRecord3_2_4.CSRScipGVxod = false;
             this.vxEditRecord3_2_4.CSRSkipValidate = false;
             this.vxEditRecord3_2_4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2_4.Location = new System.Drawing.Point(4, 211);
             this.vxEditRecord3_2_4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2_4.Name = "vxEditRecord3_2_4";
@@ -414,7 +414,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditString3_2_43
             // 
             this.vxEditString3_2_43.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3_2_43.CanBeEmpty = true;
             this.vxEditString3_2_43.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3_2_43.CSRCaption = "Код налогоплательщика \r\nв стране происхождения \r\nили аналог (при наличии) ";
@@ -426,14 +426,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString3_2_43.CSRRecordFilterByParent2 = false;
             this.vxEditString3_2_43.CSRRecordFilterField = null;
             this.vxEditString3_2_43.CSRRecordFilterField2 = "";
-            this.vxEditString3_2_43.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString3_2_43.CSRRecordFilterValue1 = 0;
             this.vxEditString3_2_43.CSRRecordFilterValue2 = "";
             this.vxEditString3_2_43.CSRRecordName = "";
             this.vxEditString3_2_43.CSRRecordType = null;
             this.vxEditString3_2_43.CSRScipGVxod = false;
             this.vxEditString3_2_43.CSRSkipValidate = false;
             this.vxEditString3_2_43.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3_2_43.Location = new System.Drawing.Point(4, 94);
             this.vxEditString3_2_43.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3_2_43.MaxLen = 50;
@@ -444,7 +444,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditString3_2_42
             // 
             this.vxEditString3_2_42.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3_2_42.CanBeEmpty = false;
             this.vxEditString3_2_42.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3_2_42.CSRCaption = "Регистрационный номер";
@@ -456,14 +456,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString3_2_42.CSRRecordFilterByParent2 = false;
             this.vxEditString3_2_42.CSRRecordFilterField = "";
             this.vxEditString3_2_42.CSRRecordFilterField2 = "";
-            this.vxEditString3_2_42.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditString3_2_42.CSRRecordFilterValue1 = 0;
             this.vxEditString3_2_42.CSRRecordFilterValue2 = null;
             this.vxEditString3_2_42.CSRRecordName = "";
             this.vxEditString3_2_42.CSRRecordType = null;
             this.vxEditString3_2_42.CSRScipGVxod = false;
             this.vxEditString3_2_42.CSRSkipValidate = false;
             this.vxEditString3_2_42.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3_2_42.Location = new System.Drawing.Point(4, 67);
             this.vxEditString3_2_42.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3_2_42.MaxLen = 70;
@@ -474,7 +474,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringSprKode3_2_41
             // 
             this.vxEditStringSprKode3_2_41.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode3_2_41.CanBeEmpty = false;
             this.vxEditStringSprKode3_2_41.CSRCaption = "Страна происхождения";
             this.vxEditStringSprKode3_2_41.CSRCaptionInvisible = false;
@@ -488,14 +488,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringSprKode3_2_41.CSRRecordFilterByParent2 = false;
             this.vxEditStringSprKode3_2_41.CSRRecordFilterField = null;
             this.vxEditStringSprKode3_2_41.CSRRecordFilterField2 = "";
-            this.vxEditStringSprKode3_2_41.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringSprKode3_2_41.CSRRecordFilterValue1 = 0;
             this.vxEditStringSprKode3_2_41.CSRRecordFilterValue2 = "";
             this.vxEditStringSprKode3_2_41.CSRRecordName = "";
             this.vxEditStringSprKode3_2_41.CSRRecordType = null;
             this.vxEditStringSprKode3_2_41.CSRScipGVxod = false;
             this.vxEditStringSprKode3_2_41.CSRSkipValidate = false;
             this.vxEditStringSprKode3_2_41.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode3_2_41.InputMask = "nnn";
             this.vxEditStringSprKode3_2_41.Location = new System.Drawing.Point(4, 23);
             this.vxEditStringSprKode3_2_41.Margin = new System.Windows.Forms.Padding(4);
@@ -507,7 +507,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText3_2_3
             // 
             this.vxEditText3_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText3_2_3.CanBeEmpty = false;
             this.vxEditText3_2_3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3_2_3.CSRCaption = "в латинской транскрипции";
@@ -519,14 +519,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText3_2_3.CSRRecordFilterByParent2 = false;
             this.vxEditText3_2_3.CSRRecordFilterField = "";
             this.vxEditText3_2_3.CSRRecordFilterField2 = "";
-            this.vxEditText3_2_3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText3_2_3.CSRRecordFilterValue1 = 0;
             this.vxEditText3_2_3.CSRRecordFilterValue2 = "";
             this.vxEditText3_2_3.CSRRecordName = "";
             this.vxEditText3_2_3.CSRRecordType = null;
             this.vxEditText3_2_3.CSRScipGVxod = false;
             this.vxEditText3_2_3.CSRSkipValidate = false;
             this.vxEditText3_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3_2_3.Location = new System.Drawing.Point(4, 141);
             this.vxEditText3_2_3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3_2_3.MaxLength = 1000;
@@ -537,7 +537,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText3_2_2
             // 
             this.vxEditText3_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText3_2_2.CanBeEmpty = false;
             this.vxEditText3_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3_2_2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
@@ -549,14 +549,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText3_2_2.CSRRecordFilterByParent2 = false;
             this.vxEditText3_2_2.CSRRecordFilterField = "";
             this.vxEditText3_2_2.CSRRecordFilterField2 = "";
-            this.vxEditText3_2_2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText3_2_2.CSRRecordFilterValue1 = 0;
             this.vxEditText3_2_2.CSRRecordFilterValue2 = "";
             this.vxEditText3_2_2.CSRRecordName = "";
             this.vxEditText3_2_2.CSRRecordType = null;
             this.vxEditText3_2_2.CSRScipGVxod = false;
             this.vxEditText3_2_2.CSRSkipValidate = false;
             this.vxEditText3_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3_2_2.Location = new System.Drawing.Point(4, 56);
             this.vxEditText3_2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3_2_2.MaxLength = 1000;
@@ -567,7 +567,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringMask3_2_1
             // 
             this.vxEditStringMask3_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask3_2_1.CanBeEmpty = true;
             this.vxEditStringMask3_2_1.CSRCaption = "ИНН (при наличии)";
             this.vxEditStringMask3_2_1.CSRCaptionInvisible = false;
@@ -578,14 +578,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringMask3_2_1.CSRRecordFilterByParent2 = false;
             this.vxEditStringMask3_2_1.CSRRecordFilterField = "";
             this.vxEditStringMask3_2_1.CSRRecordFilterField2 = "";
-            this.vxEditStringMask3_2_1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringMask3_2_1.CSRRecordFilterValue1 = 0;
             this.vxEditStringMask3_2_1.CSRRecordFilterValue2 = null;
             this.vxEditStringMask3_2_1.CSRRecordName = "";
             this.vxEditStringMask3_2_1.CSRRecordType = "";
             this.vxEditStringMask3_2_1.CSRScipGVxod = false;
             this.vxEditStringMask3_2_1.CSRSkipValidate = false;
             this.vxEditStringMask3_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask3_2_1.IncludeLiterals = true;
             this.vxEditStringMask3_2_1.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask3_2_1.Location = new System.Drawing.Point(4, 23);
@@ -599,7 +599,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditSvedULEGRUL3_1
             // 
             this.vxEditSvedULEGRUL3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL3_1.BoldChild = false;
             this.vxEditSvedULEGRUL3_1.CanBeEmpty = true;
             this.vxEditSvedULEGRUL3_1.Colapsable = false;
@@ -615,14 +615,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditSvedULEGRUL3_1.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRUL3_1.CSRRecordFilterField = "";
             this.vxEditSvedULEGRUL3_1.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRUL3_1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedULEGRUL3_1.CSRRecordFilterValue1 = 0;
             this.vxEditSvedULEGRUL3_1.CSRRecordFilterValue2 = "";
             this.vxEditSvedULEGRUL3_1.CSRRecordName = "RULObj.RUL";
             this.vxEditSvedULEGRUL3_1.CSRRecordType = "";
             this.vxEditSvedULEGRUL3_1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3_1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL3_1.Location = new System.Drawing.Point(22, 23);
             this.vxEditSvedULEGRUL3_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL3_1.Name = "vxEditSvedULEGRUL3_1";
@@ -636,7 +636,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -657,14 +657,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2.CSRRecordFilterField = "";
             this.vxEditRecord2.CSRRecordFilterField2 = "";
-            this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord2.CSRRecordFilterValue2 = null;
             this.vxEditRecord2.CSRRecordName = "";
             this.vxEditRecord2.CSRRecordType = "";
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(14, 167);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -674,7 +674,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord21_FL
             // 
             this.vxEditRecord21_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord21_FL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord21_FL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord21_FL.BoldChild = false;
             this.vxEditRecord21_FL.CanBeEmpty = true;
             this.vxEditRecord21_FL.Colapsable = false;
@@ -691,14 +691,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord21_FL.CSRRecordFilterByParent2 = false;
             this.vxEditRecord21_FL.CSRRecordFilterField = "";
             this.vxEditRecord21_FL.CSRRecordFilterField2 = "";
-            this.vxEditRecord21_FL.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord21_FL.CSRRecordFilterValue1 = 0;
             this.vxEditRecord21_FL.CSRRecordFilterValue2 = "";
             this.vxEditRecord21_FL.CSRRecordName = "FLBef";
             this.vxEditRecord21_FL.CSRRecordType = "";
             this.vxEditRecord21_FL.CSRScipGVxod = false;
             this.vxEditRecord21_FL.CSRSkipValidate = false;
             this.vxEditRecord21_FL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord21_FL.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord21_FL.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord21_FL.Location = new System.Drawing.Point(22, 278);
             this.vxEditRecord21_FL.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord21_FL.Name = "vxEditRecord21_FL";
@@ -708,7 +708,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditFLSmall21_RUL
             // 
             this.vxEditFLSmall21_RUL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFLSmall21_RUL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFLSmall21_RUL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFLSmall21_RUL.BoldChild = false;
             this.vxEditFLSmall21_RUL.CanBeEmpty = false;
             this.vxEditFLSmall21_RUL.Colapsable = false;
@@ -724,14 +724,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFLSmall21_RUL.CSRRecordFilterByParent2 = false;
             this.vxEditFLSmall21_RUL.CSRRecordFilterField = "";
             this.vxEditFLSmall21_RUL.CSRRecordFilterField2 = "";
-            this.vxEditFLSmall21_RUL.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFLSmall21_RUL.CSRRecordFilterValue1 = 0;
             this.vxEditFLSmall21_RUL.CSRRecordFilterValue2 = "";
             this.vxEditFLSmall21_RUL.CSRRecordName = "";
             this.vxEditFLSmall21_RUL.CSRRecordType = "";
             this.vxEditFLSmall21_RUL.CSRScipGVxod = false;
             this.vxEditFLSmall21_RUL.CSRSkipValidate = false;
             this.vxEditFLSmall21_RUL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFLSmall21_RUL.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFLSmall21_RUL.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFLSmall21_RUL.Location = new System.Drawing.Point(4, 23);
             this.vxEditFLSmall21_RUL.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditFLSmall21_RUL.Name = "vxEditFLSmall21_RUL";
@@ -741,7 +741,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord2_2
             // 
             this.vxEditRecord2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2_2.BoldChild = false;
             this.vxEditRecord2_2.CanBeEmpty = true;
             this.vxEditRecord2_2.Colapsable = false;
@@ -760,14 +760,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord2_2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2_2.CSRRecordFilterField = "";
             this.vxEditRecord2_2.CSRRecordFilterField2 = "";
-            this.vxEditRecord2_2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord2_2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord2_2.CSRRecordFilterValue2 = null;
             this.vxEditRecord2_2.CSRRecordName = "IULBef";
             this.vxEditRecord2_2.CSRRecordType = "";
             this.vxEditRecord2_2.CSRScipGVxod = false;
             this.vxEditRecord2_2.CSRSkipValidate = false;
             this.vxEditRecord2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2_2.Location = new System.Drawing.Point(22, 121);
             this.vxEditRecord2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2_2.Name = "vxEditRecord2_2";
@@ -777,7 +777,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringSprKode2_2_3
             // 
             this.vxEditStringSprKode2_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode2_2_3.CanBeEmpty = false;
             this.vxEditStringSprKode2_2_3.CSRCaption = "Код страны \r\nпроисхождения";
             this.vxEditStringSprKode2_2_3.CSRCaptionInvisible = false;
@@ -791,14 +791,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringSprKode2_2_3.CSRRecordFilterByParent2 = false;
             this.vxEditStringSprKode2_2_3.CSRRecordFilterField = "";
             this.vxEditStringSprKode2_2_3.CSRRecordFilterField2 = "";
-            this.vxEditStringSprKode2_2_3.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringSprKode2_2_3.CSRRecordFilterValue1 = 0;
             this.vxEditStringSprKode2_2_3.CSRRecordFilterValue2 = null;
             this.vxEditStringSprKode2_2_3.CSRRecordName = "";
             this.vxEditStringSprKode2_2_3.CSRRecordType = null;
             this.vxEditStringSprKode2_2_3.CSRScipGVxod = false;
             this.vxEditStringSprKode2_2_3.CSRSkipValidate = false;
             this.vxEditStringSprKode2_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode2_2_3.InputMask = "nnn";
             this.vxEditStringSprKode2_2_3.Location = new System.Drawing.Point(4, 117);
             this.vxEditStringSprKode2_2_3.Margin = new System.Windows.Forms.Padding(4);
@@ -810,7 +810,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText2_2_2
             // 
             this.vxEditText2_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText2_2_2.CanBeEmpty = false;
             this.vxEditText2_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText2_2_2.CSRCaption = "Полное наименование в русской транскрипции";
@@ -822,14 +822,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText2_2_2.CSRRecordFilterByParent2 = false;
             this.vxEditText2_2_2.CSRRecordFilterField = "";
             this.vxEditText2_2_2.CSRRecordFilterField2 = "";
-            this.vxEditText2_2_2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText2_2_2.CSRRecordFilterValue1 = 0;
             this.vxEditText2_2_2.CSRRecordFilterValue2 = null;
             this.vxEditText2_2_2.CSRRecordName = "";
             this.vxEditText2_2_2.CSRRecordType = null;
             this.vxEditText2_2_2.CSRScipGVxod = false;
             this.vxEditText2_2_2.CSRSkipValidate = false;
             this.vxEditText2_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2_2_2.Location = new System.Drawing.Point(4, 56);
             this.vxEditText2_2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2_2_2.MaxLength = 1000;
@@ -840,7 +840,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringMask2_2_1
             // 
             this.vxEditStringMask2_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask2_2_1.CanBeEmpty = true;
             this.vxEditStringMask2_2_1.CSRCaption = "ИНН (при наличии)";
             this.vxEditStringMask2_2_1.CSRCaptionInvisible = false;
@@ -851,14 +851,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringMask2_2_1.CSRRecordFilterByParent2 = false;
             this.vxEditStringMask2_2_1.CSRRecordFilterField = "";
             this.vxEditStringMask2_2_1.CSRRecordFilterField2 = "";
-            this.vxEditStringMask2_2_1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringMask2_2_1.CSRRecordFilterValue1 = 0;
             this.vxEditStringMask2_2_1.CSRRecordFilterValue2 = null;
             this.vxEditStringMask2_2_1.CSRRecordName = "";
             this.vxEditStringMask2_2_1.CSRRecordType = "";
             this.vxEditStringMask2_2_1.CSRScipGVxod = false;
             this.vxEditStringMask2_2_1.CSRSkipValidate = false;
             this.vxEditStringMask2_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask2_2_1.IncludeLiterals = true;
             this.vxEditStringMask2_2_1.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask2_2_1.Location = new System.Drawing.Point(4, 23);
@@ -872,7 +872,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditSvedULEGRULName2_1
             // 
             this.vxEditSvedULEGRULName2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRULName2_1.BoldChild = false;
             this.vxEditSvedULEGRULName2_1.CanBeEmpty = true;
             this.vxEditSvedULEGRULName2_1.Colapsable = false;
@@ -889,14 +889,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditSvedULEGRULName2_1.CSRRecordFilterByParent2 = false;
             this.vxEditSvedULEGRULName2_1.CSRRecordFilterField = "";
             this.vxEditSvedULEGRULName2_1.CSRRecordFilterField2 = "";
-            this.vxEditSvedULEGRULName2_1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditSvedULEGRULName2_1.CSRRecordFilterValue1 = 0;
             this.vxEditSvedULEGRULName2_1.CSRRecordFilterValue2 = "";
             this.vxEditSvedULEGRULName2_1.CSRRecordName = "RULBef";
             this.vxEditSvedULEGRULName2_1.CSRRecordType = "";
             this.vxEditSvedULEGRULName2_1.CSRScipGVxod = false;
             this.vxEditSvedULEGRULName2_1.CSRSkipValidate = false;
             this.vxEditSvedULEGRULName2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRULName2_1.Location = new System.Drawing.Point(22, 40);
             this.vxEditSvedULEGRULName2_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRULName2_1.Name = "vxEditSvedULEGRULName2_1";
@@ -909,8 +909,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // button2
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button2.Location = new System.Drawing.Point(654, 0);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(140, 22);
@@ -921,7 +921,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // vxEditBase2
             // 
-            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase2.CanBeEmpty = true;
             this.vxEditBase2.CSRCaption = "(для значений 2 и 3 пункта 6.2 настоящего листа заявления)";
             this.vxEditBase2.CSRCaptionInvisible = false;
@@ -931,14 +931,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditBase2.CSRRecordFilterByParent2 = false;
             this.vxEditBase2.CSRRecordFilterField = "";
             this.vxEditBase2.CSRRecordFilterField2 = "";
-            this.vxEditBase2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditBase2.CSRRecordFilterValue1 = 0;
             this.vxEditBase2.CSRRecordFilterValue2 = null;
             this.vxEditBase2.CSRRecordName = "";
             this.vxEditBase2.CSRRecordType = null;
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, (System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(22, 23);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -956,7 +956,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.CSRCaption = "Сведения о залогодержателе";
             this.CSRRecordFilterField = "IdVidObj";
             this.CSRRecordFilterField2 = "Num";
-            this.CSRRecordFilterValue1 = ((long)(570));
+            this.CSRRecordFilterValue1 = 570;
             this.CSRRecordFilterValue2 = "1";
             this.CSRRecordName = "Uchr";
             this.CSRRecordType = "CSRObjectUL";

@@ -85,7 +85,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditClosedSved4.CSRScipGVxod = false;
             this.vxEditClosedSved4.CSRSkipValidate = false;
             this.vxEditClosedSved4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditClosedSved4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditClosedSved4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditClosedSved4.Location = new System.Drawing.Point(14, 115);
             this.vxEditClosedSved4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditClosedSved4.Name = "vxEditClosedSved4";
@@ -120,7 +120,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord5.CSRScipGVxod = false;
             this.vxEditRecord5.CSRSkipValidate = false;
             this.vxEditRecord5.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord5.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord5.Location = new System.Drawing.Point(14, 35);
             this.vxEditRecord5.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord5.Name = "vxEditRecord5";
@@ -148,7 +148,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringMask4.CSRScipGVxod = false;
             this.vxEditStringMask4.CSRSkipValidate = false;
             this.vxEditStringMask4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask4.IncludeLiterals = true;
             this.vxEditStringMask4.InputMask = "nnnnnnnnnnnnn";
             this.vxEditStringMask4.Location = new System.Drawing.Point(0, 39);
@@ -185,7 +185,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble4.CSRSkipValidate = false;
             this.vxEditStringDouble4.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble4.FirstLen = 13;
-            this.vxEditStringDouble4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble4.Location = new System.Drawing.Point(14, 1);
             this.vxEditStringDouble4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble4.Name = "vxEditStringDouble4";

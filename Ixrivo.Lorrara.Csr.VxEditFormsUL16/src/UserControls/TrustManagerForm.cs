@@ -118,7 +118,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditCase0
       // 
       this.vxEditCase0.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditCase0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditCase0.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditCase0.CanBeEmpty = false;
       this.vxEditCase0.CheckedIndex = -1;
       this.vxEditCase0.CheckedNumHide = true;
@@ -138,7 +138,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditCase0.CSRScipGVxod = false;
       this.vxEditCase0.CSRSkipValidate = false;
       this.vxEditCase0.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditCase0.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditCase0.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       valueListItem7.DataValue = "501";
       valueListItem7.DisplayText = "1 – Российское ЮЛ";
       valueListItem8.DataValue = "502";
@@ -160,7 +160,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditCase1
       // 
       this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditCase1.CanBeEmpty = false;
       this.vxEditCase1.CheckedIndex = -1;
       this.vxEditCase1.CheckedNumHide = false;
@@ -180,7 +180,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditCase1.CSRScipGVxod = false;
       this.vxEditCase1.CSRSkipValidate = false;
       this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       valueListItem4.DataValue = (new decimal(new int[] {
             1,
             0,
@@ -213,7 +213,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord3
       // 
       this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord3.BoldChild = false;
       this.vxEditRecord3.CanBeEmpty = false;
       this.vxEditRecord3.Colapsable = false;
@@ -240,7 +240,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord3.CSRScipGVxod = false;
       this.vxEditRecord3.CSRSkipValidate = false;
       this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord3.Location = new System.Drawing.Point(14, 664);
       this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditRecord3.Name = "vxEditRecord3";
@@ -250,7 +250,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord4
       // 
       this.vxEditRecord4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord4.BoldChild = false;
       this.vxEditRecord4.CanBeEmpty = true;
       this.vxEditRecord4.Colapsable = true;
@@ -274,7 +274,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord4.CSRScipGVxod = false;
       this.vxEditRecord4.CSRSkipValidate = false;
       this.vxEditRecord4.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord4.Location = new System.Drawing.Point(22, 67);
       this.vxEditRecord4.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditRecord4.Name = "vxEditRecord4";
@@ -285,7 +285,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditStringDouble1
       // 
       this.vxEditStringDouble1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringDouble1.CanBeEmpty = false;
       this.vxEditStringDouble1.CanBeEmpty1 = false;
       this.vxEditStringDouble1.CanBeEmpty2 = false;
@@ -308,7 +308,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditStringDouble1.CSRSkipValidate = false;
       this.vxEditStringDouble1.Dock = System.Windows.Forms.DockStyle.Top;
       this.vxEditStringDouble1.FirstLen = 15;
-      this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditStringDouble1.Location = new System.Drawing.Point(4, 23);
       this.vxEditStringDouble1.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditStringDouble1.Name = "vxEditStringDouble1";
@@ -319,7 +319,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord22_FL
       // 
       this.vxEditRecord22_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord22_FL.BoldChild = false;
       this.vxEditRecord22_FL.CanBeEmpty = true;
       this.vxEditRecord22_FL.Colapsable = true;
@@ -343,7 +343,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord22_FL.CSRScipGVxod = false;
       this.vxEditRecord22_FL.CSRSkipValidate = false;
       this.vxEditRecord22_FL.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord22_FL.Location = new System.Drawing.Point(22, 89);
       this.vxEditRecord22_FL.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditRecord22_FL.Name = "vxEditRecord22_FL";
@@ -354,7 +354,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditFL16_22_FL
       // 
       this.vxEditFL16_22_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditFL16_22_FL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditFL16_22_FL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditFL16_22_FL.BoldChild = true;
       this.vxEditFL16_22_FL.CanBeEmpty = false;
       this.vxEditFL16_22_FL.Colapsable = false;
@@ -377,7 +377,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditFL16_22_FL.CSRScipGVxod = false;
       this.vxEditFL16_22_FL.CSRSkipValidate = false;
       this.vxEditFL16_22_FL.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditFL16_22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditFL16_22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditFL16_22_FL.InnCaption = "ИНН (при наличии)";
       this.vxEditFL16_22_FL.Location = new System.Drawing.Point(4, 23);
       this.vxEditFL16_22_FL.Margin = new System.Windows.Forms.Padding(4);
@@ -396,7 +396,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord3_2
       // 
       this.vxEditRecord3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord3_2.BoldChild = false;
       this.vxEditRecord3_2.CanBeEmpty = true;
       this.vxEditRecord3_2.Colapsable = true;
@@ -423,7 +423,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord3_2.CSRScipGVxod = false;
       this.vxEditRecord3_2.CSRSkipValidate = false;
       this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord3_2.Location = new System.Drawing.Point(22, 45);
       this.vxEditRecord3_2.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -434,7 +434,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord3_2_4
       // 
       this.vxEditRecord3_2_4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord3_2_4.BoldChild = false;
       this.vxEditRecord3_2_4.CanBeEmpty = false;
       this.vxEditRecord3_2_4.Colapsable = false;
@@ -460,7 +460,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord3_2_4.CSRScipGVxod = false;
       this.vxEditRecord3_2_4.CSRSkipValidate = false;
       this.vxEditRecord3_2_4.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditRecord3_2_4.Location = new System.Drawing.Point(4, 211);
       this.vxEditRecord3_2_4.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditRecord3_2_4.Name = "vxEditRecord3_2_4";
@@ -470,7 +470,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditString3_2_43
       // 
       this.vxEditString3_2_43.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditString3_2_43.CanBeEmpty = true;
       this.vxEditString3_2_43.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.vxEditString3_2_43.CSRCaption = "Код налогоплательщика \r\nв стране происхождения \r\nили аналог (при наличии) ";
@@ -489,7 +489,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditString3_2_43.CSRScipGVxod = false;
       this.vxEditString3_2_43.CSRSkipValidate = false;
       this.vxEditString3_2_43.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditString3_2_43.Location = new System.Drawing.Point(4, 94);
       this.vxEditString3_2_43.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditString3_2_43.MaxLen = 50;
@@ -500,7 +500,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditString3_2_42
       // 
       this.vxEditString3_2_42.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditString3_2_42.CanBeEmpty = false;
       this.vxEditString3_2_42.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.vxEditString3_2_42.CSRCaption = "Регистрационный номер";
@@ -519,7 +519,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditString3_2_42.CSRScipGVxod = false;
       this.vxEditString3_2_42.CSRSkipValidate = false;
       this.vxEditString3_2_42.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
       this.vxEditString3_2_42.Location = new System.Drawing.Point(4, 67);
       this.vxEditString3_2_42.Margin = new System.Windows.Forms.Padding(4);
       this.vxEditString3_2_42.MaxLen = 70;
@@ -530,7 +530,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditStringSprKode3_2_41
       // 
       this.vxEditStringSprKode3_2_41.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringSprKode3_2_41.CanBeEmpty = false;
       this.vxEditStringSprKode3_2_41.CSRCaption = "Страна происхождения";
       this.vxEditStringSprKode3_2_41.CSRCaptionInvisible = false;
@@ -551,7 +551,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditStringSprKode3_2_41.CSRScipGVxod = false;
       this.vxEditStringSprKode3_2_41.CSRSkipValidate = false;
       this.vxEditStringSprKode3_2_41.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditStringSprKode3_2_41.InputMask = "nnn";
       this.vxEditStringSprKode3_2_41.Location = new System.Drawing.Point(4, 23);
@@ -564,7 +564,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditText3_2_3
       // 
       this.vxEditText3_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditText3_2_3.CanBeEmpty = false;
       this.vxEditText3_2_3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.vxEditText3_2_3.CSRCaption = "в латинской транскрипции";
@@ -583,7 +583,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditText3_2_3.CSRScipGVxod = false;
       this.vxEditText3_2_3.CSRSkipValidate = false;
       this.vxEditText3_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditText3_2_3.Location = new System.Drawing.Point(4, 141);
       this.vxEditText3_2_3.Margin = new System.Windows.Forms.Padding(4);
@@ -595,7 +595,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditText3_2_2
       // 
       this.vxEditText3_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditText3_2_2.CanBeEmpty = false;
       this.vxEditText3_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.vxEditText3_2_2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
@@ -614,7 +614,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditText3_2_2.CSRScipGVxod = false;
       this.vxEditText3_2_2.CSRSkipValidate = false;
       this.vxEditText3_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditText3_2_2.Location = new System.Drawing.Point(4, 56);
       this.vxEditText3_2_2.Margin = new System.Windows.Forms.Padding(4);
@@ -626,7 +626,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditStringMask3_2_1
       // 
       this.vxEditStringMask3_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringMask3_2_1.CanBeEmpty = true;
       this.vxEditStringMask3_2_1.CSRCaption = "ИНН (при наличии)";
       this.vxEditStringMask3_2_1.CSRCaptionInvisible = false;
@@ -644,7 +644,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditStringMask3_2_1.CSRScipGVxod = false;
       this.vxEditStringMask3_2_1.CSRSkipValidate = false;
       this.vxEditStringMask3_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditStringMask3_2_1.IncludeLiterals = true;
       this.vxEditStringMask3_2_1.InputMask = "nnnnnnnnnn";
@@ -659,7 +659,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditSvedULEGRUL3_1
       // 
       this.vxEditSvedULEGRUL3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditSvedULEGRUL3_1.BoldChild = false;
       this.vxEditSvedULEGRUL3_1.CanBeEmpty = true;
       this.vxEditSvedULEGRUL3_1.Colapsable = true;
@@ -682,7 +682,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditSvedULEGRUL3_1.CSRScipGVxod = false;
       this.vxEditSvedULEGRUL3_1.CSRSkipValidate = false;
       this.vxEditSvedULEGRUL3_1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditSvedULEGRUL3_1.Location = new System.Drawing.Point(22, 23);
       this.vxEditSvedULEGRUL3_1.Margin = new System.Windows.Forms.Padding(4);
@@ -698,7 +698,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord2
       // 
       this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord2.BoldChild = false;
       this.vxEditRecord2.CanBeEmpty = false;
       this.vxEditRecord2.Colapsable = false;
@@ -726,7 +726,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord2.CSRScipGVxod = false;
       this.vxEditRecord2.CSRSkipValidate = false;
       this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditRecord2.Location = new System.Drawing.Point(14, 167);
       this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
@@ -737,7 +737,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord1
       // 
       this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord1.BoldChild = false;
       this.vxEditRecord1.CanBeEmpty = true;
       this.vxEditRecord1.Colapsable = false;
@@ -761,7 +761,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord1.CSRScipGVxod = false;
       this.vxEditRecord1.CSRSkipValidate = false;
       this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditRecord1.Location = new System.Drawing.Point(22, 278);
       this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
@@ -772,7 +772,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditStringDouble2
       // 
       this.vxEditStringDouble2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringDouble2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringDouble2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringDouble2.CanBeEmpty = false;
       this.vxEditStringDouble2.CanBeEmpty1 = false;
       this.vxEditStringDouble2.CanBeEmpty2 = false;
@@ -795,7 +795,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditStringDouble2.CSRSkipValidate = false;
       this.vxEditStringDouble2.Dock = System.Windows.Forms.DockStyle.Top;
       this.vxEditStringDouble2.FirstLen = 15;
-      this.vxEditStringDouble2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditStringDouble2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditStringDouble2.Location = new System.Drawing.Point(4, 23);
       this.vxEditStringDouble2.Margin = new System.Windows.Forms.Padding(4);
@@ -807,7 +807,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord21_FL
       // 
       this.vxEditRecord21_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord21_FL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord21_FL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord21_FL.BoldChild = false;
       this.vxEditRecord21_FL.CanBeEmpty = true;
       this.vxEditRecord21_FL.Colapsable = false;
@@ -831,7 +831,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord21_FL.CSRScipGVxod = false;
       this.vxEditRecord21_FL.CSRSkipValidate = false;
       this.vxEditRecord21_FL.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord21_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditRecord21_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditRecord21_FL.Location = new System.Drawing.Point(22, 333);
       this.vxEditRecord21_FL.Margin = new System.Windows.Forms.Padding(4);
@@ -842,7 +842,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditFLSmall21_RUL
       // 
       this.vxEditFLSmall21_RUL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditFLSmall21_RUL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditFLSmall21_RUL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditFLSmall21_RUL.BoldChild = false;
       this.vxEditFLSmall21_RUL.CanBeEmpty = false;
       this.vxEditFLSmall21_RUL.Colapsable = false;
@@ -865,7 +865,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditFLSmall21_RUL.CSRScipGVxod = false;
       this.vxEditFLSmall21_RUL.CSRSkipValidate = false;
       this.vxEditFLSmall21_RUL.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditFLSmall21_RUL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditFLSmall21_RUL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditFLSmall21_RUL.Location = new System.Drawing.Point(4, 23);
       this.vxEditFLSmall21_RUL.Margin = new System.Windows.Forms.Padding(4);
@@ -876,7 +876,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditRecord2_2
       // 
       this.vxEditRecord2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditRecord2_2.BoldChild = false;
       this.vxEditRecord2_2.CanBeEmpty = true;
       this.vxEditRecord2_2.Colapsable = false;
@@ -902,7 +902,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditRecord2_2.CSRScipGVxod = false;
       this.vxEditRecord2_2.CSRSkipValidate = false;
       this.vxEditRecord2_2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditRecord2_2.Location = new System.Drawing.Point(22, 121);
       this.vxEditRecord2_2.Margin = new System.Windows.Forms.Padding(4);
@@ -913,7 +913,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditStringSprKode2_2_3
       // 
       this.vxEditStringSprKode2_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringSprKode2_2_3.CanBeEmpty = false;
       this.vxEditStringSprKode2_2_3.CSRCaption = "Код страны \r\nпроисхождения";
       this.vxEditStringSprKode2_2_3.CSRCaptionInvisible = false;
@@ -934,7 +934,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditStringSprKode2_2_3.CSRScipGVxod = false;
       this.vxEditStringSprKode2_2_3.CSRSkipValidate = false;
       this.vxEditStringSprKode2_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditStringSprKode2_2_3.InputMask = "nnn";
       this.vxEditStringSprKode2_2_3.Location = new System.Drawing.Point(4, 117);
@@ -947,7 +947,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditText2_2_2
       // 
       this.vxEditText2_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditText2_2_2.CanBeEmpty = false;
       this.vxEditText2_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
       this.vxEditText2_2_2.CSRCaption = "Полное наименование в русской транскрипции";
@@ -966,7 +966,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditText2_2_2.CSRScipGVxod = false;
       this.vxEditText2_2_2.CSRSkipValidate = false;
       this.vxEditText2_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditText2_2_2.Location = new System.Drawing.Point(4, 56);
       this.vxEditText2_2_2.Margin = new System.Windows.Forms.Padding(4);
@@ -978,7 +978,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditStringMask2_2_1
       // 
       this.vxEditStringMask2_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditStringMask2_2_1.CanBeEmpty = true;
       this.vxEditStringMask2_2_1.CSRCaption = "ИНН (при наличии)";
       this.vxEditStringMask2_2_1.CSRCaptionInvisible = false;
@@ -996,7 +996,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditStringMask2_2_1.CSRScipGVxod = false;
       this.vxEditStringMask2_2_1.CSRSkipValidate = false;
       this.vxEditStringMask2_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditStringMask2_2_1.IncludeLiterals = true;
       this.vxEditStringMask2_2_1.InputMask = "nnnnnnnnnn";
@@ -1011,7 +1011,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // vxEditSvedULEGRULName2_1
       // 
       this.vxEditSvedULEGRULName2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-      this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditSvedULEGRULName2_1.BoldChild = false;
       this.vxEditSvedULEGRULName2_1.CanBeEmpty = true;
       this.vxEditSvedULEGRULName2_1.Colapsable = false;
@@ -1035,7 +1035,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditSvedULEGRULName2_1.CSRScipGVxod = false;
       this.vxEditSvedULEGRULName2_1.CSRSkipValidate = false;
       this.vxEditSvedULEGRULName2_1.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditSvedULEGRULName2_1.Location = new System.Drawing.Point(22, 40);
       this.vxEditSvedULEGRULName2_1.Margin = new System.Windows.Forms.Padding(4);
@@ -1049,8 +1049,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // 
       // button2
       // 
-      this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-      this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.button2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+      this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204
           );
       this.button2.Location = new System.Drawing.Point(579, 0);
       this.button2.Name = "button2";
@@ -1062,7 +1062,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // 
       // vxEditBase2
       // 
-      this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+      this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
       this.vxEditBase2.CanBeEmpty = true;
       this.vxEditBase2.CSRCaption = "(для значений 2 и 3 подпункта 7.1 настоящего листа Г заявления)";
       this.vxEditBase2.CSRCaptionInvisible = false;
@@ -1079,7 +1079,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       this.vxEditBase2.CSRScipGVxod = false;
       this.vxEditBase2.CSRSkipValidate = false;
       this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-      this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204))
+      this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204
           );
       this.vxEditBase2.Location = new System.Drawing.Point(22, 23);
       this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);

@@ -71,7 +71,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = 1m;
             valueListItem1.DisplayText = "1- возложение полномочий";
             valueListItem2.DataValue = 3m;
@@ -112,7 +112,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFL1.CSRScipGVxod = false;
             this.vxEditFL1.CSRSkipValidate = false;
             this.vxEditFL1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL1.InnCaption = "ИНН";
             this.vxEditFL1.Location = new System.Drawing.Point(14, 91);
             this.vxEditFL1.Margin = new System.Windows.Forms.Padding(4);

@@ -76,7 +76,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditCase3.CSRScipGVxod = false;
             this.vxEditCase3.CSRSkipValidate = false;
             this.vxEditCase3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – возложение полномочий";
             valueListItem2.DataValue = "3";
@@ -120,7 +120,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFL16Short1.CSRScipGVxod = false;
             this.vxEditFL16Short1.CSRSkipValidate = false;
             this.vxEditFL16Short1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFL16Short1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFL16Short1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFL16Short1.InnCaption = "ИНН (при наличии)";
             this.vxEditFL16Short1.Location = new System.Drawing.Point(1, 222);
             this.vxEditFL16Short1.Margin = new System.Windows.Forms.Padding(4);
@@ -160,7 +160,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFIOINN1.CSRScipGVxod = false;
             this.vxEditFIOINN1.CSRSkipValidate = false;
             this.vxEditFIOINN1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFIOINN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFIOINN1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFIOINN1.Location = new System.Drawing.Point(1, 70);
             this.vxEditFIOINN1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditFIOINN1.Name = "vxEditFIOINN1";

@@ -81,7 +81,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble51.CSRSkipValidate = false;
             this.vxEditStringDouble51.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble51.FirstLen = 13;
-            this.vxEditStringDouble51.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble51.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble51.Location = new System.Drawing.Point(14, 1);
             this.vxEditStringDouble51.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble51.Name = "vxEditStringDouble51";
@@ -112,7 +112,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText51.CSRScipGVxod = false;
             this.vxEditText51.CSRSkipValidate = false;
             this.vxEditText51.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText51.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText51.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText51.Location = new System.Drawing.Point(14, 30);
             this.vxEditText51.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText51.MaxLength = 255;

@@ -71,7 +71,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // Base1
             // 
-            this.Base1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.Base1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.Base1.CanBeEmpty = true;
             this.Base1.CSRCaption = "Сведения об органе государственной власти, органе местного самоуправления, юриди" +
     "ческом лице";
@@ -82,14 +82,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.Base1.CSRRecordFilterByParent2 = false;
             this.Base1.CSRRecordFilterField = "";
             this.Base1.CSRRecordFilterField2 = "";
-            this.Base1.CSRRecordFilterValue1 = ((long)(0));
+            this.Base1.CSRRecordFilterValue1 = 0;
             this.Base1.CSRRecordFilterValue2 = null;
             this.Base1.CSRRecordName = "";
             this.Base1.CSRRecordType = null;
             this.Base1.CSRScipGVxod = false;
             this.Base1.CSRSkipValidate = false;
             this.Base1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Base1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.Base1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.Base1.Location = new System.Drawing.Point(1, 70);
             this.Base1.Margin = new System.Windows.Forms.Padding(4);
             this.Base1.Name = "Base1";
@@ -100,7 +100,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // Case1
             // 
             this.Case1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.Case1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.Case1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.Case1.CanBeEmpty = false;
             this.Case1.CheckedIndex = -1;
             this.Case1.CheckedNumHide = false;
@@ -113,14 +113,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.Case1.CSRRecordFilterByParent2 = false;
             this.Case1.CSRRecordFilterField = "";
             this.Case1.CSRRecordFilterField2 = "";
-            this.Case1.CSRRecordFilterValue1 = ((long)(0));
+            this.Case1.CSRRecordFilterValue1 = 0;
             this.Case1.CSRRecordFilterValue2 = null;
             this.Case1.CSRRecordName = "";
             this.Case1.CSRRecordType = null;
             this.Case1.CSRScipGVxod = false;
             this.Case1.CSRSkipValidate = false;
             this.Case1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.Case1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.Case1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = "1";
             valueListItem1.DisplayText = "1 – возложение полномочий";
             valueListItem2.DataValue = "3";
@@ -141,7 +141,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -159,14 +159,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "RULObj.RUL";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(1, 97);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -176,7 +176,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText1
             // 
             this.vxEditText1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText1.CanBeEmpty = true;
             this.vxEditText1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText1.CSRCaption = "Для органа государственной власти, органа местного самоуправления, не являющихс" +
@@ -189,14 +189,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText1.CSRRecordFilterByParent2 = false;
             this.vxEditText1.CSRRecordFilterField = "";
             this.vxEditText1.CSRRecordFilterField2 = "";
-            this.vxEditText1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText1.CSRRecordFilterValue1 = 0;
             this.vxEditText1.CSRRecordFilterValue2 = null;
             this.vxEditText1.CSRRecordName = "";
             this.vxEditText1.CSRRecordType = null;
             this.vxEditText1.CSRScipGVxod = false;
             this.vxEditText1.CSRSkipValidate = false;
             this.vxEditText1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText1.Location = new System.Drawing.Point(1, 30);
             this.vxEditText1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText1.MaxLength = 255;
@@ -207,7 +207,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringDouble1
             // 
             this.vxEditStringDouble1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringDouble1.CanBeEmpty = true;
             this.vxEditStringDouble1.CanBeEmpty1 = false;
             this.vxEditStringDouble1.CanBeEmpty2 = false;
@@ -222,7 +222,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble1.CSRRecordFilterByParent2 = false;
             this.vxEditStringDouble1.CSRRecordFilterField = "";
             this.vxEditStringDouble1.CSRRecordFilterField2 = "";
-            this.vxEditStringDouble1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringDouble1.CSRRecordFilterValue1 = 0;
             this.vxEditStringDouble1.CSRRecordFilterValue2 = null;
             this.vxEditStringDouble1.CSRRecordName = "";
             this.vxEditStringDouble1.CSRRecordType = "";
@@ -230,7 +230,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble1.CSRSkipValidate = false;
             this.vxEditStringDouble1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble1.FirstLen = 13;
-            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble1.Location = new System.Drawing.Point(1, 1);
             this.vxEditStringDouble1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble1.Name = "vxEditStringDouble1";
@@ -241,7 +241,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = false;
             this.vxEditRecord2.Colapsable = false;
@@ -259,14 +259,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord2.CSRRecordFilterByParent2 = false;
             this.vxEditRecord2.CSRRecordFilterField = "";
             this.vxEditRecord2.CSRRecordFilterField2 = "";
-            this.vxEditRecord2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord2.CSRRecordFilterValue1 = 0;
             this.vxEditRecord2.CSRRecordFilterValue2 = null;
             this.vxEditRecord2.CSRRecordName = "RULBef";
             this.vxEditRecord2.CSRRecordType = "";
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(1, 221);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -276,7 +276,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText2
             // 
             this.vxEditText2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText2.CanBeEmpty = true;
             this.vxEditText2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText2.CSRCaption = "Для органа государственной власти, органа местного самоуправления, не являющихс" +
@@ -289,14 +289,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText2.CSRRecordFilterByParent2 = false;
             this.vxEditText2.CSRRecordFilterField = "";
             this.vxEditText2.CSRRecordFilterField2 = "";
-            this.vxEditText2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditText2.CSRRecordFilterValue1 = 0;
             this.vxEditText2.CSRRecordFilterValue2 = null;
             this.vxEditText2.CSRRecordName = "";
             this.vxEditText2.CSRRecordType = null;
             this.vxEditText2.CSRScipGVxod = false;
             this.vxEditText2.CSRSkipValidate = false;
             this.vxEditText2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2.Location = new System.Drawing.Point(1, 30);
             this.vxEditText2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2.MaxLength = 255;
@@ -307,7 +307,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringDouble2
             // 
             this.vxEditStringDouble2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringDouble2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringDouble2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringDouble2.CanBeEmpty = true;
             this.vxEditStringDouble2.CanBeEmpty1 = false;
             this.vxEditStringDouble2.CanBeEmpty2 = false;
@@ -322,7 +322,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble2.CSRRecordFilterByParent2 = false;
             this.vxEditStringDouble2.CSRRecordFilterField = "";
             this.vxEditStringDouble2.CSRRecordFilterField2 = "";
-            this.vxEditStringDouble2.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditStringDouble2.CSRRecordFilterValue1 = 0;
             this.vxEditStringDouble2.CSRRecordFilterValue2 = null;
             this.vxEditStringDouble2.CSRRecordName = "";
             this.vxEditStringDouble2.CSRRecordType = null;
@@ -330,7 +330,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble2.CSRSkipValidate = false;
             this.vxEditStringDouble2.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble2.FirstLen = 13;
-            this.vxEditStringDouble2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble2.Location = new System.Drawing.Point(1, 1);
             this.vxEditStringDouble2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble2.Name = "vxEditStringDouble2";
@@ -351,7 +351,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.CSRCaptionInvisible = true;
             this.CSRCaptionPointSkip = true;
             this.CSRRecordFilterField = "IdVidObj";
-            this.CSRRecordFilterValue1 = ((long)(21));
+            this.CSRRecordFilterValue1 = 21;
             this.CSRRecordName = "Uchr";
             this.CSRRecordType = "CSRObjectUL";
             this.Name = "VxEditDopForUchrRF14001";

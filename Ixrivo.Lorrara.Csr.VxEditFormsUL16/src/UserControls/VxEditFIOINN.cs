@@ -86,7 +86,7 @@ public class VxEditFIOINN : VxEditRecord
 		this.vxEditString1.CSRScipGVxod = false;
 		this.vxEditString1.CSRSkipValidate = false;
 		this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-		this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 		this.vxEditString1.Location = new System.Drawing.Point(14, 23);
 		this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
 		this.vxEditString1.MaxLen = 60;
@@ -116,7 +116,7 @@ public class VxEditFIOINN : VxEditRecord
 		this.vxEditString2.CSRScipGVxod = false;
 		this.vxEditString2.CSRSkipValidate = false;
 		this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-		this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 		this.vxEditString2.Location = new System.Drawing.Point(14, 50);
 		this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
 		this.vxEditString2.MaxLen = 60;
@@ -146,7 +146,7 @@ public class VxEditFIOINN : VxEditRecord
 		this.vxEditString3.CSRScipGVxod = false;
 		this.vxEditString3.CSRSkipValidate = false;
 		this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-		this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 		this.vxEditString3.Location = new System.Drawing.Point(14, 77);
 		this.vxEditString3.Margin = new System.Windows.Forms.Padding(4);
 		this.vxEditString3.MaxLen = 60;
@@ -175,7 +175,7 @@ public class VxEditFIOINN : VxEditRecord
 		this.vxEditStringMask1.CSRScipGVxod = false;
 		this.vxEditStringMask1.CSRSkipValidate = false;
 		this.vxEditStringMask1.Dock = System.Windows.Forms.DockStyle.Top;
-		this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this.vxEditStringMask1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
 		this.vxEditStringMask1.IncludeLiterals = true;
 		this.vxEditStringMask1.InputMask = "nnnnnnnnnnnn";
 		this.vxEditStringMask1.Location = new System.Drawing.Point(14, 104);

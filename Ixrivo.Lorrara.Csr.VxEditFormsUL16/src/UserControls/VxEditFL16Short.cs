@@ -170,7 +170,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       // The loaded filing is read into a fresh object, so nothing from the file touches the
       // current record until a menu item is picked.
       FileStream fileStream = new FileStream(openFileDialog.FileName, FileMode.Open);
-      XmlTextReader xmlTextReader = new XmlTextReader((Stream) fileStream);
+      XmlTextReader xmlTextReader = new XmlTextReader(fileStream);
       xmlTextReader.WhitespaceHandling = WhitespaceHandling.None;
       xmlTextReader.XmlResolver = null;
       while (xmlTextReader.Read())
@@ -331,7 +331,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditINN
             // 
             this.vxEditINN.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditINN.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditINN.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditINN.CanBeEmpty = true;
             this.vxEditINN.CSRCaption = "ИНН (при наличии)";
             this.vxEditINN.CSRCaptionInvisible = false;
@@ -342,14 +342,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditINN.CSRRecordFilterByParent2 = false;
             this.vxEditINN.CSRRecordFilterField = "";
             this.vxEditINN.CSRRecordFilterField2 = "";
-            this.vxEditINN.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditINN.CSRRecordFilterValue1 = 0;
             this.vxEditINN.CSRRecordFilterValue2 = "";
             this.vxEditINN.CSRRecordName = "FL";
             this.vxEditINN.CSRRecordType = null;
             this.vxEditINN.CSRScipGVxod = false;
             this.vxEditINN.CSRSkipValidate = false;
             this.vxEditINN.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditINN.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditINN.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditINN.IncludeLiterals = true;
             this.vxEditINN.InputMask = "nnnnnnnnnnnn";
             this.vxEditINN.Location = new System.Drawing.Point(0, 165);
@@ -363,7 +363,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditFLDoc1
             // 
             this.vxEditFLDoc1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFLDoc1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFLDoc1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFLDoc1.BoldChild = false;
             this.vxEditFLDoc1.CanBeEmpty = false;
             this.vxEditFLDoc1.Colapsable = false;
@@ -379,14 +379,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFLDoc1.CSRRecordFilterByParent2 = false;
             this.vxEditFLDoc1.CSRRecordFilterField = null;
             this.vxEditFLDoc1.CSRRecordFilterField2 = "";
-            this.vxEditFLDoc1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFLDoc1.CSRRecordFilterValue1 = 0;
             this.vxEditFLDoc1.CSRRecordFilterValue2 = "";
             this.vxEditFLDoc1.CSRRecordName = "FL";
             this.vxEditFLDoc1.CSRRecordType = "";
             this.vxEditFLDoc1.CSRScipGVxod = false;
             this.vxEditFLDoc1.CSRSkipValidate = false;
             this.vxEditFLDoc1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFLDoc1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFLDoc1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFLDoc1.Location = new System.Drawing.Point(0, 273);
             this.vxEditFLDoc1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditFLDoc1.Name = "vxEditFLDoc1";
@@ -396,7 +396,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditBirtday1
             // 
             this.vxEditBirtday1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditBirtday1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBirtday1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBirtday1.BoldChild = false;
             this.vxEditBirtday1.CanBeEmpty = true;
             this.vxEditBirtday1.Colapsable = false;
@@ -412,14 +412,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditBirtday1.CSRRecordFilterByParent2 = false;
             this.vxEditBirtday1.CSRRecordFilterField = "";
             this.vxEditBirtday1.CSRRecordFilterField2 = "";
-            this.vxEditBirtday1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditBirtday1.CSRRecordFilterValue1 = 0;
             this.vxEditBirtday1.CSRRecordFilterValue2 = "";
             this.vxEditBirtday1.CSRRecordName = "FL";
             this.vxEditBirtday1.CSRRecordType = "";
             this.vxEditBirtday1.CSRScipGVxod = false;
             this.vxEditBirtday1.CSRSkipValidate = false;
             this.vxEditBirtday1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBirtday1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBirtday1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBirtday1.Location = new System.Drawing.Point(0, 193);
             this.vxEditBirtday1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBirtday1.Name = "vxEditBirtday1";
@@ -434,7 +434,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // History
             // 
             this.History.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.History.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.History.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.History.Location = new System.Drawing.Point(772, 4);
             this.History.Name = "History";
             this.History.Size = new System.Drawing.Size(120, 23);
@@ -446,7 +446,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // bPonIL
             // 
             this.bPonIL.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.bPonIL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.bPonIL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.bPonIL.Location = new System.Drawing.Point(666, 4);
             this.bPonIL.Name = "bPonIL";
             this.bPonIL.Size = new System.Drawing.Size(100, 23);
@@ -458,7 +458,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -476,14 +476,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord1.CSRRecordFilterByParent2 = false;
             this.vxEditRecord1.CSRRecordFilterField = "";
             this.vxEditRecord1.CSRRecordFilterField2 = "";
-            this.vxEditRecord1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditRecord1.CSRRecordFilterValue1 = 0;
             this.vxEditRecord1.CSRRecordFilterValue2 = null;
             this.vxEditRecord1.CSRRecordName = "";
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(0, 23);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -493,7 +493,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditFIO1
             // 
             this.vxEditFIO1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditFIO1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditFIO1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditFIO1.BoldChild = false;
             this.vxEditFIO1.CanBeEmpty = false;
             this.vxEditFIO1.Colapsable = false;
@@ -509,14 +509,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFIO1.CSRRecordFilterByParent2 = false;
             this.vxEditFIO1.CSRRecordFilterField = "";
             this.vxEditFIO1.CSRRecordFilterField2 = "";
-            this.vxEditFIO1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditFIO1.CSRRecordFilterValue1 = 0;
             this.vxEditFIO1.CSRRecordFilterValue2 = null;
             this.vxEditFIO1.CSRRecordName = "FL";
             this.vxEditFIO1.CSRRecordType = "";
             this.vxEditFIO1.CSRScipGVxod = false;
             this.vxEditFIO1.CSRSkipValidate = false;
             this.vxEditFIO1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFIO1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFIO1.Location = new System.Drawing.Point(14, 40);
             this.vxEditFIO1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditFIO1.Name = "vxEditFIO1";
@@ -525,7 +525,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // vxEditBase1
             // 
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "(в русской транскрипции для иностранного гражданина и лица без гражданства)";
             this.vxEditBase1.CSRCaptionInvisible = false;
@@ -535,14 +535,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditBase1.CSRRecordFilterByParent2 = false;
             this.vxEditBase1.CSRRecordFilterField = "";
             this.vxEditBase1.CSRRecordFilterField2 = "";
-            this.vxEditBase1.CSRRecordFilterValue1 = ((long)(0));
+            this.vxEditBase1.CSRRecordFilterValue1 = 0;
             this.vxEditBase1.CSRRecordFilterValue2 = null;
             this.vxEditBase1.CSRRecordName = "";
             this.vxEditBase1.CSRRecordType = null;
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(14, 23);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";

@@ -384,7 +384,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.panel1.Controls.Add(this.ultraMaskedEdit12);
             this.panel1.Controls.Add(this.ultraMaskedEdit11);
             this.panel1.Controls.Add(this.ultraMaskedEdit10);
-            this.panel1.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.panel1.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.panel1.Location = new Point(212, 6);
             this.panel1.Name = "panel1";
             this.panel1.Size = new Size(348, 62);

@@ -56,7 +56,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // vxEditBase1
             // 
-            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase1.CanBeEmpty = true;
             this.vxEditBase1.CSRCaption = "lCaption";
             this.vxEditBase1.CSRCaptionInvisible = false;
@@ -73,7 +73,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditBase1.CSRScipGVxod = false;
             this.vxEditBase1.CSRSkipValidate = false;
             this.vxEditBase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase1.Location = new System.Drawing.Point(17, 28);
             this.vxEditBase1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase1.Name = "vxEditBase1";
@@ -101,7 +101,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(17, 55);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(6, 6, 6, 6);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -130,7 +130,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(17, 89);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(6, 6, 6, 6);
             this.vxEditString1.MaxLen = 10;

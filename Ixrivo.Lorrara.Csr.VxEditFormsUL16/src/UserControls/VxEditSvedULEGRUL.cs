@@ -62,7 +62,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringDouble1
             // 
             this.vxEditStringDouble1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringDouble1.CanBeEmpty = true;
             this.vxEditStringDouble1.CanBeEmpty1 = false;
             this.vxEditStringDouble1.CanBeEmpty2 = false;
@@ -85,7 +85,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble1.CSRSkipValidate = false;
             this.vxEditStringDouble1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble1.FirstLen = 13;
-            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble1.Location = new System.Drawing.Point(14, 23);
             this.vxEditStringDouble1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble1.Name = "vxEditStringDouble1";

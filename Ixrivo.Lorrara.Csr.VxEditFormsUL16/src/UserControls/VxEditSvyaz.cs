@@ -42,7 +42,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringMail
             // 
             this.vxEditStringMail.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMail.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMail.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMail.CanBeEmpty = false;
             this.vxEditStringMail.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditStringMail.CSRCaption = "Адрес электронной почты";
@@ -61,7 +61,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringMail.CSRScipGVxod = false;
             this.vxEditStringMail.CSRSkipValidate = false;
             this.vxEditStringMail.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMail.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMail.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMail.Location = new System.Drawing.Point(14, 66);
             this.vxEditStringMail.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringMail.MaxLen = 45;
@@ -72,7 +72,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringPhone
             // 
             this.vxEditStringPhone.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringPhone.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringPhone.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringPhone.CanBeEmpty = false;
             this.vxEditStringPhone.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditStringPhone.CSRCaption = "Номер контактного телефона";
@@ -91,7 +91,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringPhone.CSRScipGVxod = false;
             this.vxEditStringPhone.CSRSkipValidate = false;
             this.vxEditStringPhone.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringPhone.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringPhone.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringPhone.Location = new System.Drawing.Point(14, 23);
             this.vxEditStringPhone.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringPhone.MaxLen = 20;

@@ -66,7 +66,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(192)), ((byte)(192)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = false;
             this.vxEditRecord1.Colapsable = false;
@@ -91,7 +91,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord1.CSRRecordType = "";
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(14, 100);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -101,7 +101,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditString2
             // 
             this.vxEditString2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.vxEditString2.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(192)), ((byte)(192)));
             this.vxEditString2.CanBeEmpty = false;
             this.vxEditString2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString2.CSRCaption = "Наименование";
@@ -119,7 +119,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString2.CSRRecordType = null;
             this.vxEditString2.CSRSkipValidate = false;
             this.vxEditString2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString2.Location = new System.Drawing.Point(22, 23);
             this.vxEditString2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString2.Name = "vxEditString2";
@@ -129,7 +129,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditString3
             // 
             this.vxEditString3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.vxEditString3.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(192)), ((byte)(192)));
             this.vxEditString3.CanBeEmpty = false;
             this.vxEditString3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3.CSRCaption = "Номер";
@@ -147,7 +147,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString3.CSRRecordType = null;
             this.vxEditString3.CSRSkipValidate = false;
             this.vxEditString3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3.Location = new System.Drawing.Point(22, 50);
             this.vxEditString3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3.Name = "vxEditString3";
@@ -157,7 +157,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditDate1
             // 
             this.vxEditDate1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.vxEditDate1.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(192)), ((byte)(192)));
             this.vxEditDate1.CanBeEmpty = false;
             this.vxEditDate1.CSRCaption = "Дата";
             this.vxEditDate1.CSRCaptionInvisible = false;
@@ -174,7 +174,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditDate1.CSRRecordType = null;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(22, 77);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -184,7 +184,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditString4
             // 
             this.vxEditString4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.vxEditString4.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(192)), ((byte)(192)));
             this.vxEditString4.CanBeEmpty = false;
             this.vxEditString4.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString4.CSRCaption = "Номер приложения";
@@ -202,7 +202,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString4.CSRRecordType = null;
             this.vxEditString4.CSRSkipValidate = false;
             this.vxEditString4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString4.Location = new System.Drawing.Point(22, 104);
             this.vxEditString4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString4.Name = "vxEditString4";
@@ -212,7 +212,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText1
             // 
             this.vxEditText1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.vxEditText1.BackColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(192)), ((byte)(192)));
             this.vxEditText1.CanBeEmpty = false;
             this.vxEditText1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText1.CSRCaption = "Наименование государственного органа, утвердившего типовой устав";
@@ -230,7 +230,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText1.CSRRecordType = null;
             this.vxEditText1.CSRSkipValidate = false;
             this.vxEditText1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText1.Location = new System.Drawing.Point(14, 39);
             this.vxEditText1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText1.Name = "vxEditText1";

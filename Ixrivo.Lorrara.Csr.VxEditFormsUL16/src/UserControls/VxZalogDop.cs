@@ -251,7 +251,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(14, 95);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -261,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // bSelectZalog
             // 
             this.bSelectZalog.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.bSelectZalog.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.bSelectZalog.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.bSelectZalog.Location = new System.Drawing.Point(766, 25);
             this.bSelectZalog.Name = "bSelectZalog";
             this.bSelectZalog.Size = new System.Drawing.Size(207, 23);
@@ -297,7 +297,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditFLSmall1.CSRScipGVxod = false;
             this.vxEditFLSmall1.CSRSkipValidate = false;
             this.vxEditFLSmall1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditFLSmall1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditFLSmall1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditFLSmall1.Location = new System.Drawing.Point(22, 77);
             this.vxEditFLSmall1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditFLSmall1.Name = "vxEditFLSmall1";
@@ -325,7 +325,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditDate1.CSRScipGVxod = false;
             this.vxEditDate1.CSRSkipValidate = false;
             this.vxEditDate1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditDate1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditDate1.Location = new System.Drawing.Point(22, 50);
             this.vxEditDate1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditDate1.Name = "vxEditDate1";
@@ -354,7 +354,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString1.CSRScipGVxod = false;
             this.vxEditString1.CSRSkipValidate = false;
             this.vxEditString1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString1.Location = new System.Drawing.Point(22, 23);
             this.vxEditString1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString1.MaxLen = 50;
@@ -385,7 +385,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditCase2.CSRScipGVxod = false;
             this.vxEditCase2.CSRSkipValidate = false;
             this.vxEditCase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem1.DataValue = 1m;
             valueListItem1.DisplayText = "1 – возникновение залога";
             valueListItem2.DataValue = 3m;
@@ -430,7 +430,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecorderj.CSRScipGVxod = false;
             this.vxEditRecorderj.CSRSkipValidate = false;
             this.vxEditRecorderj.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecorderj.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecorderj.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecorderj.Location = new System.Drawing.Point(14, 282);
             this.vxEditRecorderj.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecorderj.Name = "vxEditRecorderj";
@@ -463,7 +463,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxZalogDerj1.CSRScipGVxod = false;
             this.vxZalogDerj1.CSRSkipValidate = false;
             this.vxZalogDerj1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxZalogDerj1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxZalogDerj1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxZalogDerj1.Location = new System.Drawing.Point(26, 19);
             this.vxZalogDerj1.Margin = new System.Windows.Forms.Padding(4);
             this.vxZalogDerj1.Name = "vxZalogDerj1";
@@ -497,7 +497,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecordTable2.CSRScipGVxod = false;
             this.vxEditRecordTable2.CSRSkipValidate = false;
             this.vxEditRecordTable2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecordTable2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecordTable2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecordTable2.Location = new System.Drawing.Point(14, 1894);
             this.vxEditRecordTable2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecordTable2.Name = "vxEditRecordTable2";
@@ -530,7 +530,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxZalogDopUpr1.CSRScipGVxod = false;
             this.vxZalogDopUpr1.CSRSkipValidate = false;
             this.vxZalogDopUpr1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxZalogDopUpr1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxZalogDopUpr1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxZalogDopUpr1.Location = new System.Drawing.Point(26, 19);
             this.vxZalogDopUpr1.Margin = new System.Windows.Forms.Padding(4);
             this.vxZalogDopUpr1.Name = "vxZalogDopUpr1";
@@ -539,7 +539,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // Menu1
             // 
-            this.Menu1.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.Menu1.Font = new System.Drawing.Font("Arial Narrow", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.Menu1.Name = "Menu1";
             this.Menu1.Size = new System.Drawing.Size(61, 4);
             // 

@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditCase0
             // 
             this.vxEditCase0.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase0.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase0.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase0.CanBeEmpty = false;
             this.vxEditCase0.CheckedIndex = -1;
             this.vxEditCase0.CheckedNumHide = true;
@@ -131,7 +131,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditCase0.CSRScipGVxod = false;
             this.vxEditCase0.CSRSkipValidate = false;
             this.vxEditCase0.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase0.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditCase0.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             valueListItem9.DataValue = "501";
             valueListItem9.DisplayText = "1 – Российское ЮЛ";
             valueListItem10.DataValue = "502";
@@ -153,7 +153,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditCase1
             // 
             this.vxEditCase1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditCase1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditCase1.CanBeEmpty = false;
             this.vxEditCase1.CheckedIndex = -1;
             this.vxEditCase1.CheckedNumHide = false;
@@ -173,24 +173,24 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditCase1.CSRScipGVxod = false;
             this.vxEditCase1.CSRSkipValidate = false;
             this.vxEditCase1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            valueListItem12.DataValue = ((object)(new decimal(new int[] {
+            this.vxEditCase1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
+            valueListItem12.DataValue = new decimal(new int[] {
             1,
             0,
             0,
-            0})));
+            0});
             valueListItem12.DisplayText = "1 – возникновение полномочий";
-            valueListItem13.DataValue = ((object)(new decimal(new int[] {
+            valueListItem13.DataValue = new decimal(new int[] {
             3,
             0,
             0,
-            0})));
+            0});
             valueListItem13.DisplayText = "2 – прекращение полномочий";
-            valueListItem14.DataValue = ((object)(new decimal(new int[] {
+            valueListItem14.DataValue = new decimal(new int[] {
             2,
             0,
             0,
-            0})));
+            0});
             valueListItem14.DisplayText = "3 – изменение сведений об управляющем залогом";
             this.vxEditCase1.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem12,
@@ -206,7 +206,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord3
             // 
             this.vxEditRecord3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3.BoldChild = false;
             this.vxEditRecord3.CanBeEmpty = false;
             this.vxEditRecord3.Colapsable = false;
@@ -233,7 +233,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord3.CSRScipGVxod = false;
             this.vxEditRecord3.CSRSkipValidate = false;
             this.vxEditRecord3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3.Location = new System.Drawing.Point(14, 497);
             this.vxEditRecord3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3.Name = "vxEditRecord3";
@@ -243,7 +243,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord22_FL
             // 
             this.vxEditRecord22_FL.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord22_FL.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord22_FL.BoldChild = false;
             this.vxEditRecord22_FL.CanBeEmpty = true;
             this.vxEditRecord22_FL.Colapsable = false;
@@ -267,7 +267,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord22_FL.CSRScipGVxod = false;
             this.vxEditRecord22_FL.CSRSkipValidate = false;
             this.vxEditRecord22_FL.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord22_FL.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord22_FL.Location = new System.Drawing.Point(22, 467);
             this.vxEditRecord22_FL.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord22_FL.Name = "vxEditRecord22_FL";
@@ -277,7 +277,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringDouble1
             // 
             this.vxEditStringDouble1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringDouble1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringDouble1.CanBeEmpty = false;
             this.vxEditStringDouble1.CanBeEmpty1 = false;
             this.vxEditStringDouble1.CanBeEmpty2 = false;
@@ -300,7 +300,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble1.CSRSkipValidate = false;
             this.vxEditStringDouble1.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble1.FirstLen = 15;
-            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble1.Location = new System.Drawing.Point(4, 23);
             this.vxEditStringDouble1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble1.Name = "vxEditStringDouble1";
@@ -311,7 +311,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord3_2
             // 
             this.vxEditRecord3_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3_2.BoldChild = false;
             this.vxEditRecord3_2.CanBeEmpty = true;
             this.vxEditRecord3_2.Colapsable = false;
@@ -338,7 +338,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord3_2.CSRScipGVxod = false;
             this.vxEditRecord3_2.CSRSkipValidate = false;
             this.vxEditRecord3_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2.Location = new System.Drawing.Point(22, 104);
             this.vxEditRecord3_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2.Name = "vxEditRecord3_2";
@@ -348,7 +348,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord3_2_4
             // 
             this.vxEditRecord3_2_4.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord3_2_4.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord3_2_4.BoldChild = false;
             this.vxEditRecord3_2_4.CanBeEmpty = false;
             this.vxEditRecord3_2_4.Colapsable = false;
@@ -374,7 +374,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord3_2_4.CSRScipGVxod = false;
             this.vxEditRecord3_2_4.CSRSkipValidate = false;
             this.vxEditRecord3_2_4.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord3_2_4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord3_2_4.Location = new System.Drawing.Point(4, 211);
             this.vxEditRecord3_2_4.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord3_2_4.Name = "vxEditRecord3_2_4";
@@ -384,7 +384,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditString3_2_43
             // 
             this.vxEditString3_2_43.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3_2_43.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3_2_43.CanBeEmpty = true;
             this.vxEditString3_2_43.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3_2_43.CSRCaption = "Код налогоплательщика \r\nв стране происхождения \r\nили аналог (при наличии) ";
@@ -403,7 +403,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString3_2_43.CSRScipGVxod = false;
             this.vxEditString3_2_43.CSRSkipValidate = false;
             this.vxEditString3_2_43.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3_2_43.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3_2_43.Location = new System.Drawing.Point(4, 94);
             this.vxEditString3_2_43.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3_2_43.MaxLen = 50;
@@ -414,7 +414,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditString3_2_42
             // 
             this.vxEditString3_2_42.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditString3_2_42.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditString3_2_42.CanBeEmpty = false;
             this.vxEditString3_2_42.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditString3_2_42.CSRCaption = "Регистрационный номер";
@@ -433,7 +433,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditString3_2_42.CSRScipGVxod = false;
             this.vxEditString3_2_42.CSRSkipValidate = false;
             this.vxEditString3_2_42.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditString3_2_42.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditString3_2_42.Location = new System.Drawing.Point(4, 67);
             this.vxEditString3_2_42.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditString3_2_42.MaxLen = 70;
@@ -444,7 +444,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringSprKode3_2_41
             // 
             this.vxEditStringSprKode3_2_41.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode3_2_41.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode3_2_41.CanBeEmpty = false;
             this.vxEditStringSprKode3_2_41.CSRCaption = "Страна происхождения";
             this.vxEditStringSprKode3_2_41.CSRCaptionInvisible = false;
@@ -465,7 +465,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringSprKode3_2_41.CSRScipGVxod = false;
             this.vxEditStringSprKode3_2_41.CSRSkipValidate = false;
             this.vxEditStringSprKode3_2_41.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode3_2_41.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode3_2_41.InputMask = "nnn";
             this.vxEditStringSprKode3_2_41.Location = new System.Drawing.Point(4, 23);
             this.vxEditStringSprKode3_2_41.Margin = new System.Windows.Forms.Padding(4);
@@ -477,7 +477,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText3_2_3
             // 
             this.vxEditText3_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText3_2_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText3_2_3.CanBeEmpty = false;
             this.vxEditText3_2_3.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3_2_3.CSRCaption = "в латинской транскрипции";
@@ -496,7 +496,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText3_2_3.CSRScipGVxod = false;
             this.vxEditText3_2_3.CSRSkipValidate = false;
             this.vxEditText3_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3_2_3.Location = new System.Drawing.Point(4, 141);
             this.vxEditText3_2_3.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3_2_3.MaxLength = 1000;
@@ -507,7 +507,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText3_2_2
             // 
             this.vxEditText3_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText3_2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText3_2_2.CanBeEmpty = false;
             this.vxEditText3_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText3_2_2.CSRCaption = "Полное наименование\r\nв русской транскрипции";
@@ -526,7 +526,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText3_2_2.CSRScipGVxod = false;
             this.vxEditText3_2_2.CSRSkipValidate = false;
             this.vxEditText3_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText3_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText3_2_2.Location = new System.Drawing.Point(4, 56);
             this.vxEditText3_2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText3_2_2.MaxLength = 1000;
@@ -537,7 +537,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringMask3_2_1
             // 
             this.vxEditStringMask3_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask3_2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask3_2_1.CanBeEmpty = true;
             this.vxEditStringMask3_2_1.CSRCaption = "ИНН (при наличии)";
             this.vxEditStringMask3_2_1.CSRCaptionInvisible = false;
@@ -555,7 +555,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringMask3_2_1.CSRScipGVxod = false;
             this.vxEditStringMask3_2_1.CSRSkipValidate = false;
             this.vxEditStringMask3_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask3_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask3_2_1.IncludeLiterals = true;
             this.vxEditStringMask3_2_1.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask3_2_1.Location = new System.Drawing.Point(4, 23);
@@ -569,7 +569,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditSvedULEGRUL3_1
             // 
             this.vxEditSvedULEGRUL3_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRUL3_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRUL3_1.BoldChild = false;
             this.vxEditSvedULEGRUL3_1.CanBeEmpty = true;
             this.vxEditSvedULEGRUL3_1.Colapsable = false;
@@ -592,7 +592,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditSvedULEGRUL3_1.CSRScipGVxod = false;
             this.vxEditSvedULEGRUL3_1.CSRSkipValidate = false;
             this.vxEditSvedULEGRUL3_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRUL3_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRUL3_1.Location = new System.Drawing.Point(22, 23);
             this.vxEditSvedULEGRUL3_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRUL3_1.Name = "vxEditSvedULEGRUL3_1";
@@ -606,7 +606,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord2
             // 
             this.vxEditRecord2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2.BoldChild = false;
             this.vxEditRecord2.CanBeEmpty = true;
             this.vxEditRecord2.Colapsable = false;
@@ -634,7 +634,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord2.CSRScipGVxod = false;
             this.vxEditRecord2.CSRSkipValidate = false;
             this.vxEditRecord2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2.Location = new System.Drawing.Point(14, 161);
             this.vxEditRecord2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2.Name = "vxEditRecord2";
@@ -644,7 +644,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord1
             // 
             this.vxEditRecord1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord1.BoldChild = false;
             this.vxEditRecord1.CanBeEmpty = true;
             this.vxEditRecord1.Colapsable = false;
@@ -668,7 +668,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord1.CSRScipGVxod = false;
             this.vxEditRecord1.CSRSkipValidate = false;
             this.vxEditRecord1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord1.Location = new System.Drawing.Point(22, 278);
             this.vxEditRecord1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord1.Name = "vxEditRecord1";
@@ -678,7 +678,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringDouble2
             // 
             this.vxEditStringDouble2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringDouble2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringDouble2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringDouble2.CanBeEmpty = false;
             this.vxEditStringDouble2.CanBeEmpty1 = false;
             this.vxEditStringDouble2.CanBeEmpty2 = false;
@@ -701,7 +701,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringDouble2.CSRSkipValidate = false;
             this.vxEditStringDouble2.Dock = System.Windows.Forms.DockStyle.Top;
             this.vxEditStringDouble2.FirstLen = 15;
-            this.vxEditStringDouble2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringDouble2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringDouble2.Location = new System.Drawing.Point(4, 23);
             this.vxEditStringDouble2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditStringDouble2.Name = "vxEditStringDouble2";
@@ -712,7 +712,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditRecord2_2
             // 
             this.vxEditRecord2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditRecord2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditRecord2_2.BoldChild = false;
             this.vxEditRecord2_2.CanBeEmpty = true;
             this.vxEditRecord2_2.Colapsable = false;
@@ -738,7 +738,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditRecord2_2.CSRScipGVxod = false;
             this.vxEditRecord2_2.CSRSkipValidate = false;
             this.vxEditRecord2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditRecord2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditRecord2_2.Location = new System.Drawing.Point(22, 121);
             this.vxEditRecord2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditRecord2_2.Name = "vxEditRecord2_2";
@@ -748,7 +748,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringSprKode2_2_3
             // 
             this.vxEditStringSprKode2_2_3.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringSprKode2_2_3.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringSprKode2_2_3.CanBeEmpty = false;
             this.vxEditStringSprKode2_2_3.CSRCaption = "Код страны \r\nпроисхождения";
             this.vxEditStringSprKode2_2_3.CSRCaptionInvisible = false;
@@ -769,7 +769,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringSprKode2_2_3.CSRScipGVxod = false;
             this.vxEditStringSprKode2_2_3.CSRSkipValidate = false;
             this.vxEditStringSprKode2_2_3.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringSprKode2_2_3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringSprKode2_2_3.InputMask = "nnn";
             this.vxEditStringSprKode2_2_3.Location = new System.Drawing.Point(4, 117);
             this.vxEditStringSprKode2_2_3.Margin = new System.Windows.Forms.Padding(4);
@@ -781,7 +781,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditText2_2_2
             // 
             this.vxEditText2_2_2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditText2_2_2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditText2_2_2.CanBeEmpty = false;
             this.vxEditText2_2_2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
             this.vxEditText2_2_2.CSRCaption = "Полное наименование в русской транскрипции";
@@ -800,7 +800,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditText2_2_2.CSRScipGVxod = false;
             this.vxEditText2_2_2.CSRSkipValidate = false;
             this.vxEditText2_2_2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditText2_2_2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditText2_2_2.Location = new System.Drawing.Point(4, 56);
             this.vxEditText2_2_2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditText2_2_2.MaxLength = 1000;
@@ -811,7 +811,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditStringMask2_2_1
             // 
             this.vxEditStringMask2_2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditStringMask2_2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditStringMask2_2_1.CanBeEmpty = true;
             this.vxEditStringMask2_2_1.CSRCaption = "ИНН (при наличии)";
             this.vxEditStringMask2_2_1.CSRCaptionInvisible = false;
@@ -829,7 +829,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditStringMask2_2_1.CSRScipGVxod = false;
             this.vxEditStringMask2_2_1.CSRSkipValidate = false;
             this.vxEditStringMask2_2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditStringMask2_2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditStringMask2_2_1.IncludeLiterals = true;
             this.vxEditStringMask2_2_1.InputMask = "nnnnnnnnnn";
             this.vxEditStringMask2_2_1.Location = new System.Drawing.Point(4, 23);
@@ -843,7 +843,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // vxEditSvedULEGRULName2_1
             // 
             this.vxEditSvedULEGRULName2_1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditSvedULEGRULName2_1.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditSvedULEGRULName2_1.BoldChild = false;
             this.vxEditSvedULEGRULName2_1.CanBeEmpty = true;
             this.vxEditSvedULEGRULName2_1.Colapsable = false;
@@ -867,7 +867,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditSvedULEGRULName2_1.CSRScipGVxod = false;
             this.vxEditSvedULEGRULName2_1.CSRSkipValidate = false;
             this.vxEditSvedULEGRULName2_1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditSvedULEGRULName2_1.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditSvedULEGRULName2_1.Location = new System.Drawing.Point(22, 40);
             this.vxEditSvedULEGRULName2_1.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditSvedULEGRULName2_1.Name = "vxEditSvedULEGRULName2_1";
@@ -880,8 +880,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // button2
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.button2.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.button2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
             this.button2.Location = new System.Drawing.Point(784, 0);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(140, 22);
@@ -892,7 +892,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             // 
             // vxEditBase2
             // 
-            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(255)))), ((int)(((byte)(230)))));
+            this.vxEditBase2.BackColor = System.Drawing.Color.FromArgb(((byte)(230)), ((byte)(255)), ((byte)(230)));
             this.vxEditBase2.CanBeEmpty = true;
             this.vxEditBase2.CSRCaption = "(для значений 2 и 3 подпункта 6.3.2 настоящего листа заявления)";
             this.vxEditBase2.CSRCaptionInvisible = false;
@@ -909,7 +909,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.vxEditBase2.CSRScipGVxod = false;
             this.vxEditBase2.CSRSkipValidate = false;
             this.vxEditBase2.Dock = System.Windows.Forms.DockStyle.Top;
-            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.vxEditBase2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 204);
             this.vxEditBase2.Location = new System.Drawing.Point(22, 23);
             this.vxEditBase2.Margin = new System.Windows.Forms.Padding(4);
             this.vxEditBase2.Name = "vxEditBase2";
@@ -927,7 +927,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             this.CSRCaption = "Сведения о залогодержателе";
             this.CSRRecordFilterField = "IdVidObj";
             this.CSRRecordFilterField2 = "Num";
-            this.CSRRecordFilterValue1 = ((long)(570));
+            this.CSRRecordFilterValue1 = 570;
             this.CSRRecordFilterValue2 = "1";
             this.CSRRecordName = "Uchr";
             this.CSRRecordType = "CSRObjectUL";
