@@ -79,7 +79,7 @@ namespace Export13014_502
 			dol_СвДовУпр.IULBef.NameP.Value = ((ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.НаимЮЛПолнРус;
 			if (((ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.ОКСМ != null)
 			{
-			RecordSpOKSM dr_SpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.ОКСМ);
+			RecordSpOKSM dr_SpOKSM = CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.ОКСМ);
 			if (dr_SpOKSM != null)
 			{
 			dol_СвДовУпр.IULBef.IdOKSM.Value = int.Parse(dr_SpOKSM.Kod.Value);
@@ -202,7 +202,7 @@ namespace Export13014_502
 			dol_СвДовУпр.IULBef.NameP.Value = ((ФайлДокументСвЮЛУчУчрФЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.НаимЮЛПолнРус;
 			if (((ФайлДокументСвЮЛУчУчрФЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.ОКСМ != null)
 			{
-			RecordSpOKSM dr_SpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрФЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.ОКСМ);
+			RecordSpOKSM dr_SpOKSM = CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрФЛСвДовУправСвДовУпрДовУпрЮЛИн)дол.СвДовУпр[i].Item).ДовУпрЮЛИнСод.ОКСМ);
 			if (dr_SpOKSM != null)
 			{
 			dol_СвДовУпр.IULBef.IdOKSM.Value = int.Parse(dr_SpOKSM.Kod.Value);

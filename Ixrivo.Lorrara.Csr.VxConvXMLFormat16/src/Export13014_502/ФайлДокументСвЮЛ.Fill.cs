@@ -126,7 +126,7 @@ namespace Export13014_502 {
                     СвУстКап.КодВидИзм = ФайлДокументСвЮЛСвУстКапКодВидИзм.Item3;
                     // РазмерРуб holds only the whole roubles. Truncate drops the fraction without
                     // rounding, so 1500.99 gives "1500". The fraction goes to РазмерКоп below.
-                    СвУстКап.РазмерРуб = Math.Truncate((decimal)csrObjUL.Capital[0].Summa.AsFloat).ToString();
+                    СвУстКап.РазмерРуб = Math.Truncate(csrObjUL.Capital[0].Summa.AsFloat).ToString();
                     // The fractional share is appended only when numerator plus denominator is
                     // positive. For Summa 1000 with 1 and 3 the result is "1000 1/3". When both
                     // are zero, only the whole number is written.
@@ -137,7 +137,7 @@ namespace Export13014_502 {
                     // two characters leaves "25" in РазмерКоп.
                     var fl1 = csrObjUL.Capital[0].Summa.AsFloat % 1;
                     if (fl1 != 0) {
-                        var pr = ((decimal)fl1).ToString("0.00");
+                        var pr = fl1.ToString("0.00");
                         // The length check keeps Substring(2) from throwing when the remainder's
                         // text is two characters or shorter. In that case the text is written as
                         // it is.
@@ -150,14 +150,14 @@ namespace Export13014_502 {
                     СвУстКап.КодВидИзм = ФайлДокументСвЮЛСвУстКапКодВидИзм.Item4;
                     // This block builds the same rouble, fraction and kopeck figures as the case
                     // above. The two cases differ only in КодВидИзм.
-                    СвУстКап.РазмерРуб = Math.Truncate((decimal)csrObjUL.Capital[0].Summa.AsFloat).ToString();
+                    СвУстКап.РазмерРуб = Math.Truncate(csrObjUL.Capital[0].Summa.AsFloat).ToString();
                     if (csrObjUL.Capital[0].SummaChisl.Value + csrObjUL.Capital[0].SummaZnam.Value > 0)
                         СвУстКап.РазмерРуб += $@" {csrObjUL.Capital[0].SummaChisl}/{csrObjUL.Capital[0].SummaZnam}";
                     // The kopecks are worked out as in the case above: remainder, then its text,
                     // then everything after the first two characters.
                     var fl2 = csrObjUL.Capital[0].Summa.AsFloat % 1;
                     if (fl2 != 0) {
-                        var up = ((decimal)fl2).ToString("0.00");
+                        var up = fl2.ToString("0.00");
                         if (up.Length > 2)
                             up = up.Substring(2);
                         СвУстКап.РазмерКоп = up;
@@ -545,7 +545,7 @@ namespace Export13014_502 {
                                     // A country code is written only when the OKSM dictionary has
                                     // an entry for the key. If the lookup returns null, ОКСМ is
                                     // left unset.
-                                    var oksmRec = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(listV[i].IULBef.IdOKSM.Value);
+                                    var oksmRec = CSRDict.SpOKSM.GetRecordByKey(listV[i].IULBef.IdOKSM.Value);
                                     if (oksmRec != null)
                                         тмпИн.УчУчрЮЛИнСод.ОКСМ = "" + oksmRec.Kod;
                                     УчУчрЮЛ[i].Item = тмпИн;
@@ -558,7 +558,7 @@ namespace Export13014_502 {
                                     if (Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ChIUL.ChINN(listV[i].IULBef))
                                         тмпИн.УчУчрЮЛИнСод.ИННЮЛ = listV[i].IULBef.INN.AsString;
                                     тмпИн.УчУчрЮЛИнСод.НаимЮЛПолнРус = listV[i].IULBef.NameP.AsString;
-                                    var oksmRec = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(listV[i].IULBef.IdOKSM.Value);
+                                    var oksmRec = CSRDict.SpOKSM.GetRecordByKey(listV[i].IULBef.IdOKSM.Value);
                                     if (oksmRec != null)
                                         тмпИн.УчУчрЮЛИнСод.ОКСМ = "" + oksmRec.Kod;
                                 }
@@ -1422,7 +1422,7 @@ namespace Export13014_502 {
                             // A nonzero country key means a foreign location, written as the OKSM
                             // code. Otherwise the Russian address is used if one exists.
                             if (csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value != 0) {
-                                var oksmRec = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value);
+                                var oksmRec = CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value);
                                 if (oksmRec != null) {
                                     var oksmTxt = "" + oksmRec.Kod;
                                     СвФилПред[i].СвФилПредВн.Item = oksmTxt;
@@ -1448,7 +1448,7 @@ namespace Export13014_502 {
                                 СвФилПред[i].СвФилПредСод.Item = rf;
                             }
                             else if (csrObjUL.Fil[i].FilBef.IdOKSM.Value != 0) {
-                                var oksmRec = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
+                                var oksmRec = CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
                                 if (oksmRec != null) {
                                     var un = new ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн();
                                     un.ОКСМ = "" + oksmRec.Kod;
@@ -1469,7 +1469,7 @@ namespace Export13014_502 {
                                 СвФилПред[i].СвФилПредСод.Item = rf;
                             }
                             else if (csrObjUL.Fil[i].FilBef.IdOKSM.Value != 0) {
-                                var oksmRec = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
+                                var oksmRec = CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
                                 if (oksmRec != null) {
                                     var un = new ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн();
                                     un.ОКСМ = "" + oksmRec.Kod;
@@ -1484,7 +1484,7 @@ namespace Export13014_502 {
                             СвФилПред[i].СвФилПредВн.Наим = csrObjUL.Fil[i].NameP.Value.Trim();
                         if (csrObjUL.Fil[i].AdrObj.Any()) {
                             if (csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value != 0) {
-                                var oksmRec = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value);
+                                var oksmRec = CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value);
                                 if (oksmRec != null) {
                                     var oksmTxt = "" + oksmRec.Kod;
                                     СвФилПред[i].СвФилПредВн.Item = oksmTxt;

@@ -798,7 +798,7 @@ namespace Export13014_503
                                             // dictionary entry leaves ОКСМ unset and adds no
                                             // message.
                                             var okcm =
-                                                (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(list[i].IULBef.IdOKSM.Value);
+                                                CSRDict.SpOKSM.GetRecordByKey(list[i].IULBef.IdOKSM.Value);
                                             if (okcm != null)
                                             {
                                                 tmp.УчУчрЮЛИнСод.ОКСМ = okcm.Kod.ToString();
@@ -817,7 +817,7 @@ namespace Export13014_503
                                                 tmp.УчУчрЮЛИнСод.ИННЮЛ = list[i].IULBef.INN.AsString;
                                             tmp.УчУчрЮЛИнСод.НаимЮЛПолнРус = list[i].IULBef.NameP.AsString;
                                             var okcm =
-                                                (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(list[i].IULBef.IdOKSM.Value);
+                                                CSRDict.SpOKSM.GetRecordByKey(list[i].IULBef.IdOKSM.Value);
                                             if (okcm != null)
                                             {
                                                 tmp.УчУчрЮЛИнСод.ОКСМ = okcm.Kod.ToString();
@@ -2036,7 +2036,7 @@ namespace Export13014_503
                                     // address used.
                                     if (csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value != 0)
                                     {
-                                        var okcm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(
+                                        var okcm = CSRDict.SpOKSM.GetRecordByKey(
                                             csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value);
                                         if (okcm != null)
                                         {
@@ -2072,7 +2072,7 @@ namespace Export13014_503
                                     {
                                         if (csrObjUL.Fil[i].FilBef.IdOKSM.Value != 0)
                                         {
-                                            var okcm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
+                                            var okcm = CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
                                             if (okcm != null)
                                             {
                                                 var fpi = new ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн();
@@ -2102,7 +2102,7 @@ namespace Export13014_503
                                     {
                                         if (csrObjUL.Fil[i].FilBef.IdOKSM.Value != 0)
                                         {
-                                            var okcm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
+                                            var okcm = CSRDict.SpOKSM.GetRecordByKey(csrObjUL.Fil[i].FilBef.IdOKSM.Value);
                                             if (okcm != null)
                                             {
                                                 var fpi = new ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн();
@@ -2123,7 +2123,7 @@ namespace Export13014_503
                                 {
                                     if (csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value != 0)
                                     {
-                                        var okcm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(
+                                        var okcm = CSRDict.SpOKSM.GetRecordByKey(
                                             csrObjUL.Fil[i].AdrObj[0].IdOKSM.Value);
                                         if (okcm != null)
                                         {

@@ -32,7 +32,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
             {
                 // The dictionary result is cast to RecordSpOKSM, so that dictionary must hold only
                 // that type. int.Parse throws if Kod is not a plain integer.
-                RecordSpOKSM оксм = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
+                RecordSpOKSM оксм = CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
                 if (оксм != null)
                 {
                     b.IdOKSM.Value = int.Parse(оксм.Kod.Value);
@@ -60,7 +60,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
             if (гр.ОКСМ != null)
             {
-                RecordSpOKSM оксм = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
+                RecordSpOKSM оксм = CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
                 if (оксм != null)
                 {
                     b.IdOKSM.Value = int.Parse(оксм.Kod.Value);
@@ -90,7 +90,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
             // show where it came from. When ОКСМ itself is null, nothing is reported.
             if (гр.ОКСМ != null)
             {
-                RecordSpOKSM OKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
+                RecordSpOKSM OKSM = CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
                 if (OKSM != null)
                 {
                     ci.IdOKSM.Value = int.Parse(OKSM.Kod.Value);
@@ -123,7 +123,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
             if (гр.ОКСМ != null)
             {
-                RecordSpOKSM OKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
+                RecordSpOKSM OKSM = CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
                 if (OKSM != null)
                 {
                     ci.IdOKSM.Value = int.Parse(OKSM.Kod.Value);

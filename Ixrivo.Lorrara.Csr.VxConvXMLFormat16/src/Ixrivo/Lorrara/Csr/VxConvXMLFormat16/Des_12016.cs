@@ -945,7 +945,7 @@ public static class Des_12016
                             if (xmlF.Документ.СвРеоргЮЛПрод[Num12].СвЛицБезДов[Num12_39].СвФЛ.ИННФЛ != null) flObj.FL.INN.Value = xmlF.Документ.СвРеоргЮЛПрод[Num12].СвЛицБезДов[Num12_39].СвФЛ.ИННФЛ;
                             // Sex is mapped from the enum's numeric value: 0 gives 1, and every
                             // other value gives 2.
-                            flObj.FL.IdSex.Value = (int)xmlF.Документ.СвРеоргЮЛПрод[Num12].СвЛицБезДов[Num12_39].СвФЛ.Пол == 0 ? 1 : 2;  // 0 Мужской 1 Женский
+                            flObj.FL.IdSex.Value = xmlF.Документ.СвРеоргЮЛПрод[Num12].СвЛицБезДов[Num12_39].СвФЛ.Пол == 0 ? 1 : 2;  // 0 Мужской 1 Женский
                             if (xmlF.Документ.СвРеоргЮЛПрод[Num12].СвЛицБезДов[Num12_39].СвФЛ.ОГРНИП != null) flObj.FL.OGRNIP.Value = xmlF.Документ.СвРеоргЮЛПрод[Num12].СвЛицБезДов[Num12_39].СвФЛ.ОГРНИП;
 
                             if (xmlF.Документ.СвРеоргЮЛПрод[Num12].СвЛицБезДов[Num12_39].СвФЛ.ФИО != null)
@@ -1033,7 +1033,7 @@ public static class Des_12016
                                 // The string is used directly as the dictionary key. A key that is
                                 // not found only adds a message, and the address record stays
                                 // without IdOKSM.
-                                CsrObjects.RecordSpOKSM spOKSM = (CsrObjects.RecordSpOKSM)CsrObjects.CSRDict.SpOKSM.GetRecordByKey((string)xmlF.Документ.СвРеоргЮЛПрод[Num12].СвФилПред[Num12_43].Item);
+                                CsrObjects.RecordSpOKSM spOKSM = CsrObjects.CSRDict.SpOKSM.GetRecordByKey((string)xmlF.Документ.СвРеоргЮЛПрод[Num12].СвФилПред[Num12_43].Item);
                                 if (spOKSM != null)
                                 {
                                     // int.Parse throws if the dictionary code is not numeric. That

@@ -444,7 +444,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                                 if (cItem.УчУчрЮЛИнСод.ОКСМ != null)
                                 {
-                                    var rc = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(cItem.УчУчрЮЛИнСод.ОКСМ);
+                                    var rc = CSRDict.SpOKSM.GetRecordByKey(cItem.УчУчрЮЛИнСод.ОКСМ);
                                     if (rc != null)
                                     {
                                         // Stores the dictionary's Kod as an int. int.Parse throws
@@ -559,7 +559,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (lst[i].УчУчрФЛСод != null)
                         {
                             rec.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                            if (lst[i].УчУчрФЛСод.ИННФЛ != null) ((RecordFLShort)rec.FLBef).INN.Value = lst[i].УчУчрФЛСод.ИННФЛ;
+                            if (lst[i].УчУчрФЛСод.ИННФЛ != null) rec.FLBef.INN.Value = lst[i].УчУчрФЛСод.ИННФЛ;
                             if (lst[i].УчУчрФЛСод.ФИО != null) Des_ФИОПрТип.Des(lst[i].УчУчрФЛСод.ФИО, ref rec.FLBef, ref errMes);
                         }
 
@@ -569,7 +569,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                             if (lst[i].УчУчрФЛВн.ИННФЛ != "") recf.FL.INN.Value = lst[i].УчУчрФЛВн.ИННФЛ;
                             // An enum value of 0 maps to sex 1 and anything else maps to 2.
-                            recf.FL.IdSex.Value = (int)lst[i].УчУчрФЛВн.Пол == 0 ? 1 : 2;
+                            recf.FL.IdSex.Value = lst[i].УчУчрФЛВн.Пол == 0 ? 1 : 2;
                             if (lst[i].УчУчрФЛВн.ОГРНИП != "") recf.FL.OGRNIP.Value = lst[i].УчУчрФЛВн.ОГРНИП;
 
                             if (lst[i].УчУчрФЛВн.ФИО != null) Des_ФИОПрТип.Des(lst[i].УчУчрФЛВн.ФИО, recf.FL, ref errMes, true);
@@ -745,7 +745,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                         reco.IdVidObj.Value = 23;
 
                                         reco.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                                        if (lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) ((RecordFLShort)reco.FLBef).INN.Value = lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
+                                        if (lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) reco.FLBef.INN.Value = lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
                                         if (lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО != null) Des_ФИОПрТип.Des(lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО, ref reco.FLBef, ref errMes);
                                     }
                                 }
@@ -771,7 +771,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                         reco.IdVidObj.Value = 23;
 
                                         reco.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                                        if (lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) ((RecordFLShort)reco.FLBef).INN.Value = lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
+                                        if (lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) reco.FLBef.INN.Value = lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
                                         if (lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО != null) Des_ФИОПрТип.Des(lst[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО, ref reco.FLBef, ref errMes);
                                     }
                                 }
@@ -1112,7 +1112,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (cItem.СвФЛБезДовСод != null)
                             {
                                 rec.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                                if (cItem.СвФЛБезДовСод.ИННФЛ != null) ((RecordFLShort)rec.FLBef).INN.Value = cItem.СвФЛБезДовСод.ИННФЛ;
+                                if (cItem.СвФЛБезДовСод.ИННФЛ != null) rec.FLBef.INN.Value = cItem.СвФЛБезДовСод.ИННФЛ;
                                 if (cItem.СвФЛБезДовСод.ФИО != null) Des_ФИОПрТип.Des(cItem.СвФЛБезДовСод.ФИО, ref rec.FLBef, ref errMes);
 
                             }
@@ -1121,7 +1121,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             {
                                 var recf = rec.FLObj.AppendTyped();
                                 if (cItem.СвФЛБезДовВн.ИННФЛ != "") recf.FL.INN.Value = cItem.СвФЛБезДовВн.ИННФЛ;
-                                recf.FL.IdSex.Value = (int)cItem.СвФЛБезДовВн.Пол == 0 ? 1 : 2;
+                                recf.FL.IdSex.Value = cItem.СвФЛБезДовВн.Пол == 0 ? 1 : 2;
                                 if (cItem.СвФЛБезДовВн.Должн != "") rec.Dolgn.Value = cItem.СвФЛБезДовВн.Должн;
                                 if (cItem.СвФЛБезДовВн.ОГРНИП != "") recf.FL.OGRNIP.Value = cItem.СвФЛБезДовВн.ОГРНИП;
 
@@ -1313,7 +1313,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 {
                                     if (((ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)lst[i].СвФилПредСод.Item).ОКСМ != null)
                                     {
-                                        var rc = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)lst[i].СвФилПредСод.Item).ОКСМ);
+                                        var rc = CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)lst[i].СвФилПредСод.Item).ОКСМ);
                                         if (rc != null)
                                         {
                                             rec.FilBef.IdOKSM.Value = int.Parse(rc.Kod.Value);
@@ -1356,7 +1356,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 // dictionary; an empty string adds no country.
                                 if ((string)lst[i].СвФилПредВн.Item != "")
                                 {
-                                    var rc = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey((string)lst[i].СвФилПредВн.Item);
+                                    var rc = CSRDict.SpOKSM.GetRecordByKey((string)lst[i].СвФилПредВн.Item);
                                     if (rc != null)
                                     {
                                         recb.IdOKSM.Value = int.Parse(rc.Kod.Value);

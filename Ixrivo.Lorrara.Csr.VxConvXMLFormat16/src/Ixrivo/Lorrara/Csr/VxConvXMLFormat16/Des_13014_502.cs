@@ -535,7 +535,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     .УчУчрЮЛИнСод.ОКСМ != null)
                                 {
                                     CsrObjects.RecordSpOKSM OKSMRecord =
-                                        (CsrObjects.RecordSpOKSM) CsrObjects.CSRDict.SpOKSM.GetRecordByKey(
+                                         CsrObjects.CSRDict.SpOKSM.GetRecordByKey(
                                             ((Export13014_502.ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн)xmlF.Документ.СвЮЛ
                                                 .УчУчрЮЛ[i].Item)
                                             .УчУчрЮЛИнСод.ОКСМ);
@@ -718,7 +718,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 Free.FL.INN.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ИННФЛ;
                             // The sex enum value 0 maps to 1, and any other value maps to 2.
                             Free.FL.IdSex.Value =
-                                (int) xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.Пол == 0 ? 1 : 2;
+                                 xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.Пол == 0 ? 1 : 2;
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ОГРНИП != "")
                                 Free.FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ОГРНИП;
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ФИО != null)
@@ -1408,7 +1408,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 if (FL.СвФЛБезДовВн.ИННФЛ != "") Free.FL.INN.Value = FL.СвФЛБезДовВн.ИННФЛ;
                                 // The sex enum value 0 maps to 1, and any other value maps to 2,
                                 // as for founders.
-                                Free.FL.IdSex.Value = (int) FL.СвФЛБезДовВн.Пол == 0 ? 1 : 2;
+                                Free.FL.IdSex.Value = FL.СвФЛБезДовВн.Пол == 0 ? 1 : 2;
                                 // The position text goes into the Dolgn record itself, not into
                                 // the person sub-record.
                                 if (FL.СвФЛБезДовВн.Должн != "") DolgnRecord.Dolgn.Value = FL.СвФЛБезДовВн.Должн;
@@ -1624,7 +1624,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                         [i].СвФилПредСод.Item).ОКСМ != null)
                                     {
                                         CsrObjects.RecordSpOKSM OKSMRecord =
-                                            (CsrObjects.RecordSpOKSM) CsrObjects.CSRDict.SpOKSM.GetRecordByKey(
+                                             CsrObjects.CSRDict.SpOKSM.GetRecordByKey(
                                                 ((Export13014_502.ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)xmlF
                                                         .Документ.СвЮЛ.СвФилПред[i].СвФилПредСод.Item)
                                                     .ОКСМ);
@@ -1678,7 +1678,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 if ((string)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item != "")
                                 {
                                     CsrObjects.RecordSpOKSM OKSMRecord =
-                                        (CsrObjects.RecordSpOKSM) CsrObjects.CSRDict.SpOKSM.GetRecordByKey(
+                                         CsrObjects.CSRDict.SpOKSM.GetRecordByKey(
                                             (string)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item);
                                     if (OKSMRecord != null)
                                     {
@@ -1805,7 +1805,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 // The lender is created as a participant-type record, whatever the
                                 // status below.
                                 var Zalog =
-                                    (CsrObjects.RecordUchr) UZRecord.ZalogoDerjatel.AppendTyped();
+                                     UZRecord.ZalogoDerjatel.AppendTyped();
                                 // Item1 adds new details, Item2 adds old details, and Item3 adds
                                 // both sides for each lender type.
                                 if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвЗаймДав.ПризСв ==

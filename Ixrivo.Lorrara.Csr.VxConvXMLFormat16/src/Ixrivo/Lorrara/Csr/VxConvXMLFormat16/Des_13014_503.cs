@@ -39,9 +39,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 // An empty UL table means a first load, so the entity data is filled from the
                 // file. Otherwise the first existing record is kept and the file is only compared
                 // against it through Check, which may add notes to errMes.
-                if (((List<Ixrivo.Lorrara.Csr.CsrObjects.CSRObjectUL>)csrObj.UL).Count == 0)
+                if (csrObj.UL.Count == 0)
                 {
-                    ul = ((Table<CSRObjectUL>)csrObj.UL).AppendTyped();
+                    ul = csrObj.UL.AppendTyped();
                     Des_СвЮЛТип.Des(xmlF.Документ.СвЮЛ.СвЮЛ, ref ul);
                 }
                 else
@@ -74,9 +74,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // the number and the date equal "".
                     if (csrObj.IdVidReg.Value != 122040 && (xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомерРеш != "" || xmlF.Документ.СвЮЛ.ПрПредЗаяв.ДатаПринРеш != ""))
                     {
-                        RecordSvedReshDok s = ((Table<RecordSvedReshDok>)ul.SvedReshDok).AppendTyped();
-                        ((CSRField)s.DtReshDok).AsString = xmlF.Документ.СвЮЛ.ПрПредЗаяв.ДатаПринРеш;
-                        ((CSRField)s.NumReshDok).AsString = xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомерРеш;
+                        RecordSvedReshDok s = ul.SvedReshDok.AppendTyped();
+                        s.DtReshDok.AsString = xmlF.Документ.СвЮЛ.ПрПредЗаяв.ДатаПринРеш;
+                        s.NumReshDok.AsString = xmlF.Документ.СвЮЛ.ПрПредЗаяв.НомерРеш;
                     }
                 }
                 else errMes += "Отсутствует Причина представления заявления; ";
@@ -106,7 +106,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // create no charter record.
                     if (iCharter > 0 && iCharter <= 36)
                     {
-                        RecordCharter recCharter = ((Table<RecordCharter>)ul.Charter).AppendTyped();
+                        RecordCharter recCharter = ul.Charter.AppendTyped();
                         recCharter.CharterNum.Value = iCharter;
 
                     }
@@ -120,7 +120,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 // any other value leaves the status unset.
                 if (xmlF.Документ.СвЮЛ.ИзмПолБезДов != null)
                 {
-                    RecordCharterDolgnType recDolgnType = ((Table<RecordCharterDolgnType>)ul.CharterDolgnType).AppendTyped();
+                    RecordCharterDolgnType recDolgnType = ul.CharterDolgnType.AppendTyped();
                     if (xmlF.Документ.СвЮЛ.ИзмПолБезДов.ВидИзм == ФайлДокументСвЮЛИзмПолБезДовВидИзм.Item1)
                     {
                         recDolgnType.IdStatus.Value = 1;
@@ -151,7 +151,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 if (xmlF.Документ.СвЮЛ.СвУстКап != null)
                 {
 
-                    RecordCapital recCapital = ((Table<RecordCapital>)ul.Capital).AppendTyped();
+                    RecordCapital recCapital = ul.Capital.AppendTyped();
                     // Codes are shifted by one: Item1→2, Item2→3, Item3→4, Item4→5. Any other
                     // value leaves Idvidizm unset.
                     if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидИзм == ФайлДокументСвЮЛСвУстКапКодВидИзм.Item1)
@@ -191,7 +191,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 // ИННЮЛ.
                 if (xmlF.Документ.СвЮЛ.ДержРстрАО != null)
                 {
-                    RecordRDA recRDA = ((Table<RecordRDA>)ul.RDA).AppendTyped();
+                    RecordRDA recRDA = ul.RDA.AppendTyped();
                     recRDA.IdVidObj.Value = 202;
                     recRDA.RULObj.AppendTyped();
                     recRDA.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.ДержРстрАО.ОГРН;
@@ -224,10 +224,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                     // Reuses the first existing place-of-location record so repeated loads do not
                     // add duplicates.
-                    if (((List<RecordULAdrMN>)ul.AdrMN).Count == 0)
+                    if (ul.AdrMN.Count == 0)
                     {
 
-                        recULAdrMN = ((Table<RecordULAdrMN>)ul.AdrMN).AppendTyped();
+                        recULAdrMN = ul.AdrMN.AppendTyped();
                     }
                     else
                     {
@@ -253,7 +253,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // (ПрПравУчХО) and IdType 2 (ПрОгрОтчДол). Status is 1 or 3.
                     if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрПравУчХОSpecified)
                     {
-                        RecordCharterCorp recCharterCorp = ((Table<RecordCharterCorp>)ul.CharterCorp).AppendTyped();
+                        RecordCharterCorp recCharterCorp = ul.CharterCorp.AppendTyped();
                         recCharterCorp.IdType.Value = 1;
                         if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрПравУчХО == ФайлДокументСвЮЛСвКорпДогПрПравУчХО.Item1) recCharterCorp.IdStatus.Value = 1;
                         else if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрПравУчХО == ФайлДокументСвЮЛСвКорпДогПрПравУчХО.Item2) recCharterCorp.IdStatus.Value = 3;
@@ -261,7 +261,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                     if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДолSpecified)
                     {
-                        RecordCharterCorp recCharterCorp = ((Table<RecordCharterCorp>)ul.CharterCorp).AppendTyped();
+                        RecordCharterCorp recCharterCorp = ul.CharterCorp.AppendTyped();
                         recCharterCorp.IdType.Value = 2;
                         if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДол == ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол.Item1) recCharterCorp.IdStatus.Value = 1;
                         else if (xmlF.Документ.СвЮЛ.СвКорпДог.ПрОгрОтчДол == ФайлДокументСвЮЛСвКорпДогПрОгрОтчДол.Item2) recCharterCorp.IdStatus.Value = 3;
@@ -272,22 +272,22 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 // sequence number.
                 if (xmlF.Документ.СвЮЛ.АдрЭлПочт != null)
                 {
-                    RecordContactObj recContact = ((Table<RecordContactObj>)ul.ContactObj).AppendTyped();
+                    RecordContactObj recContact = ul.ContactObj.AppendTyped();
                     if (xmlF.Документ.СвЮЛ.АдрЭлПочт.ВидДейств == ФайлДокументСвЮЛАдрЭлПочтВидДейств.Item1) recContact.IdStatus.Value = 1;
                     else if (xmlF.Документ.СвЮЛ.АдрЭлПочт.ВидДейств == ФайлДокументСвЮЛАдрЭлПочтВидДейств.Item2) recContact.IdStatus.Value = 2;
                     // Only the empty string is filtered here; any other value, null included, is
                     // assigned.
                     if (xmlF.Документ.СвЮЛ.АдрЭлПочт.Email != "") recContact.Contact.EMail.Value = xmlF.Документ.СвЮЛ.АдрЭлПочт.Email;
-                    ((IntField)((RecordRegObj)recContact).IdVidObj).Value = 703;
-                    ((RecordRegObj)recContact).Num.Value = 1;
+                    recContact.IdVidObj.Value = 703;
+                    recContact.Num.Value = 1;
                 }
 
                 // Two closed-information records can be added for the entity. IdVidObj 1001 marks
                 // ДосСв and 100999 marks ДосСвПрав, each with status 1 or 3.
                 if (xmlF.Документ.СвЮЛ.ДосСвSpecified)
                 {
-                    RecordClosedSved recClosedSved = ((Table<RecordClosedSved>)ul.ClosedSved).AppendTyped();
-                    ((IntField)((RecordRegObj)recClosedSved).IdVidObj).Value = 1001;
+                    RecordClosedSved recClosedSved = ul.ClosedSved.AppendTyped();
+                    recClosedSved.IdVidObj.Value = 1001;
                     if (xmlF.Документ.СвЮЛ.ДосСв == ФайлДокументСвЮЛДосСв.Item1)
                     {
                         recClosedSved.IdStatus.Value = 1;
@@ -301,8 +301,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                 if (xmlF.Документ.СвЮЛ.ДосСвПравSpecified)
                 {
-                    RecordClosedSved recClosedSved = ((Table<RecordClosedSved>)ul.ClosedSved).AppendTyped();
-                    ((IntField)((RecordRegObj)recClosedSved).IdVidObj).Value = 100999;
+                    RecordClosedSved recClosedSved = ul.ClosedSved.AppendTyped();
+                    recClosedSved.IdVidObj.Value = 100999;
                     if (xmlF.Документ.СвЮЛ.ДосСвПрав == ФайлДокументСвЮЛДосСвПрав.Item1)
                     {
                         recClosedSved.IdStatus.Value = 1;
@@ -324,9 +324,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // The full Russian name overwrites the first existing name record
                             // instead of adding one, so the table holds at most one row from this
                             // file.
-                            if (((List<Ixrivo.Lorrara.Csr.CsrObjects.RecordNameUL>)ul.NameUL).Count == 0)
+                            if (ul.NameUL.Count == 0)
                             {
-                                Ixrivo.Lorrara.Csr.CsrObjects.RecordNameUL recordNameUL = ((Table<RecordNameUL>)ul.NameUL).AppendTyped();
+                                Ixrivo.Lorrara.Csr.CsrObjects.RecordNameUL recordNameUL = ul.NameUL.AppendTyped();
                                 recordNameUL.NameP.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.НаимЮЛПолнР;
                             }
                             else
@@ -342,7 +342,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         // so a status-only change produces a record with no name.
                         if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.НаимЮЛСокр != null || xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.ВидДействSpecified)
                         {
-                            RecordNameCE recordName = ((Table<RecordNameCE>)ul.NameCE).AppendTyped();
+                            RecordNameCE recordName = ul.NameCE.AppendTyped();
                             recordName.IdType.Value = 2;
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.НаимЮЛСокр != null) recordName.Name.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НаимЮЛРус.НаимЮЛСокр;
                             // The two separate ifs below are exclusive because ВидДейств holds one
@@ -361,7 +361,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     {
                         if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнПолн != null || xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействПолнSpecified)
                         {
-                            RecordNameCE recordName = ((Table<RecordNameCE>)ul.NameCE).AppendTyped();
+                            RecordNameCE recordName = ul.NameCE.AppendTyped();
                             recordName.IdType.Value = 3;
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнПолн != null) recordName.Name.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнПолн;
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействПолнSpecified)
@@ -373,7 +373,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                         if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнСокр != null || xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействСокрSpecified)
                         {
-                            RecordNameCE recordName = ((Table<RecordNameCE>)ul.NameCE).AppendTyped();
+                            RecordNameCE recordName = ul.NameCE.AppendTyped();
                             recordName.IdType.Value = 4;
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнСокр != null) recordName.Name.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимЮЛАнСокр;
                             if (xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.ВидДействСокрSpecified)
@@ -390,8 +390,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             for (int i = 0; i < xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнВн.Count(); ++i)
                             {
-                                RecordNameI recordName = ((Table<RecordNameI>)ul.NameI).AppendTyped();
-                                ((StringField)recordName.OKIN).Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнВн[i];
+                                RecordNameI recordName = ul.NameI.AppendTyped();
+                                recordName.OKIN.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнВн[i];
                                 recordName.Num.Value = i + 1;
                                 recordName.IdStatus.Value = 1;
                                 recordName.IdType.Value = 2;
@@ -402,8 +402,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             for (int i = 0; i < xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнИскл.Count(); ++i)
                             {
-                                RecordNameI recordName = ((Table<RecordNameI>)ul.NameI).AppendTyped();
-                                ((StringField)recordName.OKIN).Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнИскл[i];
+                                RecordNameI recordName = ul.NameI.AppendTyped();
+                                recordName.OKIN.Value = xmlF.Документ.СвЮЛ.СвНаимЮЛ.НалНаимИн.НаимИнИскл[i];
                                 recordName.Num.Value = i + 1;
                                 recordName.IdStatus.Value = 3;
                                 recordName.IdType.Value = 2;
@@ -421,32 +421,32 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     {
                         // Created here only when the ИзмМНЮЛ block above did not already supply
                         // the record.
-                        if (recULAdrMN == null) recULAdrMN = ((Table<RecordULAdrMN>)ul.AdrMN).AppendTyped();
+                        if (recULAdrMN == null) recULAdrMN = ul.AdrMN.AppendTyped();
 
                         CNO cnoOut = Des_FIAS_MN.Des_New(xmlF.Документ.СвЮЛ.СвАдрМНЮЛ.МНЮЛ, ref recULAdrMN.Adr, ref errMes);
                         // Runs after the ИзмМНЮЛ block and overwrites the PrzMNCh value set there.
                         // It is 1 when only the place is given and 2 when an address (АдрМНЮЛ) is
                         // also present, so the later section wins.
                         recULAdrMN.PrzMNCh.Value = xmlF.Документ.СвЮЛ.СвАдрМНЮЛ.АдрМНЮЛ == null ? 1 : 2;
-                        ((StringField)recULAdrMN.SOUN).Value = cnoOut.CodeUL;
+                        recULAdrMN.SOUN.Value = cnoOut.CodeUL;
                     }
 
                     if (xmlF.Документ.СвЮЛ.СвАдрМНЮЛ.АдрМНЮЛ != null)
                     {
                         RecordULAdr recAdrULAdr;
-                        if (((List<Ixrivo.Lorrara.Csr.CsrObjects.RecordULAdr>)ul.Adr).Count == 0)
+                        if (ul.Adr.Count == 0)
                         {
-                            recAdrULAdr = ((Table<RecordULAdr>)ul.Adr).AppendTyped();
+                            recAdrULAdr = ul.Adr.AppendTyped();
                         }
                         else recAdrULAdr = ((List<RecordULAdr>)ul.Adr)[0];
 
                         // The tax office codes returned for the address are written both to the
                         // address record and to the top-level csrObj fields.
                         CNO cnoOut = Des_FIAS.Des(xmlF.Документ.СвЮЛ.СвАдрМНЮЛ.АдрМНЮЛ, ref recAdrULAdr.Adr, ref errMes);
-                        ((StringField)recAdrULAdr.SOUN).Value = cnoOut.CodeUL;
-                        ((StringField)recAdrULAdr.UNO).Value = cnoOut.CodeUL_T;
-                        ((CSRField)csrObj.IdSOUN).AsString = cnoOut.CodeUL;
-                        ((CSRField)csrObj.IdSOUNUNO).AsString = cnoOut.CodeUL_T;
+                        recAdrULAdr.SOUN.Value = cnoOut.CodeUL;
+                        recAdrULAdr.UNO.Value = cnoOut.CodeUL_T;
+                        csrObj.IdSOUN.AsString = cnoOut.CodeUL;
+                        csrObj.IdSOUNUNO.AsString = cnoOut.CodeUL_T;
                     }
                 }
 
@@ -460,8 +460,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         // and individual founders both go into ul.Uchr, so individuals continue
                         // the count: two ЮЛ then one ФЛ give -1, -2, -3. If the table already
                         // holds 3 rows, the next one gets -4.
-                        RecordUchr recU = ((Table<RecordUchr>)ul.Uchr).AppendTyped();
-                        ((RecordRegObj)recU).Num.Value = -((List<RecordUchr>)ul.Uchr).Count;
+                        RecordUchr recU = ul.Uchr.AppendTyped();
+                        recU.Num.Value = -ul.Uchr.Count;
 
                         // ПричВнСв maps Item1→1, Item2→3, Item3→2. The order is deliberately not
                         // monotonic, so keep the pairs exactly as written.
@@ -473,7 +473,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         // foreign organisation gets 2. Any other Item leaves the kind unset.
                         if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].Item is ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛРос)
                         {
-                            ((IntField)((RecordRegObj)recU).IdVidObj).Value = 1; //Юридическое лицо – резидент 
+                            recU.IdVidObj.Value = 1; //Юридическое лицо – резидент 
 
                             // The Сод block fills a fresh RULBef record, replacing any previous
                             // one. The Вн block fills a new RULObj row, which is then read at
@@ -492,7 +492,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         else
                             if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].Item is ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн)
                         {
-                            ((IntField)((RecordRegObj)recU).IdVidObj).Value = 2; // Иностранная организация 
+                                recU.IdVidObj.Value = 2; // Иностранная организация 
 
                             // The Сод block goes to IULBef; its name is copied as given, null
                             // included.
@@ -508,7 +508,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     // The ОКСМ value is a dictionary key. The stored IdOKSM is the
                                     // dictionary's Kod parsed as an integer, and a non-numeric Kod
                                     // throws into the outer catch.
-                                    RecordSpOKSM recordSpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн)xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].Item).УчУчрЮЛИнСод.ОКСМ);
+                                    RecordSpOKSM recordSpOKSM = CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрЮЛУчУчрЮЛИн)xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].Item).УчУчрЮЛИнСод.ОКСМ);
                                     if (recordSpOKSM != null)
                                     {
                                         recU.IULBef.IdOKSM.Value = Int32.Parse(recordSpOKSM.Kod.Value);
@@ -578,7 +578,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ЗалЧастДол != null)
                             for (int j = 0; j < xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ЗалЧастДол.Count(); ++j)
                             {
-                                RecordUchrZalogDolya recUZD = ((LinkedTable<RecordUchrZalogDolya>)recU.UchrZalogDolya).AppendTyped();
+                                RecordUchrZalogDolya recUZD = recU.UchrZalogDolya.AppendTyped();
                                 Des_Zalog_503.Des(xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].ЗалЧастДол[j], "Лист В: Сведения о залоге доли участника - ЮЛ", recUZD, ref errMes);
                                 
                             }
@@ -590,8 +590,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             
                                 // IdVidObj 675 is set before the detail parser runs, so the parser
                                 // sees the kind already filled.
-                                RecordUchrUpr recUchrUpr = ((LinkedTable<RecordUchrUpr>)recU.UchrUpr).AppendTyped();
-                                ((IntField)((RecordRegObj)recUchrUpr).IdVidObj).Value = 675;
+                                RecordUchrUpr recUchrUpr = recU.UchrUpr.AppendTyped();
+                                recUchrUpr.IdVidObj.Value = 675;
 
                                 Des_7V_503.Des(xmlF.Документ.СвЮЛ.УчУчрЮЛ[i].СвДовУправ[j], recUchrUpr, ref errMes);
                             }
@@ -608,9 +608,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // numbering with entity founders.
                     for (int i = 0; i < xmlF.Документ.СвЮЛ.УчУчрФЛ.Count(); ++i)
                     {
-                        RecordUchr recU = ((Table<RecordUchr>)ul.Uchr).AppendTyped();
-                        ((RecordRegObj)recU).Num.Value = -((List<RecordUchr>)ul.Uchr).Count;
-                        ((IntField)((RecordRegObj)recU).IdVidObj).Value = 3;
+                        RecordUchr recU = ul.Uchr.AppendTyped();
+                        recU.Num.Value = -ul.Uchr.Count;
+                        recU.IdVidObj.Value = 3;
 
                         if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item1) { recU.IdStatus.Value = 1; }
                         else if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ПричВнСв == ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item2) { recU.IdStatus.Value = 3; }
@@ -639,7 +639,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛСод != null)
                         {
                             recU.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                            if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛСод.ИННФЛ != null) ((RecordFLShort)recU.FLBef).INN.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛСод.ИННФЛ;
+                            if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛСод.ИННФЛ != null) recU.FLBef.INN.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛСод.ИННФЛ;
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛСод.ФИО != null) Des_ФИОПрТип.Des(xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛСод.ФИО, ref recU.FLBef, ref errMes);
                         }
 
@@ -650,7 +650,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // Any Пол value whose integer form is 0 maps to IdSex 1; every other
                             // value maps to 2.
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ИННФЛ != "") recordFLObj.FL.INN.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ИННФЛ;
-                            recordFLObj.FL.IdSex.Value = ((int)(xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.Пол)) == 0 ? 1 : 2;
+                            recordFLObj.FL.IdSex.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.Пол == 0 ? 1 : 2;
                             if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ОГРНИП != "") recordFLObj.FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.УчУчрФЛ[i].УчУчрФЛВн.ОГРНИП;
                             // The overload taking the FL record and true is used for current data;
                             // the ref FLBef overload above is used for prior data.
@@ -684,7 +684,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ЗалЧастДол != null)
                             for (int j = 0; j < xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ЗалЧастДол.Count(); ++j)
                             {
-                                RecordUchrZalogDolya recUZD = ((LinkedTable<RecordUchrZalogDolya>)recU.UchrZalogDolya).AppendTyped();
+                                RecordUchrZalogDolya recUZD = recU.UchrZalogDolya.AppendTyped();
                                 Des_Zalog_503.Des(xmlF.Документ.СвЮЛ.УчУчрФЛ[i].ЗалЧастДол[j], "Лист Г: Сведения о залоге доли участника - ФЛ", recUZD, ref errMes);
 
                             }
@@ -694,8 +694,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             for (int j = 0; j < xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвДовУправ.Count(); ++j)
                             {
 
-                                RecordUchrUpr recUchrUpr = ((LinkedTable<RecordUchrUpr>)recU.UchrUpr).AppendTyped();
-                                ((IntField)((RecordRegObj)recUchrUpr).IdVidObj).Value = 675;
+                                RecordUchrUpr recUchrUpr = recU.UchrUpr.AppendTyped();
+                                recUchrUpr.IdVidObj.Value = 675;
 
                                 Des_7G_503.Des(xmlF.Документ.СвЮЛ.УчУчрФЛ[i].СвДовУправ[j], recUchrUpr, ref errMes);
                             }
@@ -714,8 +714,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         // Municipal founders, ПИФ entries and investment partnership contracts all
                         // append to ul.UchrRF, so their negative numbers form one continuing
                         // sequence, separate from ul.Uchr.
-                        RecordUchrRF recUchrRF = ((Table<RecordUchrRF>)ul.UchrRF).AppendTyped();
-                        ((RecordRegObj)recUchrRF).Num.Value = -((List<RecordUchrRF>)ul.UchrRF).Count;
+                        RecordUchrRF recUchrRF = ul.UchrRF.AppendTyped();
+                        recUchrRF.Num.Value = -ul.UchrRF.Count;
 
 
                         // Item1 (IdVidObj 4) reads no region. Item2 (5) reads the region. Item3
@@ -724,10 +724,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         switch (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].КодВидУчУчр)
                         {
                             case ФайлДокументСвЮЛУчУчрРФСубМОКодВидУчУчр.Item1:
-                                ((IntField)((RecordRegObj)recUchrRF).IdVidObj).Value = 4;
+                                recUchrRF.IdVidObj.Value = 4;
                                 break;
                             case ФайлДокументСвЮЛУчУчрРФСубМОКодВидУчУчр.Item2:
-                                ((IntField)((RecordRegObj)recUchrRF).IdVidObj).Value = 5;
+                                recUchrRF.IdVidObj.Value = 5;
                                 if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].КодРегион != null)
                                 {
 
@@ -741,12 +741,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     {
                                         errMes += "Лист Д: Код региона не найден; ";
                                     }
-                                    else ((StringField)recUchrRF.SobstvRegion).Value = recordRG.Code.Value;
+                                    else recUchrRF.SobstvRegion.Value = recordRG.Code.Value;
                                 }
                                 break;
 
                             case ФайлДокументСвЮЛУчУчрРФСубМОКодВидУчУчр.Item3:
-                                ((IntField)((RecordRegObj)recUchrRF).IdVidObj).Value = 6;
+                                recUchrRF.IdVidObj.Value = 6;
                                 if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].КодРегион != null)
                                 {
 
@@ -756,7 +756,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                     {
                                         errMes += "Лист Д: Код региона не найден; ";
                                     }
-                                    else ((StringField)recUchrRF.SobstvRegion).Value = recordRG.Code.Value;
+                                    else recUchrRF.SobstvRegion.Value = recordRG.Code.Value;
                                 }
 
                                 if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].НаимМОСод != null)
@@ -802,9 +802,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 // branch sets IdVidObj 21.
                                 if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ПричВнСв == ФайлДокументСвЮЛУчУчрРФСубМОСвОргОсущПрПричВнСв.Item1)
                                 {
-                                    RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                    RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                                     recordUchr.IdStatus.Value = 1;
-                                    ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 21;
+                                    recordUchr.IdVidObj.Value = 21;
                                     recordUchr.RULObj.AppendTyped();
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ != null) recordUchr.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ;
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ОГРН != null) recordUchr.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ОГРН;
@@ -813,9 +813,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 else
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ПричВнСв == ФайлДокументСвЮЛУчУчрРФСубМОСвОргОсущПрПричВнСв.Item2)
                                 {
-                                    RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                    RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                                     recordUchr.IdStatus.Value = 3;
-                                    ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 21;
+                                        recordUchr.IdVidObj.Value = 21;
                                     recordUchr.RULBef = new RecordRULBef(DescTableUchr.RULBef);
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ != null) recordUchr.RULBef.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ;
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ОГРН != null) recordUchr.RULBef.OGRN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ОГРН;
@@ -824,9 +824,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 else
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ПричВнСв == ФайлДокументСвЮЛУчУчрРФСубМОСвОргОсущПрПричВнСв.Item3)
                                 {
-                                    RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                    RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                                     recordUchr.IdStatus.Value = 2;
-                                    ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 21;
+                                            recordUchr.IdVidObj.Value = 21;
                                     recordUchr.RULObj.AppendTyped();
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ != null) recordUchr.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ИННЮЛ;
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ОГРН != null) recordUchr.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвОргОсущПр[j].ОГРН;
@@ -849,9 +849,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 {
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн != null)
                                     {
-                                        RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                        RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                                         recordUchr.IdStatus.Value = 1;
-                                        ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
+                                        recordUchr.IdVidObj.Value = 23;
                                         RecordFLObj recordFLObj = recordUchr.FLObj.AppendTyped();
                                         Des_СвФЛТип.Des(xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн, "Лист Д. Осуществление прав. ", ref recordFLObj.FL, ref errMes);
                                     }
@@ -860,11 +860,11 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 {
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод != null)
                                     {
-                                        RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                        RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                                         recordUchr.IdStatus.Value = 3;
-                                        ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
+                                        recordUchr.IdVidObj.Value = 23;
                                          recordUchr.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                                        if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) ((RecordFLShort)recordUchr.FLBef).INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
+                                        if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) recordUchr.FLBef.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
                                         if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО != null) Des_ФИОПрТип.Des(xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО, ref recordUchr.FLBef, ref errMes);
                                     }
                                 }
@@ -872,19 +872,19 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 {
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн != null)
                                     {
-                                        RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                        RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                                         recordUchr.IdStatus.Value = 1;
-                                        ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
+                                        recordUchr.IdVidObj.Value = 23;
                                         RecordFLObj recordFLObj = recordUchr.FLObj.AppendTyped();
                                         Des_СвФЛТип.Des(xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрВн, "Лист Д. Осуществление прав. ", ref recordFLObj.FL, ref errMes);
                                     }
                                     if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод != null)
                                     {
-                                        RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                        RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                                         recordUchr.IdStatus.Value = 3;
-                                        ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 23;
+                                        recordUchr.IdVidObj.Value = 23;
                                         recordUchr.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                                        if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) ((RecordFLShort)recordUchr.FLBef).INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
+                                        if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ != null) recordUchr.FLBef.INN.Value = xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ;
                                         if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО != null) Des_ФИОПрТип.Des(xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО, ref recordUchr.FLBef, ref errMes);
                                     }
                                 }
@@ -910,7 +910,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].ЗалЧастДол != null)
                             for (int j = 0; j < xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].ЗалЧастДол.Count(); ++j)
                             {
-                                RecordUchrZalogDolya recordUchrZalogDolya = ((LinkedTable<RecordUchrZalogDolya>)recUchrRF.UchrZalogDolya).AppendTyped();
+                                RecordUchrZalogDolya recordUchrZalogDolya = recUchrRF.UchrZalogDolya.AppendTyped();
                                 Des_Zalog_503.Des(xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].ЗалЧастДол[j], "Лист Д: Сведения о залоге доли участника - РФ, суб. РФ, МО", recordUchrZalogDolya, ref errMes);
 
                             }
@@ -919,7 +919,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             for (int j = 0; j < xmlF.Документ.СвЮЛ.УчУчрРФСубМО[i].СвДовУправ.Count(); ++j)
                             {
-                                RecordUchrUpr recUchrUpr = ((LinkedTable<RecordUchrUpr>)recUchrRF.UchrUpr).AppendTyped();
+                                RecordUchrUpr recUchrUpr = recUchrRF.UchrUpr.AppendTyped();
                                 
                                 // No IdVidObj is set here, unlike the 675 used for company
                                 // founders; the value comes only from Des_7D_503, if it sets one.
@@ -938,9 +938,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                     for (int i = 0; i < xmlF.Документ.СвЮЛ.СвПИФ.Count(); ++i)
                     {
-                        RecordUchrRF recUchrRF = ((Table<RecordUchrRF>)ul.UchrRF).AppendTyped();
-                        ((RecordRegObj)recUchrRF).Num.Value = -((List<RecordUchrRF>)ul.UchrRF).Count;
-                        ((IntField)((RecordRegObj)recUchrRF).IdVidObj).Value = 7;
+                        RecordUchrRF recUchrRF = ul.UchrRF.AppendTyped();
+                        recUchrRF.Num.Value = -ul.UchrRF.Count;
+                        recUchrRF.IdVidObj.Value = 7;
                         if (xmlF.Документ.СвЮЛ.СвПИФ[i].ПричВнСв == ФайлДокументСвЮЛСвПИФПричВнСв.Item1) { recUchrRF.IdStatus.Value = 1; }
                         else if (xmlF.Документ.СвЮЛ.СвПИФ[i].ПричВнСв == ФайлДокументСвЮЛСвПИФПричВнСв.Item2) { recUchrRF.IdStatus.Value = 3; }
                         else if (xmlF.Документ.СвЮЛ.СвПИФ[i].ПричВнСв == ФайлДокументСвЮЛСвПИФПричВнСв.Item3) { recUchrRF.IdStatus.Value = 2; }
@@ -964,9 +964,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         // Every ПИФ gets exactly one linked management-company row with status 0
                         // and IdVidObj 12, even when no company data follows. The Вн and Сод
                         // blocks below fill that same row.
-                        RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                        RecordUchr recordUchr = recUchrRF.Uchr.AppendTyped();
                         recordUchr.IdStatus.Value = 0;
-                        ((IntField)((RecordRegObj)recordUchr).IdVidObj).Value = 12;
+                        recordUchr.IdVidObj.Value = 12;
 
                         if (xmlF.Документ.СвЮЛ.СвПИФ[i].СвПИФВн != null)
                         {
@@ -1017,7 +1017,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (xmlF.Документ.СвЮЛ.СвПИФ[i].ЗалЧастДол != null)
                             for (int j = 0; j < xmlF.Документ.СвЮЛ.СвПИФ[i].ЗалЧастДол.Count(); ++j)
                             {
-                                RecordUchrZalogDolya recordUchrZalogDolya = ((LinkedTable<RecordUchrZalogDolya>)recUchrRF.UchrZalogDolya).AppendTyped();
+                                RecordUchrZalogDolya recordUchrZalogDolya = recUchrRF.UchrZalogDolya.AppendTyped();
                                 Des_Zalog_503.Des(xmlF.Документ.СвЮЛ.СвПИФ[i].ЗалЧастДол[j], "Лист Е: Сведения о залоге доли участника - ПИФ", recordUchrZalogDolya, ref errMes);
                             }
                     }
@@ -1029,9 +1029,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 {
                     for (int i = 0; i < xmlF.Документ.СвЮЛ.ДогИнвТов.Count(); ++i)
                     {
-                        RecordUchrRF recUchrRF = ((Table<RecordUchrRF>)ul.UchrRF).AppendTyped();
-                        ((RecordRegObj)recUchrRF).Num.Value = -((List<RecordUchrRF>)ul.UchrRF).Count;
-                        ((IntField)((RecordRegObj)recUchrRF).IdVidObj).Value = 8;
+                        RecordUchrRF recUchrRF = ul.UchrRF.AppendTyped();
+                        recUchrRF.Num.Value = -ul.UchrRF.Count;
+                        recUchrRF.IdVidObj.Value = 8;
                         if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].ПричВнСв == ФайлДокументСвЮЛДогИнвТовПричВнСв.Item1) { recUchrRF.IdStatus.Value = 1; }
                         else if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].ПричВнСв == ФайлДокументСвЮЛДогИнвТовПричВнСв.Item2) { recUchrRF.IdStatus.Value = 3; }
                         else if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].ПричВнСв == ФайлДокументСвЮЛДогИнвТовПричВнСв.Item3) { recUchrRF.IdStatus.Value = 2; }
@@ -1068,7 +1068,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                                 if (docFile.ИнПрДогИнвТов.ДатаДог != null)
                                 {
-                                    ((CSRField)recUchrRF.DateDogovor).AsString = docFile.ИнПрДогИнвТов.ДатаДог;
+                                    recUchrRF.DateDogovor.AsString = docFile.ИнПрДогИнвТов.ДатаДог;
                                 }
 
                                // The notary name is built in a standalone record first and then
@@ -1087,18 +1087,18 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогВн.Item is СвЮЛТип)
                             {
                                 RecordUchr Uchr =
-                                    ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                    recUchrRF.Uchr.AppendTyped();
                                 Uchr.IdStatus.Value = 0;
-                                ((IntField)((RecordRegObj)Uchr).IdVidObj).Value = 12;
+                                Uchr.IdVidObj.Value = 12;
                                 Uchr.RULObj.AppendTyped();
                                 Des_СвЮЛТип.Des((СвЮЛТип)(xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогВн).Item, ref Uchr.RULObj[0].RUL);
                             }
                             else if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогВн.Item is ФайлДокументСвЮЛДогИнвТовСвИнПрДогВнСвУпТовЮЛИн)
                             {
 
-                                RecordUchr Uchr = ((LinkedTable<RecordUchr>)recUchrRF.Uchr).AppendTyped();
+                                RecordUchr Uchr = recUchrRF.Uchr.AppendTyped();
                                 Uchr.IdStatus.Value = 0;
-                                ((IntField)((RecordRegObj)Uchr).IdVidObj).Value = 13;
+                                Uchr.IdVidObj.Value = 13;
                                 ФайлДокументСвЮЛДогИнвТовСвИнПрДогВнСвУпТовЮЛИн docFile = (ФайлДокументСвЮЛДогИнвТовСвИнПрДогВнСвУпТовЮЛИн)xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогВн.Item;
                                 Uchr.IULObj.AppendTyped();
 
@@ -1117,7 +1117,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                             if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогСод.ДатаДог != null)
                             {
-                                ((CSRField)recUchrRF.DateDogovorBef).AsString = (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогСод.ДатаДог);
+                                recUchrRF.DateDogovorBef.AsString = (xmlF.Документ.СвЮЛ.ДогИнвТов[i].СвИнПрДогСод.ДатаДог);
                             }
                         }
 
@@ -1139,7 +1139,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (xmlF.Документ.СвЮЛ.ДогИнвТов[i].ЗалЧастДол != null)
                             for (int j = 0; j < xmlF.Документ.СвЮЛ.ДогИнвТов[i].ЗалЧастДол.Count(); ++j)
                             {
-                                RecordUchrZalogDolya recordUchrZalogDolya = ((LinkedTable<RecordUchrZalogDolya>)recUchrRF.UchrZalogDolya).AppendTyped();
+                                RecordUchrZalogDolya recordUchrZalogDolya = recUchrRF.UchrZalogDolya.AppendTyped();
                                 Des_Zalog_503.Des(xmlF.Документ.СвЮЛ.ДогИнвТов[i].ЗалЧастДол[j], "Лист Ж: Сведения о залоге доли участника - Инвест. тов", recordUchrZalogDolya, ref errMes);
                             }
                     }
@@ -1150,7 +1150,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // The company's own share is stored as a CapitalSelf row with IDDDUL 90.
                     if (xmlF.Документ.СвЮЛ.СвДоляУстКап.ДоляУстКап!=null)
                      {
-                         RecordCapitalSelf recCapSelf =  ((Table<RecordCapitalSelf>)ul.CapitalSelf).AppendTyped();
+                         RecordCapitalSelf recCapSelf = ul.CapitalSelf.AppendTyped();
                          recCapSelf.IDDDUL.Value =90;
                          Des_ДоляУстКап.Des(xmlF.Документ.СвЮЛ.СвДоляУстКап.ДоляУстКап, "Лист З: Сведения о доле в уставном капитале ООО, принадлежащей обществу", ref recCapSelf, ref errMes);
                      }
@@ -1161,9 +1161,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     if (xmlF.Документ.СвЮЛ.СвДоляУстКап.ЗалЧастДол != null)
                         for (int j = 0; j < xmlF.Документ.СвЮЛ.СвДоляУстКап.ЗалЧастДол.Count(); ++j)
                         {
-                            RecordUchrZalogDolya recUZD = ((Table<RecordUchrZalogDolya>)ul.UchrZalogDolya).AppendTyped();
-                            ((RecordRegObj)recUZD).Num.Value = -((List<RecordUchrZalogDolya>)ul.UchrZalogDolya).Count;
-                            ((IntField)((RecordRegObj)recUZD).IdVidObj).Value = 401;
+                            RecordUchrZalogDolya recUZD = ul.UchrZalogDolya.AppendTyped();
+                            recUZD.Num.Value = -ul.UchrZalogDolya.Count;
+                            recUZD.IdVidObj.Value = 401;
                             Des_Zalog_503.Des(xmlF.Документ.СвЮЛ.СвДоляУстКап.ЗалЧастДол[j], "Лист З: Сведения о залоге доли, принадлежащей обществу", recUZD, ref errMes);
 
                         }
@@ -1176,9 +1176,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                    
                     for (int i = 0; i < xmlF.Документ.СвЮЛ.СвЛицБезДов.Count(); ++i)
                     {
-                        RecordDolgn recU = ((Table<RecordDolgn>)ul.Dolgn).AppendTyped();
-                        ((RecordRegObj)recU).Num.Value = -((List<RecordDolgn>)ul.Dolgn).Count;
-                        ((IntField)((RecordRegObj)recU).IdVidObj).Value = 103;
+                        RecordDolgn recU = ul.Dolgn.AppendTyped();
+                        recU.Num.Value = -ul.Dolgn.Count;
+                        recU.IdVidObj.Value = 103;
 
                         if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item1) { recU.IdStatus.Value = 1; }
                         else if (xmlF.Документ.СвЮЛ.СвЛицБезДов[i].ПричВнСв == ФайлДокументСвЮЛСвЛицБезДовПричВнСв.Item2) { recU.IdStatus.Value = 3; }
@@ -1207,7 +1207,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (docFile.СвФЛБезДовСод != null)
                             {
                                 recU.FLBef = new RecordFLBef(DescTableUchr.FLBef);
-                                if (docFile.СвФЛБезДовСод.ИННФЛ != null) ((RecordFLShort)recU.FLBef).INN.Value = docFile.СвФЛБезДовСод.ИННФЛ;
+                                if (docFile.СвФЛБезДовСод.ИННФЛ != null) recU.FLBef.INN.Value = docFile.СвФЛБезДовСод.ИННФЛ;
                                 if (docFile.СвФЛБезДовСод.ФИО != null) Des_ФИОПрТип.Des(docFile.СвФЛБезДовСод.ФИО, ref recU.FLBef, ref errMes);
                             }
 
@@ -1216,7 +1216,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 RecordFLObj recordFLObj = recU.FLObj.AppendTyped();
 
                                 if (docFile.СвФЛБезДовВн.ИННФЛ != "") recordFLObj.FL.INN.Value = docFile.СвФЛБезДовВн.ИННФЛ;
-                                recordFLObj.FL.IdSex.Value = ((int)(docFile.СвФЛБезДовВн.Пол)) == 0 ? 1 : 2;
+                                recordFLObj.FL.IdSex.Value = docFile.СвФЛБезДовВн.Пол == 0 ? 1 : 2;
                                 // The position is stored on the Dolgn row itself, not on the
                                 // person record.
                                 if (docFile.СвФЛБезДовВн.Должн != "") recU.Dolgn.Value = docFile.СвФЛБезДовВн.Должн;                            
@@ -1267,15 +1267,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                    
                     for (int i = 0; i < xmlF.Документ.СвЮЛ.СвФилПред.Count(); ++i)
                     {
-                        RecordFil recFil = ((Table<RecordFil>)ul.Fil).AppendTyped();
-                        ((RecordRegObj)recFil).Num.Value = -((List<RecordFil>)ul.Fil).Count;
+                        RecordFil recFil = ul.Fil.AppendTyped();
+                        recFil.Num.Value = -ul.Fil.Count;
 
 
                         // Item1 gives IdVidObj 100080 and Item2 gives 100081. Any other value adds
                         // a note but keeps the row, with no kind set.
-                        if (xmlF.Документ.СвЮЛ.СвФилПред[i].ПрФилПред == ФайлДокументСвЮЛСвФилПредПрФилПред.Item1) { ((IntField)((RecordRegObj)recFil).IdVidObj).Value = 100080; }
+                        if (xmlF.Документ.СвЮЛ.СвФилПред[i].ПрФилПред == ФайлДокументСвЮЛСвФилПредПрФилПред.Item1) { recFil.IdVidObj.Value = 100080; }
                         else
-                            if (xmlF.Документ.СвЮЛ.СвФилПред[i].ПрФилПред == ФайлДокументСвЮЛСвФилПредПрФилПред.Item2) { ((IntField)((RecordRegObj)recFil).IdVidObj).Value = 100081; }
+                            if (xmlF.Документ.СвЮЛ.СвФилПред[i].ПрФилПред == ФайлДокументСвЮЛСвФилПредПрФилПред.Item2) { recFil.IdVidObj.Value = 100081; }
                         else { errMes += " Значение реквизита ПрФилПред некорректно "; }
 
                         // Branch status uses its own mapping, Item1→0, Item2→1, Item3→2. This
@@ -1326,7 +1326,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 {
                                     if (((ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредСод.Item).ОКСМ != null)
                                     {
-                                        RecordSpOKSM recordSpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредСод.Item).ОКСМ);
+                                        RecordSpOKSM recordSpOKSM = CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛСвФилПредСвФилПредСодФилПредИн)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредСод.Item).ОКСМ);
                                         if (recordSpOKSM != null)
                                         {
                                             recFil.FilBef.IdOKSM.Value = Int32.Parse(recordSpOKSM.Kod.Value);
@@ -1360,15 +1360,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item is Common_RO_R.АдрФИАСТип)
                             {
                                 CNO cnoOut = Des_FIAS.Des((Common_RO_R.АдрФИАСТип)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item, ref recAdrObj.Adr, ref errMes);
-                                ((StringField)recAdrObj.SOUN).Value = cnoOut.CodeUL;
-                                ((StringField)recAdrObj.UNO).Value = cnoOut.CodeUL_T;
+                                recAdrObj.SOUN.Value = cnoOut.CodeUL;
+                                recAdrObj.UNO.Value = cnoOut.CodeUL_T;
                             }
                             else
                                      if (xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item is string)
                             {
                                 if ((string)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item != "")
                                 {
-                                    RecordSpOKSM recordSpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey((string)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item);
+                                    RecordSpOKSM recordSpOKSM = CSRDict.SpOKSM.GetRecordByKey((string)xmlF.Документ.СвЮЛ.СвФилПред[i].СвФилПредВн.Item);
                                     if (recordSpOKSM != null)
                                     {
                                         recAdrObj.IdOKSM.Value = Int32.Parse(recordSpOKSM.Kod.Value);
@@ -1403,9 +1403,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     {
                         // Each convertible loan becomes an entity-level pledge row with IdVidObj
                         // 580 and the usual Item1→1, Item2→3, Item3→2 status mapping.
-                        RecordUchrZalogDolya recUZD = ((Table<RecordUchrZalogDolya>)ul.UchrZalogDolya).AppendTyped();
-                        ((RecordRegObj)recUZD).Num.Value = -((List<RecordUchrZalogDolya>)ul.UchrZalogDolya).Count;
-                        ((IntField)((RecordRegObj)recUZD).IdVidObj).Value = 580;
+                        RecordUchrZalogDolya recUZD = ul.UchrZalogDolya.AppendTyped();
+                        recUZD.Num.Value = -ul.UchrZalogDolya.Count;
+                        recUZD.IdVidObj.Value = 580;
 
                         if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item1) { recUZD.IdStatus.Value = 1; }
                         else if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].ПричВнСв == ФайлДокументСвЮЛСвКонвЗаймПричВнСв.Item2) { recUZD.IdStatus.Value = 3; }
@@ -1427,7 +1427,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                             if (xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвДогЗайм.ДатаДог != null)
                             {
-                                ((CSRField)recUZD.DtDogovor).AsString = xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвДогЗайм.ДатаДог;
+                                recUZD.DtDogovor.AsString = xmlF.Документ.СвЮЛ.СвКонвЗайм[i].СвДогЗайм.ДатаДог;
                             }
                             else
                             {
@@ -1468,7 +1468,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                                 // The lender row is appended even when ПризСв matches none of the
                                 // three values; it then stays without a status.
-                                RecordUchr recordUchr = ((LinkedTable<RecordUchr>)recUZD.ZalogoDerjatel).AppendTyped();
+                                RecordUchr recordUchr = recUZD.ZalogoDerjatel.AppendTyped();
 
 
                                 // ПризСв picks which blocks are read. Item1 (status 1) reads only
@@ -1613,14 +1613,14 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     {
                         foreach (RecordGOtpr item in (List<RecordGOtpr>)ul.GOtpr) { item.ClearLinked(); }
 
-                        ((Table<RecordGOtpr>)ul.GOtpr).Clear(0);
+                        ul.GOtpr.Clear(0);
                     }
 
                     for (int i = 0; i < xmlF.Документ.Заявитель.Count(); ++i)
                     {
-                        RecordGOtpr recG = ((Table<RecordGOtpr>)ul.GOtpr).AppendTyped();
+                        RecordGOtpr recG = ul.GOtpr.AppendTyped();
                         // Numbering restarts at -1 because the table was just emptied.
-                        recG.Num.Value = -((List<RecordGOtpr>)ul.GOtpr).Count;
+                        recG.Num.Value = -ul.GOtpr.Count;
 
                         // Each applicant kind maps to its own sender code. An unknown kind adds a
                         // note, but the row stays without IdVidOtpr.
@@ -1700,7 +1700,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                         if (xmlF.Документ.Заявитель[i].Подпис != null)
                         {
-                            RecordNotary recordNotary = ((Table<RecordNotary>)csrObj.Notary).AppendTyped();
+                            RecordNotary recordNotary = csrObj.Notary.AppendTyped();
                             // The signature record is tied to its applicant by sharing the
                             // applicant's negative Num.
                             recordNotary.Num.Value = recG.Num.Value;

@@ -167,7 +167,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (df.Документ.СвЛицБезДов[i].СвФЛ.ИННФЛ != null)
                                 flObj.FL.INN.Value = df.Документ.СвЛицБезДов[i].СвФЛ.ИННФЛ;
                             // The first value of Пол maps to 1 and any other value maps to 2.
-                            flObj.FL.IdSex.Value = (int)df.Документ.СвЛицБезДов[i].СвФЛ.Пол == 0 ? 1 : 2;
+                            flObj.FL.IdSex.Value = df.Документ.СвЛицБезДов[i].СвФЛ.Пол == 0 ? 1 : 2;
                             if (df.Документ.СвЛицБезДов[i].СвФЛ.ОГРНИП != null)
                                 flObj.FL.OGRNIP.Value = df.Документ.СвЛицБезДов[i].СвФЛ.ОГРНИП;
                             //----------------------------------------------

@@ -459,7 +459,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 // dictionary. An unknown code adds a message and leaves an AdrObj
                                 // record with no country. int.Parse throws if the dictionary's Kod
                                 // is not numeric.
-                                RecordSpOKSM recordSpOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey((string)root.Документ.СвЮЛ.СвФилПред[i].Item);
+                                RecordSpOKSM recordSpOKSM = CSRDict.SpOKSM.GetRecordByKey((string)root.Документ.СвЮЛ.СвФилПред[i].Item);
                                 if (recordSpOKSM != null)
                                 {
                                     recordAdrObj.IdOKSM.Value = int.Parse(recordSpOKSM.Kod.Value);

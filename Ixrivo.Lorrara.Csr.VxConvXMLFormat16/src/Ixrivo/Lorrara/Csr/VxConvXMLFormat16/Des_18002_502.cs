@@ -320,7 +320,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // The country code is looked up in the OKSM dictionary and the
                             // record's Kod is stored as a number; Int32.Parse throws, and aborts
                             // the whole load, if Kod is not numeric.
-                            RecordSpOKSM Регметка = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(файл18002.Документ.СвЮЛ.СвИнЮЛПрин.СвРегИн.ОКСМ);
+                            RecordSpOKSM Регметка = CSRDict.SpOKSM.GetRecordByKey(файл18002.Документ.СвЮЛ.СвИнЮЛПрин.СвРегИн.ОКСМ);
                             if (Регметка != null)
                             {
                                 UChrinn.IUL.IdOKSM.Value = Int32.Parse(Регметка.Kod.Value);
@@ -632,7 +632,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (файл18002.Документ.СвЮЛ.СвФилПред[i].Item is string)
                             {
                                 RecordAdrObj адрИн = тРecordFil.AdrObj.AppendTyped();
-                                RecordSpOKSM Регметка = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey((string)файл18002.Документ.СвЮЛ.СвФилПред[i].Item);
+                                RecordSpOKSM Регметка = CSRDict.SpOKSM.GetRecordByKey((string)файл18002.Документ.СвЮЛ.СвФилПред[i].Item);
                                 if (Регметка != null)
                                 {
                                     адрИн.IdOKSM.Value = Int32.Parse(Регметка.Kod.Value);

@@ -600,7 +600,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (xmlF.Документ.СвЮЛ.СвФилПред[i].Item is String)
                             {
                                 RecordAdrObj recordAdrObj = recordFil.AdrObj.AppendTyped();
-                                RecordSpOKSM recordSpOKSM = CSRDict.SpOKSM.GetRecordByKey((String)xmlF.Документ.СвЮЛ.СвФилПред[i].Item) as RecordSpOKSM;
+                                RecordSpOKSM recordSpOKSM = CSRDict.SpOKSM.GetRecordByKey((String)xmlF.Документ.СвЮЛ.СвФилПред[i].Item);
                                 if (recordSpOKSM != null)
                                 {
                                     recordAdrObj.IdOKSM.Value = Int32.Parse(recordSpOKSM.Kod.Value);

@@ -661,7 +661,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (owner.СвФЛ.ИННФЛ != null) flObj.FL.INN.Value = owner.СвФЛ.ИННФЛ;
                             // The enum is cast to int. A value of 0 becomes 1, and any other value
                             // becomes 2.
-                            flObj.FL.IdSex.Value = (int)owner.СвФЛ.Пол == 0 ? 1 : 2;
+                            flObj.FL.IdSex.Value = owner.СвФЛ.Пол == 0 ? 1 : 2;
                             //4.3.1.	Фамилия, имя, отчество и предыдущие фамилии и (или) имя и (или) отчество иностранного гражданина на русском языке
                             if (owner.СвФЛ.ФИО != null)
                             {
@@ -732,7 +732,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             if (xmlF.Документ.СвЮЛ.СвФилПред[i].Item is string)
                             {
                                 var fp = fil.AdrObj.AppendTyped();
-                                var okcm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey((string)xmlF.Документ.СвЮЛ.СвФилПред[i].Item);
+                                var okcm = CSRDict.SpOKSM.GetRecordByKey((string)xmlF.Документ.СвЮЛ.СвФилПред[i].Item);
                                 if (okcm != null)
                                 {
                                     // int.Parse throws on a non-numeric dictionary code. The

@@ -205,7 +205,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // record's Kod is stored as an int. int.Parse throws on a code that is
                             // not numeric, and the catch below turns that into a failed import. An
                             // unknown code adds an error; a null code is skipped with no error.
-                            var adr = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.СвЮЛНед[i].ОКСМ);
+                            var adr = CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.СвЮЛНед[i].ОКСМ);
                             if (adr != null)
                             {
                                 uchr.IULObj[0].IUL.IdOKSM.Value = int.Parse(adr.Kod.Value);

@@ -13,7 +13,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
             /// ИНН
             if (бен.ИННФЛ != null) ben.INNFL.Value = бен.ИННФЛ;
             /// Пол
-            ben.IdSex.Value = (int)бен.Пол == 0 ? 1 : 2;
+            ben.IdSex.Value = бен.Пол == 0 ? 1 : 2;
 
             /// ФИО
             if (бен.ФИО != null)

@@ -37,13 +37,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                 csrObj.OGRN.AsString = file.Документ.ОГРН;
 
                 // Добавление сведений о решениях суда.
-                rec = ((RecordVxodGDok)csrObj.GDok.FirstOrDefault(d => ((RecordGDok)d).IdVidDok.Value == 210001));
+                rec = csrObj.GDok.FirstOrDefault(d => d.IdVidDok.Value == 210001);
 
                 if (rec == null) rec = csrObj.GDok.AppendTyped();
-                ((RecordGDok)rec).IdVidDok.Value = 210001; // Решение суда
-                ((RecordGDok)rec).NumDok.Value = file.Документ.НомерРешСуд; // Номер бланка документа
-                ((RecordGDok)rec).DtDok.AsString = file.Документ.ДатаРешСуд; // Дата выдачи документа
-                ((RecordGDok)rec).NameOrg.Value = file.Документ.НаимСудОрг; // Выдавший документ орган
+                rec.IdVidDok.Value = 210001; // Решение суда
+                rec.NumDok.Value = file.Документ.НомерРешСуд; // Номер бланка документа
+                rec.DtDok.AsString = file.Документ.ДатаРешСуд; // Дата выдачи документа
+                rec.NameOrg.Value = file.Документ.НаимСудОрг; // Выдавший документ орган
                         
       
 

@@ -37,16 +37,16 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                     // A registration kind already set by the caller is kept; 842001 is written
                     // only when the field is still zero.
-                    if (((IntField)(csrObj.IdVidReg)).Value == 0)
+                    if (csrObj.IdVidReg.Value == 0)
                     {
                         (csrObj.IdVidReg).Value = 842001;
                     }
                     CSRObjectOperator clOp;
                     // Only the first operator record is ever filled; when one exists it is reused,
                     // so earlier values on it survive unless overwritten below.
-                    if (((List<CSRObjectOperator>)csrObj.OP).Count == 0)
+                    if (csrObj.OP.Count == 0)
                     {
-                        clOp = ((Table<CSRObjectOperator>)csrObj.OP).AppendTyped();
+                        clOp = csrObj.OP.AppendTyped();
                     }
                     else
                     {
@@ -65,7 +65,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         // A new company record is appended on every call, so running the same
                         // notice twice against one object leaves two records.
                         RecordULObj clULObj =
-                            ((Table<RecordULObj>)clOp.ULObj).AppendTyped();
+                            clOp.ULObj.AppendTyped();
 
                         clOp.IdVidOM.Value = 1;
                         (clULObj.IdVidObj).Value = 80001;
@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     else if (costs.Документ.Item is OperatorChange.ФайлДокументСвИП)
                     {
                         RecordIPObj clIPObj =
-                            ((Table<RecordIPObj>)clOp.IPObj).AppendTyped();
+                            clOp.IPObj.AppendTyped();
 
                         clOp.IdVidOM.Value = 2;
                         (clIPObj.IdVidObj).Value = 80001;
@@ -105,7 +105,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     {
                         for (int i = 0; i < costs.Документ.СведМайнинг.Count<OperatorChange.ФайлДокументСведМайнинг>(); i++)
                         {
-                            RecordMiningInfrOM clMining = ((Table<RecordMiningInfrOM>)clOp.MiningInf).AppendTyped();
+                            RecordMiningInfrOM clMining = clOp.MiningInf.AppendTyped();
 
                             // When the reason is given, Item1 gets a temporary negative number;
                             // Item2 and Item3 must name an existing object. A reason outside these
@@ -120,7 +120,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                             // appending the third mining record, Count is 3 and
                                             // Num becomes -3, keeping new records distinct until
                                             // real numbers are assigned.
-                                            clMining.Num.Value = (-1) * (((List<RecordMiningInfrOM>)clOp.MiningInf).Count);
+                                            clMining.Num.Value = (-1) * (clOp.MiningInf.Count);
                                         } break;
                                     case OperatorChange.ФайлДокументСведМайнингПричВнСв.Item2: // Оборудование заменяет ранее выведенное из эксплуатации
                                         {
@@ -132,7 +132,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                                 (clMining.Num).AsString = costs.Документ.СведМайнинг[i].НомОбъекта;
                                             else
                                             {
-                                                clMining.Num.Value = (-1) * (((List<RecordMiningInfrOM>)clOp.MiningInf).Count);
+                                                clMining.Num.Value = (-1) * (clOp.MiningInf.Count);
                                                 errMes = errMes + "В записи Документ.СведМайнинг #" + (i + 1).ToString() + " для причины 2 НомОбъекта отсутствует или нулевой";
                                             }
 
@@ -153,7 +153,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                                 (clMining.Num).AsString = costs.Документ.СведМайнинг[i].НомОбъекта;
                                             else
                                             {
-                                                clMining.Num.Value = (-1) * (((List<RecordMiningInfrOM>)clOp.MiningInf).Count);
+                                                clMining.Num.Value = (-1) * (clOp.MiningInf.Count);
                                                 errMes = errMes + "В записи Документ.СведМайнинг #" + (i + 1).ToString() + " для причины 3 НомОбъекта отсутствует или нулевой";
                                             }
 
@@ -168,7 +168,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                         } break;
 
                                 }
-                            else clMining.Num.Value = (-1) * (((List<RecordMiningInfrOM>)clOp.MiningInf).Count);
+                            else clMining.Num.Value = (-1) * (clOp.MiningInf.Count);
 
                             
 
@@ -196,7 +196,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 for (int ii = 0; ii < costs.Документ.СведМайнинг[i].ТочкаПостав.Count<OperatorChange.ФайлДокументСведМайнингТочкаПостав>(); ii++)
                                 {
                                     RecordPointAttach clPoint =
-                                        ((LinkedTable<RecordPointAttach>)clMining.PointAttach).AppendTyped();
+                                        clMining.PointAttach.AppendTyped();
                                     // ПричВнСв here is read without a Specified check, so whatever
                                     // value the deserializer leaves is used directly.
                                     switch (costs.Документ.СведМайнинг[i].ТочкаПостав[ii].ПричВнСв)
@@ -272,7 +272,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                                 {
 
                                     RecordMiner clMiner =
-                                        ((LinkedTable<RecordMiner>)clMining.MinerInfr).AppendTyped();
+                                        clMining.MinerInfr.AppendTyped();
                                     (clMiner.IdVidObj).Value = 80004;
 
                                     switch (costs.Документ.СведМайнинг[i].СведМайнер[ii].ПричВнСв)
@@ -359,21 +359,21 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // place.
                     if (costs.Документ.Заявитель!=null)
                     {
-                        if (((List<RecordGOtprOM>)clOp.GOtpr).Any())
+                        if (clOp.GOtpr.Any())
                         {
                             foreach (RecordGOtprOM ss in (List<RecordGOtprOM>)clOp.GOtpr)
-                                ((CSRObject)ss).ClearLinked(0);
-                            ((Table<RecordGOtprOM>)clOp.GOtpr).Clear(0);
+                            ss.ClearLinked(0);
+                        clOp.GOtpr.Clear(0);
                         }
                         if (costs.Документ.Заявитель != null)
                         {
                             for (int i = 0; i <costs.Документ.Заявитель.Count<OperatorChange.ФайлДокументЗаявитель>(); i++)
                             {
                                 RecordGOtprOM clGOtpr =
-                                    ((Table<RecordGOtprOM>)clOp.GOtpr).AppendTyped();
+                                    clOp.GOtpr.AppendTyped();
                                 // Applicants are numbered -1, -2, … in order, since the table was
                                 // emptied just above.
-                                clGOtpr.Num.Value = (-1) * (((List<RecordGOtprOM>)clOp.GOtpr).Count);
+                                clGOtpr.Num.Value = (-1) * (clOp.GOtpr.Count);
                                 (clGOtpr.IdVidObj).Value = 80303;
 
                                 clGOtpr.EMail.Value = costs.Документ.Заявитель[i].Email;

@@ -32,15 +32,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 
                     // A registration kind already set is kept; 843001 is used only when it is
                     // zero.
-                    if (((IntField)(csrObj.IdVidReg)).Value == 0)
+                    if (csrObj.IdVidReg.Value == 0)
                     {
                         (csrObj.IdVidReg).Value = 843001;
                     }
                     CSRObjectOperator clOp;
 
-                    if (((List<CSRObjectOperator>)csrObj.OP).Count == 0)
+                    if (csrObj.OP.Count == 0)
                     {
-                        clOp = ((Table<CSRObjectOperator>)csrObj.OP).AppendTyped();
+                        clOp = csrObj.OP.AppendTyped();
                     }
                     else
                     {
@@ -54,7 +54,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     if (costs.Документ.Item is OperatorExclusion.ФайлДокументСвЮЛ)
                     {
                         RecordULObj clULObj =
-                            ((Table<RecordULObj>)clOp.ULObj).AppendTyped();
+                            clOp.ULObj.AppendTyped();
 
                         clOp.IdVidOM.Value = 1;
                         (clULObj.IdVidObj).Value = 80001;
@@ -72,7 +72,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     else if (costs.Документ.Item is OperatorExclusion.ФайлДокументСвИП)
                     {
                         RecordIPObj clIPObj =
-                            ((Table<RecordIPObj>)clOp.IPObj).AppendTyped();
+                            clOp.IPObj.AppendTyped();
 
                         clOp.IdVidOM.Value = 2;
                         (clIPObj.IdVidObj).Value = 80001;
@@ -96,21 +96,21 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     // after their linked records are cleared, and an absent list keeps them.
                     if (costs.Документ.Заявитель != null)
                     {
-                        if (((List<RecordGOtprOM>)clOp.GOtpr).Any())
+                        if (clOp.GOtpr.Any())
                         {
                             foreach (RecordGOtprOM ss in (List<RecordGOtprOM>)clOp.GOtpr)
-                                ((CSRObject)ss).ClearLinked(0);
-                            ((Table<RecordGOtprOM>)clOp.GOtpr).Clear(0);
+                            ss.ClearLinked(0);
+                        clOp.GOtpr.Clear(0);
                         }
                         if (costs.Документ.Заявитель != null)
                         {
                             for (int i = 0; i < costs.Документ.Заявитель.Count<OperatorExclusion.ФайлДокументЗаявитель>(); i++)
                             {
                                 RecordGOtprOM clGOtpr =
-                                    ((Table<RecordGOtprOM>)clOp.GOtpr).AppendTyped();
+                                    clOp.GOtpr.AppendTyped();
                                 // Temporary applicant numbers run -1, -2, … by position in the
                                 // emptied table.
-                                clGOtpr.Num.Value = (-1) * (((List<RecordGOtprOM>)clOp.GOtpr).Count);
+                                clGOtpr.Num.Value = (-1) * (clOp.GOtpr.Count);
                                 (clGOtpr.IdVidObj).Value = 80303;
 
                                 clGOtpr.EMail.Value = costs.Документ.Заявитель[i].Email;

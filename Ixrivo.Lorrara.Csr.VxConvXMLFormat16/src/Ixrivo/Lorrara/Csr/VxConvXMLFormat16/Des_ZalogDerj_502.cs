@@ -77,7 +77,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         {
                             // ОКСМ is looked up in the dictionary; an unknown key only adds an
                             // error and leaves IdOKSM unset.
-                            RecordSpOKSM r = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((Export13014_502.ЗалЧастДолТипСвЗалДерЗалДерЮЛИн)зд.Item).ЗалДерЮЛИнСод.ОКСМ);
+                            RecordSpOKSM r = CSRDict.SpOKSM.GetRecordByKey(((Export13014_502.ЗалЧастДолТипСвЗалДерЗалДерЮЛИн)зд.Item).ЗалДерЮЛИнСод.ОКСМ);
                             if (r != null)
                             {
                                 // int.Parse throws when the dictionary code is not a plain

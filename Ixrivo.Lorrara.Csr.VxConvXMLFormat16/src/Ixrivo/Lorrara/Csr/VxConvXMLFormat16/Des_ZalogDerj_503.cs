@@ -72,7 +72,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (((Export13014_503.ЗалЧастДолТипСвЗалДерЗалДерЮЛИн)зд.Item).ЗалДерЮЛИнСод.ОКСМ != null)
                         {
                             // An unknown ОКСМ key only adds an error; IdOKSM stays unset.
-                            RecordSpOKSM r = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((Export13014_503.ЗалЧастДолТипСвЗалДерЗалДерЮЛИн)зд.Item).ЗалДерЮЛИнСод.ОКСМ);
+                            RecordSpOKSM r = CSRDict.SpOKSM.GetRecordByKey(((Export13014_503.ЗалЧастДолТипСвЗалДерЗалДерЮЛИн)зд.Item).ЗалДерЮЛИнСод.ОКСМ);
                             if (r != null)
                             {
                                 // int.Parse throws on a non-numeric dictionary code.

@@ -71,7 +71,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                         if (((Export13014_502.ЗалЧастДолТипСвУправЗалСвУпрЗалУпрЗалЮЛИн)уп.Item).УпрЗалЮЛИнСод.ОКСМ != null)
                         {
                             // An unknown ОКСМ key adds an error and leaves IdOKSM unset.
-                            RecordSpOKSM r = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((Export13014_502.ЗалЧастДолТипСвУправЗалСвУпрЗалУпрЗалЮЛИн)уп.Item).УпрЗалЮЛИнСод.ОКСМ);
+                            RecordSpOKSM r = CSRDict.SpOKSM.GetRecordByKey(((Export13014_502.ЗалЧастДолТипСвУправЗалСвУпрЗалУпрЗалЮЛИн)уп.Item).УпрЗалЮЛИнСод.ОКСМ);
                             if (r != null)
                             {
                                 // int.Parse throws if the dictionary code is not numeric; nothing

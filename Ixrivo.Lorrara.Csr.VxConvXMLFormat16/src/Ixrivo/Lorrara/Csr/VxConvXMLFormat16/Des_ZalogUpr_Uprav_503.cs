@@ -88,7 +88,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             // The incoming ОКСМ is used as a dictionary key, and the stored id is
                             // the record's Kod parsed as int. int.Parse throws if Kod is not
                             // numeric, and nothing here catches that.
-                            RecordSpOKSM record = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ЗалЧастДолТипСвУправЗалСвУпрЗалУпрЗалЮЛИн)уп.Item).УпрЗалЮЛИнСод.ОКСМ);
+                            RecordSpOKSM record = CSRDict.SpOKSM.GetRecordByKey(((ЗалЧастДолТипСвУправЗалСвУпрЗалУпрЗалЮЛИн)уп.Item).УпрЗалЮЛИнСод.ОКСМ);
                             if (record != null)
                             {
 

@@ -40,7 +40,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
     {
         public static void Des(Export13014_502.ФайлДокументСвЮЛСвКонвЗаймСвЗаймДавЗаймДавФЛЗаймДавФЛСод фл, string wereIs, ref RecordFLBef csrFLRec, ref string errMes)
         {
-            if (фл.ИННФЛ != null) ((RecordFLShort)csrFLRec).INN.Value = фл.ИННФЛ;
+            if (фл.ИННФЛ != null) csrFLRec.INN.Value = фл.ИННФЛ;
             if (фл.ФИО != null)
             {
                 // Name parsing may append its own errors to errMes.

@@ -41,7 +41,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
             // засовываем UL
             CSRObjectUL x =
-              (((Table<CSRObjectUL>)(csrObj.UL)).Count == 0) ? (((Table<CSRObjectUL>)(csrObj.UL)).AppendTyped())
+              (csrObj.UL.Count == 0) ? (csrObj.UL.AppendTyped())
                : ((csrObj.UL)[0]);
 
             // Название
@@ -49,9 +49,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // An empty name table means the record is new, so the XML full name is taken as is. An
             // existing name is never overwritten; it is only compared, after trimming, and a
             // mismatch is reported.
-            if (((Table<RecordNameUL>)(x.NameUL)).Count == 0)
+            if (x.NameUL.Count == 0)
             {
-                rNameUL = ((Table<RecordNameUL>)(x.NameUL)).AppendTyped();
+                rNameUL = x.NameUL.AppendTyped();
                 rNameUL.NameP.Value = xmlF.Документ.СвЮЛ.НаимЮЛПолн;
             }
             else
@@ -72,9 +72,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             RecordULAdr rAdr;
             // Address follows the same rule as the name: fill it when absent, otherwise only check
             // it against the stored address and report differences.
-            if (((Table<RecordULAdr>)(x.Adr)).Count == 0)
+            if (x.Adr.Count == 0)
             {
-                rAdr = ((Table<RecordULAdr>)(x.Adr)).AppendTyped();
+                rAdr = x.Adr.AppendTyped();
                 Des_АдрРФТипР.Des
                   (xmlF.Документ.СвЮЛ.АдрМНЮЛ, "Форма 11001: Адрес ЮЛ", ref rAdr.Adr, ref errMes);
             }
@@ -87,7 +87,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // Капитал - в форме 11001 одно вхождение есть
             if ((xmlF.Документ.СвЮЛ.СвУстКап) != null)
             {
-                RecordCapital rCap = ((Table<RecordCapital>)(x.Capital)).AppendTyped();
+                RecordCapital rCap = x.Capital.AppendTyped();
                 // Capital kinds Item1..Item3 map to 1..3, and any other code falls into 4.
                 // The values go to the row just appended, so a pre-filled capital row is left
                 // as it was.
@@ -114,7 +114,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // Держатель реестра акционеров - в форме 11001 одно вхождение есть
             if ((xmlF.Документ.СвЮЛ.ДержРстрАО) != null)
             {
-                RecordRDA rRda = ((Table<RecordRDA>)(x.RDA)).AppendTyped();
+                RecordRDA rRda = x.RDA.AppendTyped();
                 // Item1 means the company keeps its own register (201) and needs no holder record.
                 // Every other value is treated as an external legal-entity holder (202), whose
                 // details are copied only when they are present.
@@ -145,7 +145,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 // -3. Negative numbers keep these rows apart from any positive keys.
                 for (int i = 0; i < System.Linq.Enumerable.Count(xmlF.Документ.СвЮЛ.УчрЮЛРос); ++i)
                 {
-                    RecordUchr rUchr = ((Table<RecordUchr>)(x.Uchr)).AppendTyped();
+                    RecordUchr rUchr = x.Uchr.AppendTyped();
                     rUchr.Num.Value = -(x.Uchr).Count;
                     rUchr.IdVidObj.Value = 1; // ЮЛ РФ
                     // A Russian founder with no entity details still gets a row of kind 1,
@@ -168,7 +168,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 for (int i = 0; i < System.Linq.Enumerable.Count(xmlF.Документ.СвЮЛ.УчрЮЛИн); ++i)
                 {
-                    RecordUchr rUchr = ((Table<RecordUchr>)(x.Uchr)).AppendTyped();
+                    RecordUchr rUchr = x.Uchr.AppendTyped();
                     rUchr.Num.Value = -(x.Uchr).Count;
                     rUchr.IdVidObj.Value = 2; // Иностранное юр. лицо
                     // Index access on an element, followed by a null check, protects only the
@@ -204,7 +204,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 for (int i = 0; i < xmlF.Документ.СвЮЛ.УчрФЛ.Count(); ++i)
                 {
-                    RecordUchr rUchr = ((Table<RecordUchr>)(x.Uchr)).AppendTyped();
+                    RecordUchr rUchr = x.Uchr.AppendTyped();
                     rUchr.Num.Value = -(x.Uchr).Count;
                     rUchr.IdVidObj.Value = 3; // Физическое лицо
                     if (xmlF.Документ.СвЮЛ.УчрФЛ[i] != null)
@@ -233,7 +233,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 RecordRG rg;
                 for (int i = 0; i < System.Linq.Enumerable.Count(xmlF.Документ.СвЮЛ.УчрРФСубМО); ++i)
                 {
-                    RecordUchrRF rUchr = ((Table<RecordUchrRF>)(x.UchrRF)).AppendTyped();
+                    RecordUchrRF rUchr = x.UchrRF.AppendTyped();
                     rUchr.Num.Value = -(x.UchrRF).Count;
 
                     // Заполняем вид объекта
@@ -317,7 +317,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // A PIF founder is kind 7 in UchrRF. Its management company is a nested row of
                     // kind 12 with status 0, and that row is created even when no company details
                     // follow.
-                    RecordUchrRF rUchrRF = ((Table<RecordUchrRF>)(x.UchrRF)).AppendTyped();
+                    RecordUchrRF rUchrRF = x.UchrRF.AppendTyped();
                     rUchrRF.Num.Value = -(x.UchrRF).Count;
                     rUchrRF.IdVidObj.Value = 7; // Паевой инвестиционный фонд
                     if (xmlF.Документ.СвЮЛ.СвПИФ[i] != null)
@@ -351,7 +351,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // Persons acting without power of attorney (103), management organisations
                     // (101/102) and managers (113) all go into the Dolgn table, so together they
                     // share one negative Num sequence.
-                    RecordDolgn rdl = ((Table<RecordDolgn>)(x.Dolgn)).AppendTyped();
+                    RecordDolgn rdl = x.Dolgn.AppendTyped();
                     rdl.Num.Value = -(x.Dolgn).Count;
                     rdl.IdVidObj.Value = 103; // Физ лицо без доверенности
                     if (xmlF.Документ.СвЮЛ.СвФЛБезДов[i] != null)
@@ -378,7 +378,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 for (int i = 0; i < System.Linq.Enumerable.Count(xmlF.Документ.СвЮЛ.СвУпрОрг); ++i)
                 {
-                    RecordDolgn rdl = ((Table<RecordDolgn>)(x.Dolgn)).AppendTyped();
+                    RecordDolgn rdl = x.Dolgn.AppendTyped();
                     rdl.Num.Value = -(x.Dolgn).Count;
                     // РФ Юр лицо или ИНЮЛ?
                     if (xmlF.Документ.СвЮЛ.СвУпрОрг[i].ПредИнЮЛ != null
@@ -458,7 +458,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 for (int i = 0; i < System.Linq.Enumerable.Count(xmlF.Документ.СвЮЛ.СвУпр); ++i)
                 {
-                    RecordDolgn rdl = ((Table<RecordDolgn>)(x.Dolgn)).AppendTyped();
+                    RecordDolgn rdl = x.Dolgn.AppendTyped();
                     rdl.Num.Value = -(x.Dolgn).Count;
                     rdl.IdVidObj.Value = 113; // Руководитель
                     rdl.FLObj.AppendTyped();
@@ -493,7 +493,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 for (int i = 0; i < System.Linq.Enumerable.Count(xmlF.Документ.СвЮЛ.СвКФХ); ++i)
                 {
                     // Farm successors have no null guards: a missing СвГлКФХ throws here.
-                    RecordPreem rPreem = ((Table<RecordPreem>)(x.Preem)).AppendTyped();
+                    RecordPreem rPreem = x.Preem.AppendTyped();
                     rPreem.Num.Value = -(x.Preem).Count;
                     rPreem.IdVidObj.Value = 100079; // Преемник КФХ
                     rPreem.FLObj.AppendTyped();
@@ -509,13 +509,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             if ((xmlF.Документ.Заявитель) != null)
             {
                 // Очищаем за ранее созданные
-                if (((Table<RecordGOtpr>)(x.GOtpr)).Any())
-                    ((Table<RecordGOtpr>)(x.GOtpr)).Clear();
+                if (x.GOtpr.Any())
+                    x.GOtpr.Clear();
 
                 for (int i = 0; i < System.Linq.Enumerable.Count(xmlF.Документ.Заявитель); ++i)
                 {
                     RecordGOtpr rOtpr;
-                    rOtpr = ((Table<RecordGOtpr>)(x.GOtpr)).AppendTyped();
+                    rOtpr = x.GOtpr.AppendTyped();
                     rOtpr.Num.Value = -(x.GOtpr).Count;
                     // Applicant kinds map to 3, 4 and 22. For an unknown kind, an error is
                     // recorded and IdVidOtpr is left at its default while processing continues.
@@ -604,7 +604,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // нотариальное удостоверение
                     if (xmlF.Документ.Заявитель[i].Подпис != null)
                     {
-                        var rNotary = ((Table<RecordNotary>)(csrObj.Notary)).AppendTyped();
+                        var rNotary = csrObj.Notary.AppendTyped();
                         // A notary row takes the Num of its applicant, such as -1 or -2, which
                         // links the two rows. Because notary rows are not cleared, running this
                         // again appends duplicates with the same numbers.

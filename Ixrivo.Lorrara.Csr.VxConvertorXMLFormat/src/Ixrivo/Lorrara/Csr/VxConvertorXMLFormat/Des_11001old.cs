@@ -112,7 +112,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 {
                     cap.IdVidKap.Value = 4;
                 }
-                cap.Summa.Value = (decimal?)xmlF.Документ.СвЮЛ.СвУстКап.Размер;
+                cap.Summa.Value = xmlF.Документ.СвЮЛ.СвУстКап.Размер;
             }
 
             // Item1 stores 201 with no registrar details. Any other flag stores 202 and attaches

@@ -151,7 +151,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 ul.Capital.AppendTyped();
                 // An enum value of 0 is the first declared member, so it maps to capital kind 1.
                 // Any value other than Item2 or Item3 maps to 4.
-                if ((int)xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == 0)
+                if (xmlF.Документ.СвЮЛ.СвУстКап.КодВидКап == 0)
                 {
                     ul.Capital[0].IdVidKap.Value = 1;
                 }
@@ -184,7 +184,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 // previous count. A flag of 0 gives holder kind 201. Any other flag gives 202, and
                 // only then can registry-holder details be attached.
                 ul.RDA.AppendTyped();
-                if ((int)xmlF.Документ.СвЮЛ.ДержРстрАО.ПрДержРстрАО == 0)
+                if (xmlF.Документ.СвЮЛ.ДержРстрАО.ПрДержРстрАО == 0)
                 {
                     ul.RDA[0].IdVidObj.Value = 201;
                 }
@@ -374,7 +374,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     ufRF.Num.Value = -ul.UchrRF.Count;
                     // Enum values are mapped as follows: 0 gives 4, Item2 gives 5, and Item3 gives
                     // 6. Any other value leaves IdVidObj unset.
-                    if ((int)xmlF.Документ.СвЮЛ.УчрРФСубМО[i].КодВидУчр == 0)
+                    if (xmlF.Документ.СвЮЛ.УчрРФСубМО[i].КодВидУчр == 0)
                     {
                         ufRF.IdVidObj.Value = 4;
                     }

@@ -90,7 +90,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 // appended row.
                 var rCap = ul.Capital.AppendTyped();
                 //Код вида капитала
-                if ((int)xmlF.Документ.СвУстКап.КодВидКап == 0)
+                if (xmlF.Документ.СвУстКап.КодВидКап == 0)
                     rCap.IdVidKap.Value = 1;
                 else if (xmlF.Документ.СвУстКап.КодВидКап == ФайлДокументСвУстКапКодВидКап.Item2)
                     rCap.IdVidKap.Value = 2;
@@ -99,7 +99,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 else
                     rCap.IdVidKap.Value = 5;
                 //Код вида изменений
-                if ((int)xmlF.Документ.СвУстКап.КодВидИзм == 0)
+                if (xmlF.Документ.СвУстКап.КодВидИзм == 0)
                     rCap.Idvidizm.Value = 1;
                 else
                     rCap.Idvidizm.Value = 2;
@@ -131,10 +131,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
                     //код объекта
                     rUchr.Num.Value = -ul.Uchr.Count;
-                    (rUchr as RecordRegObj).IdVidObj.Value = 1;
+                    rUchr.IdVidObj.Value = 1;
 
                     //код статуса
-                    if ((int)xmlF.Документ.УчастЮЛРос[l].ПричВнесСв == 0)
+                    if (xmlF.Документ.УчастЮЛРос[l].ПричВнесСв == 0)
                         rUchr.IdStatus.Value = 1;
                     else if (xmlF.Документ.УчастЮЛРос[l].ПричВнесСв == ФайлДокументУчастЮЛРосПричВнесСв.Item2)
                         rUchr.IdStatus.Value = 3;
@@ -178,10 +178,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
                     //код объекта
                     rUchr.Num.Value = -ul.Uchr.Count;
-                    (rUchr as RecordRegObj).IdVidObj.Value = 2;
+                    rUchr.IdVidObj.Value = 2;
 
                     //код статуса
-                    if ((int)xmlF.Документ.УчастЮЛИн[l].ПричВнесСв == 0)
+                    if (xmlF.Документ.УчастЮЛИн[l].ПричВнесСв == 0)
                         rUchr.IdStatus.Value = 1;
                     else if (xmlF.Документ.УчастЮЛИн[l].ПричВнесСв == ФайлДокументУчастЮЛИнПричВнесСв.Item2)
                         rUchr.IdStatus.Value = 3;
@@ -202,7 +202,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                             // The country code is resolved through the SpOKSM dictionary, and the
                             // record's own Kod is parsed to int. An unknown code leaves IdOKSM
                             // unset and adds a "Лист Д" message.
-                            var record = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.УчастЮЛИн[l].УчЮЛИнСод.ОКСМ);
+                            var record = CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.УчастЮЛИн[l].УчЮЛИнСод.ОКСМ);
                             if (record != null)
                                 rUchr.IULBef.IdOKSM.Value = int.Parse(record.Kod.Value);
                             else 
@@ -252,10 +252,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
                     //код объекта
                     rUchr.Num.Value = -ul.Uchr.Count;
-                    (rUchr as RecordRegObj).IdVidObj.Value = 3;
+                    rUchr.IdVidObj.Value = 3;
 
                     //код статуса
-                    if ((int)xmlF.Документ.УчастФЛ[l].ПричВнесСв == 0)
+                    if (xmlF.Документ.УчастФЛ[l].ПричВнесСв == 0)
                         rUchr.IdStatus.Value = 1;
                     else if (xmlF.Документ.УчастФЛ[l].ПричВнесСв == ФайлДокументУчастФЛПричВнесСв.Item2)
                         rUchr.IdStatus.Value = 3;
@@ -320,15 +320,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     rUchr.Num.Value = -ul.UchrRF.Count;
                     // The participant kind maps to object types 4, 5 and 6 (values 0, Item2 and
                     // Item3). Any other value leaves IdVidObj unset.
-                    if ((int)xmlF.Документ.УчастРФСубМО[i1].КодВидУчаст == 0)
-                        (rUchr as RecordRegObj).IdVidObj.Value = 4;
+                    if (xmlF.Документ.УчастРФСубМО[i1].КодВидУчаст == 0)
+                        rUchr.IdVidObj.Value = 4;
                     else if (xmlF.Документ.УчастРФСубМО[i1].КодВидУчаст == ФайлДокументУчастРФСубМОКодВидУчаст.Item2)
-                        (rUchr as RecordRegObj).IdVidObj.Value = 5;
+                        rUchr.IdVidObj.Value = 5;
                     else if (xmlF.Документ.УчастРФСубМО[i1].КодВидУчаст == ФайлДокументУчастРФСубМОКодВидУчаст.Item3)
-                        (rUchr as RecordRegObj).IdVidObj.Value = 6;
+                        rUchr.IdVidObj.Value = 6;
 
                     //код статуса
-                    if ((int)xmlF.Документ.УчастРФСубМО[i1].ПричВнесСв == 0)
+                    if (xmlF.Документ.УчастРФСубМО[i1].ПричВнесСв == 0)
                         rUchr.IdStatus.Value = 1;
                     else if (xmlF.Документ.УчастРФСубМО[i1].ПричВнесСв == ФайлДокументУчастРФСубМОПричВнесСв.Item2)
                         rUchr.IdStatus.Value = 3;
@@ -377,7 +377,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         {
                             // The reason maps 0→1, Item2→3 and Item3→2, the same mapping used for
                             // participants above.
-                            if ((int)xmlF.Документ.УчастРФСубМО[i1].СвОргОсущПр[i2].ПричВнесСв == 0)
+                            if (xmlF.Документ.УчастРФСубМО[i1].СвОргОсущПр[i2].ПричВнесСв == 0)
                                 nprich = 1;
                             else if (xmlF.Документ.УчастРФСубМО[i1].СвОргОсущПр[i2].ПричВнесСв == ФайлДокументУчастРФСубМОСвОргОсущПрПричВнесСв.Item2)
                                 nprich = 3;
@@ -395,7 +395,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                                 // is present. Object type 21 marks an organisation exercising the
                                 // participant's rights.
                                 rUchr1.IdStatus.Value = nprich;
-                                (rUchr1 as RecordRegObj).IdVidObj.Value = 21;
+                                rUchr1.IdVidObj.Value = 21;
 
                                 //СвОргОсущПрСод
                                 if (xmlF.Документ.УчастРФСубМО[i1].СвОргОсущПр[i2].СвОргОсущПрСод != null)
@@ -431,7 +431,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         for (int i2 = 0; i2 < xmlF.Документ.УчастРФСубМО[i1].СвФЛОсущПр.Count(); i2++)
                         {
                             // The same 0→1, Item2→3, Item3→2 status mapping applies here.
-                            if ((int)xmlF.Документ.УчастРФСубМО[i1].СвФЛОсущПр[i2].ПричВнесСв == 0)
+                            if (xmlF.Документ.УчастРФСубМО[i1].СвФЛОсущПр[i2].ПричВнесСв == 0)
                                 nprich = 1;
                             else if (xmlF.Документ.УчастРФСубМО[i1].СвФЛОсущПр[i2].ПричВнесСв == ФайлДокументУчастРФСубМОСвФЛОсущПрПричВнесСв.Item2)
                                 nprich = 3;
@@ -447,7 +447,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                                 // Object type 23 marks a natural person exercising the
                                 // participant's rights.
                                 rUchr1.IdStatus.Value = nprich;
-                                (rUchr1 as RecordRegObj).IdVidObj.Value = 23;
+                                rUchr1.IdVidObj.Value = 23;
 
                                 //СвФЛОсущПрСод
                                 if (xmlF.Документ.УчастРФСубМО[i1].СвФЛОсущПр[i2].СвФЛОсущПрСод != null)
@@ -498,10 +498,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
                     //код объекта
                     rUchr.Num.Value = -ul.UchrRF.Count;
-                    (rUchr as RecordRegObj).IdVidObj.Value = 7;
+                    rUchr.IdVidObj.Value = 7;
 
                     //код статуса
-                    if ((int)xmlF.Документ.СвПИФ[l].ПричВнесСв == 0)
+                    if (xmlF.Документ.СвПИФ[l].ПричВнесСв == 0)
                         rUchr.IdStatus.Value = 1;
                     else if (xmlF.Документ.СвПИФ[l].ПричВнесСв == ФайлДокументСвПИФПричВнесСв.Item2)
                         rUchr.IdStatus.Value = 3;
@@ -518,7 +518,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         // The child row for the managing company has status 0 no matter which
                         // reason the fund entry gives. Object type 12 marks the managing company.
                         rUchr1.IdStatus.Value = 0;
-                        (rUchr1 as RecordRegObj).IdVidObj.Value = 12;
+                        rUchr1.IdVidObj.Value = 12;
 
                         //СвПИФСод
                         if (xmlF.Документ.СвПИФ[l].СвПИФСод != null)
@@ -571,7 +571,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 //СведПогаш
                 if (xmlF.Документ.СвДоляУстКап.СведПогаш != null)
-                    if ((int)xmlF.Документ.СвДоляУстКап.СведПогаш.ПрПогашДоля == 0)
+                    if (xmlF.Документ.СвДоляУстКап.СведПогаш.ПрПогашДоля == 0)
                     {
                         // Every block appends its own CapitalSelf row and then writes to Count -
                         // 1. The rows already present are left alone, and each block edits only
@@ -655,7 +655,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     rFil.Num.Value = -ul.Fil.Count;
 
                     //вид объекта
-                    if ((int)xmlF.Документ.СвФилПред[g].ПрФилПред == 0)
+                    if (xmlF.Документ.СвФилПред[g].ПрФилПред == 0)
                         rFil.IdVidObj.Value = 100080;
                     else
                         rFil.IdVidObj.Value = 100081;
@@ -663,7 +663,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // The reason decides where name and address go. With 0 they go on the branch
                     // itself and IdStatus is 0. Item2 and Item3 put them into FilBef, with status
                     // 1 and 2.
-                    if ((int)xmlF.Документ.СвФилПред[g].ПричВнесСв == 0)
+                    if (xmlF.Документ.СвФилПред[g].ПричВнесСв == 0)
                     {
                         // Status 0 is set for this reason.
                         rFil.IdStatus.Value = 0;

@@ -220,7 +220,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 {
                     // FLObj is read at index 0 before anything is appended, so this check depends
                     // on the collection's indexer when the list is empty.
-                    if ((object)record_GOtpr.FLObj[0] == null) { record_GOtpr.FLObj.AppendTyped(); };
+                    if (record_GOtpr.FLObj[0] == null) { record_GOtpr.FLObj.AppendTyped(); };
                     Des_ФЛ.Des(fscMachineReadable.Документ.Заявитель.СведЗаяв.СвФЛЗаяв, "Лист Б: Сведения о заявителе ", ref record_GOtpr.FLObj[0].FL, ref errMes);
 
 

@@ -194,7 +194,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         Uch.IULBef.NameP.Value = xmlF.Документ.УчастЮЛИн[i].УчЮЛИнСод.НаимЮЛПолн;
                         if (xmlF.Документ.УчастЮЛИн[i].УчЮЛИнСод.ОКСМ != null)
                         {
-                            RecordSpOKSM OKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.УчастЮЛИн[i].УчЮЛИнСод.ОКСМ);
+                            RecordSpOKSM OKSM = CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.УчастЮЛИн[i].УчЮЛИнСод.ОКСМ);
                             if (OKSM != null)
                             {
                                 // int.Parse throws if the dictionary's country code is not
@@ -1379,7 +1379,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // returns. The registration date, number, authority and address are then left unset.
             if (срн.ОКСМ != null)
             {
-                RecordSpOKSM OKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
+                RecordSpOKSM OKSM = CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
                 if (OKSM != null)
                 {
                     // int.Parse throws if the dictionary's country code is not numeric.

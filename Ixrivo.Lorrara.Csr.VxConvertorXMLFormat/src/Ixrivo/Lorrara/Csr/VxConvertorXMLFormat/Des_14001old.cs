@@ -152,7 +152,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat {
 							// A country code is looked up in the OKSM dictionary and stored as the
 							// dictionary's numeric code. An unknown code is reported and leaves
 							// IdOKSM unset.
-							RecordSpOKSM spOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.УчастЮЛИн[i].УчЮЛИнСод.ОКСМ);
+							RecordSpOKSM spOKSM = CSRDict.SpOKSM.GetRecordByKey(xmlF.Документ.УчастЮЛИн[i].УчЮЛИнСод.ОКСМ);
 							if (spOKSM!=null) {
 								uchr.IULBef.IdOKSM.Value = Int32.Parse(spOKSM.Kod.Value);
 							} else {
@@ -987,7 +987,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat {
 		/// </summary>
 		public static void Des_РегИн(ФайлДокументСвУпрОргСвРегИн срн, string wereIs, ref RecordIUL IUL, ref string errMes) {
 			if (срн.ОКСМ!=null) {
-				RecordSpOKSM spOKSM = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
+				RecordSpOKSM spOKSM = CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
 				if (spOKSM!=null) {
 					IUL.IdOKSM.Value = Int32.Parse(spOKSM.Kod.Value);
 				} else {

@@ -182,7 +182,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 				dol.Num.Value = -ll.Dolgn.Count;
 				dol.IdVidObj.Value = 103;
 				// The first enum value, 0, maps to duty kind 4. Every other value maps to 5.
-				dol.IdVidDolg.Value = (int)x.Документ.СвФормирЛК.ВидДолжнЛиц == 0 ? 4 : 5;
+				dol.IdVidDolg.Value = x.Документ.СвФормирЛК.ВидДолжнЛиц == 0 ? 4 : 5;
 
 				dol.DtStart.AsString = x.Документ.СвФормирЛК.ДатаФормирЛК;
 				//----- ФЛ ------

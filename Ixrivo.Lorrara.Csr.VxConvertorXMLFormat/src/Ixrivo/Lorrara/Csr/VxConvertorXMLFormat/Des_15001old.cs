@@ -105,7 +105,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             if (doc.Документ.СвФормирЛК != null)
             {
                 RecordDolgn IDol;
-                if (RegObj.Dolgn.Count == 0) { IDol = RegObj.Dolgn.AppendTyped(); } else IDol = (RecordDolgn)RegObj.Dolgn[0];
+                if (RegObj.Dolgn.Count == 0) { IDol = RegObj.Dolgn.AppendTyped(); } else IDol = RegObj.Dolgn[0];
                 // The number is the negated position after appending, so the first liquidator gets
                 // -1.
                 IDol.Num.Value = -(RegObj.Dolgn.Count);

@@ -71,7 +71,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     ipObj.IPFL[0].INN.Value = des.Документ.СвФЛ.ИННФЛ;
                 }
                 // An enum value of 0 maps to code 1; every other value maps to 2.
-                ipObj.IPFL[0].IdSex.Value = (int)des.Документ.СвФЛ.Пол == 0 ? 1 : 2;
+                ipObj.IPFL[0].IdSex.Value = des.Документ.СвФЛ.Пол == 0 ? 1 : 2;
                 // Surname and first name are read without a null check, so the Russian name block
                 // must be present whenever the personal section is.
                 ipObj.IPFL[0].FamFL.Value = des.Документ.СвФЛ.ФИОРус.Фамилия;

@@ -15,7 +15,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
         {
             // Picks the activity-code scheme by the intake date: on or after
             // DescTableOKVED.DtOkved2Start the newer codes are read, before it the older ones.
-            bool mode = (bool)(csrObj.DtVx.AsDate >= DescTableOKVED.DtOkved2Start);
+            bool mode = csrObj.DtVx.AsDate >= DescTableOKVED.DtOkved2Start;
             Export27002.Файл file27002 = new Export27002.Файл();
             // The file is decoded as Windows-1251, so Cyrillic tag names and values must be in
             // that code page.

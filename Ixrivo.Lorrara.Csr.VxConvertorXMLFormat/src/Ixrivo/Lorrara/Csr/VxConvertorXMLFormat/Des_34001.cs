@@ -80,8 +80,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 // with Num -1 afterwards.
                 ul.FLObj.Clear();
                 ul.FLObj.AppendTyped();
-                ((IntField)((RecordFLObj)ul.FLObj[0]).IdVidObj).Value = 303;
-                ((RecordFLObj)ul.FLObj[0]).Num.Value = -1;
+                ul.FLObj[0].IdVidObj.Value = 303;
+                ul.FLObj[0].Num.Value = -1;
 
                 if (xml.Документ.Заявитель.ФИО != null)
                     Des_ФИО.Des(xml.Документ.Заявитель.ФИО, ref ul.FLObj[0].FL);
@@ -98,8 +98,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     // any existing contacts stay.
                     ul.ContactObj.Clear();
                     ul.ContactObj.AppendTyped();
-                    ((IntField)((RecordContactObj)ul.ContactObj[0]).IdVidObj).Value = 303;
-                    ((RecordContactObj)ul.ContactObj[0]).Num.Value = -1;
+                    ul.ContactObj[0].IdVidObj.Value = 303;
+                    ul.ContactObj[0].Num.Value = -1;
 
                     Des_Контакт.Des(xml.Документ.Заявитель.Контакт, ref ul.ContactObj[0].Contact);
                 }

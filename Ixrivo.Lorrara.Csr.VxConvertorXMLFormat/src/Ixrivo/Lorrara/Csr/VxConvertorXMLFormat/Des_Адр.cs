@@ -48,7 +48,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
         {
             if (адрин.ОКСМ != null)
             {
-                RecordSpOKSM oksm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(адрин.ОКСМ);
+                RecordSpOKSM oksm = CSRDict.SpOKSM.GetRecordByKey(адрин.ОКСМ);
                 if (oksm != null)
                     idOKSM = int.Parse(oksm.Kod.Value);
                 else
@@ -72,7 +72,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
         {
             if (адрин.ОКСМ != null)
             {
-                RecordSpOKSM oksm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(адрин.ОКСМ);
+                RecordSpOKSM oksm = CSRDict.SpOKSM.GetRecordByKey(адрин.ОКСМ);
                 if (oksm != null)
                     adrIn.IdOKSM.Value = int.Parse(oksm.Kod.Value);
                 else

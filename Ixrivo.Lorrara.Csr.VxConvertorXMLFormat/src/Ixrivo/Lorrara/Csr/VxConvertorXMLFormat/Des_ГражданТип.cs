@@ -33,7 +33,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
             if (гр.ОКСМ != null)
             {
-                RecordSpOKSM oksm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
+                RecordSpOKSM oksm = CSRDict.SpOKSM.GetRecordByKey(гр.ОКСМ);
                 // The stored id is the directory entry's code parsed as an int, so a non-numeric
                 // code there throws.
                 if (oksm != null)

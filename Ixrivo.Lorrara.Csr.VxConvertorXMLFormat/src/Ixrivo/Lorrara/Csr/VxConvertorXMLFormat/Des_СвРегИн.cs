@@ -18,7 +18,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 // A country code missing from the directory stops mapping, so the date, number,
                 // registering body and address stay unset.
-                RecordSpOKSM oksm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
+                RecordSpOKSM oksm = CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
                 if (oksm != null)
                 {
                     IUL.IdOKSM.Value = int.Parse(oksm.Kod.Value);

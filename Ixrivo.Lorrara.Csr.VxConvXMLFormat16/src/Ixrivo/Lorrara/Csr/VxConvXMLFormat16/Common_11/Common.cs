@@ -403,7 +403,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11
         {
             if (срн.ОКСМ != null)
             {
-                RecordSpOKSM o = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
+                RecordSpOKSM o = CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
                 if (o != null)
                 {
                     IUL.IdOKSM.Value = int.Parse(o.Kod.Value);
@@ -609,7 +609,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11
 
         public static void Des(СвИПТип ип, ref RecordFLBef FL)
         {
-			if (ип.ИННФЛ != null) ((RecordFLShort)FL).INN.Value = ип.ИННФЛ;
+			if (ип.ИННФЛ != null) FL.INN.Value = ип.ИННФЛ;
 			if (ип.ОГРНИП != null) FL.OGRNIP.Value = ип.ОГРНИП;
         }
 

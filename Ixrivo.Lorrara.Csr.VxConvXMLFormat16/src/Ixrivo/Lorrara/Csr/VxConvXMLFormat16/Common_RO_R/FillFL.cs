@@ -72,7 +72,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
         /// </summary>
         public static bool ChAdrRf(RecordAdr ad)
         {
-            return ((RecordMN)ad).IdObject != null && ((RecordMN)ad).IdObject.Value > 0;
+            return ad.IdObject != null && ad.IdObject.Value > 0;
         }
         public static bool ChAdrRf(RecordMN ad)
         {
@@ -83,7 +83,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
         /// </summary>
         public static bool ChMRaion(RecordAdr ad, bool IsSirius5)
         {
-            return !((RecordMN)ad).MRaion.IsEmpty() || ChAdr.ConvMRaion(((RecordMN)ad).MRaion_a.Value, IsSirius5) != "0";
+            return !ad.MRaion.IsEmpty() || ChAdr.ConvMRaion(ad.MRaion_a.Value, IsSirius5) != "0";
         }
         public static bool ChMRaion(RecordMN ad, bool IsSirius5)
         {
@@ -146,7 +146,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
 
         public static bool ChSettelment(RecordMN ad)
         {
-            return !((RecordMN)ad).Settelment.IsEmpty() || (ChAdr.ConvSettelment(((RecordMN)ad).Settelment_a.Value) != "0");
+            return !ad.Settelment.IsEmpty() || (ChAdr.ConvSettelment(ad.Settelment_a.Value) != "0");
         }
         /// <summary>
         /// Returns "0" for any unlisted spelling. As in ConvMRaion, only exact all-lower or
@@ -183,7 +183,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
         /// </summary>
         public static bool ChMGorod(RecordAdr ad)
         {
-            return !((RecordMN)ad).MGorod.IsEmpty() || !((RecordMN)ad).MGorod_a.IsEmpty();
+            return !ad.MGorod.IsEmpty() || !ad.MGorod_a.IsEmpty();
         }
         public static bool ChMGorod(RecordMN ad)
         {

@@ -18,7 +18,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
         /// </summary>
         public void Fill(CSRObjects.RecordAdrObj adobj, ref string err)
         {
-            CSRObjects.RecordSpOKSM oksm = (CSRObjects.RecordSpOKSM)CSRObjects.CSRDict.SpOKSM.GetRecordByKey(adobj.IdOKSM.Value);
+            CSRObjects.RecordSpOKSM oksm = CSRObjects.CSRDict.SpOKSM.GetRecordByKey(adobj.IdOKSM.Value);
             // A null lookup result means the country key is missing or not found in SpOKSM.
             if (oksm == null)
             {
@@ -35,7 +35,7 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R
 
         public void Fill(CSRObjects.RecordFilBef adobj, ref string err)
         {
-            CSRObjects.RecordSpOKSM oksm = (CSRObjects.RecordSpOKSM)CSRObjects.CSRDict.SpOKSM.GetRecordByKey(adobj.IdOKSM.Value);
+            CSRObjects.RecordSpOKSM oksm = CSRObjects.CSRDict.SpOKSM.GetRecordByKey(adobj.IdOKSM.Value);
             if (oksm == null)
             {
                 err += "Не указана страна проживания" + Environment.NewLine;

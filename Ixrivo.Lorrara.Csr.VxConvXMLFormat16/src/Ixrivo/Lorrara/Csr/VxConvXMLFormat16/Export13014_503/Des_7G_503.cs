@@ -121,7 +121,7 @@ namespace Export13014_503
 								{
 									// The country is resolved through SpOKSM, and Int32.Parse
 									// throws on a non-numeric Kod.
-									RecordSpOKSM ok = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрФЛСвДовУправСвДовУпрДовУпрЮЛИн)(дол.СвДовУпр[i].Item)).ДовУпрЮЛИнСод.ОКСМ);
+									RecordSpOKSM ok = CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрФЛСвДовУправСвДовУпрДовУпрЮЛИн)(дол.СвДовУпр[i].Item)).ДовУпрЮЛИнСод.ОКСМ);
 									if (ok != null)
 									{
 										Der.IULBef.IdOKSM.Value = Int32.Parse(ok.Kod.Value);

@@ -123,7 +123,7 @@ namespace Export13014_503
 									// The ОКСМ key must be present in the SpOKSM dictionary. The
 									// stored id is the dictionary's Kod parsed as an int, which
 									// throws if Kod is not numeric.
-									RecordSpOKSM okSm = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн)(дол.СвДовУпр[i].Item)).ДовУпрЮЛИнСод.ОКСМ);
+									RecordSpOKSM okSm = CSRDict.SpOKSM.GetRecordByKey(((ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн)(дол.СвДовУпр[i].Item)).ДовУпрЮЛИнСод.ОКСМ);
 									if (okSm != null)
 									{
 										Der.IULBef.IdOKSM.Value = Int32.Parse(okSm.Kod.Value);
