@@ -35,7 +35,7 @@ namespace Lorrara.Fenvalin.ImagesInputTask
       var attachProvider = documentFlowService.GetAttachProvider<IFenvalinUnstructuredAttachProvider>(null, AttachFilter.Empty);
       // The attach scope is keyed by the record number taken from the document token, so images
       // are stored against that document.
-      using (var scope = documentProvider.CreateAttachesScope((DocumentRecordNumber) imagesInputTaskDocument.Token, "DocumentImages"))
+      using (var scope = documentProvider.CreateAttachesScope(imagesInputTaskDocument.Token, "DocumentImages"))
       {
         attachProvider.CreateAttach(scope, imagesBlob);
         // Upload happens before the transaction opens; a failed upload throws the scope's
@@ -50,7 +50,7 @@ namespace Lorrara.Fenvalin.ImagesInputTask
           // Only one blob is attached above, so the first successful item is taken as the image;
           // with none, First throws.
           var imagesAttachToken = scope.SelectSuccessItems().First().Token;
-          imagesInputTaskProvider.SendElectronicDocument(imagesInputTaskDocument, ((AttachRecordNumber) imagesAttachToken).RecordNumber);
+          imagesInputTaskProvider.SendElectronicDocument(imagesInputTaskDocument, imagesAttachToken.RecordNumber);
           txScope.Complete();
         }
       }

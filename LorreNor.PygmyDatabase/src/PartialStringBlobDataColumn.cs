@@ -104,7 +104,7 @@ namespace LorreNor.PygmyDatabase
         protected override void SaveBinaryInternal(DatabaseBinaryWriter writer)
         {
             // Only the blob ids are written; the strings stay in the blobs table.
-            writer.Write((IList<int>)dynamicPartData);
+            writer.Write(dynamicPartData);
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace GalveBex.BlobInfrastructure
 		public Stream OpenRead()
 		{
 			CheckAlive();
-			return data != null ? (Stream)new MemoryStream(data, false) : File.OpenRead(filePath);
+			return data != null ? new MemoryStream(data, false) : File.OpenRead(filePath);
 		}
 		public Stream OpenReader() { return OpenRead(); }
 		public byte[] ToArray() { CheckAlive(); return data != null ? (byte[])data.Clone() : File.ReadAllBytes(filePath); }

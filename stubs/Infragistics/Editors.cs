@@ -99,12 +99,12 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnDropDown(e);
             if (ReadOnly) BeginInvoke((Action)(() => DroppedDown = false));
             else if (base.Items.Count == 0)
-                BeginInvoke((Action)(() =>
+                BeginInvoke(() =>
                 {
                     opening = true;
                     try { using (var g = CreateGraphics()) OnPaint(new PaintEventArgs(g, ClientRectangle)); }
                     finally { opening = false; }
-                }));
+                });
         }
         /// <summary>True while the user works in the edit (it has the focus), false while code sets it.</summary>
         public bool IsInEditMode => ContainsFocus;

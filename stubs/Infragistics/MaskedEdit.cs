@@ -74,8 +74,8 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 if (t.Length == 0) return null;
                 switch (EditAs)
                 {
-                    case EditAsType.Integer: return long.TryParse(t, NumberStyles.Integer, CultureInfo.InvariantCulture, out var l) ? (object)l : null;
-                    case EditAsType.DateTime: return DateTime.TryParseExact(base.Text, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dt) ? (object)dt : null;
+                    case EditAsType.Integer: return long.TryParse(t, NumberStyles.Integer, CultureInfo.InvariantCulture, out var l) ? l : null;
+                    case EditAsType.DateTime: return DateTime.TryParseExact(base.Text, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dt) ? dt : null;
                     default: return Text;
                 }
             }

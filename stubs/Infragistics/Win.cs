@@ -65,7 +65,7 @@ namespace Infragistics.Win
         public string TextHAlignAsString
         {
             get => hAlign?.ToString() ?? "Default";
-            set { hAlign = value == "Default" ? (HorizontalAlignment?)null : (HorizontalAlignment)Enum.Parse(typeof(HorizontalAlignment), value, true); OnChanged(); }
+            set { hAlign = value == "Default" ? null : (HorizontalAlignment)Enum.Parse(typeof(HorizontalAlignment), value, true); OnChanged(); }
         }
         internal HorizontalAlignment? TextHAlign => hAlign;
         void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);

@@ -115,8 +115,8 @@ namespace MScript.Parser
 					if (real) { i++; while (i < s.Length && char.IsDigit(s[i])) i++; }
 					t.Kind = Tok.Number; t.Text = s.Substring(start, i - start);
 					long l;
-					t.Value = real ? (object)double.Parse(t.Text, CultureInfo.InvariantCulture)
-						: long.TryParse(t.Text, out l) ? (l <= int.MaxValue ? (object)(int)l : l) : throw Error(t, "Слишком большое число " + t.Text);
+					t.Value = real ? double.Parse(t.Text, CultureInfo.InvariantCulture)
+                        : long.TryParse(t.Text, out l) ? (l <= int.MaxValue ? (object)(int)l : l) : throw Error(t, "Слишком большое число " + t.Text);
 				}
 				else if (c == '"')
 				{

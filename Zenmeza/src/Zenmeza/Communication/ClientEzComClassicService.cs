@@ -52,8 +52,8 @@ namespace Zenmeza.Communication
             // The transport must also implement IClassicServiceInvoker, or this cast throws when
             // the first proxy for a key is built.
             return serviceProxyKey.ServiceName == null
-                ? new ClassicServiceProxy(serviceProxyKey.ContractInfo, (IClassicServiceInvoker)transport)
-                : new ClassicServiceProxy(serviceProxyKey.ContractInfo, serviceProxyKey.ServiceName, (IClassicServiceInvoker)transport);
+                ? new ClassicServiceProxy(serviceProxyKey.ContractInfo, transport)
+                : new ClassicServiceProxy(serviceProxyKey.ContractInfo, serviceProxyKey.ServiceName, transport);
         }
 
         private readonly IClientClassicTransportProvider transport;

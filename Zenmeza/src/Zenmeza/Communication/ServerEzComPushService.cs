@@ -53,8 +53,8 @@ namespace Zenmeza.Communication
             // The transport must also implement IPushServiceInvoker, or this cast throws when the
             // first proxy for a key is built.
             return serviceProxyKey.ServiceName == null
-                ? new PushServiceProxy(serviceProxyKey.ContractInfo, (IPushServiceInvoker)transport)
-                : new PushServiceProxy(serviceProxyKey.ContractInfo, serviceProxyKey.ServiceName, (IPushServiceInvoker)transport);
+                ? new PushServiceProxy(serviceProxyKey.ContractInfo, transport)
+                : new PushServiceProxy(serviceProxyKey.ContractInfo, serviceProxyKey.ServiceName, transport);
         }
 
         private readonly IServerPushTransportProvider transport;

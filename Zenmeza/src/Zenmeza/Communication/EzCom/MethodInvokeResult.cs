@@ -43,7 +43,7 @@ namespace Zenmeza.Communication.EzCom
         {
             var message = "Вызов метода облегченного коммуникационного взаимодействия завершился с кодом [" + Code + "]"
                 + (string.IsNullOrEmpty(ErrorMessage) ? "." : ": " + ErrorMessage);
-            return Code == MethodInvokeResultCode.InvalidParameters ? new ArgumentException(message) : (Exception)new InvalidOperationException(message);
+            return Code == MethodInvokeResultCode.InvalidParameters ? new ArgumentException(message) : new InvalidOperationException(message);
         }
     }
 }
