@@ -26,12 +26,12 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			{
 				// Starting at 0 means positive Nums never lower the result. New records therefore
 				// always get negative numbers.
-				int num = 0;
+				int lowestNum = 0;
 				foreach (RecordMiner r1 in csrObjectOperator.Miner)
-					if (num > r1.Num.Value)
-						num = r1.Num.Value;
+					if (lowestNum > r1.Num.Value)
+						lowestNum = r1.Num.Value;
 
-				recordMiner.Num.Value = num - 1;
+				recordMiner.Num.Value = lowestNum - 1;
 			}
 			return recordMiner;
 		}

@@ -83,11 +83,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 					// one latest in table order wins.
 					for (int index = 0; index < InbrTable.RecordCount(); ++index)
 					{
-						RecordDolgn record3 = (RecordDolgn)InbrTable.GetRecord(index);
+						RecordDolgn candidate = (RecordDolgn)InbrTable.GetRecord(index);
 						// A previous row qualifies when it covers the new start date (its end is
 						// strictly after it), and it has no correction id.
-						if (record3.GetDtEnd() > record2.DtStart.Value && record3.DtStart.Value <= record2.DtStart.Value && record3.IdKorr.Value == 0)
-							recordDolgn = record3;
+						if (candidate.GetDtEnd() > record2.DtStart.Value && candidate.DtStart.Value <= record2.DtStart.Value && candidate.IdKorr.Value == 0)
+							recordDolgn = candidate;
 					}
 					if (recordDolgn != null)
 						record2.Dolgn.Value = recordDolgn.Dolgn.Value;
@@ -348,9 +348,9 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 				RecordRULObj recFrom = null;
 				for (int index = 0; index < InbrTable.RecordCount(); ++index)
 				{
-					RecordRULObj record2 = (RecordRULObj)InbrTable.GetRecord(index);
-					if ((record2.GetDtEnd() > recordRul.DtStart.Value) && (record2.DtStart.Value <= recordRul.DtStart.Value) && record2.IdKorr.Value == 0)
-						recFrom = record2;
+					RecordRULObj candidate = (RecordRULObj)InbrTable.GetRecord(index);
+					if ((candidate.GetDtEnd() > recordRul.DtStart.Value) && (candidate.DtStart.Value <= recordRul.DtStart.Value) && candidate.IdKorr.Value == 0)
+						recFrom = candidate;
 				}
 				// Kind 202 is never back-filled. Other kinds copy missing fields only when the
 				// OGRN or INN matches, so a different entity does not inherit another entity's
@@ -407,9 +407,9 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 					RecordFLObj recFrom = null;
 					for (int index = 0; index < InbrTable.RecordCount(); ++index)
 					{
-						RecordFLObj record2 = (RecordFLObj)InbrTable.GetRecord(index);
-						if ((record2.GetDtEnd() > recordFL.DtStart.Value) && (record2.DtStart.Value <= recordFL.DtStart.Value) && record2.IdKorr.Value == 0)
-							recFrom = record2;
+						RecordFLObj candidate = (RecordFLObj)InbrTable.GetRecord(index);
+						if ((candidate.GetDtEnd() > recordFL.DtStart.Value) && (candidate.DtStart.Value <= recordFL.DtStart.Value) && candidate.IdKorr.Value == 0)
+							recFrom = candidate;
 					}
 					if (recFrom != null)
 					{
@@ -453,7 +453,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// </summary>
 		public override int SetIdkorr(long idZap, long idReg, bool flObjSkeepOnGrnOff)
 		{
-			int num = 0;
+			int markedCount = 0;
 			for (int index = 0; index < InbrTable.RecordCount(); ++index)
 			{
 				RecordRegHist recordRegHist = (RecordRegHist)InbrTable.GetRecord(index);
@@ -463,11 +463,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 					{
 						recordRegHist.IdKorr.Value = idReg;
 						OpenDtend(recordRegHist.DtStart.AsDate);
-						++num;
+						++markedCount;
 					}
 				}
 			}
-			return num;
+			return markedCount;
 		}
 		
 		public override RecordFLObj GetNewRec()
@@ -502,9 +502,9 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 				RecordIULObj recFrom = null;
 				for (int index = 0; index < InbrTable.RecordCount(); ++index)
 				{
-					RecordIULObj record2 = (RecordIULObj)InbrTable.GetRecord(index);
-					if ((record2.GetDtEnd() > recordIUL.DtStart.Value) && (record2.DtStart.Value <= recordIUL.DtStart.Value) && record2.IdKorr.Value == 0)
-						recFrom = record2;
+					RecordIULObj candidate = (RecordIULObj)InbrTable.GetRecord(index);
+					if ((candidate.GetDtEnd() > recordIUL.DtStart.Value) && (candidate.DtStart.Value <= recordIUL.DtStart.Value) && candidate.IdKorr.Value == 0)
+						recFrom = candidate;
 				}
 				if (recFrom != null)
 				{

@@ -31,10 +31,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 // New rows get a temporary negative number one below the lowest in root.Uchr,
                 // starting from 0: with numbers 5 and -2 the new one is -3; with an empty list it
                 // is -1.
-                int num = 0;
+                int lowestNum = 0;
                 if (root.Uchr.Any())
-                    num = System.Math.Min(0, root.Uchr.Min(rr => rr.Num.Value));
-                r.Num.Value = num - 1;
+                    lowestNum = System.Math.Min(0, root.Uchr.Min(rr => rr.Num.Value));
+                r.Num.Value = lowestNum - 1;
                 // IdVidObj is set only when the root is a CSRObjectUL; otherwise Num and IdVidObj
                 // keep their defaults and TestFilter may reject the row.
                 r.IdVidObj.Value = FVid.Value;
@@ -86,10 +86,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             {
                 // Same numbering as LinkedZalogoDerj, drawn from root.Uchr: the lower of 0 and the
                 // minimum existing Num, minus one.
-                var num = 0;
+                var lowestNum = 0;
                 if (root.Uchr.Any())
-                    num = System.Math.Min(0, root.Uchr.Min(rr => rr.Num.Value));
-                r.Num.Value = num - 1;
+                    lowestNum = System.Math.Min(0, root.Uchr.Min(rr => rr.Num.Value));
+                r.Num.Value = lowestNum - 1;
                 r.IdVidObj.Value = FVid.Value;
             }
             return r;
@@ -135,13 +135,13 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             {
                 // Starting at 0 means positive numbers never lower the result, so the new Num is
                 // always negative: with numbers 4 and -1 it is -2, with none it is -1.
-                int num = 0;
+                int lowestNum = 0;
                 foreach (RecordUchrUpr rMtm in root.UchrUpr)
                 {
-                    if (num > rMtm.Num.Value)
-                        num = rMtm.Num.Value;
+                    if (lowestNum > rMtm.Num.Value)
+                        lowestNum = rMtm.Num.Value;
                 }
-                r.Num.Value = num - 1;
+                r.Num.Value = lowestNum - 1;
                 r.IdVidObj.Value = FVid.Value;
             }
             return r;
@@ -188,14 +188,14 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
             {
                 // Temporary number one below the lowest in root.UchrZalogDolya, and never above
                 // -1: with existing -3 and 7 the new Num is -4.
-                int num = 0;
+                int lowestNum = 0;
                 foreach (RecordUchrZalogDolya rMtm in root.UchrZalogDolya)
                 {
-                    if (num > rMtm.Num.Value)
-                        num = rMtm.Num.Value;
+                    if (lowestNum > rMtm.Num.Value)
+                        lowestNum = rMtm.Num.Value;
                 }
 
-                r.Num.Value = num - 1;
+                r.Num.Value = lowestNum - 1;
                 r.IdVidObj.Value = FVid.Value;
                 // Called after IdVidObj is set, and only when the root is a CSRObjectUL.
                 r.setVidObjd(550);

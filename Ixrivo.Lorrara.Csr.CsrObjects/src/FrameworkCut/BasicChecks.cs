@@ -98,8 +98,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 return "Неверная длина " + name + " (должно быть " + length + " цифр)";
             if (firstDigits != null && firstDigits.IndexOf(value[0]) < 0)
                 return firstDigitsMessage;
-            long num = long.Parse(value.Substring(0, length - 1));
-            if (num % modulo % 10 != value[length - 1] - '0')
+            long leadingDigits = long.Parse(value.Substring(0, length - 1));
+            if (leadingDigits % modulo % 10 != value[length - 1] - '0')
                 return "Неверный контрольный разряд " + name;
             return "";
         }
