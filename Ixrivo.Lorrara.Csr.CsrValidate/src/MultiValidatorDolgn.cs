@@ -57,12 +57,12 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 				// VxList.
 				RecordDolgn r = ((TableDolgn)Table).FirstOrDefault(x => x.Num.Value == num && x.IsEmpty() == false);
 
-				string str = "";
+				string listName = "";
 				if (r != null)
-					str = r.ToString();
-				if (String.IsNullOrEmpty(str))
+					listName = r.ToString();
+				if (String.IsNullOrEmpty(listName))
 					return this.VxList;
-				else return str;
+				else return listName;
 			}
 			else
 				return "Индекс записи превысил кол записей";

@@ -672,10 +672,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidate
 
             }
             Record = Table.Append();
-            if (Record is RecordRegObj obj)
+            if (Record is RecordRegObj regObj)
             {
-                if (obj.IdVidObj.Value == 0)
-                    obj.IdVidObj.SetDefault();
+                if (regObj.IdVidObj.Value == 0)
+                    regObj.IdVidObj.SetDefault();
             }
 
             // A zero value is never written, so the appended record keeps its default when no
