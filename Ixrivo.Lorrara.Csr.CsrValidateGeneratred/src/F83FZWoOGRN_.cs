@@ -28,9 +28,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             vxEditMainList.VxInfo = "";
             vxEditMainList.VxForm = " ";
             vxEditMainList.VxList = " ";
-            IValidator list = control?.FindControl("vxEditMainList", true);
+            IValidator mainListControl = control?.FindControl("vxEditMainList", true);
             // added bottom first, as the designer's panel holds them (the validator numbers them from the last)
-            vxEditFL1 = new VxEditFL_(list?.FindControl("vxEditFL1", true), vxEditMainList) {
+            vxEditFL1 = new VxEditFL_(mainListControl?.FindControl("vxEditFL1", true), vxEditMainList) {
                 CSRControlName = "4 Сведения о лице имеющем право действовать без доверенности от имени ЮЛ", CSRCaptionPoint = "4",
                 CSRCaption = "Сведения о лице имеющем право действовать без доверенности от имени ЮЛ",
                 CSRRecordType = "", CSRRecordName = "FLObj", IsVisible = true, CanBeEmpty = false, Enabled = true, Name = "vxEditFL1",
@@ -39,18 +39,18 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 Colapsable = false
             };
             vxEditMainList.Controls.Add("vxEditFL1", vxEditFL1);
-            vxEditAdrRus1 = new VxEditAdrRus_(list?.FindControl("vxEditAdrRus1", true), vxEditMainList) {
+            vxEditAdrRus1 = new VxEditAdrRus_(mainListControl?.FindControl("vxEditAdrRus1", true), vxEditMainList) {
                 CSRControlName = "3 Адрес в Российской Федерации", CSRCaptionPoint = "3", CSRCaption = "Адрес в Российской Федерации",
                 CSRRecordType = "CSRObjectUL", CSRRecordName = "Adr.Adr", IsVisible = true, CanBeEmpty = false, Enabled = true, Name = "vxEditAdrRus1"
             };
             vxEditMainList.Controls.Add("vxEditAdrRus1", vxEditAdrRus1);
-            vxEditStringMask1 = new VxEditStringMask_(list?.FindControl("vxEditStringMask1", true), vxEditMainList) {
+            vxEditStringMask1 = new VxEditStringMask_(mainListControl?.FindControl("vxEditStringMask1", true), vxEditMainList) {
                 CSRControlName = "2 Основной код ОКВЭД", CSRCaptionPoint = "2", CSRCaption = "Основной код ОКВЭД",
                 CSRRecordType = "CSRObjectUL", CSRRecordName = "OKVED", IsVisible = true, CanBeEmpty = false, Enabled = true, Name = "vxEditStringMask1",
                 Mask = "nn\\.nn\\.nn", CSRRecordFieldName = "OKVED"
             };
             vxEditMainList.Controls.Add("vxEditStringMask1", vxEditStringMask1);
-            vxEditNameULRus1 = new VxEditNameULRus_(list?.FindControl("vxEditNameULRus1", true), vxEditMainList) {
+            vxEditNameULRus1 = new VxEditNameULRus_(mainListControl?.FindControl("vxEditNameULRus1", true), vxEditMainList) {
                 CSRControlName = "1 Наименование юридического лица на русском языке", CSRCaptionPoint = "1", CSRCaption = "Наименование юридического лица на русском языке",
                 CSRRecordType = "CSRObjectUL", CSRRecordName = "", IsVisible = true, CanBeEmpty = false, Enabled = true, Name = "vxEditNameULRus1",
                 CSRRecordFieldFullName = "NameP", CSRRecordFieldShortName = "NameC"

@@ -403,7 +403,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				if (!CsrControls.All(R2 => R2.CSRRecordType != recordType))
 					continue;
 
-				TableListValidator list = new TableListValidator(null, this)
+				TableListValidator minerList = new TableListValidator(null, this)
 				{
 					CSRControlName = "Майнеры",
 					CSRCaptionPoint = "",
@@ -424,28 +424,28 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 					Enabled = true,
 					Name = "m80001Miner1",
 				};
-				list.VxInfo = "";
-				list.VxForm = " Форма М80010";
-				list.VxList = "Майнеры";
-				list.CaptionPointStart = 0;
+				minerList.VxInfo = "";
+				minerList.VxForm = " Форма М80010";
+				minerList.VxList = "Майнеры";
+				minerList.CaptionPointStart = 0;
 
 				// The record type set in the initializer is replaced here by the per-object key.
 				// This key is what the duplicate check above compares against, so it must be set
 				// before the list is added.
-				list.CSRRecordType = recordType;
-				list.CSRControlName = "Майнер " + infr.Num.ToString();
+				minerList.CSRRecordType = recordType;
+				minerList.CSRControlName = "Майнер " + infr.Num.ToString();
 				// The list is registered under its record type, which is unique per object, rather
 				// than under Name. Every miner list has the same Name, "m80001Miner1".
-				Controls.Add(list.CSRRecordType, list);
+				Controls.Add(minerList.CSRRecordType, minerList);
 
 				M80001Miner_ pastUl = new M80001Miner_(null, this);
 				pastUl.CSRRecordType = recordType;
 				pastUl.ShowIzm = true;
 				pastUl.CSRControlName = "Майнер " + infr.Num.ToString();
-				list.MainValidator = pastUl;
+				minerList.MainValidator = pastUl;
 				// Lists created after the form was bound do not receive data on their own, so each
 				// new list is bound here to the same GVxod and the first OP record.
-				list.SetGVxod(GVxod, InputService, GVxod.OP.FirstOrDefault());
+				minerList.SetGVxod(GVxod, InputService, GVxod.OP.FirstOrDefault());
 			}
 
 			// Refreshes the form after lists are added. It also runs when nothing new was added.

@@ -448,13 +448,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
         {
             eDolgn.CSRRecordFieldName = "Num";
             eDolgn.CSRScipGVxod = true;
-            var flag = base.SetChildGVxod();
+            var res = base.SetChildGVxod();
             // The citizenship handler is attached and invoked once with a null sender before the
             // result is checked, so the place-of-birth field state is set even when binding fails.
             vxEditCitizen161.ValueChanged = vxEditCitizen161_ValueChanged;
             vxEditCitizen161_ValueChanged(null);
-            if (!flag)
-                return flag;
+            if (!res)
+                return res;
             // Without a parent record there is nothing to bind eDolgn to, so this counts as
             // failure.
             if (ParentRecord == null)

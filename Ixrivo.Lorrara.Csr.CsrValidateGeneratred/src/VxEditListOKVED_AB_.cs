@@ -270,32 +270,32 @@ public class VxEditListOKVED_AB_: VxEditListMultiList_
 			}
 			// The duplicate, hierarchy and 100-percent checks run for both variants and each sets
 			// the error flag; the messages come back through out parameters.
-			bool result8 = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedDoubles(
+			bool doublesOk = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedDoubles(
 				(TableDolyaOKVED)BaseTable,
 				CSRIsList_A? intOkvedA : intOkvedB, 
 				out notif7);
-			if (!result8)
+			if (!doublesOk)
 				err = true;
-			bool result10 = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedTree(
+			bool treeOk = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedTree(
 				(TableDolyaOKVED)BaseTable,
 				CSRIsList_A? intOkvedA : intOkvedB, 
 				out notif9);
-			if (!result10)
+			if (!treeOk)
 				err = true;
-			bool result11 = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedSum100(
+			bool sum100Ok = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedSum100(
 				(TableDolyaOKVED)BaseTable,
 				CSRIsList_A? intOkvedA : intOkvedB, 
 				out notif10);
-			if (!result11)
+			if (!sum100Ok)
 				err = true;
 			if (_CSRIsList_A)
 			{
 				// The 80-percent check applies only to sheet A and yields a warning, not an error.
-				bool result12 = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedSum80(
+				bool sum80Ok = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckDolyaOkvedSum80(
 					(TableDolyaOKVED)BaseTable,
 					intOkvedA, 
 					out notif8);
-				if (!result12)
+				if (!sum80Ok)
 					warn = true;
 			}
 			// The main-code check runs only when nothing else failed, and only for a legal entity
@@ -308,10 +308,10 @@ public class VxEditListOKVED_AB_: VxEditListMultiList_
 					if (GVxod.UL.Any() && !GVxod.UL[0].IsEmptyOrDefault() && 
 						GVxod.UL[0].CharterNum.Value == 0 || GVxod.IP.Any() && !GVxod.IP[0].IsEmptyOrDefault())
 					{
-						bool result13 = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckOkvedOsn(
+						bool okvedOsnOk = Ixrivo.Lorrara.Csr.CsrObjects.BasicChecks.CheckOkvedOsn(
 							(TableDolyaOKVED)BaseTable,
 							out notif12);
-						if (!result13)
+						if (!okvedOsnOk)
 							err = true;
 					}
 				}

@@ -99,13 +99,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                 return ValidateRes.Error;
             }
             string mes = "";
-            var result2 = Field2.Validate(ref mes);
-            if (result2 != ValidateRes.Ok)
+            var field2Result = Field2.Validate(ref mes);
+            if (field2Result != ValidateRes.Ok)
             {
                 // Appends the Field2 message to any existing one, separated by a comma, and keeps
                 // the more severe of the two results.
-                SetValidateRes(result2, this.ValidateMessage + (string.IsNullOrEmpty(ValidateMessage) ? "" : ",") + CSRCaption2 + ":" + mes);
-                if (result2 > result) result = result2;
+                SetValidateRes(field2Result, this.ValidateMessage + (string.IsNullOrEmpty(ValidateMessage) ? "" : ",") + CSRCaption2 + ":" + mes);
+                if (field2Result > result) result = field2Result;
             }
 
             return result;

@@ -103,8 +103,8 @@ public VxEditDogInvestTov_ vxEditDogInvestTov1; //Договор инвести�
                 Opf = ul.OKOPF12.Value;
             // An OPF missing from the dictionary gives null here and raises no warning. Only a
             // known OPF with an empty Count_Uchr_InvestTov marks this sheet as not applicable.
-            RecordSpProv_OPF_Uchr obj = CSRDict.SpProv_OPF_Uchr.GetRecordByKey(Opf) as RecordSpProv_OPF_Uchr;
-            if (obj != null && obj.Count_Uchr_InvestTov.IsEmpty())
+            RecordSpProv_OPF_Uchr spOpf = CSRDict.SpProv_OPF_Uchr.GetRecordByKey(Opf) as RecordSpProv_OPF_Uchr;
+            if (spOpf != null && spOpf.Count_Uchr_InvestTov.IsEmpty())
             {
                 mes = "Для выбранной ОПФ Лист Инвест.товариществ не заполняется";
                 Result = ValidateRes.Warning;
