@@ -941,11 +941,11 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         /// <param name="encoding"></param>
         private void ReplaceInventoryFakeAttributes(string inventoryFileName, System.Text.Encoding encoding)
         {
-            var str = File.ReadAllText(inventoryFileName, encoding);
+            var content = File.ReadAllText(inventoryFileName, encoding);
             // The placeholder ИННФЛ attribute is removed entirely before validation; only this
             // exact attribute text is matched, so any other value of ИННФЛ is left in the file.
-            str = str.Replace(@"ИННФЛ=""000000000000""", string.Empty);
-            File.WriteAllText(inventoryFileName, str, encoding);
+            content = content.Replace(@"ИННФЛ=""000000000000""", string.Empty);
+            File.WriteAllText(inventoryFileName, content, encoding);
         }
 
         /// <summary>
@@ -955,12 +955,12 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         /// <param name="encoding"></param>
         private static void ReplaceSubjectFakeAttributes(string packageDescriptionFileName, System.Text.Encoding encoding)
         {
-            var str = File.ReadAllText(packageDescriptionFileName, encoding);
+            var content = File.ReadAllText(packageDescriptionFileName, encoding);
             // An empty sender identifier is replaced with a fixed value before schema validation,
             // so a description with an empty identifier still passes the XSD; the file is
             // rewritten in place in the same encoding it was read with.
-            str = str.Replace(@"отправитель идентификаторСубъекта=""""", @"отправитель идентификаторСубъекта=""000000000000""");
-            File.WriteAllText(packageDescriptionFileName, str, encoding);
+            content = content.Replace(@"отправитель идентификаторСубъекта=""""", @"отправитель идентификаторСубъекта=""000000000000""");
+            File.WriteAllText(packageDescriptionFileName, content, encoding);
         }
     }
 }

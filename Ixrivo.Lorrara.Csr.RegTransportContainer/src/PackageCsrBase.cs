@@ -159,16 +159,16 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
 		{
 			// Each pair maps a source path to an entry name. The package description always goes
 			// into the archive as "packageDescription.xml".
-			var list = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>(PackageDescFileName, PackageDescription) };
+			var packageFiles = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>(PackageDescFileName, PackageDescription) };
 			foreach (var document in Documents)
 			{
-				list.Add(new KeyValuePair<string, string>(document.OriginalFileName, document.FileName));
+				packageFiles.Add(new KeyValuePair<string, string>(document.OriginalFileName, document.FileName));
 				foreach (SignDocument signature in document.Signatures)
 				{
-					list.Add(new KeyValuePair<string, string>(signature.OriginalFileName, signature.FileName));
+					packageFiles.Add(new KeyValuePair<string, string>(signature.OriginalFileName, signature.FileName));
 				}
 			}
-			return SharpZip.Compression(list, packageFileName);
+			return SharpZip.Compression(packageFiles, packageFileName);
 		}
 		protected virtual string GetPackageName()
 		{

@@ -424,11 +424,11 @@ namespace RegistrationPacketService
 			string panelText = "";
 			for (int i = 0; i < this.regULIP.GetFileSignatureCount(fileindex); i++)
 			{
-				string str = this.regULIP.GetFileSignature(fileindex, i).SignKey.SubjectCN;
+				string subjectCN = this.regULIP.GetFileSignature(fileindex, i).SignKey.SubjectCN;
 				if (panelText == "")
-					panelText = str;
+					panelText = subjectCN;
 				else
-					panelText = panelText + "," + str;
+					panelText = panelText + "," + subjectCN;
 			}
 			return panelText;
 		}
