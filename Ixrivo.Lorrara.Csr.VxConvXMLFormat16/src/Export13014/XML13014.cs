@@ -175,7 +175,7 @@ namespace Export13014 {
                 }
             }
 
-            bool flag = false;
+            bool itemSet = false;
 
             List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr> plUch = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
 
@@ -191,11 +191,11 @@ namespace Export13014 {
                         um.Fill(ref plUch[0].RULObj[0].RUL, ref err);
 
                         Item = um;
-                        flag = true;
+                        itemSet = true;
                     }
                 }
             }
-            if (!flag)
+            if (!itemSet)
             {
                 plUch = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
                 plUch.AddRange(ul.Uchr.Where(r => r.IdVidObj.Value == 13));

@@ -365,14 +365,14 @@ namespace Export14001old {
                             for (int j = 0; j < tmp3.Count(); j++)
                             {
                                 this.УчастФЛ[i].СвДоверУпр[j] = new ФайлДокументУчастФЛСвДоверУпр();
-                                var flag = false;
+                                var itemSet = false;
                                 switch (tmp3[j].IdStatus.Value)
                                 {
                                     case 1:
                                         this.УчастФЛ[i].СвДоверУпр[j].ПричВнесСв = ФайлДокументУчастФЛСвДоверУпрПричВнесСв.Item1;
                                         if (tmp3[j].FLObj.Count > 0 && !tmp3[j].FLObj[0].IsEmptyOrDefault())
                                         {
-                                            flag = true;
+                                            itemSet = true;
                                             var tmpFL = new СвФЛНТип();
                                             if (tmp3[j].FLObj[0].AdrObj.Count > 0 && !tmp3[j].FLObj[0].AdrObj[0].IsEmptyOrDefault())
                                             {
@@ -384,14 +384,14 @@ namespace Export14001old {
                                             }
                                             this.УчастФЛ[i].СвДоверУпр[j].Item = tmpFL;
                                         }
-                                        if ((!flag) && (tmp3[j].RULObj.Count > 0 && !tmp3[j].RULObj[0].IsEmptyOrDefault()))
+                                        if ((!itemSet) && (tmp3[j].RULObj.Count > 0 && !tmp3[j].RULObj[0].IsEmptyOrDefault()))
                                         {
-                                            flag = true;
+                                            itemSet = true;
                                             var tmpUL = new СвЮЛНТип();
                                             tmpUL.Fill(ref tmp3[j].RULObj[0].RUL, ref errMes);
                                             this.УчастФЛ[i].СвДоверУпр[j].Item = tmpUL;
                                         }
-                                        if(!flag)
+                                        if(!itemSet)
                                         {
                                             errMes += "Нет данных управляющего ФЛ" + System.Environment.NewLine;
                                         }
@@ -403,7 +403,7 @@ namespace Export14001old {
                                         this.УчастФЛ[i].СвДоверУпр[j].ПричВнесСв = ФайлДокументУчастФЛСвДоверУпрПричВнесСв.Item3;
                                         if (tmp3[j].FLObj.Count > 0 && !tmp3[j].FLObj[0].IsEmptyOrDefault())
                                         {
-                                            flag = true;
+                                            itemSet = true;
                                             var tmpFL = new СвФЛНТип();
                                             if (tmp3[j].FLObj[0].AdrObj.Count > 0 && !tmp3[j].FLObj[0].AdrObj[0].IsEmptyOrDefault())
                                             {
@@ -415,14 +415,14 @@ namespace Export14001old {
                                             }
                                             this.УчастФЛ[i].СвДоверУпр[j].Item = tmpFL;
                                         }
-                                        if (!flag && (tmp3[j].RULObj.Count > 0 && !tmp3[j].RULObj[0].IsEmptyOrDefault()))
+                                        if (!itemSet && (tmp3[j].RULObj.Count > 0 && !tmp3[j].RULObj[0].IsEmptyOrDefault()))
                                         {
-                                            flag = true;
+                                            itemSet = true;
                                             var tmpUL = new СвЮЛНТип();
                                             tmpUL.Fill(ref tmp3[j].RULObj[0].RUL, ref errMes);
                                             this.УчастФЛ[i].СвДоверУпр[j].Item = tmpUL;
                                         }
-                                        if (!flag)
+                                        if (!itemSet)
                                         {
                                             errMes += "Нет данных управляющего ФЛ" + System.Environment.NewLine;
                                         }
