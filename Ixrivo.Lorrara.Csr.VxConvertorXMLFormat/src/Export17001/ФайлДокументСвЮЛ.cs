@@ -294,15 +294,15 @@ namespace Export17001 {
                                 УчрЮЛРос[i].ДоляУстКап = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ДоляУстКапТип();
                                 УчрЮЛРос[i].ДоляУстКап.Fill(list[0], ref errMes);
                             }
-                            List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> list2 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
-                            list2.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listA[i].Num.Value && r.IdVidObj.Value == 1 && !r.IsEmptyOrDefault()));
-                            if (list2.Count() > 0)
+                            List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> pledges = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
+                            pledges.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listA[i].Num.Value && r.IdVidObj.Value == 1 && !r.IsEmptyOrDefault()));
+                            if (pledges.Count() > 0)
                             {
-                                УчрЮЛРос[i].СвЗалог = new СвЗалогТип[list2.Count()];
-                                for (int j = 0; j < list2.Count(); j++)
+                                УчрЮЛРос[i].СвЗалог = new СвЗалогТип[pledges.Count()];
+                                for (int j = 0; j < pledges.Count(); j++)
                                 {
                                     УчрЮЛРос[i].СвЗалог[j] = new СвЗалогТип();
-                                    УчрЮЛРос[i].СвЗалог[j].Fill(list2[j], ref errMes);
+                                    УчрЮЛРос[i].СвЗалог[j].Fill(pledges[j], ref errMes);
                                 }
                             }
                         }
@@ -331,15 +331,15 @@ namespace Export17001 {
                                 УчрЮЛИн[i].ДоляУстКап = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ДоляУстКапТип();
                                 УчрЮЛИн[i].ДоляУстКап.Fill(list[0], ref errMes);
                             }
-                            List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> list2 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
-                            list2.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listБ[i].Num.Value && r.IdVidObj.Value == 2 && !r.IsEmptyOrDefault()));
-                            if (list2.Count() > 0)
+                            List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> pledges = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
+                            pledges.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listБ[i].Num.Value && r.IdVidObj.Value == 2 && !r.IsEmptyOrDefault()));
+                            if (pledges.Count() > 0)
                             {
-                                УчрЮЛИн[i].СвЗалог = new СвЗалогТип[list2.Count()];
-                                for (int j = 0; j < list2.Count(); j++)
+                                УчрЮЛИн[i].СвЗалог = new СвЗалогТип[pledges.Count()];
+                                for (int j = 0; j < pledges.Count(); j++)
                                 {
                                     УчрЮЛИн[i].СвЗалог[j] = new СвЗалогТип();
-                                    УчрЮЛИн[i].СвЗалог[j].Fill(list2[j], ref errMes);
+                                    УчрЮЛИн[i].СвЗалог[j].Fill(pledges[j], ref errMes);
                                 }
                             }
                         }
@@ -376,15 +376,15 @@ namespace Export17001 {
                             УчрФЛ[i].ДоляУстКап = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ДоляУстКапТип();
                             УчрФЛ[i].ДоляУстКап.Fill(list[0], ref errMes);
                         }
-                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> list2 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
-                        list2.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listB[i].Num.Value && r.IdVidObj.Value == 3 && !r.IsEmptyOrDefault()));
-                        if (УчрФЛ[i] != null && list2.Count() > 0)
+                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> pledges = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
+                        pledges.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listB[i].Num.Value && r.IdVidObj.Value == 3 && !r.IsEmptyOrDefault()));
+                        if (УчрФЛ[i] != null && pledges.Count() > 0)
                         {
-                            УчрФЛ[i].СвЗалог = new СвЗалогТип[list2.Count()];
-                            for (int j = 0; j < list2.Count(); j++)
+                            УчрФЛ[i].СвЗалог = new СвЗалогТип[pledges.Count()];
+                            for (int j = 0; j < pledges.Count(); j++)
                             {
                                 УчрФЛ[i].СвЗалог[j] = new СвЗалогТип();
-                                УчрФЛ[i].СвЗалог[j].Fill(list2[j], ref errMes);
+                                УчрФЛ[i].СвЗалог[j].Fill(pledges[j], ref errMes);
                             }
                         }
                     }
@@ -430,45 +430,45 @@ namespace Export17001 {
                             УчрРФСубМО[i].ДоляУстКап = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ДоляУстКапТип();
                             УчрРФСубМО[i].ДоляУстКап.Fill(list[0], ref errMes);
                         }
-                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr> list5 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
-                        list5.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 21 && r.NUchrRF.Value == listG[i].Num.Value));
-                        int count = list5.Count();
+                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr> rightsOrgs = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
+                        rightsOrgs.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 21 && r.NUchrRF.Value == listG[i].Num.Value));
+                        int count = rightsOrgs.Count();
                         if (count > 0)
                         {
                             УчрРФСубМО[i].СвОргОсущПр = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвЮЛНТип[count];
                             for (int j = 0; j < count; j++)
-                                if (list5[j].RULObj.Count() > 0 && !list5[j].RULObj[0].IsEmptyOrDefault())
+                                if (rightsOrgs[j].RULObj.Count() > 0 && !rightsOrgs[j].RULObj[0].IsEmptyOrDefault())
                                 {
                                     УчрРФСубМО[i].СвОргОсущПр[j] = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвЮЛНТип();
-                                    УчрРФСубМО[i].СвОргОсущПр[j].Fill(ref list5[j].RULObj[0].RUL, ref errMes);
+                                    УчрРФСубМО[i].СвОргОсущПр[j].Fill(ref rightsOrgs[j].RULObj[0].RUL, ref errMes);
                                 }
                         }
-                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr> list6 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
-                        list6.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 23 && r.NUchrRF.Value == listG[i].Num.Value));
-                        count = list6.Count();
+                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr> rightsPersons = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr>();
+                        rightsPersons.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 23 && r.NUchrRF.Value == listG[i].Num.Value));
+                        count = rightsPersons.Count();
                         if (count > 0)
                         {
                             УчрРФСубМО[i].СвФЛОсущПр = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвФЛТип[count];
                             for (int j = 0; j < count; j++)
-                                if (list6[j].FLObj.Count() > 0 && !list6[j].FLObj[0].IsEmptyOrDefault())
+                                if (rightsPersons[j].FLObj.Count() > 0 && !rightsPersons[j].FLObj[0].IsEmptyOrDefault())
                                 {
                                     УчрРФСубМО[i].СвФЛОсущПр[j] = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.СвФЛТип();
-                                    if (list6[j].FLObj[0].AdrObj.Count() > 0 && !list6[j].FLObj[0].AdrObj[0].IsEmptyOrDefault())
+                                    if (rightsPersons[j].FLObj[0].AdrObj.Count() > 0 && !rightsPersons[j].FLObj[0].AdrObj[0].IsEmptyOrDefault())
                                     {
-                                        УчрРФСубМО[i].СвФЛОсущПр[j].Fill(ref list6[j].FLObj[0].FL, ref errMes, list6[j].FLObj[0].AdrObj[0]);
+                                        УчрРФСубМО[i].СвФЛОсущПр[j].Fill(ref rightsPersons[j].FLObj[0].FL, ref errMes, rightsPersons[j].FLObj[0].AdrObj[0]);
                                     }
                                     else errMes += "Ошибка выгрузки - отсутствует адрес ФЛ залогодержателя." + System.Environment.NewLine;
                                 }
                         }
-                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> list2 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
-                        list2.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listG[i].Num.Value && r.IdVidObj.Value == listG[i].IdVidObj.Value && !r.IsEmptyOrDefault()));
-                        if (list2.Count() > 0)
+                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> pledges = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
+                        pledges.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listG[i].Num.Value && r.IdVidObj.Value == listG[i].IdVidObj.Value && !r.IsEmptyOrDefault()));
+                        if (pledges.Count() > 0)
                         {
-                            УчрРФСубМО[i].СвЗалог = new СвЗалогТип[list2.Count()];
-                            for (int j = 0; j < list2.Count(); j++)
+                            УчрРФСубМО[i].СвЗалог = new СвЗалогТип[pledges.Count()];
+                            for (int j = 0; j < pledges.Count(); j++)
                             {
                                 УчрРФСубМО[i].СвЗалог[j] = new СвЗалогТип();
-                                УчрРФСубМО[i].СвЗалог[j].Fill(list2[j], ref errMes);
+                                УчрРФСубМО[i].СвЗалог[j].Fill(pledges[j], ref errMes);
                             }
                         }
                     }
@@ -499,15 +499,15 @@ namespace Export17001 {
                                 СвПИФ[i].ДоляУстКап.Fill(list[0], ref errMes);
                             }
                         }
-                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> list2 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
-                        list2.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listD[i].Num.Value && r.IdVidObj.Value == 7 && !r.IsEmptyOrDefault()));
-                        if (list2.Count() > 0)
+                        List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya> pledges = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordUchrZalogDolya>();
+                        pledges.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listD[i].Num.Value && r.IdVidObj.Value == 7 && !r.IsEmptyOrDefault()));
+                        if (pledges.Count() > 0)
                         {
-                            СвПИФ[i].СвЗалог = new СвЗалогТип[list2.Count()];
-                            for (int j = 0; j < list2.Count(); j++)
+                            СвПИФ[i].СвЗалог = new СвЗалогТип[pledges.Count()];
+                            for (int j = 0; j < pledges.Count(); j++)
                             {
                                 СвПИФ[i].СвЗалог[j] = new СвЗалогТип();
-                                СвПИФ[i].СвЗалог[j].Fill(list2[j], ref errMes);
+                                СвПИФ[i].СвЗалог[j].Fill(pledges[j], ref errMes);
                             }
                         }
                     }
