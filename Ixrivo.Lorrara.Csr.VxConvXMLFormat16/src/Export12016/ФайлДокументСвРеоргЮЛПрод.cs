@@ -984,19 +984,19 @@ namespace Export12016
                         }
                         else
                         {
-                            string str = "";
-                            RecordSpOKSM o = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(ul.Fil[i].AdrObj[0].IdOKSM.Value);
+                            string countryCode = "";
+                            RecordSpOKSM country = (RecordSpOKSM)CSRDict.SpOKSM.GetRecordByKey(ul.Fil[i].AdrObj[0].IdOKSM.Value);
 
-                            if (o != null)
+                            if (country != null)
                             {
-                                str = o.Kod + "";
+                                countryCode = country.Kod + "";
                             }
                             else
                             {
                                 errMes += "Страна проживания не обнаружена в справочнике ОКСМ" + Environment.NewLine;
                             }
 
-                            СвФилПред[i].Item = str;
+                            СвФилПред[i].Item = countryCode;
                         }
                     }
                 }

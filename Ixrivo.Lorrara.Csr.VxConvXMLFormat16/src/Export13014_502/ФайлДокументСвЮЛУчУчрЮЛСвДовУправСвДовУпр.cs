@@ -21,20 +21,20 @@ namespace Export13014_502 {
         public void Fill(Ixrivo.Lorrara.Csr.CsrObjects.RecordUchr uch, ref string errMes) {
             {
                 if (!uch.FLBef.IsEmptyOrDefault() && !uch.FLBef.INN.IsEmpty() || uch.FLObj.Any(r => !r.IsEmptyOrDefault() && r.IdVidObj.Value == 670)){
-                    var obj = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрФЛ();
-                    Item = obj;
+                    var trustee = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрФЛ();
+                    Item = trustee;
                 }
                 else if (!uch.FLBef.IsEmptyOrDefault() && !uch.FLBef.INNIP.IsEmpty() || uch.FLObjIP.Any(r => !r.IsEmptyOrDefault() && r.IdVidObj.Value == 674)) {
-                    var obj = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрИп();
-                    Item = obj;
+                    var trustee = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрИп();
+                    Item = trustee;
                 }
                 else if (!uch.RULBef.IsEmptyOrDefault() || uch.RULObj.Any(r => !r.IsEmptyOrDefault())) {
-                    var obj = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛРос();
-                    Item = obj;
+                    var trustee = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛРос();
+                    Item = trustee;
                 }
                 else if (!uch.IULBef.IsEmptyOrDefault() || uch.IULObj.Any(r => !r.IsEmptyOrDefault())) {
-                    var obj = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн();
-                    Item = obj;
+                    var trustee = new ФайлДокументСвЮЛУчУчрЮЛСвДовУправСвДовУпрДовУпрЮЛИн();
+                    Item = trustee;
                 }
                 else {
                     errMes += "Нет данных о доверительном управляющем" + System.Environment.NewLine;

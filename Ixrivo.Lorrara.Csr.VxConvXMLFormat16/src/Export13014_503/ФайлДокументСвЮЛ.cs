@@ -222,13 +222,13 @@ namespace Export13014_503
                             {
                                 // The absolute value is formatted with the invariant culture and
                                 // at least two fractional digits.
-                                string str = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
+                                string kopecks = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
                                 // The first two characters, "0" and the separator, are removed so
                                 // that only the digits remain. 0.75 becomes "75", and 0.5 becomes
                                 // "50".
-                                if (str.Length > 2)
-                                    str = str.Substring(2);
-                                СвУстКап.РазмерКоп = str;
+                                if (kopecks.Length > 2)
+                                    kopecks = kopecks.Substring(2);
+                                СвУстКап.РазмерКоп = kopecks;
                             }
                             break;
                         }
@@ -243,10 +243,10 @@ namespace Export13014_503
                             decimal dec = csrObjUL.Capital[0].Summa.AsFloat % 1m;
                             if (dec != 0)
                             {
-                                string str = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
-                                if (str.Length > 2)
-                                    str = str.Substring(2);
-                                СвУстКап.РазмерКоп = str;
+                                string kopecks = System.Math.Abs(dec).ToString("0.00##########################", System.Globalization.CultureInfo.InvariantCulture);
+                                if (kopecks.Length > 2)
+                                    kopecks = kopecks.Substring(2);
+                                СвУстКап.РазмерКоп = kopecks;
                             }
                             break;
                         }

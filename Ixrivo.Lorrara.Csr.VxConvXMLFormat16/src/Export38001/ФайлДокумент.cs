@@ -174,82 +174,82 @@ namespace Export38001
 
                     if (!csrObj.Оbjection38001.Text.IsEmpty())
                     {
-                        List<String> text = new List<string>();
-                        int textCount = FillSmth.MakePages(ref text, csrObj.Оbjection38001.Text.Value);
+                        List<String> pages = new List<string>();
+                        int textCount = FillSmth.MakePages(ref pages, csrObj.Оbjection38001.Text.Value);
                         ОбстВозрТекст = new string[textCount];
                         for (int i = 0; i < textCount; i++)
                         {
-                            ОбстВозрТекст[i] = text[i];
+                            ОбстВозрТекст[i] = pages[i];
                         }
                     }
 
                     if (csrObj.UL[0].GOtpr.Any())
                     {
                         Заявитель = new ФайлДокументЗаявитель[csrObj.UL[0].GOtpr.Count];
-                        for (int num = 0; num < csrObj.UL[0].GOtpr.Count; num++)
+                        for (int i = 0; i < csrObj.UL[0].GOtpr.Count; i++)
                         {
 
-                            Заявитель[num] = new ФайлДокументЗаявитель();
-                            switch (csrObj.UL[0].GOtpr[num].IdVidOtpr.Value)
+                            Заявитель[i] = new ФайлДокументЗаявитель();
+                            switch (csrObj.UL[0].GOtpr[i].IdVidOtpr.Value)
                             {
                                 case 99:
-                                    Заявитель[num].ПредВозр = ФайлДокументЗаявительПредВозр.Item1;
+                                    Заявитель[i].ПредВозр = ФайлДокументЗаявительПредВозр.Item1;
                                     break;
                                 case 6:
-                                    Заявитель[num].ПредВозр = ФайлДокументЗаявительПредВозр.Item2;
+                                    Заявитель[i].ПредВозр = ФайлДокументЗаявительПредВозр.Item2;
                                     break;
                                 case 5:
-                                    Заявитель[num].ПредВозр = ФайлДокументЗаявительПредВозр.Item3;
+                                    Заявитель[i].ПредВозр = ФайлДокументЗаявительПредВозр.Item3;
                                     break;
                                 default:
                                     errMes += "Не выбран признак лица, представившего возражение" + Environment.NewLine;
                                     break;
                             }
-                            if (!(csrObj.UL[0].GOtpr[num].NameP.IsEmpty() && csrObj.UL[0].GOtpr[num].INN.IsEmpty()) || 
-                                !csrObj.UL[0].GOtpr[num].OGRN.IsEmpty())
+                            if (!(csrObj.UL[0].GOtpr[i].NameP.IsEmpty() && csrObj.UL[0].GOtpr[i].INN.IsEmpty()) || 
+                                !csrObj.UL[0].GOtpr[i].OGRN.IsEmpty())
                             {
 
-                                Заявитель[num].СвЗаинтЮЛ = new Common_11.СвЮЛНТип();
-                                if (!csrObj.UL[0].GOtpr[num].INN.IsEmpty()) Заявитель[num].СвЗаинтЮЛ.ИННЮЛ = csrObj.UL[0].GOtpr[num].INN.AsString;
-                                if (!csrObj.UL[0].GOtpr[num].NameP.IsEmpty()) Заявитель[num].СвЗаинтЮЛ.НаимЮЛПолн = csrObj.UL[0].GOtpr[num].NameP.Value;
-                                if (!csrObj.UL[0].GOtpr[num].OGRN.IsEmpty()) Заявитель[num].СвЗаинтЮЛ.ОГРН = csrObj.UL[0].GOtpr[num].OGRN.AsString;
+                                Заявитель[i].СвЗаинтЮЛ = new Common_11.СвЮЛНТип();
+                                if (!csrObj.UL[0].GOtpr[i].INN.IsEmpty()) Заявитель[i].СвЗаинтЮЛ.ИННЮЛ = csrObj.UL[0].GOtpr[i].INN.AsString;
+                                if (!csrObj.UL[0].GOtpr[i].NameP.IsEmpty()) Заявитель[i].СвЗаинтЮЛ.НаимЮЛПолн = csrObj.UL[0].GOtpr[i].NameP.Value;
+                                if (!csrObj.UL[0].GOtpr[i].OGRN.IsEmpty()) Заявитель[i].СвЗаинтЮЛ.ОГРН = csrObj.UL[0].GOtpr[i].OGRN.AsString;
                             }
-                            if (csrObj.UL[0].GOtpr[num].FLObj.Any())
+                            if (csrObj.UL[0].GOtpr[i].FLObj.Any())
                             {
-                                Заявитель[num].СвПредВозр = new Common_11.СвПредДокТип();
-                                Заявитель[num].СвПредВозр.Fill(csrObj.UL[0].GOtpr[num].FLObj[0].FL, ref errMes);
+                                Заявитель[i].СвПредВозр = new Common_11.СвПредДокТип();
+                                Заявитель[i].СвПредВозр.Fill(csrObj.UL[0].GOtpr[i].FLObj[0].FL, ref errMes);
                             }
                             else errMes += "Нет данных о ФЛ - заявителе" + Environment.NewLine;
-                            if (csrObj.UL[0].GOtpr[num].ContactObj.Any())
+                            if (csrObj.UL[0].GOtpr[i].ContactObj.Any())
                             {
-                                Заявитель[num].Контакт = new Common_RO_R.КонтактТип();
-                                Заявитель[num].Контакт.Fill(csrObj.UL[0].GOtpr[num].ContactObj[0].Contact, ref errMes); ;
+                                Заявитель[i].Контакт = new Common_RO_R.КонтактТип();
+                                Заявитель[i].Контакт.Fill(csrObj.UL[0].GOtpr[i].ContactObj[0].Contact, ref errMes); ;
                             }
                             if (!csrObj.IdVidIssue.IsEmpty())
                             {
-                                Заявитель[num].СпВыдДок = ФайлДокументЗаявительСпВыдДок.Item1;
+                                Заявитель[i].СпВыдДок = ФайлДокументЗаявительСпВыдДок.Item1;
                                 switch (csrObj.IdVidIssue.Value)
                                 {
                                     case 34:
-                                        Заявитель[num].СпВыдДокSpecified = true;
-                                        Заявитель[num].СпВыдДок = ФайлДокументЗаявительСпВыдДок.Item1;
+                                        Заявитель[i].СпВыдДокSpecified = true;
+                                        Заявитель[i].СпВыдДок = ФайлДокументЗаявительСпВыдДок.Item1;
                                         break;
                                     case 21:
-                                        Заявитель[num].СпВыдДокSpecified = true;
-                                        Заявитель[num].СпВыдДок = ФайлДокументЗаявительСпВыдДок.Item2;
+                                        Заявитель[i].СпВыдДокSpecified = true;
+                                        Заявитель[i].СпВыдДок = ФайлДокументЗаявительСпВыдДок.Item2;
                                         break;
                                     default:
-                                        Заявитель[num].СпВыдДокSpecified = false;
+                                        Заявитель[i].СпВыдДокSpecified = false;
                                         break;
                                 }
                             }
 
-                            int n = csrObj.UL[0].GOtpr[num].Num.Value;
+                            int n = csrObj.UL[0].GOtpr[i].Num.Value;
                             var rec = csrObj.Notary.Where(r => r.Num.Value == n).FirstOrDefault();
                             if (rec != null)
                             {
-                                Заявитель[num].Подпис = new Common_RO_R.ПодписТип();
-                                Заявитель[num].Подпис.Fill(rec, ref errMes);
+                                Заявитель[i].Подпис = new Common_RO_R.ПодписТип();
+                                Заявитель[i].Подпис.Fill(rec, ref errMes);
                             }
                         }
                     }
