@@ -249,8 +249,8 @@ namespace Export12003 {
                     else {
                         this.Заявитель[j].ВидВыдачSpecified = false;
                     }
-                    int num = csrObj.UL[0].GOtpr[j].Num.Value;
-                    var rn = csrObj.Notary.Where (r => r.Num.Value == num).FirstOrDefault ();
+                    int applicantNum = csrObj.UL[0].GOtpr[j].Num.Value;
+                    var rn = csrObj.Notary.Where (r => r.Num.Value == applicantNum).FirstOrDefault ();
                     if (rn != null && !rn.IsEmptyOrDefault ()) {
                         this.Заявитель[j].Подпис = new Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_RO_R.ПодписТип ();
                         this.Заявитель[j].Подпис.Fill (rn, ref errMes);

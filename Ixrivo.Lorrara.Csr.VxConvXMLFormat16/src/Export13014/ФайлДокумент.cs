@@ -125,8 +125,8 @@ namespace Export13014
                     #endregion
 
                     #region Подпись
-                    int num = ul.GOtpr[i].Num.Value; // Номер строки с данными о заявителе
-                    RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                    int applicantNum = ul.GOtpr[i].Num.Value; // Номер строки с данными о заявителе
+                    RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
                     if (notary != null)
                     {
                         Заявитель[i].Подпис = new Common_RO_R.ПодписТип();

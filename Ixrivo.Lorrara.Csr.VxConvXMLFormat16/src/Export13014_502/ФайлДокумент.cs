@@ -92,8 +92,8 @@ namespace Export13014_502 {
                         Заявитель[i].ВидВыдачSpecified = false;
                     }
 
-                    int num = csrObjUl.GOtpr[i].Num.Value;
-                    RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                    int applicantNum = csrObjUl.GOtpr[i].Num.Value;
+                    RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
                     if (notary != null)
                     {
                         Заявитель[i].Подпис = new Common_RO_R.ПодписТип();

@@ -97,8 +97,8 @@ namespace Export13014_503 {
                         Заявитель[i].ВидВыдачSpecified = false;
                     }
 
-                    var num = ul.GOtpr[i].Num.Value;
-                    var notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                    var applicantNum = ul.GOtpr[i].Num.Value;
+                    var notary = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
                     if (notary != null)
                     {
                         Заявитель[i].Подпис = new Common_RO_R.ПодписТип();

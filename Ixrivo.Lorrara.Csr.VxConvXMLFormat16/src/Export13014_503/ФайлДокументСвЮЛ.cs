@@ -927,48 +927,48 @@ namespace Export13014_503
                 }
 
                 // блок УчУчрФЛ
-                List<RecordUchr> list2 = new List<RecordUchr>();
+                List<RecordUchr> personFounders = new List<RecordUchr>();
                 // Natural-person founders are the founders of kind 3.
-                list2.AddRange(from r in csrObjUL.Uchr
+                personFounders.AddRange(from r in csrObjUL.Uchr
                                where r.IdVidObj.Value == 3
                                select r);
-                if (list2.Count > 0)
+                if (personFounders.Count > 0)
                 {
-                    УчУчрФЛ = new ФайлДокументСвЮЛУчУчрФЛ[list2.Count];
-                    for (var i = 0; i < list2.Count; i++)
+                    УчУчрФЛ = new ФайлДокументСвЮЛУчУчрФЛ[personFounders.Count];
+                    for (var i = 0; i < personFounders.Count; i++)
                     {
                         УчУчрФЛ[i] = new ФайлДокументСвЮЛУчУчрФЛ();
                         // The default reason stays only for an invalid status. Such an entry is
                         // written with neither new nor prior data.
                         УчУчрФЛ[i].ПричВнСв = ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item1;
-                        switch (list2[i].IdStatus.Value)
+                        switch (personFounders[i].IdStatus.Value)
                         {
                             case 1:
                                 {
                                     УчУчрФЛ[i].ПричВнСв = ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item1;
                                     УчУчрФЛ[i].УчУчрФЛВн = new ФайлДокументСвЮЛУчУчрФЛУчУчрФЛВн();
                                     // Status 1 needs FLObj to have at least one element.
-                                    УчУчрФЛ[i].УчУчрФЛВн.Fill(list2[i].FLObj[0].FL, ref errMes);
+                                    УчУчрФЛ[i].УчУчрФЛВн.Fill(personFounders[i].FLObj[0].FL, ref errMes);
                                     break;
                                 }
                             case 3:
                                 {
                                     УчУчрФЛ[i].ПричВнСв = ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item2;
                                     УчУчрФЛ[i].УчУчрФЛСод = new ФайлДокументСвЮЛУчУчрФЛУчУчрФЛСод();
-                                    УчУчрФЛ[i].УчУчрФЛСод.Fill(ref list2[i].FLBef, ref errMes);
+                                    УчУчрФЛ[i].УчУчрФЛСод.Fill(ref personFounders[i].FLBef, ref errMes);
                                     break;
                                 }
                             case 2:
                                 {
                                     УчУчрФЛ[i].ПричВнСв = ФайлДокументСвЮЛУчУчрФЛПричВнСв.Item3;
                                     УчУчрФЛ[i].УчУчрФЛСод = new ФайлДокументСвЮЛУчУчрФЛУчУчрФЛСод();
-                                    УчУчрФЛ[i].УчУчрФЛСод.Fill(ref list2[i].FLBef, ref errMes);
+                                    УчУчрФЛ[i].УчУчрФЛСод.Fill(ref personFounders[i].FLBef, ref errMes);
                                     // For a changed person, the new data is written only if the
                                     // first FLObj entry is non-empty.
-                                    if (list2[i].FLObj.Any() && !list2[i].FLObj[0].IsEmptyOrDefault())
+                                    if (personFounders[i].FLObj.Any() && !personFounders[i].FLObj[0].IsEmptyOrDefault())
                                     {
                                         УчУчрФЛ[i].УчУчрФЛВн = new ФайлДокументСвЮЛУчУчрФЛУчУчрФЛВн();
-                                        УчУчрФЛ[i].УчУчрФЛВн.Fill(list2[i].FLObj[0].FL, ref errMes);
+                                        УчУчрФЛ[i].УчУчрФЛВн.Fill(personFounders[i].FLObj[0].FL, ref errMes);
                                     }
                                     break;
                                 }
@@ -981,7 +981,7 @@ namespace Export13014_503
                         // The share is matched by number with kind fixed at 3. Rights are matched
                         // below with the founder's own kind, which is also 3 here.
                         tmpDol2.AddRange(from r in csrObjUL.UchrDolya
-                                         where r.Num.Value == list2[i].Num.Value
+                                         where r.Num.Value == personFounders[i].Num.Value
                                                && r.IdVidObj.Value == 3
                                          select r);
                         if (tmpDol2.Count() > 0)
@@ -995,8 +995,8 @@ namespace Export13014_503
 
                         List<RecordUchrDolyaPrav> tmpPrav2 = new List<RecordUchrDolyaPrav>();
                         tmpPrav2.AddRange(from r in csrObjUL.UchrDolyaPrav
-                                          where r.Num.Value == list2[i].Num.Value
-                                                && r.IdVidObj.Value == list2[i].IdVidObj.Value
+                                          where r.Num.Value == personFounders[i].Num.Value
+                                                && r.IdVidObj.Value == personFounders[i].IdVidObj.Value
                                           select r);
                         if (tmpPrav2.Count() > 0)
                         {
@@ -1017,39 +1017,39 @@ namespace Export13014_503
                             }
                         }
 
-                        if (list2[i].ClosedSved.Any())
+                        if (personFounders[i].ClosedSved.Any())
                         {
-                            if (list2[i].ClosedSved[0].IdStatus.Value == 1)
+                            if (personFounders[i].ClosedSved[0].IdStatus.Value == 1)
                             {
                                 УчУчрФЛ[i].ДосСвSpecified = true;
                                 УчУчрФЛ[i].ДосСв = ФайлДокументСвЮЛУчУчрФЛДосСв.Item1;
                             }
-                            else if (list2[i].ClosedSved[0].IdStatus.Value == 3)
+                            else if (personFounders[i].ClosedSved[0].IdStatus.Value == 3)
                             {
                                 УчУчрФЛ[i].ДосСвSpecified = true;
                                 УчУчрФЛ[i].ДосСв = ФайлДокументСвЮЛУчУчрФЛДосСв.Item2;
                             }
                         }
 
-                        if (list2[i].UchrZalogDolya.Any())
+                        if (personFounders[i].UchrZalogDolya.Any())
                         {
-                            var j = list2[i].UchrZalogDolya.Count();
+                            var j = personFounders[i].UchrZalogDolya.Count();
                             УчУчрФЛ[i].ЗалЧастДол = new ЗалЧастДолТип[j];
                             for (var jj = 0; jj < j; jj++)
                             {
                                 УчУчрФЛ[i].ЗалЧастДол[jj] = new ЗалЧастДолТип();
-                                УчУчрФЛ[i].ЗалЧастДол[jj].Fill(list2[i].UchrZalogDolya[jj], ref errMes);
+                                УчУчрФЛ[i].ЗалЧастДол[jj].Fill(personFounders[i].UchrZalogDolya[jj], ref errMes);
                             }
                         }
 
-                        if (list2[i].UchrUpr.Any())
+                        if (personFounders[i].UchrUpr.Any())
                         {
-                            var j = list2[i].UchrUpr.Count();
+                            var j = personFounders[i].UchrUpr.Count();
                             УчУчрФЛ[i].СвДовУправ = new ФайлДокументСвЮЛУчУчрФЛСвДовУправ[j];
                             for (var jj = 0; jj < j; jj++)
                             {
                                 УчУчрФЛ[i].СвДовУправ[jj] = new ФайлДокументСвЮЛУчУчрФЛСвДовУправ();
-                                УчУчрФЛ[i].СвДовУправ[jj].Fill(list2[i].UchrUpr[jj], ref errMes);
+                                УчУчрФЛ[i].СвДовУправ[jj].Fill(personFounders[i].UchrUpr[jj], ref errMes);
                             }
                         }
                     }

@@ -109,8 +109,8 @@ namespace Export18002_502
 						}
 					}
 
-					int num = csrObj.UL[0].GOtpr[i].Num.Value;
-					RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+					int applicantNum = csrObj.UL[0].GOtpr[i].Num.Value;
+					RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
 					if (notary != null)
 					{
 						Заявитель[i].Подпис = new ПодписТип();

@@ -191,8 +191,8 @@ namespace Export19002 {
                         }
                     }
 
-                    int num = ul.GOtpr[i].Num.Value;
-                    var n = csrObj.Notary.Where(r => r.Num.Value==num).FirstOrDefault();
+                    int applicantNum = ul.GOtpr[i].Num.Value;
+                    var n = csrObj.Notary.Where(r => r.Num.Value==applicantNum).FirstOrDefault();
                     if (n != null)
                     {
                         Заявитель[i].Подпис = new ПодписТип();

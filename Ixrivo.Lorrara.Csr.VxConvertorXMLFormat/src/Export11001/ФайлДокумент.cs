@@ -213,9 +213,9 @@ namespace Export11001
                         Заявитель[i].СпВыдДокSpecified = false;
                     }
 
-                    int num = csrObj.UL[0].GOtpr[i].Num.Value;
+                    int applicantNum = csrObj.UL[0].GOtpr[i].Num.Value;
 
-                    RecordNotary n = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                    RecordNotary n = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
                     if (n != null)
                     {
                         Заявитель[i].Подпис = new ПодписТип();

@@ -318,8 +318,8 @@ namespace Export11001old {
                     }
                     else this.Заявитель[i].СпВыдДокSpecified = false;
 
-                    int num = csrObj.UL[0].GOtpr[i].Num.Value;
-                    Ixrivo.Lorrara.Csr.CsrObjects.RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                    int applicantNum = csrObj.UL[0].GOtpr[i].Num.Value;
+                    Ixrivo.Lorrara.Csr.CsrObjects.RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
                     if (notary != null)
                     {
                         this.Заявитель[i].Подпис = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ПодписТип();

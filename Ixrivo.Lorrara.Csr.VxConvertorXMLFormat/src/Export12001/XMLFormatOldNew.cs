@@ -421,8 +421,8 @@ namespace Export12001old {
                             this.Заявитель[j].СпВыдДокSpecified = false;
                         }
 
-                        int num = csrObj.UL[0].GOtpr[j].Num.Value;
-                        var notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                        int applicantNum = csrObj.UL[0].GOtpr[j].Num.Value;
+                        var notary = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
                         if (notary != null)
                         {
                             this.Заявитель[j].Подпис = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ПодписТип();

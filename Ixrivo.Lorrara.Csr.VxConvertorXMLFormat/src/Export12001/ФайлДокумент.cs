@@ -99,8 +99,8 @@ namespace Export12001
                             else
                                 Заявитель[i].СпВыдДокSpecified = false;
                         //Подпись - если есть подписант с соответствующим номером
-                        int num = csrObj.UL[0].GOtpr[i].Num.Value;
-                        var notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                        int applicantNum = csrObj.UL[0].GOtpr[i].Num.Value;
+                        var notary = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
                         if (notary != null)
                         {
                             Заявитель[i].Подпис = new Common_RO_R.ПодписТип();

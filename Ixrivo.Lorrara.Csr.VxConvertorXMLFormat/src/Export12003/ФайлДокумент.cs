@@ -285,8 +285,8 @@ namespace Export12003 {
                         else
                             this.Заявитель[i].СпВыдДокSpecified = false;
 
-                        int num = csrObj.UL[0].GOtpr[i].Num.Value;
-                        Ixrivo.Lorrara.Csr.CsrObjects.RecordNotary rNot = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                        int applicantNum = csrObj.UL[0].GOtpr[i].Num.Value;
+                        Ixrivo.Lorrara.Csr.CsrObjects.RecordNotary rNot = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
 
                         if (rNot != null)
                         {

@@ -152,8 +152,8 @@ namespace Export14001 {
                 else
                     this.СпВыдДокSpecified = false;
 
-            int num = otpr.Num.Value;
-            RecordNotary nt = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+            int applicantNum = otpr.Num.Value;
+            RecordNotary nt = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
             if (nt != null)
             {
                 Подпис = new Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R.ПодписТип();

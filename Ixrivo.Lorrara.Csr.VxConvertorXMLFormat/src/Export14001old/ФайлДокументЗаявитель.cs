@@ -145,8 +145,8 @@ namespace Export14001old
 	    			СпВыдДокSpecified=false;
 	    		}
 
-                int num = otpr.Num.Value;
-                RecordNotary rec = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                int applicantNum = otpr.Num.Value;
+                RecordNotary rec = csrObj.Notary.Where(r => r.Num.Value == applicantNum).FirstOrDefault();
 	    		if (rec!=null) {
 	    			Подпис=new ПодписТип();
 	    			Подпис.Fill(rec, ref errMes);

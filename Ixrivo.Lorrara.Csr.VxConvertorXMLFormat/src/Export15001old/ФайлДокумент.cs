@@ -160,10 +160,10 @@ namespace Export15001old
                         break;
                 }
                 this.СвФормирЛК.ДатаФормирЛК = csrObj.UL[0].Dolgn[0].DtStart.ToString();
-                int num = csrObj.UL[0].Dolgn[0].Num.Value;
+                int officialNum = csrObj.UL[0].Dolgn[0].Num.Value;
                 Ixrivo.Lorrara.Csr.CsrObjects.RecordContactObj cohh =
                     csrObj.UL[0].ContactObj.Where(
-                            r => r.IdVidObj.Value == 103 && r.Num.Value == num)
+                            r => r.IdVidObj.Value == 103 && r.Num.Value == officialNum)
                         .FirstOrDefault();
                 if (cohh != null)
                     if (!cohh.Contact.Telefon.IsEmpty())
@@ -187,10 +187,10 @@ namespace Export15001old
             }
             if (csrObj.UL[0].GOtpr.Count > 0)
             {
-                int num = csrObj.UL[0].GOtpr[0].Num.Value;
+                int applicantNum = csrObj.UL[0].GOtpr[0].Num.Value;
                 Ixrivo.Lorrara.Csr.CsrObjects.RecordNotary not =
                     csrObj.Notary.Where(
-                            r => r.Num.Value == num)
+                            r => r.Num.Value == applicantNum)
                         .FirstOrDefault();
 
                 this.Заявитель = new ФайлДокументЗаявитель();
