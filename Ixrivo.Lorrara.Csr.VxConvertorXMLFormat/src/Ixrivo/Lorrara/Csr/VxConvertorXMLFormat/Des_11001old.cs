@@ -344,28 +344,28 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 for (int i = 0; i < xmlF.Документ.СвЮЛ.СвФЛБезДов.Count(); i++)
                 {
-                    RecordDolgn o = objUL.Dolgn.AppendTyped();
-                    o.Num.Value = -objUL.Dolgn.Count;
-                    o.IdVidObj.Value = 103;
+                    RecordDolgn official = objUL.Dolgn.AppendTyped();
+                    official.Num.Value = -objUL.Dolgn.Count;
+                    official.IdVidObj.Value = 103;
 
 
                     if (xmlF.Документ.СвЮЛ.СвФЛБезДов[i] != null)
                     {
                         if (xmlF.Документ.СвЮЛ.СвФЛБезДов[i].Должн != null)
                         {
-                            o.Dolgn.Value = xmlF.Документ.СвЮЛ.СвФЛБезДов[i].Должн;
+                            official.Dolgn.Value = xmlF.Документ.СвЮЛ.СвФЛБезДов[i].Должн;
                         }
 
-                        o.FLObj.AppendTyped();
+                        official.FLObj.AppendTyped();
 
                         if (xmlF.Документ.СвЮЛ.СвФЛБезДов[i].НомТел != null)
                         {
-                            o.FLObj[0].ContactObj.AppendTyped();
-                            o.FLObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвФЛБезДов[i].НомТел;
+                            official.FLObj[0].ContactObj.AppendTyped();
+                            official.FLObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвФЛБезДов[i].НомТел;
                         }
-                        Des_ФЛ.Des(xmlF.Документ.СвЮЛ.СвФЛБезДов[i].СвФЛ, "Лист Е: Сведения о ФЛ, имеющем право без доверенности действовать от имени ЮЛ ", ref o.FLObj[0].FL, ref errMes);
-                        o.FLObj[0].AdrObj.AppendTyped();
-                        Des_Адр.Des(xmlF.Документ.СвЮЛ.СвФЛБезДов[i].СвФЛ, "Лист Е: Сведения о ФЛ, имеющем право без доверенности действовать от имени ЮЛ ", o.FLObj[0].AdrObj[0], ref errMes);
+                        Des_ФЛ.Des(xmlF.Документ.СвЮЛ.СвФЛБезДов[i].СвФЛ, "Лист Е: Сведения о ФЛ, имеющем право без доверенности действовать от имени ЮЛ ", ref official.FLObj[0].FL, ref errMes);
+                        official.FLObj[0].AdrObj.AppendTyped();
+                        Des_Адр.Des(xmlF.Документ.СвЮЛ.СвФЛБезДов[i].СвФЛ, "Лист Е: Сведения о ФЛ, имеющем право без доверенности действовать от имени ЮЛ ", official.FLObj[0].AdrObj[0], ref errMes);
                     }
                 }
             }
@@ -376,94 +376,94 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // is always appended.
             if (xmlF.Документ.СвЮЛ.СвУпрОрг != null)
             {
-                RecordDolgn o = objUL.Dolgn.AppendTyped();
-                o.Num.Value = -objUL.Dolgn.Count;
+                RecordDolgn managingOrg = objUL.Dolgn.AppendTyped();
+                managingOrg.Num.Value = -objUL.Dolgn.Count;
 
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ != null || xmlF.Документ.СвЮЛ.СвУпрОрг.СвРегИн != null)
                 {
-                    o.IdVidObj.Value = 102;
-                    o.IULObj.AppendTyped();
+                    managingOrg.IdVidObj.Value = 102;
+                    managingOrg.IULObj.AppendTyped();
                 }
                 else
                 {
-                    o.IdVidObj.Value = 101;
+                    managingOrg.IdVidObj.Value = 101;
                 }
 
-                o.RULObj.AppendTyped();
+                managingOrg.RULObj.AppendTyped();
                 // The OGRN always goes to the Russian-entity object, whatever the kind. The INN
                 // and full name go to the object matching the kind.
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.ОГРН != null)
                 {
-                    o.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ОГРН;
+                    managingOrg.RULObj[0].RUL.OGRN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ОГРН;
                 }
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.ИННЮЛ != null)
                 {
-                    if (o.IdVidObj.Value == 101)
+                    if (managingOrg.IdVidObj.Value == 101)
                     {
-                        o.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ИННЮЛ;
+                        managingOrg.RULObj[0].RUL.INN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ИННЮЛ;
                     }
                     else
                     {
-                        o.IULObj[0].IUL.INN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ИННЮЛ;
+                        managingOrg.IULObj[0].IUL.INN.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ИННЮЛ;
                     }
                 }
 
-                if (o.IdVidObj.Value == 101)
+                if (managingOrg.IdVidObj.Value == 101)
                 {
-                    o.RULObj[0].RUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НаимЮЛПолн;
+                    managingOrg.RULObj[0].RUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НаимЮЛПолн;
                 }
                 else
                 {
-                    o.IULObj[0].IUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НаимЮЛПолн;
+                    managingOrg.IULObj[0].IUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НаимЮЛПолн;
                 }
 
                 // When a branch name is given, it overwrites the full name in the Russian-entity
                 // object. For kind 101 this replaces the name just set.
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.НаимПредЮЛ != null)
                 {
-                    o.RULObj[0].RUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НаимПредЮЛ;
+                    managingOrg.RULObj[0].RUL.NameP.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НаимПредЮЛ;
                 }
 
                 // The phone number is stored under the foreign-entity object for kind 102, and
                 // under the Russian-entity object otherwise.
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.НомТел != null)
                 {
-                    if (o.IdVidObj.Value == 102)
+                    if (managingOrg.IdVidObj.Value == 102)
                     {
-                        o.IULObj[0].ContactObj.AppendTyped();
-                        o.IULObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НомТел;
+                        managingOrg.IULObj[0].ContactObj.AppendTyped();
+                        managingOrg.IULObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НомТел;
                     }
                     else
                     {
-                        o.RULObj[0].ContactObj.AppendTyped();
-                        o.RULObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НомТел;
+                        managingOrg.RULObj[0].ContactObj.AppendTyped();
+                        managingOrg.RULObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.НомТел;
                     }
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.СвРегИн != null)
                 {
-                    Des_СвРегИн.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.СвРегИн,  "Лист Ж: Сведения об управляющей организации ", ref o.IULObj[0].IUL, ref errMes);
+                    Des_СвРегИн.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.СвРегИн,  "Лист Ж: Сведения об управляющей организации ", ref managingOrg.IULObj[0].IUL, ref errMes);
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.АдрМНРФ != null)
                 {
-                    o.RULObj[0].AdrObj.AppendTyped();
-                    Des_АдрРФТипР.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.АдрМНРФ, "Лист Ж: Сведения об управляющей организации ", ref o.RULObj[0].AdrObj[0].Adr, ref errMes);
+                    managingOrg.RULObj[0].AdrObj.AppendTyped();
+                    Des_АдрРФТипР.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.АдрМНРФ, "Лист Ж: Сведения об управляющей организации ", ref managingOrg.RULObj[0].AdrObj[0].Adr, ref errMes);
                 }
 
                 // The representative's personal data, phone and address go to a separate FL object
                 // on the same Dolgn row.
                 if (xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ != null)
                 {
-                    o.FLObj.AppendTyped();
+                    managingOrg.FLObj.AppendTyped();
                     if (xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ.НомТел != null)
                     {
-                        o.FLObj[0].ContactObj.AppendTyped();
-                        o.FLObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ.НомТел;
+                        managingOrg.FLObj[0].ContactObj.AppendTyped();
+                        managingOrg.FLObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ.НомТел;
                     }
-                    Des_ФЛ.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ.СвФЛ, "Лист Ж: Сведения об управляющей организации ", ref o.FLObj[0].FL, ref errMes);
-                    o.FLObj[0].AdrObj.AppendTyped();
-                    Des_Адр.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ.СвФЛ, "Лист Ж: Сведения об управляющей организации ", o.FLObj[0].AdrObj[0], ref errMes);
+                    Des_ФЛ.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ.СвФЛ, "Лист Ж: Сведения об управляющей организации ", ref managingOrg.FLObj[0].FL, ref errMes);
+                    managingOrg.FLObj[0].AdrObj.AppendTyped();
+                    Des_Адр.Des(xmlF.Документ.СвЮЛ.СвУпрОрг.ПредИнЮЛ.СвФЛ, "Лист Ж: Сведения об управляющей организации ", managingOrg.FLObj[0].AdrObj[0], ref errMes);
                 }
             }
 
@@ -471,46 +471,46 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             // Each block is filled only when its element is present.
             if (xmlF.Документ.СвЮЛ.СвУпр != null)
             {
-                RecordDolgn o = objUL.Dolgn.AppendTyped();
-                o.Num.Value = -objUL.Dolgn.Count;
-                o.IdVidObj.Value = 113;
-                o.FLObj.AppendTyped();
+                RecordDolgn manager = objUL.Dolgn.AppendTyped();
+                manager.Num.Value = -objUL.Dolgn.Count;
+                manager.IdVidObj.Value = 113;
+                manager.FLObj.AppendTyped();
 
                 if (xmlF.Документ.СвЮЛ.СвУпр.ОГРНИП != null)
                 {
 
-                    o.FLObj[0].FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.СвУпр.ОГРНИП;
+                    manager.FLObj[0].FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.СвУпр.ОГРНИП;
                 }
                 if (xmlF.Документ.СвЮЛ.СвУпр.ИННФЛ != null)
                 {
-                    o.FLObj[0].FL.INN.Value = xmlF.Документ.СвЮЛ.СвУпр.ИННФЛ;
+                    manager.FLObj[0].FL.INN.Value = xmlF.Документ.СвЮЛ.СвУпр.ИННФЛ;
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУпр.НомТел != null)
                 {
-                    o.FLObj[0].ContactObj.AppendTyped();
-                    o.FLObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпр.НомТел;
+                    manager.FLObj[0].ContactObj.AppendTyped();
+                    manager.FLObj[0].ContactObj[0].Contact.Telefon.Value = xmlF.Документ.СвЮЛ.СвУпр.НомТел;
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУпр.ФИО != null)
                 {
-                    Des_ФИО.Des(xmlF.Документ.СвЮЛ.СвУпр.ФИО, ref o.FLObj[0].FL);
+                    Des_ФИО.Des(xmlF.Документ.СвЮЛ.СвУпр.ФИО, ref manager.FLObj[0].FL);
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУпр.СвРожд != null)
                 {
-                    Des_СвРожд.Des(xmlF.Документ.СвЮЛ.СвУпр.СвРожд, "Лист З: Сведения об управляющем ", ref o.FLObj[0].FL, ref errMes);
+                    Des_СвРожд.Des(xmlF.Документ.СвЮЛ.СвУпр.СвРожд, "Лист З: Сведения об управляющем ", ref manager.FLObj[0].FL, ref errMes);
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУпр.УдЛичнФЛ != null)
                 {
-                    Des_УдЛичн.Des(xmlF.Документ.СвЮЛ.СвУпр.УдЛичнФЛ, "Лист З: Сведения об управляющем ", ref o.FLObj[0].FL, ref errMes);
+                    Des_УдЛичн.Des(xmlF.Документ.СвЮЛ.СвУпр.УдЛичнФЛ, "Лист З: Сведения об управляющем ", ref manager.FLObj[0].FL, ref errMes);
                 }
 
                 if (xmlF.Документ.СвЮЛ.СвУпр.АдрМЖРФ != null)
                 {
-                    o.FLObj[0].AdrObj.AppendTyped();
-                    Des_АдрРФТипР.Des(xmlF.Документ.СвЮЛ.СвУпр.АдрМЖРФ, "Лист З: Сведения об управляющем ", ref o.FLObj[0].AdrObj[0].Adr, ref errMes);
+                    manager.FLObj[0].AdrObj.AppendTyped();
+                    Des_АдрРФТипР.Des(xmlF.Документ.СвЮЛ.СвУпр.АдрМЖРФ, "Лист З: Сведения об управляющем ", ref manager.FLObj[0].AdrObj[0].Adr, ref errMes);
                 }
             }
 
@@ -523,15 +523,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 for (int i = 0; i < xmlF.Документ.СвЮЛ.СвКФХ.Count(); i++)
                 {
-                    RecordPreem o = objUL.Preem.AppendTyped();
-                    o.Num.Value = -objUL.Preem.Count;
-                    o.IdVidObj.Value = 100079;
+                    RecordPreem farmHead = objUL.Preem.AppendTyped();
+                    farmHead.Num.Value = -objUL.Preem.Count;
+                    farmHead.IdVidObj.Value = 100079;
 
-                    o.FLObj.AppendTyped();
+                    farmHead.FLObj.AppendTyped();
 
-                    o.FLObj[0].FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.СвКФХ[i].ОГРНИП;
-                    o.FLObj[0].FL.INN.Value = xmlF.Документ.СвЮЛ.СвКФХ[i].СвГлКФХ.ИННФЛ;
-                    Des_ФИО.Des(xmlF.Документ.СвЮЛ.СвКФХ[i].СвГлКФХ.ФИО, ref o.FLObj[0].FL);
+                    farmHead.FLObj[0].FL.OGRNIP.Value = xmlF.Документ.СвЮЛ.СвКФХ[i].ОГРНИП;
+                    farmHead.FLObj[0].FL.INN.Value = xmlF.Документ.СвЮЛ.СвКФХ[i].СвГлКФХ.ИННФЛ;
+                    Des_ФИО.Des(xmlF.Документ.СвЮЛ.СвКФХ[i].СвГлКФХ.ФИО, ref farmHead.FLObj[0].FL);
                 }
             }
 

@@ -20,15 +20,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 if (ОК.ОснОКВЭД != null)
                 {
-                    RecordOKVED o = ul.OKVED.AppendTyped();
+                    RecordOKVED okved = ul.OKVED.AppendTyped();
                     // The main code always takes Num 1 and type 1; additional codes use type 0 and
                     // start at Num 3.
-                    o.Num.Value = 1;
-                    o.IdTYPE.Value = 1;
-                    o.IdStatus.Value = 10;
+                    okved.Num.Value = 1;
+                    okved.IdTYPE.Value = 1;
+                    okved.IdStatus.Value = 10;
                     if (IsOKVED2)
-                        o.OKVED2.Value = ОК.ОснОКВЭД;
-                    else o.OKVED.Value = ОК.ОснОКВЭД;
+                        okved.OKVED2.Value = ОК.ОснОКВЭД;
+                    else okved.OKVED.Value = ОК.ОснОКВЭД;
                 }
                 if (ОК.ДопОКВЭД != null)
                 {
@@ -38,13 +38,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         // k goes up after every 56 additional codes, so Num skips 56 each time:
                         // indexes 0..55 give 3..58, index 56 gives 115 rather than 59.
                         if (i > (k + 1) * 56 - 1) k++;
-                        RecordOKVED o = ul.OKVED.AppendTyped();
-                        o.Num.Value = i + 3 + k * 56;
-                        o.IdTYPE.Value = 0;
-                        o.IdStatus.Value = 10;
+                        RecordOKVED okved = ul.OKVED.AppendTyped();
+                        okved.Num.Value = i + 3 + k * 56;
+                        okved.IdTYPE.Value = 0;
+                        okved.IdStatus.Value = 10;
                         if (IsOKVED2)
-                            o.OKVED2.Value = ОК.ДопОКВЭД[i];
-                        else o.OKVED.Value = ОК.ДопОКВЭД[i];
+                            okved.OKVED2.Value = ОК.ДопОКВЭД[i];
+                        else okved.OKVED.Value = ОК.ДопОКВЭД[i];
                     }
                 }
             }
@@ -58,13 +58,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
         {
             if (ОК.ОснОКВЭД != null)
             {
-                RecordOKVED o = ip.OKVED.AppendTyped();
-                o.Num.Value = 1;
-                o.IdTYPE.Value = 1;
-                o.IdStatus.Value = 10;
+                RecordOKVED okved = ip.OKVED.AppendTyped();
+                okved.Num.Value = 1;
+                okved.IdTYPE.Value = 1;
+                okved.IdStatus.Value = 10;
                 if (IsOKVED2)
-                    o.OKVED2.Value = ОК.ОснОКВЭД;
-                else o.OKVED.Value = ОК.ОснОКВЭД;
+                    okved.OKVED2.Value = ОК.ОснОКВЭД;
+                else okved.OKVED.Value = ОК.ОснОКВЭД;
             }
             if (ОК.ДопОКВЭД != null)
             {
@@ -72,13 +72,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                 for (int i = 0; i < ОК.ДопОКВЭД.Count(); i++)
                 {
                     if (i > (k + 1) * 56 - 1) k++;
-                    RecordOKVED o = ip.OKVED.AppendTyped();
-                    o.Num.Value = i + 3 + k * 56;
-                    o.IdTYPE.Value = 0;
-                    o.IdStatus.Value = 10;
+                    RecordOKVED okved = ip.OKVED.AppendTyped();
+                    okved.Num.Value = i + 3 + k * 56;
+                    okved.IdTYPE.Value = 0;
+                    okved.IdStatus.Value = 10;
                     if (IsOKVED2)
-                        o.OKVED2.Value = ОК.ДопОКВЭД[i];
-                    else o.OKVED.Value = ОК.ДопОКВЭД[i];
+                        okved.OKVED2.Value = ОК.ДопОКВЭД[i];
+                    else okved.OKVED.Value = ОК.ДопОКВЭД[i];
                 }
             }
         }
@@ -93,13 +93,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 if (ОК.СвОКВЭДВнес.ОснОКВЭД != null)
                 {
-                    RecordOKVED o = ip.OKVED.AppendTyped();
-                    o.Num.Value = 1;
-                    o.IdTYPE.Value = 1;
-                    o.IdStatus.Value = 10;
+                    RecordOKVED okved = ip.OKVED.AppendTyped();
+                    okved.Num.Value = 1;
+                    okved.IdTYPE.Value = 1;
+                    okved.IdStatus.Value = 10;
                     if (IsOKVED2)
-                        o.OKVED2.Value = ОК.СвОКВЭДВнес.ОснОКВЭД;
-                    else o.OKVED.Value = ОК.СвОКВЭДВнес.ОснОКВЭД;
+                        okved.OKVED2.Value = ОК.СвОКВЭДВнес.ОснОКВЭД;
+                    else okved.OKVED.Value = ОК.СвОКВЭДВнес.ОснОКВЭД;
                 }
                 if (ОК.СвОКВЭДВнес.ДопОКВЭД != null)
                 {
@@ -107,13 +107,13 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                     for (int i = 0; i < ОК.СвОКВЭДВнес.ДопОКВЭД.Count(); i++)
                     {
                         if (i > (k + 1) * 56 - 1) k++;
-                        RecordOKVED o = ip.OKVED.AppendTyped();
-                        o.Num.Value = i + 3 + k * 56;
-                        o.IdTYPE.Value = 0;
-                        o.IdStatus.Value = 10;
+                        RecordOKVED okved = ip.OKVED.AppendTyped();
+                        okved.Num.Value = i + 3 + k * 56;
+                        okved.IdTYPE.Value = 0;
+                        okved.IdStatus.Value = 10;
                         if (IsOKVED2)
-                            o.OKVED2.Value = ОК.СвОКВЭДВнес.ДопОКВЭД[i];
-                        else o.OKVED.Value = ОК.СвОКВЭДВнес.ДопОКВЭД[i];
+                            okved.OKVED2.Value = ОК.СвОКВЭДВнес.ДопОКВЭД[i];
+                        else okved.OKVED.Value = ОК.СвОКВЭДВнес.ДопОКВЭД[i];
                     }
                 }
             }
@@ -121,15 +121,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             {
                 if (ОК.СвОКВЭДИскл.ОснОКВЭД != null)
                 {
-                    RecordOKVED o = ip.OKVED.AppendTyped();
+                    RecordOKVED okved = ip.OKVED.AppendTyped();
                     // The removed main code takes Num 2, so it cannot clash with the added main
                     // code at Num 1.
-                    o.Num.Value = 2;
-                    o.IdTYPE.Value = 1;
-                    o.IdStatus.Value = 20;
+                    okved.Num.Value = 2;
+                    okved.IdTYPE.Value = 1;
+                    okved.IdStatus.Value = 20;
                     if (IsOKVED2)
-                        o.OKVED2.Value = ОК.СвОКВЭДИскл.ОснОКВЭД;
-                    else o.OKVED.Value = ОК.СвОКВЭДИскл.ОснОКВЭД;
+                        okved.OKVED2.Value = ОК.СвОКВЭДИскл.ОснОКВЭД;
+                    else okved.OKVED.Value = ОК.СвОКВЭДИскл.ОснОКВЭД;
                 }
                 if (ОК.СвОКВЭДИскл.ДопОКВЭД != null)
                 {
@@ -139,15 +139,15 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
                         // k goes up after every 56 removed codes, as for added ones: indexes
                         // 0..55 give 59..114 and index 56 gives 171.
                         if (i > (k + 1) * 56 - 1) k++;
-                        RecordOKVED o = ip.OKVED.AppendTyped();
+                        RecordOKVED okved = ip.OKVED.AppendTyped();
                         // The extra 56 moves removed additional codes past the first block of
                         // added ones, which runs from 3 to 58.
-                        o.Num.Value = i + 3 + 56 + k * 56;
-                        o.IdTYPE.Value = 0;
-                        o.IdStatus.Value = 20;
+                        okved.Num.Value = i + 3 + 56 + k * 56;
+                        okved.IdTYPE.Value = 0;
+                        okved.IdStatus.Value = 20;
                         if (IsOKVED2)
-                            o.OKVED2.Value = ОК.СвОКВЭДИскл.ДопОКВЭД[i];
-                        else o.OKVED.Value = ОК.СвОКВЭДИскл.ДопОКВЭД[i];
+                            okved.OKVED2.Value = ОК.СвОКВЭДИскл.ДопОКВЭД[i];
+                        else okved.OKVED.Value = ОК.СвОКВЭДИскл.ДопОКВЭД[i];
                     }
                 }
             }

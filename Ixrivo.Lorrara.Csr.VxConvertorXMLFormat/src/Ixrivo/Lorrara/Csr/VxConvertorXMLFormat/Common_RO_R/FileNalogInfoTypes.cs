@@ -22,18 +22,18 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R {
             if (okved != null)
             {
                 СвОКВЭДВнес = new ФайлДокументСвОКВЭДСвОКВЭДВнес();
-                Ixrivo.Lorrara.Csr.CsrObjects.RecordOKVED okv2 = (from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 1 && r.IdStatus.Value == 10 select r).FirstOrDefault();
-                if (okv2 != null)
+                Ixrivo.Lorrara.Csr.CsrObjects.RecordOKVED mainOkved = (from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 1 && r.IdStatus.Value == 10 select r).FirstOrDefault();
+                if (mainOkved != null)
                 {
-                    СвОКВЭДВнес.ОснОКВЭД = okv2.OKVED2.AsString; 
+                    СвОКВЭДВнес.ОснОКВЭД = mainOkved.OKVED2.AsString; 
                 }
                 //заполняем
-                var okv1 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordOKVED>();
-                okv1.AddRange((from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 0 && r.IdStatus.Value == 10 orderby r.Num.Value select r).ToList());
-                СвОКВЭДВнес.ДопОКВЭД = new string[okv1.Count()];
-                for (int i = 0; i < okv1.Count(); i++ )
+                var extraOkveds = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordOKVED>();
+                extraOkveds.AddRange((from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 0 && r.IdStatus.Value == 10 orderby r.Num.Value select r).ToList());
+                СвОКВЭДВнес.ДопОКВЭД = new string[extraOkveds.Count()];
+                for (int i = 0; i < extraOkveds.Count(); i++ )
                 {
-                    СвОКВЭДВнес.ДопОКВЭД[i] = okv1[i].OKVED2.AsString;
+                    СвОКВЭДВнес.ДопОКВЭД[i] = extraOkveds[i].OKVED2.AsString;
                 }
             }
             Ixrivo.Lorrara.Csr.CsrObjects.RecordOKVED okved2 = (from r in csrObj.IP[0].OKVED where r.IdStatus.Value == 20 select r).FirstOrDefault();
@@ -41,18 +41,18 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat.Common_RO_R {
             if (okved2 != null)
             {
                 СвОКВЭДИскл = new ФайлДокументСвОКВЭДСвОКВЭДИскл();
-                var okv2 = (from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 1 && r.IdStatus.Value == 20 select r).FirstOrDefault();
-                if (okv2 != null)
+                var mainOkved = (from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 1 && r.IdStatus.Value == 20 select r).FirstOrDefault();
+                if (mainOkved != null)
                 {
-                    СвОКВЭДИскл.ОснОКВЭД = okv2.OKVED2.AsString;
+                    СвОКВЭДИскл.ОснОКВЭД = mainOkved.OKVED2.AsString;
                 }
                 //заполняем
-                var okv1 = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordOKVED>();
-                okv1.AddRange((from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 0 && r.IdStatus.Value == 20 orderby r.Num.Value select r).ToList());
-                СвОКВЭДИскл.ДопОКВЭД = new string[okv1.Count()];
-                for (int i = 0; i < okv1.Count(); i++)
+                var extraOkveds = new List<Ixrivo.Lorrara.Csr.CsrObjects.RecordOKVED>();
+                extraOkveds.AddRange((from r in csrObj.IP[0].OKVED where r.IdTYPE.Value == 0 && r.IdStatus.Value == 20 orderby r.Num.Value select r).ToList());
+                СвОКВЭДИскл.ДопОКВЭД = new string[extraOkveds.Count()];
+                for (int i = 0; i < extraOkveds.Count(); i++)
                 {
-                    СвОКВЭДИскл.ДопОКВЭД[i] = okv1[i].OKVED2.AsString;
+                    СвОКВЭДИскл.ДопОКВЭД[i] = extraOkveds[i].OKVED2.AsString;
                 }
             }
         }
