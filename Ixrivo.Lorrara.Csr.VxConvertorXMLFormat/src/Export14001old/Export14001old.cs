@@ -651,16 +651,16 @@ namespace Export14001old {
                                 }
                             }
                         }
-                        var tmp4 = new System.Collections.Generic.List<RecordUchrZalogDolya>();
-                        tmp4.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listE[i].Num.Value && r.IdVidObj.Value == listE[i].IdVidObj.Value && !r.IsEmptyOrDefault()));
-                        var count_СвЗалог = tmp4.Count();
+                        var pledges = new System.Collections.Generic.List<RecordUchrZalogDolya>();
+                        pledges.AddRange(csrObj.UL[0].UchrZalogDolya.Where(r => r.NumUchr.Value == listE[i].Num.Value && r.IdVidObj.Value == listE[i].IdVidObj.Value && !r.IsEmptyOrDefault()));
+                        var count_СвЗалог = pledges.Count();
                         if (count_СвЗалог > 0)
                         {
                             this.УчастРФСубМО[i].СвЗалог = new СвЗалогТип[count_СвЗалог];
                             for (int j = 0; j < count_СвЗалог; j++)
                             {
                                 this.УчастРФСубМО[i].СвЗалог[j] = new СвЗалогТип();
-                                this.УчастРФСубМО[i].СвЗалог[j].Fill(tmp4[j], ref errMes);
+                                this.УчастРФСубМО[i].СвЗалог[j].Fill(pledges[j], ref errMes);
                             }
                         }
                     }
