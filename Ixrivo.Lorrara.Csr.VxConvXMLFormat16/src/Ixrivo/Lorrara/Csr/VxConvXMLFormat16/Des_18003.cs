@@ -437,10 +437,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             {
                                 if (xmlF.Документ.СвЮЛ.УчРФСубМО[i].СвОргОсущПр[j] != null)
                                 {
-                                    RecordUchr recordUchr1 = recordUchrRF.Uchr.AppendTyped();
-                                    recordUchr1.IdStatus.Value = iNo;
-                                    recordUchr1.IdVidObj.Value = 21;
-                                    RecordRULObj recordRULObj = recordUchr1.RULObj.AppendTyped();
+                                    RecordUchr rightsOrg = recordUchrRF.Uchr.AppendTyped();
+                                    rightsOrg.IdStatus.Value = iNo;
+                                    rightsOrg.IdVidObj.Value = 21;
+                                    RecordRULObj recordRULObj = rightsOrg.RULObj.AppendTyped();
                                     if (xmlF.Документ.СвЮЛ.УчРФСубМО[i].СвОргОсущПр[j].ОГРН != null)
                                     {
                                         recordRULObj.RUL.OGRN.Value = xmlF.Документ.СвЮЛ.УчРФСубМО[i].СвОргОсущПр[j].ОГРН;
@@ -466,10 +466,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                             {
                                 if (xmlF.Документ.СвЮЛ.УчРФСубМО[i].СвФЛОсущПр[j] != null)
                                 {
-                                    RecordUchr recordUchr1 = recordUchrRF.Uchr.AppendTyped();
-                                    recordUchr1.IdStatus.Value = iNo;
-                                    recordUchr1.IdVidObj.Value = 23;
-                                    RecordFLObj recordFLObj = recordUchr1.FLObj.AppendTyped();
+                                    RecordUchr rightsPerson = recordUchrRF.Uchr.AppendTyped();
+                                    rightsPerson.IdStatus.Value = iNo;
+                                    rightsPerson.IdVidObj.Value = 23;
+                                    RecordFLObj recordFLObj = rightsPerson.FLObj.AppendTyped();
                                     if (xmlF.Документ.СвЮЛ.УчРФСубМО[i].СвФЛОсущПр[j].ИННФЛ != null) recordFLObj.FL.INN.Value = xmlF.Документ.СвЮЛ.УчРФСубМО[i].СвФЛОсущПр[j].ИННФЛ;
                                     if (xmlF.Документ.СвЮЛ.УчРФСубМО[i].СвФЛОсущПр[j].ФИО != null)
                                     {

@@ -73,8 +73,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 					// cleared first, before the list itself is emptied.
 					if (UL.GOtpr.Any())
 					{
-						foreach (RecordGOtpr o in UL.GOtpr)
-							o.ClearLinked();
+						foreach (RecordGOtpr applicant in UL.GOtpr)
+							applicant.ClearLinked();
 						UL.GOtpr.Clear();
 					}
 					for (int i = 0; i < РПГ.Документ.Заявитель.Count(); i++)

@@ -60,8 +60,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 					// the file's applicants fully replace them.
 					if (UL.GOtpr.Any())
 					{
-						foreach (RecordGOtpr o in UL.GOtpr)
-							o.ClearLinked();
+						foreach (RecordGOtpr applicant in UL.GOtpr)
+							applicant.ClearLinked();
 						UL.GOtpr.Clear();
 					}
 					for (int i = 0; i < РНП.Документ.Заявитель.Count(); i++)

@@ -59,8 +59,8 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
 					// dependent records are removed too.
 					if (UL.GOtpr.Any())
 					{
-						foreach (RecordGOtpr o in UL.GOtpr)
-							o.ClearLinked();
+						foreach (RecordGOtpr applicant in UL.GOtpr)
+							applicant.ClearLinked();
 						UL.GOtpr.Clear();
 					}
 					for (int i = 0; i < РНП.Документ.Заявитель.Count(); i++)

@@ -403,10 +403,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16.Common_11
         {
             if (срн.ОКСМ != null)
             {
-                RecordSpOKSM o = CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
-                if (o != null)
+                RecordSpOKSM country = CSRDict.SpOKSM.GetRecordByKey(срн.ОКСМ);
+                if (country != null)
                 {
-                    IUL.IdOKSM.Value = int.Parse(o.Kod.Value);
+                    IUL.IdOKSM.Value = int.Parse(country.Kod.Value);
                 }
                 else
                 {
