@@ -271,8 +271,8 @@ namespace LorreNor.Catalog
 
 			// A non-blank string subject is written as text. Any other non-null subject is
 			// expanded through FillElement.
-			var text = subject as string;
-			if (!string.IsNullOrWhiteSpace(text)) subjectElement.SetValue(text);
+			var subjectText = subject as string;
+			if (!string.IsNullOrWhiteSpace(subjectText)) subjectElement.SetValue(subjectText);
 			else if (subject != null)
 				// дополняем информацию о проверяемом объекте для уточнения места сбоя
 			{

@@ -117,13 +117,13 @@ namespace LorreNor.Catalog
                 {
                     if (factory != null)
                     {
-                        object obj;
+                        object created;
                         // On failure the factory's own error in ex becomes the inner exception of
                         // the wrapper.
                         if (factory.TryCreate(
-                                TypeOfIHandlerAttributeDescriptor, null, CreationParameters.Default, out obj, out ex))
+                                TypeOfIHandlerAttributeDescriptor, null, CreationParameters.Default, out created, out ex))
                         {
-                            descriptor = (IHandlerAttributeDescriptor)obj;
+                            descriptor = (IHandlerAttributeDescriptor)created;
                             return true;
                         }
 
@@ -200,11 +200,11 @@ namespace LorreNor.Catalog
                 return GetContainerDescriptorResult.NotContainer;
             }
 
-            object obj;
+            object created;
             if (typeFactory.TryCreate(
-                    TypeOfIHandlerContainerDescriptor, null, CreationParameters.Default, out obj, out ex))
+                    TypeOfIHandlerContainerDescriptor, null, CreationParameters.Default, out created, out ex))
             {
-                descriptor = (IHandlerContainerDescriptor)obj;
+                descriptor = (IHandlerContainerDescriptor)created;
                 return GetContainerDescriptorResult.Success;
             }
 
@@ -259,11 +259,11 @@ namespace LorreNor.Catalog
                 return GetContainerDescriptorResult.NotContainer;
             }
 
-            object obj;
+            object created;
             if (typeFactory.TryCreate(
-                    TypeOfIHandlerContainerDescriptor, null, CreationParameters.Default, out obj, out ex))
+                    TypeOfIHandlerContainerDescriptor, null, CreationParameters.Default, out created, out ex))
             {
-                descriptor = (IHandlerContainerDescriptor)obj;
+                descriptor = (IHandlerContainerDescriptor)created;
                 iItemFactory = typeFactory;
                 return GetContainerDescriptorResult.Success;
             }

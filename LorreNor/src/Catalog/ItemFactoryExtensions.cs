@@ -204,9 +204,9 @@ namespace LorreNor.Catalog
             }
 
             // The factory writes the exception output straight to the caller's out parameter.
-            object obj;
+            object created;
             if (!factory.TryCreate(typeof(T), null,
-                CreationParameters.Default, out obj, out exception))
+                CreationParameters.Default, out created, out exception))
             {
                 // On failure instance is default(T): null for reference types and zero for value
                 // types.
@@ -216,7 +216,7 @@ namespace LorreNor.Catalog
 
             // On success the cast can still throw, so a true-returning Try method can throw after
             // all.
-            instance = (T)obj;
+            instance = (T)created;
             return true;
         }
 
@@ -261,16 +261,16 @@ namespace LorreNor.Catalog
                 throw new ArgumentNullException("environment");
             }
 
-            object obj;
+            object created;
             if (!factory.TryCreate(typeof(T), environment,
-                new CreationParameters(arguments), out obj, out exception))
+                new CreationParameters(arguments), out created, out exception))
             {
                 // Failure leaves exception as the factory set it; it may be null.
                 instance = default(T);
                 return false;
             }
 
-            instance = (T)obj;
+            instance = (T)created;
             return true;
         }
 
@@ -305,16 +305,16 @@ namespace LorreNor.Catalog
                 throw new ArgumentNullException("environment");
             }
 
-            object obj;
+            object created;
             if (!factory.TryCreate(typeof(T), environment,
-                CreationParameters.Default, out obj, out exception))
+                CreationParameters.Default, out created, out exception))
             {
                 instance = default(T);
                 return false;
             }
 
             // The cast can throw when the object does not match T.
-            instance = (T)obj;
+            instance = (T)created;
             return true;
         }
 
@@ -349,16 +349,16 @@ namespace LorreNor.Catalog
                 throw new ArgumentNullException("arguments");
             }
 
-            object obj;
+            object created;
             if (!factory.TryCreate(typeof(T), null,
-                new CreationParameters(arguments), out obj, out exception))
+                new CreationParameters(arguments), out created, out exception))
             {
                 instance = default(T);
                 return false;
             }
 
             // A null object returned with success and a value type T makes this cast throw.
-            instance = (T)obj;
+            instance = (T)created;
             return true;
         }
 

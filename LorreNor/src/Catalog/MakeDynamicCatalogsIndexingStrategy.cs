@@ -267,19 +267,19 @@ namespace LorreNor.Catalog
             while (true)
             {
                 Console.WriteLine(@"============================================================");
-                var str = Console.ReadLine() ?? String.Empty;
-                if (String.Equals(str, @"exit", StringComparison.OrdinalIgnoreCase))
+                var input = Console.ReadLine() ?? String.Empty;
+                if (String.Equals(input, @"exit", StringComparison.OrdinalIgnoreCase))
                     return;
                 // Input starting with "ent:" runs an entire-catalog search; the four-character
                 // prefix is removed before parsing. Any other input runs a local search, and
                 // "exit" in any letter case ends the loop.
-                if (str.StartsWith(@"ent:"))
+                if (input.StartsWith(@"ent:"))
                 {
-                    str = str.Substring(4);
+                    input = input.Substring(4);
                     try
                     {
                         var mainService = serviceCollection.Get<IEntireCatalogService>();
-                        var searchingResult = mainService.SearchEntire(CatalogAddress.Parse(str));
+                        var searchingResult = mainService.SearchEntire(CatalogAddress.Parse(input));
                         if (searchingResult.Success)
                         {
 #pragma warning disable 612,618
@@ -307,7 +307,7 @@ namespace LorreNor.Catalog
                     try
                     {
                         var mainService = serviceCollection.Get<ICatalogService>();
-                        var searchingResult = mainService.Search(CatalogAddress.Parse(str));
+                        var searchingResult = mainService.Search(CatalogAddress.Parse(input));
                         if (searchingResult.Success)
                         {
                             var itemsCount = searchingResult.FoundFactories.Count();
