@@ -167,7 +167,7 @@ namespace LorreNor.ContinuousStateMachine
 				var builder = new StringBuilder();
 				var hasProblems = false;
 				var oldStandardRowIndex = -1;
-				int num = 1;
+				int groupNumber = 1;
 				foreach (var duplicate in duplicateList)
 				{
 					hasProblems = true;
@@ -185,7 +185,7 @@ namespace LorreNor.ContinuousStateMachine
 						InteractionBus.MetadataService.GetCatalogDomainNames(domainId, out catalogName, out domainName);
 
 						builder.Append(Environment.NewLine);
-						builder.Append(num++);
+						builder.Append(groupNumber++);
 						builder.Append(". Контейнер элементов машины переходов с именем [");
 						builder.Append(table.GetNameValue(duplicate.PartId, duplicate.StandardRowIndex));
 						builder.Append("], принадлежащий домену [");

@@ -521,20 +521,20 @@ namespace LorreNor.GenericPlatform.Catalog
 
 			// Создание упорядоченного списка контрактов по идентификаторам типов.
 			var sortedContracts = new GenericContractShortInfo[contractTable.Count];
-			var index2 = 0;
+			var contractCount = 0;
 
 			foreach (var cursor in contractTable.GetRowCursor()) {
 				var partId2 = cursor.TableRowPartId;
 				var inPartIndex2 = cursor.TableRowInPartIndex;
 
-				sortedContracts[index2++] = new GenericContractShortInfo(contractTable.GetTypeIdValue(partId2,
+				sortedContracts[contractCount++] = new GenericContractShortInfo(contractTable.GetTypeIdValue(partId2,
 					inPartIndex2), contractTable.GetContractIdValue(partId2, inPartIndex2),
 					contractTable.GetImplementationTypeIdValue(partId2, inPartIndex2));
 			}
 
 			// The array is sized by Count, but it is cut down to the rows the cursor actually
 			// returned, so that no null entries reach the comparer.
-			if (index2 < sortedContracts.Length) Array.Resize(ref sortedContracts, index2);
+			if (contractCount < sortedContracts.Length) Array.Resize(ref sortedContracts, contractCount);
 
 			// Sorting by TypeId lets callers of TryGetSortedContracts look up a contract by the id
 			// of its type. Every entry is non-null here, as the comparer requires.

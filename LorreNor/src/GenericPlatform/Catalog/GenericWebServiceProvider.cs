@@ -482,7 +482,7 @@ namespace LorreNor.GenericPlatform.Catalog
 				var errorMessage = new StringBuilder();
 
 				var standardRowIndex = -1;
-				var num = 1;
+				var groupNumber = 1;
 				foreach (var duplicate in duplicates)
 				{
 					// FindDuplicates yields rows grouped by their standard row. A header is
@@ -495,7 +495,7 @@ namespace LorreNor.GenericPlatform.Catalog
 						this.InteractionBus.MetadataService.GetCatalogDomainNames(this.contractTable.GetDomainIdValue(duplicate.PartId, duplicate.StandardRowIndex), out catalogName, out domainName);
 
 						errorMessage.Append(Environment.NewLine);
-						errorMessage.Append(num++);
+						errorMessage.Append(groupNumber++);
 						errorMessage.Append(". дубликаты контракта с именем [");
 						errorMessage.Append(this.contractTable.GetNameValue(duplicate.PartId, duplicate.StandardRowIndex));
 						errorMessage.Append("] домена [");
@@ -545,7 +545,7 @@ namespace LorreNor.GenericPlatform.Catalog
 				var errorMessage = new StringBuilder();
 
 				var standardRowIndex = -1;
-				var num = 1;
+				var groupNumber = 1;
 				foreach (var duplicate in duplicates)
 				{
 					if (standardRowIndex != duplicate.StandardRowIndex)
@@ -555,7 +555,7 @@ namespace LorreNor.GenericPlatform.Catalog
 						var fullTypeName = TypeProvider.CombineNotNestedFullTypeName(this.contractTypeNameTable.GetTypeNamespaceValue(duplicate.PartId, duplicate.StandardRowIndex), this.contractTypeNameTable.GetTypeNameValue(duplicate.PartId, duplicate.StandardRowIndex));
 
 						errorMessage.Append(Environment.NewLine);
-						errorMessage.Append(num++);
+						errorMessage.Append(groupNumber++);
 						errorMessage.Append(". дубликаты контракта с полным именем типа [");
 						errorMessage.Append(fullTypeName);
 						errorMessage.Append("]: ");
