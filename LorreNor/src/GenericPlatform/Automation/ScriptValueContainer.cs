@@ -24,14 +24,14 @@ namespace LorreNor.GenericPlatform.Automation
             if (!isNull && !ScriptTransportSupportedTypes.Contains(parameterType))
                 parameterValue = info.GetValue("v", parameterType);
 
-            using (var text = new StringWriter())
+            using (var bodyWriter = new StringWriter())
             {
-                using (var writer = new JsonTextWriter(text) { CloseOutput = true })
+                using (var writer = new JsonTextWriter(bodyWriter) { CloseOutput = true })
                 {
                     JsonSerializer.Serialize(writer, this, typeof(ScriptNamedParameter));
                 }
 
-                parameterBody = text.GetStringBuilder().ToString();
+                parameterBody = bodyWriter.GetStringBuilder().ToString();
             }
         }
 
@@ -41,14 +41,14 @@ namespace LorreNor.GenericPlatform.Automation
             this.parameterType = parameterType;
             this.isNull = parameterValue == null;
 
-            using (var text = new StringWriter())
+            using (var bodyWriter = new StringWriter())
             {
-                using (var writer = new JsonTextWriter(text) { CloseOutput = true })
+                using (var writer = new JsonTextWriter(bodyWriter) { CloseOutput = true })
                 {
                     JsonSerializer.Serialize(writer, this, typeof(ScriptNamedParameter));
                 }
 
-                parameterBody = text.GetStringBuilder().ToString();
+                parameterBody = bodyWriter.GetStringBuilder().ToString();
             }
         }
 

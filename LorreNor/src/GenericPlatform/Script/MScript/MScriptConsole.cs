@@ -23,17 +23,17 @@ namespace LorreNor.GenericPlatform.Script.MScript
         /// </summary>
         public void Write(object value)
         {
-            string text = ObjectDumper.Dump(value);
+            string dump = ObjectDumper.Dump(value);
             var pe = instrumentationService.CreateProfilingEntry(
                 TraceEventType.Information,
                 (int)InstrumentationLevel.Normal,
                 Profiling.MadeMessageType("Core-Automation", "Trace"),
                 100);
-            ProfilingEntryHelper.AddMonitoringItem(pe, "Object dump", text);
+            ProfilingEntryHelper.AddMonitoringItem(pe, "Object dump", dump);
             ProfilingEntryHelper.SetMessage(pe, "Console.Write");
             instrumentationService.Write(pe);
 
-            System.Console.WriteLine("Object dump: " + text);
+            System.Console.WriteLine("Object dump: " + dump);
         }
     }
 }

@@ -23,13 +23,13 @@ namespace LorreNor.GenericPlatform.Script.MScript
         /// </summary>
         public void Write(object value)
         {
-            string text = ObjectDumper.Dump(value);
+            string dump = ObjectDumper.Dump(value);
             var pe = instrumentationService.CreateProfilingEntry(
                 TraceEventType.Information,
                 (int)InstrumentationLevel.Normal,
                 Profiling.MadeMessageType("Core-Automation", "Debug"),
                 100);
-            ProfilingEntryHelper.AddMonitoringItem(pe, "Object dump", text);
+            ProfilingEntryHelper.AddMonitoringItem(pe, "Object dump", dump);
             ProfilingEntryHelper.SetMessage(pe, "Debug.Write");
             instrumentationService.Write(pe);
         }
@@ -39,13 +39,13 @@ namespace LorreNor.GenericPlatform.Script.MScript
         /// </summary>
         public void Write(object value, string category)
         {
-            string text = ObjectDumper.Dump(value);
+            string dump = ObjectDumper.Dump(value);
             var pe = instrumentationService.CreateProfilingEntry(
                 TraceEventType.Information,
                 (int)InstrumentationLevel.Normal,
                 Profiling.MadeMessageType("Core-Automation", "Debug"),
                 100);
-            ProfilingEntryHelper.AddMonitoringItem(pe, category, text);
+            ProfilingEntryHelper.AddMonitoringItem(pe, category, dump);
             ProfilingEntryHelper.SetMessage(pe, "Debug.Write");
             instrumentationService.Write(pe);
         }

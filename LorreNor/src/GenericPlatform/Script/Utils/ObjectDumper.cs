@@ -24,8 +24,8 @@ namespace LorreNor.GenericPlatform.Script.Utils
                     sb.Append(item).Append(',');
                 }
 
-                var text = sb.ToString().TrimEnd(',');
-                return text;
+                var dump = sb.ToString().TrimEnd(',');
+                return dump;
             }
 
             // Output takes the form "a:1,b:2". Order follows the dictionary's enumeration order.
@@ -37,14 +37,14 @@ namespace LorreNor.GenericPlatform.Script.Utils
                     sb.Append(item.Key).Append(":").Append(item.Value).Append(',');
                 }
 
-                var text = sb.ToString().TrimEnd(',');
-                return text;
+                var dump = sb.ToString().TrimEnd(',');
+                return dump;
             }
             else
             {
                 // A null value throws NullReferenceException here.
-                var text = obj.ToString();
-                return text;
+                var dump = obj.ToString();
+                return dump;
             }
         }
     }
