@@ -337,11 +337,11 @@ namespace LorreNor.GenericPlatform.Communication
 
         public void Dispose()
         {
-            var array = disposableList;
+            var disposables = disposableList;
 
-            if (array != null)
+            if (disposables != null)
             {
-                foreach (var item in array)
+                foreach (var item in disposables)
                 {
                     DisposeHelpers.SafeDispose(item);
                 }

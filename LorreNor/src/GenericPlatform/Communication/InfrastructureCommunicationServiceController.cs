@@ -217,10 +217,10 @@ namespace LorreNor.GenericPlatform.Communication
                 // The implementation domain is compared with this domain ignoring case. A match
                 // gives an intercepted in-process proxy, and any other domain gives a sandboxed
                 // proxy.
-                var local = implementationDomainName.Equals(temporaryEnvironment.DomainConfig.DomainSettings.DomainName,
+                var sameDomain = implementationDomainName.Equals(temporaryEnvironment.DomainConfig.DomainSettings.DomainName,
                     StringComparison.OrdinalIgnoreCase);
 
-                return local
+                return sameDomain
                     ? ServiceProxyFactory.CreateInterceptedProxy(temporaryEnvironment, proxyCreateInfo, invokeContext, markers)
                     : ServiceProxyFactory.CreateSandboxedProxy(temporaryEnvironment, proxyCreateInfo, invokeContext, markers);
             }

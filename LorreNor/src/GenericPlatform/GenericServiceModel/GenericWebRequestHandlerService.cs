@@ -202,10 +202,10 @@ namespace LorreNor.GenericPlatform.GenericServiceModel
 						continue;
 					}
 					// A query variable is read from the request's query by its key (Mono's template match cuts a value at its first '=').
-					var text = operation.QueryKeys.TryGetValue(parameters[i].Name, out var key)
+					var rawValue = operation.QueryKeys.TryGetValue(parameters[i].Name, out var key)
 						? System.Web.HttpUtility.ParseQueryString(RequestUri.Query)[key]
 						: UriTemplateMatch.BoundVariables[parameters[i].Name];
-					arguments[i] = text == null ? null : type == typeof(string) ? text : Convert.ChangeType(text, type, System.Globalization.CultureInfo.InvariantCulture);
+					arguments[i] = rawValue == null ? null : type == typeof(string) ? rawValue : Convert.ChangeType(rawValue, type, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				return arguments;
 			}

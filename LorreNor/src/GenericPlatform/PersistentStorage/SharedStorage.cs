@@ -714,22 +714,22 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 			{
 				// Rented rather than allocated, and always returned in finally, even if an upload
 				// throws midway.
-				var array = ArrayPool<Byte>.Shared.Rent( EntryBlockSize );
+				var buffer = ArrayPool<Byte>.Shared.Rent( EntryBlockSize );
 
 				try
 				{
 					int count;
 
-					while( ( count = stream.Read( array, 0, EntryBlockSize ) ) > 0 )
+					while( ( count = stream.Read( buffer, 0, EntryBlockSize ) ) > 0 )
 					{
 						// Position -1 is passed for every block. Blocks are sent strictly one
 						// after another, each using the token returned by the previous call.
-						dynamicEntryToken = self.SaveEntryBlock( dynamicEntryToken, -1, array, 0, count );
+						dynamicEntryToken = self.SaveEntryBlock( dynamicEntryToken, -1, buffer, 0, count );
 					}
 				}
 				finally
 				{
-					ArrayPool<Byte>.Shared.Return( array );
+					ArrayPool<Byte>.Shared.Return( buffer );
 				}
 			}
 
