@@ -815,8 +815,8 @@ namespace LorreNor.DataExporters
                                 break;
                             case TypeCode.Char:
                             case TypeCode.String:
-                                string str = Convert.ToString(colValue);
-                                this.AddStringCell(str, OdsDataExporter.DefaultCellStyleName);
+                                string stringValue = Convert.ToString(colValue);
+                                this.AddStringCell(stringValue, OdsDataExporter.DefaultCellStyleName);
                                 break;
                             case TypeCode.SByte:
                             case TypeCode.Byte:
@@ -904,25 +904,25 @@ namespace LorreNor.DataExporters
             // The "D" format gives only digits and a minus sign. Values with 15 or more
             // characters, such as 100000000000000, are written as text so the spreadsheet does not
             // round them in a float cell.
-            string str = value.ToString(OdsDataExporter.DataFormats.LongNumberFormat);
-            if (str.Length >= MaxNumericValueLength)
+            string valueStr = value.ToString(OdsDataExporter.DataFormats.LongNumberFormat);
+            if (valueStr.Length >= MaxNumericValueLength)
             {
-                this.AddStringCell(str, OdsDataExporter.DefaultCellStyleName);
+                this.AddStringCell(valueStr, OdsDataExporter.DefaultCellStyleName);
                 return;
             }
 
             // For a long, the ru-RU string has no separators and is the same as the invariant one,
             // so it serves as both the stored value and the shown text.
-            str = value.ToString(this.ruCultureInfo);
+            valueStr = value.ToString(this.ruCultureInfo);
 
             // table:table-cell
             this.contentXmlWriter.WriteStartElement(XmlElements.TableCell, Xmlns.Table);
             this.contentXmlWriter.WriteAttributeString(XmlElements.ValueType, Xmlns.Office, XmlElements.FloatValueType);
-            this.contentXmlWriter.WriteAttributeString(XmlElements.Value, Xmlns.Office, str);
+            this.contentXmlWriter.WriteAttributeString(XmlElements.Value, Xmlns.Office, valueStr);
             this.contentXmlWriter.WriteAttributeString(XmlElements.StyleName, Xmlns.Table, OdsDataExporter.DefaultCellStyleName);
 
             // text:p 
-            this.contentXmlWriter.WriteElementString(XmlElements.Paragraph, Xmlns.Text, str);
+            this.contentXmlWriter.WriteElementString(XmlElements.Paragraph, Xmlns.Text, valueStr);
             this.contentXmlWriter.WriteEndElement();
         }
 
@@ -936,7 +936,7 @@ namespace LorreNor.DataExporters
             // The office:value attribute takes the en-US form with a dot, for example "1234.5",
             // while the shown text uses the ru-RU form with a comma, "1234,5".
             string viewStr = value.ToString(this.ruCultureInfo);
-            string str = value.ToString(this.enCultureInfo);
+            string valueStr = value.ToString(this.enCultureInfo);
             // The length check uses the shown form. Values of 15 characters or more, for example
             // "123456789012,34", are written as text cells and lose their numeric type.
             if (viewStr.Length >= MaxNumericValueLength)
@@ -948,7 +948,7 @@ namespace LorreNor.DataExporters
             // table:table-cell
             this.contentXmlWriter.WriteStartElement(XmlElements.TableCell, Xmlns.Table);
             this.contentXmlWriter.WriteAttributeString(XmlElements.ValueType, Xmlns.Office, XmlElements.FloatValueType);
-            this.contentXmlWriter.WriteAttributeString(XmlElements.Value, Xmlns.Office, str);
+            this.contentXmlWriter.WriteAttributeString(XmlElements.Value, Xmlns.Office, valueStr);
             this.contentXmlWriter.WriteAttributeString(XmlElements.StyleName, Xmlns.Table, OdsDataExporter.DefaultCellStyleName);
 
             // text:p
@@ -967,12 +967,12 @@ namespace LorreNor.DataExporters
             // double becomes a float cell. The en-US form is stored in office:value and the ru-RU
             // form is the shown text.
             string viewStr = value.ToString(this.ruCultureInfo);
-            string str = value.ToString(this.enCultureInfo);
+            string valueStr = value.ToString(this.enCultureInfo);
 
             // table:table-cell
             this.contentXmlWriter.WriteStartElement(XmlElements.TableCell, Xmlns.Table);
             this.contentXmlWriter.WriteAttributeString(XmlElements.ValueType, Xmlns.Office, XmlElements.FloatValueType);
-            this.contentXmlWriter.WriteAttributeString(XmlElements.Value, Xmlns.Office, str);
+            this.contentXmlWriter.WriteAttributeString(XmlElements.Value, Xmlns.Office, valueStr);
             this.contentXmlWriter.WriteAttributeString(XmlElements.StyleName, Xmlns.Table, OdsDataExporter.DefaultCellStyleName);
 
             // text:p
@@ -994,7 +994,7 @@ namespace LorreNor.DataExporters
             // The shown text for a date-only cell uses the "d" short date pattern of the current
             // thread culture, while a date-time cell always uses the fixed dd.MM.yyyy HH:mm:ss
             // pattern.
-            string text = dateOnly ? value.ToString(OdsDataExporter.DataFormats.DefaultDateFormat) : value.ToString(OdsDataExporter.DataFormats.LongDateFormat);
+            string viewStr = dateOnly ? value.ToString(OdsDataExporter.DataFormats.DefaultDateFormat) : value.ToString(OdsDataExporter.DataFormats.LongDateFormat);
             string cellStyleName = dateOnly ? OdsDataExporter.DateCellStyleName : OdsDataExporter.DateTimeCellStyleName;
 
             // table:table-cell
@@ -1004,7 +1004,7 @@ namespace LorreNor.DataExporters
             this.contentXmlWriter.WriteAttributeString(XmlElements.StyleName, Xmlns.Table, cellStyleName);
 
             // text:p
-            this.contentXmlWriter.WriteElementString(XmlElements.Paragraph, Xmlns.Text, text);
+            this.contentXmlWriter.WriteElementString(XmlElements.Paragraph, Xmlns.Text, viewStr);
             this.contentXmlWriter.WriteEndElement();
         }
 

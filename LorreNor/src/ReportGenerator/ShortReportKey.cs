@@ -124,14 +124,14 @@ namespace LorreNor.ReportGenerator
 				// Both upper- and lower-case pairs are added so parsing accepts either case; pairs
 				// made only of digits, such as "09", are the same in both cases and are added once
 				// to avoid a duplicate key.
-				string s = i.ToString("X2");
-				string s2 = i.ToString("x2");
-				HexToByteTable.Add(s, (byte)i);
-				if (!s.Equals(s2, StringComparison.Ordinal))
-					HexToByteTable.Add(s2, (byte)i);
+				string upperHex = i.ToString("X2");
+				string lowerHex = i.ToString("x2");
+				HexToByteTable.Add(upperHex, (byte)i);
+				if (!upperHex.Equals(lowerHex, StringComparison.Ordinal))
+					HexToByteTable.Add(lowerHex, (byte)i);
 				// Each entry packs two chars into one uint: the first hex char in the low 16 bits,
 				// the second in the high 16 bits. For 0xAB the entry is 'A' + ('B' << 16).
-				ByteToHexTable[i] = s[0] + ((uint)s[1] << 16);
+				ByteToHexTable[i] = upperHex[0] + ((uint)upperHex[1] << 16);
 			}
 		}
 

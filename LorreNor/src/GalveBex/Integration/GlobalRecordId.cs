@@ -360,14 +360,14 @@ namespace GalveBex.Integration {
 		public static unsafe string ToHexString(GlobalRecordId rid) {
 			int index = 0;
 			// Each of the 24 bytes becomes two hex characters, giving 48 characters in total.
-			string str = new string('\0', 2 * GlobalRecordId.Size);
+			string result = new string('\0', 2 * GlobalRecordId.Size);
 			// The new string is filled in place through a pinned pointer. Callers must keep the
 			// writers within the length allocated here.
-			fixed (char* chars = str) {
+			fixed (char* chars = result) {
 				index = GlobalRecordType.ToHexStringInternal(chars, index, rid.recordType);
 				GlobalRecordData.ToHexStringInternal(chars, index, rid.recordData);
 			}
-			return str;
+			return result;
 		}
 
 		/// <summary>
@@ -396,15 +396,15 @@ namespace GalveBex.Integration {
 		private static unsafe string ToStringInternal(ref GlobalRecordId globalRecordId) {
 			// The buffer has room for 48 hex characters plus 8 extra characters for the colon and
 			// separators.
-			string str = new string('\0', 2 * GlobalRecordId.Size + 8);
+			string result = new string('\0', 2 * GlobalRecordId.Size + 8);
 			int index = 0;
-			fixed (char* chars = str) {
+			fixed (char* chars = result) {
 				index = GlobalRecordType.ToStringInternalD(chars, index, globalRecordId.recordType);
 				chars[index++] = ':';
 				// The returned index is not used, because nothing is written after the data part.
 				GlobalRecordData.ToGuidStringInternalD(chars, index, globalRecordId.recordData);
 			}
-			return str;
+			return result;
 		}
 
 		/// <summary>
@@ -417,67 +417,67 @@ namespace GalveBex.Integration {
 		public unsafe string ToString(string format) {
 			// Null or empty format gives the same output as "D" and ToString().
 			if (string.IsNullOrEmpty(format)) {
-				string str = new string('\0', 2 * GlobalRecordId.Size + 8);
+				string result = new string('\0', 2 * GlobalRecordId.Size + 8);
 				int index = 0;
-				fixed (char* chars = str) {
+				fixed (char* chars = result) {
 					index = GlobalRecordType.ToStringInternalD(chars, index, this.recordType);
 					chars[index++] = ':';
 					GlobalRecordData.ToGuidStringInternalD(chars, index, this.recordData);
 				}
-				return str;
+				return result;
 			}
 
 			switch (format) {
 				case "N":
 				case "n": {
 						// The "N" form is 49 characters: 48 hex digits plus one colon.
-						string str = new string('\0', 49);
+						string result = new string('\0', 49);
 						int index = 0;
-						fixed (char* chars = str) {
+						fixed (char* chars = result) {
 							index = GlobalRecordType.ToStringInternalN(chars, index, this.recordType);
 							chars[index++] = ':';
 							GlobalRecordData.ToGuidStringInternalN(chars, index, this.recordData);
 						}
-						return str;
+						return result;
 					}
 				case "D":
 				case "d": {
-						string str = new string('\0', 2 * GlobalRecordId.Size + 8);
+						string result = new string('\0', 2 * GlobalRecordId.Size + 8);
 						int index = 0;
-						fixed (char* chars = str) {
+						fixed (char* chars = result) {
 							index = GlobalRecordType.ToStringInternalD(chars, index, this.recordType);
 							chars[index++] = ':';
 							GlobalRecordData.ToGuidStringInternalD(chars, index, this.recordData);
 						}
-						return str;
+						return result;
 					}
 				case "B":
 				case "b": {
 						// Two more characters than "D" for the surrounding brackets, so the
 						// closing bracket goes at the index returned by the data writer.
-						string str = new string('\0', 2 * GlobalRecordId.Size + 10);
+						string result = new string('\0', 2 * GlobalRecordId.Size + 10);
 						int index = 0;
-						fixed (char* chars = str) {
+						fixed (char* chars = result) {
 							chars[index++] = '{';
 							index = GlobalRecordType.ToStringInternalD(chars, index, this.recordType);
 							chars[index++] = ':';
 							index = GlobalRecordData.ToGuidStringInternalD(chars, index, this.recordData);
 							chars[index] = '}';
 						}
-						return str;
+						return result;
 					}
 				case "P":
 				case "p": {
-						string str = new string('\0', 2 * GlobalRecordId.Size + 10);
+						string result = new string('\0', 2 * GlobalRecordId.Size + 10);
 						int index = 0;
-						fixed (char* chars = str) {
+						fixed (char* chars = result) {
 							chars[index++] = '(';
 							index = GlobalRecordType.ToStringInternalD(chars, index, this.recordType);
 							chars[index++] = ':';
 							index = GlobalRecordData.ToGuidStringInternalD(chars, index, this.recordData);
 							chars[index] = ')';
 						}
-						return str;
+						return result;
 					}
 				// Only N, D, B and P, in either case, are accepted.
 				default:
