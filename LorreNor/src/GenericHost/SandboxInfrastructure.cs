@@ -170,13 +170,13 @@ namespace LorreNor.GenericHost
         {
             // https://docs.microsoft.com/en-us/dotnet/api/system.marshalbyrefobject.initializelifetimeservice?view=netframework-4.7.2
 
-            Object obj = base.InitializeLifetimeService();
-            if (obj is System.Runtime.Remoting.Lifetime.ILease lease)
+            Object lifetimeService = base.InitializeLifetimeService();
+            if (lifetimeService is System.Runtime.Remoting.Lifetime.ILease lease)
             {
                 if (lease.CurrentState == System.Runtime.Remoting.Lifetime.LeaseState.Initial)
                     lease.InitialLeaseTime = TimeSpan.Zero;
             }
-            return obj;
+            return lifetimeService;
         }
 
         /// <summary>

@@ -192,15 +192,15 @@ namespace LorreNor.Instrumentation
         private static void Append(StringBuilder sb, string indent, string message, object value)
         {
             if (value == null) { return; }
-            string text = Convert.ToString(value);
-            if (string.IsNullOrWhiteSpace(text)) { return; }
+            string valueText = Convert.ToString(value);
+            if (string.IsNullOrWhiteSpace(valueText)) { return; }
             // Continuation lines are padded to the width of indent, "- " and label, so wrapped
             // values line up under the first value character.
             string newline = new string(' ', indent.Length + 2 + message.Length);
             sb.Append(indent);
             sb.Append("- ");
             sb.Append(message);
-            AppendWithTrim(sb, text, "\n" + newline);
+            AppendWithTrim(sb, valueText, "\n" + newline);
             sb.AppendLine();
         }
 

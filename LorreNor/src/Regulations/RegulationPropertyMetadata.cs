@@ -213,8 +213,8 @@ namespace LorreNor.Regulations
         }
         private bool CheckPropertyValue(string value)
         {
-            object obj;
-            return TypeDefinition.TryDeserializeValue(value, out obj);
+            object deserializedValue;
+            return TypeDefinition.TryDeserializeValue(value, out deserializedValue);
         }
 
         internal string GetDefaultTypeValue()

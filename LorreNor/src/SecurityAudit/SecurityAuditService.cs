@@ -124,11 +124,11 @@ namespace LorreNor.SecurityAudit
 
 			// Take one snapshot, because the refresh thread may swap auditConfiguration during
 			// this call.
-			var local = auditConfiguration;
-			if (local != null)
+			var configuration = auditConfiguration;
+			if (configuration != null)
 			{
 				SourceConfig sourceConfig;
-				if (local.TryGetSourceConfig(sourceType, out sourceConfig))
+				if (configuration.TryGetSourceConfig(sourceType, out sourceConfig))
 				{
 					if (sourceConfig.Mode == SourceMode.Enabled)
 					{
@@ -166,11 +166,11 @@ namespace LorreNor.SecurityAudit
 				settings = null;
 				return false;
 			}
-			var local = auditConfiguration;
-			if (local != null)
+			var configuration = auditConfiguration;
+			if (configuration != null)
 			{
 				SourceConfig sourceConfig;
-				if (local.TryGetSourceConfig(sourceType, out sourceConfig))
+				if (configuration.TryGetSourceConfig(sourceType, out sourceConfig))
 				{
 					if (sourceConfig.Mode == SourceMode.Enabled)
 					{

@@ -27,10 +27,10 @@ namespace LorreNor.Shared
 
         public override bool TryGetValue(string key, out object value)
         {
-            object obj;
-            if (FindByKey(key, out obj))
+            object configuredValue;
+            if (FindByKey(key, out configuredValue))
             {
-                value = obj;
+                value = configuredValue;
                 return true;
             }
             return base.TryGetValue(key, out value);

@@ -99,17 +99,17 @@ namespace UniversalPlatform.LogFormatter
                 var sw = new SpinWait();
                 while (sw.Count < waitIterations)
                 {
-                    var obj = queue.tail;
+                    var tailSegment = queue.tail;
 
                     // best performance
-                    if (obj.currentWriteIndex >= LastItem) 
+                    if (tailSegment.currentWriteIndex >= LastItem) 
                     {
                         sw.SpinOnce();
                         continue;
                     }
 
                     // multiplie thread, on this code can wait
-                    var index = Interlocked.Increment(ref obj.currentWriteIndex);
+                    var index = Interlocked.Increment(ref tailSegment.currentWriteIndex);
 
                     // best performance
                     if (index >= Capacity)          
@@ -121,11 +121,11 @@ namespace UniversalPlatform.LogFormatter
                     // Only the writer that reserved slot 99 advances tail, before storing its
                     // item.
                     if (index == LastItem)
-                        queue.tail = obj.nextBlock;
+                        queue.tail = tailSegment.nextBlock;
 
                     // The slot is reserved before the item is stored; the reader spins on null
                     // until this store lands.
-                    Interlocked.Exchange(ref obj.items[index], item);
+                    Interlocked.Exchange(ref tailSegment.items[index], item);
 
                     queue.sharedResetEvent.Pulse(queue.pulsarIndex);
                     
@@ -137,35 +137,35 @@ namespace UniversalPlatform.LogFormatter
 
             public static bool TryDequeue(FixBufferQueue<TItem> queue, out TItem item)
             {
-                var obj = queue.head;
+                var headSegment = queue.head;
 
                 // heavy operation
-                var writeIndex = Interlocked.CompareExchange(ref obj.currentWriteIndex, 0, 0);
-                var readIndex = obj.currentReadIndex;
+                var writeIndex = Interlocked.CompareExchange(ref headSegment.currentWriteIndex, 0, 0);
+                var readIndex = headSegment.currentReadIndex;
 
                 // best performance
                 if (readIndex < writeIndex) 
                 {
                     readIndex++;
 
-                    item = Interlocked.Exchange(ref obj.items[readIndex], null); 
+                    item = Interlocked.Exchange(ref headSegment.items[readIndex], null); 
 
                     // The slot is reserved but its item is not yet stored; wait for the writer.
                     while (item == null) // multiplie thread
                     {
                         Thread.SpinWait(1);
-                        item = Interlocked.Exchange(ref obj.items[readIndex], null); 
+                        item = Interlocked.Exchange(ref headSegment.items[readIndex], null); 
                     }
 
-                    obj.currentReadIndex = readIndex;
+                    headSegment.currentReadIndex = readIndex;
 
                     // After slot 99 is read, head moves on and both indexes go back to -1, so the
                     // segment can be refilled when the ring wraps.
                     if (readIndex == LastItem)
                     {
-                        queue.head = obj.nextBlock;
-                        obj.currentReadIndex = -1;
-                        obj.currentWriteIndex = -1;
+                        queue.head = headSegment.nextBlock;
+                        headSegment.currentReadIndex = -1;
+                        headSegment.currentWriteIndex = -1;
                     }    
 
                     return true;

@@ -327,17 +327,17 @@ namespace UniversalPlatform.LogFormatter
             {
               try
               {
-                string text = reader.ReadToEnd();
-                if (string.IsNullOrWhiteSpace(text))
+                string content = reader.ReadToEnd();
+                if (string.IsNullOrWhiteSpace(content))
                 {
                   configuredPath = null;
                   return false;
                 }
 
                 // 無効値
-                text = text.Trim();
+                content = content.Trim();
                 // These placeholder values mean "use the default folder".
-                if (text == "." || text == "/." || text == "./" || text == "/./")
+                if (content == "." || content == "/." || content == "./" || content == "/./")
                 {
                   configuredPath = null;
                   return false;
@@ -345,7 +345,7 @@ namespace UniversalPlatform.LogFormatter
 
                 // Relative paths resolve against the process's current directory, and the folder
                 // is created before it is used.
-                string configuringPath = System.IO.Path.GetFullPath(text);
+                string configuringPath = System.IO.Path.GetFullPath(content);
                 var outputDi = new DirectoryInfo(configuringPath);
                 outputDi.Create();
                 configuredPath = outputDi.FullName;
