@@ -70,12 +70,12 @@ namespace LorreNor.Catalog.Indexation
                 // Search and include providers from catalog
                 SearchAndRegisterProvidersForCatalog(catalog);
 
-                var queue2 = providerService.GetAdvancedProvidersForCatalogPurpose(catalogPurpose);
+                var advancedQueue = providerService.GetAdvancedProvidersForCatalogPurpose(catalogPurpose);
                 // Grown to hold the advanced providers after the n embedded ones already stored.
-                Array.Resize(ref selectedProviders, n + queue2.Count);
-                while (queue2.Count > 0)
+                Array.Resize(ref selectedProviders, n + advancedQueue.Count);
+                while (advancedQueue.Count > 0)
                 {
-                    var advancedProviderContainer = queue2.Dequeue();
+                    var advancedProviderContainer = advancedQueue.Dequeue();
                     MakeIndexByProvider(catalog, advancedProviderContainer, catalogScope, indexationReport);
                     if (!validationScope.IsValid)
                         return null;

@@ -265,7 +265,7 @@ namespace LorreNor.Catalog.Providers
                 var strBuilder = new StringBuilder();
                 bool duplicatesFound = false;
                 int standardRowIndex;
-                int standardRowIndex2 = -1;
+                int previousStandardRowIndex = -1;
                 int duplicateIndex = 1;
                 foreach (var info in duplicates)
                 {
@@ -274,8 +274,8 @@ namespace LorreNor.Catalog.Providers
                     // FindDuplicates can report several rows for one standard row; consecutive
                     // entries with the same standard row are listed once, so the loop relies on
                     // those entries arriving grouped.
-                    if (standardRowIndex2 == standardRowIndex) continue;
-                    standardRowIndex2 = standardRowIndex;
+                    if (previousStandardRowIndex == standardRowIndex) continue;
+                    previousStandardRowIndex = standardRowIndex;
 
                     string catalogName, domainName;
                     this.InteractionBus.MetadataService.GetCatalogDomainNames(
@@ -322,33 +322,33 @@ namespace LorreNor.Catalog.Providers
                 var strBuilder = new StringBuilder();
                 bool duplicatesFound = false;
                 int standardRowIndex;
-                int standardRowIndex2 = -1;
+                int previousStandardRowIndex = -1;
                 int duplicateIndex = 1;
                 foreach (var info in duplicates)
                 {
                     duplicatesFound = true;
                     standardRowIndex = info.StandardRowIndex;
-                    if (standardRowIndex2 == standardRowIndex) continue;
-                    standardRowIndex2 = standardRowIndex;
+                    if (previousStandardRowIndex == standardRowIndex) continue;
+                    previousStandardRowIndex = standardRowIndex;
 
-                    int assemblyId2 = this.assemblyAttributeTable.GetAssemblyIdValue(info.PartId, info.StandardRowIndex);
-                    byte partId2;
-                    int inPartIndex2;
-                    this.assemblyTable.TryGetTableRow(assemblyId2, out partId2, out inPartIndex2);
+                    int assemblyId = this.assemblyAttributeTable.GetAssemblyIdValue(info.PartId, info.StandardRowIndex);
+                    byte assemblyPartId;
+                    int assemblyInPartIndex;
+                    this.assemblyTable.TryGetTableRow(assemblyId, out assemblyPartId, out assemblyInPartIndex);
 
                     string catalogName, domainName;
                     this.InteractionBus.MetadataService.GetCatalogDomainNames(
-                        this.assemblyTable.GetDomainIdValue(partId2, inPartIndex2), out catalogName, out domainName);
+                        this.assemblyTable.GetDomainIdValue(assemblyPartId, assemblyInPartIndex), out catalogName, out domainName);
 
                     strBuilder.Append(duplicateIndex++);
                     strBuilder.Append(". атрибут [");
                     strBuilder.Append(this.assemblyAttributeTable.GetAttributeNameValue(info.PartId, info.StandardRowIndex));
                     strBuilder.Append("] сборки [");
                     strBuilder.Append(AssemblyProvider.CombineAssemblyName(
-                        this.assemblyTable.GetAssemblyNameValue(partId2, inPartIndex2),
-                        this.assemblyTable.GetAssemblyVersionValue(partId2, inPartIndex2),
-                        this.assemblyTable.GetAssemblyCultureValue(partId2, inPartIndex2),
-                        this.assemblyTable.GetAssemblyPublicKeyTokenValue(partId2, inPartIndex2))
+                        this.assemblyTable.GetAssemblyNameValue(assemblyPartId, assemblyInPartIndex),
+                        this.assemblyTable.GetAssemblyVersionValue(assemblyPartId, assemblyInPartIndex),
+                        this.assemblyTable.GetAssemblyCultureValue(assemblyPartId, assemblyInPartIndex),
+                        this.assemblyTable.GetAssemblyPublicKeyTokenValue(assemblyPartId, assemblyInPartIndex))
                         );
                     strBuilder.Append("] домена [");
                     strBuilder.Append(domainName);
@@ -381,39 +381,39 @@ namespace LorreNor.Catalog.Providers
                 var strBuilder = new StringBuilder();
                 bool duplicatesFound = false;
                 int standardRowIndex;
-                int standardRowIndex2 = -1;
+                int previousStandardRowIndex = -1;
                 int duplicateIndex = 1;
                 foreach (var info in duplicates)
                 {
                     duplicatesFound = true;
                     standardRowIndex = info.StandardRowIndex;
-                    if (standardRowIndex2 == standardRowIndex) continue;
-                    standardRowIndex2 = standardRowIndex;
+                    if (previousStandardRowIndex == standardRowIndex) continue;
+                    previousStandardRowIndex = standardRowIndex;
                     
-                    int assemblyId2 = this.assemblyReferenceTable.GetAssemblyIdValue(info.PartId, info.StandardRowIndex);
-                    byte partId2;
-                    int inPartIndex2;
-                    this.assemblyTable.TryGetTableRow(assemblyId2, out partId2, out inPartIndex2);
+                    int assemblyId = this.assemblyReferenceTable.GetAssemblyIdValue(info.PartId, info.StandardRowIndex);
+                    byte assemblyPartId;
+                    int assemblyInPartIndex;
+                    this.assemblyTable.TryGetTableRow(assemblyId, out assemblyPartId, out assemblyInPartIndex);
 
                     string catalogName, domainName;
                     this.InteractionBus.MetadataService.GetCatalogDomainNames(
-                        this.assemblyTable.GetDomainIdValue(partId2, inPartIndex2), out catalogName, out domainName);
+                        this.assemblyTable.GetDomainIdValue(assemblyPartId, assemblyInPartIndex), out catalogName, out domainName);
 
-                    string catalogName2, domainName2;
-                    int assemblyId3 = this.assemblyReferenceTable.GetReferencedAssemblyIdValue(info.PartId, info.StandardRowIndex);
-                    byte partId3;
-                    int inPartIndex3;
-                    this.assemblyTable.TryGetTableRow(assemblyId3, out partId3, out inPartIndex3);
+                    string referencedCatalogName, referencedDomainName;
+                    int referencedAssemblyId = this.assemblyReferenceTable.GetReferencedAssemblyIdValue(info.PartId, info.StandardRowIndex);
+                    byte referencedPartId;
+                    int referencedInPartIndex;
+                    this.assemblyTable.TryGetTableRow(referencedAssemblyId, out referencedPartId, out referencedInPartIndex);
                     this.InteractionBus.MetadataService.GetCatalogDomainNames(
-                        this.assemblyTable.GetDomainIdValue(partId3, inPartIndex3), out catalogName2, out domainName2);
+                        this.assemblyTable.GetDomainIdValue(referencedPartId, referencedInPartIndex), out referencedCatalogName, out referencedDomainName);
 
                     strBuilder.Append(duplicateIndex++);
                     strBuilder.Append(". ссылка сборки [");
                     strBuilder.Append(AssemblyProvider.CombineAssemblyName(
-                        this.assemblyTable.GetAssemblyNameValue(partId2, inPartIndex2),
-                        this.assemblyTable.GetAssemblyVersionValue(partId2, inPartIndex2),
-                        this.assemblyTable.GetAssemblyCultureValue(partId2, inPartIndex2),
-                        this.assemblyTable.GetAssemblyPublicKeyTokenValue(partId2, inPartIndex2))
+                        this.assemblyTable.GetAssemblyNameValue(assemblyPartId, assemblyInPartIndex),
+                        this.assemblyTable.GetAssemblyVersionValue(assemblyPartId, assemblyInPartIndex),
+                        this.assemblyTable.GetAssemblyCultureValue(assemblyPartId, assemblyInPartIndex),
+                        this.assemblyTable.GetAssemblyPublicKeyTokenValue(assemblyPartId, assemblyInPartIndex))
                         );
                     strBuilder.Append("] домена [");
                     strBuilder.Append(domainName);
@@ -421,15 +421,15 @@ namespace LorreNor.Catalog.Providers
                     strBuilder.Append(catalogName);
                     strBuilder.Append("] на сборку [");
                     strBuilder.Append(AssemblyProvider.CombineAssemblyName(
-                        this.assemblyTable.GetAssemblyNameValue(partId3, inPartIndex3),
-                        this.assemblyTable.GetAssemblyVersionValue(partId3, inPartIndex3),
-                        this.assemblyTable.GetAssemblyCultureValue(partId3, inPartIndex3),
-                        this.assemblyTable.GetAssemblyPublicKeyTokenValue(partId3, inPartIndex3))
+                        this.assemblyTable.GetAssemblyNameValue(referencedPartId, referencedInPartIndex),
+                        this.assemblyTable.GetAssemblyVersionValue(referencedPartId, referencedInPartIndex),
+                        this.assemblyTable.GetAssemblyCultureValue(referencedPartId, referencedInPartIndex),
+                        this.assemblyTable.GetAssemblyPublicKeyTokenValue(referencedPartId, referencedInPartIndex))
                         );
                     strBuilder.Append("] домена [");
-                    strBuilder.Append(domainName2);
+                    strBuilder.Append(referencedDomainName);
                     strBuilder.Append("] каталога [");
-                    strBuilder.Append(catalogName2);
+                    strBuilder.Append(referencedCatalogName);
                     strBuilder.Append("], ");
                     strBuilder.Append(Environment.NewLine);                            
                 }

@@ -524,12 +524,12 @@ namespace LorreNor.GenericPlatform.Catalog
 			var contractCount = 0;
 
 			foreach (var cursor in contractTable.GetRowCursor()) {
-				var partId2 = cursor.TableRowPartId;
-				var inPartIndex2 = cursor.TableRowInPartIndex;
+				var rowPartId = cursor.TableRowPartId;
+				var rowInPartIndex = cursor.TableRowInPartIndex;
 
-				sortedContracts[contractCount++] = new GenericContractShortInfo(contractTable.GetTypeIdValue(partId2,
-					inPartIndex2), contractTable.GetContractIdValue(partId2, inPartIndex2),
-					contractTable.GetImplementationTypeIdValue(partId2, inPartIndex2));
+				sortedContracts[contractCount++] = new GenericContractShortInfo(contractTable.GetTypeIdValue(rowPartId,
+					rowInPartIndex), contractTable.GetContractIdValue(rowPartId, rowInPartIndex),
+					contractTable.GetImplementationTypeIdValue(rowPartId, rowInPartIndex));
 			}
 
 			// The array is sized by Count, but it is cut down to the rows the cursor actually
