@@ -44,10 +44,10 @@ namespace LorreNor.ProcessFlow
 		public void ExecutePreHandler(IStrategyContext context)
 		{
 			// A context of another type, or one with no item, is skipped without validation.
-			var context2 = context as DataContextStrategyContext;
-			if (context2 == null || context2.DataContextItem == null)
+			var dataContext = context as DataContextStrategyContext;
+			if (dataContext == null || dataContext.DataContextItem == null)
 				return;
-			var contractType = context2.DataContextItem.ItemType;
+			var contractType = dataContext.DataContextItem.ItemType;
 			Exception ex;
 			// The validator's own exception is thrown as it is, so callers see the failure it
 			// reports.

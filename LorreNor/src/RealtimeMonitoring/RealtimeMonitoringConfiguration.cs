@@ -439,10 +439,10 @@ namespace LorreNor.RealtimeMonitoring
                 {
                     var sconfig = sr.ReadToEnd();
 
-                    using (var tr2 = new StringReader(sconfig))
-                    using (var jr2 = new JsonTextReader(tr2))
+                    using (var stringReader = new StringReader(sconfig))
+                    using (var jsonReader = new JsonTextReader(stringReader))
                     {
-                        var config = JsonSerializer.Deserialize<RoleConfiguration>(jr2);
+                        var config = JsonSerializer.Deserialize<RoleConfiguration>(jsonReader);
                         return config;
                     }
                 }
