@@ -321,8 +321,8 @@ namespace LorreNor.EventPubSub
                 return existingInfo;
             });
 
-            var finalNewEvents1 = envelopeAdapter.EventMessages;
-            finalNewEvents = finalNewEvents1.Where(e => e.EventMessageMatchAny(service.GetGlobalFilters())
+            var envelopeEvents = envelopeAdapter.EventMessages;
+            finalNewEvents = envelopeEvents.Where(e => e.EventMessageMatchAny(service.GetGlobalFilters())
                                                         && !e.IsTransitedThrough(service.ServiceKey) &&
                                                         localQueue.All(element => element.Value.EID != e.EID)).ToArray();
 

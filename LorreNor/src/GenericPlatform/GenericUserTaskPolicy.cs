@@ -31,31 +31,31 @@ namespace LorreNor.GenericPlatform
 				return Empty;
 			if( policies.Length == 1 )
 				return policies[ 0 ] ?? Empty;
-			List< GenericUserTaskPolicy > genericUserTaskPolicies = new List< GenericUserTaskPolicy >();
-			List< GenericUserTaskPolicy > genericUserTaskPolicies1 = new List< GenericUserTaskPolicy >();
+			List< GenericUserTaskPolicy > cleanedPolicies = new List< GenericUserTaskPolicy >();
+			List< GenericUserTaskPolicy > publishedPolicies = new List< GenericUserTaskPolicy >();
 			for( Int32 index = 0; index < policies.Length; ++index )
 				{
 				GenericUserTaskPolicy genericUserTaskPolicy = policies[ index ];
-				if( genericUserTaskPolicy == null || genericUserTaskPolicy == Empty || genericUserTaskPolicies.Contains( genericUserTaskPolicy ) )
+				if( genericUserTaskPolicy == null || genericUserTaskPolicy == Empty || cleanedPolicies.Contains( genericUserTaskPolicy ) )
 					{
 					continue;
 					}
-				genericUserTaskPolicies.Add( genericUserTaskPolicy );
+				cleanedPolicies.Add( genericUserTaskPolicy );
 				if( genericUserTaskPolicy is IPublishedGenericUserTaskFilterPolicy )
-					genericUserTaskPolicies1.Add( genericUserTaskPolicy );
+					publishedPolicies.Add( genericUserTaskPolicy );
 				}
 			// When every kept policy is a published filter policy, one collection serves both
 			// lists. This also holds when nothing was kept: the result is then an empty composite,
 			// not Empty.
-			if( genericUserTaskPolicies.Count == genericUserTaskPolicies1.Count )
+			if( cleanedPolicies.Count == publishedPolicies.Count )
 				{
 
-				GenericUserTaskPolicy[] genericUserTaskPolicies2 = genericUserTaskPolicies.ToArray();
+				GenericUserTaskPolicy[] finalPolicies = cleanedPolicies.ToArray();
 				// A fresh Guid name makes each built composite unequal to every other one, even
 				// with the same members.
-				return new CompositeGenericUserTaskPolicy1( Guid.NewGuid().ToString(), genericUserTaskPolicies2 );
+				return new CompositeGenericUserTaskPolicy1( Guid.NewGuid().ToString(), finalPolicies );
 				}
-			return new CompositeGenericUserTaskPolicy2( Guid.NewGuid().ToString(), genericUserTaskPolicies.ToArray(), genericUserTaskPolicies1.ToArray() );
+			return new CompositeGenericUserTaskPolicy2( Guid.NewGuid().ToString(), cleanedPolicies.ToArray(), publishedPolicies.ToArray() );
 			}
 		
 		/// <summary>

@@ -579,9 +579,9 @@ namespace LorreNor.SecurityAudit
 				{
 					// потребляемые сервисом не развертываются в корневой каталог сайта
 
-					var path2 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "application.info");
-					if (File.Exists(path2))
-						path = path2;
+					var fallbackPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "application.info");
+					if (File.Exists(fallbackPath))
+						path = fallbackPath;
 				}
 
 				var xdoc = XDocument.Load(path);

@@ -1693,10 +1693,10 @@ namespace LorreNor.Catalog.Providers
 				baseType = baseType.BaseType;
 			}
 
-			IDomainItemFactory domainItemFactory2 = metadataService.GetDomain(executorTypeFactory.DomainId);
+			IDomainItemFactory executorDomain = metadataService.GetDomain(executorTypeFactory.DomainId);
 
 			validationScope.AddErrorMessage(
-				"Тип [" + executorType.AssemblyQualifiedName + "] домена [" + domainItemFactory2.DomainName + "] каталога [" + domainItemFactory2.CatalogName + "], помеченный атрибутом [" +
+				"Тип [" + executorType.AssemblyQualifiedName + "] домена [" + executorDomain.DomainName + "] каталога [" + executorDomain.CatalogName + "], помеченный атрибутом [" +
 				TypeOfDistributedTaskExecutorAttribute.Name +
 					"], не реализует ли один из базовых типов: [" +
 					TypeOfDistributedTaskServerExecutorBase.Name + "] или [" + TypeOfDistributedTaskClientExecutorBase.Name +

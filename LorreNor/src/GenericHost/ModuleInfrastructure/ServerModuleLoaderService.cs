@@ -76,7 +76,7 @@ namespace LorreNor.GenericHost.ModuleInfrastructure
 
             // The entry is created at Error level and raised to Information only if every module
             // loads; a failure leaves it at Error when it is written in finally.
-            var profilingEntry2 = logWriter.CreateProfilingEntry(
+            var profilingEntry = logWriter.CreateProfilingEntry(
                 TraceEventType.Error,
                 0x3,
                 "Core-ModuleLoader-AssembliesLoading");
@@ -90,11 +90,11 @@ namespace LorreNor.GenericHost.ModuleInfrastructure
                     if (moduleInfo == null)
                         throw new ArgumentNullException("pModules");
 
-                    profilingEntry2.AddMonitoringItem("ModuleInfo", moduleInfo);
+                    profilingEntry.AddMonitoringItem("ModuleInfo", moduleInfo);
 
                     //загружаем очередную сборку
                     Assembly assembly = AssemblyLoader.LoadAssembly(moduleInfo);
-                    profilingEntry2.CreateCheckpoint("AssemblyLoaded", assembly.FullName);
+                    profilingEntry.CreateCheckpoint("AssemblyLoaded", assembly.FullName);
 
                     // типы серверных модулей содержащихся в сборке
                     List<Type> moduleTypes = new List<Type>();
@@ -146,7 +146,7 @@ namespace LorreNor.GenericHost.ModuleInfrastructure
                             if (moduleInfo.DiscoverTypes)
                             {
                                 this.eventService.ApplyStrategyEvent(
-                                    profilingEntry2,
+                                    profilingEntry,
                                     applicationHost.Services,
                                     "ApplicationHost.ModuleTypeLoaded",
                                     this.policyContainer,
@@ -172,7 +172,7 @@ namespace LorreNor.GenericHost.ModuleInfrastructure
                             }
                         }
 
-                        profilingEntry2.CreateCheckpoint("TypesDiscovering", "Обнаружение типов модуля выполнено");
+                        profilingEntry.CreateCheckpoint("TypesDiscovering", "Обнаружение типов модуля выполнено");
                     }
 
                     // Для того, чтобы корректно отработать вложенный перебор,
@@ -181,7 +181,7 @@ namespace LorreNor.GenericHost.ModuleInfrastructure
                     loadedModuleInfo.Add(new LoadedServerModuleInfo(assembly, moduleTypes));
 
                     // Активировать все модули.
-                    IEnumerable<IServerModule> newModues = this.ActivateServerModules(loadedModuleInfo, profilingEntry2);
+                    IEnumerable<IServerModule> newModues = this.ActivateServerModules(loadedModuleInfo, profilingEntry);
 
                     // Перебор нужен для того, чтобы корректно отработать вложенный
                     // перебор, в случае обнаружения исключения, коллекция изменяется
@@ -199,11 +199,11 @@ namespace LorreNor.GenericHost.ModuleInfrastructure
                     loadedModuleInfo.Clear();
                 }
 
-                profilingEntry2.SetMessage("Модули успешно загружены.", TraceEventType.Information);
+                profilingEntry.SetMessage("Модули успешно загружены.", TraceEventType.Information);
             }
             finally
             {
-                logWriter.Write(profilingEntry2);
+                logWriter.Write(profilingEntry);
             }
         }
 

@@ -793,15 +793,15 @@ namespace LorreNor.GenericPlatform.PersistentStorage
 
 						var createTime = DateTimeOffset.FromUnixTimeSeconds( entryInfo.CreationTime ).UtcDateTime;
 						var lastChangeTime = DateTimeOffset.FromUnixTimeSeconds( entryInfo.LastChangeTime ).UtcDateTime;
-						var metadata2 = new StoredEntryMetadata( entryInfo.MetadataVersion, entryInfo.Name, createTime, lastChangeTime, (StoredEntryStatus)entryInfo.Status, entryInfo.Properties, (StoredEntryFlags)entryInfo.Flags, null, null );
+						var entryMetadata = new StoredEntryMetadata( entryInfo.MetadataVersion, entryInfo.Name, createTime, lastChangeTime, (StoredEntryStatus)entryInfo.Status, entryInfo.Properties, (StoredEntryFlags)entryInfo.Flags, null, null );
 
-						entries[i] = new StoredEntryInfo( (StoredVersionToken)parseToken, metadata2, entryInfo.DataLength );
+						entries[i] = new StoredEntryInfo( (StoredVersionToken)parseToken, entryMetadata, entryInfo.DataLength );
 					}
 
 					var creationTime = DateTimeOffset.FromUnixTimeSeconds( info.CreationTime ).UtcDateTime;
-					var lastChangeTime2 = DateTimeOffset.FromUnixTimeSeconds( info.LastChangeTime ).UtcDateTime;
+					var containerLastChangeTime = DateTimeOffset.FromUnixTimeSeconds( info.LastChangeTime ).UtcDateTime;
 					// The caller's token is reused rather than one parsed from the reply.
-					var result = new StoredContainerInfo( containerToken, metadata, entries, creationTime, lastChangeTime2 );
+					var result = new StoredContainerInfo( containerToken, metadata, entries, creationTime, containerLastChangeTime );
 
 					return result;
 				}
