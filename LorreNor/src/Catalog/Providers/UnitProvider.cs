@@ -733,10 +733,10 @@ namespace LorreNor.Catalog.Providers
                     // with a "factory not found" error.
                     if (!TypeOfIUnitInstanceFactory.IsAssignableFrom(factoryType))
                     {
-                        string directorySearchTargetName;
-                        string domainSearchTargetName;
-                        this.metadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName, out domainSearchTargetName);
-                        validationScope.AddErrorMessage("Тип [" + factoryType.AssemblyQualifiedName + "], расположенный в домене [" + domainSearchTargetName + "] каталога [" + directorySearchTargetName + "], помеченный атрибутом фабрики создания экземпляров элементов [" + TypeOfUnitInstanceFactoryAttribute.Name + "], не реализует контракт фабрики создания экземпляров элементов [" + TypeOfIUnitInstanceFactory.FullName + "].");
+                        string catalogName;
+                        string domainName;
+                        this.metadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                        validationScope.AddErrorMessage("Тип [" + factoryType.AssemblyQualifiedName + "], расположенный в домене [" + domainName + "] каталога [" + catalogName + "], помеченный атрибутом фабрики создания экземпляров элементов [" + TypeOfUnitInstanceFactoryAttribute.Name + "], не реализует контракт фабрики создания экземпляров элементов [" + TypeOfIUnitInstanceFactory.FullName + "].");
                     }
                     else
                     {
@@ -745,10 +745,10 @@ namespace LorreNor.Catalog.Providers
                         ConstructorInfo ctor = factoryType.GetConstructor(Type.EmptyTypes);
                         if (ctor == null)
                         {
-                            string directorySearchTargetName2;
-                            string domainSearchTargetName2;
-                            this.metadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName2, out domainSearchTargetName2);
-                            validationScope.AddErrorMessage("Тип [" + factoryType.AssemblyQualifiedName + "], расположенный в домене [" + domainSearchTargetName2 + "] каталога [" + directorySearchTargetName2 + "], помеченный атрибутом фабрики создания экземпляров элементов [" + TypeOfUnitInstanceFactoryAttribute.Name + "], не содержит публичного конструктора без параметров (конструктора умолчания).");
+                            string catalogName;
+                            string domainName;
+                            this.metadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                            validationScope.AddErrorMessage("Тип [" + factoryType.AssemblyQualifiedName + "], расположенный в домене [" + domainName + "] каталога [" + catalogName + "], помеченный атрибутом фабрики создания экземпляров элементов [" + TypeOfUnitInstanceFactoryAttribute.Name + "], не содержит публичного конструктора без параметров (конструктора умолчания).");
                         }
                         else
                         {
@@ -767,10 +767,10 @@ namespace LorreNor.Catalog.Providers
                 }
                 catch (Exception ex)
                 {
-                    string directorySearchTargetName3;
-                    string domainSearchTargetName3;
-                    this.metadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName3, out domainSearchTargetName3);
-                    string errMessage = "Ошибка при индексации типа фабрики создания экземпляров элементов программной логики [" + current.TypeAssemblyQualifiedName + "], расположенного в домене [" + domainSearchTargetName3 + "] каталога [" + directorySearchTargetName3 + "], помеченного атрибутом фабрики создания экземпляров элементов [" + TypeOfUnitInstanceFactoryAttribute.Name + "].";
+                    string catalogName;
+                    string domainName;
+                    this.metadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                    string errMessage = "Ошибка при индексации типа фабрики создания экземпляров элементов программной логики [" + current.TypeAssemblyQualifiedName + "], расположенного в домене [" + domainName + "] каталога [" + catalogName + "], помеченного атрибутом фабрики создания экземпляров элементов [" + TypeOfUnitInstanceFactoryAttribute.Name + "].";
                     validationScope.AddErrorMessage(errMessage, ex);
                     throw new InvalidOperationException(errMessage, ex);
                 }
@@ -791,10 +791,10 @@ namespace LorreNor.Catalog.Providers
                         // Only strict subclasses pass; UnitMarkerAttribute itself is rejected.
                         if (!unitMarkerAttributeType.IsSubclassOf(TypeOfUnitMarkerAttribute))
                         {
-                            string directorySearchTargetName;
-                            string domainSearchTargetName;
-                            this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName, out domainSearchTargetName);
-                            validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainSearchTargetName + "] каталога [" + directorySearchTargetName + "], помеченная атрибутом реализации атрибута элемента программной логики [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], не наследует базовый класс атрибута элемента программной логики [" + TypeOfUnitMarkerAttribute.FullName + "].");
+                            string catalogName;
+                            string domainName;
+                            this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                            validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainName + "] каталога [" + catalogName + "], помеченная атрибутом реализации атрибута элемента программной логики [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], не наследует базовый класс атрибута элемента программной логики [" + TypeOfUnitMarkerAttribute.FullName + "].");
                         }
                         else
                         {
@@ -802,10 +802,10 @@ namespace LorreNor.Catalog.Providers
                             int groupsCount;
                             if (groups == null || (groupsCount = groups.Length) < 1)
                             {
-                                string directorySearchTargetName2;
-                                string domainSearchTargetName2;
-                                this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName2, out domainSearchTargetName2);
-                                validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainSearchTargetName2 + "] каталога [" + directorySearchTargetName2 + "], помеченная атрибутом реализации атрибута элемента программной логики [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], не содержит ни одного имени группы каталога, задаваемых в атрибуте [" + TypeOfUnitAttributeDefinitionAttribute.Name + "].");
+                                string catalogName;
+                                string domainName;
+                                this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                                validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainName + "] каталога [" + catalogName + "], помеченная атрибутом реализации атрибута элемента программной логики [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], не содержит ни одного имени группы каталога, задаваемых в атрибуте [" + TypeOfUnitAttributeDefinitionAttribute.Name + "].");
                             }
                             else
                             {
@@ -813,10 +813,10 @@ namespace LorreNor.Catalog.Providers
                                 int itemTypesCount;
                                 if (itemTypes == null || (itemTypesCount = itemTypes.Length) < 1)
                                 {
-                                    string directorySearchTargetName3;
-                                    string domainSearchTargetName3;
-                                    this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName3, out domainSearchTargetName3);
-                                    validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainSearchTargetName3 + "] каталога [" + directorySearchTargetName3 + "], помеченная атрибутом реализации атрибута элемента программной логики [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], не содержит ни одного имени типа элемента каталога, задаваемых в атрибуте [" + TypeOfUnitAttributeDefinitionAttribute.Name + "].");
+                                    string catalogName;
+                                    string domainName;
+                                    this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                                    validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainName + "] каталога [" + catalogName + "], помеченная атрибутом реализации атрибута элемента программной логики [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], не содержит ни одного имени типа элемента каталога, задаваемых в атрибуте [" + TypeOfUnitAttributeDefinitionAttribute.Name + "].");
                                 }
                                 else
                                 {
@@ -833,10 +833,10 @@ namespace LorreNor.Catalog.Providers
                                         }
                                         catch (Exception ex)
                                         {
-                                            string directorySearchTargetName4;
-                                            string domainSearchTargetName4;
-                                            this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName4, out domainSearchTargetName4);
-                                            validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainSearchTargetName4 + "] каталога [" + directorySearchTargetName4 + "], помеченная атрибутом реализации атрибута элемента [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], содержит декларацию имени группы [" + groupName + "], регистрация которой завершилась ошибкой. Вероятная причина: пересечение имени группы с другим атрибутом или провайдером каталога.", ex);
+                                            string catalogName;
+                                            string domainName;
+                                            this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                                            validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainName + "] каталога [" + catalogName + "], помеченная атрибутом реализации атрибута элемента [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], содержит декларацию имени группы [" + groupName + "], регистрация которой завершилась ошибкой. Вероятная причина: пересечение имени группы с другим атрибутом или провайдером каталога.", ex);
                                         }
                                     }
                                     for (int k = 0; k < itemTypesCount; k++)
@@ -847,12 +847,12 @@ namespace LorreNor.Catalog.Providers
                                             IItemTypeFactory dynamicItemType = this.InteractionBus.CreateDynamicItemType(this, itemTypeName);
                                             attributeDescriptor.ItemTypeIds[k] = dynamicItemType.ItemTypeId;
                                         }
-                                        catch (Exception ex2)
+                                        catch (Exception ex)
                                         {
-                                            string directorySearchTargetName5;
-                                            string domainSearchTargetName5;
-                                            this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName5, out domainSearchTargetName5);
-                                            validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainSearchTargetName5 + "] каталога [" + directorySearchTargetName5 + "], помеченная атрибутом реализации атрибута элемента [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], содержит декларацию имени типа элемента [" + itemTypeName + "], регистрация которого завершилась ошибкой. Вероятная причина: пересечение имени типа элемента с другим атрибутом или провайдером каталога.", ex2);
+                                            string catalogName;
+                                            string domainName;
+                                            this.InteractionBus.MetadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                                            validationScope.AddErrorMessage("Реализация атрибута [" + unitMarkerAttributeType.AssemblyQualifiedName + "], расположенная в домене [" + domainName + "] каталога [" + catalogName + "], помеченная атрибутом реализации атрибута элемента [" + TypeOfUnitAttributeDefinitionAttribute.Name + "], содержит декларацию имени типа элемента [" + itemTypeName + "], регистрация которого завершилась ошибкой. Вероятная причина: пересечение имени типа элемента с другим атрибутом или провайдером каталога.", ex);
                                         }
                                     }
                         #region BeforeMakeIndex
@@ -897,14 +897,14 @@ namespace LorreNor.Catalog.Providers
                         }
                     }
                 }
-                catch (Exception ex3)
+                catch (Exception ex)
                 {
-                    string directorySearchTargetName6;
-                    string domainSearchTargetName6;
-                    this.metadataService.GetCatalogDomainNames(current.DomainId, out directorySearchTargetName6, out domainSearchTargetName6);
-                    string errMessage2 = "Ошибка при индексации маркерного атрибута элементов программной логики [" + current.TypeAssemblyQualifiedName + "], расположенного в домене [" + domainSearchTargetName6 + "] каталога [" + directorySearchTargetName6 + "], помеченного атрибутом [" + TypeOfUnitAttributeDefinitionAttribute.Name + "].";
-                    validationScope.AddErrorMessage(errMessage2, ex3);
-                    throw new InvalidOperationException(errMessage2, ex3);
+                    string catalogName;
+                    string domainName;
+                    this.metadataService.GetCatalogDomainNames(current.DomainId, out catalogName, out domainName);
+                    string errMessage = "Ошибка при индексации маркерного атрибута элементов программной логики [" + current.TypeAssemblyQualifiedName + "], расположенного в домене [" + domainName + "] каталога [" + catalogName + "], помеченного атрибутом [" + TypeOfUnitAttributeDefinitionAttribute.Name + "].";
+                    validationScope.AddErrorMessage(errMessage, ex);
+                    throw new InvalidOperationException(errMessage, ex);
                 }
             }
         }
