@@ -103,9 +103,9 @@ namespace LorreNor.Catalog
 
 		static string SaveModel(CatalogModelInfo model)
 		{
-			var text = new StringBuilder();
-			using (var writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true })) model.Save(writer);
-			return text.ToString();
+			var xml = new StringBuilder();
+			using (var writer = XmlWriter.Create(xml, new XmlWriterSettings { OmitXmlDeclaration = true })) model.Save(writer);
+			return xml.ToString();
 		}
 
 		#endregion

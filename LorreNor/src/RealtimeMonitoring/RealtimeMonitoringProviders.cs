@@ -80,15 +80,15 @@ namespace LorreNor.RealtimeMonitoring
 		/// <summary>The first count items (nulls skipped), each as its own XML fragment on a line.</summary>
 		public static string Write(IList<IRealtimeMonitoringNamedItem> items, int count)
 		{
-			var text = new StringBuilder();
+			var xml = new StringBuilder();
 			for (var i = 0; i < count && i < items.Count; i++)
 			{
 				if (items[i] == null) continue;
-				using (var writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment }))
+				using (var writer = XmlWriter.Create(xml, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment }))
 					items[i].WriteXml(writer);
-				text.AppendLine();
+				xml.AppendLine();
 			}
-			return text.ToString();
+			return xml.ToString();
 		}
 	}
 
