@@ -41,19 +41,19 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             var pagesCount = 0;
             // The instance must be a Control; the walk follows Parent up to the nearest
             // VxEditForm.
-            Control obj = (Control)context.Instance;
-            while (obj != null)
+            Control control = (Control)context.Instance;
+            while (control != null)
             {
-                if (obj is VxEditForm)
+                if (control is VxEditForm)
                 {
                     // The first tab gets no letter, so a form with 5 tabs yields 4 entries. With
                     // no tabs the count is -1, and with no VxEditForm it stays 0; both give an
                     // empty list.
-                    pagesCount = ((VxEditForm)obj).tabControl.Tabs.Count-1;
+                    pagesCount = ((VxEditForm)control).tabControl.Tabs.Count-1;
                     break;
                 }
                 else
-                    obj = obj.Parent;
+                    control = control.Parent;
             }
 
             //Формирование возможных вариантов

@@ -96,10 +96,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             // here, so the height set below does not trigger another pass.
             if (LastWidth == ClientSize.Width) return;
             LastWidth = ClientSize.Width;
-            var str = "";
+            var itemTexts = "";
             foreach (var item in checkedListBox.Items)
             {
-                str = str + item.DisplayText + Environment.NewLine;                
+                itemTexts = itemTexts + item.DisplayText + Environment.NewLine;                
             }
             
             // The list keeps its width when the control is not wider than the list's left edge.
@@ -111,7 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
             ultraLabel1.Font = checkedListBox.Font;
             ultraLabel1.Appearance = checkedListBox.Appearance;
             // The hidden label measures the wrapped height of all item texts, one per line.
-            ultraLabel1.Text = str;
+            ultraLabel1.Text = itemTexts;
             ultraLabel1.MaximumSize = new Size(checkedListBox.MinColumnWidth - 17, 0);
             // Example: a measured height of 80 with 4 items gives 80 + 20 + 5 = 105.
             checkedListBox.Height = ultraLabel1.Height + checkedListBox.Items.Count * 5 + 5;

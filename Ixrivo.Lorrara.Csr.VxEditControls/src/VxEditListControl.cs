@@ -172,11 +172,11 @@ public class VxEditListControl : VxEditBase
         if (vxEditForm != null)
         {
             var index = 0;
-            var str = "Лист " + CSRList[0];
+            var sheetCaption = "Лист " + CSRList[0];
             // With no match the first tab (index 0) is returned.
             for (var i = 0; i < vxEditForm.tabControl.Tabs.Count; ++i)
             {
-                if (vxEditForm.tabControl.Tabs[i].Text.IndexOf(str) > -1)
+                if (vxEditForm.tabControl.Tabs[i].Text.IndexOf(sheetCaption) > -1)
                     index = i;
             }
             if (vxEditForm.tabControl.Tabs.Count > index)

@@ -101,10 +101,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             get
             {
-                string str = meOKVED.Text;
-                if (str.Length > 0 && str[str.Length - 1] == '.')
-                    str = str.Remove(str.Length - 1);
-                return str;
+                string code = meOKVED.Text;
+                if (code.Length > 0 && code[code.Length - 1] == '.')
+                    code = code.Remove(code.Length - 1);
+                return code;
             }
             set { meOKVED.Text = value; }
         }

@@ -58,13 +58,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
         {
             get
             {
-                string text = this.meOKVED.Text;
+                string code = this.meOKVED.Text;
                 // Only one trailing dot is removed, so an empty field ".." returns ".".
-                if (text.Length > 0 && text[text.Length - 1] == '.')
+                if (code.Length > 0 && code[code.Length - 1] == '.')
                 {
-                    text = text.Remove(text.Length - 1);
+                    code = code.Remove(code.Length - 1);
                 }
-                return text;
+                return code;
             }
         }
 

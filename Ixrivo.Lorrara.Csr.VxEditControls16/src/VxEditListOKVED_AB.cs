@@ -169,9 +169,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             int from = FirstNum + index * RowsOnList;
             foreach (Record r in Codes().Where(r => r.FieldByName("IdTYPE", true).AsInt == 0).ToList())
             {
-                CSRField num = r.FieldByName("Num", true);
-                if (num.AsInt >= from + RowsOnList) num.AsInt -= RowsOnList;
-                else if (num.AsInt >= from) BaseTable.RemoveAt(IndexOf(r));
+                CSRField numField = r.FieldByName("Num", true);
+                if (numField.AsInt >= from + RowsOnList) numField.AsInt -= RowsOnList;
+                else if (numField.AsInt >= from) BaseTable.RemoveAt(IndexOf(r));
             }
             base.DeleteList(index);
             for (int i = 0; i < ListCount(); i++) listBox.Items[i] = GetListName(i);
