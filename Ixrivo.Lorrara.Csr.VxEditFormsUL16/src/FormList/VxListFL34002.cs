@@ -72,18 +72,18 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 
 				foreach (var fl in list)
 				{
-					var text = string.Empty;
+					var caption = string.Empty;
 
 					if (fl.FLObj.RecordCount() > 0)
 					{
-						text = fl.FLObj[0].ToString();
+						caption = fl.FLObj[0].ToString();
 					}
 					else
 					{
-						text = fl.ToString();
+						caption = fl.ToString();
 					}
 
-					var item = Menu1.Items.Add(text);
+					var item = Menu1.Items.Add(caption);
 					item.Tag = fl;
 					// Entries already present in this page's list (same Num and IdVidObj) are
 					// disabled so the same registry person cannot be added twice; only enabled

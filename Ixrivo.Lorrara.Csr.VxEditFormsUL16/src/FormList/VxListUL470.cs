@@ -60,16 +60,16 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             if (r == null) return;
             var record = (RecordUchr)CSRRecord;
             record.IdStatus.Value = 3;
-            var num = r.Num.Value;
-            if (num == 0)
+            var founderNum = r.Num.Value;
+            if (founderNum == 0)
             {
                 // Founders on record with Num 0 get the next number after the largest in the
                 // filing, raised to at least 1000001; e.g. a maximum of 12 gives 1000001, a
                 // maximum of 1000005 gives 1000006.
-                num = GVxod.UL[0].Uchr.Max(x => x.Num.Value) + 1;
-                if (num < 1000000) num = 1000001;
+                founderNum = GVxod.UL[0].Uchr.Max(x => x.Num.Value) + 1;
+                if (founderNum < 1000000) founderNum = 1000001;
             }
-            record.ChangeNum(num, 0);
+            record.ChangeNum(founderNum, 0);
             if (r.IULObj.Any())
             {
                 var i = r.IULObj[0];

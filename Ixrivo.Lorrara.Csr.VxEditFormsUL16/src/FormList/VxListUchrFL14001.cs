@@ -62,12 +62,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 
                 foreach (var fl in flList)
                 {
-                    var str = string.Empty;
+                    var caption = string.Empty;
                     if (fl.FLObj.RecordCount() > 0)
-                        str = fl.FLObj[0].ToString();
+                        caption = fl.FLObj[0].ToString();
                     else
-                        str = fl.ToString();
-                    var t = Menu1.Items.Add(str);
+                        caption = fl.ToString();
+                    var t = Menu1.Items.Add(caption);
                     t.Tag = fl;
                     // A founder already in this entry with the same Num and IdVidObj stays listed
                     // but disabled and gets no click handler, so it cannot be added twice.
@@ -110,12 +110,12 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
 
             if (fl == null) return;
 
-            var num = fl.Num.Value;
+            var founderNum = fl.Num.Value;
             var flObj1 = fl.FLObj[0];
 
             // A missing FLObj is tolerated only for the new-founder item, which copies nothing
             // from it.
-            if (flObj1 == null && num != 0) return;
+            if (flObj1 == null && founderNum != 0) return;
 
             var uchrXML = (RecordUchr)vxEditRecord1.CSRRecord;
 
@@ -123,18 +123,18 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // the current entry, raised to at least 1000001. For example, a max of 12 gives
             // 1000001 and a max of 1000005 gives 1000006. Numbers of 1000000 and above therefore
             // always mean a new founder.
-            if (num == 0)
+            if (founderNum == 0)
             {
-                num = GVxod.UL[0].Uchr.Max(r => r.Num.Value) + 1;
+                founderNum = GVxod.UL[0].Uchr.Max(r => r.Num.Value) + 1;
 
-                if (num < 1000000)
-                    num = 1000001;
+                if (founderNum < 1000000)
+                    founderNum = 1000001;
             }
-            uchrXML.ChangeNum(num, 0);
+            uchrXML.ChangeNum(founderNum, 0);
 
             // Only a founder picked from the registry has a number below 1000000, so only then are
             // the registered name and INN copied into FLBef.
-            if (num < 1000000)
+            if (founderNum < 1000000)
             {
 
                 uchrXML.FLBef.FamFL.Value = flObj1.FL.FamFL.Value;

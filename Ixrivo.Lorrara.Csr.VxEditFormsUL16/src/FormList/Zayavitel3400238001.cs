@@ -146,8 +146,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             // from a file.
             if (PrzPPDGR)
             {
-                var item1 = Menu1.Items.Add("Выбрать из файла...");
-                item1.Click += MenuItemLoad_Click;
+                var fileItem = Menu1.Items.Add("Выбрать из файла...");
+                fileItem.Click += MenuItemLoad_Click;
             }
 
             // Assumes GVxod.UL holds at least one record. Entries whose FL is empty or prints as

@@ -141,14 +141,14 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                 l.AddRange(GVxod.MainUl.Dolgn.Where(r => r.IdVidObj.Value == 101 || r.IdVidObj.Value == 102));
                 foreach (var flObj in l)
                 {
-                    var text = string.Empty;
+                    var caption = string.Empty;
                     if (flObj.RULObj.Any())
-                        text = flObj.RULObj[0].RUL.OGRN + " - " + flObj.RULObj[0].RUL.NameP;
+                        caption = flObj.RULObj[0].RUL.OGRN + " - " + flObj.RULObj[0].RUL.NameP;
                     else if (flObj.IULObj.Any())
-                        text = flObj.IULObj[0].IUL.INN + " - " + flObj.IULObj[0].IUL.NameP;
+                        caption = flObj.IULObj[0].IUL.INN + " - " + flObj.IULObj[0].IUL.NameP;
                     else
-                        text = flObj.ToString();
-                    var menuItem = Menu1.Items.Add(text);
+                        caption = flObj.ToString();
+                    var menuItem = Menu1.Items.Add(caption);
                     menuItem.Tag = flObj;
 
                     // An entry already present in Uchr of the first UL with the same number and

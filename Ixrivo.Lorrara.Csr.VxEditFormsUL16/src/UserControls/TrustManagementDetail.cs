@@ -72,13 +72,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
 
                     foreach (var fl in items)
                     {
-                        string text = "";
+                        string caption = "";
                         RecordGosReg gosreg = GVxod.MainUl.GosReg.GetByZap(fl.IdZap.Value).FirstOrDefault();
                         if (gosreg != null)
-                            text += gosreg.RegNum.Value + " ";
+                            caption += gosreg.RegNum.Value + " ";
                         if (!fl.DtStartUpr.IsEmpty())
-                            text += " дата открытия насл " + fl.DtStartUpr.Value + "  ";
-                        var menuItem = Menu1.Items.Add(text.ToLower());
+                            caption += " дата открытия насл " + fl.DtStartUpr.Value + "  ";
+                        var menuItem = Menu1.Items.Add(caption.ToLower());
                         menuItem.Tag = fl;
                         // The entry whose Num equals the current record's Num is drawn bold and
                         // underlined to mark the current choice.

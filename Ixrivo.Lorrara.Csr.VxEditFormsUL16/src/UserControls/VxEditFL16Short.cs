@@ -137,7 +137,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       }
       // Only persons with a non-empty record and a non-blank display text are offered, so blank
       // slots in the filing never reach the menu.
-      foreach (RecordFLObj obj in this.GVxod.UL[0].FLObj.Where<RecordFLObj>(r =>
+      foreach (RecordFLObj flObj in this.GVxod.UL[0].FLObj.Where<RecordFLObj>(r =>
       {
         if (!r.FL.IsEmpty())
           return r.FL.ToString() != "";
@@ -145,8 +145,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
           return false;
       }))
       {
-        ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
-        item.Tag = obj;
+        ToolStripItem item = this.Menu1.Items.Add(flObj.ToString());
+        item.Tag = flObj;
         item.Click += new EventHandler(this.MenuItemHistory_Click);
       }
       // The placeholder item has no click handler, so choosing it changes nothing.
@@ -191,7 +191,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
       fileStream.Close();
       if (csrObjectGvxod.UL.Any<CSRObjectUL>())
       {
-        foreach (RecordFLObj obj in csrObjectGvxod.UL[0].FLObj.Where<RecordFLObj>(r =>
+        foreach (RecordFLObj flObj in csrObjectGvxod.UL[0].FLObj.Where<RecordFLObj>(r =>
         {
           if (!r.FL.IsEmpty())
             return r.FL.ToString() != "";
@@ -199,8 +199,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
             return false;
         }))
         {
-          ToolStripItem item = this.Menu1.Items.Add(obj.ToString());
-          item.Tag = obj;
+          ToolStripItem item = this.Menu1.Items.Add(flObj.ToString());
+          item.Tag = flObj;
           item.Click += new EventHandler(this.MenuItemHistory_Click);
         }
         // The menu still holds the "load from file" item added by History_Click, so one item or

@@ -123,24 +123,24 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.UserControls
 
                 foreach (var fl in l)
                 {
-                    var text = "";
+                    var caption = "";
                     var reg = GVxod.MainUl.GosReg.GetByZap(fl.IdZap.Value).FirstOrDefault();
                     if (reg != null)
-                        text += reg.RegNum.Value + " ";
-                    if (!fl.NomDogovor.IsEmpty()) text += "дог №" + fl.NomDogovor + "  ";
+                        caption += reg.RegNum.Value + " ";
+                    if (!fl.NomDogovor.IsEmpty()) caption += "дог №" + fl.NomDogovor + "  ";
                     if (!fl.Srok.IsEmpty()) 
-                        text += fl.Srok.Value + "  ";
+                        caption += fl.Srok.Value + "  ";
                     if (fl.FLObj.Any())
-                        text += "   " + System.Environment.NewLine + fl.FLObj[0].FL;
+                        caption += "   " + System.Environment.NewLine + fl.FLObj[0].FL;
                     if (fl.RULObj.Any())
-                        text += "   " + System.Environment.NewLine+ fl.RULObj[0].RUL;
+                        caption += "   " + System.Environment.NewLine+ fl.RULObj[0].RUL;
                     if (fl.IULObj.Any())
-                        text += "   " + System.Environment.NewLine + fl.IULObj[0].IUL;
+                        caption += "   " + System.Environment.NewLine + fl.IULObj[0].IUL;
                     if (fl.ZalogoDerjatel.Any())
-                        text += "   " + System.Environment.NewLine + fl.ZalogoDerjatel[0];
+                        caption += "   " + System.Environment.NewLine + fl.ZalogoDerjatel[0];
 
                     // Items are lower-cased, so item text does not match the register casing.
-                    var item = Menu1.Items.Add(text.ToLower());
+                    var item = Menu1.Items.Add(caption.ToLower());
                     item.Tag = fl;
                     // The pledge whose Num equals the current record's Num is shown bold and
                     // underlined.
