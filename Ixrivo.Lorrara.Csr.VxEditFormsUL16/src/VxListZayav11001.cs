@@ -38,9 +38,9 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
         /// </summary>
         private void InitializeComponent()
         {
-            ValueListItem item = new ValueListItem();
-            ValueListItem item2 = new ValueListItem();
-            ValueListItem item3 = new ValueListItem();
+            ValueListItem founderItem = new ValueListItem();
+            ValueListItem founderHeadItem = new ValueListItem();
+            ValueListItem lawfulAuthorityItem = new ValueListItem();
             this.vxEditCase11001 = new VxEditCase();
             this.vxEditSvedULEGRUL3 = new VxEditSvedULEGRULName();
             this.vxEditFL1 = new VxEditFL16Short();
@@ -89,13 +89,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             this.vxEditCase11001.CSRSkipValidate = false;
             this.vxEditCase11001.Dock = DockStyle.Top;
             this.vxEditCase11001.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0xcc);
-            item.DataValue = (decimal) 3;
-            item.DisplayText = "1 - учредитель юридического лица - физическое лицо";
-            item2.DataValue = (decimal) 4;
-            item2.DisplayText = "2 - руководитель юридического лица - учредителя";
-            item3.DataValue = (decimal) 0x16;
-            item3.DisplayText = "3 - лицо, действующее на основании полномочия,\r\n предусмотренного федеральным законом, актом специально уполномоченного на то государственного органа или актом органа местного самоуправления";
-            this.vxEditCase11001.Items.AddRange(new ValueListItem[] { item, item2, item3 });
+            founderItem.DataValue = (decimal) 3;
+            founderItem.DisplayText = "1 - учредитель юридического лица - физическое лицо";
+            founderHeadItem.DataValue = (decimal) 4;
+            founderHeadItem.DisplayText = "2 - руководитель юридического лица - учредителя";
+            lawfulAuthorityItem.DataValue = (decimal) 0x16;
+            lawfulAuthorityItem.DisplayText = "3 - лицо, действующее на основании полномочия,\r\n предусмотренного федеральным законом, актом специально уполномоченного на то государственного органа или актом органа местного самоуправления";
+            this.vxEditCase11001.Items.AddRange(new ValueListItem[] { founderItem, founderHeadItem, lawfulAuthorityItem });
             this.vxEditCase11001.Location = new System.Drawing.Point(0, 0);
             this.vxEditCase11001.Margin = new Padding(4);
             this.vxEditCase11001.MaskDetermination = "";
