@@ -25,15 +25,15 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
         {
             if (value == null) return TypeCode.None;
             var type = value.GetType();
-            var flag = 0;
+            var arrayBit = 0;
             if (type.IsArray && type == type.GetElementType().MakeArrayType())
             {
-                flag = ArrayFlag;
+                arrayBit = ArrayFlag;
                 type = type.GetElementType();
             }
             var index = Array.IndexOf(Types, type);
             if (index < 1) throw new ArgumentException("Тип [" + value.GetType().FullName + "] не поддерживается облегченным коммуникационным взаимодействием.");
-            return (TypeCode)(index | flag);
+            return (TypeCode)(index | arrayBit);
         }
 
         public static void Write(BinaryWriter writer, TypeCode code, object value)
@@ -66,11 +66,11 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
         {
             if (((int)code & ArrayFlag) != 0)
             {
-                var array = (Array)value;
-                writer.Write(array.Length);
+                var items = (Array)value;
+                writer.Write(items.Length);
                 if (code == TypeCode.ByteArray) { writer.Write((byte[])value); return; }
                 var itemCode = (TypeCode)((int)code & ~ArrayFlag);
-                foreach (var item in array)
+                foreach (var item in items)
                 {
                     if (IsReference(itemCode)) writer.Write(item != null);
                     if (item != null) WriteValue(writer, itemCode, item);
@@ -122,10 +122,10 @@ namespace Zenmeza.Communication.EzCom.NamedPipe
                     return bytes;
                 }
                 var itemCode = (TypeCode)((int)code & ~ArrayFlag);
-                var array = Array.CreateInstance(ElementType(code), length);
+                var items = Array.CreateInstance(ElementType(code), length);
                 for (var i = 0; i < length; i++)
-                    if (!IsReference(itemCode) || reader.ReadBoolean()) array.SetValue(ReadValue(reader, itemCode), i);
-                return array;
+                    if (!IsReference(itemCode) || reader.ReadBoolean()) items.SetValue(ReadValue(reader, itemCode), i);
+                return items;
             }
             switch (code)
             {
