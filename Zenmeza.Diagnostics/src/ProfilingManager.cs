@@ -326,11 +326,11 @@ namespace Zenmeza.Diagnostics
             {
                 path = Path.Combine(directory, libraryName);
             }
-            catch (Exception exception1)
+            catch (Exception pathException)
             {
                 assembly = null;
                 exception = new InvalidOperationException("Некорректно задан один из элементов пути. \"; Directory: \"" + directory +
-                                                          "\"; LibraryName:\"" + libraryName + "\"" + exception1);
+                                                          "\"; LibraryName:\"" + libraryName + "\"" + pathException);
                 return false;
             }
             // The ".dll" extension is always appended, so libraryName must be given without an
@@ -354,10 +354,10 @@ namespace Zenmeza.Diagnostics
                 assembly = null;
                 return false;
             }
-            catch (Exception exception1)
+            catch (Exception loadException)
             {
                 assembly = null;
-                exception = new InvalidOperationException("Не удалось загрузить сборку: " + assemblyPath, exception1);
+                exception = new InvalidOperationException("Не удалось загрузить сборку: " + assemblyPath, loadException);
                 return false;
             }
         }
@@ -377,11 +377,11 @@ namespace Zenmeza.Diagnostics
             {
                 path = Path.Combine(directory, libraryName);
             }
-            catch (Exception exception1)
+            catch (Exception pathException)
             {
                 assembly = null;
                 exception = new InvalidOperationException("Некорректно задан один из элементов пути. \"; Directory: \"" + directory +
-                                                          "\"; LibraryName:\"" + libraryName + "\"" + exception1);
+                                                          "\"; LibraryName:\"" + libraryName + "\"" + pathException);
                 return false;
             }
             var assemblyPath = path + ".dll";
@@ -397,10 +397,10 @@ namespace Zenmeza.Diagnostics
                 exception = null;
                 return true;
             }
-            catch (Exception exception1)
+            catch (Exception loadException)
             {
                 assembly = null;
-                exception = new InvalidOperationException("Не удалось загрузить сборку: " + assemblyPath, exception1);
+                exception = new InvalidOperationException("Не удалось загрузить сборку: " + assemblyPath, loadException);
                 return false;
             }
         }
@@ -413,11 +413,11 @@ namespace Zenmeza.Diagnostics
             {
                 path = Path.Combine(directory, libraryName);
             }
-            catch (Exception exception1)
+            catch (Exception pathException)
             {
                 assembly = null;
                 exception = new InvalidOperationException("Некорректно задан один из элементов пути. \"; Directory: \"" + directory +
-                                                          "\"; LibraryName:\"" + libraryName + "\"" + exception1);
+                                                          "\"; LibraryName:\"" + libraryName + "\"" + pathException);
                 return false;
             }
             var assemblyPath = path + ".dll";
@@ -447,10 +447,10 @@ namespace Zenmeza.Diagnostics
                 exception = null;
                 return true;
             }
-            catch (Exception exception1)
+            catch (Exception loadException)
             {
                 assembly = null;
-                exception = new InvalidOperationException("Не удалось загрузить сборку: " + assemblyPath, exception1);
+                exception = new InvalidOperationException("Не удалось загрузить сборку: " + assemblyPath, loadException);
                 return false;
             }
         }
