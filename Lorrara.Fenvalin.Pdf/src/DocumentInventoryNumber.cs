@@ -245,7 +245,7 @@ namespace Lorrara.Fenvalin.Pdf
             {
                 return TypedValue.Equals(guid);
             }
-            return obj is DocumentInventoryNumber num && Equals(num);
+            return obj is DocumentInventoryNumber other && Equals(other);
         }
 
         /// <summary>

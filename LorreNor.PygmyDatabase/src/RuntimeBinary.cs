@@ -137,9 +137,9 @@ namespace LorreNor.PygmyDatabase
 			if (IsEmpty) return string.Empty;
 			using (var reader = new StreamReader(box.OpenReader()))
 			{
-				var str = reader.ReadToEnd();
+				var text = reader.ReadToEnd();
 				reader.Close();
-				return str;
+				return text;
 			}
 		}
 
