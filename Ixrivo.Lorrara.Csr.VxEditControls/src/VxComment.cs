@@ -61,13 +61,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls
         if ((inputService != null) && (gVxod != null))
           if (!VxEditDesign.InDesign && !DesignMode)
           {
-            var r1 = vxEditComment.Record as RecordComment;
-            if (r1 != null && r1.Text.IsEmpty())
+            var comment = vxEditComment.Record as RecordComment;
+            if (comment != null && comment.Text.IsEmpty())
             {
               // Author and time are stamped after binding with the current user and DateTime.Now,
               // only while the user's comment has no text yet.
-              r1.FIODL.Value = inputService.GetCurrentUser().FIO.ToString();
-              r1.DtComment.Value = DateTime.Now;
+              comment.FIODL.Value = inputService.GetCurrentUser().FIO.ToString();
+              comment.DtComment.Value = DateTime.Now;
             }
           }
       }

@@ -366,15 +366,15 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls {
 
 
             }
-            var r1 = eAdrRn.SelectedRecord() as RecordKLN_RN;
-            if (r1 != null)
+            var district = eAdrRn.SelectedRecord() as RecordKLN_RN;
+            if (district != null)
             {
                 _adrrec.Prz_MD.Value = 1;
                 eAdrPos.Enabled = false;
-                KladrK1 = ((r1.Code.Value + "0000000000000000000").Remove(5));
+                KladrK1 = ((district.Code.Value + "0000000000000000000").Remove(5));
                 _adrrec.Kod_kl23.Value = KladrK1;
-                _adrrec.Raion.Value = r1.Name.Value.ToUpper();
-                _adrrec.Raion_a.AsString = r1.Socr.Value.ToUpper();
+                _adrrec.Raion.Value = district.Name.Value.ToUpper();
+                _adrrec.Raion_a.AsString = district.Socr.Value.ToUpper();
             }
             LogTime("eAdrRn_ValueChanged");
         }
