@@ -111,11 +111,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             if (fl == null) return;
 
             var founderNum = fl.Num.Value;
-            var flObj1 = fl.FLObj[0];
+            var flObj = fl.FLObj[0];
 
             // A missing FLObj is tolerated only for the new-founder item, which copies nothing
             // from it.
-            if (flObj1 == null && founderNum != 0) return;
+            if (flObj == null && founderNum != 0) return;
 
             var uchrXML = (RecordUchr)vxEditRecord1.CSRRecord;
 
@@ -137,10 +137,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             if (founderNum < 1000000)
             {
 
-                uchrXML.FLBef.FamFL.Value = flObj1.FL.FamFL.Value;
-                uchrXML.FLBef.NameFL.Value = flObj1.FL.NameFL.Value;
-                uchrXML.FLBef.OtchFL.Value = flObj1.FL.OtchFL.Value;
-                uchrXML.FLBef.INN.Value = flObj1.FL.INN.Value;
+                uchrXML.FLBef.FamFL.Value = flObj.FL.FamFL.Value;
+                uchrXML.FLBef.NameFL.Value = flObj.FL.NameFL.Value;
+                uchrXML.FLBef.OtchFL.Value = flObj.FL.OtchFL.Value;
+                uchrXML.FLBef.INN.Value = flObj.FL.INN.Value;
             }
 
             // Child controls are rebound after the record values changed beneath them, before

@@ -196,10 +196,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 var gv = new CSRObjectGVxod();
-                var file1 = new System.IO.FileStream(saveFileDialog.FileName, System.IO.FileMode.Open);
+                var fileStream = new System.IO.FileStream(saveFileDialog.FileName, System.IO.FileMode.Open);
                 // A null XmlResolver keeps the reader from loading external DTDs or entities named
                 // in the file.
-                var reader = new System.Xml.XmlTextReader(file1) { WhitespaceHandling = System.Xml.WhitespaceHandling.None, XmlResolver = null };
+                var reader = new System.Xml.XmlTextReader(fileStream) { WhitespaceHandling = System.Xml.WhitespaceHandling.None, XmlResolver = null };
                 while (reader.Read())
                 {
                     if (reader.Name != "ObjFile")
@@ -215,7 +215,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.FormList
                         }
                     }
                 }
-                file1.Close();
+                fileStream.Close();
 
                 if (gv.UL.Any())            // это заявления 34002/38001
                 {
