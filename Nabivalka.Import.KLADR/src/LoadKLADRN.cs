@@ -101,7 +101,7 @@ namespace Nabivalka.Import.KLADR
 
             // One instance is reused for every record and its fields are overwritten each time, so
             // a failure before CODE is read logs the previous record's code.
-            var kladr1 = new KladrTypeN();
+            var entry = new KladrTypeN();
 
             // Without add mode these deletes empty whole tables, even when only some regions are
             // loaded afterwards.
@@ -130,43 +130,43 @@ namespace Nabivalka.Import.KLADR
                     TAddrObjectType objecttype = TAddrObjectType.Unknown;
                     try
                     {
-                        kladr1.Name = dbfrec[dbfrec.FindColumn("NAME")].Trim();
-                        kladr1.Socr = dbfrec[dbfrec.FindColumn("SOCR")].Trim();
-                        kladr1.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
-                        kladr1.Index = dbfrec[dbfrec.FindColumn("INDEX")].Trim();
-                        kladr1.Uno = dbfrec[dbfrec.FindColumn("UNO")].Trim();
-                        kladr1.Ocatd = dbfrec[dbfrec.FindColumn("OCATD")].Trim();
-                        kladr1.Status = dbfrec[dbfrec.FindColumn("STATUS")].Trim();
-                        kladr1.Oktmo = dbfrec[dbfrec.FindColumn("OKTMO")].Trim();
-                        kladr1.IfnsFl = dbfrec[dbfrec.FindColumn("IFNSFL")].Trim();
-                        kladr1.UnoFl = dbfrec[dbfrec.FindColumn("UNOFL")].Trim();
-                        kladr1.DivType = dbfrec[dbfrec.FindColumn("DIVTYPE")].Trim();
-                        kladr1.Gninmb = dbfrec[dbfrec.FindColumn("GNINMB")].Trim();
+                        entry.Name = dbfrec[dbfrec.FindColumn("NAME")].Trim();
+                        entry.Socr = dbfrec[dbfrec.FindColumn("SOCR")].Trim();
+                        entry.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
+                        entry.Index = dbfrec[dbfrec.FindColumn("INDEX")].Trim();
+                        entry.Uno = dbfrec[dbfrec.FindColumn("UNO")].Trim();
+                        entry.Ocatd = dbfrec[dbfrec.FindColumn("OCATD")].Trim();
+                        entry.Status = dbfrec[dbfrec.FindColumn("STATUS")].Trim();
+                        entry.Oktmo = dbfrec[dbfrec.FindColumn("OKTMO")].Trim();
+                        entry.IfnsFl = dbfrec[dbfrec.FindColumn("IFNSFL")].Trim();
+                        entry.UnoFl = dbfrec[dbfrec.FindColumn("UNOFL")].Trim();
+                        entry.DivType = dbfrec[dbfrec.FindColumn("DIVTYPE")].Trim();
+                        entry.Gninmb = dbfrec[dbfrec.FindColumn("GNINMB")].Trim();
 
                         //пропускаем неактуальные
-                        if (this.IsActualCode(kladr1.Code) || _loadinvalid)
+                        if (this.IsActualCode(entry.Code) || _loadinvalid)
                         {
-                            if (IsLoadRegion(kladr1.Code))
+                            if (IsLoadRegion(entry.Code))
                             {
-                                objecttype = GetAdrObjectType(kladr1.Code);
+                                objecttype = GetAdrObjectType(entry.Code);
                                 switch (objecttype)
                                 {
                                     case TAddrObjectType.Region:
-                                        InsertRegion(kladr1, _con, _trans);
+                                        InsertRegion(entry, _con, _trans);
                                         break;
                                     case TAddrObjectType.Raion:
-                                        InsertRaion(kladr1, _con, _trans);
+                                        InsertRaion(entry, _con, _trans);
                                         break;
                                     case TAddrObjectType.City:
-                                        InsertCity(kladr1, _con, _trans);
+                                        InsertCity(entry, _con, _trans);
                                         break;
                                     case TAddrObjectType.NasPunkt:
-                                        InsertNasPunkt(kladr1, _con, _trans);
+                                        InsertNasPunkt(entry, _con, _trans);
                                         break;
                                     default:
                                         // A code matching no level counts as a bad record and is
                                         // logged; the loop goes on.
-                                        throw new Exception(string.Format("Объект с кодом \"{0}\" не распознан", kladr1.Code));
+                                        throw new Exception(string.Format("Объект с кодом \"{0}\" не распознан", entry.Code));
                                 }
                                 _kladrres.Goodcount++;
                             }
@@ -176,7 +176,7 @@ namespace Nabivalka.Import.KLADR
                     {
                         _kladrres.Badcount++;
                         WriteLog(string.Format("Ошибка загрузки объекта КЛАДР \"{0}\" c кодом {1}:{2}",
-                                               GetAdrTypeName(objecttype), kladr1.Code, ex.Message), false);
+                                               GetAdrTypeName(objecttype), entry.Code, ex.Message), false);
                     }
 
                     if (i%step == 0)
@@ -200,7 +200,7 @@ namespace Nabivalka.Import.KLADR
             var dbf = new DbfFile();
             dbf.Open(dbfpath, FileMode.Open);
 
-            var kladr1 = new KladrTypeN();
+            var entry = new KladrTypeN();
 
             ClearTable(_con, _trans, "KLN_PLAN");
 
@@ -218,30 +218,30 @@ namespace Nabivalka.Import.KLADR
 
                     try
                     {
-                        kladr1.Name = dbfrec[dbfrec.FindColumn("NAME")].Trim();
-                        kladr1.Socr = dbfrec[dbfrec.FindColumn("SOCR")].Trim();
-                        kladr1.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
-                        kladr1.Index = dbfrec[dbfrec.FindColumn("INDEX")].Trim();
-                        kladr1.Uno = dbfrec[dbfrec.FindColumn("UNO")].Trim();
-                        kladr1.Ocatd = dbfrec[dbfrec.FindColumn("OCATD")].Trim();
-                        kladr1.Status = dbfrec[dbfrec.FindColumn("STATUS")].Trim();
-                        kladr1.Oktmo = dbfrec[dbfrec.FindColumn("OKTMO")].Trim();
-                        kladr1.IfnsFl = dbfrec[dbfrec.FindColumn("IFNSFL")].Trim();
-                        kladr1.UnoFl = dbfrec[dbfrec.FindColumn("UNOFL")].Trim();
-                        kladr1.Plan1 = dbfrec[dbfrec.FindColumn("PLAN1")].Trim();
-                        kladr1.DivType = dbfrec[dbfrec.FindColumn("DIVTYPE")].Trim();
-                        kladr1.Gninmb = dbfrec[dbfrec.FindColumn("GNINMB")].Trim();
+                        entry.Name = dbfrec[dbfrec.FindColumn("NAME")].Trim();
+                        entry.Socr = dbfrec[dbfrec.FindColumn("SOCR")].Trim();
+                        entry.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
+                        entry.Index = dbfrec[dbfrec.FindColumn("INDEX")].Trim();
+                        entry.Uno = dbfrec[dbfrec.FindColumn("UNO")].Trim();
+                        entry.Ocatd = dbfrec[dbfrec.FindColumn("OCATD")].Trim();
+                        entry.Status = dbfrec[dbfrec.FindColumn("STATUS")].Trim();
+                        entry.Oktmo = dbfrec[dbfrec.FindColumn("OKTMO")].Trim();
+                        entry.IfnsFl = dbfrec[dbfrec.FindColumn("IFNSFL")].Trim();
+                        entry.UnoFl = dbfrec[dbfrec.FindColumn("UNOFL")].Trim();
+                        entry.Plan1 = dbfrec[dbfrec.FindColumn("PLAN1")].Trim();
+                        entry.DivType = dbfrec[dbfrec.FindColumn("DIVTYPE")].Trim();
+                        entry.Gninmb = dbfrec[dbfrec.FindColumn("GNINMB")].Trim();
 
-                        if (IsLoadRegion(kladr1.Code))
+                        if (IsLoadRegion(entry.Code))
                         {
-                            InsertPlan(kladr1, _con, _trans);
+                            InsertPlan(entry, _con, _trans);
                             _planres.Goodcount++;
                         }
                     }
                     catch (Exception ex)
                     {
                         _planres.Badcount++;
-                        WriteLog(string.Format("Ошибка загрузки записи в таблице PLAN с кодом {0}:{1}", kladr1.Code, ex.Message), false);
+                        WriteLog(string.Format("Ошибка загрузки записи в таблице PLAN с кодом {0}:{1}", entry.Code, ex.Message), false);
                     }
 
                     if (i%step == 0)
@@ -264,7 +264,7 @@ namespace Nabivalka.Import.KLADR
             var dbf = new DbfFile();
             dbf.Open(dbfpath, FileMode.Open);
 
-            var kladr1 = new KladrTypeN();
+            var entry = new KladrTypeN();
 
             ClearTable(_con, _trans, "KLN_ST");
 
@@ -282,25 +282,25 @@ namespace Nabivalka.Import.KLADR
 
                     try
                     {
-                        kladr1.Name = dbfrec[dbfrec.FindColumn("NAME")].Trim();
-                        kladr1.Socr = dbfrec[dbfrec.FindColumn("SOCR")].Trim();
-                        kladr1.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
-                        kladr1.Index = dbfrec[dbfrec.FindColumn("INDEX")].Trim();
-                        kladr1.Gninmb = dbfrec[dbfrec.FindColumn("GNINMB")].Trim();
-                        kladr1.Uno = dbfrec[dbfrec.FindColumn("UNO")].Trim();
-                        kladr1.Ocatd = dbfrec[dbfrec.FindColumn("OCATD")].Trim();
-                        kladr1.Oktmo = dbfrec[dbfrec.FindColumn("OKTMO")].Trim();
-                        kladr1.IfnsFl = dbfrec[dbfrec.FindColumn("IFNSFL")].Trim();
-                        kladr1.UnoFl = dbfrec[dbfrec.FindColumn("UNOFL")].Trim();
-                        kladr1.Plan1 = dbfrec[dbfrec.FindColumn("PLAN1")].Trim();
-                        kladr1.DivType = dbfrec[dbfrec.FindColumn("DIVTYPE")].Trim();
+                        entry.Name = dbfrec[dbfrec.FindColumn("NAME")].Trim();
+                        entry.Socr = dbfrec[dbfrec.FindColumn("SOCR")].Trim();
+                        entry.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
+                        entry.Index = dbfrec[dbfrec.FindColumn("INDEX")].Trim();
+                        entry.Gninmb = dbfrec[dbfrec.FindColumn("GNINMB")].Trim();
+                        entry.Uno = dbfrec[dbfrec.FindColumn("UNO")].Trim();
+                        entry.Ocatd = dbfrec[dbfrec.FindColumn("OCATD")].Trim();
+                        entry.Oktmo = dbfrec[dbfrec.FindColumn("OKTMO")].Trim();
+                        entry.IfnsFl = dbfrec[dbfrec.FindColumn("IFNSFL")].Trim();
+                        entry.UnoFl = dbfrec[dbfrec.FindColumn("UNOFL")].Trim();
+                        entry.Plan1 = dbfrec[dbfrec.FindColumn("PLAN1")].Trim();
+                        entry.DivType = dbfrec[dbfrec.FindColumn("DIVTYPE")].Trim();
 
                         //пропускаем неактуальные
-                        if (this.IsActualCode(kladr1.Code) || _loadinvalid)
+                        if (this.IsActualCode(entry.Code) || _loadinvalid)
                         {
-                            if (IsLoadRegion(kladr1.Code))
+                            if (IsLoadRegion(entry.Code))
                             {
-                                InsertStreet(kladr1, _con, _trans);
+                                InsertStreet(entry, _con, _trans);
                                 _streetres.Goodcount++;
                             }
                         }
@@ -308,7 +308,7 @@ namespace Nabivalka.Import.KLADR
                     catch (Exception ex)
                     {
                         _streetres.Badcount++;
-                        WriteLog(string.Format("Ошибка загрузки улицы c кодом {0}:{1}", kladr1.Code, ex.Message), false);
+                        WriteLog(string.Format("Ошибка загрузки улицы c кодом {0}:{1}", entry.Code, ex.Message), false);
                     }
 
                     if (i % step == 0)
@@ -332,7 +332,7 @@ namespace Nabivalka.Import.KLADR
             var dbf = new DbfFile();
             dbf.Open(dbfpath, FileMode.Open);
 
-            var kladr1 = new KladrTypeN();
+            var entry = new KladrTypeN();
 
             ClearTable(_con, _trans, "OKTMO");
 
@@ -350,25 +350,25 @@ namespace Nabivalka.Import.KLADR
 
                     try
                     {
-                        kladr1.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
-                        kladr1.Name = dbfrec[dbfrec.FindColumn("FULLNAME")].Trim();
-                        kladr1.Socr = dbfrec[dbfrec.FindColumn("SCNAME")].Trim();
-                        kladr1.Act = dbfrec[dbfrec.FindColumn("ACT")].Trim();
+                        entry.Code = dbfrec[dbfrec.FindColumn("CODE")].Trim();
+                        entry.Name = dbfrec[dbfrec.FindColumn("FULLNAME")].Trim();
+                        entry.Socr = dbfrec[dbfrec.FindColumn("SCNAME")].Trim();
+                        entry.Act = dbfrec[dbfrec.FindColumn("ACT")].Trim();
 
                         // Length is tested first so that Substring(3, 2) cannot run past the end.
                         // A record is kept only with exactly 8 characters, characters 4 and 5 not
                         // "00", and ACT equal to "00". For example, "12345678" passes ("45"),
                         // "12300000" is skipped ("00"), and a 10-character code is skipped.
-                        if (kladr1.Code.Length == 8 && kladr1.Code.Substring(3, 2) != "00" && kladr1.Act == "00")
+                        if (entry.Code.Length == 8 && entry.Code.Substring(3, 2) != "00" && entry.Act == "00")
                         {
-                            InsertOKTMO(kladr1, _con, _trans);
+                            InsertOKTMO(entry, _con, _trans);
                             _oktmores.Goodcount++;
                         }
                     }
                     catch (Exception ex)
                     {
                         _oktmores.Badcount++;
-                        WriteLog(string.Format("Ошибка загрузки OKTMO с кодом {0}:{1}", kladr1.Code, ex.Message), false);
+                        WriteLog(string.Format("Ошибка загрузки OKTMO с кодом {0}:{1}", entry.Code, ex.Message), false);
                     }
 
                     if (i % step == 0)
