@@ -5,11 +5,14 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using LorreNor.Catalog;
 using LorreNor.CompositeEnvironment;
 using LorreNor.ExceptionHandling;
 using LorreNor.GenericHost;
 using LorreNor.GenericPlatform;
+using LorreNor.GenericPlatform.Communication;
 using LorreNor.Instrumentation;
 using LorreNor.Shared;
 using SharedConfig;
@@ -157,6 +160,26 @@ namespace LorreNor.Tests
 		{
 			var error = Assert.Throws<InvalidOperationException>(() => net.Services.Get<IGenericNetCommunicationService>().Get<IGreeter>("nobody", domain: "Orders"));
 			Assert.Contains("Orders/nobody/0", error.Message);
+		}
+
+		[Fact]
+		public void Call_and_construct_infos_carry_their_contract_between_hosts_and_no_other_type()
+		{
+			var method = typeof(IGreeter).GetMethod("Greet");
+			var call = BinaryWire.Wire(new ServiceMethodInvokeInfo(true, typeof(IGreeter), method, new object[] { "Bob", 2 }));
+			Assert.Equal(method, call.GetContractMethod());
+			var construct = BinaryWire.Wire(new ServiceConstructInfo(true, typeof(IGreeter), ServiceParameters.Empty));
+			Assert.Equal(typeof(IGreeter), construct.GetContractType());
+			Assert.NotNull(construct.GetServiceParameters());
+
+			var stream = new MemoryStream();
+			new BinaryFormatter().Serialize(stream, new Version(1, 0));
+			var info = new SerializationInfo(typeof(ServiceConstructInfo), new FormatterConverter());
+			info.AddValue("T", stream.ToArray());
+			info.AddValue("P", stream.ToArray());
+			var other = new ServiceConstructInfo(info, new StreamingContext());
+			Assert.Throws<SerializationException>(() => other.GetContractType());
+			Assert.Throws<SerializationException>(() => other.GetServiceParameters());
 		}
 	}
 }

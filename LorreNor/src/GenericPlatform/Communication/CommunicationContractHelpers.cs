@@ -89,7 +89,7 @@ namespace LorreNor.GenericPlatform.Communication
                 result = contractType;
                 if (result != null) return result;
 
-                var formatter = new BinaryFormatter();
+                var formatter = new BinaryFormatter { Binder = new ServiceInfoBinder() };
 
                 using (var stream = new MemoryStream(contractTypeBlob))
                 {
@@ -111,7 +111,7 @@ namespace LorreNor.GenericPlatform.Communication
                 result = contractMethod;
                 if (result != null) return result;
 
-                var formatter = new BinaryFormatter();
+                var formatter = new BinaryFormatter { Binder = new ServiceInfoBinder() };
 
                 using (var stream = new MemoryStream(contractMethodBlob))
                 {
@@ -182,6 +182,22 @@ namespace LorreNor.GenericPlatform.Communication
             info.AddValue("T", contractTypeBlob);
             info.AddValue("M", contractMethodBlob);
             info.AddValue("P", methodParamsBlob);
+        }
+    }
+
+    /// <summary>
+    /// Binds only what a contract type, a contract method and service parameters are written as, so
+    /// their blobs build nothing else.
+    /// </summary>
+    internal sealed class ServiceInfoBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            var type = Type.GetType(typeName + ", " + assemblyName, false);
+            if (type == typeof(ServiceParameters) || type == typeof(Type) || type != null && type.Assembly == typeof(object).Assembly
+                && (type.FullName == "System.UnitySerializationHolder" || type.FullName == "System.Reflection.MemberInfoSerializationHolder"))
+                return type;
+            throw new SerializationException("Тип [" + typeName + "] не допускается при десериализации.");
         }
     }
 

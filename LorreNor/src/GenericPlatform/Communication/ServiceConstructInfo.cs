@@ -66,7 +66,7 @@ namespace LorreNor.GenericPlatform.Communication
 			{
 				if (contractType != null) return contractType;
 
-				var f = new BinaryFormatter();
+				var f = new BinaryFormatter { Binder = new ServiceInfoBinder() };
 				using (var ms = new MemoryStream(contractTypeBlob))
 				{
 					var val = (Type)f.Deserialize(ms);
@@ -85,7 +85,7 @@ namespace LorreNor.GenericPlatform.Communication
 			{
 				if (serviceParameters != null) return serviceParameters;
 
-				var f = new BinaryFormatter();
+				var f = new BinaryFormatter { Binder = new ServiceInfoBinder() };
 				using (var ms = new MemoryStream(serviceParametersBlob))
 				{
 					var val = (ServiceParameters)f.Deserialize(ms);
