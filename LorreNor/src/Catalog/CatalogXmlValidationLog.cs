@@ -191,10 +191,10 @@ namespace LorreNor.Catalog
 							if (typeof(IDictionary<,>) == genericInterface)
 							{
 								var items = (IEnumerable)o;
-								// The KeyValuePair type is closed over the object's own generic
-								// arguments, so the Key and Value properties can be read through
-								// reflection.
-								var kvpType = GenericKeyValuePairType.MakeGenericType(objectType.GetGenericArguments());
+								// The KeyValuePair type is closed over the dictionary interface's
+								// generic arguments, so the Key and Value properties can be read
+								// through reflection.
+								var kvpType = GenericKeyValuePairType.MakeGenericType(@interface.GetGenericArguments());
 								foreach (var pair in items)
 								{
 									var pairElement = new XElement("pair");
