@@ -1466,9 +1466,8 @@ namespace LorreNor.Catalog.Providers
                 {
                     foreach (Type inheritedMarkerAttributeType in inheritedMarkers)
                     {
-                        // IsDefined is called with inherit true for both marker kinds. The two
-                        // kinds differ only in how many matches are recorded and in when they are
-                        // consulted.
+                        // Inherited markers are also found on base classes (inherit true);
+                        // non-inherited markers below only on the type itself (inherit false).
                         if (!Type.IsDefined(inheritedMarkerAttributeType, true)) continue;
                         ShouldAddToIndex = true;
                         IndexedAttributes.Add(inheritedMarkerAttributeType);
@@ -1487,7 +1486,7 @@ namespace LorreNor.Catalog.Providers
                     // ReSharper disable once LoopCanBePartlyConvertedToQuery
                     foreach (Type notInheritedMarkerAttributeType in notInheritedMarkers)
                     {
-                        if (!Type.IsDefined(notInheritedMarkerAttributeType, true)) continue;
+                        if (!Type.IsDefined(notInheritedMarkerAttributeType, false)) continue;
                         ShouldAddToIndex = true;
                         IndexedAttributes.Add(notInheritedMarkerAttributeType);
                         break;
