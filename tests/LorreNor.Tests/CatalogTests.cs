@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
 using System.IO;
 using System.Linq;
@@ -191,7 +192,52 @@ namespace LorreNor.Tests
             Assert.True(result.Success, result.GetErrorMessage());
             Assert.Empty(result.FoundFactories);
         }
+
+        [Fact]
+        public void A_marker_declared_without_inheritance_indexes_the_marked_type_and_not_its_unmarked_subclass()
+        {
+            var assembly = typeof(ICatalogedContract).Assembly.Location;
+            File.Copy(assembly, Path.Combine(dir, "Catalogs", "Main", "Core", Path.GetFileName(assembly)));
+            var indexation = MakeIndex();
+            Assert.True(indexation.IsValid, string.Join("\n", indexation.Errors.Select(e => e.Message)));
+
+            var catalog = LoadCatalog();
+            Assert.Single(catalog.Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Core", "Types", typeof(CatalogTestMarkedBase).FullName)).FoundFactories);
+            Assert.Empty(catalog.Search(new CatalogAddress(CatalogAddressSchemas.Catalog, "Main", "Core", "Types", typeof(CatalogTestUnmarkedSubclass).FullName)).FoundFactories);
+        }
+
+        [Fact]
+        public void The_xml_log_writes_the_pairs_of_a_subject_that_is_a_generic_dictionary_only_by_its_interface()
+        {
+            var root = new System.Xml.Linq.XElement("log");
+            IDictionary<string, object> subject = new System.Dynamic.ExpandoObject();
+            subject["Kind"] = "contracts";
+            using (var result = new ValidationResult(true))
+                result.Create(new CatalogXmlValidationLog(root), "Проверка", subject).Dispose();
+            Assert.Equal("contracts", root.Descendants("pair").Single(p => (string)p.Attribute("key") == "Kind").Value);
+        }
     }
+
+    /// <summary>A marker whose catalog definition does not reach subclasses.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class CatalogTestMarkerAttribute : Attribute { }
+
+    /// <summary>A catalog provider that only declares the marker.</summary>
+    [CatalogProvider]
+    [CatalogProviderMarkerAttributeDefinition(typeof(CatalogTestMarkerAttribute), CatalogPurposes = CatalogPurposeMask.All, Inherit = false)]
+    public sealed class CatalogTestMarkerProvider : Catalog.Providers.CatalogProviderBase
+    {
+        public override void MakeIndexByCatalog(ICatalogItemFactory catalog, IValidationScope validationScope) { }
+        public override void Search(CatalogRequest request, CatalogSearchResult result) { }
+        public override IItemFactory GetFactory(IItemTypeFactory itemType, int elementId) => null;
+        public override void SearchEntire(CatalogRequest request, CatalogSearchResult result) { }
+        public override IItemFactory GetEntireFactory(IItemTypeFactory itemType, int elementId) => null;
+    }
+
+    [CatalogTestMarker]
+    public class CatalogTestMarkedBase { }
+
+    public class CatalogTestUnmarkedSubclass : CatalogTestMarkedBase { }
 
     /// <summary>A generic contract: a type the catalog indexes (it carries a catalog type attribute).</summary>
     [LorreNor.GenericPlatform.GenericContract]
