@@ -93,9 +93,9 @@ namespace LorreNor.DataExporters
 			if (refValue == null || refValue == DBNull.Value || categories.Count == 0) return refValue;
 
 			ColumnCategoryInfo matchCateg;
-			// Categories are matched against the raw reader value, not the translated reference
+			// Categories are matched against the translated reference value, not the raw reader
 			// value.
-			if (categories.TryGetMatchedCategory(value, out matchCateg)) return matchCateg.Caption;
+			if (categories.TryGetMatchedCategory(refValue, out matchCateg)) return matchCateg.Caption;
 
 			// With categories defined, a value matching none of them exports as null.
 			return null;
