@@ -82,9 +82,8 @@ using JetBrains.Annotations;
             // An empty array still produces a data container; only null produces no Data.
             if (this.result != null)
             {
-                // The parameter is built with only its name; the info array itself is not passed
-                // into it.
-                var p = new DistributedTaskParameter<DistributedTaskInfo[]>(InfosParameterName);
+                // The parameter carries the info array under its name.
+                var p = new DistributedTaskParameter<DistributedTaskInfo[]>(InfosParameterName) { TypedValue = this.result };
                 var ps = new DistributedTaskParameter[] { p };
                 var pc = new DistributedTaskParameters(InfosNs, ps);
                 taskData = new DistributedTaskData(InfosNs);
