@@ -170,19 +170,29 @@ namespace LorreNor.EventPubSub
 
 				SubscriberInfo info = subWithInfo.Value;
 
-				// Если подписчик типа OnDemand и еще не был вызван для регистрации, то вызываем для него регистрацию
-				if (info.CreateMode == SubscriberInfo.SubscriberCreateMode.OnDemand
-					&& !info.IsInstantiated)
+				try
 				{
-					// An OnDemand subscriber is told its identifier once, on first delivery;
-					// PerCall instances are new each time and are told on every delivery.
-					subscriber.OnSubscriberRegistered(subWithInfo.Key);
-					info.IsInstantiated = true;
-					eventPubSubService.ChangeSubscriberInfo(subWithInfo.Key, info);
+					// Если подписчик типа OnDemand и еще не был вызван для регистрации, то вызываем для него регистрацию
+					if (info.CreateMode == SubscriberInfo.SubscriberCreateMode.OnDemand
+						&& !info.IsInstantiated)
+					{
+						// An OnDemand subscriber is told its identifier once, on first delivery;
+						// PerCall instances are new each time and are told on every delivery.
+						subscriber.OnSubscriberRegistered(subWithInfo.Key);
+						info.IsInstantiated = true;
+						eventPubSubService.ChangeSubscriberInfo(subWithInfo.Key, info);
+					}
+					else if (info.CreateMode == SubscriberInfo.SubscriberCreateMode.PerCall)
+					{
+						subscriber.OnSubscriberRegistered(subWithInfo.Key);
+					}
 				}
-				else if (info.CreateMode == SubscriberInfo.SubscriberCreateMode.PerCall)
+				catch (Exception onSubscriberRegisteredException)
 				{
-					subscriber.OnSubscriberRegistered(subWithInfo.Key);
+					// A subscriber whose registration fails is skipped for this message only, like
+					// one that cannot be resolved.
+					OnExceptionOccured(queue, onSubscriberRegisteredException);
+					continue;
 				}
 
 				var processingInfo = ProcessEventMessage(subscriber, newEventMessageWithNumber.Value);

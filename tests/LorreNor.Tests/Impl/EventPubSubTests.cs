@@ -80,8 +80,14 @@ namespace LorreNor.Tests.Impl
 			public void OnSubscriberUnregistered() { }
 		}
 
-		[Fact]
-		public void Published_event_reaches_the_matching_subscriber_only()
+		sealed class FailingOnRegistration : IEventSubscriber
+		{
+			public void OnNewEventPublished(EventMessage e) { }
+			public void OnSubscriberRegistered(Guid subID) { throw new InvalidOperationException("not ready"); }
+			public void OnSubscriberUnregistered() { }
+		}
+
+		static EventPubSubService CreatePubSub()
 		{
 			var services = new Services();
 			services.Add<IBuilderService>(services)
@@ -89,7 +95,13 @@ namespace LorreNor.Tests.Impl
 				.Add<IPerformanceCountersService>(new Counters())
 				.Add<IStrategyChainService>(new StrategyChainService(new PolicyContainer(), null))
 				.Add<IExceptionHandlingService>(null);
-			using (var pubSub = new EventPubSubService(services))
+			return new EventPubSubService(services);
+		}
+
+		[Fact]
+		public void Published_event_reaches_the_matching_subscriber_only()
+		{
+			using (var pubSub = CreatePubSub())
 			{
 				var filters = new AttributeFilterService();
 				IAttributeFilter orders, invoices;
@@ -108,6 +120,31 @@ namespace LorreNor.Tests.Impl
 				Assert.Equal("A-1", onOrders.Received.Single()["OrderNo"]);
 				Thread.Sleep(200);
 				Assert.Empty(onInvoices.Received);
+			}
+		}
+
+		[Fact]
+		public void Each_event_reaches_a_subscriber_once_when_another_fails_to_register()
+		{
+			using (var pubSub = CreatePubSub())
+			{
+				IAttributeFilter orders;
+				Assert.True(new AttributeFilterService().TryParse("[Name] == 'OrderCreated'", out orders));
+				pubSub.RegisterSubscriber(typeof(FailingOnRegistration), orders, EventScope.Local);
+				var onOrders = new Subscriber();
+				pubSub.RegisterSubscriber(onOrders, orders, EventScope.Local);
+				var publisher = new Publisher();
+				pubSub.RegisterPublisher(publisher, EventScope.Local);
+
+				publisher.Channel.PublishEvent("OrderCreated", DateTime.Now, new Dictionary<string, object> { { "OrderNo", "A-1" } });
+				Assert.True(onOrders.Got.Wait(TimeSpan.FromSeconds(10)));
+				onOrders.Got.Reset();
+				publisher.Channel.PublishEvent("OrderCreated", DateTime.Now, new Dictionary<string, object> { { "OrderNo", "A-2" } });
+				onOrders.Got.Wait(TimeSpan.FromSeconds(3));
+				Thread.Sleep(200);
+
+				lock (onOrders.Received)
+					Assert.Equal(new[] { "A-1", "A-2" }, onOrders.Received.Select(e => (string)e["OrderNo"]));
 			}
 		}
 	}
