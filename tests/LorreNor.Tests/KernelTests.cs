@@ -171,6 +171,17 @@ namespace LorreNor.Tests
 			Assert.Throws<ArgumentException>(() => new LocalChannel().PublishEvent("Saved", DateTime.Now, EventScope.GlobalTransitive, new Dictionary<string, object>()));
 		}
 
+		[Fact]
+		public void GlobalDirectionsKeepOneInfoPerChannel()
+		{
+			var directions = new GlobalDirectionInfoCollection(new DiscreteDateTimeFactory(100));
+			GlobalDirectionInfo info;
+			Assert.False(directions.GetExistingOrAddNew("north", out info));
+			Assert.False(directions.GetExistingOrAddNew("south", out info));
+			Assert.True(directions.GetExistingOrAddNew("north", out info));
+			Assert.Equal(2, directions.Count());
+		}
+
 		sealed class StorageThatCannotPut : ICacheProvider, ICachingRuleService
 		{
 			public object Get(CacheKey key) { return null; }

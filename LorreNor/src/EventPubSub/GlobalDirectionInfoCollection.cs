@@ -14,7 +14,7 @@ namespace LorreNor.EventPubSub
     {
         // Uses timestampsFactory for creation of new timestamps for empty GlobalDirectionInfos.
         private DiscreteDateTimeFactory timestampsFactory;
-        private SortedSet<GlobalDirectionInfo> innerCollection = new SortedSet<GlobalDirectionInfo>();
+        private HashSet<GlobalDirectionInfo> innerCollection = new HashSet<GlobalDirectionInfo>();
         private ReaderWriterLockSlim lockSlim = new ReaderWriterLockSlim();
 
         public GlobalDirectionInfoCollection(DiscreteDateTimeFactory timestampsFactory)
@@ -28,7 +28,7 @@ namespace LorreNor.EventPubSub
             try
             {
                 // The enumerator is returned after the read lock is released, so iteration itself
-                // runs unlocked against the live SortedSet.
+                // runs unlocked against the live set.
                 return innerCollection.GetEnumerator();
             }
             finally
