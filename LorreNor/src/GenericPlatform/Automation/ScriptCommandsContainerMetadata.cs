@@ -31,8 +31,8 @@ namespace LorreNor.GenericPlatform.Automation
 			this.moduleContainer = moduleContainer;
 			this.containerUnitDescriptor = containerUnitDescriptor;
 			this.containerType = containerType;
-			// Both names are taken from the address domain.
-			this.containerUnitCatalogName = containerUnitAddress.Domain;
+			// The names are taken from the catalog and domain parts of the address.
+			this.containerUnitCatalogName = containerUnitAddress.Catalog;
 			this.containerUnitDomainName = containerUnitAddress.Domain;
 			this.commands = new Dictionary<string, ScriptCommandOverloads>();
 		}
