@@ -124,6 +124,48 @@ namespace LorreNor.Tests
 		}
 
 		[Fact]
+		public void A_collected_container_knows_the_catalog_and_the_domain_of_its_unit()
+		{
+			var commands = ScriptCommandsContainerMetadata.CollectCommands(
+				Fake.Of<IUnitDescriptor>(m => new CatalogAddress(CatalogAddressSchemas.PluginCatalog, "Main", "Reports")),
+				Fake.Of<IHandlerContainerDescriptor>(m => typeof(StringCommands)), new ScriptModuleContainer("m", "Main"), Fake.Of<IItemFactory>(m => null));
+			Assert.Equal("Main", commands[0].ContainerMetadata.ContainerUnitCatalogName);
+			Assert.Equal("Reports", commands[0].ContainerMetadata.ContainerUnitDomainName);
+		}
+
+		// Records the scenario a command container is asked for in, and creates none.
+		sealed class Holders : IGenericPlatformEnviHolderSandboxPluginService
+		{
+			public ScenarioContext Scenario;
+			public bool TryCreateEnviHolder(GenericPlatformEnviHolderFactory factory, out GenericPlatformPerformResult result) { Scenario = factory.Scenario; result = null; return false; }
+			public bool TryPerformCommand(long taskKey, GenericPlatformPerformCommand command, out GenericPlatformPerformResult result) { throw new NotSupportedException(); }
+			public bool TryDisposeEnviHolder(long taskKey, out GenericPlatformPerformResult result) { throw new NotSupportedException(); }
+		}
+
+		[Fact]
+		public void A_command_run_through_a_sandbox_gets_its_container_in_the_sandbox_scenario()
+		{
+			var module = new ScriptModuleContainer("m", "Main");
+			ScriptCommandsContainerMetadata.CollectCommands(Fake.Of<IUnitDescriptor>(m => m == "get_UnitName" ? "Reports" : (object)new CatalogAddress(CatalogAddressSchemas.PluginCatalog, "Main", "Reports")),
+				Fake.Of<IHandlerContainerDescriptor>(m => typeof(StringCommands)), module, Fake.Of<IItemFactory>(m => null));
+			var locator = (ScriptCommandLocatorService)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ScriptCommandLocatorService));
+			var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			typeof(ScriptCommandLocatorService).GetField("isInitialized", flags).SetValue(locator, true);
+			typeof(ScriptCommandLocatorService).GetField("modules", flags).SetValue(locator, new Dictionary<string, ScriptModuleContainer> { { "m", module } });
+			var services = new Services();
+			services.Add<IInstrumentationService>(new NullInstrumentation());
+			var holders = new Holders();
+			var engine = new ScriptEngineService(GenericServicesHub.Create(services), Fake.Of<ISandboxService>(m => holders), new PerformTaskKeyGenerator(), new ScriptConfiguration("Local"), locator, CancellationToken.None);
+			var scenario = new ScenarioContext("call");
+			var domain = new SandboxDomainConfig("s", null, (string)new CatalogAddress(CatalogAddressSchemas.PluginCatalog, "Main", "Reports"), null, null, null);
+			var sandbox = engine.CreateSanboxService(new SandboxTemporaryEnvironment(scenario, domain, null, null, null));
+			var parameters = sandbox.CreaExecutionParameters();
+			parameters.SetNamedParameter("s", "x");
+			Assert.Throws<InvalidOperationException>(() => sandbox.ExecuteCommand("m", "Pick", parameters));
+			Assert.Same(scenario, holders.Scenario);
+		}
+
+		[Fact]
 		public void A_null_named_parameter_does_not_stop_the_run()
 		{
 			object value;

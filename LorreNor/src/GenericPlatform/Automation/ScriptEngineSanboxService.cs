@@ -156,9 +156,8 @@ namespace LorreNor.GenericPlatform.Automation
 			public Object ExecuteCommand(String commandNamespace, String commandName, ScriptExecutionParameters executionParameters)
 			{
 				if (isDisposed) throw new ObjectDisposedException("ScriptEngineSanboxService", "ScriptEngineSanboxService for scenario: [" + scenario.Key + "] is disposed");
-				// The command runs in its own new scenario, not this sandbox's scenario. Only the
-				// disposed check ties it to this wrapper.
-				return scriptEngineService.ExecuteCommand(commandNamespace, commandName, (InternalScriptExecutionParameters)executionParameters);
+				// The command's container is created in this sandbox's scenario.
+				return scriptEngineService.ExecuteCommand(this, commandNamespace, commandName, (InternalScriptExecutionParameters)executionParameters);
 			}
 
 			/// <summary>

@@ -113,7 +113,7 @@ namespace LorreNor.GenericPlatform.Automation
 		/// Parameters are passed by position, in the enumeration order of ContextParameters. Their
 		/// names take no part in binding here.
 		/// </summary>
-		private Object ExecuteCommand(String commandNamespace, String commandName, InternalScriptExecutionParameters namedParameters)
+		private Object ExecuteCommand(IScriptEngineSanboxService sanboxedService, String commandNamespace, String commandName, InternalScriptExecutionParameters namedParameters)
 		{
 			List<Object> parameters = new List<Object>();
 
@@ -126,9 +126,9 @@ namespace LorreNor.GenericPlatform.Automation
 			ScriptCommandMetadata commandMetadata;
 			// Any lookup failure comes out as an InvalidOperationException with no message.
 			if (!CommandLocatorService.TryGetCommand(commandNamespace, commandName, parameters.ToArray(), 3000, out commandMetadata, out bindContext)) throw new InvalidOperationException();
-			// Each call gets its own scenario with a fresh Guid in its key, so two calls never
-			// share a container scope.
-			ScenarioContext localCallScenario = new ScenarioContext("LorreNor.GenericPlatform.Automation: Call Command [" + commandNamespace + "." + commandName + "] Scenarion: " + Guid.NewGuid(), Array.Empty<Object>());
+			// The container is created in the scenario of the sandbox the call came through, and
+			// is released with it.
+			ScenarioContext localCallScenario = sanboxedService.Scenario;
 			ScriptCommandsContainerMetadata containerMetadata = commandMetadata.ContainerMetadata;
 			ScriptSandboxedCommandContainerInstance kernelScope = ScriptSandboxedCommandContainerInstance.Create(containerMetadata, sandboxService, taskKeyGenerator, localCallScenario);
 			// A second array is built here. Lookup and Invoke get distinct arrays holding the same
