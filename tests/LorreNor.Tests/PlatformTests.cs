@@ -42,5 +42,19 @@ namespace LorreNor.Tests
 			Assert.True(context.IsValid);
 			Assert.Same(engine.DataUnitsEngine.RegiterDataUnitToken("Platform.Length"), context.DataUnitToken);
 		}
+
+		[Fact]
+		public void A_worker_method_times_each_call_on_its_own()
+		{
+			int calls = 0;
+			EngineWorkerMethodHandler handler = signals => { if (calls++ == 0) System.Threading.Thread.Sleep(200); return null; };
+			var type = typeof(ManualEngine).GetNestedType("WorkerMethod", System.Reflection.BindingFlags.NonPublic);
+			var method = Activator.CreateInstance(type, "Work", handler);
+			var invoke = type.GetMethod("SafeInvoke");
+			invoke.Invoke(method, new object[] { default(StatusSignals), null, null });
+			invoke.Invoke(method, new object[] { default(StatusSignals), null, null });
+			Assert.True((long)type.GetProperty("LastExecutionTime").GetValue(method) < 150);
+			Assert.True((long)type.GetProperty("TotalExecutionTime").GetValue(method) < 400);
+		}
 	}
 }

@@ -753,10 +753,9 @@ namespace LorreNor.GenericPlatform
             try
             {
                isExecuting = true;
-               // Start resumes the same Stopwatch without resetting it, so ElapsedMilliseconds
-               // accumulates over calls and lastExecutionTime is the running total, not the time
-               // of this call.
-               timer.Start();
+               // Restart clears the previous call's time, so lastExecutionTime is the time of this
+               // call and totalExecutionTime the sum over calls.
+               timer.Restart();
                callResult = methodHandler(statusSignals);
                exception = null;
                timer.Stop();
