@@ -44,15 +44,7 @@ namespace LorreNor.RealtimeMonitor
             {
                 if (reader.IsStartElement("C"))
                 {
-                    long counterValue;
-                    // ReadString reads the element's text before the attributes are read; a value
-                    // that is not a plain unsigned integer, such as "-5" or "1.5", becomes -1.
-                    info.Value = long.TryParse(reader.ReadString(), NumberStyles.None, CultureInfo.CurrentCulture,
-                                                out counterValue)
-                                      ? counterValue
-                                      : -1;
-                    // Attributes are read after ReadString, so the element's attributes are still
-                    // taken from the element on which the reader is positioned.
+                    // Attributes are read before ReadString, which moves the reader past the element.
                     if (reader.MoveToFirstAttribute())
                     {
                         do
@@ -79,6 +71,12 @@ namespace LorreNor.RealtimeMonitor
                         } while (reader.MoveToNextAttribute());
                         reader.MoveToElement();
                     }
+                    long counterValue;
+                    // A value that is not a plain unsigned integer, such as "-5" or "1.5", becomes -1.
+                    info.Value = long.TryParse(reader.ReadString(), NumberStyles.None, CultureInfo.CurrentCulture,
+                                                out counterValue)
+                                      ? counterValue
+                                      : -1;
                 }
             }
             return true;
