@@ -1,13 +1,32 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Xml;
+using LorreNor.Instrumentation;
 using LorreNor.RealtimeMonitor;
+using LorreNor.RealtimeMonitoring;
 using Xunit;
 
 namespace LorreNor.Tests
 {
 	public class RealtimeMonitoringTests
 	{
+		public sealed class QueueState
+		{
+			[RealtimeMonitoringIgnore(5)]
+			public string Details { get { return "details"; } }
+			public string Name { get { return "inbox"; } }
+		}
+
+		[Fact]
+		public void SnapshotSkipsOnlyTheMemberAboveTheRequestedLevel()
+		{
+			IRealtimeMonitoringNamedItem snapshot;
+			Assert.True(SnapshotProducer.TrySnapshotValue(out snapshot, "queue", new QueueState(), 3, 2));
+			var names = ((RealtimeMonitoringProperties)snapshot).Values.Select(v => v.Name).ToArray();
+			Assert.Equal(new[] { "Name" }, names);
+		}
+
 		[Fact]
 		public void CounterSnapshotItemReadsItsAttributesAndValue()
 		{

@@ -523,13 +523,12 @@ namespace LorreNor.RealtimeMonitoring
             continue; // Если нет смысла выполнять построение для свойства, то обходим его стороной
           }
 
-          // The check returns from the whole action, not just this property: members after a
-          // property whose level is above the requested one are never read either.
+          // The check skips only this property: members after a property whose level is above
+          // the requested one are still read.
+          Expression propertyMonitoringLevelCheck = null;
           if (propertyMonitoringLevel >= 0) {
             var propertyMonitoringLevelConstant = Expression.Constant(propertyMonitoringLevel, IntType);
-            var propertyMonitoringLevelCheck = Expression.GreaterThan(propertyMonitoringLevelConstant, monitoringLevelExpression);
-            var ifMonitoringLevelCheck = Expression.IfThen(propertyMonitoringLevelCheck, Expression.Return(returnTarget));
-            expressions.Add(ifMonitoringLevelCheck);
+            propertyMonitoringLevelCheck = Expression.LessThanOrEqual(propertyMonitoringLevelConstant, monitoringLevelExpression);
           }
 
           var metadataContainer = RealtimeMonitoringMetadataContainer.Nothing;
@@ -543,7 +542,7 @@ namespace LorreNor.RealtimeMonitoring
           var metadataExpression = Expression.Constant(metadataContainer, MetadataContainerType);
           var addPropertyExpriession = MakeAddPropertyExpression(specificHandler, nameExpression, propertyExpression, settings, properties, metadataExpression);
 
-          expressions.Add(addPropertyExpriession);
+          expressions.Add(propertyMonitoringLevelCheck == null ? (Expression)addPropertyExpriession : Expression.IfThen(propertyMonitoringLevelCheck, addPropertyExpriession));
         }
         catch {
         }
@@ -560,11 +559,10 @@ namespace LorreNor.RealtimeMonitoring
               continue; // Если нет смысла выполнять построение для поля, то обходим его стороной
             }
 
+            Expression propertyMonitoringLevelCheck = null;
             if (propertyMonitoringLevel >= 0) {
               var propertyMonitoringLevelConstant = Expression.Constant(propertyMonitoringLevel, IntType);
-              var propertyMonitoringLevelCheck = Expression.GreaterThan(propertyMonitoringLevelConstant, monitoringLevelExpression);
-              var ifMonitoringLevelCheck = Expression.IfThen(propertyMonitoringLevelCheck, Expression.Return(returnTarget));
-              expressions.Add(ifMonitoringLevelCheck);
+              propertyMonitoringLevelCheck = Expression.LessThanOrEqual(propertyMonitoringLevelConstant, monitoringLevelExpression);
             }
 
             var metadataContainer = RealtimeMonitoringMetadataContainer.Nothing;
@@ -579,7 +577,7 @@ namespace LorreNor.RealtimeMonitoring
             var metadataExpression = Expression.Constant(metadataContainer, MetadataContainerType);
             var addPropertyExpriession = MakeAddPropertyExpression(specificHandler, nameExpression, fieldExpression, settings, properties, metadataExpression);
 
-            expressions.Add(addPropertyExpriession);
+            expressions.Add(propertyMonitoringLevelCheck == null ? (Expression)addPropertyExpriession : Expression.IfThen(propertyMonitoringLevelCheck, addPropertyExpriession));
           }
           catch {
           }
