@@ -49,8 +49,8 @@ namespace LorreNor.RealtimeMonitoring
 					// one plus 1, e.g. 6 becomes 7. Bytes that were not read stay zero.
 					int fileInfoVersion = BitConverter.ToInt32(versionFileBytes, 0) + 1;
 					var counterPosition = 0;
-					// Slots advance only for captured samples. A skipped sample writes false into
-					// the slot that the next captured sample then overwrites.
+					// Every sample has its own slot, so the slots match the count in the header. A
+					// skipped sample writes only false into its slot.
 					foreach (var counterSample in counterSamples)
 					{
 						bw.Seek(RealtimeMonitoringBinaryFormat.GetCounterStartPosition(counterPosition), SeekOrigin.Begin);
@@ -104,9 +104,8 @@ namespace LorreNor.RealtimeMonitoring
 							bw.Seek(RealtimeMonitoringBinaryFormat.GetCounterHashPosition(counterPosition), SeekOrigin.Begin);
 							bw.Write(captureHash);
 							bw.Flush();
-
-							counterPosition++;
 						}
+						counterPosition++;
 					}
 
 					// The header is written last: the sample count at offset 0 and the version at
