@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
 using CorLib.GenericWebServices;
 using LorreNor.Cache;
 using LorreNor.EventPubSub;
@@ -211,6 +213,25 @@ namespace LorreNor.Tests
 			var copy = DataContextSerializer.Deserialize(child.Serialize());
 			Assert.Equal("child", copy.Name);
 			Assert.Same(copy, copy.ParentContext.GetItem("current").ItemValue);
+		}
+
+		[Fact]
+		public void PulseBetweenTheDrainAndTheWaitWakesTheReader()
+		{
+			var resetEvent = new SharedResetEvent(1);
+			var pulsar = resetEvent.RegisterPulsar();
+			var waitLock = typeof(SharedResetEvent).GetField("waitSyncObject", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(resetEvent);
+			var woken = false;
+			var reader = new Thread(() => woken = resetEvent.Wait(20000)) { IsBackground = true };
+			lock (waitLock)
+			{
+				reader.Start();
+				while ((reader.ThreadState & ThreadState.WaitSleepJoin) == 0)
+					Thread.Sleep(1);
+				resetEvent.Pulse(pulsar);
+			}
+			Assert.True(reader.Join(5000));
+			Assert.True(woken);
 		}
 	}
 }

@@ -46,8 +46,14 @@ namespace UniversalPlatform.LogFormatter
 
             lock (waitSyncObject)
             {
+                // Drained again under the lock: a Pulse that came after the first drain may have
+                // signalled the monitor before this wait began.
+                for (int i = 0; i < pulsars.Length; i++)
+                    resume += Interlocked.Exchange(ref pulsars[i], 0);
+
                 // Returns on a pulse or after waitTime milliseconds.
-                Monitor.Wait(waitSyncObject, waitTime);
+                if (resume == 0)
+                    Monitor.Wait(waitSyncObject, waitTime);
                 needPulse= false;
             }
 
