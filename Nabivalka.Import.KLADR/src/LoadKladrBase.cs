@@ -156,8 +156,10 @@ namespace Nabivalka.Import.KLADR
                         line = sr.ReadLine();
                         max++;
                     }
-                    // The stream is rewound before the second pass, which inserts the rows.
+                    // The stream is rewound and the reader's buffer dropped before the second
+                    // pass, which inserts the rows.
                     fs.Position=0;
+                    sr.DiscardBufferedData();
                     line = sr.ReadLine();
 
                     while (!String.IsNullOrEmpty(line))

@@ -92,6 +92,19 @@ public class KladrLoaderTests
     }
 
     [Fact]
+    public void LoadSproSecondPassStartsAtTheFileStart()
+    {
+        // Only version headers (never inserted), and a blank line that ends the rows before the file does.
+        string path = Path.Combine(NewDir(), "spro.txt");
+        File.WriteAllText(path, "4.12|20201231|Справочник|x\r\n\r\n4.13|20211231|Справочник|x\r\n", Cp866);
+        var loader = new LoadKladrBase();
+        var events = new List<LoadEventArgs>();
+        loader.OnLoad += (s, e) => events.Add(e);
+        Assert.True(loader.LoadSpro(path, out string err), err);
+        Assert.Equal(new[] { "1/1" }, events.Select(e => e.Currec + "/" + e.Reccount));
+    }
+
+    [Fact]
     public void SocrDictSearchRules()
     {
         var d = new SocrDict();
