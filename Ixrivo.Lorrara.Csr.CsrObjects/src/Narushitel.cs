@@ -148,10 +148,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			var ci = RootCSRObject as CSRObjectIncident;
 			if (ci == null) throw new Exception("Не задан RootCSRObject для таблицы " + ObjName);
 
-			// Every offender row with the same kind and number gets the new number, not just this
-			// one. Without this, duplicates of the row would keep the old number and lose their
-			// link.
-			foreach (RecNarushitel item in ci.Narushitel.Where(r => r.IdVidObj.Value == IdVidObj.Value && r.Num.Value == Num.Value))
+			// Every other offender row with the same kind and number gets the new number too; this
+			// one gets it last, in the base call. Without this, duplicates of the row would keep the
+			// old number and lose their link.
+			foreach (RecNarushitel item in ci.Narushitel.Where(r => r != this && r.IdVidObj.Value == IdVidObj.Value && r.Num.Value == Num.Value))
 				item.Num.Value = nyNum;
 
 			// The linked tables filter on NumUchr against Num. Each one must be repointed before

@@ -149,6 +149,21 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
         }
 
         [Fact]
+        public void RenumberedOffenderKeepsItsLinkedRows()
+        {
+            var inc = new CSRObjectIncident();
+            var n = inc.Narushitel.AppendTyped();
+            n.Num.Value = -1;
+            n.IdVidObj.Value = 1;
+            n.SvedAP.AppendTyped();
+            n.SvedUK.AppendTyped();
+            n.SvedStatusNarush.AppendTyped();
+            n.VXDProv.AppendTyped();
+            n.ChangeNum(7);
+            Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { n.SvedAP.Count, n.SvedUK.Count, n.SvedStatusNarush.Count, n.VXDProv.Count });
+        }
+
+        [Fact]
         public void UpdateScriptSkipsUnstoredFieldsAndKeepsParentKeys()
         {
             Func<Record> make = () =>
