@@ -96,16 +96,21 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 			if (incident != null)
 			{
 				// minNum starts at 0, so the result is always -1 or lower. For example, offender
-				// numbers 3, -2 and 5 give minNum -2 and a row number of -3. With only positive
-				// offender numbers the row gets -1.
+				// and case-row numbers 3, -2 and 5 give minNum -2 and a row number of -3. With only
+				// positive numbers the row gets -1.
 				int minNum = 0;
 				foreach (RecNarushitel narush in incident.Narushitel)
 				{
 					if (minNum > narush.Num.Value)
 						minNum = narush.Num.Value;
 				}
-				// A number below every offender number keeps the new row from clashing with an
-				// existing offender's Num.
+				foreach (RecSvedUK uk in incident.SvedUK)
+				{
+					if (minNum > uk.Num.Value)
+						minNum = uk.Num.Value;
+				}
+				// A number below every offender and case-row number keeps the new row from
+				// clashing with an existing offender's Num or with another case row's.
 				rec.Num.Value = minNum - 1;
 				// The kind is copied only when a kind field was given. It and PrAct are set only
 				// under an incident root, so in any other case only NumUchr is filled in.

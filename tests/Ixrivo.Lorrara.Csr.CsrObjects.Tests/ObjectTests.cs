@@ -164,6 +164,19 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
         }
 
         [Fact]
+        public void OffenderRowsAddedOneAfterAnotherGetDistinctNumbers()
+        {
+            var inc = new CSRObjectIncident();
+            var n = inc.Narushitel.AppendTyped();
+            n.Num.Value = 1;
+            n.IdVidObj.Value = 1;
+            Assert.Equal(new[] { -1, -2 }, new[] { n.SvedUK.AppendTyped(), n.SvedUK.AppendTyped() }.Select(r => r.Num.Value));
+            Assert.Equal(new[] { -1, -2 }, new[] { n.SvedAP.AppendTyped(), n.SvedAP.AppendTyped() }.Select(r => r.Num.Value));
+            Assert.Equal(new[] { -1, -2 }, new[] { n.SvedStatusNarush.AppendTyped(), n.SvedStatusNarush.AppendTyped() }.Select(r => r.Num.Value));
+            Assert.Equal(new[] { -1, -2 }, new[] { n.VXDProv.AppendTyped(), n.VXDProv.AppendTyped() }.Select(r => r.Num.Value));
+        }
+
+        [Fact]
         public void UpdateScriptSkipsUnstoredFieldsAndKeepsParentKeys()
         {
             Func<Record> make = () =>

@@ -192,7 +192,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         {
             var rec = (RecSvedAP)BaseTable.CreateRecord();
             rec.NumUchr.Value = FNum.Value;
-            rec.Num.Value = LinkedIncident.NextNum(rec.RootCSRObject);
+            rec.Num.Value = LinkedIncident.NextNum(rec.RootCSRObject, BaseTable);
             if (FVid != null) rec.IdVidObj.Value = FVid.Value;
             return rec;
         }
@@ -213,7 +213,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         {
             var rec = (RecSvedStatusNarush)BaseTable.CreateRecord();
             rec.NumUchr.Value = FNum.Value;
-            rec.Num.Value = LinkedIncident.NextNum(rec.RootCSRObject);
+            rec.Num.Value = LinkedIncident.NextNum(rec.RootCSRObject, BaseTable);
             if (FVid != null) rec.IdVidObj.Value = FVid.Value;
             return rec;
         }
@@ -234,7 +234,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         {
             var rec = (RecVXDProv_APN)BaseTable.CreateRecord();
             rec.NumUchr.Value = FNum.Value;
-            rec.Num.Value = LinkedIncident.NextNum(rec.RootCSRObject);
+            rec.Num.Value = LinkedIncident.NextNum(rec.RootCSRObject, BaseTable);
             if (FVid != null) rec.IdVidObj.Value = FVid.Value;
             return rec;
         }
@@ -247,14 +247,18 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 
     internal static class LinkedIncident
     {
-        /// <summary>Номер новой строки: на единицу ниже наименьшего номера нарушителя инцидента (не выше -1).</summary>
-        public static int NextNum(CSRObject root)
+        /// <summary>Номер новой строки: на единицу ниже наименьшего номера нарушителя инцидента и строк её таблицы rows (не выше -1).</summary>
+        public static int NextNum(CSRObject root, ITable rows)
         {
             var incident = root as CSRObjectIncident;
             var min = 0;
             if (incident != null)
+            {
                 foreach (RecNarushitel n in incident.Narushitel)
                     if (min > n.Num.Value) min = n.Num.Value;
+                for (var i = 0; i < rows.RecordCount(); i++)
+                    if (min > ((RecordRegObj)rows.GetRecord(i)).Num.Value) min = ((RecordRegObj)rows.GetRecord(i)).Num.Value;
+            }
             return min - 1;
         }
     }
