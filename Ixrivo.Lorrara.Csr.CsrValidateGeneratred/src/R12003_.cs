@@ -531,7 +531,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				}
 				else
 				{
-					if ((IdVidReg == 123025) || (IdVidReg == 123021) || (IdVidReg == 123051) || (IdVidReg == 123055) || (IdVidReg == 123101) || (IdVidReg == 123101))
+					if ((IdVidReg == 123025) || (IdVidReg == 123021) || (IdVidReg == 123051) || (IdVidReg == 123055) || (IdVidReg == 123101) || (IdVidReg == 123102))
 					{
 						res = ValidateRes.Error;
 						mes = "Для выбранной Формы реорганизации заполняется не менее двух Листов А; ";

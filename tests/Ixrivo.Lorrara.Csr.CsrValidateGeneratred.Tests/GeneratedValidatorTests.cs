@@ -100,6 +100,17 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred.Tests
         }
 
         [Fact]
+        public void R12003CombinedReorganizationNeedsTwoSheetsA()
+        {
+            var g = new CSRObjectGVxod();
+            g.IdVidReg.Value = 123102;
+            ((RecordPreem)((CSRObjectUL)g.UL.Append()).Preem.Append()).Num.Value = 1;
+            var f = new R12003_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            Assert.Equal(ValidateRes.Error, f.AfterValidate());
+        }
+
+        [Fact]
         public void FormsBuiltWithoutControlsBind()
         {
             foreach (var f in new Validator[] { new R38001_(null, null), new R34002_(null, null) })
