@@ -257,7 +257,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 foreach (RecNarushitel n in incident.Narushitel)
                     if (min > n.Num.Value) min = n.Num.Value;
                 for (var i = 0; i < rows.RecordCount(); i++)
-                    if (min > ((RecordRegObj)rows.GetRecord(i)).Num.Value) min = ((RecordRegObj)rows.GetRecord(i)).Num.Value;
+                {
+                    var num = ((RecordRegObj)rows.GetRecord(i)).Num.Value;
+                    if (min > num) min = num;
+                }
             }
             return min - 1;
         }

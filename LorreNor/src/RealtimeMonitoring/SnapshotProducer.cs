@@ -477,7 +477,7 @@ namespace LorreNor.RealtimeMonitoring
         expressions.Add(addPropertyExpriession);
       }
       else {
-        PrepareProperties(baseType, itemType, expressions, item, monitoringLevelExpression, settings, properties, returnTarget);
+        PrepareProperties(baseType, itemType, expressions, item, monitoringLevelExpression, settings, properties);
       }
 
       expressions.Add(Expression.Label(returnTarget));
@@ -489,7 +489,7 @@ namespace LorreNor.RealtimeMonitoring
 
     private static void PrepareProperties(Type baseType, Type itemType, List<Expression> expressions,
       ParameterExpression itemExpression, MemberExpression monitoringLevelExpression, ParameterExpression settings,
-      ParameterExpression properties, LabelTarget returnTarget)
+      ParameterExpression properties)
     {
       var fieldBindingFlags = BindingFlags.Default;
       var propertyBindingFlags = BindingFlags.Instance | BindingFlags.Public;
@@ -616,7 +616,7 @@ namespace LorreNor.RealtimeMonitoring
         expressions.Add(ifTypeLevelCheck);
       }
 
-      PrepareProperties(baseType, itemType, expressions, item, monitoringLevelExpression, settings, properties, returnTarget);
+      PrepareProperties(baseType, itemType, expressions, item, monitoringLevelExpression, settings, properties);
 
       expressions.Add(Expression.Label(returnTarget));
       var block = Expression.Block(new[] { item }, expressions);
