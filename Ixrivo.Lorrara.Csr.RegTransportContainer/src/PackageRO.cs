@@ -235,10 +235,10 @@ namespace Ixrivo.Lorrara.Csr.RegTransportContainer
         /// Открывает структуру данных из уже созданного транспортного контейнера.
         /// </summary>
         /// <param name="containerFileName">Путь к файлу контейнера</param>
-        public static new PackageUl Open(string containerFileName)
+        public static new PackageRO Open(string containerFileName)
         {
             // The empty second argument is passed through to the base opening method unchanged.
-            return (PackageUl)PackageBase.Open(containerFileName, string.Empty);
+            return (PackageRO)PackageBase.Open(containerFileName, string.Empty);
         }
 
         protected override void LoadDocuments()

@@ -106,6 +106,17 @@ public class PackageTests : IDisposable
         Assert.Throws<IncorrectInventoryException>(() => PackageBase.Check(path, DocumentFlow.Ul));
     }
 
+    [Fact]
+    public void RoContainerOpensAsRoPackage()
+    {
+        // Without an inventory: the RM inventory schema is not shipped.
+        var package = new PackageRO { TransactionType = TransactionTypeRO.ДокумВнесениеРОМИ };
+        Fill(package);
+        package.Documents.Add(Signed(new DocumentRO { DocumentType = DocumentTypeRO.ZayavROMIxml, Main = true }, "zayav.xml", "<Заявление/>"));
+        using (var opened = PackageRO.Open(package.Save(Path.Combine(_dir, "out"))))
+            Assert.Equal(DocumentFlow.RO, opened.DocumentFlowType);
+    }
+
     private string Rewrite(string path, Action<ZipFile> change)
     {
         var copy = Path.Combine(_dir, "tampered.zip");
