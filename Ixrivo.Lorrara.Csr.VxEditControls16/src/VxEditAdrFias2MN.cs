@@ -185,9 +185,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16
             if (_inload) return;
             Item = addressControlMN1.Item;
             _adrrec.Clear();
-            // The details are cleared before being read, so adrRec is null here and SOUN is never
-            // written by this handler as it stands.
-            Item.AddressDetails = null;
+            // The details of the picked address give the tax office (SOUN); the level combos drop
+            // them when a part is changed there.
             AddressDetails adrRec = Item.AddressDetails;
             AddressPart adrPart = Item.GetLastPartFias();
             if (adrPart == null)

@@ -48,6 +48,26 @@ namespace Ixrivo.Lorrara.Csr.VxEditControls16.Tests
             }
         }
 
+        // An address picked in the control's search box writes the tax office of its details to the record.
+        [Fact]
+        public void SearchedAddressWritesItsTaxOffice()
+        {
+            var g = new CSRObjectGVxod();
+            g.NewForm.Value = 4;
+            var mn = g.UL.AppendTyped().AdrMN.AppendTyped();
+            using (var c = new VxEditAdrFias2MN())
+            {
+                Assert.True(c.SetGVxod(g, VxInputServiceStandIn.Create(Fias), mn), c.Error);
+                var control = (AddressControlMN)c.Controls.Find("addressControlMN1", true)[0];
+                var box = ComboOf(control, "panel1");
+                box.Text = "ОДИНЦОВ ЛЕНИНА";
+                control.LoadAddressItems();
+                box.SelectedIndex = 0;
+                Assert.Equal(50010101, mn.Adr.IdObject.Value);
+                Assert.Equal("5032", mn.SOUN.Value);
+            }
+        }
+
         // The parent filter reaches objects at any depth below the parent and below every ancestor given; the
         // name part narrows by name, case ignored.
         [Fact]
