@@ -516,9 +516,9 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
             mes = "";
             var res = ValidateRes.Ok;
 
-            // When PrzPPDGR is set, this check always reports an error, whatever the field holds.
-            // The two legal-form checks below run only when PrzPPDGR is not set.
-            if (GVxod.PrzPPDGR)
+            // When PrzPPDGR is set, one error covers both cases: an empty date for an OOO and a
+            // filled one for any other legal form. The two checks below cover them otherwise.
+            if (GVxod.PrzPPDGR && vxEditDate2.IsEmpty() == BasicChecks.IsOOO(GVxod.UL[0].OKOPF12.Value))
             {
                 mes = "Внимание! Поле заполняется в обязательном порядке для OOO, а для ЮЛ с другой ОПФ – не заполняется";
                 res = ValidateRes.Error;

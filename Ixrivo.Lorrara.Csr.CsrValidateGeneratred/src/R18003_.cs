@@ -1722,7 +1722,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         vxListDolgn110011M.CanBeEmpty = true;
                         if (ul.Dolgn.Any())
                         {
-                            mes += "Для ООО с выбранным номером типового устава Лист Г заполнять не требуется "; res = ValidateRes.Warning;
+                            mes += "Для ООО с выбранным номером типового устава Лист Г заполнять не требуется "; res = res == ValidateRes.Error ? res : ValidateRes.Warning;
                         }
                     }
                     else

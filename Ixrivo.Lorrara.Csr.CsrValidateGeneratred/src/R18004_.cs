@@ -2016,7 +2016,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     if (UL.Dolgn.Any())
                     {
                         mes = mes + "Для ООО с выбранным номером типового устава Лист Г заполнять не требуется ";
-                        res = ValidateRes.Warning;
+                        res = res == ValidateRes.Error ? res : ValidateRes.Warning;
                     }
                 }
                 else
@@ -2067,7 +2067,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 
 
             // Messages from every rule are joined into one string, and the result is that of the
-            // last rule that set it, so a later warning can replace an earlier error.
+            // last rule that set it; the Sheet G warning does not replace an earlier error.
             SetValidateRes(res, mes);
             return res;
         }

@@ -120,6 +120,7 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
 				if (base.Field2 == null)
 				{
 					base.SetValidateRes(ValidateRes.Error, "Не задано поле хранения");
+					return ValidateRes.Error;
 				}
 				string mess = "";
 				ValidateRes validateRes2 = base.Field2.Validate(ref mess);

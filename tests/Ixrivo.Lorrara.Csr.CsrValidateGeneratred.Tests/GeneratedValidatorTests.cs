@@ -150,5 +150,39 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred.Tests
             Assert.Contains("Ошибка: e.", l[1].ToString());
             Assert.Contains("Титульный лист.(2).", l[1].ToString());
         }
+
+        [Fact]
+        public void R15001LiquidationDateUnderPrzPPDGRPassesWhenLeftEmptyForANonOOO()
+        {
+            var g = new CSRObjectGVxod { PrzPPDGR = true };
+            g.UL.Append();
+            var f = new R15001_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            Assert.Equal(ValidateRes.Ok, f.vxEditDate2.Validate());
+        }
+
+        [Fact]
+        public void R18004SheetGWarningKeepsTheMixedSharesError()
+        {
+            var g = new CSRObjectGVxod();
+            var ul = (CSRObjectUL)g.UL.Append();
+            for (int i = 1; i <= 2; i++) { var u = (RecordUchr)ul.Uchr.Append(); u.IdVidObj.Value = 3; u.Num.Value = i; }
+            var d = (RecordDolgn)ul.Dolgn.Append(); d.IdVidObj.Value = 103; d.Num.Value = 1;
+            var f = new R18004_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            ((RecordUchrDolya)ul.Uchr[0].UchrDolya.Append()).DoliaProc.Value = 50;
+            ((RecordUchrDolya)ul.Uchr[1].UchrDolya.Append()).DoliaChisl.Value = 1;
+            f.vxEditNameULRus2.vxEditOPFField1.Field.AsInt = 12300;
+            f.vxEditTypedCharter1.Field.AsInt = 7;
+            Assert.Equal(ValidateRes.Error, f.AfterValidate());
+        }
+
+        [Fact]
+        public void CapitalSizeWithoutNumeratorFieldIsAnError()
+        {
+            var c = new VxEditCapitalSize_(null, null) { Field = new RecordCapital(null).Summa };
+            c.Field.AsString = "100";
+            Assert.Equal(ValidateRes.Error, c.AfterValidate());
+        }
     }
 }
