@@ -43,6 +43,31 @@ namespace LorreNor.Tests
 			Assert.Same(engine.DataUnitsEngine.RegiterDataUnitToken("Platform.Length"), context.DataUnitToken);
 		}
 
+		public class BaseUnits : DataUnits
+		{
+			[DataUnitsProvider("Platform.Inherited")]
+			protected bool TryGetLength(DataUnitsEnvironment environment, string parameter, out int result, out Exception exception) { result = parameter.Length; exception = null; return true; }
+		}
+
+		public sealed class DerivedUnits : BaseUnits { }
+
+		sealed class DerivedMetadata : DataUnitsMetadata
+		{
+			public override string Name => "DerivedUnits";
+			public override CatalogAddress DataUnitsDomainAddress => new CatalogAddress(CatalogAddressSchemas.PluginCatalog, "RoleCatalog", "Platform");
+			public override CatalogAddress DataUnitsContainerAddress => new CatalogAddress(CatalogAddressSchemas.PluginCatalog, "RoleCatalog", "Platform", "DataUnits", "DerivedUnits");
+			public override Type GetUnitType() => typeof(DerivedUnits);
+		}
+
+		[Fact]
+		public void A_provider_declared_in_a_base_class_of_the_units_is_registered()
+		{
+			var engine = new DomainBasedDataUnitsEngine(new DataUnitsEngine(), GenericServicesHub.Create(new Services()), new DataUnitsMetadata[] { new DerivedMetadata() }, out IList<IDataUnitProviderInstance> errors);
+
+			Assert.Empty(errors);
+			Assert.True(((DataUnitProviderInstanceContext)engine.DataUnitsEngine.Resolve(new DataUnitToken("Platform.Inherited"), typeof(string), typeof(int))).IsValid);
+		}
+
 		[Fact]
 		public void A_worker_method_times_each_call_on_its_own()
 		{

@@ -201,9 +201,9 @@ namespace LorreNor.GenericPlatform
                 this.container = container;
 
                 // Binds an open instance delegate whose first argument is the DataUnits instance.
-                // This only succeeds when the method's declaring type and parameter types match
-                // the generic arguments exactly, and TryCreateProviderInstance catches that
-                // failure.
+                // This only succeeds when the method belongs to TDataUnits or a base of it and its
+                // parameter types match the generic arguments exactly, and TryCreateProviderInstance
+                // catches that failure.
                 this.callProviderAction = (CallProviderAction)methodInfo.CreateDelegate(typeof(CallProviderAction));
                 this.ProviderDescription = methodInfo.ToString();
             }
@@ -579,9 +579,9 @@ namespace LorreNor.GenericPlatform
 
                 try
                 {
-                    // DeclaringType is used as TDataUnits, so a method inherited from a base class
-                    // closes the generic over that base type, not over the container type.
-                    Type providerInstanceType = typeof(DataUnitProviderInstance<,,>).MakeGenericType(methodInfo.DeclaringType, parameterType, resultType);
+                    // The container's type is used as TDataUnits, so a method inherited from a base
+                    // class is bound over the container type too.
+                    Type providerInstanceType = typeof(DataUnitProviderInstance<,,>).MakeGenericType(typeof(TDataUnits), parameterType, resultType);
                     providerInstance = (IDataUnitProviderInstance)Activator.CreateInstance(
                         providerInstanceType,
                         BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.CreateInstance,
