@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LorreNor.Catalog;
+using LorreNor.CompositeEnvironment;
+using LorreNor.GenericHost;
 using LorreNor.GenericPlatform;
 using LorreNor.GenericPlatform.Entities;
+using LorreNor.Instrumentation;
 using LorreNor.Shared;
 using Xunit;
 
@@ -66,6 +69,27 @@ namespace LorreNor.Tests
 
 			Assert.Empty(errors);
 			Assert.True(((DataUnitProviderInstanceContext)engine.DataUnitsEngine.Resolve(new DataUnitToken("Platform.Inherited"), typeof(string), typeof(int))).IsValid);
+		}
+
+		sealed class FailingExecutor : GenericPlatformPerformTaskExecutor
+		{
+			public FailingExecutor() : base("Platform") { }
+			protected override void Initialize(SandboxTemporaryEnvironment temporaryEnvironment, SandboxPublicServiceCollectionAdapter serviceCollection) { throw new InvalidOperationException("init"); }
+		}
+
+		[Fact]
+		public void A_failed_initialize_is_reported_as_such_with_no_instrumentation_service()
+		{
+			var executor = new FailingExecutor();
+			var factory = executor.CreateTaskFactory<object>(new ScenarioContext("task"), 1, (IProfilingEntry p, SandboxTemporaryEnvironment t, SandboxPublicServiceCollectionAdapter s, object c, out Exception e) => { e = null; return true; }, null);
+			var domain = new SandboxDomainConfig("s", null, (string)new CatalogAddress(CatalogAddressSchemas.PluginCatalog, "Main", "Platform"), null, null, null);
+			var publicServices = EnvironmentFactory.CreateEnvironmentCore("task");
+			var environment = new SandboxTemporaryEnvironment(factory.Scenario, domain, null, publicServices, new Services());
+			// Published as is: the task's child environment needs a parent that is an export locator.
+			typeof(SandboxTemporaryEnvironment).GetField("publishedPublicServices", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(environment, publicServices);
+
+			Assert.True(executor.TryDecodeResult(factory.RunTask(factory.CreateTask(environment)), out var result));
+			Assert.Equal("init", result.InitializeException.Message);
 		}
 
 		[Fact]

@@ -154,7 +154,7 @@ namespace LorreNor.GenericPlatform
 					{
 						pe.AddMonitoringItem("Initialize-Exception", ex);
 						pe.SetMessage("Ошибка инициализации среды исполнения", TraceEventType.Error);
-						instrumentationService.Write(pe);
+						instrumentationService?.Write(pe);
 						// The entry is written here because this return skips the write at the end
 						// of the method.
 						return new PerformTaskResult { InitializeException = ex };
@@ -203,15 +203,15 @@ namespace LorreNor.GenericPlatform
 						pe.ChangeEventType(TraceEventType.Error);
 
 					// A successful entry is written only when level 3 conditions are met; a failed
-					// one is always written.
+					// one is always written when there is an instrumentation service.
 					if(result.HasExceptions || pe.SuitLevelConditions(ProfilingLevel.Normal))
-						instrumentationService.Write(pe);
+						instrumentationService?.Write(pe);
 					return result;
 				}
 
 				/// <summary>
 				/// With no instrumentation service this returns the null entry, so later
-				/// AddMonitoringItem and Write calls need no null checks.
+				/// AddMonitoringItem calls need no null checks; the Write calls check the service.
 				/// </summary>
 				private IProfilingEntry CreateProfilingEntry(int level, string messageTypePart)
 				{
