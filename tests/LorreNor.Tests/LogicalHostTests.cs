@@ -108,6 +108,26 @@ namespace LorreNor.Tests
 		}
 
 		[Fact]
+		public void An_iteration_requested_without_working_settings_runs_on_the_default_ones()
+		{
+			var services = new Services();
+			services.Add<IInstrumentationService>(new NullInstrumentation());
+			services.Add<LorreNor.TimeService.ITimeService>(new LorreNor.TimeService.TimeService());
+			var hub = GenericServicesHub.Create(services, new LogicalHostManagerSettings(), false);
+			var worker = new RecordingWorker();
+			using (var engine = ManualEngine.CreateAndInitialize((LogicalHostManagerService)services.Get<ILogicalHostManagerService>(), 0, new ManualResetEvent(true), hub, worker, new[] { "OnStarting" }))
+			{
+				var watch = Stopwatch.StartNew();
+				// The request is refused until the engine's thread waits for one.
+				while (!engine.TryRequestIterationExecutor(new ManualEngineRequestIterationSettings("OnStarting", null), out string message))
+					Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), message);
+				Assert.True(engine.ExecutingRequestEvent.WaitOne(TimeSpan.FromSeconds(20)));
+				Assert.Equal(new[] { "Starting" }, worker.Calls);
+				Assert.False(engine.EngineState.HasFlag(EngineState.Abort));
+			}
+		}
+
+		[Fact]
 		public void Shutdown_code_unloads_the_host_and_ends_the_manager()
 		{
 			var host = new Host(1);

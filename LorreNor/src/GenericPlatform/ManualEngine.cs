@@ -1350,7 +1350,7 @@ namespace LorreNor.GenericPlatform
                         // Работа алгоритма задержки
                         // ---------------------------------------
 
-                        TimeSpan waitInterval = nextMission.Settings.WorkingSettings.TimeIntervalBetweenEvents;
+                        TimeSpan waitInterval = nextMission.WorkingSettings.TimeIntervalBetweenEvents;
                         if (callResult is EngineWorkerCallResult.CallResultWaitTime waitTimeResult)
                         {
                            // TimeSpan.MinValue marks a wait result with no interval of its own, in
@@ -1451,7 +1451,7 @@ namespace LorreNor.GenericPlatform
       private EngineWorkerCallResult SafeExecutePrivate(IterationContext iContext)
       {
          WorkerMethod workerMethod = iContext.WorkerMethod;
-         EngineExecutionSettings settings = iContext.Settings.WorkingSettings;
+         EngineExecutionSettings settings = iContext.WorkingSettings;
 
          // Returns an abort result instead of throwing, so the loop records the failure like any
          // worker abort.
