@@ -135,6 +135,17 @@ namespace Zenmeza.Tests
             Assert.Equal("Доступ разрешен", agent.Messages.Last());
         }
 
+        /// <summary>A service that cannot start (under Mono, see above) lets its caller know instead of checking for ever.</summary>
+        [Fact]
+        public void AvailabilityCheckEndsAlsoWhenTheServiceCannotStart()
+        {
+            Host(true);
+            respond = r => Json("{\"ResultCode\":1,\"ShortMessage\":null,\"LongMessage\":null,\"PingAddressList\":[],\"SpnAddressList\":[],\"Cookie\":\"c\",\"RefreshInterval\":0}");
+            var check = new Thread(() => { try { new AvailabilityService().CheckAvailability(); } catch (Exception) { } }) { IsBackground = true };
+            check.Start();
+            Assert.True(check.Join(TimeSpan.FromSeconds(30)));
+        }
+
         public void Dispose()
         {
             http.Close();

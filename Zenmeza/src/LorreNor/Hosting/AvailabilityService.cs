@@ -81,6 +81,7 @@ namespace LorreNor.Hosting
             catch
             {
                 version = null;
+                throw;
             }
         }
 

@@ -59,6 +59,7 @@ namespace LorreNor.Hosting
 			{
 				version = null;
 				hotfixPackPath = null;
+				throw;
 			}
 		}
 
