@@ -58,5 +58,19 @@ namespace LorreNor.Tests.Impl
 
 			Assert.Equal(new object[] { 1 }, region.Search(new ReadablePolicyInfo("ByAllTags", new[] { "a", "b" })).Select(i => i.Value));
 		}
+
+		[Fact]
+		public void A_region_cleared_through_another_object_of_the_same_name_keeps_working()
+		{
+			var context = ((ICachingProvider)new InMemoryCachingProvider(new NoServices()))
+				.InitializeContext("clear", new[] { new KeyValuePair<string, object>("CacheName", "test-clear") });
+			var first = context.AcquireRegion("orders", true);
+			var second = context.AcquireRegion("orders", true);
+			first.Put("old", 1);
+			second.Clear();
+			first.Put("new", 2);
+
+			Assert.Equal(new object[] { 2 }, second.Search().Select(i => i.Value));
+		}
 	}
 }

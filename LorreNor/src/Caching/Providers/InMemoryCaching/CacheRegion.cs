@@ -412,12 +412,10 @@ namespace LorreNor.Caching.Providers.InMemoryCaching
     /// </summary>
     public void Clear()
     {
-      // Clearing disposes the shared MemoryCache for this region name, which also clears it for
-      // every other CacheRegion holding that name.
-      cacheEngine.RemoveCache(regionName);
-
-      // The field must be reassigned, because the old instance was disposed by RemoveCache.
-      cache = cacheEngine.AquireCache(regionName);
+      // Clearing empties the MemoryCache shared under this region name in place, so every other
+      // CacheRegion holding that name sees the region cleared and goes on using it.
+      foreach(var item in cache.ToList())
+        cache.Remove(item.Key);
     }
     #endregion - Очистка региона кэширования -
 
@@ -451,10 +449,7 @@ namespace LorreNor.Caching.Providers.InMemoryCaching
     private readonly PolicyList<IReadablePolicy> policies;
     private readonly CacheEngine cacheEngine;
     private readonly IInstrumentationService instrService;
-    /// <summary>
-    /// Not readonly, because Clear swaps in a new MemoryCache.
-    /// </summary>
-    private MemoryCache cache;
+    private readonly MemoryCache cache;
 
     #endregion // Поля  \
 
