@@ -216,6 +216,27 @@ namespace LorreNor.Tests
                 result.Create(new CatalogXmlValidationLog(root), "Проверка", subject).Dispose();
             Assert.Equal("contracts", root.Descendants("pair").Single(p => (string)p.Attribute("key") == "Kind").Value);
         }
+
+        [Fact]
+        public void The_xml_log_marks_a_back_reference_of_a_subject_and_writes_a_type_by_its_name()
+        {
+            var root = new System.Xml.Linq.XElement("log");
+            var subject = new CatalogTestLoggedNode { Child = new CatalogTestLoggedNode() };
+            subject.Child.Parent = subject;
+            using (var result = new ValidationResult(true))
+                result.Create(new CatalogXmlValidationLog(root), "Проверка", subject).Dispose();
+            var props = root.Descendants("prop").ToArray();
+            Assert.Equal("true", (string)props.Single(p => (string)p.Attribute("name") == "Parent" && p.Attribute("type") != null).Attribute("isCycle"));
+            Assert.Equal(typeof(string).FullName, props.First(p => (string)p.Attribute("name") == "Kind").Value);
+        }
+    }
+
+    /// <summary>A validated subject with a back-reference to its parent.</summary>
+    public sealed class CatalogTestLoggedNode
+    {
+        public CatalogTestLoggedNode Parent { get; set; }
+        public CatalogTestLoggedNode Child { get; set; }
+        public Type Kind { get { return typeof(string); } }
     }
 
     /// <summary>A marker whose catalog definition does not reach subclasses.</summary>

@@ -112,12 +112,13 @@ namespace LorreNor.Catalog
 
 		/// <summary>
 		/// Recursively renders a value. Null becomes an isNull attribute. Dictionaries become pair
-		/// elements, and lists and collections become item elements. Primitives, strings and
-		/// DateTime become text, and enums become their name plus numeric value. Generic
+		/// elements, and lists and collections become item elements. Primitives, strings, DateTime
+		/// and types become text, and enums become their name plus numeric value. Generic
 		/// dictionaries and collections are rendered like the non-generic ones. Anything else is
-		/// rendered as its public non-indexed properties.
+		/// rendered as its public non-indexed properties, unless it is already being rendered on
+		/// the path to it (a back-reference, e.g. to a parent): then it gets an isCycle attribute.
 		/// </summary>
-		private static void FillElement(XElement element, object o)
+		private static void FillElement(XElement element, object o, List<object> path)
 		{
 			if (o == null)
 			{
@@ -132,7 +133,7 @@ namespace LorreNor.Catalog
 				{
 					var pairElement = new XElement("pair");
 					pairElement.SetAttributeValue("key", pair.Key.ToString());
-					FillElement(pairElement, pair.Value);
+					FillElement(pairElement, pair.Value, path);
 					element.Add(pairElement);
 				}
 			}
@@ -146,7 +147,7 @@ namespace LorreNor.Catalog
 					{
 						var item = new XElement("item");
 						var value = list[i];
-						FillElement(item, value);
+						FillElement(item, value, path);
 						element.Add(item);
 					}
 				}
@@ -158,14 +159,14 @@ namespace LorreNor.Catalog
 						foreach (var i in collection)
 						{
 							var item = new XElement("item");
-							FillElement(item, i);
+							FillElement(item, i, path);
 							element.Add(item);
 						}
 					}
 					else
 					{
 						var objectType = o.GetType();
-						if (objectType.IsPrimitive || objectType == typeof(string) || objectType == typeof(DateTime))
+						if (objectType.IsPrimitive || objectType == typeof(string) || objectType == typeof(DateTime) || o is Type)
 						{
 							element.SetValue(o);
 							return;
@@ -199,7 +200,7 @@ namespace LorreNor.Catalog
 								{
 									var pairElement = new XElement("pair");
 									pairElement.SetAttributeValue("key", kvpType.GetProperty("Key").GetValue(pair, null).ToString());
-									FillElement(pairElement, kvpType.GetProperty("Value").GetValue(pair, null));
+									FillElement(pairElement, kvpType.GetProperty("Value").GetValue(pair, null), path);
 									element.Add(pairElement);
 								}
 
@@ -212,7 +213,7 @@ namespace LorreNor.Catalog
 								foreach (var item in items)
 								{
 									var itemElement = new XElement("item");
-									FillElement(itemElement, item);
+									FillElement(itemElement, item, path);
 									element.Add(itemElement);
 								}
 
@@ -221,6 +222,13 @@ namespace LorreNor.Catalog
 						}
 
 						element.SetAttributeValue("type", objectType.AssemblyQualifiedName);
+						if (path.Exists(p => ReferenceEquals(p, o)))
+						{
+							element.SetAttributeValue("isCycle", true);
+							return;
+						}
+
+						path = new List<object>(path) { o };
 						var properties = objectType.GetProperties(BindingFlags.Public | BindingFlags.Instance);
 						var length = properties.Length;
 						for (var i = 0; i < length; i++)
@@ -245,7 +253,7 @@ namespace LorreNor.Catalog
 								}
 
 								if (propertyType.IsPrimitive || propertyType == typeof(string)) propertyElement.SetValue(value);
-								else FillElement(propertyElement, value);
+								else FillElement(propertyElement, value, path);
 							}
 							catch (Exception e)
 							{
@@ -276,7 +284,7 @@ namespace LorreNor.Catalog
 			else if (subject != null)
 				// дополняем информацию о проверяемом объекте для уточнения места сбоя
 			{
-				FillElement(subjectElement, subject);
+				FillElement(subjectElement, subject, new List<object>());
 			}
 
 			return subjectElement;
