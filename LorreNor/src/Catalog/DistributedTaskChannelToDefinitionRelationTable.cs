@@ -104,8 +104,8 @@ namespace LorreNor.Catalog
             SetOptions(@"");
             // Property index 0 is the slot that the Description getter reads back.
             AddProperty(0, "Description", "Таблица каналов публикации распределенных заданий.", "");
-            // PKey is declared over DefinitionId alone, so the relation is keyed by definition.
-            // Each definition maps to one row and one ChannelId.
+            // PKey is declared over DefinitionId alone: a sort key that groups a definition's
+            // relations. A definition linked to several channels has one row per channel.
             AddKey("PKey", "",
                 new KeyColumnInfo(0, "DefinitionId", ""));
         }
