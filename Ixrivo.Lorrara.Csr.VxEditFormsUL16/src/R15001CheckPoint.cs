@@ -7,8 +7,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 	public static class R15001CheckPoint
 	{
 		/// <summary>
-		/// Codes come mostly in pairs ending in 1 and 5 with the same prefix; 141211 is here
-		/// without 141215, unlike sections 22, 23 and 24.
+		/// Codes come mostly in pairs ending in 1 and 5 with the same prefix.
 		/// </summary>
 		public static bool Is21Checked(int vidreg)
 		{
@@ -26,6 +25,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 				case 141011:
 				case 100010:
 				case 141205:
+				case 141215:
 				case 141185:
 				case 141195:
 				case 141165:

@@ -34,6 +34,13 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.Tests
         }
 
         [Fact]
+        public void PairedKindsCheckTheSameSections()
+        {
+            Assert.True(R15001CheckPoint.Is21Checked(141211));
+            Assert.True(R15001CheckPoint.Is21Checked(141215));
+        }
+
+        [Fact]
         public void ApplicantListIsWrappedForItsSheet()
         {
             var list = (VxEditList)ULFormDispetcher.CreateListZayav(Kind("Р16002"));
