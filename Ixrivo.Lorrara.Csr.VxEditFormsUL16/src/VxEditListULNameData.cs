@@ -57,11 +57,10 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
         {
             ValidateRes isValid = base.Validate(out mes);
 
-            // A filled full name with no legal form lowers the result to a warning, unless
-            // PrzPPDGR is set. This replaces whatever the base validation returned, including an
-            // error result, so an error from base.Validate is reported as a warning in this case.
+            // A filled full name with no legal form raises an Ok result to a warning, unless
+            // PrzPPDGR is set; an error from base.Validate stays an error.
             // An empty full name never triggers this check.
-            if (!EditNameUL1.IsEmpty() && vxEditOPFField1.IsEmpty() && !PrzPPDGR)
+            if (isValid == ValidateRes.Ok && !EditNameUL1.IsEmpty() && vxEditOPFField1.IsEmpty() && !PrzPPDGR)
             {
                 isValid = ValidateRes.Warning;
             }

@@ -43,5 +43,19 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.Tests
                 Assert.Equal(ValidateRes.Error, languages.Validate(out mes));
             }
         }
+
+        [Fact]
+        public void NameWithoutLegalFormKeepsTheErrorOfAnUnfilledReason()
+        {
+            // Лист А: a full and a short name, no legal form, no reason of the change chosen
+            using (var form = Open("Р13014", new CSRObjectGVxod()))
+            {
+                string mes;
+                var names = (VxEditBaseControl)form.Controls.Find("vxEditListULNameData1", true)[0];
+                ((VxEditText)names.Controls.Find("EditNameUL1", true)[0]).textBox.Text = "ОБЩЕСТВО С ОГРАНИЧЕННОЙ ОТВЕТСТВЕННОСТЬЮ \"ВЕКТОР\"";
+                ((VxEditText)names.Controls.Find("vEsSortName1", true)[0]).textBox.Text = "ООО \"ВЕКТОР\"";
+                Assert.Equal(ValidateRes.Error, names.Validate(out mes));
+            }
+        }
     }
 }
