@@ -103,7 +103,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
         {
             // The base checks fill mes first. The date message is appended to whatever they
             // report.
-            base.Validate(out mes);
+            ValidateRes res = base.Validate(out mes);
 
             // The comparison is strict, so 01.07.2002 itself is accepted and 02.07.2002 is
             // rejected. It is skipped when there is no UL record; otherwise the first OldReg of the
@@ -111,6 +111,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
             if (GVxod.UL.Count > 0 && GVxod.UL[0].OldReg[0].DtReg.AsDate.CompareTo(DateTime.ParseExact("01.07.2002", "dd.MM.yyyy", null)) > 0)
             {
                 mes += " Дата регистрации должна быть до 01 июля 2002 года; ";
+                res = ValidateRes.Error;
                 // The pink highlight marks the date field. It is cleared again on the next
                 // Validate once the date passes.
                 this.vxEditDate1.BackColor = System.Drawing.Color.LightPink;
@@ -120,11 +121,8 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
                 this.vxEditDate1.BackColor = NormalBackColor;
             }
 
-            // A non-empty mes returns Error, otherwise Ok.
-            if (!string.IsNullOrEmpty(mes))
-                return ValidateRes.Error;
-
-            return ValidateRes.Ok;
+            // A late date returns Error, otherwise the base checks' result.
+            return res;
         }
 
         /// <summary>

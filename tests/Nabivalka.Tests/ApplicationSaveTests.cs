@@ -741,8 +741,8 @@ public class ApplicationSaveTests
     }
 
     // Р17001 (a company registered before 1 July 2002) as a user fills it: item 2's authority chosen from the list the box offers
-    // for 15.05.1998 (the shipped SPRO1.xml), a founder, a director, 47.11, the applicant and a document; it saves (Лист Д and
-    // «Комментарии» may be left empty) and reopens with its authority and registration number.
+    // for 15.05.1998 (the shipped SPRO1.xml), a founder, a director, 47.11, the applicant and a document; a mistyped e-mail is only
+    // a warning; it saves (Лист Д and «Комментарии» may be left empty) and reopens with its authority and registration number.
     [Fact]
     public void Р17001WithItsAuthoritySavesAndReopens()
     {
@@ -789,6 +789,10 @@ public class ApplicationSaveTests
             TypePerson(box(applicant, "vxEditFL1"));
             box(applicant, "vxEditStringMail").Text = "ivanov@example.ru";
             XmlRoundTripTests.HandIn(w.EditForm);
+            string mes; // a mistyped e-mail alone is a warning here too, not an error
+            box(main, "vxEditString2").Text = "romashka";
+            Assert.Equal(ValidateRes.Warning, w.EditForm.Validate(out mes));
+            box(main, "vxEditString2").Text = "romashka@example.ru";
             Assert.Equal("", w.Save(file));
         }
         using (var w = new MainForm(Dict))
