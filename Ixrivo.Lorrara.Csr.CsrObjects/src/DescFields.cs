@@ -835,11 +835,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
                 }
                 try
                 {
-                    DateTime dt;
-                    // When TryParse fails, Value keeps its previous content and nothing is thrown.
-                    // The catch runs only on exceptions from the parse call itself.
-                    if (DateTime.TryParse(value, RusDateFormat.DdmMyyyy, System.Globalization.DateTimeStyles.AllowLeadingWhite, out dt))
-                        Value = dt;
+                    // Text that is no date clears Value and is reported by the catch below.
+                    Value = DateTime.Parse(value, RusDateFormat.DdmMyyyy, System.Globalization.DateTimeStyles.AllowLeadingWhite);
                 }
                 catch (Exception)
                 {

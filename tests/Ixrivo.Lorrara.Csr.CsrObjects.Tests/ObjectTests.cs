@@ -140,6 +140,15 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
         }
 
         [Fact]
+        public void DateFieldRejectsTextThatIsNoDate()
+        {
+            var ip = new CSRObjectIP();
+            ip.DtOGRNIP.AsString = "05.03.2020";
+            Assert.Throws<ApplicationException>(() => ip.DtOGRNIP.AsString = "32.13.2020");
+            Assert.Null(ip.DtOGRNIP.Value);
+        }
+
+        [Fact]
         public void BeneficiaryWithoutSurnameIsShown()
         {
             var r = new RecordRmoFL();
