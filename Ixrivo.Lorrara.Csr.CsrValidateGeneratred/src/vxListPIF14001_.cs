@@ -201,8 +201,10 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
     {
 
       // The sheet-level hook is bound here. The bound method always returns OK, so sheet-level
-      // checks come only from the base class and AfterValidate.
+      // checks come only from the base class and AfterValidate. The share section gets its
+      // legal-form check.
       ValidateCSR = this_ValidateCSR;
+      vxCapitalPartUL4.ValidateCSR = vxCapitalPartUL4_ValidateCSR;
       return true;
 
     }
@@ -221,13 +223,13 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
       if (this.Opf!=0)
       {
         // When IsNeCom holds for the legal form, a filled share is an Error. Otherwise an empty
-        // share is Fatal, so a missing share counts as worse than a superfluous one.
+        // share is an Error for reason 1 only: reasons 2 and 3 may leave it empty.
         if (BasicChecks.IsNeCom(Opf) && !vxCapitalPartUL4.IsEmpty())
         {
           mes += "Для данной ОПФ пункт не заполняется;";
           retRex = ValidateRes.Error;
         }
-        else if (!BasicChecks.IsNeCom(Opf) && vxCapitalPartUL4.IsEmpty())
+        else if (!BasicChecks.IsNeCom(Opf) && vxCapitalPartUL4.IsEmpty() && vxEditCase1.Field.AsInt == 1)
         {
           mes += "Для данной ОПФ пункт должен быть заполнен;";
           retRex = ValidateRes.Error;

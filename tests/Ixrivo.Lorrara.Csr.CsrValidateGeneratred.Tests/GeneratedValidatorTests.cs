@@ -150,5 +150,21 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred.Tests
             Assert.Contains("Ошибка: e.", l[1].ToString());
             Assert.Contains("Титульный лист.(2).", l[1].ToString());
         }
+
+        [Fact]
+        public void R13014FundSheetReportsAShareForbiddenByTheLegalForm()
+        {
+            var g = new CSRObjectGVxod();
+            var ul = (CSRObjectUL)g.UL.Append();
+            ul.NameUL.AppendTyped().OKOPF12.Value = 20100; // a non-commercial form: no share
+            var rf = ul.UchrRF.AppendTyped(); rf.IdVidObj.Value = 7; rf.Num.Value = 1;
+            var f = new R13014_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            var pif = (vxListPIF14001_)f.vxListPIF140011M.Controls.Values.First();
+            pif.vxEditCase1.Field.AsInt = 2;
+            pif.vxCapitalPartUL4.vxEditStringMask2.Field.AsString = "50";
+            pif.Validate();
+            Assert.Equal("Для данной ОПФ пункт не заполняется;", pif.vxCapitalPartUL4.ValidateMessage);
+        }
     }
 }
