@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using LorreNor.Catalog;
 using LorreNor.DataExporters;
 using LorreNor.DistributedTasks;
+using LorreNor.Instrumentation;
+using LorreNor.Tests.Impl;
 using Xunit;
 using static LorreNor.Tests.BinaryWire;
 
@@ -40,6 +44,18 @@ namespace LorreNor.Tests
 			var parameter = new DistributedTaskParameter<DistributedTaskInfo[]>(DistributedTaskServiceTaskInfosResult.InfosParameterName);
 			Assert.True(new DistributedTaskParameters(DistributedTaskServiceTaskInfosResult.InfosNs, parameter).TryUpdateValues(received));
 			Assert.Equal("T-1", Assert.Single(parameter.TypedValue).Id);
+		}
+
+		[Fact]
+		public void A_failed_task_infos_query_reaches_the_caller_as_its_exception()
+		{
+			var services = new Services();
+			services.Add<IInstrumentationService>(new NullInstrumentation());
+			services.Add(ScriptEngineTests.Fake.Of<IInternalCatalogService>(m => ScriptEngineTests.Fake.Of<ICatalogMetadataService>(n => throw new KeyNotFoundException())));
+			var failed = new TimeoutException("no answer");
+			services.Add(ScriptEngineTests.Fake.Of<IDistributedTaskService>(m => new DistributedTaskServiceTaskInfosResult(null, failed)));
+			var provider = new DistributedTaskTransportProvider(services);
+			Assert.Same(failed, Assert.Throws<TimeoutException>(() => provider.GetInfos(new DistributedTaskInfoFilter { CollectionId = "C-1" })));
 		}
 	}
 }

@@ -97,7 +97,7 @@ namespace LorreNor.Tests
 		public sealed class ObjectCommands { [ScriptCommandHandler] public string Pick(object s) { return "object"; } }
 
 		// Answers every call of an interface with the value given for its method name.
-		sealed class Fake : RealProxy
+		internal sealed class Fake : RealProxy
 		{
 			readonly Func<string, object> answer;
 			Fake(Type type, Func<string, object> answer) : base(type) { this.answer = answer; }

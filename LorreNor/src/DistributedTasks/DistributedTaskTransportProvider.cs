@@ -3,6 +3,7 @@ namespace LorreNor.DistributedTasks
 using JetBrains.Annotations;
     using System;
     using System.Diagnostics;
+    using System.Runtime.ExceptionServices;
     using Instrumentation;
     using Shared;
 
@@ -213,6 +214,12 @@ using JetBrains.Annotations;
             {
                 var result = this.distributedTaskService.GetInfos(this.serviceProvider, filter);
                 profilingEntry.CreateCheckpoint("DtRemoveComplete", "Запрос на удаление отправлен");
+
+                // A failed query has no list: its exception goes to the caller, as Add, Get and Remove
+                // carry theirs in the transport result.
+                var exception = result.GetException();
+                if (exception != null)
+                    ExceptionDispatchInfo.Capture(exception).Throw();
 
                 return result.GetResult();
             }
