@@ -50,6 +50,35 @@ public class ImportExportTests
         Assert.Equal(1, back.IdVidIssue.Value);
     }
 
+    // a registration of a new entrepreneur with his INN: the INN reaches the entrepreneur, not only his person record
+    static string Form21001(string version) => Head + "<Файл ИдФайл=\"F2\" ВерсПрог=\"1\" ВерсФорм=\"" + version + "\"><Документ КНД=\"1112501\" КодСФРД=\"Р21001\" ДатаДок=\"01.02.2020\">"
+        + "<СвИП ИННФЛ=\"500100732259\" Пол=\"1\"><ФИО><Фамилия>ПЕТРОВ</Фамилия><Имя>ПЁТР</Имя><ПрОтчество>1</ПрОтчество></ФИО><СвРожд ДатаРожд=\"01.01.1980\" МестоРожд=\"МОСКВА\" />"
+        + "<СвГражд КодГражд=\"1\" /><УдЛичнФЛ КодВидДок=\"21\" СерНомДок=\"45 00 123456\" ДатаДок=\"01.01.2000\" /></СвИП><КодОКВЭД ОснОКВЭД=\"62.01\" /></Документ></Файл>";
+
+    static void EnsurePassportKind()
+    {
+        if (CSRDict.SpDUL.GetRecordByKey(21L) != null) return;
+        var d = (RecordSpDUL)CSRDict.SpDUL.Append();
+        d.Id.Value = 21; d.Kod.Value = "21"; d.Name.Value = "Паспорт гражданина РФ";
+    }
+
+    [Fact]
+    public void Form21001NewPersonGivesTheEntrepreneurTheInn()
+    {
+        EnsurePassportKind();
+        Assert.True(Import(Form21001("5.03"), out var g, out var err), err);
+        Assert.Equal("500100732259", g.IP[0].INN.Value);
+    }
+
+    [Fact]
+    public void Form21001Version502NewPersonGivesTheEntrepreneurTheInn()
+    {
+        EnsurePassportKind();
+        var g = new CSRObjectGVxod(); string err = "";
+        Assert.True(Des_21001.Deserialize_21001(Form21001("5.02"), ref g, ref err), err);
+        Assert.Equal("500100732259", g.IP[0].INN.Value);
+    }
+
     [Fact]
     public void MalformedXmlGivesTheFormatError()
     {

@@ -58,14 +58,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     Des_ФИОПрТип.Des(doc.Документ.СвИП.ФИО, IP.IPFL[0], ref errMes, true);
                 }
 
-                // These copies are taken before the INN from the document is written below. IP.INN
-                // therefore holds the person record's earlier INN, not the one in this document.
+                if (doc.Документ.СвИП.ИННФЛ != null) IP.IPFL[0].INN.Value = doc.Документ.СвИП.ИННФЛ;
+                // The copies are taken after the document's INN is applied, so IP.INN holds it too.
                 IP.FamFL.Value = IP.IPFL[0].FamFL.Value;
                 IP.NameFL.Value = IP.IPFL[0].NameFL.Value;
                 IP.OtchFL.Value = IP.IPFL[0].OtchFL.Value;
                 IP.INN.Value = IP.IPFL[0].INN.Value;
-
-                if (doc.Документ.СвИП.ИННФЛ != null) IP.IPFL[0].INN.Value = doc.Документ.СвИП.ИННФЛ;
 
                 // Any Пол value other than Item1 is stored as 2, so there is no "unknown" sex.
                 IP.IPFL[0].IdSex.Value = doc.Документ.СвИП.Пол == ФайлДокументСвИППол.Item1 ? 1 : 2;

@@ -67,14 +67,12 @@ namespace Ixrivo.Lorrara.Csr.VxConvXMLFormat16
                     }
                 }
 
-                // These copies are taken before the document's INN is applied below, so IP.INN
-                // keeps the person record's earlier INN.
+                if (doc.Документ.СвИП.ИННФЛ != null) IP.IPFL[0].INN.Value = doc.Документ.СвИП.ИННФЛ;
+                // The copies are taken after the document's INN is applied, so IP.INN holds it too.
                 IP.FamFL.Value = IP.IPFL[0].FamFL.Value;
                 IP.NameFL.Value = IP.IPFL[0].NameFL.Value;
                 IP.OtchFL.Value = IP.IPFL[0].OtchFL.Value;
                 IP.INN.Value = IP.IPFL[0].INN.Value;
-
-                if (doc.Документ.СвИП.ИННФЛ != null) IP.IPFL[0].INN.Value = doc.Документ.СвИП.ИННФЛ;
 
                 // Every Пол value other than Item1 becomes 2.
                 IP.IPFL[0].IdSex.Value = doc.Документ.СвИП.Пол == ФайлДокументСвИППол.Item1 ? 1 : 2;
