@@ -214,4 +214,26 @@ public class ImportExportTests
         Assert.Equal(114, okved.Select(r => r.Num.Value).Distinct().Count());
         Assert.Equal(new[] { "+74950000000", "+74951234567" }, g.IP[0].Contact.Select(r => r.Contact.Telefon.Value).ToArray());
     }
+
+    // the entrepreneur already has a contact entered; the document's contact is added after it, the earlier one stays
+    const string Person = "<СвИП Пол=\"1\"><ФИОРус Фамилия=\"ИВАНОВ\" Имя=\"ИВАН\" /><СвРожд ДатаРожд=\"01.01.1980\" МестоРожд=\"МОСКВА\" />"
+        + "<СвГражд КодГражд=\"1\" /><АдрМЖРФ Индекс=\"101000\" /><УдЛичнФЛ /></СвИП><СвОКВЭД ОснОКВЭД=\"62.01\" />";
+
+    [Theory]
+    [InlineData("Р24002", "1112504\" ЗаявПредст=\"1", "<СпВыдДок>3</СпВыдДок>")]
+    [InlineData("Р21001", "1112501", Person + "<СпВыдДок>3</СпВыдДок>")]
+    [InlineData("Р21002", "1112502", Person + "<СпВыдДок>3</СпВыдДок>")]
+    [InlineData("Р26001", "1112505\" СпВыдДок=\"3", "")]
+    [InlineData("Р26002", "1112506", "<СпВыдДок>3</СпВыдДок>")]
+    public void EntrepreneurFormKeepsTheEarlierContactAndAddsTheNewOne(string form, string knd, string body)
+    {
+        var g = new CSRObjectGVxod();
+        g.DtVx.Value = new DateTime(2020, 3, 1);
+        g.IP.AppendTyped().Contact.AppendTyped().Contact.Telefon.Value = "+74950000000";
+        var xml = Head + "<Файл ИдФайл=\"F7\" ВерсПрог=\"1\" ВерсФорм=\"5.01\"><Документ КНД=\"" + knd + "\" КодСФРД=\"" + form + "\" ДатаДок=\"01.02.2020\">"
+            + body + "<Контакт НомТел=\"+74951234567\" /></Документ></Файл>";
+        string err = "";
+        Assert.True(SelectForm.Sel(xml, ref g, ref err), err);
+        Assert.Equal(new[] { "+74950000000", "+74951234567" }, g.IP[0].Contact.Select(r => r.Contact.Telefon.Value).ToArray());
+    }
 }

@@ -164,10 +164,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
             if (XObj.Документ.Контакт != null)
             {
-                // A contact row is appended on every call, but only Contact[0] is filled, so a
-                // repeat run fills the earlier row again.
+                // A contact row is appended on every call and the appended row is filled, so rows
+                // already held stay as they are.
                 oIP.Contact.AppendTyped();
-                Des_Контакт.Des(XObj.Документ.Контакт, ref oIP.Contact[0].Contact);
+                Des_Контакт.Des(XObj.Документ.Контакт, ref oIP.Contact[oIP.Contact.Count - 1].Contact);
             }
             #endregion
 

@@ -113,9 +113,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
             if (src.Документ.Контакт != null)
             {
-                // A contact entry is appended even if one exists, yet only Contact[0] is filled.
+                // A contact entry is appended even if one exists, and the appended entry is filled.
                 ip.Contact.AppendTyped();
-                Des_Контакт.Des(src.Документ.Контакт, ref ip.Contact[0].Contact);
+                Des_Контакт.Des(src.Документ.Контакт, ref ip.Contact[ip.Contact.Count - 1].Contact);
             }
             if (src.Документ.Подпис != null)
             {

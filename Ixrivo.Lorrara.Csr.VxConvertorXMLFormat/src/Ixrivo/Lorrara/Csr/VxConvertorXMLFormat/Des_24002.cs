@@ -147,10 +147,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 
             if (des.Документ.Контакт != null)
             {
-                // A contact record is appended on every call, but only the first one is filled. A
-                // record that already holds contacts keeps its old entry at index 0.
+                // A contact record is appended on every call and the appended one is filled, so
+                // contacts already held stay as they are.
                 ipObj.Contact.AppendTyped();
-                Des_Контакт.Des(des.Документ.Контакт, ref ipObj.Contact[0].Contact);
+                Des_Контакт.Des(des.Документ.Контакт, ref ipObj.Contact[ipObj.Contact.Count - 1].Contact);
             }
 
             if (des.Документ.Подпис != null)

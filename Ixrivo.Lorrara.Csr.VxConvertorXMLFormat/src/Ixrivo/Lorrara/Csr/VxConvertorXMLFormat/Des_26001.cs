@@ -27,10 +27,10 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
             Des_СпВыдДок.Des(file26001.Документ.СпВыдДок, ref csrObj);
             if (file26001.Документ.Контакт != null)
             {
-                // A new contact entry is appended but entry [0] is filled, so with earlier
-                // contacts the first one is overwritten.
+                // A new contact entry is appended and filled, so earlier contacts stay as they
+                // are.
                 ip.Contact.AppendTyped();
-                Des_Контакт.Des(file26001.Документ.Контакт, ref ip.Contact[0].Contact);
+                Des_Контакт.Des(file26001.Документ.Контакт, ref ip.Contact[ip.Contact.Count - 1].Contact);
             }
             if (file26001.Документ.Подпис != null)
             {

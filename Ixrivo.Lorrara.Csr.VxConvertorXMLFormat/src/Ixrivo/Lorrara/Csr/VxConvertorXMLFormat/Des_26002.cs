@@ -35,10 +35,9 @@ namespace Ixrivo.Lorrara.Csr.VxConvertorXMLFormat
 			Des_СпВыдДок.Des(doc.Документ.СпВыдДок, ref csrObj);
 			if (doc.Документ.Контакт != null)
 			{
-				// Appends a new contact yet fills index zero, so with existing contacts the new
-				// entry stays empty.
+				// Appends a contact and fills the newly appended entry.
 				curip.Contact.AppendTyped();
-				Des_Контакт.Des(doc.Документ.Контакт, ref curip.Contact[0].Contact);
+				Des_Контакт.Des(doc.Документ.Контакт, ref curip.Contact[curip.Contact.Count - 1].Contact);
 			}
 			if (doc.Документ.Подпис != null)
 			{
