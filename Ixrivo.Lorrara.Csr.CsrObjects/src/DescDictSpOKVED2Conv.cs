@@ -18,11 +18,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// <summary>
         /// NameOkved1 - Наименование ОКВЕД 1.
         /// </summary>
-        public static readonly DescStringField NameOkved1 = new DescStringField(nameof(NameOkved1), "", "", "Наименование по ОКВЕД1", 1, 20);
+        public static readonly DescStringField NameOkved1 = new DescStringField(nameof(NameOkved1), "", "", "Наименование по ОКВЕД1", 1, 1000);
         /// <summary>
         /// NameOkved2 - Наименование ОКВЕД 2.
         /// </summary>
-        public static readonly DescStringField NameOkved2 = new DescStringField(nameof(NameOkved2), "", "", "Наименование по ОКВЕД1", 1, 20);
+        public static readonly DescStringField NameOkved2 = new DescStringField(nameof(NameOkved2), "", "", "Наименование по ОКВЕД2", 1, 1000);
         /// <summary>
         /// PRZ_OVD - ПРЗ_ОВД.
         /// </summary>

@@ -57,5 +57,18 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
             string xml = ToXml(d).Replace("CSRDictSVZR", "CSRDictSPVZ");
             Assert.ThrowsAny<Exception>(() => new CSRDictSVZR().DeSerialize(new XmlTextReader(new StringReader(xml))));
         }
+
+        [Fact]
+        public void ConversionRowKeepsOrdinaryActivityNames()
+        {
+            var r = new RecordSpOKVED2Conv();
+            r.Okved1.Value = "01.11.1";
+            r.Okved2.Value = "01.11";
+            r.NameOkved1.Value = "Выращивание зерновых и зернобобовых культур";
+            r.NameOkved2.Value = "Выращивание зерновых (кроме риса), зернобобовых культур и семян масличных культур";
+            var errors = new ValidateErrorList();
+            r.Validate(errors, "", false);
+            Assert.DoesNotContain(errors, e => e.Kode == 103);
+        }
     }
 }
