@@ -65,7 +65,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// <summary>
 		/// Дата документа
 		/// </summary>
-		public static readonly DescDateField DateDoc = new DescDateField("DateDoc", "ДатаДокумОсн", "ДатаДокумОсн", "Дата документа", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DateDoc = new DescDateField("DateDoc", "ДатаДокумОсн", "ДатаДокумОсн", "Дата документа", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 		/// <summary>
 		/// Наименование органа
 		/// </summary>
@@ -77,7 +77,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// <summary>
 		/// Дата поступления документа
 		/// </summary>
-		public static readonly DescDateField DatePost = new DescDateField("DatePost", "ДатаПостДокумОсн", "ДатаПостДокумОсн", "Дата поступления документа", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DatePost = new DescDateField("DatePost", "ДатаПостДокумОсн", "ДатаПостДокумОсн", "Дата поступления документа", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 		/// <summary>
 		/// Идентификатор входящего (для 38001)
 		/// </summary>		
@@ -153,7 +153,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// <summary>
 		/// Дата решения РО об исключении
 		/// </summary>
-		public static readonly DescDateField DateReshROIskl = new DescDateField("DateReshROIskl", "ДатаРешРОИскл", "ДатаРешРОИскл", "Дата решения РО об исключении", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DateReshROIskl = new DescDateField("DateReshROIskl", "ДатаРешРОИскл", "ДатаРешРОИскл", "Дата решения РО об исключении", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 		/// <summary>
 		/// Номер решения РО об исключении
 		/// </summary>
@@ -179,11 +179,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// <summary>
 		/// Дата исключения
 		/// </summary>
-		public static readonly DescDateField DateIskl = new DescDateField("DateIskl", "ДатаИскл", "ДатаИскл", "Дата исключения", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DateIskl = new DescDateField("DateIskl", "ДатаИскл", "ДатаИскл", "Дата исключения", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 		/// <summary>
 		/// Дата исключеня ФБД
 		/// </summary>
-		public static readonly DescDateField DateIsklFBD = new DescDateField("DateIsklFBD", "ДатаИсклФед", "ДатаИсклФед", "Дата исключеня ФБД", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DateIsklFBD = new DescDateField("DateIsklFBD", "ДатаИсклФед", "ДатаИсклФед", "Дата исключеня ФБД", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 	#endregion
 	}
 	
@@ -191,8 +191,8 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 	{
 	#region TabOgrVnes
 		/// <summary>
-		/// Details of how a restriction was entered; the date bounds end at the moment the class
-		/// was initialised.
+		/// Details of how a restriction was entered; the date bounds end at the moment of the
+		/// check.
 		/// </summary>
 		public static readonly DescTable OgrVnes = new DescTable("OgrVnes", "Ogr_vnes", "", "Сведения о внесении ограничения", DescrFlags.None);		
 		/// <summary>
@@ -202,7 +202,7 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// <summary>
 		/// Дата решения РО
 		/// </summary>
-		public static readonly DescDateField DateReshRO = new DescDateField("DateReshRO", "ДатаРешРО", "ДатаРешРО", "Дата решения РО", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DateReshRO = new DescDateField("DateReshRO", "ДатаРешРО", "ДатаРешРО", "Дата решения РО", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 		
 		/// <summary>
 		/// Номер решения РО
@@ -223,11 +223,11 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
 		/// <summary>
 		/// Дата внесения
 		/// </summary>
-		public static readonly DescDateField DateZap = new DescDateField("DateZap", "ДатаЗап", "ДатаЗап", "Дата внесения", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DateZap = new DescDateField("DateZap", "ДатаЗап", "ДатаЗап", "Дата внесения", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 		/// <summary>
 		/// Дата внесения в ФБД
 		/// </summary>
-		public static readonly DescDateField DateZapFBD = new DescDateField("DateZapFBD", "ДатаЗапФед", "ДатаЗапФед", "Дата внесения в ФБД", new DateTime(1900, 01, 01), DateTime.Now, nullable: DescrFlags.Nullable);
+		public static readonly DescDateField DateZapFBD = new DescDateField("DateZapFBD", "ДатаЗапФед", "ДатаЗапФед", "Дата внесения в ФБД", new DateTime(1900, 01, 01), null, nullable: DescrFlags.Nullable) { MaxIsNow = true };
 		/// <summary>
 		/// Признак принятия решения
 		/// </summary>

@@ -27,12 +27,12 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
         /// <summary>
         /// Дата внесения
         /// </summary>
-        public static readonly DescDateField DateZap = new DescDateField("DateZap", "", "ДатаЗап", "Дата внесения", new DateTime(2000, 01, 01), DateTime.Now, null, DescrFlags.Nullable);
+        public static readonly DescDateField DateZap = new DescDateField("DateZap", "", "ДатаЗап", "Дата внесения", new DateTime(2000, 01, 01), null, null, DescrFlags.Nullable) { MaxIsNow = true };
 
         /// <summary>
         /// Дата начала действия
         /// </summary>
-        public static readonly DescDateField DateStart = new DescDateField("DateStart", "", "ДатаНачала", "Дата начала действия", new DateTime(2000, 01, 01), DateTime.Now, null, DescrFlags.Nullable);
+        public static readonly DescDateField DateStart = new DescDateField("DateStart", "", "ДатаНачала", "Дата начала действия", new DateTime(2000, 01, 01), null, null, DescrFlags.Nullable) { MaxIsNow = true };
 
         /// <summary>
         /// Дата окончания действия

@@ -46,6 +46,17 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.Tests
         }
 
         [Fact]
+        public void RestrictionDocumentDatedAfterTheDescriptorsLoadedIsInRange()
+        {
+            var ogr = new CSRObjectIROgr();
+            System.Threading.Thread.Sleep(50);
+            ogr.DateDoc.Value = DateTime.Now; // a document of a moment after the service has started
+            var errors = new ValidateErrorList();
+            ogr.Validate(errors, "", false);
+            Assert.DoesNotContain(errors, e => e.Kode == 107);
+        }
+
+        [Fact]
         public void DictionaryFieldIsCheckedAgainstLoadedDictionary()
         {
             var ip = NewIP("500100732259", "304500116000157");

@@ -156,7 +156,10 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects
     public class DescDateField : Description
     {
         public DateTime? MinValue { get; private set; }
-        public DateTime? MaxValue { get; private set; }
+        public DateTime? MaxValue { get { return MaxIsNow ? DateTime.Now : maxValue; } private set { maxValue = value; } }
+        private DateTime? maxValue;
+        /// <summary>Верхняя граница — текущий момент, взятый при каждой проверке (а не при загрузке класса).</summary>
+        public bool MaxIsNow { get; set; }
         public DateTime? DefaultValue { get; set; }
 
         public DescDateField(string name, string alias, string userAlias, string comment, DateTime? minValue = null, DateTime? maxValue = null, DateTime? defValue = null, DescrFlags flags = DescrFlags.None)
