@@ -87,7 +87,7 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
 
         /// <summary>
         /// This is the registration date the authority list was last built for. It is null until
-        /// the list is first built.
+        /// the list is first built, and again after the list is emptied for a cleared date.
         /// </summary>
         DateTime? lastdate;
         /// <summary>
@@ -133,10 +133,11 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16
         {
             var date = ((RecordOldRegUL)this.vxEditSpro.Record).DtReg.Value;
             // With no registration date there is nothing to filter by, so the choices are emptied
-            // and the cached date is left as it is.
+            // and the cached date is forgotten with them.
             if (!date.HasValue)
             {
                 this.vxEditSpro.comboBox.Items.Clear();
+                lastdate = null;
                 return;
             }
 

@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Forms;
 using Ixrivo.Lorrara.Csr.CsrObjects;
 using Ixrivo.Lorrara.Csr.CsrValidate;
 using Ixrivo.Lorrara.Csr.VxEditControls16;
@@ -41,6 +43,37 @@ namespace Ixrivo.Lorrara.Csr.VxEditFormsUL16.Tests
                 string mes;
                 var languages = (VxEditBase)form.Controls.Find("vxEditOKINList1", true)[0];
                 Assert.Equal(ValidateRes.Error, languages.Validate(out mes));
+            }
+        }
+
+        [Fact]
+        public void AuthoritiesComeBackWhenAClearedRegistrationDateIsTypedAgain()
+        {
+            if (CSRDict.SPRO1.GetRecordByKey(77001L) == null)
+            {
+                var chamber = CSRDict.SPRO1.AppendTyped();
+                chamber.IdSPRO.Value = 77001;
+                chamber.NAIM.Value = chamber.NAIMK.Value = "Московская регистрационная палата";
+                chamber.DtStart.Value = new DateTime(1991, 1, 1);
+                chamber.DtEnd.Value = new DateTime(2002, 7, 1);
+            }
+            using (var form = Open("Р17001", new CSRObjectGVxod()))
+            using (var host = new Form())
+            {
+                host.Controls.Add(form);
+                host.Show();
+                var old = form.vxEditMainList.Controls.Find("vxEditRecord2", true)[0]; // Сведения о регистрации до 1 июля 2002 года
+                var date = (VxEditDate)old.Controls.Find("vxEditDate1", true)[0];
+                var spro = (VxEditStringSpr)old.Controls.Find("vxEditSpro", true)[0];
+                date.textBox.Text = "15.05.1998";
+                spro.comboBox.Focus();
+                Assert.True(spro.comboBox.Items.Count > 0);
+                // the date cleared and entered again: the box lists the authorities of that date once more
+                date.textBox.Focus(); date.textBox.Text = "";
+                spro.comboBox.Focus();
+                date.textBox.Focus(); date.textBox.Text = "15.05.1998";
+                spro.comboBox.Focus();
+                Assert.True(spro.comboBox.Items.Count > 0);
             }
         }
 
