@@ -40,5 +40,16 @@ namespace LorreNor.Tests
 				Assert.Equal(7, item.BaseValue);
 			}
 		}
+
+		[Fact]
+		public void New_xml_data_for_the_same_key_replaces_the_active_configuration()
+		{
+			var kind = RealtimeMonitoringConfiguration.SettingSourceKind.Empty;
+			RealtimeMonitoringConfiguration.UpdateXmlConfiguration(kind, "test-update", "test-update", 1000000, kind, "<RmConfiguration><Settings name=\"first\" /></RmConfiguration>");
+			Assert.True(RealtimeMonitoringConfiguration.GetCurrentConfiguration().ContainsSettings("first"));
+
+			RealtimeMonitoringConfiguration.UpdateXmlConfiguration(kind, "test-update", "test-update", 1000000, kind, "<RmConfiguration><Settings name=\"second\" /></RmConfiguration>");
+			Assert.True(RealtimeMonitoringConfiguration.GetCurrentConfiguration().ContainsSettings("second"));
+		}
 	}
 }

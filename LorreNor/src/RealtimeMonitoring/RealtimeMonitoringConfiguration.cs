@@ -222,6 +222,10 @@ namespace LorreNor.RealtimeMonitoring
             {
                 lock (syncObject)
                 {
+                    // Changed data drops the active configuration, so the next refresh parses it
+                    // even without auto-refresh.
+                    if (data != newData)
+                        activeConfiguration = null;
                     sourceName = newSourceName;
                     data = newData;
                     reader = newReader;
@@ -252,7 +256,7 @@ namespace LorreNor.RealtimeMonitoring
             /// <summary>
             /// Runs the reader under the container lock, so concurrent Get calls never parse the
             /// same source twice at once. Without auto-refresh, a source is read only until it
-            /// first yields a configuration.
+            /// first yields a configuration, and again after SetData gives it changed data.
             /// </summary>
             public void Refresh()
             {
