@@ -172,5 +172,17 @@ namespace LorreNor.Tests
 			Assert.True(Run("function main() { return test.Test(\"a\", 1); }", new Sandbox(), "note", null).TryGetReturnValue(out value));
 			Assert.Equal("Result: a====1", value);
 		}
+
+		[Fact]
+		public void A_changed_string_parameter_is_reported_as_a_change()
+		{
+			var before = new ScriptNamedParameters();
+			before.SetValue("name", "old");
+			var after = new ScriptNamedParameters();
+			after.SetValue("name", "new");
+			string value;
+			Assert.True(before.GetChanges(after).TryGetValue("name", out value));
+			Assert.Equal("new", value);
+		}
 	}
 }

@@ -145,11 +145,13 @@ namespace LorreNor.GenericPlatform.Automation
 		}
 
 		/// <summary>
-		/// Compares only JSON bodies. Strings, blobs and nulls have no body, so two such parameters
-		/// always compare equal, even when their names or values differ.
+		/// Compares JSON bodies. Strings, blobs and nulls have no body, so two such parameters are
+		/// compared by name, type and value.
 		/// </summary>
 		public bool IsContentEqual(NamedParameter parameter)
 		{
+			if (parameterBody == null && parameter.parameterBody == null)
+				return string.Equals(parameterName, parameter.parameterName, StringComparison.Ordinal) && parameterType == parameter.parameterType && Equals(parameterValue, parameter.parameterValue);
 			return string.Equals(parameterBody, parameter.parameterBody, StringComparison.Ordinal);
 		}
 

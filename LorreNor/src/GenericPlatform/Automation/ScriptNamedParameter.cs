@@ -68,8 +68,8 @@ namespace LorreNor.GenericPlatform.Automation
 		private readonly String parameterName;
 		private readonly Type parameterType;
 		/// <summary>
-		/// parameterBody stays null for null values and for transport-supported types. Any two
-		/// parameters without a body compare equal in IsContentEqual, whatever their values.
+		/// parameterBody stays null for null values and for transport-supported types. IsContentEqual
+		/// compares two parameters without a body by name, type and value instead.
 		/// </summary>
 		private readonly Boolean isNull;
 		private readonly Object parameterValue;
@@ -188,8 +188,10 @@ namespace LorreNor.GenericPlatform.Automation
 		/// <param name="parameter">Параметр, для которого необходимо выполнить сравнение</param>
 		public Boolean IsContentEqual(ScriptNamedParameter parameter)
 		{
-			// This is an ordinal comparison of JSON bodies. A null argument throws
-			// NullReferenceException.
+			// This is an ordinal comparison of JSON bodies; parameters without a body are compared
+			// by name, type and value. A null argument throws NullReferenceException.
+			if (parameterBody == null && parameter.parameterBody == null)
+				return String.Equals(parameterName, parameter.parameterName, StringComparison.Ordinal) && parameterType == parameter.parameterType && Equals(parameterValue, parameter.parameterValue);
 			return String.Equals(parameterBody, parameter.parameterBody, StringComparison.Ordinal);
 		}
 
