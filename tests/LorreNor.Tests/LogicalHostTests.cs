@@ -48,6 +48,18 @@ namespace LorreNor.Tests
 			protected override EngineWorkerCallResult OnUnloadedInternal(StatusSignals s) { return R("Unloaded"); }
 		}
 
+		// Reports the engine out of service on each call and records the signals each call is given.
+		sealed class OutOfServiceWorker : EngineWorkerBase
+		{
+			public readonly ConcurrentQueue<StatusSignals> Signals = new ConcurrentQueue<StatusSignals>();
+			protected override EngineWorkerCallResult OnStartingInternal(StatusSignals s)
+			{
+				Signals.Enqueue(s);
+				Manager.ReportOutOfService();
+				return EngineWorkerCallResult.Complete;
+			}
+		}
+
 		sealed class Host : IDisposable
 		{
 			public readonly GenericServicesHub Hub;
@@ -124,6 +136,27 @@ namespace LorreNor.Tests
 				Assert.True(engine.ExecutingRequestEvent.WaitOne(TimeSpan.FromSeconds(20)));
 				Assert.Equal(new[] { "Starting" }, worker.Calls);
 				Assert.False(engine.EngineState.HasFlag(EngineState.Abort));
+			}
+		}
+
+		[Fact]
+		public void A_critical_signal_is_carried_into_the_next_requested_iteration()
+		{
+			var services = new Services();
+			services.Add<IInstrumentationService>(new NullInstrumentation());
+			services.Add<LorreNor.TimeService.ITimeService>(new LorreNor.TimeService.TimeService());
+			var hub = GenericServicesHub.Create(services, new LogicalHostManagerSettings(), false);
+			var worker = new OutOfServiceWorker();
+			using (var engine = ManualEngine.CreateAndInitialize((LogicalHostManagerService)services.Get<ILogicalHostManagerService>(), 0, new ManualResetEvent(true), hub, worker, new[] { "OnStarting" }))
+			{
+				for (int i = 0; i < 2; i++)
+				{
+					var watch = Stopwatch.StartNew();
+					while (!engine.TryRequestIterationExecutor(new ManualEngineRequestIterationSettings("OnStarting", null), out string message))
+						Assert.True(watch.Elapsed < TimeSpan.FromSeconds(20), message);
+					Assert.True(engine.ExecutingRequestEvent.WaitOne(TimeSpan.FromSeconds(20)));
+				}
+				Assert.Equal(new[] { false, true }, worker.Signals.Select(s => s.HasFlag(StatusSignals.OutOfService)));
 			}
 		}
 

@@ -498,7 +498,7 @@ namespace LorreNor.GenericPlatform
             missionRegisterTime = LogicalHostManagerService.GetLogicalHostTimeMs();
 
             lock (syncObject)
-               statusSignals = iterationSettings.InitialSignals & StatusSignals.CriticalSignals;
+               statusSignals = (statusSignals | iterationSettings.InitialSignals) & StatusSignals.CriticalSignals;
 
             errorMessage = null;
             return true;
