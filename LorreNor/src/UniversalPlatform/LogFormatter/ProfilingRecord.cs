@@ -36,8 +36,7 @@ namespace UniversalPlatform.LogFormatter
         writer.AddAttribute("t", message.EventTime.ToString("O"));
         writer.AddAttribute("et", message.EventType.ToString());
         writer.AddAttribute("n", message.Name);
-        // The key "mt" is used twice: once for MessageType and once for MessageText.
-        writer.AddAttribute("mt", message.MessageText);
+        writer.AddAttribute("m", message.MessageText);
 
         WriteAttributes(writer);
         writer.EndRecord();
