@@ -242,10 +242,11 @@ namespace LorreNor.AttributeFilter
                         return attributesDictionary => true;
                     }
 
-                    // Any nested Filters of a None filter are ignored here; only the predicates
-                    // are evaluated.
+                    // The predicate and any nested Filters of a None filter must all match, as
+                    // with And.
                     return attributesDictionary =>
-                           attributeFilter.Predicates.All(attributePredicate => ((Expression<Func<IDictionary<string, object>, bool>>) attributePredicate).Compile()(attributesDictionary));
+                           attributeFilter.Predicates.All(attributePredicate => ((Expression<Func<IDictionary<string, object>, bool>>) attributePredicate).Compile()(attributesDictionary))
+                           && attributeFilter.Filters.All(filter => ((Expression<Func<IDictionary<string, object>, bool>>) filter).Compile()(attributesDictionary));
                 default:
                     throw new ArgumentException("Could not perform conversion of type AttributeFilterGlobal to Expression because of unknown filter type!", "attributeFilter");
             }

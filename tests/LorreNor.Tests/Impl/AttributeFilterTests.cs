@@ -56,5 +56,15 @@ namespace LorreNor.Tests.Impl
 			Assert.True(noRegion.Equals(AttributePredicate.GetEqualsPredicate("Region", null)));
 			Assert.Single(new HashSet<AttributePredicate> { AttributePredicate.GetEqualsPredicate("Kind", "Order"), AttributePredicate.GetEqualsPredicate("Kind", "Order") });
 		}
+
+		[Fact]
+		public void A_single_predicate_filter_also_needs_its_nested_filters_to_match()
+		{
+			var filter = new AttributeFilterGlobal(AttributeFilterGlobal.BoolOperationType.None, new[] { AttributePredicate.GetEqualsPredicate("Kind", "Order") },
+				new AttributeFilterGlobal[] { AttributePredicate.GetEqualsPredicate("Region", "RU") });
+
+			Assert.True(filter.Invoke(Event("Order", "RU")));
+			Assert.False(filter.Invoke(Event("Order", "KZ")));
+		}
 	}
 }
