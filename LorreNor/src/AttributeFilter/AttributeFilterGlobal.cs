@@ -378,7 +378,7 @@ namespace LorreNor.AttributeFilter
             // A null params array is treated as no extra filters.
             filters = filters ?? new AttributeFilterGlobal[0];
 
-            if (BoolOperation == operationType || BoolOperation == BoolOperationType.None)
+            if (BoolOperation == operationType || (BoolOperation == BoolOperationType.None && Filters.Length == 0))
             {
                 resultPredicates.AddRange(Predicates);
             }
@@ -392,7 +392,7 @@ namespace LorreNor.AttributeFilter
             // through Equals and GetHashCode, so equal filters are dropped as duplicates.
             foreach (var filter in filters.Union(new[] { filter1 }).Union(BoolOperation == operationType ? Filters : new AttributeFilterGlobal[0]))
             {
-                if (filter.BoolOperation == BoolOperationType.None)
+                if (filter.BoolOperation == BoolOperationType.None && filter.Filters.Length == 0)
                 {
                     resultPredicates.AddRange(filter.Predicates);
                 }
