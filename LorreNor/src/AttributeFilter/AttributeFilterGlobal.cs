@@ -242,10 +242,11 @@ namespace LorreNor.AttributeFilter
                         return attributesDictionary => true;
                     }
 
-                    // Any nested Filters of a None filter are ignored here; only the predicates
-                    // are evaluated.
+                    // The predicate and any nested Filters of a None filter must all match, as
+                    // with And.
                     return attributesDictionary =>
-                           attributeFilter.Predicates.All(attributePredicate => ((Expression<Func<IDictionary<string, object>, bool>>) attributePredicate).Compile()(attributesDictionary));
+                           attributeFilter.Predicates.All(attributePredicate => ((Expression<Func<IDictionary<string, object>, bool>>) attributePredicate).Compile()(attributesDictionary))
+                           && attributeFilter.Filters.All(filter => ((Expression<Func<IDictionary<string, object>, bool>>) filter).Compile()(attributesDictionary));
                 default:
                     throw new ArgumentException("Could not perform conversion of type AttributeFilterGlobal to Expression because of unknown filter type!", "attributeFilter");
             }
@@ -377,7 +378,7 @@ namespace LorreNor.AttributeFilter
             // A null params array is treated as no extra filters.
             filters = filters ?? new AttributeFilterGlobal[0];
 
-            if (BoolOperation == operationType || BoolOperation == BoolOperationType.None)
+            if (BoolOperation == operationType || (BoolOperation == BoolOperationType.None && Filters.Length == 0))
             {
                 resultPredicates.AddRange(Predicates);
             }
@@ -391,7 +392,7 @@ namespace LorreNor.AttributeFilter
             // through Equals and GetHashCode, so equal filters are dropped as duplicates.
             foreach (var filter in filters.Union(new[] { filter1 }).Union(BoolOperation == operationType ? Filters : new AttributeFilterGlobal[0]))
             {
-                if (filter.BoolOperation == BoolOperationType.None)
+                if (filter.BoolOperation == BoolOperationType.None && filter.Filters.Length == 0)
                 {
                     resultPredicates.AddRange(filter.Predicates);
                 }
