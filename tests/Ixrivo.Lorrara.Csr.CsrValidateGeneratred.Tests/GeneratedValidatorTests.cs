@@ -200,5 +200,19 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred.Tests
             pif.Validate();
             Assert.Equal("Для данной ОПФ пункт не заполняется;", pif.vxCapitalPartUL4.ValidateMessage);
         }
+
+        [Fact]
+        public void R18003AddressInAnotherCityOfTheLocationRegionIsAnError()
+        {
+            var g = new CSRObjectGVxod();
+            g.UL.Append();
+            var f = new R18003_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            var mn = ((RecordULAdrMN)f.vxEditAdrFiasMN4.Record).Adr; // a city with no district
+            mn.IdObject.Value = 1; mn.Region.Value = "СВЕРДЛОВСКАЯ"; mn.MGorod.Value = "ЕКАТЕРИНБУРГ";
+            var adr = ((RecordULAdr)f.vxEditAdrFias5.Record).Adr;
+            adr.IdObject.Value = 2; adr.ObjectLvl.Value = 10; adr.Region.Value = "СВЕРДЛОВСКАЯ"; adr.MGorod.Value = "НИЖНИЙ ТАГИЛ";
+            Assert.Equal(ValidateRes.Error, f.vxEditAdrFias5.Validate());
+        }
     }
 }
