@@ -1341,32 +1341,32 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         vr = ValidateRes.Error;
                         return vr;
                     }
+                }
 
-                    // If the settlement is filled, it is the only lower level compared; the city
-                    // is compared only when the settlement is empty.
-                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
+                // If the settlement is filled, it is the only lower level compared; the city
+                // is compared only when the settlement is empty.
+                if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
+                {
+                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value.Trim().ToUpper()
+                        != ((RecordULAdr)vxEditAdrFias1.Record).Adr.Settelment.Value.Trim().ToUpper())
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value.Trim().ToUpper()
-                            != ((RecordULAdr)vxEditAdrFias1.Record).Adr.Settelment.Value.Trim().ToUpper())
-                        {
-                            mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            stopValidate = true;
-                            vr = ValidateRes.Error;
-                            return vr;
-                        }
+                        mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                        stopValidate = true;
+                        vr = ValidateRes.Error;
+                        return vr;
                     }
-                    else if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
+                }
+                else if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
+                {
+                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value.Trim().ToUpper()
+                        != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MGorod.Value.Trim().ToUpper())
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value.Trim().ToUpper()
-                            != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MGorod.Value.Trim().ToUpper())
-                        {
-                            mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            stopValidate = true;
-                            vr = ValidateRes.Error;
-                            return vr;
-                        }
+                        mes = mes + @"Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                        stopValidate = true;
+                        vr = ValidateRes.Error;
+                        return vr;
+                    }
 
-                    }
                 }
             }
             return vr;

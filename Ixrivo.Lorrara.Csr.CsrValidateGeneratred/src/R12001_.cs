@@ -1918,25 +1918,25 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
                         return ValidateRes.Error;
                     }
-                    // Below the district, only one level is compared. A settlement takes priority,
-                    // and the municipal city (MGorod) is compared only when the location has no
-                    // settlement. Unlike the region check above, these comparisons do not trim
-                    // spaces or ignore case.
-                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
+                }
+                // Below the district, only one level is compared. A settlement takes priority,
+                // and the municipal city (MGorod) is compared only when the location has no
+                // settlement. Unlike the region check above, these comparisons do not trim
+                // spaces or ignore case.
+                if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
+                {
+                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != ((RecordULAdr)vxEditAdrFias1.Record).Adr.Settelment.Value)
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != ((RecordULAdr)vxEditAdrFias1.Record).Adr.Settelment.Value)
-                        {
-                            mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            return ValidateRes.Error;
-                        }
+                        mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                        return ValidateRes.Error;
                     }
-                    else if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
+                }
+                else if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
+                {
+                    if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MGorod.Value)
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != ((RecordULAdr)vxEditAdrFias1.Record).Adr.MGorod.Value)
-                        {
-                            mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            return ValidateRes.Error;
-                        }
+                        mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                        return ValidateRes.Error;
                     }
                 }
             }

@@ -1618,8 +1618,8 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                     stopValidate = true;
                     return ValidateRes.Error;
                 }
-                // An empty district at point 4 ends the comparison after the region. For example,
-                // a location given only as a region accepts any address in that region.
+                // A level left empty at point 4 is not compared. For example, a location given
+                // only as a region accepts any address in that region.
                 if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value != "")
                 {
                     if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MRaion.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MRaion.Value.Trim().ToUpper())
@@ -1628,23 +1628,23 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                         stopValidate = true;
                         return ValidateRes.Error;
                     }
-                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value != "")
+                }
+                if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value != "")
+                {
+                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
-                        {
-                            mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            stopValidate = true;
-                            return ValidateRes.Error;
-                        }
+                        mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                        stopValidate = true;
+                        return ValidateRes.Error;
                     }
-                    else if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value != "")
+                }
+                else if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value != "")
+                {
+                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
                     {
-                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
-                        {
-                            mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                            stopValidate = true;
-                            return ValidateRes.Error;
-                        }
+                        mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                        stopValidate = true;
+                        return ValidateRes.Error;
                     }
                 }
             }

@@ -2137,24 +2137,24 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             stopValidate = true;
                             return ValidateRes.Warning;
                         }
+                    }
 
-                        if ((((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value) != "")
+                    if ((((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value) != "")
+                    {
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
                         {
-                            if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
-                            {
-                                mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                                stopValidate = true;
-                                return ValidateRes.Warning;
-                            }
+                            mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                            stopValidate = true;
+                            return ValidateRes.Warning;
                         }
-                        else if ((((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value) != "")
+                    }
+                    else if ((((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value) != "")
+                    {
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
                         {
-                            if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
-                            {
-                                mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                                stopValidate = true;
-                                return ValidateRes.Warning;
-                            }
+                            mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                            stopValidate = true;
+                            return ValidateRes.Warning;
                         }
                     }
                 }

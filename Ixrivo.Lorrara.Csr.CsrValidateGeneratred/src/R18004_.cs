@@ -1729,31 +1729,27 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred
                             stopValidate = true;
                             return ValidateRes.Error;
                         }
-                        else
+                    }
+                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value != "")
+                    {
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
                         {
-                            if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value != "")
+                            mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                            stopValidate = true;
+                            return ValidateRes.Error;
+                        }
+                    }
+                    else
+                    {
+                        if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value != "")
+                        {
+                            if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
                             {
-                                if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.Settelment.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.Settelment.Value.Trim().ToUpper())
-                                {
-                                    mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                                    stopValidate = true;
-                                    return ValidateRes.Error;
-                                }
-                            }
-                            else
-                            {
-                                if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value != "")
-                                {
-                                    if (((RecordULAdrMN)vxEditAdrFiasMN4.Record).Adr.MGorod.Value.Trim().ToUpper() != ((RecordULAdr)vxEditAdrFias5.Record).Adr.MGorod.Value.Trim().ToUpper())
-                                    {
-                                        mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                                        stopValidate = true;
-                                        return ValidateRes.Error;
-                                    }
-                                }
+                                mes = mes + "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+                                stopValidate = true;
+                                return ValidateRes.Error;
                             }
                         }
-
                     }
                 }
             }

@@ -108,25 +108,25 @@ public class VxListAddress_ :VxEditList_{
                 stopValidate = true;
                 return ValidateRes.Error;
               }
-              if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
-              {
-                if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value.Trim().ToUpper() !=
-                  ((RecordULAdr)vxEditAdrFias2.Record).Adr.Settelment.Value.Trim().ToUpper())
-                {
+            }
+          if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value != "")
+          {
+            if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.Settelment.Value.Trim().ToUpper() !=
+              ((RecordULAdr)vxEditAdrFias2.Record).Adr.Settelment.Value.Trim().ToUpper())
+            {
    mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                  stopValidate = true;
-                  return ValidateRes.Error;
-                }
-              }
-              else
-                if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
-                  if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value.Trim().ToUpper() !=
-                    ((RecordULAdr)vxEditAdrFias2.Record).Adr.MGorod.Value.Trim().ToUpper())
-                {
-                  mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
-                  stopValidate = true;
-                  return ValidateRes.Error;
-                }
+              stopValidate = true;
+              return ValidateRes.Error;
+            }
+          }
+          else
+            if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value != "")
+              if (((RecordULAdrMN)vxEditAdrFiasMN1.Record).Adr.MGorod.Value.Trim().ToUpper() !=
+                ((RecordULAdr)vxEditAdrFias2.Record).Adr.MGorod.Value.Trim().ToUpper())
+            {
+              mes += "Адрес юридического лица не находится в пределах места нахождения юридического лица";
+              stopValidate = true;
+              return ValidateRes.Error;
             }
       }
       return res;
