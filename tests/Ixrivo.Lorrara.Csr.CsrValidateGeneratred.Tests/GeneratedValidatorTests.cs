@@ -214,5 +214,18 @@ namespace Ixrivo.Lorrara.Csr.CsrValidateGeneratred.Tests
             adr.IdObject.Value = 2; adr.ObjectLvl.Value = 10; adr.Region.Value = "СВЕРДЛОВСКАЯ"; adr.MGorod.Value = "НИЖНИЙ ТАГИЛ";
             Assert.Equal(ValidateRes.Error, f.vxEditAdrFias5.Validate());
         }
+
+        [Fact]
+        public void R13014CompanyFounderLeavingNeedsNoNewData()
+        {
+            var g = new CSRObjectGVxod();
+            var ul = (CSRObjectUL)g.UL.Append();
+            var u = (RecordUchr)ul.Uchr.Append(); u.IdVidObj.Value = 1; u.Num.Value = 1;
+            u.IdStatus.Value = 3; // "2 – прекращение прав участника/учредителя"
+            var f = new R13014_(null, null);
+            Assert.True(f.SetGVxod(g, null, null), f.Error);
+            var sheet = (VxListUchrUL14001_)f.vxListUchrUL140011M.Controls.Values.First();
+            Assert.Equal(ValidateRes.Ok, sheet.vxEditRecord3.Validate());
+        }
     }
 }

@@ -313,14 +313,14 @@ namespace Ixrivo.Lorrara.Csr.CsrObjects.GroupCheck
 {
     /// <summary>
     /// Причина внесения сведений об участнике (п.1 листа Р14001), как она хранится в IdStatus записи учредителя:
-    /// 1 - новый участник (только новые сведения), 2 - прекращение участия (только прежние), 3 - изменение сведений (оба); 0 - не выбрана.
+    /// 1 - новый участник (только новые сведения), 3 - прекращение участия (только прежние), 2 - изменение сведений (оба); 0 - не выбрана.
     /// </summary>
     public static class CSRCodeObjChange
     {
         public const int Ignore = 0;
         public const int ChangeYUL = 1;
-        public const int Stop = 2;
-        public const int ChangeInfo = 3;
+        public const int Stop = 3;
+        public const int ChangeInfo = 2;
     }
 }
 
